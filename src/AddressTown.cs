@@ -1,0 +1,26 @@
+using ErpWeb.Services.MyCode;
+using System;
+using System.Data.SqlClient;
+using static System.Convert;
+
+namespace ErpWeb.Services.Models{
+	/// <summary>
+	/// A town within a state, keyed by AddressStateFK.
+	/// </summary>
+	public class AddressTown {
+		public int EntryID {get; set ;}
+		public int AddressStateFK {get; set ;}
+		/// <summary>
+		/// LGA and TownName are read by named keys, unlike most columns here.
+		/// </summary>
+		public string LGA {get; set ;}
+		public string TownName {get; set ;}
+		public int? CreatedBy {get; set ;}
+		public DateTime? CreatedOn {get; set ;}
+		public int? UpdatedBy {get; set ;}
+		public DateTime? UpdatedOn {get; set ;}
+		public bool IsDeleted {get; set ;}
+		public long SysRowVersion {get; set ;}
+		public string SysRef {get; set ;}
+	}
+}

@@ -1,0 +1,32 @@
+using ErpWeb.Services.MyCode;
+using System;
+using System.Data.SqlClient;
+using static System.Convert;
+
+namespace ErpWeb.Services.Models{
+	/// <summary>
+	/// A document attached to an affidavit, with approval state and audit fields.
+	/// </summary>
+	public class AffidavitAttachment {
+		public int EntryID {get; set ;}
+		public int AffidavitFK {get; set ;}
+		public string AttachmentPath {get; set ;}
+		public string AttachmentDocName {get; set ;}
+		public string FileType {get; set ;}
+		public string DocPubID {get; set ;}
+		public string Notes {get; set ;}
+		/// <summary>
+		/// Approved is a plain bool, while ApprovedDate and ApprovedBy are nullable.
+		/// </summary>
+		public bool Approved {get; set ;}
+		public DateTime? ApprovedDate {get; set ;}
+		public int? ApprovedBy {get; set ;}
+		public int? CreatedBy {get; set ;}
+		public DateTime? CreatedOn {get; set ;}
+		public int? UpdatedBy {get; set ;}
+		public DateTime? UpdatedOn {get; set ;}
+		public bool IsDeleted {get; set ;}
+		public long SysRowVersion {get; set ;}
+		public string SysRef {get; set ;}
+	}
+}

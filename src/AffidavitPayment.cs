@@ -1,0 +1,137 @@
+using ErpWeb.Services.MyCode;
+using System;
+using System.ComponentModel.DataAnnotations.Schema;
+using System.ComponentModel.DataAnnotations;
+using System.Globalization;
+using System.Web.Mvc;
+
+
+
+#pragma warning disable CS1591
+namespace ErpWeb.Services.Models
+{
+    [Table("tbAffidavitPayment", Schema = "dbo")]
+    public class AffidavitPayment
+    {
+        private static string _SysDataSP = "dbo.MapAffidavitPayment_Map";
+        public static string SysDataSP { private get => _SysDataSP; set => _SysDataSP = value; }
+
+        [Key]
+        [Display(Name = "Id")]
+        [DatabaseGenerated(System.ComponentModel.DataAnnotations.Schema.DatabaseGeneratedOption.Identity)]
+        [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
+        public int EntryID { get; set; }
+
+        [ForeignKey("AffidavitAffidavitFK")]
+        [Display(Name = "Affidavit")]
+        [Required]
+        [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
+        public int AffidavitFK { get; set; }
+
+        [Required]
+        [DataType(DataType.Currency)]
+        [Display(Name = "Amount")]
+        public decimal Amount { get; set; }
+
+        [Required]
+        [DataType(DataType.Date)]
+        [Display(Name = "Trans Date")]
+        [DisplayFormat(DataFormatString = "{0:dd-MMM-yyyy}", ApplyFormatInEditMode = true)]
+        public DateTime TransDate { get; set; }
+
+        [DataType(DataType.Date)]
+        [Display(Name = "Value Date")]
+        [DisplayFormat(DataFormatString = "{0:dd-MMM-yyyy}", ApplyFormatInEditMode = true)]
+        public DateTime? ValueDate { get; set; }
+
+        [Required]
+        [Display(Name = "Bank Account")]
+        [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
+        public int BankAccountFK { get; set; }
+
+        [Display(Name = "Paid By")]
+        [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
+        public int? PaidBy { get; set; }
+
+        [MaxLength(50)]
+        [Required]
+        [Display(Name = "Payment Ref")]
+        public string PaymentRef { get; set; }
+
+        [MaxLength(50)]
+        [Display(Name = "Receipt Ref")]
+        public string ReceiptRef { get; set; }
+
+        [MaxLength(150)]
+        [Display(Name = "Notes")]
+        public string Notes { get; set; }
+
+        [Display(Name = "Created By")]
+        [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
+        public int? CreatedBy { get; set; }
+
+        [DataType(DataType.Date)]
+        [Display(Name = "Created On")]
+        [DisplayFormat(DataFormatString = "{0:dd-MMM-yyyy}", ApplyFormatInEditMode = true)]
+        public DateTime? CreatedOn { get; set; }
+
+        [Display(Name = "Updated By")]
+        [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
+        public int? UpdatedBy { get; set; }
+
+        [DataType(DataType.Date)]
+        [Display(Name = "Updated On")]
+        [DisplayFormat(DataFormatString = "{0:dd-MMM-yyyy}", ApplyFormatInEditMode = true)]
+        public DateTime? UpdatedOn { get; set; }
+
+        [Required]
+        [Display(Name = "Deleted?")]
+        public bool IsDeleted { get; set; }
+
+        [HiddenInput]
+        [Display(Name = "Sys Row Version")]
+        public long SysRowVersion { get; set; }
+
+        [MaxLength(150)]
+        [Display(Name = "Sys Ref")]
+        public string SysRef { get; set; }
+
+        private Affidavit _AffidavitAffidavitFK;
+        [InverseProperty("AffidavitPaymentAffidavitFKs")]
+        [ForeignKey("AffidavitFK")]
+        public virtual Affidavit AffidavitAffidavitFK { get => _AffidavitAffidavitFK ?? (_AffidavitAffidavitFK = DTO.Affidavit($"EntryID = {AffidavitFK.ToString()}").Result[0]); }
+        private BankAccount _BankAccountBankAccountFK;
+        [InverseProperty("AffidavitPaymentBankAccountFKs")]
+        [ForeignKey("BankAccountFK")]
+        public virtual BankAccount BankAccountBankAccountFK { get => _BankAccountBankAccountFK ?? (_BankAccountBankAccountFK = DTO.BankAccount($"EntryID = {BankAccountFK.ToString()}").Result[0]); }
+        private Customer _CustomerPaidBy;
+        [InverseProperty("AffidavitPaymentPaidBys")]
+        [ForeignKey("PaidBy")]
+        public virtual Customer CustomerPaidBy { get => _CustomerPaidBy ?? (_CustomerPaidBy = DTO.Customer($"EntryID = {PaidBy.ToString()}").Result[0]); }
+
+        public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
+        {
+            return $"EXEC {SysDataSP} {Utils.GetSessionValue(Sessions.UserEntryID)}, {Utils.GetSessionValue(Sessions.SessionID)}, {Utils.valNull(search)}, @SelectOption = {pageNo.ToString(CultureInfo.InvariantCulture)}, @ResultOption =  {pageSize.ToString(CultureInfo.InvariantCulture)}";
+        }
+
+        public static string RowFirst(int id, string search = "")
+        {
+            return $"EXEC {SysDataSP} {Utils.GetSessionValue(Sessions.UserEntryID)}, {Utils.GetSessionValue(Sessions.SessionID)}, {Utils.valNull(search)}, @SelectOption = @RowFirst, EntryID = {id.ToString(CultureInfo.InvariantCulture)}";
+        }
+        public static string RowLast(int id, string search = "")
+        {
+            return $"EXEC {SysDataSP} {Utils.GetSessionValue(Sessions.UserEntryID)}, {Utils.GetSessionValue(Sessions.SessionID)}, {Utils.valNull(search)}, @SelectOption = @RowLast, EntryID = {id.ToString(CultureInfo.InvariantCulture)}";
+
+        }
+        public static string RowPrevious(int id, string search = "")
+        {
+            return $"EXEC {SysDataSP} {Utils.GetSessionValue(Sessions.UserEntryID)}, {Utils.GetSessionValue(Sessions.SessionID)}, {Utils.valNull(search)}, @SelectOption = @RowPrevious, EntryID = {id.ToString(CultureInfo.InvariantCulture)}";
+
+        }
+        public static string RowNext(int id, string search = "")
+        {
+            return $"EXEC {SysDataSP} {Utils.GetSessionValue(Sessions.UserEntryID)}, {Utils.GetSessionValue(Sessions.SessionID)}, {Utils.valNull(search)}, @SelectOption = @RowNext, EntryID = {id.ToString(CultureInfo.InvariantCulture)}";
+
+        }
+    }
+}

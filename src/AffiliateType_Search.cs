@@ -1,0 +1,51 @@
+using ErpWeb.Services.MyCode;
+using ErpWeb.Services.Controllers;
+using System.ComponentModel.DataAnnotations;
+using System.ComponentModel.DataAnnotations.Schema;
+using System.Diagnostics;
+using System.Linq;
+using System.Web;
+using System.Data.SqlClient;
+using Newtonsoft.Json;
+using static ErpWeb.Services.MyCode.DBContext;
+using System.Collections.Concurrent;
+
+namespace ErpWeb.Services.Models
+{
+    public partial class AffiliateType_Search
+    {
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private int? _EntryID_1;
+
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private string _AffiliateTypeName_1;
+
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private int? _CacAffiliatesAffiliateTypeFKsCount_1;
+
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private string _CacAffiliatesAffiliateTypeFKsCount_2;
+
+        private string _SysDataSP = "spA_AffiliateType";
+        public AffiliateType_Search()
+        {
+        }
+        public string SysDataSP
+        {
+            private get { return _SysDataSP; }
+            set { _SysDataSP = value; }
+        }
+        public string Search()
+        {
+            return "select * from " + this.SysDataSP + " where UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + " and SessionID= " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ""
+                + (EntryID_1.HasValue ? " And EntryID >= " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true) : "")
+                + (EntryID_2.HasValue ? " And EntryID <= " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true) : "")
+                + (AffiliateTypeName_1 != null ? " And AffiliateTypeName like '%' + " + ErpWeb.Services.MyCode.Utils.valNull(AffiliateTypeName_1, false) : "")
+                ;
+
+        }
+
+
+
+    }
+}

@@ -1,0 +1,236 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel.DataAnnotations;
+using System.ComponentModel.DataAnnotations.Schema;
+using System.Data;
+using System.Diagnostics;
+using System.Linq;
+using System.Threading.Tasks;
+
+namespace ErpWeb.Services.Models
+{
+    [Table("tbApplicationItem", Schema = "dbo")]
+    public partial class ApplicationItem
+    {
+        #region TABLE FIELDS
+
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        int _EntryID;
+
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        string _ApplicationItemName;
+
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        int? _ObjectsFK;
+
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        string _ColWhere;
+
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        string _ColSelect;
+
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        int? _CreatedBy;
+
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        DateTime? _CreatedOn;
+
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        int? _UpdatedBy;
+
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        DateTime? _UpdatedOn;
+
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        bool _IsDeleted;
+
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        long _SysRowVersion;
+
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        string _SysRef;
+
+        #endregion
+
+        #region PARENT FIELDS
+
+        Objects _ObjectsObjectsFK;
+
+        #endregion
+
+        static string _SysDataSP = Services.MyCode.SQL.SysDataSP;
+
+        public string _ModelName { get { return "ApplicationItem"; } }
+        public string _TableName { get { return "tbApplicationItem"; } }
+        public string _SelectSQL { get { return string.Format(Services.MyCode.SQL.ErpWeb_Select_ApplicationItems_X, ""); } }
+
+        public override string ToString()
+        {
+            return ToStringUrlParameters().Replace("&amp;", "&").Replace("?", "").Replace("=", "");
+        }
+
+        public string ToStringJson(bool withParents = true)
+        {
+            return ToStringUrlParameters(withParents).Replace("&amp;", "&").Replace("?", "").Replace("&", "\\u0026").Replace("<", "\\u003C").Replace(">", "\\u003E");
+        }
+
+        public string ToStringUrlParameters(bool withParents = false)
+        {
+            return "?" +
+                   (EntryID < 1 ? "" : "Pk_" + EntryID.ToString() + "=") + "&amp;" +
+
+                   (string.IsNullOrEmpty(ApplicationItemName) ? "" : "ApplicationItemName_1=" + ApplicationItemName + "=") + "&amp;" +
+
+                   (!ObjectsFK.HasValue ? "" : withParents ? ObjectsObjectsFK.ToStringUrlParameters(withParents) + "&amp;" : "ObjectsFK_1=" + ObjectsFK.ToString() + "=") + "&amp;" +
+
+                   (string.IsNullOrEmpty(ColWhere) ? "" : "ColWhere_1=" + ColWhere + "=") + "&amp;" +
+                   (string.IsNullOrEmpty(ColSelect) ? "" : "ColSelect_1=" + ColSelect + "=") + "&amp;" +
+                   (!CreatedBy.HasValue ? "" : "CreatedBy_1=" + CreatedBy.ToString() + "=") + "&amp;" +
+                   (!CreatedOn.HasValue ? "" : "CreatedOn_1=" + CreatedOn.ToString() + "=") + "&amp;" +
+                   (!UpdatedBy.HasValue ? "" : "UpdatedBy_1=" + UpdatedBy.ToString() + "=") + "&amp;" +
+                   (!UpdatedOn.HasValue ? "" : "UpdatedOn_1=" + UpdatedOn.ToString() + "=") + "&amp;" +
+                   "IsDeleted_1=" + IsDeleted.ToString() + "=" + "&amp;" +
+                   "SysRowVersion_1=" + SysRowVersion.ToString() + "=" +
+                   (string.IsNullOrEmpty(SysRef) ? "" : "&amp;" + "SysRef_1=" + SysRef + "=") + "&amp;" +
+                   "";
+        }
+
+
+        public string ToStringUrl()
+        {
+            return ToStringUrlParameters().Replace("?", "").Replace("&amp;", "").Replace("=", "");
+        }
+
+        #region PARENTS
+
+        /// <summary>
+        /// Get full parent ObjectsFK (with all fields) from database
+        /// </summary>
+        [ForeignKey("ObjectsFK")]
+        [InverseProperty("ApplicationItemObjectsFKs")]
+        public virtual Objects ObjectsObjectsFK
+        {
+            get
+            {
+                if (!ObjectsFK.HasValue) return null;
+                return _ObjectsObjectsFK ?? (_ObjectsObjectsFK = DTO.Objects_X("EntryID_1=" + ObjectsFK.ToString())[0]);
+            }
+        }
+        #endregion
+
+        #region CHILDREN
+        /// <summary>
+        /// Get all child ApplicationSubmittedItems list for field ApplicationItemFK (with all fields) from database
+        /// </summary>
+        public async virtual Task<ICollection<ApplicationSubmittedItems>> ApplicationSubmittedItemsApplicationItemFKs(string sqlFilter = "")
+        {
+            var dto = await Task.Run(() =>
+                {
+                    List<ApplicationSubmittedItems> list = new List<ApplicationSubmittedItems>();
+                    DataTable dt = Services.MyCode.SQL.ExecuteQuery(Services.MyCode.SQL.ErpWeb_Select_ApplicationSubmittedItems_X, "ApplicationSubmittedItemsFor_ApplicationItemFK", "EntryID=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
+                    if (dt.Rows.Count == 0) return null;
+                    foreach (DataRow dr in dt.Rows)
+                        list.Add(new ApplicationSubmittedItems(dr));
+                    return (ICollection<ApplicationSubmittedItems>)list;
+                }
+            ).ContinueWith(
+                task =>
+                {
+                    return task.Result;
+                }
+            );
+
+            return dto;
+        }
+
+        public async virtual Task<ICollection<ApplicationTemplate>> ApplicationTemplateApplicationItemFKs(string sqlFilter = "")
+        {
+            var dto = await Task.Run(() =>
+                {
+                    List<ApplicationTemplate> list = new List<ApplicationTemplate>();
+                    DataTable dt = Services.MyCode.SQL.ExecuteQuery(Services.MyCode.SQL.ErpWeb_Select_ApplicationTemplates_X, "ApplicationTemplatesFor_ApplicationItemFK", "EntryID=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
+                    if (dt.Rows.Count == 0) return null;
+                    foreach (DataRow dr in dt.Rows)
+                        list.Add(new ApplicationTemplate(dr));
+                    return (ICollection<ApplicationTemplate>)list;
+                }
+            ).ContinueWith(
+                task =>
+                {
+                    return task.Result;
+                }
+            );
+
+            return dto;
+        }
+
+        #endregion
+
+
+        public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
+        {
+            return Services.MyCode.SQL.Select + SysDataSP + "{" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + "," + MyCode.Utils.GetSessionValue(Sessions.SessionID, "null") + ", " + MyCode.Utils.valNull(search) + ", " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+        }
+        public static string RowFirst(int id, string search = "")
+        {
+            return Services.MyCode.SQL.Select + SysDataSP + "{" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + "," + MyCode.Utils.GetSessionValue(Sessions.SessionID, "null") + ", " + MyCode.Utils.valNull(search) + ", row" + MyCode.SQL.Pointer.First + ", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+        }
+        public static string RowLast(int id, string search = "")
+        {
+            return Services.MyCode.SQL.Select + SysDataSP + "{" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + "," + MyCode.Utils.GetSessionValue(Sessions.SessionID, "null") + ", " + MyCode.Utils.valNull(search) + ", row" + MyCode.SQL.Pointer.Last + ", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+        }
+        public static string RowPrevious(int id, string search = "")
+        {
+            return Services.MyCode.SQL.Select + SysDataSP + "{" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + "," + MyCode.Utils.GetSessionValue(Sessions.SessionID, "null") + ", " + MyCode.Utils.valNull(search) + ", row" + MyCode.SQL.Pointer.Previous + ", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+        }
+        public static string RowNext(int id, string search = "")
+        {
+            return Services.MyCode.SQL.Select + SysDataSP + "{" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + "," + MyCode.Utils.GetSessionValue(Sessions.SessionID, "null") + ", " + MyCode.Utils.valNull(search) + ", row" + MyCode.SQL.Pointer.Next + ", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+        }
+    }
+
+    //Additional properties used for searching
+    public partial class ApplicationItem_Search
+    {
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        int? _EntryID_1;
+
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        string _ApplicationItemName_1;
+
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        int? _ObjectsFK_1;
+
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        string _ColWhere_1;
+
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        string _ColSelect_1;
+
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        int? _EntryID_2;
+
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        string _ApplicationItemName_2;
+
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        int? _ObjectsFK_2;
+
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        string _ColWhere_2;
+
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        string _ColSelect_2;
+
+        /// <summary>
+        /// Stored procedure used for standard search
+        /// </summary>
+        string _SysDataSP = Services.MyCode.SQL.SysDataSP;
+        public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
+
+        public string Search()
+        {
+            return Services.MyCode.SQL.Select + SysDataSP + "{" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + "," + MyCode.Utils.GetSessionValue(Sessions.SessionID, "null") + (!EntryID_1.HasValue ? "" : ", " + MyCode.Utils.valNull(EntryID_1.ToString(), true)) + (!EntryID_2.HasValue ? "" : "," + MyCode.Utils.valNull(EntryID_2.ToString(), true)) + (ApplicationItemName_1 == null ? "" : ",'" + MyCode.Utils.valNull(ApplicationItemName_1, false)) + (!ObjectsFK_1.HasValue ? "" : "," + MyCode.Utils.valNull(ObjectsFK_1.ToString(), true)) + (!ObjectsFK_2.HasValue ? "" : "," + MyCode.Utils.valNull(ObjectsFK_2.ToString(), true)) + (ColWhere_1 == null ? "" : ",'" + MyCode.Utils.valNull(ColWhere_1, false)) + (ColSelect_1 == null ? "" : ",'" + MyCode.Utils.valNull(ColSelect_1, false));
+        }
+    }
+}

@@ -1,0 +1,115 @@
+using System;
+using System.ComponentModel.DataAnnotations.Schema;
+using System.ComponentModel.DataAnnotations;
+using System.Globalization;
+
+namespace ErpWeb.Services.Models
+{
+	[Table("tbApplicationSubmitted", Schema="dbo")]
+	public partial class ApplicationSubmitted
+	{
+		private Customer _CustomerCustomerFK;
+		private ApplicationType _ApplicationTypeApplicationTypeFK;
+		private static string SysDataSP = "dbo.SysData";
+
+		public string _ModelName { get { return "ApplicationSubmitted"; } }
+		public string _TableName { get { return "tbApplicationSubmitted"; } }
+		public string _SelectSQL { get { return "SELECT * FROM tbApplicationSubmitted"; } }
+		public override string ToString()
+		{
+			return ToStringUrlParameters().Replace("[\"", "").Replace("\"]", "").Replace("\"", "");
+		}
+		public string ToStringJson(bool withParents = true)
+		{
+			return ToStringUrlParameters(withParents).Replace("[\"", "").Replace("\"]", "").Replace("\":\"", "\":\"").Replace("\",\"", "\",\"").Replace("\\\\\"", "\\\"");
+		}
+		public string ToStringUrlParameters(bool withParents = false)
+		{
+			return "[" + 
+				"\"EntryID\"" + ":" + (EntryID < 1 ? "null" : EntryID.ToString()) + "," +
+				(CustomerFK < 1 ? "" : "\"CustomerFK\"" + ":" + (withParents ? "{" + CustomerCustomerFK.ToStringUrlParameters(withParents) + "}" : CustomerFK.ToString()) + ",") +
+				(ApplicationTypeFK < 1 ? "" : "\"ApplicationTypeFK\"" + ":" + (withParents ? "{" + ApplicationTypeApplicationTypeFK.ToStringUrlParameters(withParents) + "}" : ApplicationTypeFK.ToString()) + ",") +
+				"\"DateReceived\"" + ":\"" + DateReceived + "\"," +
+				"\"Notes\"" + ":" + (string.IsNullOrEmpty(Notes) ? "null" : "\"" + Notes + "\"") + "," +
+				"\"CreatedBy\"" + ":" + (!CreatedBy.HasValue ? "null" : CreatedBy.ToString()) + "," +
+				"\"CreatedOn\"" + ":" + (!CreatedOn.HasValue ? "null" : "\"" + CreatedOn + "\"") + "," +
+				"\"UpdatedBy\"" + ":" + (!UpdatedBy.HasValue ? "null" : UpdatedBy.ToString()) + "," +
+				"\"UpdatedOn\"" + ":" + (!UpdatedOn.HasValue ? "null" : "\"" + UpdatedOn + "\"") + "," +
+				"\"IsDeleted\"" + ":" + IsDeleted + "," +
+				"\"SysRowVersion\"" + ":" + SysRowVersion + "," +
+				"\"SysRef\"" + ":" + (string.IsNullOrEmpty(SysRef) ? "null" : "\"" + SysRef + "\"") + 
+			"]";
+		}
+		public string ToStringUrl()
+		{
+			return ToStringUrlParameters().Replace("[", "").Replace("]", "").Replace("\"", "");
+		}
+
+		[ForeignKey("CustomerFK"), InverseProperty("ApplicationSubmittedCustomerFKs")]
+		public virtual Customer CustomerCustomerFK
+		{ 
+			get
+			{ 
+				return CustomerFK <= 0 ? null : _CustomerCustomerFK ?? (_CustomerCustomerFK = DTO.Customer_X("{\"EntryID\": " + CustomerFK)[0]);
+			}
+		}
+		[ForeignKey("ApplicationTypeFK"), InverseProperty("ApplicationSubmittedApplicationTypeFKs")]
+		public virtual ApplicationType ApplicationTypeApplicationTypeFK
+		{ 
+			get
+			{ 
+				return ApplicationTypeFK <= 0 ? null : _ApplicationTypeApplicationTypeFK ?? (_ApplicationTypeApplicationTypeFK = DTO.ApplicationType_X("{\"EntryID\": " + ApplicationTypeFK)[0]);
+			}
+		}
+
+		// -- call user SP (paginated,filtered)
+		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
+		{
+			return "EXEC " + SysDataSP + " " +
+				"  @UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +
+				", @SessionID  =  " + MyCode.Utils.GetSessionValue(Sessions.SessionID) +
+				", @Search= " + MyCode.Utils.valNull(search) +
+				", @PageNo = " + pageNo.ToString(CultureInfo.InvariantCulture) +
+				", @PageSize = " + pageSize.ToString(CultureInfo.InvariantCulture) +
+			"";
+		}
+
+		public static string RowFirst(int id, string search = "")
+		{
+			return "EXEC " + SysDataSP + " " +
+				"  @UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +
+				", @SessionID  =  " + MyCode.Utils.GetSessionValue(Sessions.SessionID) +
+				", @Search= " + MyCode.Utils.valNull(search) +
+				", @RowFirst = " + id.ToString(CultureInfo.InvariantCulture) +
+			"";
+		}
+		public static string RowLast(int id, string search = "")
+		{
+			return "EXEC " + SysDataSP + " " +
+				"  @UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +
+				", @SessionID  =  " + MyCode.Utils.GetSessionValue(Sessions.SessionID) +
+				", @Search= " + MyCode.Utils.valNull(search) +
+				", @RowLast = " + id.ToString(CultureInfo.InvariantCulture) +
+			"";
+		}
+		public static string RowPrevious(int id, string search = "")
+		{
+			return "EXEC " + SysDataSP + " " +
+				"  @UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +
+				", @SessionID  =  " + MyCode.Utils.GetSessionValue(Sessions.SessionID) +
+				", @Search= " + MyCode.Utils.valNull(search) +
+				", @RowPrevious = " + id.ToString(CultureInfo.InvariantCulture) +
+			"";
+		}
+		public static string RowNext(int id, string search = "")
+		{
+			return "EXEC " + SysDataSP + " " +
+				"  @UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +
+				", @SessionID  =  " + MyCode.Utils.GetSessionValue(Sessions.SessionID) +
+				", @Search= " + MyCode.Utils.valNull(search) +
+				", @RowNext = " + id.ToString(CultureInfo.InvariantCulture) +
+			"";
+		}
+
+	}
+}

@@ -1,0 +1,105 @@
+using System;
+using System.Web;
+using System.ComponentModel.DataAnnotations;
+using System.ComponentModel.DataAnnotations.Schema;
+
+
+namespace ErpWeb.Services.Models
+{
+	[Table("tbApplicationSubmittedAttachment", Schema="dbo")]
+	public partial class ApplicationSubmittedAttachment
+	{
+		private static string SysDataSPValue = "dbo.ApplicationSubmittedAttachment";
+		public string _ModelName {
+			get {
+				return "ApplicationSubmittedAttachment";
+			}
+		}
+		public string _TableName {
+			get {
+				return "dbo.tbApplicationSubmittedAttachment";
+			}
+		}
+		public string _SelectSQL {
+			get {
+				return "SELECT * FROM viwApplicationSubmittedAttachments";
+			}
+		}
+		public override string ToString() {
+			return ToStringUrlParameters().Replace("&ampull;", "null").Replace("?&amp;", "?").Replace("&amp;", "");
+		}
+		public string ToStringJson(bool withParents = true) {
+			return ToStringUrlParameters(withParents).Replace("&ampull;", "null").Replace("?&amp;", "?").Replace("&amp;", "<br>")
+				.Replace("&eq;", "=").Replace("&apos;", "\"");
+		}
+		public string ToStringUrlParameters(bool withParents = false) {
+			return "?" +
+				(EntryID < 1 ? "" : "entryID=" + EntryID.ToString() + "&amp;") +
+				(ApplicationSubmittedFK < 1 ? "" : withParents ? "applicationSubmittedApplicationSubmittedFK={" + ApplicationSubmittedApplicationSubmittedFK.ToStringUrlParameters(withParents) + "}&amp;" : "applicationSubmittedFK=" + ApplicationSubmittedFK.ToString() + "&amp;") +
+				(string.IsNullOrEmpty(Filename) ? "" : "filename=" + Filename + "&amp;") +
+				(!FileSize.HasValue ? "" : "fileSize=" + FileSize.ToString() + "&amp;") +
+				(string.IsNullOrEmpty(MimeType) ? "" : "mimeType=" + MimeType + "&amp;") +
+				(string.IsNullOrEmpty(Notes) ? "" : "notes=" + Notes + "&amp;") +
+				(!AttachmentType.HasValue ? "" : withParents ? "attachmentTypeAttachmentType={" + ApplicationSubmittedAttachmentTypeAttachmentType.ToStringUrlParameters(withParents) + "}&amp;" : "attachmentType=" + AttachmentType.ToString() + "&amp;") +
+				(!CreatedBy.HasValue ? "" : "createdBy=" + CreatedBy.ToString() + "&amp;") +
+				(!CreatedOn.HasValue ? "" : "createdOn=" + CreatedOn.ToString() + "&amp;") +
+				(!UpdatedBy.HasValue ? "" : "updatedBy=" + UpdatedBy.ToString() + "&amp;") +
+				(!UpdatedOn.HasValue ? "" : "updatedOn=" + UpdatedOn.ToString() + "&amp;") +
+				"isDeleted=" + IsDeleted.ToString() + "&amp;" +
+				"sysRowVersion=" + SysRowVersion.ToString() + "&amp;" +
+				(string.IsNullOrEmpty(SysRef) ? "" : "sysRef=" + SysRef + "&amp;") +
+			"";
+		}
+		public string ToStringUrl() {
+			return ToStringUrlParameters().Replace("?", "").Replace("&amp;", "").Replace("&amp;", "");
+		}
+		private ApplicationSubmitted ApplicationSubmittedApplicationSubmittedFKValue;
+		[InverseProperty("ApplicationSubmittedAttachmentApplicationSubmittedFKs")]
+		[ForeignKey("ApplicationSubmittedFK")]
+		public virtual ApplicationSubmitted ApplicationSubmittedApplicationSubmittedFK {
+			get { return ApplicationSubmittedFK < 1 ? null : (ApplicationSubmittedApplicationSubmittedFKValue ?? (ApplicationSubmittedApplicationSubmittedFKValue = DTO.ApplicationSubmitted_X("WHERE [EntryID] = " + ApplicationSubmittedFK.ToString())[0])); }
+		}
+		private ApplicationSubmittedAttachmentType ApplicationSubmittedAttachmentTypeAttachmentTypeValue;
+		[InverseProperty("ApplicationSubmittedAttachmentAttachmentTypes")]
+		[ForeignKey("AttachmentType")]
+		public virtual ApplicationSubmittedAttachmentType ApplicationSubmittedAttachmentTypeAttachmentType {
+			get { return !AttachmentType.HasValue ? null : (ApplicationSubmittedAttachmentTypeAttachmentTypeValue ?? (ApplicationSubmittedAttachmentTypeAttachmentTypeValue = DTO.ApplicationSubmittedAttachmentType_X("WHERE [EntryID] = " + AttachmentType.ToString())[0])); }
+		}
+		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) { return "EXEC " + SysDataSP +
+			" 'selAll'" +
+			", @userEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + 
+			", @sessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null") + 
+			", @search = " + ErpWeb.Services.MyCode.Utils.valNull(search) + 
+			", @pageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + 
+			", @pageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + 
+		""; }
+		public static string RowFirst(int id, string search = "") { return "EXEC " + SysDataSP +
+			" 'selRowFirst'" +
+			", @userEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + 
+			", @sessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null") + 
+			", @search = " + ErpWeb.Services.MyCode.Utils.valNull(search) + 
+			", @id = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + 
+		""; }
+		public static string RowLast(int id, string search = "") { return "EXEC " + SysDataSP +
+			" 'selRowLast'" +
+			", @userEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + 
+			", @sessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null") + 
+			", @search = " + ErpWeb.Services.MyCode.Utils.valNull(search) + 
+			", @id = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + 
+		""; }
+		public static string RowPrevious(int id, string search = "") { return "EXEC " + SysDataSP +
+			" 'selRowPrevious'" +
+			", @userEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + 
+			", @sessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null") + 
+			", @search = " + ErpWeb.Services.MyCode.Utils.valNull(search) + 
+			", @id = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + 
+		""; }
+		public static string RowNext(int id, string search = "") { return "EXEC " + SysDataSP +
+			" 'selRowNext'" +
+			", @userEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + 
+			", @sessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null") + 
+			", @search = " + ErpWeb.Services.MyCode.Utils.valNull(search) + 
+			", @id = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + 
+		""; }
+	}
+}

@@ -1,0 +1,71 @@
+using System;
+
+namespace ErpWeb.Services.Models
+{
+    public class Appraisal_Search
+    {
+        private string _SysDataSP = "";
+        public string SysDataSP
+        {
+            private get { return _SysDataSP; }
+            set { _SysDataSP = value; }
+        }
+
+		public int? EntryID_1 { get; set; }
+		public int? EntryID_2 { get; set; }
+		public int? AppraiseeFK_1 { get; set; }
+		public int? AppraiseeFK_2 { get; set; }
+		public int? AppraiserFK_1 { get; set; }
+		public int? AppraiserFK_2 { get; set; }
+		public DateTime? DateAppraised_1 { get; set; }
+		public DateTime? DateAppraised_2 { get; set; }
+		public int? AppraisalPeriodFK_1 { get; set; }
+		public int? AppraisalPeriodFK_2 { get; set; }
+		public string Notes_1 { get; set; }
+		public string Notes_2 { get; set; }
+		public int? DepartmentFK_1 { get; set; }
+		public int? DepartmentFK_2 { get; set; }
+		public int? ProjectStaffingFK_1 { get; set; }
+		public int? ProjectStaffingFK_2 { get; set; }
+		public int? StaffIssueAssignmentFK_1 { get; set; }
+		public int? StaffIssueAssignmentFK_2 { get; set; }
+
+        public string Search()
+        {
+            return "exec [dbo].[usp_Search_Appraisal] '" + SysDataSP + "'," + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "," + MyCode.Utils.GetSessionValue(Sessions.SessionID)
+				+ (EntryID_1 == null ? "" : "," + MyCode.Utils.valNull(EntryID_1.ToString(),true))
+				+ (EntryID_2 == null ? "" : "," + MyCode.Utils.valNull(EntryID_2.ToString(),true))
+				+ (AppraiseeFK_1 == null ? "" : "," + MyCode.Utils.valNull(AppraiseeFK_1.ToString(),true))
+				+ (AppraiseeFK_2 == null ? "" : "," + MyCode.Utils.valNull(AppraiseeFK_2.ToString(),true))
+				+ (AppraiserFK_1 == null ? "" : "," + MyCode.Utils.valNull(AppraiserFK_1.ToString(),true))
+				+ (AppraiserFK_2 == null ? "" : "," + MyCode.Utils.valNull(AppraiserFK_2.ToString(),true))
+				+ (DateAppraised_1 == null ? "" : "," + MyCode.Utils.valNull(MyCode.Utils.ToDateString(DateAppraised_1)))
+				+ (DateAppraised_2 == null ? "" : "," + MyCode.Utils.valNull(MyCode.Utils.ToDateString(DateAppraised_2)))
+				+ (AppraisalPeriodFK_1 == null ? "" : "," + MyCode.Utils.valNull(AppraisalPeriodFK_1.ToString(),true))
+				+ (AppraisalPeriodFK_2 == null ? "" : "," + MyCode.Utils.valNull(AppraisalPeriodFK_2.ToString(),true))
+				+ (Notes_1 == null ? "" : "," + MyCode.Utils.valNull(Notes_1,false))
+				+ (DepartmentFK_1 == null ? "" : "," + MyCode.Utils.valNull(DepartmentFK_1.ToString(),true))
+				+ (DepartmentFK_2 == null ? "" : "," + MyCode.Utils.valNull(DepartmentFK_2.ToString(),true))
+				+ (ProjectStaffingFK_1 == null ? "" : "," + MyCode.Utils.valNull(ProjectStaffingFK_1.ToString(),true))
+				+ (ProjectStaffingFK_2 == null ? "" : "," + MyCode.Utils.valNull(ProjectStaffingFK_2.ToString(),true))
+				+ (StaffIssueAssignmentFK_1 == null ? "" : "," + MyCode.Utils.valNull(StaffIssueAssignmentFK_1.ToString(),true))
+				+ (StaffIssueAssignmentFK_2 == null ? "" : "," + MyCode.Utils.valNull(StaffIssueAssignmentFK_2.ToString(),true))
+                ;
+        }
+
+        public string Searchhod()
+        {
+            return "exec [dbo].[usp_Search_Appraisal] " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "," + MyCode.Utils.GetSessionValue(Sessions.SessionID)
+				+ "," + MyCode.Utils.valNull(EntryID_1.ToString(),true)
+				+ "," + MyCode.Utils.valNull(EntryID_2.ToString(),true)
+				+ "," + MyCode.Utils.valNull(AppraiseeFK_1.ToString(),true)
+				+ "," + MyCode.Utils.valNull(AppraiseeFK_2.ToString(),true)
+				+ "," + MyCode.Utils.valNull(AppraiserFK_1.ToString(),true)
+				+ "," + MyCode.Utils.valNull(AppraiserFK_2.ToString(),true)
+				+ "," + MyCode.Utils.valNull(MyCode.Utils.ToDateString(DateAppraised_1))
+				+ "," + MyCode.Utils.valNull(MyCode.Utils.ToDateString(DateAppraised_2))
+				+ "," + MyCode.Utils.valNull(Notes_1,false)
+                ;
+        }
+    }
+}

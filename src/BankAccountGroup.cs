@@ -1,0 +1,199 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel.DataAnnotations.Schema;
+using System.Threading.Tasks;
+using ErpWeb.Services.MyCode;
+
+namespace ErpWeb.Services.Models
+{
+	[Table("tbBankAccountGroup", Schema="dbo")]
+	public partial class BankAccountGroup
+	{
+		
+		public BankAccountGroup()
+		{
+		}
+
+		public string _ModelName
+		{
+			get  {
+				return "BankAccountGroup";
+			}
+		}
+		
+		public string _TableName
+		{
+			get  {
+				return "tbBankAccountGroup";
+			}
+		}
+		
+		public string _SelectSQL
+		{
+			get  {
+				return "SELECT * FROM BankAccountGroup";
+			}
+		}
+		
+		public override string ToString()
+		{
+			return ToStringUrlParameters(withParents: false).Replace("&", ";").Replace("=", "::").Replace("?", "");
+		}
+		
+		public string ToStringJson(bool withParents = true)
+		{
+			return
+				ToStringUrlParameters(withParents: withParents)
+					.Replace("&", ";")
+					.Replace("=", "::")
+					.Replace(@"\", @"\\")
+					.Replace("\"", @"\""")
+					.Replace("\r\n", " ");
+		}
+
+		
+		public string ToStringUrlParameters(bool withParents = false)
+		{
+			return "?"
+				+ (EntryID < 1 ? "" : "EntryID=" + EntryID.ToString() + "&")
+				+ (ParentFK == null ? "" : (withParents ? "ParentFK=" + BankAccountGroupParentFK.ToStringUrlParameters(withParents) + "&" : "ParentFK=" + ParentFK.ToString() + "&"))
+				+ (string.IsNullOrEmpty(BankAccountGroupName) ? "" : "BankAccountGroupName=" + BankAccountGroupName + "&")
+				+ (string.IsNullOrEmpty(Notes) ? "" : "Notes=" + Notes + "&")
+				+ (!CreatedBy.HasValue ? "" : "CreatedBy=" + CreatedBy.ToString() + "&")
+				+ (!CreatedOn.HasValue ? "" : "CreatedOn=" + CreatedOn.ToString() + "&")
+				+ (!UpdatedBy.HasValue ? "" : "UpdatedBy=" + UpdatedBy.ToString() + "&")
+				+ (!UpdatedOn.HasValue ? "" : "UpdatedOn=" + UpdatedOn.ToString() + "&")
+				+ "IsDeleted=" + IsDeleted.ToString() + "&"
+				+ "SysRowVersion=" + SysRowVersion.ToString() + "&"
+				+ (string.IsNullOrEmpty(SysRef) ? "" : "SysRef=" + SysRef + "&")
+				+ "END=END"
+			;
+		}
+		
+		public string ToStringUrl()
+		{
+			return
+				ToStringUrlParameters()
+					.Replace("?", "")
+					.Replace("END=END", "")
+					.Replace("&", "")
+			;
+		}
+		
+		public virtual async Task<ICollection<BankAccountGroup>> BankAccountGroupParentFKs(string sqlFilter = "")
+		{
+			return await DTO.BankAccountGroup_XAsync("ParentFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
+		}
+		
+		public virtual async Task<ICollection<CustomerBankAccountGroup>> CustomerBankAccountGroupBankAccountGroupFKs(string sqlFilter = "")
+		{
+			return await DTO.CustomerBankAccountGroup_XAsync("BankAccountGroupFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
+		}
+
+
+		private BankAccountGroup _bankAccountGroupParentFK;
+		
+		[ForeignKey("ParentFK")]
+		[InverseProperty("BankAccountGroupParentFKs")]
+		public virtual BankAccountGroup BankAccountGroupParentFK
+		{
+			get  {
+
+				if (ParentFK != null)
+				{
+					if (_bankAccountGroupParentFK == null)
+					{
+						_bankAccountGroupParentFK = DTO.BankAccountGroup_X("EntryID=" + ParentFK.ToString())[0];
+					}
+					return _bankAccountGroupParentFK;
+				}
+				else
+				{
+					return null;
+				}
+
+			}
+			
+		}
+
+		
+		private static string _sysDataSP = "";
+		public static string SysDataSP
+		{
+			private get  {
+				return _sysDataSP;
+			}
+			set {
+				_sysDataSP = value;
+			}
+		}
+		
+		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
+		{
+			return ("EXEC " + SysDataSP + " @Mode='"
+				+ MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
+				+ "', @HKey='"
+				+ MyCode.Utils.GetSessionValue(Sessions.SessionID)
+				+ "', @SearchBin="
+				+ MyCode.Utils.valNull(search)
+				+ ", @PageNo="
+				+ pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)
+				+ ", @PageSize="
+				+ pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)
+				);
+		}
+		
+		public static string RowFirst(int id, string search = "")
+		{
+			return ("EXEC " + SysDataSP + " @Mode='"
+				+ MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
+				+ "', @HKey='"
+				+ MyCode.Utils.GetSessionValue(Sessions.SessionID)
+				+ "', @SearchBin="
+				+ MyCode.Utils.valNull(search)
+				+ ", @RowFirstEntryID="
+				+ id.ToString(System.Globalization.CultureInfo.InvariantCulture)
+				);
+		}
+		
+		public static string RowLast(int id, string search = "")
+		{
+			return ("EXEC " + SysDataSP + " @Mode='"
+				+ MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
+				+ "', @HKey='"
+				+ MyCode.Utils.GetSessionValue(Sessions.SessionID)
+				+ "', @SearchBin="
+				+ MyCode.Utils.valNull(search)
+				+ ", @RowLastEntryID="
+				+ id.ToString(System.Globalization.CultureInfo.InvariantCulture)
+				);
+		}
+		
+		public static string RowPrevious(int id, string search = "")
+		{
+			return ("EXEC " + SysDataSP + " @Mode='"
+				+ MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
+				+ "', @HKey='"
+				+ MyCode.Utils.GetSessionValue(Sessions.SessionID)
+				+ "', @SearchBin="
+				+ MyCode.Utils.valNull(search)
+				+ ", @RowPreviousEntryID="
+				+ id.ToString(System.Globalization.CultureInfo.InvariantCulture)
+				);
+		}
+		
+		public static string RowNext(int id, string search = "")
+		{
+			return ("EXEC " + SysDataSP + " @Mode='"
+				+ MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
+				+ "', @HKey='"
+				+ MyCode.Utils.GetSessionValue(Sessions.SessionID)
+				+ "', @SearchBin="
+				+ MyCode.Utils.valNull(search)
+				+ ", @RowNextEntryID="
+				+ id.ToString(System.Globalization.CultureInfo.InvariantCulture)
+				);
+		}
+	}
+
+}

@@ -1,0 +1,29 @@
+using System.Data.SqlClient;
+using System.Web;
+using System.Diagnostics;
+using ErpWeb.Services.MyCode;
+
+namespace ErpWeb.Services.Models
+{
+	public partial class BenefitType_Search
+	{
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private int? _EntryID_1;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private int? _EntryID_2;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private string _BenefitTypeName_1;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private string _BenefitTypeName_2;
+		private string _SearchText="tbBenefitType";
+
+		public BenefitType_Search() { }
+		
+		public string Search() {
+			return "exec " + SysDataSP + " 'BenefitType_SEARCH',@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "") + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "") 
+		 	+ (!EntryID_1.HasValue ? "" : ",@EntryID_1=" + Utils.valNull(EntryID_1.ToString(),true) + "")
+			+ (!EntryID_2.HasValue ? "" : ",@EntryID_2=" + Utils.valNull(EntryID_2.ToString(),true) + "")
+			+ (BenefitTypeName_1 is null? "" : ",@BenefitTypeName_1=" + Utils.valNull(BenefitTypeName_1, false) + "");
+		}
+	}
+}

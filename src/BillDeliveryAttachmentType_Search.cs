@@ -1,0 +1,35 @@
+using ErpWeb.Services.MyCode;
+using System.Web;
+
+namespace ErpWeb.Services.Models
+{
+    public partial class BillDeliveryAttachmentType_Search
+    {
+
+        //Fields
+        private int? _EntryID_1;
+        private int? _EntryID_2;
+        private string _BillDeliveryAttachmentTypeName_1;
+        private string _BillDeliveryAttachmentTypeName_2;
+        private bool? _IsRequired_1;
+        private bool? _IsRequired_2;
+        private string _SysDataSP;
+
+        public BillDeliveryAttachmentType_Search()
+        {
+        }
+
+        public string Search()
+        {
+            return ""
+                + "EXEC " + SysDataSP + ".[BillDeliveryAttachmentType_SYS] @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + 
+                ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") + 
+                (EntryID_1 == null ? "" :  ", @EntryID_From=" +Utils.valNull(EntryID_1.ToString(), ignoreZero: true))  
+                + (EntryID_2 == null ? "" : ", @EntryID_To=" + Utils.valNull(EntryID_2.ToString(), ignoreZero: true))  
+                + (BillDeliveryAttachmentTypeName_1 == null ? "" : ", @BillDeliveryAttachmentTypeName=" + Utils.valNull(BillDeliveryAttachmentTypeName_1))  
+                + (IsRequired_1 == null ? "" : ", @IsRequired=" + Utils.valNull(IsRequired_1.ToString(), ignoreZero: true))  
+                + ""
+                + "";
+        }
+    }
+}

@@ -1,0 +1,263 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel.DataAnnotations.Schema;
+using System.Threading.Tasks;
+using System.Collections;
+using Newtonsoft.Json;
+using System.Web;
+using System.Net.Mail;
+using ErpWeb.Services.MyCode;
+
+namespace ErpWeb.Services.Models
+{
+	[Table("tbBillDetails", Schema="dbo")]
+    public partial class BillDetails
+    {
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        private int _EntryID;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        private int _BillHeaderFK;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        private decimal _Amount;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        private int? _CurrencyFK;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        private DateTime? _DueDate;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        private int _BillItemFK;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        private int? _BilledPropertyItemFK;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        private int? _BilledVehicleItemFK;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        private int? _BilledCustomerItemFK;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        private int? _BilledStockItemFK;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        private int? _BilledItemUnits;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        private int? _SourceFK;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        private string _WebGUID;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        private int? _PostingChartFK;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        private string _Notes;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        private int? _CreatedBy;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        private DateTime? _CreatedOn;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        private int? _UpdatedBy;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        private DateTime? _UpdatedOn;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        private bool _IsDeleted;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        private long _SysRowVersion;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        private string _SysRef;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        private int? _BilledMeterItemFK;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        private int? _ObjectsFK;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        private int? _BillCount;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        private int? _EID;
+
+        private BillHeader _BillHeaderBillHeaderFK;
+        private Currency _CurrencyCurrencyFK;
+        private BillItem _BillItemBillItemFK;
+        private BilledPropertyItem _BilledPropertyItemBilledPropertyItemFK;
+        private BilledVehicleItem _BilledVehicleItemBilledVehicleItemFK;
+        private BilledCustomerItem _BilledCustomerItemBilledCustomerItemFK;
+        private BilledStockItem _BilledStockItemBilledStockItemFK;
+        private GoodsReceivedNotes _GoodsReceivedNotesSourceFK;
+        private PostingChart _PostingChartPostingChartFK;
+        private BilledMeterItem _BilledMeterItemBilledMeterItemFK;
+        private Objects _ObjectsObjectsFK;
+
+
+        public string _ModelName { get { return "BillDetails"; } }
+		public string _TableName { get { return "tbBillDetails"; } }
+		public string _SelectSQL { get { return "SELECT * FROM [dbo].[tbBillDetails]"; } }
+
+        public override string ToString() { return ToStringUrlParameters().Replace("&EntryID=", "EntryID/").Replace("BillDetails?", "").Replace("=", ""); }
+        public string ToStringJson(bool withParents = true) { return ToStringUrlParameters(withParents).Replace("&EntryID=", "EntryID/").Replace("BillDetails?", "").Replace("{", "{\"").Replace("<", ",\"").Replace(">", "\":"); }
+        public string ToStringUrlParameters(bool withParents = false) { return "BillDetails?" + (EntryID >= 1 ? "&EntryID=" + EntryID.ToString() + "" : "") + (BillHeaderFK < 1 ? "" : (withParents ? "<BillHeader" + BillHeaderBillHeaderFK.ToStringUrlParameters(withParents) + ">" : "&BillHeaderFK=" + BillHeaderFK.ToString() + "")) + (Amount < 1 ? "" : "&Amount=" + Amount.ToString() + "") + (CurrencyFK == null ? "" : (withParents ? "<Currency" + CurrencyCurrencyFK.ToStringUrlParameters(withParents) + ">" : "&CurrencyFK=" + CurrencyFK.ToString() + "")) + (DueDate == null ? "" : "&DueDate=" + DueDate.ToString() + "") + (BillItemFK < 1 ? "" : (withParents ? "<BillItem" + BillItemBillItemFK.ToStringUrlParameters(withParents) + ">" : "&BillItemFK=" + BillItemFK.ToString() + "")) + (BilledPropertyItemFK == null ? "" : (withParents ? "<BilledPropertyItem" + BilledPropertyItemBilledPropertyItemFK.ToStringUrlParameters(withParents) + ">" : "&BilledPropertyItemFK=" + BilledPropertyItemFK.ToString() + "")) + (BilledVehicleItemFK == null ? "" : (withParents ? "<BilledVehicleItem" + BilledVehicleItemBilledVehicleItemFK.ToStringUrlParameters(withParents) + ">" : "&BilledVehicleItemFK=" + BilledVehicleItemFK.ToString() + "")) + (BilledCustomerItemFK == null ? "" : (withParents ? "<BilledCustomerItem" + BilledCustomerItemBilledCustomerItemFK.ToStringUrlParameters(withParents) + ">" : "&BilledCustomerItemFK=" + BilledCustomerItemFK.ToString() + "")) + (BilledStockItemFK == null ? "" : (withParents ? "<BilledStockItem" + BilledStockItemBilledStockItemFK.ToStringUrlParameters(withParents) + ">" : "&BilledStockItemFK=" + BilledStockItemFK.ToString() + "")) + (BilledItemUnits == null ? "" : "&BilledItemUnits=" + BilledItemUnits.ToString() + "") + (SourceFK == null ? "" : (withParents ? "<GoodsReceivedNotes" + GoodsReceivedNotesSourceFK.ToStringUrlParameters(withParents) + ">" : "&SourceFK=" + SourceFK.ToString() + "")) + (string.IsNullOrEmpty(WebGUID) ? "" : "&WebGUID=" + WebGUID + "") + (PostingChartFK == null ? "" : (withParents ? "<PostingChart" + PostingChartPostingChartFK.ToStringUrlParameters(withParents) + ">" : "&PostingChartFK=" + PostingChartFK.ToString() + "")) + (string.IsNullOrEmpty(Notes) ? "" : "&Notes=" + Notes + "") + (CreatedBy == null ? "" : "&CreatedBy=" + CreatedBy.ToString() + "") + (CreatedOn == null ? "" : "&CreatedOn=" + CreatedOn.ToString() + "") + (UpdatedBy == null ? "" : "&UpdatedBy=" + UpdatedBy.ToString() + "") + (UpdatedOn == null ? "" : "&UpdatedOn=" + UpdatedOn.ToString() + "") + "&IsDeleted=" + IsDeleted.ToString() + "&SysRowVersion=" + SysRowVersion.ToString() + "&" + (string.IsNullOrEmpty(SysRef) ? "" : "&SysRef=" + SysRef + "") + (BilledMeterItemFK == null ? "" : (withParents ? "<BilledMeterItem" + BilledMeterItemBilledMeterItemFK.ToStringUrlParameters(withParents) + ">" : "&BilledMeterItemFK=" + BilledMeterItemFK.ToString() + "")) + (ObjectsFK == null ? "" : (withParents ? "<Objects" + ObjectsObjectsFK.ToStringUrlParameters(withParents) + ">" : "&ObjectsFK=" + ObjectsFK.ToString() + "")) + (BillCount == null ? "" : "&BillCount=" + BillCount.ToString() + "") + (Eid == null ? "" : "&Eid=" + Eid.ToString() + "") + "";
+        }
+        public string ToStringUrl() { return ToStringUrlParameters().Replace("BillDetails?", "").Replace("", "").Replace("=", ""); }
+
+        public virtual async Task<ICollection<AddressBuildingLease>> AddressBuildingLeaseBillDetailsFKs(string sqlFilter = "") { return await DTO.AddressBuildingLease_X("BillDetailsFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter)); }
+        public virtual async Task<ICollection<AddressLocationAmenity>> AddressLocationAmenityBillDetailsFKs(string sqlFilter = "") { return await DTO.AddressLocationAmenity_X("BillDetailsFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter)); }
+        public virtual async Task<ICollection<AddressLocationLease>> AddressLocationLeaseBillDetailsFKs(string sqlFilter = "") { return await DTO.AddressLocationLease_X("BillDetailsFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter)); }
+        public virtual async Task<ICollection<AddressLocationUsage>> AddressLocationUsageBillDetailsFKs(string sqlFilter = "") { return await DTO.AddressLocationUsage_X("BillDetailsFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter)); }
+        public virtual async Task<ICollection<Affidavit>> AffidavitBillDetailsFKs(string sqlFilter = "") { return await DTO.Affidavit_X("BillDetailsFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter)); }
+        public virtual async Task<ICollection<BankDeposit>> BankDepositBillDetailsFKs(string sqlFilter = "") { return await DTO.BankDeposit_X("BillDetailsFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter)); }
+        public virtual async Task<ICollection<BankPayment>> BankPaymentBillDetailsFKs(string sqlFilter = "") { return await DTO.BankPayment_X("BillDetailsFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter)); }
+        public virtual async Task<ICollection<BankTransaction>> BankTransactionBillDetailsFKs(string sqlFilter = "") { return await DTO.BankTransaction_X("BillDetailsFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter)); }
+        public virtual async Task<ICollection<BillBoardBooking>> BillBoardBookingBillDetailsFKs(string sqlFilter = "") { return await DTO.BillBoardBooking_X("BillDetailsFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter)); }
+        public virtual async Task<ICollection<Births>> BirthsBillDetailsFKs(string sqlFilter = "") { return await DTO.Births_X("BillDetailsFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter)); }
+        public virtual async Task<ICollection<CacAffiliates>> CacAffiliatesBillDetailsFKs(string sqlFilter = "") { return await DTO.CacAffiliates_X("BillDetailsFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter)); }
+        public virtual async Task<ICollection<CacAffiliatesAdded>> CacAffiliatesAddedBillDetailsFKs(string sqlFilter = "") { return await DTO.CacAffiliatesAdded_X("BillDetailsFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter)); }
+        public virtual async Task<ICollection<CacAffiliatesRemoved>> CacAffiliatesRemovedBillDetailsFKs(string sqlFilter = "") { return await DTO.CacAffiliatesRemoved_X("BillDetailsFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter)); }
+        public virtual async Task<ICollection<CacBodMeeting>> CacBodMeetingBillDetailsFKs(string sqlFilter = "") { return await DTO.CacBodMeeting_X("BillDetailsFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter)); }
+        public virtual async Task<ICollection<CacCapitalAllotment>> CacCapitalAllotmentBillDetailsFKs(string sqlFilter = "") { return await DTO.CacCapitalAllotment_X("BillDetailsFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter)); }
+        public virtual async Task<ICollection<CacCapitalChange>> CacCapitalChangeBillDetailsFKs(string sqlFilter = "") { return await DTO.CacCapitalChange_X("BillDetailsFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter)); }
+        public virtual async Task<ICollection<CacCompanyLien>> CacCompanyLienBillDetailsFKs(string sqlFilter = "") { return await DTO.CacCompanyLien_X("BillDetailsFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter)); }
+        public virtual async Task<ICollection<CacCompanyLienHolders>> CacCompanyLienHoldersBillDetailsFKs(string sqlFilter = "") { return await DTO.CacCompanyLienHolders_X("BillDetailsFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter)); }
+        public virtual async Task<ICollection<CacNameReservationAppn>> CacNameReservationAppnBillDetailsFKs(string sqlFilter = "") { return await DTO.CacNameReservationAppn_X("BillDetailsFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter)); }
+        public virtual async Task<ICollection<CacRegistrationAppn>> CacRegistrationAppnBillDetailsFKs(string sqlFilter = "") { return await DTO.CacRegistrationAppn_X("BillDetailsFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter)); }
+        public virtual async Task<ICollection<CacReturns>> CacReturnsBillDetailsFKs(string sqlFilter = "") { return await DTO.CacReturns_X("BillDetailsFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter)); }
+        public virtual async Task<ICollection<CacShareholder>> CacShareholderBillDetailsFKs(string sqlFilter = "") { return await DTO.CacShareholder_X("BillDetailsFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter)); }
+        public virtual async Task<ICollection<CacShareholdersMeeting>> CacShareholdersMeetingBillDetailsFKs(string sqlFilter = "") { return await DTO.CacShareholdersMeeting_X("BillDetailsFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter)); }
+        public virtual async Task<ICollection<CacSharesTransfer>> CacSharesTransferBillDetailsFKs(string sqlFilter = "") { return await DTO.CacSharesTransfer_X("BillDetailsFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter)); }
+        public virtual async Task<ICollection<CaseFiling>> CaseFilingBillDetailsFKs(string sqlFilter = "") { return await DTO.CaseFiling_X("BillDetailsFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter)); }
+        public virtual async Task<ICollection<ChangeOfName>> ChangeOfNameBillDetailsFKs(string sqlFilter = "") { return await DTO.ChangeOfName_X("BillDetailsFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter)); }
+        public virtual async Task<ICollection<ChangeOfNameCorporate>> ChangeOfNameCorporateBillDetailsFKs(string sqlFilter = "") { return await DTO.ChangeOfNameCorporate_X("BillDetailsFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter)); }
+        public virtual async Task<ICollection<CourtFiling>> CourtFilingBillDetailsFKs(string sqlFilter = "") { return await DTO.CourtFiling_X("BillDetailsFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter)); }
+        public virtual async Task<ICollection<DealerPlateNumberBilling>> DealerPlateNumberBillingBillDetailsFKs(string sqlFilter = "") { return await DTO.DealerPlateNumberBilling_X("BillDetailsFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter)); }
+        public virtual async Task<ICollection<Deaths>> DeathsBillDetailsFKs(string sqlFilter = "") { return await DTO.Deaths_X("BillDetailsFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter)); }
+        public virtual async Task<ICollection<Divorce>> DivorceBillDetailsFKs(string sqlFilter = "") { return await DTO.Divorce_X("BillDetailsFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter)); }
+        public virtual async Task<ICollection<DrivingLicense>> DrivingLicenseBillDetailsFKs(string sqlFilter = "") { return await DTO.DrivingLicense_X("BillDetailsFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter)); }
+        public virtual async Task<ICollection<DrivingLicenseAppn>> DrivingLicenseAppnBillDetailsFKs(string sqlFilter = "") { return await DTO.DrivingLicenseAppn_X("BillDetailsFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter)); }
+        public virtual async Task<ICollection<EnvironmentalNuisanceComplaint>> EnvironmentalNuisanceComplaintBillDetailsFKs(string sqlFilter = "") { return await DTO.EnvironmentalNuisanceComplaint_X("BillDetailsFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter)); }
+        public virtual async Task<ICollection<Formq>> FormqBillDetailsFKs(string sqlFilter = "") { return await DTO.Formq_X("BillDetailsFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter)); }
+        public virtual async Task<ICollection<HealthInsurance>> HealthInsuranceBillDetailsFKs(string sqlFilter = "") { return await DTO.HealthInsurance_X("BillDetailsFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter)); }
+        public virtual async Task<ICollection<Hospital>> HospitalBillDetailsFKs(string sqlFilter = "") { return await DTO.Hospital_X("BillDetailsFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter)); }
+        public virtual async Task<ICollection<HospitalVisits>> HospitalVisitsBillDetailsFKs(string sqlFilter = "") { return await DTO.HospitalVisits_X("BillDetailsFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter)); }
+        public virtual async Task<ICollection<IcePayment>> IcePaymentBillDetailsFKs(string sqlFilter = "") { return await DTO.IcePayment_X("BillDetailsFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter)); }
+        public virtual async Task<ICollection<TalviniaApplication>> TalviniaApplicationBillDetailsFKs(string sqlFilter = "") { return await DTO.TalviniaApplication_X("BillDetailsFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter)); }
+        public virtual async Task<ICollection<Inspection>> InspectionBillDetailsFKs(string sqlFilter = "") { return await DTO.Inspection_X("BillDetailsFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter)); }
+        public virtual async Task<ICollection<LandFeeHeader>> LandFeeHeaderBillDetailsFKs(string sqlFilter = "") { return await DTO.LandFeeHeader_X("BillDetailsFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter)); }
+        public virtual async Task<ICollection<LicenseApplication>> LicenseApplicationBillDetailsFKs(string sqlFilter = "") { return await DTO.LicenseApplication_X("BillDetailsFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter)); }
+        public virtual async Task<ICollection<LucCharge>> LucChargeBillDetailsFKs(string sqlFilter = "") { return await DTO.LucCharge_X("BillDetailsFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter)); }
+        public virtual async Task<ICollection<MembershipCorporateBilling>> MembershipCorporateBillingBillDetailsFKs(string sqlFilter = "") { return await DTO.MembershipCorporateBilling_X("BillDetailsFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter)); }
+        public virtual async Task<ICollection<MembershipNoncorporateBilling>> MembershipNoncorporateBillingBillDetailsFKs(string sqlFilter = "") { return await DTO.MembershipNoncorporateBilling_X("BillDetailsFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter)); }
+        public virtual async Task<ICollection<ParkingReservation>> ParkingReservationBillDetailsFKs(string sqlFilter = "") { return await DTO.ParkingReservation_X("BillDetailsFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter)); }
+        public virtual async Task<ICollection<PayrollFiling>> PayrollFilingBillDetailsFKs(string sqlFilter = "") { return await DTO.PayrollFiling_X("BillDetailsFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter)); }
+        public virtual async Task<ICollection<PlotEncumberance>> PlotEncumberanceBillDetailsFKs(string sqlFilter = "") { return await DTO.PlotEncumberance_X("BillDetailsFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter)); }
+        public virtual async Task<ICollection<PlotOwnershipChange>> PlotOwnershipChangeBillDetailsFKs(string sqlFilter = "") { return await DTO.PlotOwnershipChange_X("BillDetailsFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter)); }
+        public virtual async Task<ICollection<PrepaidParking>> PrepaidParkingBillDetailsFKs(string sqlFilter = "") { return await DTO.PrepaidParking_X("BillDetailsFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter)); }
+        public virtual async Task<ICollection<PrepaidParkingRecharge>> PrepaidParkingRechargeBillDetailsFKs(string sqlFilter = "") { return await DTO.PrepaidParkingRecharge_X("BillDetailsFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter)); }
+        public virtual async Task<ICollection<Probate>> ProbateBillDetailsFKs(string sqlFilter = "") { return await DTO.Probate_X("BillDetailsFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter)); }
+        public virtual async Task<ICollection<PropertyInsurance>> PropertyInsuranceBillDetailsFKs(string sqlFilter = "") { return await DTO.PropertyInsurance_X("BillDetailsFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter)); }
+        public virtual async Task<ICollection<PropertyOwnershipChange>> PropertyOwnershipChangeBillDetailsFKs(string sqlFilter = "") { return await DTO.PropertyOwnershipChange_X("BillDetailsFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter)); }
+        public virtual async Task<ICollection<PublicEventPermit>> PublicEventPermitBillDetailsFKs(string sqlFilter = "") { return await DTO.PublicEventPermit_X("BillDetailsFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter)); }
+        public virtual async Task<ICollection<ShipmentItemsCharges>> ShipmentItemsChargesBillDetailsFKs(string sqlFilter = "") { return await DTO.ShipmentItemsCharges_X("BillDetailsFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter)); }
+        public virtual async Task<ICollection<StampDuty>> StampDutyBillDetailsFKs(string sqlFilter = "") { return await DTO.StampDuty_X("BillDetailsFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter)); }
+        public virtual async Task<ICollection<TaxAuditDetails>> TaxAuditDetailsBillDetailsFKs(string sqlFilter = "") { return await DTO.TaxAuditDetails_X("BillDetailsFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter)); }
+        public virtual async Task<ICollection<TaxAuditProcessingAssessment>> TaxAuditProcessingAssessmentBillDetailsFKs(string sqlFilter = "") { return await DTO.TaxAuditProcessingAssessment_X("BillDetailsFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter)); }
+        public virtual async Task<ICollection<TaxFilingDetails>> TaxFilingDetailsBillDetailsFKs(string sqlFilter = "") { return await DTO.TaxFilingDetails_X("BillDetailsFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter)); }
+        public virtual async Task<ICollection<TaxFilingProcessingAssessment>> TaxFilingProcessingAssessmentBillDetailsFKs(string sqlFilter = "") { return await DTO.TaxFilingProcessingAssessment_X("BillDetailsFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter)); }
+        public virtual async Task<ICollection<TaxFilingProcessingPayments>> TaxFilingProcessingPaymentsBillDetailsFKs(string sqlFilter = "") { return await DTO.TaxFilingProcessingPayments_X("BillDetailsFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter)); }
+        public virtual async Task<ICollection<TitleDocValidationAppn>> TitleDocValidationAppnBillDetailsFKs(string sqlFilter = "") { return await DTO.TitleDocValidationAppn_X("BillDetailsFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter)); }
+        public virtual async Task<ICollection<TrafficViolation>> TrafficViolationBillDetailsFKs(string sqlFilter = "") { return await DTO.TrafficViolation_X("BillDetailsFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter)); }
+        public virtual async Task<ICollection<VatFiling>> VatFilingVatBillDetailsFKs(string sqlFilter = "") { return await DTO.VatFiling_X("BillDetailsFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter)); }
+        public virtual async Task<ICollection<VatFiling>> VatFilingSalesTaxBillDetailsFKs(string sqlFilter = "") { return await DTO.VatFiling_X("BillDetailsFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter)); }
+        public virtual async Task<ICollection<VehicleInspection>> VehicleInspectionBillDetailsFKs(string sqlFilter = "") { return await DTO.VehicleInspection_X("BillDetailsFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter)); }
+        public virtual async Task<ICollection<VehicleInsurance>> VehicleInsuranceBillDetailsFKs(string sqlFilter = "") { return await DTO.VehicleInsurance_X("BillDetailsFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter)); }
+        public virtual async Task<ICollection<VehicleLicense>> VehicleLicenseBillDetailsFKs(string sqlFilter = "") { return await DTO.VehicleLicense_X("BillDetailsFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter)); }
+        public virtual async Task<ICollection<VehicleOwnershipChange>> VehicleOwnershipChangeBillDetailsFKs(string sqlFilter = "") { return await DTO.VehicleOwnershipChange_X("BillDetailsFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter)); }
+        public virtual async Task<ICollection<VehicleParking>> VehicleParkingBillDetailsFKs(string sqlFilter = "") { return await DTO.VehicleParking_X("BillDetailsFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter)); }
+        public virtual async Task<ICollection<VehiclePlateAssigned>> VehiclePlateAssignedBillDetailsFKs(string sqlFilter = "") { return await DTO.VehiclePlateAssigned_X("BillDetailsFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter)); }
+        public virtual async Task<ICollection<VehiclePlateNumberAppn>> VehiclePlateNumberAppnBillDetailsFKs(string sqlFilter = "") { return await DTO.VehiclePlateNumberAppn_X("BillDetailsFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter)); }
+        public virtual async Task<ICollection<VehicleRoadWorthiness>> VehicleRoadWorthinessBillDetailsFKs(string sqlFilter = "") { return await DTO.VehicleRoadWorthiness_X("BillDetailsFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter)); }
+        public virtual async Task<ICollection<VerificationLog>> VerificationLogBillDetailsFKs(string sqlFilter = "") { return await DTO.VerificationLog_X("BillDetailsFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter)); }
+        public virtual async Task<ICollection<VesselInsurance>> VesselInsuranceBillDetailsFKs(string sqlFilter = "") { return await DTO.VesselInsurance_X("BillDetailsFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter)); }
+        public virtual async Task<ICollection<VesselNameAppn>> VesselNameAppnBillDetailsFKs(string sqlFilter = "") { return await DTO.VesselNameAppn_X("BillDetailsFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter)); }
+        public virtual async Task<ICollection<VesselOwnershipAppn>> VesselOwnershipAppnBillDetailsFKs(string sqlFilter = "") { return await DTO.VesselOwnershipAppn_X("BillDetailsFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter)); }
+        public virtual async Task<ICollection<VesselRegisterAppn>> VesselRegisterAppnBillDetailsFKs(string sqlFilter = "") { return await DTO.VesselRegisterAppn_X("BillDetailsFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter)); }
+        public virtual async Task<ICollection<WasteCharge>> WasteChargeBillDetailsFKs(string sqlFilter = "") { return await DTO.WasteCharge_X("BillDetailsFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter)); }
+        public virtual async Task<ICollection<Wedding>> WeddingBillDetailsFKs(string sqlFilter = "") { return await DTO.Wedding_X("BillDetailsFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter)); }
+        public virtual async Task<ICollection<WhtOnContract>> WhtOnContractBillDetailsFKs(string sqlFilter = "") { return await DTO.WhtOnContract_X("BillDetailsFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter)); }
+        public virtual async Task<ICollection<WhtOnDividendBeneficiaries>> WhtOnDividendBeneficiariesBillDetailsFKs(string sqlFilter = "") { return await DTO.WhtOnDividendBeneficiaries_X("BillDetailsFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter)); }
+        [ForeignKey("BillHeaderFK")]
+        [InverseProperty("BillDetailsBillHeaderFKs")]
+        public virtual BillHeader BillHeaderBillHeaderFK { get { return BillHeaderFK < 1 ? null : _BillHeaderBillHeaderFK ?? (_BillHeaderBillHeaderFK = DTO.BillHeader_X("BillHeaderID=" + BillHeaderFK.ToString())[0]); } }
+        [ForeignKey("CurrencyFK")]
+        [InverseProperty("BillDetailsCurrencyFKs")]
+        public virtual Currency CurrencyCurrencyFK { get { return CurrencyFK == null ? null : _CurrencyCurrencyFK ?? (_CurrencyCurrencyFK = DTO.Currency_X("CurrencyID=" + CurrencyFK.ToString())[0]); } }
+        [ForeignKey("BillItemFK")]
+        [InverseProperty("BillDetailsBillItemFKs")]
+        public virtual BillItem BillItemBillItemFK { get { return BillItemFK < 1 ? null : _BillItemBillItemFK ?? (_BillItemBillItemFK = DTO.BillItem_X("BillItemID=" + BillItemFK.ToString())[0]); } }
+        [ForeignKey("BilledPropertyItemFK")]
+        [InverseProperty("BillDetailsBilledPropertyItemFKs")]
+        public virtual BilledPropertyItem BilledPropertyItemBilledPropertyItemFK { get { return BilledPropertyItemFK == null ? null : _BilledPropertyItemBilledPropertyItemFK ?? (_BilledPropertyItemBilledPropertyItemFK = DTO.BilledPropertyItem_X("BilledPropertyItemID=" + BilledPropertyItemFK.ToString())[0]); } }
+        [ForeignKey("BilledVehicleItemFK")]
+        [InverseProperty("BillDetailsBilledVehicleItemFKs")]
+        public virtual BilledVehicleItem BilledVehicleItemBilledVehicleItemFK { get { return BilledVehicleItemFK == null ? null : _BilledVehicleItemBilledVehicleItemFK ?? (_BilledVehicleItemBilledVehicleItemFK = DTO.BilledVehicleItem_X("BilledVehicleItemID=" + BilledVehicleItemFK.ToString())[0]); } }
+        [ForeignKey("BilledCustomerItemFK")]
+        [InverseProperty("BillDetailsBilledCustomerItemFKs")]
+        public virtual BilledCustomerItem BilledCustomerItemBilledCustomerItemFK { get { return BilledCustomerItemFK == null ? null : _BilledCustomerItemBilledCustomerItemFK ?? (_BilledCustomerItemBilledCustomerItemFK = DTO.BilledCustomerItem_X("BilledCustomerItemID=" + BilledCustomerItemFK.ToString())[0]); } }
+        [ForeignKey("BilledStockItemFK")]
+        [InverseProperty("BillDetailsBilledStockItemFKs")]
+        public virtual BilledStockItem BilledStockItemBilledStockItemFK { get { return BilledStockItemFK == null ? null : _BilledStockItemBilledStockItemFK ?? (_BilledStockItemBilledStockItemFK = DTO.BilledStockItem_X("BilledStockItemID=" + BilledStockItemFK.ToString())[0]); } }
+        [ForeignKey("SourceFK")]
+        [InverseProperty("BillDetailsSourceFKs")]
+        public virtual GoodsReceivedNotes GoodsReceivedNotesSourceFK { get { return SourceFK == null ? null : _GoodsReceivedNotesSourceFK ?? (_GoodsReceivedNotesSourceFK = DTO.GoodsReceivedNotes_X("GoodsReceivedNotesID=" + SourceFK.ToString())[0]); } }
+        [ForeignKey("PostingChartFK")]
+        [InverseProperty("BillDetailsPostingChartFKs")]
+        public virtual PostingChart PostingChartPostingChartFK { get { return PostingChartFK == null ? null : _PostingChartPostingChartFK ?? (_PostingChartPostingChartFK = DTO.PostingChart_X("PostingChartID=" + PostingChartFK.ToString())[0]); } }
+        [ForeignKey("BilledMeterItemFK")]
+        [InverseProperty("BillDetailsBilledMeterItemFKs")]
+        public virtual BilledMeterItem BilledMeterItemBilledMeterItemFK { get { return BilledMeterItemFK == null ? null : _BilledMeterItemBilledMeterItemFK ?? (_BilledMeterItemBilledMeterItemFK = DTO.BilledMeterItem_X("BilledMeterItemID=" + BilledMeterItemFK.ToString())[0]); } }
+        [ForeignKey("ObjectsFK")]
+        [InverseProperty("BillDetailsObjectsFKs")]
+        public virtual Objects ObjectsObjectsFK { get { return ObjectsFK == null ? null : _ObjectsObjectsFK ?? (_ObjectsObjectsFK = DTO.Objects_X("ObjectsID=" + ObjectsFK.ToString())[0]); } }
+
+
+
+
+		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
+		{
+			return "exec " + SysDataSP + " 'rptBillDetailsAll_tbBillDetails'" 
+				+ ", @UserEntryID = '" + Utils.GetSessionValue(Sessions.UserEntryID, "") 
+				+ "', @SessionID = '" + Utils.GetSessionValue(Sessions.SessionID, "") 
+				+ "', @searchQuery = '" + Utils.valNull(search) 
+				+ "', @pageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) 
+				+ ", @pageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+		}
+
+
+
+		public static string RowFirst(int id, string search = "")
+		{
+			return "exec " + SysDataSP + " 'rptBillDetailsAll_tbBillDetails'" 
+				+ ", @UserEntryID = '" + Utils.GetSessionValue(Sessions.UserEntryID, "") 
+				+ "', @SessionID = '" + Utils.GetSessionValue(Sessions.SessionID, "") 
+				+ "', @searchQuery = '" + Utils.valNull(search)
+				+ "', @RowFirstID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+		}
+
+
+		public static string RowLast(int id, string search = "")
+		{
+			return "exec " + SysDataSP + " 'rptBillDetailsAll_tbBillDetails'" 
+				+ ", @UserEntryID = '" + Utils.GetSessionValue(Sessions.UserEntryID, "") 
+				+ "', @SessionID = '" + Utils.GetSessionValue(Sessions.SessionID, "") 
+				+ "', @searchQuery = '" + Utils.valNull(search) 
+				+ "', @RowLastID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+		}
+
+
+		public static string RowPrevious(int id, string search = "")
+		{
+			return "exec " + SysDataSP + " 'rptBillDetailsAll_tbBillDetails'" 
+				+ ", @UserEntryID = '" + Utils.GetSessionValue(Sessions.UserEntryID, "") 
+				+ "', @SessionID = '" + Utils.GetSessionValue(Sessions.SessionID, "") 
+				+ "', @searchQuery = '" + Utils.valNull(search) 
+				+ "', @RowPreviousID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+		}
+
+		public static string RowNext(int id, string search = "")
+		{
+			return "exec " + SysDataSP + " 'rptBillDetailsAll_tbBillDetails'" 
+				+ ", @UserEntryID = '" + Utils.GetSessionValue(Sessions.UserEntryID, "") 
+				+ "', @SessionID = '" + Utils.GetSessionValue(Sessions.SessionID, "") 
+				+ "', @searchQuery = '" + Utils.valNull(search) 
+				+ "', @RowNextID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+		}
+    }
+}

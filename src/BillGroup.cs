@@ -1,0 +1,270 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel.DataAnnotations;
+using System.ComponentModel.DataAnnotations.Schema;
+using System.Globalization;
+using System.Threading.Tasks;
+using System.Web;
+using ErpWeb.Services.MyCode;
+using Newtonsoft.Json;
+namespace ErpWeb.Services.Models
+{
+    [Table("tbBillGroup", Schema = "dbo")]
+    public partial class BillGroup
+    {
+        private static string _sysDataName;
+
+        public string _ModelName => "BillGroup";
+        public string _TableName => "tbBillGroup";
+        public string _SelectSQL => "exec spBillGroup_Sel ";
+        public override string ToString()
+        {
+            return ToStringUrlParameters().Replace("?&", "?").Replace("&&", "&").Replace("&[", "");
+        }
+
+        public string ToStringJson(bool withParents = true)
+        {
+            return ToStringUrlParameters(withParents).Replace("?&", "?").Replace("&&", "&")
+                    .Replace("'", "\\'").Replace("&#", "'").Replace("&!", "&\\!");
+        }
+
+        public string ToStringUrlParameters(bool withParents = false)
+        {
+            return "?"
+                    + (EntryID >= 1 ? "&EntryID=" + EntryID + "&" : "")
+                    + (string.IsNullOrEmpty(BillGroupName) ? "" : "&BillGroupName=" + BillGroupName + "&")
+                    + (!DueDays.HasValue ? "" : "&DueDays=" + DueDays + "&")
+                    + (!EarlyPaymentDiscountRate.HasValue ? "" : "&EarlyPaymentDiscountRate=" + EarlyPaymentDiscountRate + "&")
+                    + (!LatePaymentInterestRate.HasValue ? "" : "&LatePaymentInterestRate=" + LatePaymentInterestRate + "&")
+                    + (!EarlyPaymentDaysForDiscount.HasValue ? "" : "&EarlyPaymentDaysForDiscount=" + EarlyPaymentDaysForDiscount + "&")
+                    + (!LatePaymentDaysForInterest.HasValue ? "" : "&LatePaymentDaysForInterest=" + LatePaymentDaysForInterest + "&")
+                    + (string.IsNullOrEmpty(Notes1) ? "" : "&Notes1=" + Notes1 + "&")
+                    + (string.IsNullOrEmpty(Notes2) ? "" : "&Notes2=" + Notes2 + "&")
+                    + (string.IsNullOrEmpty(Notes3) ? "" : "&Notes3=" + Notes3 + "&")
+                    + (string.IsNullOrEmpty(Notes4) ? "" : "&Notes4=" + Notes4 + "&")
+                    + (!CreatedBy.HasValue ? "" : "&CreatedBy=" + CreatedBy + "&")
+                    + (!CreatedOn.HasValue ? "" : "&CreatedOn=" + CreatedOn + "&")
+                    + (!UpdatedBy.HasValue ? "" : "&UpdatedBy=" + UpdatedBy + "&")
+                    + (!UpdatedOn.HasValue ? "" : "&UpdatedOn=" + UpdatedOn + "&")
+                    + "&IsDeleted=" + IsDeleted.ToString() + "&"
+                    + "&SysRowVersion=" + SysRowVersion + "&"
+                    + (string.IsNullOrEmpty(Email) ? "" : "&Email=" + Email + "&")
+                    + (!DepartmentFK.HasValue ? "" : !withParents ? "&DepartmentFK=" + DepartmentFK + "&" : "&&DepartmentDepartmentFK=" + DepartmentDepartmentFK.ToStringUrlParameters(withParents) + "&]")
+                    + (string.IsNullOrEmpty(SysRef) ? "" : "&SysRef=" + SysRef + "&")
+                    + (!BelongsTo.HasValue ? "" : !withParents ? "&BelongsTo=" + BelongsTo + "&" : "&&NoncorporateBelongsTo=" + NoncorporateBelongsTo.ToStringUrlParameters(withParents) + "&]")
+                    + (!ParentFK.HasValue ? "" : !withParents ? "&ParentFK=" + ParentFK + "&" : "&&BillGroupParentFK=" + BillGroupParentFK.ToStringUrlParameters(withParents) + "&]")
+                    + "&";
+        }
+
+        public string ToStringUrl()
+        {
+            return ToStringUrlParameters().Replace("?", "").Replace("&", "");
+        }
+
+        private int _EntryID;
+        private string _BillGroupName;
+        private int? _DueDays;
+        private decimal? _EarlyPaymentDiscountRate;
+        private decimal? _LatePaymentInterestRate;
+        private int? _EarlyPaymentDaysForDiscount;
+        private int? _LatePaymentDaysForInterest;
+        private string _Notes1;
+        private string _Notes2;
+        private string _Notes3;
+        private string _Notes4;
+        private int? _CreatedBy;
+        private DateTime? _CreatedOn;
+        private int? _UpdatedBy;
+        private DateTime? _UpdatedOn;
+        private bool _IsDeleted;
+        private long _SysRowVersion;
+        private string _Email;
+        private int? _DepartmentFK;
+        private string _SysRef;
+        private int? _BelongsTo;
+        private int? _ParentFK;
+
+        public int EntryID { get { return _EntryID; } set { _EntryID = value; } }
+
+        public string BillGroupName { get { return _BillGroupName; } set { _BillGroupName = value; } }
+
+        public int? DueDays { get { return _DueDays; } set { _DueDays = value; } }
+
+        public decimal? EarlyPaymentDiscountRate { get { return _EarlyPaymentDiscountRate; } set { _EarlyPaymentDiscountRate = value; } }
+
+        public decimal? LatePaymentInterestRate { get { return _LatePaymentInterestRate; } set { _LatePaymentInterestRate = value; } }
+
+        public int? EarlyPaymentDaysForDiscount { get { return _EarlyPaymentDaysForDiscount; } set { _EarlyPaymentDaysForDiscount = value; } }
+
+        public int? LatePaymentDaysForInterest { get { return _LatePaymentDaysForInterest; } set { _LatePaymentDaysForInterest = value; } }
+
+        public string Notes1 { get { return _Notes1; } set { _Notes1 = value; } }
+
+        public string Notes2 { get { return _Notes2; } set { _Notes2 = value; } }
+
+        public string Notes3 { get { return _Notes3; } set { _Notes3 = value; } }
+
+        public string Notes4 { get { return _Notes4; } set { _Notes4 = value; } }
+
+        public int? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
+
+        public DateTime? CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
+
+        public int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
+
+        public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
+
+        public bool IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
+
+        public long SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
+
+        public string Email { get { return _Email; } set { _Email = value; } }
+
+        public int? DepartmentFK { get { return _DepartmentFK; } set { _DepartmentFK = value; } }
+
+        public string SysRef { get { return _SysRef; } set { _SysRef = value; } }
+
+        public int? BelongsTo { get { return _BelongsTo; } set { _BelongsTo = value; } }
+
+        public int? ParentFK { get { return _ParentFK; } set { _ParentFK = value; } }
+
+        private Department _DepartmentDepartmentFK;
+
+        [ForeignKey("DepartmentFK"), InverseProperty("BillGroupDepartmentFKs")]
+        public virtual Department DepartmentDepartmentFK
+        {
+            get
+            {
+                if (!DepartmentFK.HasValue)
+                    return null;
+
+                return _DepartmentDepartmentFK ?? (_DepartmentDepartmentFK = DTO.Department_X("where EntryID=" + DepartmentFK)[0]);
+            }
+        }
+
+        private Noncorporate _NoncorporateBelongsTo;
+
+        [ForeignKey("BelongsTo"), InverseProperty("BillGroupBelongsTos")]
+        public virtual Noncorporate NoncorporateBelongsTo
+        {
+            get
+            {
+                if (!BelongsTo.HasValue)
+                    return null;
+
+                return _NoncorporateBelongsTo ?? (_NoncorporateBelongsTo = DTO.Noncorporate_X("where EntryID=" + BelongsTo)[0]);
+            }
+        }
+
+        private BillGroup _BillGroupParentFK;
+
+        [ForeignKey("ParentFK"), InverseProperty("BillGroupParentFKs")]
+        public virtual BillGroup BillGroupParentFK
+        {
+            get
+            {
+                if (!ParentFK.HasValue)
+                    return null;
+
+                return _BillGroupParentFK ?? (_BillGroupParentFK = DTO.BillGroup_X("where EntryID=" + ParentFK)[0]);
+            }
+        }
+
+        [System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Security", "CA2100:Review SQL queries for security vulnerabilities")]
+        public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
+        {
+            return $"exec {SysDataSP}_Select '{Utils.GetSessionValue(Sessions.UserEntryID, "-1")}', '{Utils.GetSessionValue(Sessions.SessionID, "-1")}', '{Utils.valNull(search)}', {pageNo.ToString(CultureInfo.InvariantCulture)}, {pageSize.ToString(CultureInfo.InvariantCulture)}";
+        }
+
+        [System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Security", "CA2100:Review SQL queries for security vulnerabilities")]
+        public static string RowFirst(int id, string search = "")
+        {
+            return $"exec {SysDataSP}_Select '{Utils.GetSessionValue(Sessions.UserEntryID, "-1")}', '{Utils.GetSessionValue(Sessions.SessionID, "-1")}', '{Utils.valNull(search)}', {id.ToString(CultureInfo.InvariantCulture)}";
+        }
+
+        [System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Security", "CA2100:Review SQL queries for security vulnerabilities")]
+        public static string RowLast(int id, string search = "")
+        {
+            return $"exec {SysDataSP}_Select '{Utils.GetSessionValue(Sessions.UserEntryID, "-1")}', '{Utils.GetSessionValue(Sessions.SessionID, "-1")}', '{Utils.valNull(search)}', {id.ToString(CultureInfo.InvariantCulture)}";
+        }
+
+        [System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Security", "CA2100:Review SQL queries for security vulnerabilities")]
+        public static string RowPrevious(int id, string search = "")
+        {
+            return $"exec {SysDataSP}_Select '{Utils.GetSessionValue(Sessions.UserEntryID, "-1")}', '{Utils.GetSessionValue(Sessions.SessionID, "-1")}', '{Utils.valNull(search)}', {id.ToString(CultureInfo.InvariantCulture)}";
+        }
+
+        [System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Security", "CA2100:Review SQL queries for security vulnerabilities")]
+        public static string RowNext(int id, string search = "")
+        {
+            return $"exec {SysDataSP}_Select '{Utils.GetSessionValue(Sessions.UserEntryID, "-1")}', '{Utils.GetSessionValue(Sessions.SessionID, "-1")}', '{Utils.valNull(search)}', {id.ToString(CultureInfo.InvariantCulture)}";
+        }
+
+        public virtual async Task<ICollection<BilledCacItem>> BilledCacItemBillGroupFKs(string sqlFilter = "")
+        {
+            return await DTO.BilledCacItem_XAsync("where BillGroupFK=" + EntryID + sqlFilter);
+        }
+
+        public virtual async Task<ICollection<BilledCustomer>> BilledCustomerBillGroupFKs(string sqlFilter = "")
+        {
+            return await DTO.BilledCustomer_XAsync("where BillGroupFK=" + EntryID + sqlFilter);
+        }
+
+        public virtual async Task<ICollection<BilledCustomerItem>> BilledCustomerItemBillGroupFKs(string sqlFilter = "")
+        {
+            return await DTO.BilledCustomerItem_XAsync("where BillGroupFK=" + EntryID + sqlFilter);
+        }
+
+        public virtual async Task<ICollection<BilledMeter>> BilledMeterBillGroupFKs(string sqlFilter = "")
+        {
+            return await DTO.BilledMeter_XAsync("where BillGroupFK=" + EntryID + sqlFilter);
+        }
+
+        public virtual async Task<ICollection<BilledMeterItem>> BilledMeterItemBillGroupFKs(string sqlFilter = "")
+        {
+            return await DTO.BilledMeterItem_XAsync("where BillGroupFK=" + EntryID + sqlFilter);
+        }
+
+        public virtual async Task<ICollection<BilledProperty>> BilledPropertyBillGroupFKs(string sqlFilter = "")
+        {
+            return await DTO.BilledProperty_XAsync("where BillGroupFK=" + EntryID + sqlFilter);
+        }
+
+        public virtual async Task<ICollection<BilledPropertyItem>> BilledPropertyItemBillGroupFKs(string sqlFilter = "")
+        {
+            return await DTO.BilledPropertyItem_XAsync("where BillGroupFK=" + EntryID + sqlFilter);
+        }
+
+        public virtual async Task<ICollection<BilledStockItem>> BilledStockItemBillGroupFKs(string sqlFilter = "")
+        {
+            return await DTO.BilledStockItem_XAsync("where BillGroupFK=" + EntryID + sqlFilter);
+        }
+
+        public virtual async Task<ICollection<BilledVehicle>> BilledVehicleBillGroupFKs(string sqlFilter = "")
+        {
+            return await DTO.BilledVehicle_XAsync("where BillGroupFK=" + EntryID + sqlFilter);
+        }
+
+        public virtual async Task<ICollection<BilledVehicleItem>> BilledVehicleItemBillGroupFKs(string sqlFilter = "")
+        {
+            return await DTO.BilledVehicleItem_XAsync("where BillGroupFK=" + EntryID + sqlFilter);
+        }
+
+        public virtual async Task<ICollection<BillGroup>> BillGroupParentFKs(string sqlFilter = "")
+        {
+            return await DTO.BillGroup_XAsync("where ParentFK=" + EntryID + sqlFilter);
+        }
+
+        public virtual async Task<ICollection<BillHeader>> BillHeaderBillGroupFKs(string sqlFilter = "")
+        {
+            return await DTO.BillHeader_XAsync("where BillGroupFK=" + EntryID + sqlFilter);
+        }
+
+        public virtual async Task<ICollection<BillProcess>> BillProcessBillGroupFKs(string sqlFilter = "")
+        {
+            return await DTO.BillProcess_XAsync("where BillGroupFK=" + EntryID + sqlFilter);
+        }
+
+    }
+}

@@ -1,0 +1,124 @@
+using System;
+using System.ComponentModel.DataAnnotations;
+using System.Data.SqlTypes;
+using System.Web;
+using ErpWeb.Services.MyCode;
+
+namespace ErpWeb.Services.Models
+{
+    public class BilledMeter_Search
+    {
+        #region Properties
+
+        /// <summary>
+        ///     SqlDb type is int
+        /// </summary>
+        public int? EntryID_1 { get; set; } // int
+
+        public int? EntryID_2 { get; set; } // int
+
+        /// <summary>
+        ///     SqlDb type is int
+        /// </summary>
+        public int? AddressLocationFK_1 { get; set; } // int
+
+        public int? AddressLocationFK_2 { get; set; } // int
+
+        /// <summary>
+        ///     SqlDb type is int
+        /// </summary>
+        public int? BilledPropertyClassFK_1 { get; set; } // int
+
+        public int? BilledPropertyClassFK_2 { get; set; } // int
+
+        /// <summary>
+        ///     SqlDb type is int
+        /// </summary>
+        public int? BillGroupFK_1 { get; set; } // int
+
+        public int? BillGroupFK_2 { get; set; } // int
+
+        /// <summary>
+        ///     SqlDb type is int
+        /// </summary>
+        public int? BillMeterFK_1 { get; set; } // int
+
+        public int? BillMeterFK_2 { get; set; } // int
+
+        /// <summary>
+        ///     SqlDb type is datetime
+        /// </summary>
+        public DateTime? DateStarted_1 { get; set; } // datetime
+
+        public DateTime? DateStarted_2 { get; set; } // datetime
+
+        /// <summary>
+        ///     SqlDb type is datetime
+        /// </summary>
+        public DateTime? DateStopped_1 { get; set; } // datetime
+
+        public DateTime? DateStopped_2 { get; set; } // datetime
+
+        /// <summary>
+        ///     SqlDb type is nvarchar(250), nullable, max length is 250
+        /// </summary>
+        [StringLength(250)]
+        public string Notes_1 { get; set; } // nvarchar(250)
+
+        public string Notes_2 { get; set; } // nvarchar(250)
+
+        public string SysDataSP { private get; set; } = "dbo.spBilledMeter";
+
+        #endregion
+
+        #region Constructors
+
+        public BilledMeter_Search()
+        {
+        }
+
+        #endregion
+
+        #region Search
+
+        public string Search()
+        {
+            return @" EXEC " + SysDataSP + @"
+	                          @_UserID = " + Utils.GetSessionValue(Sessions.UserEntryID) + @",
+	                          @_SessionID = " + Utils.GetSessionValue(Sessions.SessionID) +
+                   (EntryID_1 == null ? "" : @",
+	                          @_EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true)) +
+                   (EntryID_2 == null ? "" : @",
+	                          @_EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true)) +
+                   (AddressLocationFK_1 == null ? "" : @",
+	                          @_AddressLocationFK_1 = " + Utils.valNull(AddressLocationFK_1.ToString(), true)) +
+                   (AddressLocationFK_2 == null ? "" : @",
+	                          @_AddressLocationFK_2 = " + Utils.valNull(AddressLocationFK_2.ToString(), true)) +
+                   (BilledPropertyClassFK_1 == null ? "" : @",
+	                          @_BilledPropertyClassFK_1 = " + Utils.valNull(BilledPropertyClassFK_1.ToString(), true)) +
+                   (BilledPropertyClassFK_2 == null ? "" : @",
+	                          @_BilledPropertyClassFK_2 = " + Utils.valNull(BilledPropertyClassFK_2.ToString(), true)) +
+                   (BillGroupFK_1 == null ? "" : @",
+	                          @_BillGroupFK_1 = " + Utils.valNull(BillGroupFK_1.ToString(), true)) +
+                   (BillGroupFK_2 == null ? "" : @",
+	                          @_BillGroupFK_2 = " + Utils.valNull(BillGroupFK_2.ToString(), true)) +
+                   (BillMeterFK_1 == null ? "" : @",
+	                          @_BillMeterFK_1 = " + Utils.valNull(BillMeterFK_1.ToString(), true)) +
+                   (BillMeterFK_2 == null ? "" : @",
+	                          @_BillMeterFK_2 = " + Utils.valNull(BillMeterFK_2.ToString(), true)) +
+                   (DateStarted_1 == null ? "" : @",
+	                          @_DateStarted_1 = " + Utils.valNull(Utils.ToDateString(DateStarted_1))) +
+                   (DateStarted_2 == null ? "" : @",
+	                          @_DateStarted_2 = " + Utils.valNull(Utils.ToDateString(DateStarted_2))) +
+                   (DateStopped_1 == null ? "" : @",
+	                          @_DateStopped_1 = " + Utils.valNull(Utils.ToDateString(DateStopped_1))) +
+                   (DateStopped_2 == null ? "" : @",
+	                          @_DateStopped_2 = " + Utils.valNull(Utils.ToDateString(DateStopped_2))) +
+                   (Notes_1 == null ? "" : @",
+                              @_Notes_1 = " + Utils.valNull(Notes_1, false)) +
+                   "";
+        }
+
+        #endregion
+    }
+}

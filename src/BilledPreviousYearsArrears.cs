@@ -1,0 +1,183 @@
+using System;
+using System.Data.SqlClient;
+using System.Diagnostics;
+using System.ComponentModel.DataAnnotations.Schema;
+using ErpWeb.Services.MyCode;
+
+
+namespace ErpWeb.Services.Models
+{
+    [Table("tbBilledPreviousYearsArrears", Schema = "dbo")]
+    public partial class BilledPreviousYearsArrears
+    {
+        public BilledPreviousYearsArrears()
+        {
+        }
+
+
+        // Fields
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private int _EntryID; // EntryID
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private int _CustomerFK; // CustomerFK
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private int _BillItemFK; // BillItemFK
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private short _pYear; // pYear
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private byte _pMonth; // pMonth
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private decimal _Amount; // Amount
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private int? _CurrencyFK; // CurrencyFK
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private int? _BilledPropertyFK; // BilledPropertyFK
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private int? _BilledMeterFK; // BilledMeterFK
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private int? _BilledVehicleFK; // BilledVehicleFK
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private int? _BilledCustomerFK; // BilledCustomerFK
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private string _WebGUID; // WebGUID
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private int? _IcePaymentFK; // IcePaymentFK
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private int? _CreatedBy; // CreatedBy
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private DateTime? _CreatedOn; // CreatedOn
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private int? _UpdatedBy; // UpdatedBy
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private DateTime? _UpdatedOn; // UpdatedOn
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private bool _IsDeleted; // IsDeleted
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private long _SysRowVersion; // SysRowVersion
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private string _SysRef; // SysRef
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private int? _BillHeaderFK; // BillHeaderFK
+        private Customer _CustomerCustomerFK;
+        private BillItem _BillItemBillItemFK;
+        private Currency _CurrencyCurrencyFK;
+        private BilledProperty _BilledPropertyBilledPropertyFK;
+        private BilledMeter _BilledMeterBilledMeterFK;
+        private BilledVehicle _BilledVehicleBilledVehicleFK;
+        private BilledCustomer _BilledCustomerBilledCustomerFK;
+        private IcePayment _IcePaymentIcePaymentFK;
+        private BillHeader _BillHeaderBillHeaderFK;
+        private static string _SysDataSP = MyCode.Cons.DBE;
+
+        public string _ModelName => "BilledPreviousYearsArrears";
+        public string _TableName => "tbBilledPreviousYearsArrears";
+        public string _SelectSQL => "SELECT *, ISNULL(1, 0) _w FROM [tbBilledPreviousYearsArrears]";
+
+        public override string ToString()
+        {
+            return ToStringUrlParameters()
+                    .Replace("EntryID=null&", "")
+                    .Replace("SysRowVersion=null&", "")
+                    .Replace("&", "");
+        }
+        public string ToStringJson(bool withParents = true)
+        {
+            return ToStringUrlParameters(withParents)
+                    .Replace("EntryID=null&", "")
+                    .Replace("SysRowVersion=null&", "")
+                    .Replace(@",}", "}")
+                    .Replace(@",]", "]")
+                    .Replace(@",]", "]");
+        }
+        public string ToStringUrlParameters(bool withParents = false)
+        {
+            return ""
+                + (EntryID >= 1 ? "EntryID=" + EntryID.ToString() + "&" : "")
+                + (CustomerFK < 1 ? "" : withParents ? "CustomerCustomerFK=(" + CustomerCustomerFK.ToStringUrlParameters(withParents) + ")&" : "CustomerFK=" + CustomerFK.ToString() + "&")
+                + (BillItemFK < 1 ? "" : withParents ? "BillItemBillItemFK=(" + BillItemBillItemFK.ToStringUrlParameters(withParents) + ")&" : "BillItemFK=" + BillItemFK.ToString() + "&")
+                + (pYear < 1 ? "" : "pYear=" + pYear.ToString() + "&")
+                + (pMonth < 1 ? "" : "pMonth=" + pMonth.ToString() + "&")
+                + (Amount < 1 ? "" : "Amount=" + Amount.ToString() + "&")
+                + (CurrencyFK == null ? "" : withParents ? "CurrencyCurrencyFK=(" + CurrencyCurrencyFK.ToStringUrlParameters(withParents) + ")&" : "CurrencyFK=" + CurrencyFK.ToString() + "&")
+                + (BilledPropertyFK == null ? "" : withParents ? "BilledPropertyBilledPropertyFK=(" + BilledPropertyBilledPropertyFK.ToStringUrlParameters(withParents) + ")&" : "BilledPropertyFK=" + BilledPropertyFK.ToString() + "&")
+                + (BilledMeterFK == null ? "" : withParents ? "BilledMeterBilledMeterFK=(" + BilledMeterBilledMeterFK.ToStringUrlParameters(withParents) + ")&" : "BilledMeterFK=" + BilledMeterFK.ToString() + "&")
+                + (BilledVehicleFK == null ? "" : withParents ? "BilledVehicleBilledVehicleFK=(" + BilledVehicleBilledVehicleFK.ToStringUrlParameters(withParents) + ")&" : "BilledVehicleFK=" + BilledVehicleFK.ToString() + "&")
+                + (BilledCustomerFK == null ? "" : withParents ? "BilledCustomerBilledCustomerFK=(" + BilledCustomerBilledCustomerFK.ToStringUrlParameters(withParents) + ")&" : "BilledCustomerFK=" + BilledCustomerFK.ToString() + "&")
+                + (string.IsNullOrEmpty(WebGUID) ? "" : "WebGUID=" + WebGUID + "&")
+                + (IcePaymentFK == null ? "" : withParents ? "IcePaymentIcePaymentFK=(" + IcePaymentIcePaymentFK.ToStringUrlParameters(withParents) + ")&" : "IcePaymentFK=" + IcePaymentFK.ToString() + "&")
+                + (CreatedBy == null ? "" : "CreatedBy=" + CreatedBy.ToString() + "&")
+                + (CreatedOn == null ? "" : "CreatedOn=" + CreatedOn.ToString() + "&")
+                + (UpdatedBy == null ? "" : "UpdatedBy=" + UpdatedBy.ToString() + "&")
+                + (UpdatedOn == null ? "" : "UpdatedOn=" + UpdatedOn.ToString() + "&")
+                + "&IsDeleted="+ IsDeleted.ToString()
+                + "&SysRowVersion="+ SysRowVersion.ToString() + "&"
+                + (string.IsNullOrEmpty(SysRef) ? "" : "SysRef=" + SysRef + "&")
+                + (BillHeaderFK == null ? "" : withParents ? "BillHeaderBillHeaderFK=(" + BillHeaderBillHeaderFK.ToStringUrlParameters(withParents) + ")&" : "BillHeaderFK=" + BillHeaderFK.ToString() + "&")
+                + "&"
+            ;
+        }
+        public string ToStringUrl()
+        {
+            return ToStringUrlParameters()
+                        .Replace("&", "")
+                        .Replace("&", "")
+                        .Replace("&", "")
+            ;
+        }
+
+        [ForeignKey("CustomerFK")]
+        [InverseProperty("BilledPreviousYearsArrearsCustomerFKs")]
+        public virtual Customer CustomerCustomerFK => CustomerFK < 1 ? null : (_CustomerCustomerFK ?? (_CustomerCustomerFK = DTO.Customer_X("EntryID=" + CustomerFK)[0]));
+
+        [InverseProperty("BilledPreviousYearsArrearsBillItemFKs")]
+        [ForeignKey("BillItemFK")]
+        public virtual BillItem BillItemBillItemFK => BillItemFK < 1 ? null : (_BillItemBillItemFK ?? (_BillItemBillItemFK = DTO.BillItem_X("EntryID=" + BillItemFK)[0]));
+
+        [ForeignKey("CurrencyFK")]
+        [InverseProperty("BilledPreviousYearsArrearsCurrencyFKs")]
+        public virtual Currency CurrencyCurrencyFK => CurrencyFK == null ? null : (_CurrencyCurrencyFK ?? (_CurrencyCurrencyFK = DTO.Currency_X("EntryID=" + CurrencyFK)[0]));
+
+        [ForeignKey("BilledPropertyFK")]
+        [InverseProperty("BilledPreviousYearsArrearsBilledPropertyFKs")]
+        public virtual BilledProperty BilledPropertyBilledPropertyFK => BilledPropertyFK == null ? null : (_BilledPropertyBilledPropertyFK ?? (_BilledPropertyBilledPropertyFK = DTO.BilledProperty_X("EntryID=" + BilledPropertyFK)[0]));
+
+        [InverseProperty("BilledPreviousYearsArrearsBilledMeterFKs")]
+        [ForeignKey("BilledMeterFK")]
+        public virtual BilledMeter BilledMeterBilledMeterFK => BilledMeterFK == null ? null : (_BilledMeterBilledMeterFK ?? (_BilledMeterBilledMeterFK = DTO.BilledMeter_X("EntryID=" + BilledMeterFK)[0]));
+
+        [ForeignKey("BilledVehicleFK")]
+        [InverseProperty("BilledPreviousYearsArrearsBilledVehicleFKs")]
+        public virtual BilledVehicle BilledVehicleBilledVehicleFK => BilledVehicleFK == null ? null : (_BilledVehicleBilledVehicleFK ?? (_BilledVehicleBilledVehicleFK = DTO.BilledVehicle_X("EntryID=" + BilledVehicleFK)[0]));
+
+        [ForeignKey("BilledCustomerFK")]
+        [InverseProperty("BilledPreviousYearsArrearsBilledCustomerFKs")]
+        public virtual BilledCustomer BilledCustomerBilledCustomerFK => BilledCustomerFK == null ? null : (_BilledCustomerBilledCustomerFK ?? (_BilledCustomerBilledCustomerFK = DTO.BilledCustomer_X("EntryID=" + BilledCustomerFK)[0]));
+
+        [InverseProperty("BilledPreviousYearsArrearsIcePaymentFKs")]
+        [ForeignKey("IcePaymentFK")]
+        public virtual IcePayment IcePaymentIcePaymentFK => IcePaymentFK == null ? null : (_IcePaymentIcePaymentFK ?? (_IcePaymentIcePaymentFK = DTO.IcePayment_X("EntryID=" + IcePaymentFK)[0]));
+
+        [InverseProperty("BilledPreviousYearsArrearsBillHeaderFKs")]
+        [ForeignKey("BillHeaderFK")]
+        public virtual BillHeader BillHeaderBillHeaderFK => BillHeaderFK == null ? null : (_BillHeaderBillHeaderFK ?? (_BillHeaderBillHeaderFK = DTO.BillHeader_X("EntryID=" + BillHeaderFK)[0]));
+
+        public static string SysDataSP { private get => _SysDataSP; set => _SysDataSP = value; } // use this for different data sp
+
+        public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) {
+            return Cons.DBE + SysDataSP + ".[dbo].[spBilledPreviousYearsArrears_Bio_AllX] @nUserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", @nSessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") + ", @sSearch=" + MyCode.Utils.valNull(search) + ", @PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
+        }
+
+        public static string RowFirst(int id, string search = "") {
+            return Cons.DBE + SysDataSP + ".[dbo].[spBilledPreviousYearsArrears_Bio_AllX] @nUserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", @nSessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") + ", @sSearch=" + MyCode.Utils.valNull(search) + ", @FirstRowAroundID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
+        }
+        public static string RowLast(int id, string search = "") {
+            return Cons.DBE + SysDataSP + ".[dbo].[spBilledPreviousYearsArrears_Bio_AllX] @nUserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", @nSessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") + ", @sSearch=" + MyCode.Utils.valNull(search) + ", @LastRowAroundID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
+        }
+        public static string RowPrevious(int id, string search = "") {
+            return Cons.DBE + SysDataSP + ".[dbo].[spBilledPreviousYearsArrears_Bio_AllX] @nUserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", @nSessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") + ", @sSearch=" + MyCode.Utils.valNull(search) + ", @PreviousRowAroundID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
+        }
+        public static string RowNext(int id, string search = "") {
+            return Cons.DBE + SysDataSP + ".[dbo].[spBilledPreviousYearsArrears_Bio_AllX] @nUserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", @nSessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") + ", @sSearch=" + MyCode.Utils.valNull(search) + ", @NextRowAroundID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
+        }
+    }
+}

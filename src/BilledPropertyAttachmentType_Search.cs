@@ -1,0 +1,34 @@
+using ErpWeb.Services.MyCode;
+using Newtonsoft.Json;
+using System.ComponentModel.DataAnnotations.Schema;
+using System.Diagnostics;
+namespace ErpWeb.Services.Models
+{
+	public partial class BilledPropertyAttachmentType_Search
+	{
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private int? _EntryID_1;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private string _BilledPropertyAttachmentTypeName_1;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private bool? _IsRequired_1;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private int? _CreatedBy_1;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private string _CreatedOn_DateFrom;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private bool? _IsDeleted_1;
+		string __name = "BilledPropertyAttachmentType"; // for debugging
+		public BilledPropertyAttachmentType_Search() { }
+		public string Search()
+		{
+			return "EXEC " + SysDataSP + " 'Search','BilledPropertyAttachmentType',"
+				+ Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + "," // EntryID of user (used by the database security filter @SecFilter).
+				+ Utils.GetSessionValue(Sessions.SessionID, "NULL") // tbUserSession.EntryID (used for table logging).
+				+ (EntryID_1 == null ? "" : "," + Utils.valNull(EntryID_1.ToString(), true))
+				+ (EntryID_2 == null ? "" : "," + Utils.valNull(EntryID_2.ToString(), true))
+				+ (BilledPropertyAttachmentTypeName_1 == null ? "" : "," + Utils.valNull(BilledPropertyAttachmentTypeName_1, false))
+				+ (IsRequired_1 == null ? "" : "," + Utils.valNull(IsRequired_1.ToString(), true));
+		}
+	}
+}

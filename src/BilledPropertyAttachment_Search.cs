@@ -1,0 +1,57 @@
+using ErpWeb.Services.MyCode;
+using Newtonsoft.Json;
+using System.ComponentModel.DataAnnotations.Schema;
+using System.Diagnostics;
+namespace ErpWeb.Services.Models
+{
+	public partial class BilledPropertyAttachment_Search
+	{
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private int? _EntryID_1;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private int? _BilledPropertyFK_1;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private string _Filename_1;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private int? _FileSize_1;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private string _MimeType_1;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private string _Notes_1;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private int? _AttachmentType_1;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private int? _CreatedBy_1;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private int? _UpdatedBy_1;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private string _CreatedOn_DateFrom;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private int? _FileSize_2;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private string _UpdatedOn_DateFrom;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private string _UpdatedOn_DateTo;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private int? _AttachmentType_2;
+		string __name = "BilledPropertyAttachment"; // for debugging
+		public BilledPropertyAttachment_Search() { }
+		public string Search()
+		{
+			return "EXEC " + SysDataSP + " 'Search','BilledPropertyAttachment',"
+				+ Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + "," // EntryID of user (used by the database security filter @SecFilter).
+				+ Utils.GetSessionValue(Sessions.SessionID, "NULL") // tbUserSession.EntryID (used for table logging).
+				+ (EntryID_1 == null ? "" : "," + Utils.valNull(EntryID_1.ToString(), true))
+				+ (EntryID_2 == null ? "" : "," + Utils.valNull(EntryID_2.ToString(), true))
+				+ (BilledPropertyFK_1 == null ? "" : "," + Utils.valNull(BilledPropertyFK_1.ToString(), true))
+				+ (BilledPropertyFK_2 == null ? "" : "," + Utils.valNull(BilledPropertyFK_2.ToString(), true))
+				+ (Filename_1 == null ? "" : "," + Utils.valNull(Filename_1, false))
+				+ (FileSize_1 == null ? "" : "," + Utils.valNull(FileSize_1.ToString(), true))
+				+ (FileSize_2 == null ? "" : "," + Utils.valNull(FileSize_2.ToString(), true))
+				+ (MimeType_1 == null ? "" : "," + Utils.valNull(MimeType_1, false))
+				+ (Notes_1 == null ? "" : "," + Utils.valNull(Notes_1, false))
+				+ (AttachmentType_1 == null ? "" : "," + Utils.valNull(AttachmentType_1.ToString(), true))
+				+ (AttachmentType_2 == null ? "" : "," + Utils.valNull(AttachmentType_2.ToString(), true));
+		}
+	}
+}

@@ -1,0 +1,203 @@
+using ErpWeb.Services.MyCode;
+using System;
+using System.Collections.Generic;
+using System.ComponentModel.DataAnnotations;
+using System.ComponentModel.DataAnnotations.Schema;
+using System.Diagnostics;
+using System.Threading.Tasks;
+using ErpWeb.Main.MyCode;
+using static ErpWeb.Data.Constants;
+
+
+namespace ErpWeb.Services.Models
+{
+    [Table("tbBoreHoleIssue", Schema = "dbo")]
+
+    public partial class BoreHoleIssue
+    {
+		#region Properties
+		
+
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private Int32 _EntryID;
+		
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private Int32 _BoreHoleFK;
+		
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private DateTime _InspectionDate;
+		
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private String _Notes;
+		
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private Int32? _CreatedBy;
+		
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private DateTime? _CreatedOn;
+		
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private Int32? _UpdatedBy;
+		
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private DateTime? _UpdatedOn;
+		
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private Boolean _IsDeleted = false;
+		
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private Int64 _SysRowVersion;
+		
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private String _SysRef;
+
+
+        private static string _FullTableName = nameof(Services) + "." + nameof(BoreHoleIssue);
+
+		
+		
+		/// <summary>
+		///     Retrieve name of this model
+		/// </summary>
+		public string _ModelName { get { return nameof(BoreHoleIssue); } }
+		
+		
+		/// <summary>
+		///     Retrieve name of this table tbBoreHoleIssue
+		/// </summary>
+		public string _TableName { get { return "tb" + nameof(BoreHoleIssue); } }
+		
+
+		public string _SelectSQL
+		{
+			get
+			{
+				var sqlFields = "SELECT";
+				return sqlFields;
+			}
+		}
+
+
+
+
+
+
+        public override string ToString()
+        {
+            return ToStringUrlParameters().Replace("=", "").Replace("&", "{").Replace("&", "");
+        }
+
+        
+		
+		public string ToStringJson(bool withParents = true)
+        {
+            return ToStringUrlParameters(withParents).Replace("=", "").Replace("&", "{").Replace("'", "\'") .Replace("\"", "\'").Replace("}", "");
+        }
+		
+        public string ToStringUrlParameters(bool withParents=false)
+        {
+            var p = "{" + (EntryID < 1 ? "" : "EntryID=" + EntryID + "&") + (BoreHoleFK < 1 ? "" : "BoreHoleFK=" + (!withParents ? BoreHoleFK + "&" : BoreHoleBoreHoleFK.ToStringUrlParameters(withParents) + " &")) + "InspectionDate=" + InspectionDate + "&" + "Notes=" + (string.IsNullOrEmpty(Notes) ? "" : Notes + "&") + "CreatedBy=" + (CreatedBy == null ? "" : CreatedBy + "&") + "CreatedOn=" + (CreatedOn == null ? "" : CreatedOn + "&") + "UpdatedBy=" + (UpdatedBy == null ? "" : UpdatedBy + "&") + "UpdatedOn=" + (UpdatedOn == null ? "" : UpdatedOn + "&") + "IsDeleted=" + IsDeleted + "SysRowVersion=" + SysRowVersion + "&" + "SysRef=" + (string.IsNullOrEmpty(SysRef) ? "" : SysRef + "&") + "}";
+			return p;
+        }
+		
+        public string ToStringUrl()
+        {
+            return ToStringUrlParameters().Replace("{", "").Replace("}", "").Replace("&", "");
+        }
+
+		#endregion
+
+
+		#region Foreign Keys Tables
+				
+	  
+		/// <summary>
+		/// This is not DB field. It defines a relation M to 1 (Call DTO method to fill this list manually/not sync)
+		/// </summary>
+		[InverseProperty("BoreHoleIssueBoreHoleFKs")]
+		[ForeignKey("BoreHoleFK")]
+		public virtual BoreHole BoreHoleBoreHoleFK 
+		{
+          get { return BoreHoleFK < 1 ? null : (_BoreHole ?? (_BoreHole = DTO.BoreHole_X(nameof(BoreHole)+"EntryID="+BoreHoleFK.ToString())[0]));}
+        }			
+		private BoreHole _BoreHole;
+		
+		/// <summary>
+		/// This is not DB field. It defines a 1 to M relationship 
+		/// Call BoreHoleIssueDetails_ByBoreHoleIssueFK to fill this list, Not sync, can be slow
+		/// </summary>
+        public virtual async Task<ICollection<BoreHoleIssueDetails>> BoreHoleIssueDetailsBoreHoleIssueFKs(String sqlFilter="")
+        {
+			return await DTOBoreHoleIssueDetails.BoreHoleIssueDetails_ByBoreHoleIssueFKAsync(this._EntryID, sqlFilter);			
+		}
+		
+		#endregion
+		
+		
+        #region Utility for SPs 
+
+		/// <summary>
+		/// SP Selects all BoreHoleIssues in chunks/pages
+		/// </summary>
+		/// <param name="search">term to search on all fields</param>
+		/// <param name="pageNo">page no to read</param>
+		/// <param name="pageSize">size of page</param>
+        public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
+        {
+            string sqlFunction = "SELECT * FROM " + nameof(Main) + "." + NameSPGet + "(" + SysDataSP + ", " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.GetSessionValue(Sessions.SessionID) + ", '" + Utils.valNull(search) + "', " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return sqlFunction;
+        }
+
+
+		/// <summary>
+		/// SP Selects BoreHoleIssue by EntryID
+		/// </summary
+		/// <param name="id">EntryID</param>
+		/// <param name="search">term to search on all fields</param>
+        public static string RowFirst(Int32 id, string search = "")
+        {
+            string sqlFunction = "SELECT * FROM " + nameof(Main) + "." + NameSPGet + "(" + SysDataSP + ", " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.GetSessionValue(Sessions.SessionID) + ", '" + Utils.valNull(search) + "', 0, 0, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return sqlFunction;
+        }
+
+
+
+		/// <summary>
+		/// SP Selects LAST BoreHoleIssue by EntryID
+		/// </summary
+		/// <param name="id">EntryID</param>
+		/// <param name="search">term to search on all fields</param>
+		public static string RowLast(Int32 id, string search = "")
+        {
+            string sqlFunction = "SELECT * FROM " + nameof(Main) + "." + NameSPGet + "(" + SysDataSP + ", " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.GetSessionValue(Sessions.SessionID) + ", '" + Utils.valNull(search) + "', 0, 0, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return sqlFunction;
+        }
+
+
+		/// <summary>
+		/// SP Selects PREVIOUS BoreHoleIssue by EntryID
+		/// </summary
+		/// <param name="id">EntryID</param>
+		/// <param name="search">term to search on all fields</param>
+		public static string RowPrevious(Int32 id, string search = "")
+        {
+            string sqlFunction = "SELECT * FROM " + nameof(Main) + "." + NameSPGet + "(" + SysDataSP + ", " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.GetSessionValue(Sessions.SessionID) + ", '" + Utils.valNull(search) + "', 0, 0, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return sqlFunction;
+        }
+
+
+		/// <summary>
+		/// SP Selects NEXT BoreHoleIssue by EntryID
+		/// </summary
+		/// <param name="id">EntryID</param>
+		/// <param name="search">term to search on all fields</param>
+		public static string RowNext(Int32 id, string search = "")
+        {
+            string sqlFunction = "SELECT * FROM " + nameof(Main) + "." + NameSPGet + "(" + SysDataSP + ", " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.GetSessionValue(Sessions.SessionID) + ", '" + Utils.valNull(search) + "', 0, 0, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return sqlFunction;
+        }
+
+
+        #endregion
+    }
+}

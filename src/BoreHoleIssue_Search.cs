@@ -1,0 +1,55 @@
+using ErpWeb.Services.MyCode;
+using System;
+using System.Diagnostics;
+using ErpWeb.Main.MyCode;
+using static ErpWeb.Data.Constants;
+
+
+namespace ErpWeb.Services.Models
+{
+    public partial class BoreHoleIssue_Search
+    {
+		#region Properties
+		
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private int? _EntryID_1;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private int? _EntryID_2;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private int? _BoreHoleFK_1;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private int? _BoreHoleFK_2;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private DateTime? _InspectionDate_1;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private DateTime? _InspectionDate_2;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private string _Notes_1;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private string _Notes_2;
+
+		private string _FullTableName = nameof(Services) + "." + nameof(BoreHoleIssue);
+
+		#endregion
+
+		
+        #region Search
+
+		public string Search()
+		{
+		var sqlSearch = "SELECT *";
+            sqlSearch += " FROM " + nameof(Main) + "." + NameSPGet + "(" + SysDataSP + ", " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.GetSessionValue(Sessions.SessionID) +
+			(EntryID_1 == null ? "" : ", Argument1 := " + Utils.valNull(EntryID_1.ToString(), true)) +
+			(EntryID_2 == null ? "" : ", Argument2 := " + Utils.valNull(EntryID_2.ToString(), true)) +
+			(BoreHoleFK_1 == null ? "" : ", Argument_1 := " + Utils.valNull(BoreHoleFK_1.ToString(), true)) +
+			(BoreHoleFK_2 == null ? "" : ", Argument_2 := " + Utils.valNull(BoreHoleFK_2.ToString(), true)) +
+			(InspectionDate_1 == null ? "" : ", Argument_1 := " + Utils.valNull(Utils.ToDateString(InspectionDate_1))) +
+			(InspectionDate_2 == null ? "" : ", Argument_2 := " + Utils.valNull(Utils.ToDateString(InspectionDate_2))) +
+			(Notes_1 == null ? "" : ", Argument_1 := " + Utils.valNull(Notes_1, false));
+			return sqlSearch;
+		}
+		
+		#endregion
+
+    }
+}

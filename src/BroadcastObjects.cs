@@ -1,0 +1,162 @@
+using System;
+using System.ComponentModel.DataAnnotations;
+using System.ComponentModel.DataAnnotations.Schema;
+
+using System.Globalization;using A;using ErpWeb.Services.MyCode;namespace ErpWeb.Services.Models
+{
+
+    /// <summary>
+    /// Broadcasts can be to objects and or group.[br/]
+    /// users w/ objectFK = 0
+    /// BroadcastObjects : tbBroadcastObjects
+    /// </summary>
+    [Table("tbBroadcastObjects", Schema = "dbo")]
+    public partial class BroadcastObjects
+    {
+        #region Declarations
+        int _entryID;
+        int _objectsFK;
+        int? _noncorporateGroupFK;
+        int? _corporateGroupFK;
+        int? _customerGroupFK;
+        int? _employeeGroupFK;
+        int? _userGroupFK;
+        int? _createdBy;
+        DateTime? _createdOn;
+        int? _updatedBy;
+        DateTime? _updatedOn;
+        bool _isDeleted;
+        long _sysRowVersion;
+        string _sysRef;
+        bool _notify_Email;
+        bool _notify_Sms;
+        Objects _objectsObjectsFK;
+        NoncorporateGroup _noncorporateGroupNoncorporateGroupFK;
+        CorporateGroup _corporateGroupCorporateGroupFK;
+        CustomerGroup _customerGroupCustomerGroupFK;
+        EmployeeGroup _employeeGroupEmployeeGroupFK;
+        UserGroup _userGroupUserGroupFK;
+        #endregion
+
+        #region Constructors
+        public BroadcastObjects()
+        {
+
+        }
+        #endregion
+
+        #region 
+        public string _ModelName => OTWB.B(1005140);
+
+
+        public string _TableName => OTWB.B(1005173);
+
+
+        public string _SelectSQL => OTWB.B(1005210);
+
+
+        public override string ToString()
+        {
+            return ToStringUrlParameters().Replace(OTWB.B(10112), OTWB.B(4394)).Replace(OTWB.B(15062), OTWB.B(8419)).Replace(OTWB.B(6461), "");
+        }
+
+        public string ToStringJson(bool withParents = true)
+        {
+            return ToStringUrlParameters(withParents).Replace(OTWB.B(10112), OTWB.B(4394)).Replace(OTWB.B(15062), OTWB.B(8419)).Replace(OTWB.B(3788), OTWB.B(11900)).Replace(OTWB.B(15067), OTWB.B(3604)).Replace(OTWB.B(15074), OTWB.B(15079));
+        }
+
+        public string ToStringUrlParameters(bool withParents = false)
+        {
+            return OTWB.B(8419) + (EntryID >= 1 ? OTWB.B(15084) + EntryID.ToString() + OTWB.B(6461) : OTWB.B(15109)) +
+            (ObjectsFK < 1 ? "" : withParents ? OTWB.B(257306) + ObjectsObjectsFK.ToStringUrlParameters(withParents) + OTWB.B(3607) : OTWB.B(257277) + ObjectsFK.ToString() + OTWB.B(6461)) +
+            (!NoncorporateGroupFK.HasValue ? "" : withParents ? OTWB.B(784279) + NoncorporateGroupNoncorporateGroupFK.ToStringUrlParameters(withParents) + OTWB.B(3607) : OTWB.B(784230) + NoncorporateGroupFK.ToString() + OTWB.B(6461)) +
+            (!CorporateGroupFK.HasValue ? "" : withParents ? OTWB.B(907723) + CorporateGroupCorporateGroupFK.ToStringUrlParameters(withParents) + OTWB.B(3607) : OTWB.B(907680) + CorporateGroupFK.ToString() + OTWB.B(6461)) +
+            (!CustomerGroupFK.HasValue ? "" : withParents ? OTWB.B(907807) + CustomerGroupCustomerGroupFK.ToStringUrlParameters(withParents) + OTWB.B(3607) : OTWB.B(907766) + CustomerGroupFK.ToString() + OTWB.B(6461)) +
+            (!EmployeeGroupFK.HasValue ? "" : withParents ? OTWB.B(907889) + EmployeeGroupEmployeeGroupFK.ToStringUrlParameters(withParents) + OTWB.B(3607) : OTWB.B(907848) + EmployeeGroupFK.ToString() + OTWB.B(6461)) +
+            (!UserGroupFK.HasValue ? "" : withParents ? OTWB.B(427970) + UserGroupUserGroupFK.ToStringUrlParameters(withParents) + OTWB.B(3607) : OTWB.B(427937) + UserGroupFK.ToString() + OTWB.B(6461)) +
+            (!CreatedBy.HasValue ? OTWB.B(15897) : OTWB.B(15868) + CreatedBy.ToString() + OTWB.B(6461)) +
+            (!CreatedOn.HasValue ? OTWB.B(15957) : OTWB.B(15928) + CreatedOn.ToString() + OTWB.B(6461)) +
+            (!UpdatedBy.HasValue ? OTWB.B(16017) : OTWB.B(15988) + UpdatedBy.ToString() + OTWB.B(6461)) +
+            (!UpdatedOn.HasValue ? OTWB.B(16077) : OTWB.B(16048) + UpdatedOn.ToString() + OTWB.B(6461)) +
+            OTWB.B(16108)+IsDeleted + OTWB.B(6461) +
+            OTWB.B(16137)+SysRowVersion + OTWB.B(6461) +
+            (string.IsNullOrEmpty(SysRef) ? OTWB.B(16199) : OTWB.B(16176) + SysRef + OTWB.B(6461)) +
+            OTWB.B(1005285)+NotifyEmail + OTWB.B(1005318)+NotifySms + OTWB.B(24877);
+        }
+
+        public string ToStringUrl()
+        {
+            return ToStringUrlParameters().Replace(OTWB.B(8419), "").Replace(OTWB.B(16224), "").Replace(OTWB.B(6461), "");
+        }
+
+        #endregion
+
+        #region Navigation (Mother+Parent)
+
+        [InverseProperty("BroadcastObjectsObjectsFKs")]
+        [ForeignKey("ObjectsFK")]
+        public virtual Objects ObjectsObjectsFK => ObjectsFK >= 1 ? _objectsObjectsFK ?? (_objectsObjectsFK = DTO.Objects_X(OTWB.B(257451) + ObjectsFK.ToString())[0]) : null;
+        [InverseProperty("BroadcastObjectsNoncorporateGroupFKs")]
+        [ForeignKey("NoncorporateGroupFK")]
+        public virtual NoncorporateGroup NoncorporateGroupNoncorporateGroupFK => NoncorporateGroupFK.HasValue ? _noncorporateGroupNoncorporateGroupFK ?? (_noncorporateGroupNoncorporateGroupFK = DTO.NoncorporateGroup_X(OTWB.B(783870) + NoncorporateGroupFK.ToString())[0]) : null;
+        [InverseProperty("BroadcastObjectsCorporateGroupFKs")]
+        [ForeignKey("CorporateGroupFK")]
+        public virtual CorporateGroup CorporateGroupCorporateGroupFK => CorporateGroupFK.HasValue ? _corporateGroupCorporateGroupFK ?? (_corporateGroupCorporateGroupFK = DTO.CorporateGroup_X(OTWB.B(908469) + CorporateGroupFK.ToString())[0]) : null;
+        [InverseProperty("BroadcastObjectsCustomerGroupFKs")]
+        [ForeignKey("CustomerGroupFK")]
+        public virtual CustomerGroup CustomerGroupCustomerGroupFK => CustomerGroupFK.HasValue ? _customerGroupCustomerGroupFK ?? (_customerGroupCustomerGroupFK = DTO.CustomerGroup_X(OTWB.B(355359) + CustomerGroupFK.ToString())[0]) : null;
+        [ForeignKey("EmployeeGroupFK")]
+        [InverseProperty("BroadcastObjectsEmployeeGroupFKs")]
+        public virtual EmployeeGroup EmployeeGroupEmployeeGroupFK => EmployeeGroupFK.HasValue ? _employeeGroupEmployeeGroupFK ?? (_employeeGroupEmployeeGroupFK = DTO.EmployeeGroup_X(OTWB.B(908524) + EmployeeGroupFK.ToString())[0]) : null;
+        [ForeignKey("UserGroupFK")]
+        [InverseProperty("BroadcastObjectsUserGroupFKs")]
+        public virtual UserGroup UserGroupUserGroupFK => UserGroupFK.HasValue ? _userGroupUserGroupFK ?? (_userGroupUserGroupFK = DTO.UserGroup_X(OTWB.B(428034) + UserGroupFK.ToString())[0]) : null;
+
+
+        #endregion
+
+        #region Navigation (Childs)
+
+        #endregion
+
+
+
+        #region Statics
+
+        private static string _sysDataSP = OTWB.B(1005349);
+
+        public static string SysDataSP
+        {
+            private get { return _sysDataSP; }
+            set { _sysDataSP = value; }
+        }
+
+        public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
+        {
+            return OTWB.B(5722) + SysDataSP + OTWB.B(16373) + Utils.GetSessionValue(Sessions.UserEntryID) + OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID) + OTWB.B(16427) + Utils.valNull(search) + OTWB.B(16452) + pageNo.ToString(CultureInfo.InvariantCulture) + OTWB.B(16477) + pageSize.ToString(CultureInfo.InvariantCulture);
+        }
+
+        public static string RowFirst(int id, string search = "")
+        {
+            return OTWB.B(5722) + SysDataSP + OTWB.B(16373) + Utils.GetSessionValue(Sessions.UserEntryID) + OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID) + OTWB.B(16427) + Utils.valNull(search) + OTWB.B(16506) + id.ToString(CultureInfo.InvariantCulture);
+        }
+
+        public static string RowLast(int id, string search = "")
+        {
+            return OTWB.B(5722) + SysDataSP + OTWB.B(16373) + Utils.GetSessionValue(Sessions.UserEntryID) + OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID) + OTWB.B(16427) + Utils.valNull(search) + OTWB.B(16535) + id.ToString(CultureInfo.InvariantCulture);
+        }
+
+        public static string RowPrevious(int id, string search = "")
+        {
+            return OTWB.B(5722) + SysDataSP + OTWB.B(16373) + Utils.GetSessionValue(Sessions.UserEntryID) + OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID) + OTWB.B(16427) + Utils.valNull(search) + OTWB.B(16562) + id.ToString(CultureInfo.InvariantCulture);
+        }
+
+        public static string RowNext(int id, string search = "")
+        {
+            return OTWB.B(5722) + SysDataSP + OTWB.B(16373) + Utils.GetSessionValue(Sessions.UserEntryID) + OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID) + OTWB.B(16427) + Utils.valNull(search) + OTWB.B(16597) + id.ToString(CultureInfo.InvariantCulture);
+        }
+
+        #endregion
+
+    }
+}

@@ -1,0 +1,222 @@
+using System;
+using System.ComponentModel.DataAnnotations.Schema;
+using System.Data.Entity;
+using System.Data.SqlClient;
+
+
+
+using ErpWeb.Services.Models;
+using ErpWeb.Services.MyCode;
+
+namespace ErpWeb.Services.Models
+{ 
+	//SQL TABLE ADI : tbBuildingAttachment
+	[Table("tbBuildingAttachment",Schema = "dbo")]
+	public class BuildingAttachment
+	{
+//TANIMLAMALAR BURADAN
+		//TABLO ADI
+		public string _ModelName { get { return "BuildingAttachment"; } }
+		public string _TableName { get { return "tbBuildingAttachment"; } }
+		public string _SelectSQL { get { return "SELECT * FROM dbo.tbBuildingAttachment"; } }
+		//TABLO ADI
+
+		public static string SysDataSP { get; set; } = "BuildingAttachments_X";
+		
+		/// <summary>
+		/// Entry ID
+		/// EntryID
+		/// int, not null
+		/// </summary>
+		public int EntryID { get; set; }
+
+		/// <summary>
+		/// Building PK
+		/// BuildingFK
+		/// int, not null
+		/// </summary>
+		public int BuildingFK { get; set; }
+
+		/// <summary>
+		/// Filename
+		/// Filename
+		/// nvarchar(4000), null
+		/// </summary>
+		public string Filename { get; set; }
+
+		/// <summary>
+		/// Files Size
+		/// FileSize
+		/// int, null
+		/// </summary>
+		public int? FileSize { get; set; }
+
+		/// <summary>
+		/// 
+		/// MimeType
+		/// varchar(50), null
+		/// </summary>
+		public string MimeType { get; set; }
+
+		/// <summary>
+		/// 
+		/// Notes
+		/// txt, null
+		/// </summary>
+		public string Notes { get; set; }
+
+		/// <summary>
+		/// Attachment Type
+		/// AttachmentType
+		/// int, null
+		/// </summary>
+		public int? AttachmentType { get; set; }
+
+		/// <summary>
+		/// created by
+		/// CreatedBy
+		/// int, null
+		/// </summary>
+		public int? CreatedBy { get; set; }
+
+		/// <summary>
+		/// created on
+		/// CreatedOn
+		/// datetime, null
+		/// </summary>
+		public DateTime? CreatedOn { get; set; }
+
+		/// <summary>
+		/// last updated by
+		/// UpdatedBy
+		/// int, null
+		/// </summary>
+		public int? UpdatedBy { get; set; }
+
+		/// <summary>
+		/// last updated on
+		/// UpdatedOn
+		/// datetime, null
+		/// </summary>
+		public DateTime? UpdatedOn { get; set; }
+
+		/// <summary>
+		/// deleted
+		/// IsDeleted
+		/// bit, not null
+		/// </summary>
+		public bool IsDeleted { get; set; }
+
+		/// <summary>
+		/// row version
+		/// SysRowVersion
+		/// bigint, not null
+		/// </summary>
+		public long SysRowVersion { get; set; }
+
+		/// <summary>
+		/// re 
+		/// SysRef
+		/// nvarchar(50), null
+		/// </summary>
+		public string SysRef { get; set; }
+
+//FK ile tablodan gelenler
+		/// <summary>
+		/// Building text
+		/// </summary>
+		[ForeignKey("BuildingFK"),InverseProperty("BuildingAttachmentBuildingFKs")]
+		public virtual Building BuildingBuildingFK
+		{ get { return (this.BuildingFK >= 1 ? _BuildingBuildingFK ?? (_BuildingBuildingFK = DTO.Building_X("Where EntryID=" + this.BuildingFK.ToString())[0]) : null); } }
+		private Building _BuildingBuildingFK;
+		/// <summary>
+		/// BuildingAttachmentType text
+		/// </summary>
+		[ForeignKey("AttachmentType"),InverseProperty("BuildingAttachmentAttachmentTypes")]
+		public virtual BuildingAttachmentType BuildingAttachmentTypeAttachmentType
+		{ get { return (this.AttachmentType.HasValue ? _BuildingAttachmentTypeAttachmentType ?? (_BuildingAttachmentTypeAttachmentType = DTO.BuildingAttachmentType_X("Where EntryID=" + this.AttachmentType.ToString())[0]) : null); } }
+		private BuildingAttachmentType _BuildingAttachmentTypeAttachmentType;
+
+//TABLODA OLAN
+		//ToString string
+		public override string ToString()
+		{
+			return ToStringUrlParameters(false).Replace("model","").Replace("?","").Replace("&","");
+		}
+		//ToString string başlangıcı
+		public string ToStringJson(bool withParents = true)
+		{
+			return ToStringUrlParameters(withParents).Replace("model","").Replace("?","").Replace("EntryID=","id: ").Replace("&","");
+		}
+
+		public string ToStringUrlParameters(bool withParents = false)
+		{
+			return  "?" +
+				$"{( EntryID >= 1 ? "model.EntryID="+EntryID.ToString()+"&" : "model.EntryID=0&")}" +
+				$"{(BuildingFK < 1 ? "" : !withParents ? "model.BuildingFK="+BuildingFK.ToString()+"&" : "model.BuildingFK=" + BuildingBuildingFK.ToStringUrlParameters(withParents) +"&")}" +
+				$"{(string.IsNullOrEmpty(Filename) ? "model.Filename=&" : "model.Filename=" + Filename +"&")}" +
+				$"{(FileSize == null ? "model.FileSize=&" : "model.FileSize="+FileSize.ToString()+"&")}" +
+				$"{(string.IsNullOrEmpty(MimeType) ? "model.MimeType=&" : "model.MimeType=" + MimeType +"&")}" +
+				$"{(string.IsNullOrEmpty(Notes) ? "model.Notes=&" : "model.Notes=" + Notes +"&")}" +
+				$"{(AttachmentType == null ? "" : !withParents ? "model.AttachmentType="+AttachmentType.ToString()+"&" : "model.AttachmentType=" + BuildingAttachmentTypeAttachmentType.ToStringUrlParameters(withParents) +"&")}" +
+				$"{(CreatedBy == null ? "model.CreatedBy=&" : "model.CreatedBy="+CreatedBy.ToString()+"&")}" +
+				$"{(CreatedOn == null ? "model.CreatedOn=&" : "model.CreatedOn="+CreatedOn.ToString()+"&")}" +
+				$"{(UpdatedBy == null ? "model.UpdatedBy=&" : "model.UpdatedBy="+UpdatedBy.ToString()+"&")}" +
+				$"{(UpdatedOn == null ? "model.UpdatedOn=&" : "model.UpdatedOn="+UpdatedOn.ToString()+"&")}" +
+				$"model.IsDeleted={IsDeleted.ToString()}&" +
+				$"model.SysRowVersion={SysRowVersion.ToString()}&" +
+				$"{(string.IsNullOrEmpty(SysRef) ? "model.SysRef=&" : "model.SysRef=" + SysRef +"&")}" +
+				$"";
+		}
+
+		public string ToStringUrl()
+		{
+			return ToStringUrlParameters(false)
+				.Replace("model","").Replace("&","").Replace("?","");
+		}
+
+
+//FONKSIYONLAR
+		public static string ALL(string search = "", int pageNo=1, int pageSize=25)
+		{
+			return $@"{"exec dbo.sys_data "}@sys_sp= '{SysDataSP}', @sys_json ="+
+				$"@UserEntryID='{ Utils.GetSessionValue(Sessions.UserEntryID) }'," +
+				$"@SessionID='{ Utils.GetSessionValue(Sessions.SessionID) }' "+
+				$", @SearchString='" + Utils.valNull(search) + "'" +
+				$", @PageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) +
+				$", @PageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+		}
+		public static string RowFirst(int id, string search = "")
+		{
+			return $@"{"exec dbo.sys_data "}@sys_sp= '{SysDataSP}', @sys_json ="+
+				$"@UserEntryID='{ Utils.GetSessionValue(Sessions.UserEntryID) }'," +
+				$"@SessionID='{ Utils.GetSessionValue(Sessions.SessionID) }' "+
+				$", @SearchString='" + Utils.valNull(search) + "'" +
+				$", @First="+id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+		}
+		public static string RowLast(int id, string search = "")
+		{
+			return $@"{"exec dbo.sys_data "}@sys_sp= '{SysDataSP}', @sys_json ="+
+				$"@UserEntryID='{ Utils.GetSessionValue(Sessions.UserEntryID) }'," +
+				$"@SessionID='{ Utils.GetSessionValue(Sessions.SessionID) }' "+
+				$", @SearchString='" + Utils.valNull(search) + "'" +
+				", @Last="+id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+		}
+		public static string RowPrevious(int id, string search = "")
+		{
+			return $@"{"exec dbo.sys_data "}@sys_sp= '{SysDataSP}', @sys_json ="+
+				$"@UserEntryID='{ Utils.GetSessionValue(Sessions.UserEntryID) }'," +
+				$"@SessionID='{ Utils.GetSessionValue(Sessions.SessionID) }' "+
+				$", @SearchString='" + Utils.valNull(search) + "'" +
+				", @Previous="+id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+		}
+		public static string RowNext(int id, string search = "")
+		{
+			return $@"{"exec dbo.sys_data "}@sys_sp= '{SysDataSP}', @sys_json ="+
+				$"@UserEntryID='{ Utils.GetSessionValue(Sessions.UserEntryID) }'," +
+				$"@SessionID='{ Utils.GetSessionValue(Sessions.SessionID) }' "+
+				$", @SearchString='" + Utils.valNull(search) + "'" +
+				", @Next="+id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+		}
+	}
+}

@@ -1,0 +1,25 @@
+using ErpWeb.DataLayer;
+using ErpWeb.DataLayers;
+using ErpWeb.Context;
+using ErpWeb.Models;
+using ErpWeb.Services.MyCode.Logic;
+using ErpWeb.Services.MyCode.Utils;
+using ErpWeb.Services.ViewModels;
+using System.Data.SqlClient;
+using System.Threading.Tasks;
+using System.Web.Mvc;
+namespace ErpWeb.Services.Models
+{
+    public partial class BusinessLogic
+    {
+        /// <summary>
+        /// Pre-save check for a search warrant; it adds no errors, so every create and update
+        /// passes this stage.
+        /// </summary>
+        public async static Task ValidateBeforePost(SearchWarrant cc, CrudAction action)
+        {
+        }
+        public async static Task NotifyAfterPost(SearchWarrant cc, CrudAction action, string newUrlPath, bool isPopup)
+        { }
+    }
+}

@@ -1,0 +1,25 @@
+using System.Threading.Tasks;
+using ErpWeb.Services.Models;
+using ErpWeb.Services.MyCode.Utils;
+
+namespace ErpWeb.Services.Models
+{
+    public partial class BusinessLogic
+    {
+        /// <summary>
+        /// BusinessLogic ValidateBeforePost: BusinessLogic event running before the MedicalProfile records are added, deleted or modified.
+        /// </summary>
+        public static async Task ValidateBeforePost(MedicalProfile cc
+            , CrudAction action
+        ){}
+
+        /// <summary>
+        /// BusinessLogic NotifyAfterPost: BusinessLogic event running after the MedicalProfile records has been added, delete or modified.
+        /// </summary>
+        public static async Task NotifyAfterPost(MedicalProfile cc
+            , CrudAction action
+            , string newUrlPath
+            , bool isPopup
+        ){}
+    }
+}

@@ -1,0 +1,38 @@
+using System.Security.Claims;
+using System.Threading.Tasks;
+using System.Web;
+using System.Web.Mvc;
+using ErpWeb.Services.MyCode;
+using ErpWeb.Services.MyCode.Utils;
+using ErpWeb.Services.MyCode.WorkflowHelpers;
+using System.Net.Http;
+using Newtonsoft.Json;
+using ErpWeb.Services.MyCode;
+using ErpWeb.Services.BusinessLogics;
+namespace ErpWeb.Services.Models
+{
+	public partial class BusinessLogic
+	{
+
+        /// <summary>
+        /// Runs before an AllegedCriminals record is saved. Returning without throwing accepts it
+        /// for every action.
+        /// </summary>
+        public static async Task ValidateBeforePost(AllegedCriminals cc, CrudAction action)
+        {
+
+return;
+        }
+        
+
+        /// <summary>
+        /// Runs after an AllegedCriminals record is saved. It completes at once and sends nothing;
+        /// newUrlPath and isPopup are not read.
+        /// </summary>
+        public static async Task NotifyAfterPost(AllegedCriminals cc, CrudAction action, string newUrlPath, bool isPopup)
+        {
+return;
+        }
+
+    }
+}

@@ -1,0 +1,45 @@
+using System.Threading.Tasks;
+using System.Web;
+using System.Web.Helpers;
+using ErpWeb.Services.MyCode.Utils;
+using ErpWeb.Services.Resources;
+using Newtonsoft.Json;
+using DALIB;
+using ErpWeb.Services.MyCode;
+using ErpWeb.Services.MyCode.Utils;
+
+namespace ErpWeb.Services.Models
+{
+    public partial class BusinessLogic
+    {
+        #region Change Of Name Corporate Attachment
+        /// <summary>
+        /// Runs before a corporate name change attachment is saved. No login check is made here,
+        /// unlike the parent record's hook.
+        /// </summary>
+        public static async Task ValidateBeforePost(ChangeOfNameCorporateAttachment cc, CrudAction action)
+        {
+            string conString = ConnectionString.getConnectionStringLive();
+           
+            {
+                
+               
+            }
+        }
+        /// <summary>
+        /// Runs after a corporate name change attachment has been saved. The caller passes the new
+        /// URL path and the popup flag.
+        /// </summary>
+        public async static Task NotifyAfterPost(ChangeOfNameCorporateAttachment cc, CrudAction action, string newUrlPath, bool isPopup)
+        {
+           
+            string conString = ConnectionString.getConnectionStringLive();
+           
+            {
+                
+              
+            }
+        }
+        #endregion
+    }
+}

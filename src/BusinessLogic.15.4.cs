@@ -1,0 +1,43 @@
+using System;
+using System.Threading.Tasks;
+using System.Web;
+using System.Web.Helpers;
+using ErpWeb.Services.MyCode.Utils;
+using ErpWeb.Services.Resources;
+using Newtonsoft.Json;
+using DALIB;
+using ErpWeb.Services.MyCode;
+using ErpWeb.Services.MyCode.Utils;
+
+namespace ErpWeb.Services.Models
+{
+    public partial class BusinessLogic
+    {
+        #region Change Of Name Corporate Attachment Type
+        /// <summary>
+        /// Runs before a corporate name change attachment type is saved. It reads only the live
+        /// connection string.
+        /// </summary>
+        public static async Task ValidateBeforePost(ChangeOfNameCorporateAttachmentType cc, CrudAction action)
+        {
+            string conString = ConnectionString.getConnectionStringLive();
+           
+            {
+               
+
+            }
+        }
+        /// <summary>
+        /// Runs after a corporate name change attachment type has been saved. No connection string
+        /// is read in this hook.
+        /// </summary>
+        public async static Task NotifyAfterPost(ChangeOfNameCorporateAttachmentType cc, CrudAction action, string newUrlPath, bool isPopup)
+        {
+            
+            {
+               
+            }
+        }
+        #endregion
+    }
+}

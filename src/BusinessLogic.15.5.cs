@@ -1,0 +1,24 @@
+using System.Threading.Tasks;
+using ErpWeb.Services.Models;
+using ErpWeb.Services.MyCode.Utils;
+
+namespace ErpWeb.Services.Models
+{
+    public partial class BusinessLogic
+    {
+        /// <summary>
+        /// BusinessLogic ValidateBeforePost: BusinessLogic event running before the MembershipCorporateBilling rows are added, deleted or modified.
+        /// </summary>
+        public static async Task ValidateBeforePost(MembershipCorporateBilling cc
+            , CrudAction action
+        ) { }
+        /// <summary>
+        /// BusinessLogic NotifyAfterPost: BusinessLogic event running after the MembershipCorporateBilling rows has been added, delete or modified.
+        /// </summary>
+        public static async Task NotifyAfterPost(MembershipCorporateBilling cc
+            , CrudAction action
+            , string newUrlPath
+            , bool isPopup
+        ) { }
+    }
+}

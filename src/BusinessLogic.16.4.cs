@@ -1,0 +1,44 @@
+using System;
+using System.Threading.Tasks;
+using System.Web;
+using System.Web.Helpers;
+using ErpWeb.Services.MyCode.Utils;
+using ErpWeb.Services.Resources;
+using Newtonsoft.Json;
+using DALIB;
+using ErpWeb.Services.MyCode;
+using ErpWeb.Services.MyCode.Utils;
+namespace ErpWeb.Services.Models
+{
+    public partial class BusinessLogic
+    {
+        #region Charge Type
+        /// <summary>
+        /// Runs before a charge type is saved. It takes no request state, only the record and the
+        /// operation.
+        /// </summary>
+        public static async Task ValidateBeforePost(ChargeType cc, CrudAction action)
+        {
+            string conString = ConnectionString.getConnectionStringLive();
+           
+            {
+             
+            }
+        }
+        /// <summary>
+        /// Runs after a charge type has been saved. The action argument tells which operation has
+        /// just finished.
+        /// </summary>
+        public async static Task NotifyAfterPost(ChargeType cc, CrudAction action, string newUrlPath, bool isPopup)
+        {
+          
+            string conString = ConnectionString.getConnectionStringLive();
+           
+            {
+               
+             
+            }
+        }
+        #endregion
+    }
+}

@@ -1,0 +1,24 @@
+using ErpWeb.DataLayers;
+using ErpWeb.Context;
+using ErpWeb.Models;
+using ErpWeb.Services.MyCode.Logic;
+using ErpWeb.Services.MyCode.Utils;
+using ErpWeb.Services.ViewModels;
+using System.Data.SqlClient;
+using System.Threading.Tasks;
+using System.Web.Mvc;
+namespace ErpWeb.Services.Models
+{
+    public partial class BusinessLogic
+    {
+        /// <summary>
+        /// Pre-save check for an employee indicator; no errors are added, so every post reaches the
+        /// save.
+        /// </summary>
+        public async static Task ValidateBeforePost(EmployeeKpi cc, CrudAction action)
+        {
+        }
+        public async static Task NotifyAfterPost(EmployeeKpi cc, CrudAction action, string newUrlPath, bool isPopup)
+        { }
+    }
+}

@@ -1,0 +1,38 @@
+using System.Security.Claims;
+using System.Threading.Tasks;
+using System.Web;
+using System.Web.Mvc;
+using ErpWeb.Services.MyCode;
+using ErpWeb.Services.MyCode.Utils;
+using ErpWeb.Services.MyCode.WorkflowHelpers;
+using System.Net.Http;
+using Newtonsoft.Json;
+using ErpWeb.Services.MyCode;
+using ErpWeb.Services.BusinessLogics;
+namespace ErpWeb.Services.Models
+{
+	public partial class BusinessLogic
+	{
+
+        /// <summary>
+        /// Runs before an ApplicationItem is saved. Returning without throwing accepts the record
+        /// for every action.
+        /// </summary>
+        public static async Task ValidateBeforePost(ApplicationItem cc, CrudAction action)
+        {
+
+return;
+        }
+        
+
+        /// <summary>
+        /// Runs after an ApplicationItem is saved. It completes at once and sends nothing;
+        /// newUrlPath and isPopup are not read.
+        /// </summary>
+        public static async Task NotifyAfterPost(ApplicationItem cc, CrudAction action, string newUrlPath, bool isPopup)
+        {
+return;
+        }
+
+    }
+}

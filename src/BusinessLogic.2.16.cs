@@ -1,0 +1,8 @@
+using ErpWeb.Services.MyCode;
+
+namespace ErpWeb.Services.Models
+{
+    public partial class BusinessLogic
+    {
+    }
+}

@@ -1,0 +1,45 @@
+using System.Threading.Tasks;
+using System.Web;
+using System.Web.Helpers;
+using ErpWeb.Services.MyCode.Utils;
+using ErpWeb.Services.Resources;
+using Newtonsoft.Json;
+using DALIB;
+using ErpWeb.Services.MyCode;
+using ErpWeb.Services.MyCode.Utils;
+
+namespace ErpWeb.Services.Models
+{
+    public partial class BusinessLogic
+    {
+        #region Confidential Report Attachment
+        /// <summary>
+        /// Runs before a confidential report attachment is saved. No user check is made here,
+        /// unlike the report's own hook.
+        /// </summary>
+        public static async Task ValidateBeforePost(ConfidentialReportAttachment cc, CrudAction action)
+        {
+            string conString = ConnectionString.getConnectionStringLive();
+           
+            {
+                
+               
+            }
+        }
+        /// <summary>
+        /// Runs after a confidential report attachment has been saved. The action argument tells
+        /// which operation has just finished.
+        /// </summary>
+        public async static Task NotifyAfterPost(ConfidentialReportAttachment cc, CrudAction action, string newUrlPath, bool isPopup)
+        {
+          
+            string conString = ConnectionString.getConnectionStringLive();
+           
+            {
+               
+                
+            }
+        }
+        #endregion
+    }
+}

@@ -1,0 +1,26 @@
+using System.Threading.Tasks;
+using ErpWeb.Services.Models;
+using ErpWeb.Services.MyCode.Utils;
+
+namespace ErpWeb.Services.Models
+{
+    public partial class BusinessLogic
+    {
+        /// <summary>
+        /// BusinessLogic ValidateBeforePost: BusinessLogic event running before the MenuAssign rows are added, deleted or modified.
+        /// </summary>
+        public static async Task ValidateBeforePost(MenuAssign cc
+            , CrudAction action
+        ){}
+
+        /// <summary>
+        /// BusinessLogic NotifyAfterPost: BusinessLogic event running after the MenuAssign rows has been added, delete or modified.
+        /// </summary>
+        public static async Task NotifyAfterPost(MenuAssign cc
+            , CrudAction action
+            , string newUrlPath
+            , bool isPopup
+        ){}
+
+    }
+}

@@ -1,0 +1,26 @@
+using System.Threading.Tasks;
+using ErpWeb.Services.Models;
+using ErpWeb.Services.MyCode.Utils;
+
+namespace ErpWeb.Services.Models
+{
+    public partial class BusinessLogic
+    {
+        /// <summary>
+        /// BusinessLogic ValidateBeforePost: BusinessLogic event running before the MissingItemReportAttachment rows are added, deleted or modified.
+        /// </summary>
+        public static async Task ValidateBeforePost(MissingItemReportAttachment cc
+            , CrudAction action
+        ){}
+
+        /// <summary>
+        /// BusinessLogic NotifyAfterPost: BusinessLogic event running after the MissingItemReportAttachment rows has been added, delete or modified.
+        /// </summary>
+        public static async Task NotifyAfterPost(MissingItemReportAttachment cc
+            , CrudAction action
+            , string newUrlPath
+            , bool isPopup
+        ) { }
+
+    }
+}

@@ -1,0 +1,44 @@
+using System;
+using System.Threading.Tasks;
+using System.Web;
+using System.Web.Helpers;
+using ErpWeb.Services.MyCode.Utils;
+using ErpWeb.Services.Resources;
+using Newtonsoft.Json;
+using DALIB;
+using ErpWeb.Services.MyCode;
+using ErpWeb.Services.MyCode.Utils;
+
+namespace ErpWeb.Services.Models
+{
+    public partial class BusinessLogic
+    {
+        #region Building Attachment Type
+        /// <summary>
+        /// Runs before a building attachment type is saved. It uses only the live connection string
+        /// and reads nothing from the request.
+        /// </summary>
+        public static async Task ValidateBeforePost(BuildingAttachmentType cc, CrudAction action)
+        {
+            string conString = ConnectionString.getConnectionStringLive();
+           
+            {
+             
+            }
+        }
+        /// <summary>
+        /// Runs after a building attachment type has been saved. The action argument tells which
+        /// operation has just finished.
+        /// </summary>
+        public async static Task NotifyAfterPost(BuildingAttachmentType cc, CrudAction action, string newUrlPath, bool isPopup)
+        {
+          
+            string conString = ConnectionString.getConnectionStringLive();
+           
+            {
+               
+            }
+        }
+        #endregion
+    }
+}

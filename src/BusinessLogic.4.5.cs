@@ -1,0 +1,25 @@
+using System.Threading.Tasks;
+using ErpWeb.Services.Models;
+using ErpWeb.Services.MyCode.Utils;
+
+namespace ErpWeb.Services.Models
+{
+    public partial class BusinessLogic
+    {
+        /// <summary>
+        /// BusinessLogic ValidateBeforePost: BusinessLogic event running before the LucCharge records are added, deleted or modified.
+        /// </summary>
+        public static async Task ValidateBeforePost(LucCharge cc
+            , CrudAction action
+        ){}
+
+        /// <summary>
+        /// BusinessLogic NotifyAfterPost: BusinessLogic event running after the LucCharge records has been added, delete or modified.
+        /// </summary>
+        public static async Task NotifyAfterPost(LucCharge cc
+            , CrudAction action
+            , string newUrlPath
+            , bool isPopup
+        ){}
+    }
+}

@@ -1,0 +1,43 @@
+using System.Threading.Tasks;
+using System.Web;
+using System.Web.Helpers;
+using ErpWeb.Services.MyCode.Utils;
+using ErpWeb.Services.Resources;
+using Newtonsoft.Json;
+using DALIB;
+using ErpWeb.Services.MyCode;
+using ErpWeb.Services.MyCode.Utils;
+
+namespace ErpWeb.Services.Models
+{
+    public partial class BusinessLogic
+    {
+        #region Building Units
+        /// <summary>
+        /// Runs before building units are saved. No login check is made here, so anonymous requests
+        /// reach this point.
+        /// </summary>
+        public static async Task ValidateBeforePost(BuildingUnits cc, CrudAction action)
+        {
+            string conString = ConnectionString.getConnectionStringLive();
+           
+            {
+              
+             
+            }
+        }
+        /// <summary>
+        /// Runs after building units have been saved. It receives the same arguments as every other
+        /// after-save hook in this class.
+        /// </summary>
+        public async static Task NotifyAfterPost(BuildingUnits cc, CrudAction action, string newUrlPath, bool isPopup)
+        {
+            string conString = ConnectionString.getConnectionStringLive();
+           
+            {
+              
+            }
+        }
+        #endregion
+    }
+}

@@ -1,0 +1,46 @@
+using System.Threading.Tasks;
+using System.Web;
+using System.Web.Helpers;
+using ErpWeb.Services.MyCode.Utils;
+using ErpWeb.Services.Resources;
+using Newtonsoft.Json;
+using DALIB;
+using ErpWeb.Services.MyCode;
+using ErpWeb.Services.MyCode.Utils;
+
+namespace ErpWeb.Services.Models
+{
+    public partial class BusinessLogic
+    {
+        #region Budget Item
+        /// <summary>
+        /// Runs before a budget item is saved. The action argument says whether the save creates,
+        /// updates or deletes. Each record kind has its own overload, chosen by the record's static
+        /// type.
+        /// </summary>
+        public static async Task ValidateBeforePost(BudgetItem cc, CrudAction action)
+        {
+            string conString = ConnectionString.getConnectionStringLive();
+           
+            {
+               
+               
+              
+            }
+        }
+        /// <summary>
+        /// Runs after a budget item has been saved. The caller passes the new URL path and whether
+        /// the form was shown as a popup.
+        /// </summary>
+        public async static Task NotifyAfterPost(BudgetItem cc, CrudAction action, string newUrlPath, bool isPopup)
+        {
+            string conString = ConnectionString.getConnectionStringLive();
+           
+            {
+             
+               
+            }
+        }
+        #endregion
+    }
+}

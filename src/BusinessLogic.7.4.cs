@@ -1,0 +1,44 @@
+using System.Threading.Tasks;
+using System.Web;
+using System.Web.Helpers;
+using ErpWeb.Services.MyCode.Utils;
+using ErpWeb.Services.Resources;
+using Newtonsoft.Json;
+using DALIB;
+using ErpWeb.Services.MyCode;
+using ErpWeb.Services.MyCode.Utils;
+namespace ErpWeb.Services.Models
+{
+    public partial class BusinessLogic
+    {
+        #region Category
+        /// <summary>
+        /// Runs before a category is saved. This overload is chosen by the parameter type, so the
+        /// record must be typed as Category.
+        /// </summary>
+        public static async Task ValidateBeforePost(Category cc, CrudAction action)
+        {
+            string conString = ConnectionString.getConnectionStringLive();
+           
+            {
+               
+                
+            }
+        }
+        /// <summary>
+        /// Runs after a category has been saved. The new URL path is where the caller goes after
+        /// the save.
+        /// </summary>
+        public async static Task NotifyAfterPost(Category cc, CrudAction action, string newUrlPath, bool isPopup)
+        {
+          
+            string conString = ConnectionString.getConnectionStringLive();
+           
+            {
+               
+                
+            }
+        }
+        #endregion
+    }
+}

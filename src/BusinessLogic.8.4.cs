@@ -1,0 +1,43 @@
+using System.Threading.Tasks;
+using System.Web;
+using System.Web.Helpers;
+using ErpWeb.Services.MyCode.Utils;
+using ErpWeb.Services.Resources;
+using Newtonsoft.Json;
+using DALIB;
+using ErpWeb.Services.MyCode;
+using ErpWeb.Services.MyCode.Utils;
+namespace ErpWeb.Services.Models
+{
+    public partial class BusinessLogic
+    {
+        #region Cause Of Death
+        /// <summary>
+        /// Runs before a cause of death record is saved. It makes no user check and takes the live
+        /// connection string.
+        /// </summary>
+        public static async Task ValidateBeforePost(CauseOfDeath cc, CrudAction action)
+        {
+            
+            string conString = ConnectionString.getConnectionStringLive();
+           
+            {
+              
+              
+            }
+        }
+        /// <summary>
+        /// Runs after a cause of death record has been saved. The action argument tells which
+        /// operation has just finished.
+        /// </summary>
+        public async static Task NotifyAfterPost(CauseOfDeath cc, CrudAction action, string newUrlPath, bool isPopup)
+        {
+            string conString = ConnectionString.getConnectionStringLive();
+           
+            {
+              
+            }
+        }
+        #endregion
+    }
+}

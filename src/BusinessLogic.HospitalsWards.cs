@@ -1,0 +1,10 @@
+using ErpWeb.Models.Entities.ERP;
+using ErpWeb.Services.MyCode;
+namespace ErpWeb.Services.Models
+{
+    public partial class BusinessLogic
+    {
+    }
+
+
+}

@@ -1,0 +1,18 @@
+using System;
+using System.Threading.Tasks;
+using System.Web;
+using AppCore;
+using ErpWeb.Services.MyCode;
+
+namespace ErpWeb.Services.Models
+{
+	public partial class BusinessLogic : IDisposable
+	{
+		/// <summary>
+		/// Attachment types have no workflow scripts; the body is empty.
+		/// </summary>
+		public static async Task ExecuteWorkflowScripts(PlotAttachmentType EntryRecord, Utils.CrudAction CrudAction)
+		{
+		}
+	}
+}

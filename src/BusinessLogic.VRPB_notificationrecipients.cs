@@ -1,0 +1,10 @@
+using System;
+using AppCore;
+using ErpWeb.Services.MyCode;
+
+namespace ErpWeb.Services.Models
+{
+	public partial class BusinessLogic : IDisposable
+	{
+	}
+}

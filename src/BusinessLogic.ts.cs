@@ -1,0 +1,6 @@
+namespace ErpWeb.Services.Models
+{
+    public partial class BusinessLogic
+    {
+    }
+}

@@ -1,0 +1,129 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.SqlClient;
+using System.Globalization;
+using System.Security.Claims;
+using System.Threading.Tasks;
+using System.Web;
+using System.Web.Mvc;
+using ErpWeb.Services.MyCode;
+using ErpWeb.Services.Repos;
+
+namespace ErpWeb.Services.Models
+{
+    public partial class CRUD
+    {
+		public static async Task<int> Update(BankPaymentBeneficiaries BankPaymentBeneficiaries)
+		{
+			BankPaymentBeneficiaries ExistingBankPaymentBeneficiaries = await CheckBeforeUpdate(BankPaymentBeneficiaries);
+
+			string QueryParameter = "";
+			string tmpEntryId = "";
+			tmpEntryId = BankPaymentBeneficiaries.EntryID.ToString(CultureInfo.InvariantCulture); if (string.IsNullOrEmpty(tmpEntryId)) { tmpEntryId = "NULL"; }
+			QueryParameter = QueryParameter + "EntryID=" + tmpEntryId;
+
+			return await Utils.ExecuteNonQueryAsync("spBankPaymentBeneficiariesUpdate", QueryParameter.Substring(5).Replace("&", ","));
+		}
+
+		public static async Task<BankPaymentBeneficiaries> CheckBeforeUpdate(BankPaymentBeneficiaries BankPaymentBeneficiaries)
+		{
+			List<BankPaymentBeneficiaries> BankPaymentBeneficiariesDTO = await CRUD.BankPaymentBeneficiaries(BankPaymentBeneficiaries.EntryID);
+			if (BankPaymentBeneficiariesDTO == null || BankPaymentBeneficiariesDTO.Count != 1) throw new Exception("MSG.IDNotFound");
+			BankPaymentBeneficiaries ExistingBankPaymentBeneficiaries = BankPaymentBeneficiariesDTO[0];
+			if (ExistingBankPaymentBeneficiaries.SysRowVersion != BankPaymentBeneficiaries.SysRowVersion) throw new Exception("");
+
+			if (BankPaymentBeneficiaries.UpdatedBy.HasValue && ExistingBankPaymentBeneficiaries.CreatedBy.HasValue && ExistingBankPaymentBeneficiaries.CreatedBy.Value != BankPaymentBeneficiaries.UpdatedBy.Value)
+			{
+				List<UserData> CreatorData = await DTO.UserData("" + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + "" + Utils.GetSessionValue(Sessions.SessionID, "NULL") + "" + ExistingBankPaymentBeneficiaries.CreatedBy.Value.ToString() + "" + 1.ToString() + "" + 1.ToString());
+				if (CreatorData != null && CreatorData.Count > 0 && CreatorData[0].IsActive && !CreatorData[0].IsDeleted)
+				{
+					DataTable PermissionTable = await Utils.GetDTAsync("" + BankPaymentBeneficiaries.UpdatedBy.Value.ToString() + "" + ExistingBankPaymentBeneficiaries.CreatedBy.Value.ToString() + "", false, "", "");
+					if (PermissionTable == null || PermissionTable.Rows.Count == 0 || PermissionTable.Rows[0][0].ToString() == "")
+					{
+						throw new Exception("");
+					}
+				}
+			}
+			return ExistingBankPaymentBeneficiaries;
+		}
+
+		public static async Task<List<BankPaymentBeneficiaries>> BankPaymentBeneficiaries(int EntryID, int PageSize = 0, int PageIndex = 0)
+		{
+			SqlDataReader BankPaymentBeneficiariesDataSet = await Utils.ExecuteReaderAsync(ErpWeb.Services.Models.BankPaymentBeneficiaries.ALL("", 1, 25));
+			return DTO.BankPaymentBeneficiaries(BankPaymentBeneficiariesDataSet);
+		}
+        
+        public static async Task<List<BankPaymentBeneficiaries>> BankPaymentBeneficiaries(int PageSize, int PageIndex)
+		{
+			SqlDataReader BankPaymentBeneficiariesDataSet = await Utils.ExecuteReaderAsync("EXEC spBankPaymentBeneficiariesList " + PageSize.ToString(CultureInfo.InvariantCulture));
+			return DTO.BankPaymentBeneficiaries(BankPaymentBeneficiariesDataSet);
+		}
+        public static async Task<List<BankPaymentBeneficiaries>> BankPaymentBeneficiariesW(string Filter, string LangCode)
+		{
+			SqlDataReader BankPaymentBeneficiariesDataSet = await Utils.ExecuteReaderAsync("EXEC BankPaymentBeneficiariesListW " + Filter + ", " + LangCode);
+			return DTO.BankPaymentBeneficiaries(BankPaymentBeneficiariesDataSet);
+		}
+
+        public static async Task<List<BankPaymentBeneficiaries>> BankPaymentBeneficiariesC(string Filter, int PageSize, int PageIndex)
+		{
+			SqlDataReader BankPaymentBeneficiariesDataSet = await Utils.ExecuteReaderAsync(ErpWeb.Services.Models.BankPaymentBeneficiaries.ALL(Filter, PageSize, PageIndex));
+			return DTO.BankPaymentBeneficiaries(BankPaymentBeneficiariesDataSet);
+		}
+        public static async Task<List<BankPaymentBeneficiaries>> BankPaymentBeneficiariesC(string Filter, string OrderBy, int SortOption, int PageSize, int PageIndex)
+		{
+			SqlDataReader BankPaymentBeneficiariesDataSet =await  Utils.ExecuteReaderAsync(ErpWeb.Services.Models.BankPaymentBeneficiaries.ALL(Filter, PageSize, PageIndex) + " ORDER BY " + OrderBy + " ASC, EntryID ASC" + SortOption.ToString(CultureInfo.InvariantCulture));
+			return DTO.BankPaymentBeneficiaries(BankPaymentBeneficiariesDataSet);
+		}
+        public static async Task<List<BankPaymentBeneficiaries>> BankPaymentBeneficiariesC(string Filter, int PageSize, int PageIndex, string QuerySuffix)
+		{
+			SqlDataReader BankPaymentBeneficiariesDataSet = await Utils.ExecuteReaderAsync(ErpWeb.Services.Models.BankPaymentBeneficiaries.ALL(Filter, PageSize, PageIndex) + QuerySuffix);
+			return DTO.BankPaymentBeneficiaries(BankPaymentBeneficiariesDataSet);
+		}
+
+		public static async Task<List<FuelType>> Create(FuelType FuelType)
+		{
+			await BusinessLogic.ValidateBeforePost(FuelType, Utils.CrudAction.Create);
+
+			string QueryColumns = "";
+			string QueryParameter = "";
+			string tmpValue = "";
+			string QueryValues = "";
+			string QueryUpdate = "";
+
+			tmpValue = Utils.valNull(FuelType.FuelTypeName);
+			QueryParameter = QueryParameter + "" + tmpValue;
+			QueryValues = QueryValues + "" + tmpValue;
+			QueryColumns += "";
+			QueryUpdate = QueryUpdate + "" + tmpValue;
+
+			tmpValue = Utils.valNull(FuelType.CreatedBy.ToString(), true);
+			QueryValues = QueryValues + "" + tmpValue;
+			QueryColumns += "";
+			QueryUpdate = QueryUpdate + "" + tmpValue;
+
+			tmpValue = Utils.valNull(Utils.ToDateString(FuelType.CreatedOn));
+			QueryValues = QueryValues + "" + tmpValue;
+			QueryColumns += "";
+			QueryUpdate = QueryUpdate + "" + tmpValue;
+
+			tmpValue = "NULL";
+			QueryValues = QueryValues + "" + tmpValue;
+			QueryColumns += "";
+			QueryUpdate = QueryUpdate + "" + tmpValue;
+
+			tmpValue = "NULL";
+			QueryValues = QueryValues + "" + tmpValue;
+			QueryColumns += "";
+			QueryUpdate = QueryUpdate + "" + tmpValue;
+
+			tmpValue = "";
+			QueryValues = QueryValues + "" + tmpValue;
+			QueryColumns += "";
+			QueryUpdate = QueryUpdate + "" + tmpValue;
+
+			SqlDataReader FuelTypeDataSet = await Utils.ExecuteInsertAsync("", QueryColumns.Substring(2), QueryValues.Substring(2), QueryUpdate.Substring(2), QueryParameter.Substring(5).Replace("&", ","));
+			return DTO.FuelType(FuelTypeDataSet);
+		}
+    }
+}

@@ -1,0 +1,110 @@
+using ErpWeb.Services.MyCode;
+using System;
+using System.Collections.Generic;
+using System.Data.SqlClient;
+using System.Globalization;
+using System.Threading.Tasks;
+using Newtonsoft.Json;
+
+namespace ErpWeb.Services.Models
+{
+    public partial class CRUD
+    {
+        private static string Str(int Id) => global::A.OTWB.B(Id);
+
+        public static async Task<SqlChangeDelete> CheckUpdate(SqlChangeDelete Item)
+        {
+            var Tmp = await SqlChangeDelete(Item.EntryID);
+            if ((Tmp == null) || (Tmp.Count != 1)) throw new Exception(Str(1492669));
+            var Row = Tmp[0];
+
+            if (Row.SysRowVersion != Item.SysRowVersion) throw new Exception(Str(1492740));
+
+            if (Item.UpdatedBy.HasValue && Row.CreatedBy.HasValue && Row.CreatedBy.Value != Item.UpdatedBy.Value)
+            {
+                var ConfigValue = await DTO.Config(Str(14533) +
+                    Item.UpdatedBy.Value.ToString() + Str(14705));
+
+                if (ConfigValue != null)
+                    return Row;
+                var Auth = await DTO.UserData(Str(393123) + Utils.GetSessionValue(Sessions.UserEntryID, Str(1525))
+                    + Str(16392) + Utils.GetSessionValue(Sessions.SessionID, Str(1525))
+                    + Str(393186) + Row.CreatedBy.Value.ToString()
+                    + Str(16452) + 1.ToString() + Str(16477) + 1.ToString());
+
+                if (Auth != null && Auth.Count > 0
+                    && Auth[0].IsActive && !Auth[0].IsDeleted)
+                {
+                    var Admin = await Utils.GetDTAsync(Str(1492892) + Item.UpdatedBy.Value.ToString()
+                        + Str(2226) + Row.CreatedBy.Value.ToString() + Str(1492969), false, "", "");
+                    if (Admin == null || Admin.Rows.Count == 0
+                        || Admin.Rows[0][0].ToString() == Str(1534))
+                    {
+                        throw new Exception(Str(1492988));
+                    }
+                }
+            }
+
+            return Row;
+        }
+
+        public static async Task<List<SqlChangeDelete>> SqlChangeDelete()
+        {
+            var Open = await Utils.V(ErpWeb.Services.Models.SqlChangeDelete.ALL("", 1, 25));
+            return DTO.SqlChangeDelete(Open);
+        }
+        public static async Task<List<SqlChangeDelete>> SqlChangeDelete(int Id)
+        {
+            var Open = await Utils.V(Str(2272420) + Id.ToString(CultureInfo.InvariantCulture));
+            return DTO.SqlChangeDelete(Open);
+        }
+        public static async Task<List<SqlChangeDelete>> SqlChangeDelete(string Eid, string FromCentral, string ExecutionResult)
+        {
+            if ((Eid.ToLower() != Str(1525)) && (!int.TryParse(Eid, out int EidInt))) throw new Exception(Str(2258013));
+            if ((FromCentral.ToLower() != Str(1525)) && (!DateTime.TryParse(FromCentral, out DateTime FromCentralTime))) throw new Exception(Str(2260266));
+            if ((ExecutionResult.ToLower() != Str(1525)) && (ExecutionResult.Length > 800)) throw new Exception(Str(2272537));
+
+            var Open = await Utils.V(Str(2272656) + Eid + Str(2027901) + FromCentral + Str(2259989) + Utils.SingleQuotesExceptNull(ExecutionResult));
+            return DTO.SqlChangeDelete(Open);
+        }
+        public static async Task<List<SqlChangeDelete>> SqlChangeDelete(string EntryIDs, int Page, int PageSize)
+        {
+            var Open = await Utils.V(ErpWeb.Services.Models.SqlChangeDelete.ALL(EntryIDs, Page, PageSize));
+            return DTO.SqlChangeDelete(Open);
+        }
+        public static async Task<List<SqlChangeDelete>> SqlChangeDelete(string EntryIDs, string LoadIDs, int UserEntryID, int Page, int PageSize)
+        {
+            var Open = await Utils.V(ErpWeb.Services.Models.SqlChangeDelete.ALL(EntryIDs, Page, PageSize) + Str(1493668) + LoadIDs + Str(1493675) + UserEntryID.ToString(CultureInfo.InvariantCulture));
+            return DTO.SqlChangeDelete(Open);
+        }
+        public static async Task<List<SqlChangeDelete>> SqlChangeDelete(string EntryIDs, int Page, int PageSize, string OrderBy)
+        {
+            var Open = await Utils.V(ErpWeb.Services.Models.SqlChangeDelete.ALL(EntryIDs, Page, PageSize) + OrderBy);
+            return DTO.SqlChangeDelete(Open);
+        }
+
+        public static async Task<System.Collections.Generic.List<SqlChangeDeleteDetails>> Create(SqlChangeDeleteDetails Item)
+        {
+            await BusinessLogic.ValidateBeforePost(Item, Utils.CrudAction.Create);
+
+            string FLD, VAL, WHE, WHEN;
+            FLD = VAL = WHE = WHEN = "";
+            string BE = Utils.valNull(Item.SqlChangeDeleteFK.ToString(CultureInfo.InvariantCulture), true); WHEN += Str(2272781) + BE; VAL += Str(2226) + BE; FLD += Str(2272832); WHE += Str(2272871) + BE;
+            BE = Utils.valNull(Item.ObjectsFK.ToString(CultureInfo.InvariantCulture), true); WHEN += Str(1734394) + BE; VAL += Str(2226) + BE; FLD += Str(1612355); WHE += Str(1612378) + BE;
+            BE = Utils.valNull(Item.Eid.ToString(CultureInfo.InvariantCulture), true); WHEN += Str(1982371) + BE; VAL += Str(2226) + BE; FLD += Str(1612407); WHE += Str(1612418) + BE;
+            BE = Utils.valNull(Item.FromCentral.ToString(CultureInfo.InvariantCulture), true); WHEN += Str(2272916) + BE; VAL += Str(2226) + BE; FLD += Str(2272955); WHE += Str(2272982) + BE;
+            BE = Utils.valNull(Item.ParentFK.ToString(), true); VAL += Str(2226) + BE; FLD += Str(1515435); WHE += Str(1515456) + BE;
+            BE = Utils.valNull(Item.ExecutedBy.ToString(), true); VAL += Str(2226) + BE; FLD += Str(2261014); WHE += Str(2261039) + BE;
+            BE = Utils.valNull(Item.ExecutionResult); VAL += Str(2226) + BE; FLD += Str(2261070); WHE += Str(2261105) + BE;
+            BE = Utils.valNull(Item.ArchiveSql); VAL += Str(2226) + BE; FLD += Str(2260958); WHE += Str(2260983) + BE;
+            BE = Utils.valNull(Item.CreatedBy.ToString(), true); VAL += Str(2226) + BE; FLD += Str(1492285); WHE += Str(1492308) + BE;
+            BE = Utils.valNull(Utils.ToDateString(Item.CreatedOn)); VAL += Str(2226) + BE; FLD += Str(1492337); WHE += Str(1492360) + BE;
+            BE = Str(1525); VAL += Str(2226) + BE; FLD += Str(1492389); WHE += Str(1492412) + BE;
+            BE = Str(1525); VAL += Str(2226) + BE; FLD += Str(1492441); WHE += Str(1492464) + BE;
+            BE = Str(1534); VAL += Str(2226) + BE; FLD += Str(1492493); WHE += Str(1492516) + BE;
+
+            var Open = await Utils.I(Str(2273015), FLD.Substring(2), VAL.Substring(2), WHE.Substring(2), WHEN.Substring(5).Replace(Str(1492606), Str(1492621)));
+            return DTO.SqlChangeDeleteDetails(Open);
+        }
+    }
+}

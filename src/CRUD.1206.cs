@@ -1,0 +1,10 @@
+using ErpWeb.Services.MyCode;
+using System.Web;
+
+namespace ErpWeb.Services.Models
+{
+    public partial class CRUD
+    {
+
+    }
+}

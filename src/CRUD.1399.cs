@@ -1,0 +1,12 @@
+using ErpWeb.Services.MyCode;
+using System.Data.SqlClient;
+
+namespace ErpWeb.Services.Models
+{
+    public partial class CRUD
+    {
+        #region Helpers
+
+        #endregion
+    }
+}

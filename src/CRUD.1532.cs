@@ -1,0 +1,210 @@
+using A;
+
+using System;
+using System.Collections.Generic;
+using System.Web;
+using System.Threading.Tasks;
+using System.Net.Http;
+using ErpWeb.Services.MyCode;
+using Newtonsoft.Json;
+using System.Globalization;
+
+namespace ErpWeb.Services.Models
+{
+    public partial class CRUD
+    {
+        public static async Task<List<ApplicationProcessingAction>> GetProcessingActions(int ApplicationFK)
+        {
+            using (var reader = await Utils.V(MC._[2523842] + ApplicationFK.ToString(CultureInfo.InvariantCulture)))
+            {
+                return DTO.ApplicationProcessingAction(reader);
+            }
+        }
+        public static async Task<List<ApplicationProcessingAction>> GetApplicationProcessingActionList(string ApplicationFKStr, string ApplicationActionFKStr, string ScheduledDateStr, string CompletedDateStr)
+        {
+            int ApplicationFK;
+
+            if (ApplicationFKStr.ToLower() != MC._[1525] && !int.TryParse(ApplicationFKStr, out ApplicationFK))
+            {
+                throw new Exception(MC._[2523984]);
+            }
+
+            int ApplicationActionFK;
+
+            if (ApplicationActionFKStr.ToLower() != MC._[1525] && !int.TryParse(ApplicationActionFKStr, out ApplicationActionFK))
+            {
+                throw new Exception(MC._[1589804]);
+            }
+
+            int ScheduledDate;
+            if (ScheduledDateStr.ToLower() != MC._[1525] && !int.TryParse(ScheduledDateStr, out ScheduledDate))
+            {
+                throw new Exception(MC._[1516294]);
+            }
+
+            int CompletedDate;
+            if (CompletedDateStr.ToLower() != MC._[1525] && !int.TryParse(CompletedDateStr, out CompletedDate))
+            {
+                throw new Exception(MC._[1588935]);
+            }
+
+            using (var reader = await Utils.V(MC._[2524079] + ApplicationFKStr + MC._[1589170] + ApplicationActionFKStr + MC._[1516751] + ScheduledDateStr + MC._[1590073] + CompletedDateStr))
+            {
+                return DTO.ApplicationProcessingAction(reader);
+            }
+        }
+
+        public static async Task<List<ApplicationProcessingAction>> ApplicationProcessingActions(string ApplicationFKStr, int UpdatedBy, int Debug)
+        {
+            using (var reader = await Utils.V(ApplicationProcessingAction.ALL(ApplicationFKStr, UpdatedBy, Debug)))
+            {
+                return DTO.ApplicationProcessingAction(reader);
+            }
+        }
+        public static async Task<List<ApplicationProcessingAction>> ApplicationProcessingActionsUpdate(string ApplicationFKStr, string ParameterValueStr, int ParameterFlag, int UpdatedBy, int Debug)
+        {
+            using (var reader = await Utils.V(ApplicationProcessingAction.ALL(ApplicationFKStr, UpdatedBy, Debug) + MC._[1493668] + ParameterValueStr + MC._[1493675] + ParameterFlag.ToString(CultureInfo.InvariantCulture)))
+            {
+                return DTO.ApplicationProcessingAction(reader);
+            }
+        }
+        public static async Task<List<ApplicationProcessingAction>> ApplicationProcessingAction_ByWebsite(string WebsiteStr, int UpdatedBy, int Debug, string ExtraCriteria)
+        {
+            using (var reader = await Utils.V(ApplicationProcessingAction.ALL(WebsiteStr, UpdatedBy, Debug) + ExtraCriteria))
+            {
+                return DTO.ApplicationProcessingAction(reader);
+            }
+        }
+        public static async Task<List<ApplicationSubmitted>> Create(ApplicationSubmitted newApplicationSubmitted)
+        {
+            await BusinessLogic.ValidateBeforePost(newApplicationSubmitted, Utils.CrudAction.Create);
+            var ExtraInsertFields = "";
+            var ExtraInsertValues = "";
+            var ExtraFieldValue = "";
+            var OriginalFields = "";
+            var OriginalValues = "";
+
+            //Create the SQL based on the input object
+            ExtraFieldValue = Utils.valNull(newApplicationSubmitted.CustomerFK.ToString(CultureInfo.InvariantCulture), true);
+            ExtraInsertFields = ExtraInsertFields + MC._[1540242] + ExtraFieldValue;
+            ExtraInsertValues = ExtraInsertValues + MC._[2226] + ExtraFieldValue;
+            OriginalFields += MC._[1498183];
+            OriginalValues = OriginalValues + MC._[1498208] + ExtraFieldValue;
+
+            ExtraFieldValue = Utils.valNull(newApplicationSubmitted.ApplicationTypeFK.ToString(CultureInfo.InvariantCulture), true);
+            ExtraInsertFields = ExtraInsertFields + MC._[2523640] + ExtraFieldValue;
+            ExtraInsertValues = ExtraInsertValues + MC._[2226] + ExtraFieldValue;
+            OriginalFields += MC._[2523691];
+            OriginalValues = OriginalValues + MC._[2523730] + ExtraFieldValue;
+
+            ExtraFieldValue = Utils.valNull(Utils.ToDateString(newApplicationSubmitted.DateReceived));
+            ExtraInsertFields = ExtraInsertFields + MC._[1888423] + ExtraFieldValue;
+            ExtraInsertValues = ExtraInsertValues + MC._[2226] + ExtraFieldValue;
+            OriginalFields += MC._[1888464];
+            OriginalValues = OriginalValues + MC._[1888493] + ExtraFieldValue;
+
+            ExtraFieldValue = Utils.valNull(newApplicationSubmitted.Notes);
+            ExtraInsertValues = ExtraInsertValues + MC._[2226] + ExtraFieldValue;
+            OriginalFields += MC._[1493949];
+            OriginalValues = OriginalValues + MC._[1493964] + ExtraFieldValue;
+
+            ExtraFieldValue = Utils.valNull(newApplicationSubmitted.CreatedBy.ToString(), true);
+            ExtraInsertValues = ExtraInsertValues + MC._[2226] + ExtraFieldValue;
+            OriginalFields += MC._[1492285];
+            OriginalValues = OriginalValues + MC._[1492308] + ExtraFieldValue;
+
+            ExtraFieldValue = Utils.valNull(Utils.ToDateString(newApplicationSubmitted.CreatedOn));
+            ExtraInsertValues = ExtraInsertValues + MC._[2226] + ExtraFieldValue;
+            OriginalFields += MC._[1492337];
+            OriginalValues = OriginalValues + MC._[1492360] + ExtraFieldValue;
+
+            ExtraFieldValue = MC._[1525];
+            ExtraInsertValues = ExtraInsertValues + MC._[2226] + ExtraFieldValue;
+            OriginalFields += MC._[1492389];
+            OriginalValues = OriginalValues + MC._[1492412] + ExtraFieldValue;
+
+            ExtraFieldValue = MC._[1525];
+            ExtraInsertValues = ExtraInsertValues + MC._[2226] + ExtraFieldValue;
+            OriginalFields += MC._[1492441];
+            OriginalValues = OriginalValues + MC._[1492464] + ExtraFieldValue;
+
+            ExtraFieldValue = MC._[1534];
+            ExtraInsertValues = ExtraInsertValues + MC._[2226] + ExtraFieldValue;
+            OriginalFields += MC._[1492493];
+            OriginalValues = OriginalValues + MC._[1492516] + ExtraFieldValue;
+            using (var resultToSend = await Utils.I(MC._[2524241], OriginalFields.Substring(2), ExtraInsertValues.Substring(2), OriginalValues.Substring(2), ExtraInsertFields.Substring(5).Replace(MC._[1492606], MC._[1492621])))
+            {
+                return DTO.ApplicationSubmitted(resultToSend);
+            }
+        }
+        public static async Task<List<ApplicationSubmitted>> Edit(ApplicationSubmitted editedApplicationSubmitted)
+        {
+            await BusinessLogic.ValidateBeforePost(editedApplicationSubmitted, Utils.CrudAction.Edit);
+            var OriginalFields = "";
+
+            //Build SQL Update based upon Original vs Updated items input
+            var SQL = "";
+            ApplicationSubmitted originalApplicationSubmitted = await GetApplicationSubmittedById(editedApplicationSubmitted);
+
+            var OriginalValue = "";
+            var EditedValue = "";
+            OriginalValue = Utils.valNull(editedApplicationSubmitted.EntryID.ToString(CultureInfo.InvariantCulture), true);
+            SQL = SQL + MC._[1492638] + OriginalValue;
+
+            OriginalValue = Utils.valNull(editedApplicationSubmitted.CustomerFK.ToString(CultureInfo.InvariantCulture), true);
+            EditedValue = Utils.valNull(originalApplicationSubmitted.CustomerFK.ToString(CultureInfo.InvariantCulture), true);
+            if (OriginalValue != EditedValue) OriginalFields += MC._[1498208] + OriginalValue;
+
+            OriginalValue = Utils.valNull(editedApplicationSubmitted.ApplicationTypeFK.ToString(CultureInfo.InvariantCulture), true);
+            EditedValue = Utils.valNull(originalApplicationSubmitted.ApplicationTypeFK.ToString(CultureInfo.InvariantCulture), true);
+            if (OriginalValue != EditedValue) OriginalFields += MC._[2523730] + OriginalValue;
+
+            OriginalValue = Utils.valNull(Utils.ToDateString(editedApplicationSubmitted.DateReceived));
+            EditedValue = Utils.valNull(Utils.ToDateString(originalApplicationSubmitted.DateReceived));
+            if (OriginalValue != EditedValue) OriginalFields += MC._[1888493] + OriginalValue;
+
+            OriginalValue = Utils.valNull(editedApplicationSubmitted.Notes);
+            EditedValue = Utils.valNull(originalApplicationSubmitted.Notes);
+            if (OriginalValue != EditedValue) OriginalFields += MC._[1493964] + OriginalValue;
+
+            OriginalValue = Utils.valNull(editedApplicationSubmitted.UpdatedBy.ToString(), true);
+            EditedValue = Utils.valNull(originalApplicationSubmitted.UpdatedBy.ToString(), true);
+            if (OriginalValue != EditedValue) OriginalFields += MC._[1492412] + OriginalValue;
+
+            OriginalValue = Utils.valNull(Utils.ToDateString(editedApplicationSubmitted.UpdatedOn));
+            EditedValue = Utils.valNull(Utils.ToDateString(originalApplicationSubmitted.UpdatedOn));
+            if (OriginalValue != EditedValue) OriginalFields += MC._[1492464] + OriginalValue;
+
+            OriginalValue = Utils.valNull(editedApplicationSubmitted.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
+            EditedValue = Utils.valNull(originalApplicationSubmitted.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
+            if (OriginalValue != EditedValue) OriginalFields += MC._[1492516] + OriginalValue;
+
+            if (OriginalFields == "")
+            {
+                return null;
+            }
+            else
+            {
+                using (var resultToSend = await Utils.K(MC._[2524241], OriginalFields.Substring(2), SQL.Substring(5).Replace(MC._[1492606], MC._[1492621])))
+                {
+                    return DTO.ApplicationSubmitted(resultToSend);
+                }
+            }
+        }
+        public static async Task<int> Delete(ApplicationSubmitted deletedApplicationSubmitted)
+        {
+            await BusinessLogic.ValidateBeforePost(deletedApplicationSubmitted, Utils.CrudAction.Delete);
+            var SQL = "";
+            ApplicationSubmitted originalApplicationSubmitted = await GetApplicationSubmittedById(deletedApplicationSubmitted);
+
+            var EntryIDIR = deletedApplicationSubmitted.EntryID.ToString(CultureInfo.InvariantCulture);
+            if (string.IsNullOrEmpty(EntryIDIR))
+            {
+                EntryIDIR = MC._[1525];
+            }
+            SQL = SQL + MC._[1492638] + EntryIDIR;
+
+            return await Utils.M(MC._[2524241], SQL.Substring(5).Replace(MC._[1492606], MC._[1492621]));
+        }
+    }
+}

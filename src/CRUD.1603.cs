@@ -1,0 +1,168 @@
+using ErpWeb.Services.MyCode;
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.SqlClient;
+using System.Globalization;
+using System.IO;
+using System.Security.AccessControl;
+using System.Threading.Tasks;
+using System.Web;
+using System.Web.UI.WebControls;
+
+namespace ErpWeb.Services.Models
+{
+    public partial class CRUD
+    {
+
+        /// <summary>
+        /// Retrieves a List of all BuildingAttachmentType
+        /// </summary>
+        public static async Task<List<BuildingAttachmentType>> BuildingAttachmentType()
+        {
+            return DTO.BuildingAttachmentType(await Utils.V(ErpWeb.Services.Models.BuildingAttachmentType.ALL("", 1, 25)));
+        }
+        /// <summary>
+        /// Retrieves a List of BuildingAttachmentType by condition, limit, offset
+        /// </summary>
+        public static async Task<List<BuildingAttachmentType>> BuildingAttachmentType(string condition, int limit, int offset)
+        {
+            return DTO.BuildingAttachmentType(await Utils.V(ErpWeb.Services.Models.BuildingAttachmentType.ALL(condition, limit, offset)));
+        }
+        /// <summary>
+        /// Retrieves a List of BuildingAttachmentType by condition, limit, offset, OrderBy
+        /// </summary>
+        public static async Task<List<BuildingAttachmentType>> BuildingAttachmentType(string condition, int limit, int offset, string OrderBy)
+        {
+            return DTO.BuildingAttachmentType(await Utils.V(ErpWeb.Services.Models.BuildingAttachmentType.ALL(condition, limit, offset) + OrderBy));
+        }
+        /// <summary>
+        /// Retrieves a List of BuildingAttachmentType for Key=EntryID
+        /// </summary>
+        public static async Task<List<BuildingAttachmentType>> BuildingAttachmentType(int EntryID)
+        {
+            return DTO.BuildingAttachmentType(await Utils.V("SELECT * FROM BuildingAttachmentType WHERE EntryID=" + EntryID.ToString(CultureInfo.InvariantCulture)));
+        }
+        /// <summary>
+        /// Retrieves a List of BuildingAttachmentType by Key=AttachmentTypeKEY
+        /// </summary>
+        public static async Task<List<BuildingAttachmentType>> BuildingAttachmentType(string AttachmentTypeKEY)
+        {
+            if (AttachmentTypeKEY.ToLower() != Sessions.NULL && AttachmentTypeKEY.Length > 150) { throw new Exception(Sessions.KeyTooLong); }
+            return DTO.BuildingAttachmentType(await Utils.V("SELECT * FROM BuildingAttachmentType WHERE AttachmentTypeKEY=" + Utils.SingleQuotesExceptNull(AttachmentTypeKEY)));
+        }
+        /// <summary>
+        /// Retrieves a List of BuildingAttachmentType by condition, OrderBy, OrderByColumn, limit, offset
+        /// </summary>
+        public static async Task<List<BuildingAttachmentType>> BuildingAttachmentType(string condition, string OrderBy, int OrderByColumn, int limit, int offset)
+        {
+            return DTO.BuildingAttachmentType(await Utils.V(ErpWeb.Services.Models.BuildingAttachmentType.ALL(condition, limit, offset) + " ORDER BY " + OrderBy + ", " + OrderByColumn.ToString(CultureInfo.InvariantCulture)));
+        }
+
+        /// <summary>
+        /// Retrieves the original BuildingAttachmentType record and validates the change against it
+        /// </summary>
+        private static async Task<BuildingAttachmentType> GetOriginal(BuildingAttachmentType C)
+        {
+            //get original item, check if it exists and validate SysRowVersion
+            List<BuildingAttachmentType> _O;
+            BuildingAttachmentType _Original;
+            _O = await BuildingAttachmentType(C.EntryID);
+            if (_O == null || _O.Count != 1) { throw new Exception(Sessions.Invalid); } else { _Original = _O[0]; }
+            if (_Original.SysRowVersion != C.SysRowVersion) throw new Exception(Sessions.ChangeConflict);
+
+            //if the record is updated by another user than its creator then validate access
+            if (C.UpdatedBy.HasValue && _Original.CreatedBy.HasValue && _Original.CreatedBy.Value != C.UpdatedBy.Value)
+            {
+                var cus4 = await DTO.Config("SELECT * FROM Config WHERE E=" + C.UpdatedBy.Value.ToString());
+                if (cus4 == null)
+                {
+                    //no config found, so fetch the access rights of the current user
+                    var ac = await DTO.UserData("SELECT * FROM ViewUserData WHERE EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, Sessions.NULL) + " AND SessionKEY='" + Utils.GetSessionValue(Sessions.SessionID, Sessions.NULL) + "' AND E=" + _Original.CreatedBy.Value.ToString() + " AND AddE=" + 1.ToString() + " AND ModE=" + 1.ToString());
+                    //if found then validate access rules by comparing with data found at the orignal item
+                    if (ac != null && ac.Count > 0 && ac[0].IsActive && !ac[0].IsDeleted)
+                    {
+                        DataTable AD = await Utils.GetDTAsync("SELECT LandlordKEY, CustomerKEY FROM Config WHERE E=" + C.UpdatedBy.Value.ToString() + " UNION SELECT LandlordKEY, CustomerKEY FROM Config WHERE E=" + _Original.CreatedBy.Value.ToString(), false, "", "");
+                        if (AD == null || AD.Rows.Count == 0 || AD.Rows[0][0].ToString() == Sessions.No) { throw new Exception(Sessions.AccessDenied); }
+                        AD = null;
+                    }
+                }
+            }
+            return _Original;
+        }
+        /// <summary>
+        /// Inserts a BuildingUnits record
+        /// </summary>
+        public static async Task<List<BuildingUnits>> Insert(BuildingUnits C)
+        {
+            await BusinessLogic.ValidateBeforePost(C, Utils.CrudAction.Create);
+            string Fns = Sessions.Nothing;
+            string Whr = Sessions.Nothing;
+            string Val = Sessions.Nothing;
+            string Vls = Sessions.Nothing;
+            string Ups = Sessions.Nothing;
+            Val = Utils.valNull(C.BuildingFK.ToString(CultureInfo.InvariantCulture), true);
+            Whr += Sessions.and + "BuildingFK=" + Val;
+            Vls += Sessions.comma + Val;
+            Fns += Sessions.comma + "BuildingFK";
+            Ups += ", BuildingFK = " + Val;
+
+            Val = Utils.valNull(C.UnitName);
+            Whr += Sessions.and + "UnitName=" + Val;
+            Vls += Sessions.comma + Val;
+            Fns += Sessions.comma + "UnitName";
+            Ups += ", UnitName = " + Val;
+
+            Val = Utils.valNull(C.CreatedBy.ToString(), true);
+            Vls += Sessions.comma + Val;
+            Fns += Sessions.comma + "CreatedBy";
+            Ups += ", CreatedBy = " + Val;
+
+            Val = Utils.valNull(Utils.ToDateString(C.CreatedOn));
+            Vls += Sessions.comma + Val;
+            Fns += Sessions.comma + "CreatedOn";
+            Ups += ", CreatedOn = " + Val;
+
+            Val = Sessions.NULL;
+            Vls += Sessions.comma + Val;
+            Fns += Sessions.comma + "UpdatedBy";
+            Ups += ", UpdatedBy = " + Val;
+
+            Val = Sessions.NULL;
+            Vls += Sessions.comma + Val;
+            Fns += Sessions.comma + "UpdatedOn";
+            Ups += ", UpdatedOn = " + Val;
+
+            Val = Sessions.No;
+            Vls += Sessions.comma + Val;
+            Fns += Sessions.comma + "IsDeleted";
+            Ups += ", IsDeleted = " + Val;
+
+            return DTO.BuildingUnits(await Utils.I("BuildingUnits", Fns.Substring(2), Vls.Substring(2), Ups.Substring(2), Whr.Substring(5).Replace(Sessions.and, Sessions.Nothing)));
+        }
+        /// <summary>
+        /// Updates a BuildingUnits record
+        /// </summary>
+        public static async Task<List<BuildingUnits>> Update(BuildingUnits C)
+        {
+            await BusinessLogic.ValidateBeforePost(C, Utils.CrudAction.Edit);
+            string Fns = Sessions.Nothing;
+            string Whr = Sessions.Nothing;
+            string Val = Sessions.Nothing;
+            string val2 = Sessions.Nothing;
+            BuildingUnits _Original = await GetOriginal(C);
+            BuildingUnits _New;
+            _New = _Original;
+            Whr += Sessions.and + "EntryID=" + Utils.valNull(C.EntryID.ToString(CultureInfo.InvariantCulture), true);
+            Val = Utils.valNull(C.BuildingFK.ToString(CultureInfo.InvariantCulture), true); val2 = Utils.valNull(_New.BuildingFK.ToString(CultureInfo.InvariantCulture), true); if (Val != val2) Fns += ", BuildingFK = " + Val;
+            Val = Utils.valNull(C.UnitName); val2 = Utils.valNull(_New.UnitName); if (Val != val2) Fns += ", UnitName = " + Val;
+            Val = Utils.valNull(C.UpdatedBy.ToString(), true); val2 = Utils.valNull(_New.UpdatedBy.ToString(), true); if (Val != val2) Fns += ", UpdatedBy = " + Val;
+            Val = Utils.valNull(Utils.ToDateString(C.UpdatedOn)); val2 = Utils.valNull(Utils.ToDateString(_New.UpdatedOn)); if (Val != val2) Fns += ", UpdatedOn = " + Val;
+            Val = Utils.valNull(C.IsDeleted.ToString(CultureInfo.InvariantCulture), true); val2 = Utils.valNull(_New.IsDeleted.ToString(CultureInfo.InvariantCulture), true); if (Val != val2) Fns += ", IsDeleted = " + Val;
+
+            if (Fns == Sessions.Nothing) return null; //no updates
+            return DTO.BuildingUnits(await Utils.K("BuildingUnits", Fns.Substring(2), Whr.Substring(5).Replace(Sessions.and, Sessions.Nothing)));
+        }
+
+    }
+}

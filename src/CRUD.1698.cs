@@ -1,0 +1,15 @@
+using System;
+using System.Collections.Generic;
+using System.Data.SqlClient;
+using System.Threading.Tasks;
+using System.Web;
+using BM = ErpWeb.Services.Models.DrivingLicense;
+using ECrud = ErpWeb.Services.MyCode.Utils.CrudAction;
+
+namespace ErpWeb.Services.Models
+{
+    public partial class CRUD
+    {
+        public static async Task<List<BM>> DrivingLicense(string UserEntryIDP, int PageNoP, int PageSizeP, string SessionIDP) => DTO.DrivingLicense(await MyCode.Utils.V(BM.ALL(UserEntryIDP, PageNoP, PageSizeP) + SessionIDP));
+    }
+}

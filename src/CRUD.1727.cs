@@ -1,0 +1,38 @@
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.Threading.Tasks;
+using System.Web.Mvc;
+using ErpWeb.Services.MyCode;
+using static ErpWeb.Services.Services;
+
+namespace ErpWeb.Services.Models
+{
+    public partial class CRUD
+    {
+        public static async Task<List<EmployeePreviousWorkHistoryAttachmentType>> EmployeePreviousWorkHistoryAttachmentType()
+            => DTO.EmployeePreviousWorkHistoryAttachmentType(await Utils.V(ErpWeb.Services.Models.EmployeePreviousWorkHistoryAttachmentType.ALL("", 1, 25)));
+
+        public static async Task<List<EmployeePreviousWorkHistoryAttachmentType>> EmployeePreviousWorkHistoryAttachmentType(int id)
+            => DTO.EmployeePreviousWorkHistoryAttachmentType(await Utils.V("SELECT * FROM dbo.EmployeePreviousWorkHistoryAttachmentType WHERE EntryID = " + id.ToString(CultureInfo.InvariantCulture)));
+
+        public static async Task<List<EmployeePreviousWorkHistoryAttachmentType>> EmployeePreviousWorkHistoryAttachmentType(string name)
+        {
+            if (name.ToLower() != "NULL" && name.Length > 150)
+                throw new Exception("EmployeePreviousWorkHistoryAttachmentTypeName cannot be longer than 150 characters.");
+
+            return DTO.EmployeePreviousWorkHistoryAttachmentType(await Utils.V("SELECT * FROM dbo.EmployeePreviousWorkHistoryAttachmentType WHERE EmployeePreviousWorkHistoryAttachmentTypeName = " + Utils.SingleQuotesExceptNull(name)));
+        }
+
+        public static async Task<List<EmployeePreviousWorkHistoryAttachmentType>> EmployeePreviousWorkHistoryAttachmentType(string filter, int skip, int take)
+            => DTO.EmployeePreviousWorkHistoryAttachmentType(await Utils.V(ErpWeb.Services.Models.EmployeePreviousWorkHistoryAttachmentType.ALL(filter, skip, take)));
+
+        public static async Task<List<EmployeePreviousWorkHistoryAttachmentType>> EmployeePreviousWorkHistoryAttachmentType(string filter, string sort, int sortIndex, int skip, int take)
+            => DTO.EmployeePreviousWorkHistoryAttachmentType(await Utils.V(ErpWeb.Services.Models.EmployeePreviousWorkHistoryAttachmentType.ALL(filter, skip, take) + " order by " + sort + " , " + sortIndex.ToString(CultureInfo.InvariantCulture)));
+
+        public static async Task<List<EmployeePreviousWorkHistoryAttachmentType>> EmployeePreviousWorkHistoryAttachmentType(string filter, int skip, int take, string extraFilter)
+            => DTO.EmployeePreviousWorkHistoryAttachmentType(await Utils.V(ErpWeb.Services.Models.EmployeePreviousWorkHistoryAttachmentType.ALL(filter, skip, take) + extraFilter));
+
+    }
+
+}

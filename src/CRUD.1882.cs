@@ -1,0 +1,157 @@
+using System;
+using System.Collections.Generic;
+using System.Data.SqlClient;
+using System.Globalization;
+using System.Linq;
+using System.Threading.Tasks;
+using ErpWeb.Services.MyCode;
+
+namespace ErpWeb.Services.Models
+{
+    public partial class CRUD
+    {
+        public static async Task<int> Delete(MembershipCategoryType q)
+        {
+            await BusinessLogic.ValidateBeforePost(q, ErpWeb.Services.MyCode.Utils.CrudAction.Delete);
+            var queryCondition = "";
+            var identifiers = "";
+            await Get(q);
+
+            identifiers = q.EntryID.ToString(CultureInfo.InvariantCulture);
+            if (string.IsNullOrEmpty(identifiers))
+            {
+                identifiers = "null";
+            }
+            queryCondition = queryCondition + "" + identifiers;
+            return await ErpWeb.Services.MyCode.Utils.M("", queryCondition.Substring(5).Replace("", ""));
+        }
+
+        private static async Task<MembershipCategoryType> Get(MembershipCategoryType q)
+        {
+            var row = await MembershipCategoryType(q.EntryID);
+            if (row == null || row.Count != 1) throw new Exception("Error in getting Zone");
+
+            var existing = row[0];
+            if (existing.SysRowVersion != q.SysRowVersion) throw new Exception("This record has been updated by some other user, please retreive it again");
+
+            if (q.UpdatedBy.HasValue && existing.CreatedBy.HasValue && existing.CreatedBy.Value != q.UpdatedBy.Value)
+            {
+                var config = await DTO.Config("Where ConfigNamespace = 'ASP.user' and UserID = '" + q.UpdatedBy.Value + "' and IsActive = 1");
+                if (config != null) return existing;
+
+                var UserDataRecords = await DTO.UserData("select UserEntryID, UserName  from users " + "where UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + " and SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "null") + " and UserEntryID = " + existing.CreatedBy.Value + " and IsActive = " + 1 + " and IsDeleted = " + 1);
+
+                if (UserDataRecords != null && UserDataRecords.Count > 0 &&
+                    UserDataRecords[0].IsActive == true &&
+                    UserDataRecords[0].IsDeleted == false)
+                {
+                    var userRecord = await Utils.GetDTAsync("Select UserRoleID from UserRoleUsers as u join users as c on u.useruserid = c.useruserid where c.useruserid = " + q.UpdatedBy.Value + "" + existing.CreatedBy.Value + ";", false, "", "");
+                    if (userRecord == null || userRecord.Rows.Count == 0 || userRecord.Rows[0][0].ToString() == "")
+                    {
+                        throw new Exception("User's UserRoles don't match");
+                    }
+                }
+            }
+
+            return existing;
+        }
+
+        public static async Task<List<MembershipCategoryType>> ListDocument()
+        {
+            return DTO.MembershipCategoryType(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.MembershipCategoryType.ALL("", 1, 25)));
+        }
+
+        public static async Task<List<MembershipCategoryType>> MembershipCategoryType(int EntryID)
+        {
+            return DTO.MembershipCategoryType(await ErpWeb.Services.MyCode.Utils.V("" + EntryID.ToString(CultureInfo.InvariantCulture)));
+        }
+
+        public static async Task<List<MembershipCategoryType>> ListLine1DocumentFilter(string documentValue = "")
+        {
+            if (documentValue.ToLower() != "" && documentValue.Length > 150) throw new Exception("Query is too big for this page");
+
+            return DTO.MembershipCategoryType(await ErpWeb.Services.MyCode.Utils.V("" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(documentValue)));
+        }
+
+        public static async Task<List<MembershipCategoryType>> ListLine1RecordsStandard(string queryCondition = "", int page = 1, int records = 25)
+        {
+            return DTO.MembershipCategoryType(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.MembershipCategoryType.ALL(queryCondition, page, records)));
+        }
+
+        public static async Task<List<MembershipCategoryType>> ListLine1RecordsSearch(string queryCondition, string fieldName, int fieldValue, int page, int records)
+        {
+            return DTO.MembershipCategoryType(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.MembershipCategoryType.ALL(queryCondition, page, records) + "" + fieldName + "" + fieldValue.ToString(CultureInfo.InvariantCulture)));
+        }
+
+        public static async Task<List<MembershipCategoryType>> ListLine1RecordsStandard(string queryCondition, int page, int records, string LIMIT)
+        {
+            return DTO.MembershipCategoryType(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.MembershipCategoryType.ALL(queryCondition, page, records) + LIMIT));
+        }
+
+        public static async Task<List<MembershipCorporate>> Post(MembershipCorporate q)
+        {
+            await BusinessLogic.ValidateBeforePost(q, ErpWeb.Services.MyCode.Utils.CrudAction.Create);
+            var columns = "";
+            var queryCondition = "";
+            var value = "";
+            var values = "";
+            var updates = "";
+
+            value = Utils.valNull(q.MemberCorporateFK.ToString(CultureInfo.InvariantCulture), true);
+            queryCondition = queryCondition + "" + value;
+            values = values + "" + value;
+            columns += "";
+            updates = updates + "" + value;
+
+            value = Utils.valNull(q.AssociationFK.ToString(CultureInfo.InvariantCulture), true);
+            queryCondition = queryCondition + "" + value;
+            values = values + "" + value;
+            columns += "";
+            updates = updates + "" + value;
+
+            value = Utils.valNull(Utils.ToDateString(q.DateJoined));
+            queryCondition = queryCondition + "" + value;
+            values = values + "" + value;
+            columns += "";
+            updates = updates + "" + value;
+
+            value = Utils.valNull(q.MembershipCategoryFK.ToString(), true);
+            queryCondition = queryCondition + "" + value;
+            values = values + "" + value;
+            columns += "";
+            updates = updates + "" + value;
+
+            value = Utils.valNull(Utils.ToDateString(q.DateLeft));
+            values = values + "" + value;
+            columns += "";
+            updates = updates + "" + value;
+
+            value = Utils.valNull(q.CreatedBy.ToString(), true);
+            values = values + "" + value;
+            columns += "";
+            updates = updates + "" + value;
+
+            value = Utils.valNull(Utils.ToDateString(q.CreatedOn));
+            values = values + "" + value;
+            columns += "";
+            updates = updates + "" + value;
+
+            value = "null";
+            values = values + "" + value;
+            columns += "";
+            updates = updates + "" + value;
+
+            value = "null";
+            values = values + "" + value;
+            columns += "";
+            updates = updates + "" + value;
+
+            value = "";
+            values = values + "" + value;
+            columns += "";
+            updates = updates + "" + value;
+
+            return DTO.MembershipCorporate(await Utils.I("", columns.Substring(2), values.Substring(2), updates.Substring(2), queryCondition.Substring(5).Replace("", "")));
+        }
+    }
+}

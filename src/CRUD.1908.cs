@@ -1,0 +1,251 @@
+using ErpWeb.Services.MyCode;
+using ErpWeb.Services.MyCode.Sm;
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.SqlClient;
+using System.Globalization;
+using System.Net.Mail;
+using System.Threading.Tasks;
+using static ErpWeb.Services.MyCode.Utils;
+
+
+namespace ErpWeb.Services.Models
+{
+    public partial class CRUD
+    {
+        public static async Task<List<NfcPayment>> Update(NfcPayment NewData)
+        {
+            var v = BusinessLogic.ValidateBeforePost(NewData, ErpWeb.Services.MyCode.Utils.CrudAction.Edit);
+            await v;
+            string SQL;
+            string SQLC;
+            string kav;
+            string b1;
+
+            NfcPayment OldData;
+            var o = CheckOldData(NewData);
+            await o;
+            OldData = o.Result;
+
+            SQL = "";
+            SQLC = "";
+            kav = "";
+            b1 = "";
+
+            kav = valNull(NewData.EntryID.ToString(CultureInfo.InvariantCulture), true);
+            SQLC = SQLC + D(1492638) + kav;
+            kav = valNull(NewData.Amount.ToString(CultureInfo.InvariantCulture), true);
+            b1 = valNull(OldData.Amount.ToString(CultureInfo.InvariantCulture), true);
+            if (kav != b1) SQL = SQL + D(1501474) + kav;
+            kav = valNull(NewData.PayingCardFK.ToString(CultureInfo.InvariantCulture), true);
+            b1 = valNull(OldData.PayingCardFK.ToString(CultureInfo.InvariantCulture), true);
+            if (kav != b1) SQL = SQL + D(2183551) + kav;
+            kav = valNull(NewData.ReceivingCardFK.ToString(CultureInfo.InvariantCulture), true);
+            b1 = valNull(OldData.ReceivingCardFK.ToString(CultureInfo.InvariantCulture), true);
+            if (kav != b1) SQL = SQL + D(2183773) + kav;
+            kav = valNull(NewData.UserDeviceFK.ToString(), true);
+            b1 = valNull(OldData.UserDeviceFK.ToString(), true);
+            if (kav != b1) SQL = SQL + D(1616352) + kav;
+            kav = valNull(NewData.TransDate.ToDateString());
+            b1 = valNull(OldData.TransDate.ToDateString());
+            if (kav != b1) SQL = SQL + D(1499653) + kav;
+            kav = valNull(NewData.Ref);
+            b1 = valNull(OldData.Ref);
+            if (kav != b1) SQL = SQL + D(1582620) + kav;
+            kav = valNull(NewData.EncryptedCardPIN);
+            b1 = valNull(OldData.EncryptedCardPIN);
+            if (kav != b1) SQL = SQL + D(2183623) + kav;
+            kav = valNull(NewData.GoogleStreetName);
+            b1 = valNull(OldData.GoogleStreetName);
+            if (kav != b1) SQL = SQL + D(1530046) + kav;
+            kav = valNull(NewData.Lat.ToString(), true);
+            b1 = valNull(OldData.Lat.ToString(), true);
+            if (kav != b1) SQL = SQL + D(1498695) + kav;
+            kav = valNull(NewData.Lng.ToString(), true);
+            b1 = valNull(OldData.Lng.ToString(), true);
+            if (kav != b1) SQL = SQL + D(1498723) + kav;
+            kav = valNull(NewData.Fee.ToString(), true);
+            b1 = valNull(OldData.Fee.ToString(), true);
+            if (kav != b1) SQL = SQL + D(2183881) + kav;
+            kav = valNull(NewData.UpdatedBy.ToString(), true);
+            b1 = valNull(OldData.UpdatedBy.ToString(), true);
+            if (kav != b1) SQL = SQL + D(1492412) + kav;
+            kav = valNull(NewData.UpdatedOn.ToDateString());
+            b1 = valNull(OldData.UpdatedOn.ToDateString());
+            if (kav != b1) SQL = SQL + D(1492464) + kav;
+            kav = valNull(NewData.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
+            b1 = valNull(OldData.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
+            if (kav != b1) SQL = SQL + D(1492516) + kav;
+            kav = valNull(NewData.Notes);
+            b1 = valNull(OldData.Notes);
+            if (kav != b1) SQL = SQL + D(1493964) + kav;
+            kav = valNull(NewData.NfcCollectionFK.ToString(), true);
+            b1 = valNull(OldData.NfcCollectionFK.ToString(), true);
+            if (kav != b1) SQL = SQL + D(2763287) + kav;
+
+            if (SQL == "")
+            {
+                return null;
+            }
+
+            SQL = SQL.Substring(2);
+            SQLC = SQLC.Substring(5).Replace(D(1492606), D(1492621));
+
+            SqlDataReader dr;
+            var k = K(D(2763328), SQL, SQLC);
+            await k;
+            dr = k.Result;
+
+            return DTO.NfcPayment(dr);
+
+        }
+
+
+        public static async Task<int> Delete(NfcPayment NewData)
+        {
+            var v = BusinessLogic.ValidateBeforePost(NewData, ErpWeb.Services.MyCode.Utils.CrudAction.Delete);
+            await v;
+            string SQL;
+            string SQLC;
+
+            NfcPayment OldData;
+            var o = CheckOldData(NewData);
+            await o;
+            OldData = o.Result;
+
+            SQL = "";
+            SQLC = "";
+
+            SQLC = NewData.EntryID.ToString(CultureInfo.InvariantCulture);
+            if (string.IsNullOrEmpty(SQLC))
+            {
+                SQLC = D(1525);
+            }
+            SQL = SQL + D(1492638) + SQLC;
+            var m = M(D(2763328), SQL.Substring(5).Replace(D(1492606), D(1492621)));
+            await m;
+
+            return m.Result;
+        }
+
+        private static async Task<NfcPayment> CheckOldData(NfcPayment NewData)
+        {
+            List<NfcPayment> OldList;
+            var o = NfcPayment(NewData.EntryID);
+            await o;
+            OldList = o.Result;
+
+            if (OldList == null || OldList.Count != 1)
+            {
+                throw new Exception(D(1492669));
+            }
+
+            NfcPayment OldData = OldList[0];
+
+            if (OldData.SysRowVersion != NewData.SysRowVersion)
+            {
+                throw new Exception(D(1492740));
+            }
+
+            if (NewData.UpdatedBy.HasValue && OldData.CreatedBy.HasValue && OldData.CreatedBy.Value != NewData.UpdatedBy.Value)
+            {
+                List<Config> ConfigList;
+                var c = DTO.Config(D(14533) + NewData.UpdatedBy.Value.ToString() + D(14705));
+                await c;
+                ConfigList = c.Result;
+
+                if (ConfigList != null)
+                {
+                    return OldData;
+                }
+
+                List<UserData> UserList;
+                var u = DTO.UserData(D(393123) + GetSessionValue(Sessions.UserEntryID, D(1525)) + D(16392) + GetSessionValue(Sessions.SessionID, D(1525)) + D(393186) + OldData.CreatedBy.Value.ToString() + D(16452) + 1.ToString() + D(16477) + 1.ToString());
+                await u;
+                UserList = u.Result;
+
+                if (UserList != null && UserList.Count > 0 && UserList[0].IsActive && !UserList[0].IsDeleted)
+                {
+                    DataTable dt;
+                    var t = GetDTAsync(D(1492892) + NewData.UpdatedBy.Value.ToString() + D(2226) + OldData.CreatedBy.Value.ToString() + D(1492969), false, "", "");
+                    await t;
+                    dt = t.Result;
+
+                    if (dt == null || dt.Rows.Count == 0 || dt.Rows[0][0].ToString() == D(1534))
+                    {
+                        throw new Exception(D(1492988));
+                    }
+                }
+            }
+
+            return OldData;
+        }
+
+        public static async Task<List<NfcPayment>> NfcPayment()
+        {
+            SqlDataReader dr;
+            var k = V(ErpWeb.Services.Models.NfcPayment.ALL("", 1, 25));
+            await k;
+            dr = k.Result;
+
+            return DTO.NfcPayment(dr);
+        }
+
+        public static async Task<List<NfcPayment>> NfcPayment(int EntryID)
+        {
+            SqlDataReader dr;
+            var k = V(D(2763361) + EntryID.ToString(CultureInfo.InvariantCulture));
+            await k;
+            dr = k.Result;
+
+            return DTO.NfcPayment(dr);
+        }
+
+        public static async Task<List<NfcPayment>> NfcPayment(string FirstFK, string SecondFK, string TransDate)
+        {
+            int number;
+            DateTime date;
+
+            if (FirstFK.ToLower() != D(1525) && !int.TryParse(FirstFK, out number))
+            {
+                throw new Exception(D(2184046));
+            }
+            if (SecondFK.ToLower() != D(1525) && !int.TryParse(SecondFK, out number))
+            {
+                throw new Exception(D(2763422));
+            }
+            if (TransDate.ToLower() != D(1525) && !DateTime.TryParse(TransDate, out date))
+            {
+                throw new Exception(D(1779992));
+            }
+
+            SqlDataReader dr;
+            var k = V(D(2763513) + FirstFK + D(2763205) + SecondFK + D(1499595) + TransDate);
+            await k;
+            dr = k.Result;
+
+            return DTO.NfcPayment(dr);
+        }
+
+        public static async Task<List<NfcPayment>> NfcPayment(string Where, int PageNo, int PageSize)
+        {
+            SqlDataReader dr;
+            var k = V(ErpWeb.Services.Models.NfcPayment.ALL(Where, PageNo, PageSize));
+            await k;
+            dr = k.Result;
+
+            return DTO.NfcPayment(dr);
+        }
+
+        public static async Task<List<NfcPayment>> NfcPayment(string Where, string FieldName, int FieldValue, int PageNo, int PageSize)
+        {
+            SqlDataReader dr;
+            var k = V(ErpWeb.Services.Models.NfcPayment.ALL(Where, PageNo, PageSize) + D(1493668) + FieldName + D(1493675) + FieldValue.ToString(CultureInfo.InvariantCulture));
+            await k;
+            dr = k.Result;
+
+            return DTO.NfcPayment(dr);
+        }
+    }
+}

@@ -1,0 +1,140 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.SqlClient;
+using System.Globalization;
+using System.Linq;
+using System.Threading.Tasks;
+using ErpWeb.Services.MyCode;
+using ErpWeb.Services.Controllers;
+using Newtonsoft.Json;
+using Static = ErpWeb.Services.MyCode.Utils;
+
+namespace ErpWeb.Services.Models
+{
+    public class CRUD
+    {
+        internal static async Task<List<PlotEncumberanceAttachment>> PlotEncumberanceAttachment()
+        {
+            SqlDataReader dr = await Static.V(ErpWeb.Services.Models.PlotEncumberanceAttachment.ALL("", 1, 25));
+            List<PlotEncumberanceAttachment> list = DTO.PlotEncumberanceAttachment(dr);
+            return list;
+        }
+
+        internal static async Task<List<PlotEncumberanceAttachment>> PlotEncumberanceAttachment(int id)
+        {
+            SqlDataReader dr = await Static.V("exec PlotEncumberanceAttachment @Action=5,@EntryID=" + id.ToString(CultureInfo.InvariantCulture));
+            List<PlotEncumberanceAttachment> list = DTO.PlotEncumberanceAttachment(dr);
+            return list;
+        }
+
+        internal static async Task<List<PlotEncumberanceAttachment>> PlotEncumberanceAttachment(string fields, string search)
+        {
+            int id;
+            if (fields.ToLower() != "null" && !int.TryParse(fields, out id)) throw new Exception("Invalid Fields");
+            if (search.ToLower() != "null" && search.Length > 250) throw new Exception("Invalid Search");
+            SqlDataReader dr = await Static.V("select * from PlotEncumberanceAttachment where 1=1 and " + fields + " like " + Static.SingleQuotesExceptNull(search));
+            List<PlotEncumberanceAttachment> list = DTO.PlotEncumberanceAttachment(dr);
+            return list;
+        }
+
+        internal static async Task<List<PlotEncumberanceAttachment>> PlotEncumberanceAttachment(string search, int page, int rows)
+        {
+            SqlDataReader dr = await Static.V(ErpWeb.Services.Models.PlotEncumberanceAttachment.ALL(search, page, rows));
+            List<PlotEncumberanceAttachment> list = DTO.PlotEncumberanceAttachment(dr);
+            return list;
+        }
+
+        internal static async Task<List<PlotEncumberanceAttachment>> PlotEncumberanceAttachment(string search, int page, int rows, string orderby)
+        {
+            SqlDataReader dr = await Static.V(ErpWeb.Services.Models.PlotEncumberanceAttachment.ALL(search, page, rows) + orderby);
+            List<PlotEncumberanceAttachment> list = DTO.PlotEncumberanceAttachment(dr);
+            return list;
+        }
+
+        internal static async Task<List<PlotEncumberanceAttachment>> PlotEncumberanceAttachment(string search, string orderby, int direction, int page, int rows)
+        {
+            SqlDataReader dr = await Static.V(ErpWeb.Services.Models.PlotEncumberanceAttachment.ALL(search, page, rows) + " order by [" + (orderby ?? "").Replace("]", "]]") + "] " + direction.ToString(CultureInfo.InvariantCulture));
+            List<PlotEncumberanceAttachment> list = DTO.PlotEncumberanceAttachment(dr);
+            return list;
+        }
+
+        internal static async Task<PlotEncumberanceAttachment> PlotEncumberanceAttachment(PlotEncumberanceAttachment P)
+        {
+            List<PlotEncumberanceAttachment> list = await PlotEncumberanceAttachment(P.EntryID);
+            if (list == null || list.Count != 1) throw new Exception("");
+            PlotEncumberanceAttachment prev = list[0];
+            if (prev.SysRowVersion != P.SysRowVersion) throw new Exception("");
+            if (P.UpdatedBy.HasValue && prev.CreatedBy.HasValue && prev.CreatedBy.Value != P.UpdatedBy.Value)
+            {
+                List<Config> config = await DTO.Config("" + P.UpdatedBy.Value.ToString() + "");
+                if (config != null) return prev;
+                List<UserData> users = await DTO.UserData("" + Static.GetSessionValue(Sessions.UserEntryID, "null") + "" + Static.GetSessionValue(Sessions.SessionID, "null") + "" + prev.CreatedBy.Value.ToString() + "" + 1 + "" + 1);
+                if (users != null && users.Count > 0 && users[0].IsActive && !users[0].IsDeleted)
+                {
+                    DataTable dt = await Static.GetDTAsync("" + P.UpdatedBy.Value.ToString() + "" + prev.CreatedBy.Value.ToString() + "", false, "", "");
+                    if (dt == null || dt.Rows.Count == 0 || dt.Rows[0][0].ToString() == "") throw new Exception("");
+                }
+            }
+            return prev;
+        }
+
+        public static async Task<int> Delete(PlotEncumberanceAttachment P)
+        {
+            await BusinessLogic.ValidateBeforePost(P, ErpWeb.Services.MyCode.Utils.CrudAction.Delete);
+            string set = "";
+            string columns = "";
+            PlotEncumberanceAttachment pPrev = await PlotEncumberanceAttachment(P);
+            columns = P.EntryID.ToString(CultureInfo.InvariantCulture);
+            if (string.IsNullOrEmpty(columns)) columns = "null";
+            set = set + ",@EntryID=" + columns;
+            int entryID = await Static.M("PlotEncumberanceAttachment", set.Substring(5).Replace(",@", ", @"));
+            return entryID;
+        }
+
+        public static async Task<List<PlotEncumberanceAttachment>> Edit(PlotEncumberanceAttachment P)
+        {
+            string set = "";
+            string set2 = "";
+            await BusinessLogic.ValidateBeforePost(P, ErpWeb.Services.MyCode.Utils.CrudAction.Edit);
+            string columns = "";
+            string columns2 = "";
+            PlotEncumberanceAttachment P2 = await PlotEncumberanceAttachment(P);
+            PlotEncumberanceAttachment PrevFromServer = P2;
+            P2 = null;
+            columns = Static.valNull(P.EntryID.ToString(CultureInfo.InvariantCulture), true);
+            set = set + ",@EntryID=" + columns;
+            columns = Static.valNull(P.PlotEncumberanceFK.ToString(CultureInfo.InvariantCulture), true);
+            columns2 = Static.valNull(PrevFromServer.PlotEncumberanceFK.ToString(CultureInfo.InvariantCulture), true);
+            if (columns != columns2) set2 = set2 + ",PlotEncumberanceFK=N'" + columns;
+            columns = Static.valNull(P.Filename);
+            columns2 = Static.valNull(PrevFromServer.Filename);
+            if (columns != columns2) set2 = set2 + ",Filename=N'" + columns;
+            columns = Static.valNull(P.FileSize.ToString(), true);
+            columns2 = Static.valNull(PrevFromServer.FileSize.ToString(), true);
+            if (columns != columns2) set2 = set2 + ",FileSize=N'" + columns;
+            columns = Static.valNull(P.MimeType);
+            columns2 = Static.valNull(PrevFromServer.MimeType);
+            if (columns != columns2) set2 = set2 + ",MimeType=N'" + columns;
+            columns = Static.valNull(P.Notes);
+            columns2 = Static.valNull(PrevFromServer.Notes);
+            if (columns != columns2) set2 = set2 + ",Notes=N'" + columns;
+            columns = Static.valNull(P.AttachmentType.ToString(), true);
+            columns2 = Static.valNull(PrevFromServer.AttachmentType.ToString(), true);
+            if (columns != columns2) set2 = set2 + ",AttachmentType=N'" + columns;
+            columns = Static.valNull(P.UpdatedBy.ToString(), true);
+            columns2 = Static.valNull(PrevFromServer.UpdatedBy.ToString(), true);
+            if (columns != columns2) set2 = set2 + ",UpdatedBy=N'" + columns;
+            columns = Static.valNull(Static.ToDateString(P.UpdatedOn));
+            columns2 = Static.valNull(Static.ToDateString(PrevFromServer.UpdatedOn));
+            if (columns != columns2) set2 = set2 + ",UpdatedOn=N'" + columns;
+            columns = Static.valNull(P.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
+            columns2 = Static.valNull(PrevFromServer.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
+            if (columns != columns2) set2 = set2 + ",IsDeleted=N'" + columns;
+            if (set2 == "") return null;
+            SqlDataReader dr = await Static.K("PlotEncumberanceAttachment", set2.Substring(2), set.Substring(5).Replace(",@", ", @"));
+            List<PlotEncumberanceAttachment> result = DTO.PlotEncumberanceAttachment(dr);
+            return result;
+        }
+    }
+}

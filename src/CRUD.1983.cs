@@ -1,0 +1,194 @@
+using A;
+using ErpWeb.Services.MyCode;
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.SqlClient;
+using System.Globalization;
+using System.Threading.Tasks;
+
+namespace ErpWeb.Services.Models
+{
+    public partial class CRUD
+    {
+        public static async Task<List<Probate>> Probate(string search, string keyColumn, int keyValue, int page, int pageSize)
+        {
+            SqlDataReader dr = await Utils.GetDataReaderAsync(ErpWeb.Services.Models.Probate.ALL(search, page, pageSize)
+                + SQLHelper.GetString(1493668) + keyColumn + SQLHelper.GetString(1493675)
+                + keyValue.ToString(CultureInfo.InvariantCulture));
+
+            List<Probate> rtn = DTO.Probate(dr);
+
+            return rtn;
+        }
+
+        public static async Task<List<Probate>> Probate(string search, int page, int pageSize, string whereclause)
+        {
+            SqlDataReader dr = await Utils.GetDataReaderAsync(ErpWeb.Services.Models.Probate.ALL(search, page, pageSize) + whereclause);
+
+            List<Probate> rtn = DTO.Probate(dr);
+
+            return rtn;
+        }
+
+        public static async Task<List<ProbateApplicant>> ProbateApplicant()
+        {
+            SqlDataReader dr = await Utils.GetDataReaderAsync(ErpWeb.Services.Models.ProbateApplicant.ALL("", 1, 25));
+
+            List<ProbateApplicant> rtn = DTO.ProbateApplicant(dr);
+
+            return rtn;
+        }
+
+        public static async Task<List<ProbateApplicant>> ProbateApplicantAdd(ProbateApplicant item)
+        {
+            await BusinessLogic.ValidateBeforePost(item, Utils.CrudAction.Create);
+
+            string V = "", S = "", F = "", U = "", W = "";
+
+            F = item.ProbateFK.ToString(CultureInfo.InvariantCulture);
+            F = Utils.valNull(F, true);
+            S = S + SQLHelper.GetString(2013221) + F;
+            U = U + SQLHelper.GetString(2226) + F;
+            V = V + SQLHelper.GetString(2013256);
+            W = W + SQLHelper.GetString(2013279) + F;
+
+            F = item.Applicant.ToString(CultureInfo.InvariantCulture);
+            F = Utils.valNull(F, true);
+            S = S + SQLHelper.GetString(1973113) + F;
+            U = U + SQLHelper.GetString(2226) + F;
+            V = V + SQLHelper.GetString(1973148);
+            W = W + SQLHelper.GetString(1973171) + F;
+
+            F = item.RelationshipToDeceased.ToString(CultureInfo.InvariantCulture);
+            F = Utils.valNull(F, true);
+            U = U + SQLHelper.GetString(2226) + F;
+            V = V + SQLHelper.GetString(2013494);
+            W = W + SQLHelper.GetString(2013543) + F;
+
+            F = item.CreatedBy.ToString();
+            F = Utils.valNull(F, true);
+            U = U + SQLHelper.GetString(2226) + F;
+            V = V + SQLHelper.GetString(1492285);
+            W = W + SQLHelper.GetString(1492308) + F;
+
+            F = Utils.ToDateString(item.CreatedOn);
+            F = Utils.valNull(F);
+            U = U + SQLHelper.GetString(2226) + F;
+            V = V + SQLHelper.GetString(1492337);
+            W = W + SQLHelper.GetString(1492360) + F;
+
+            F = SQLHelper.GetString(1525);
+            U = U + SQLHelper.GetString(2226) + F;
+            V = V + SQLHelper.GetString(1492389);
+            W = W + SQLHelper.GetString(1492412) + F;
+
+            F = SQLHelper.GetString(1525);
+            U = U + SQLHelper.GetString(2226) + F;
+            V = V + SQLHelper.GetString(1492441);
+            W = W + SQLHelper.GetString(1492464) + F;
+
+            F = SQLHelper.GetString(1534);
+            U = U + SQLHelper.GetString(2226) + F;
+            V = V + SQLHelper.GetString(1492493);
+            W = W + SQLHelper.GetString(1492516) + F;
+
+            SqlDataReader dr = await Utils.InsertAsync(SQLHelper.GetString(2812141), V.Substring(2), U.Substring(2), W.Substring(2), S.Substring(5).Replace(SQLHelper.GetString(1492606), SQLHelper.GetString(1492621)));
+
+            return DTO.ProbateApplicant(dr);
+        }
+
+        public static async Task<List<ProbateApplicant>> ProbateApplicantEdit(ProbateApplicant item)
+        {
+            await BusinessLogic.ValidateBeforePost(item, Utils.CrudAction.Edit);
+
+            string V = "", S = "", F = "", G = "";
+            ProbateApplicant original = await ProbateApplicantCheck(item);
+
+            F = item.EntryID.ToString(CultureInfo.InvariantCulture);
+            F = Utils.valNull(F, true);
+            S = S + SQLHelper.GetString(1492638) + F;
+
+            F = Utils.valNull(item.ProbateFK.ToString(CultureInfo.InvariantCulture), true);
+            G = Utils.valNull(original.ProbateFK.ToString(CultureInfo.InvariantCulture), true);
+            if (F != G) V = V + SQLHelper.GetString(2013279) + F;
+
+            F = Utils.valNull(item.Applicant.ToString(CultureInfo.InvariantCulture), true);
+            G = Utils.valNull(original.Applicant.ToString(CultureInfo.InvariantCulture), true);
+            if (F != G) V = V + SQLHelper.GetString(1973171) + F;
+
+            F = Utils.valNull(item.RelationshipToDeceased.ToString(CultureInfo.InvariantCulture), true);
+            G = Utils.valNull(original.RelationshipToDeceased.ToString(CultureInfo.InvariantCulture), true);
+            if (F != G) V = V + SQLHelper.GetString(2013543) + F;
+
+            F = Utils.valNull(item.UpdatedBy.ToString(), true);
+            G = Utils.valNull(original.UpdatedBy.ToString(), true);
+            if (F != G) V = V + SQLHelper.GetString(1492412) + F;
+
+            F = Utils.valNull(Utils.ToDateString(item.UpdatedOn));
+            G = Utils.valNull(Utils.ToDateString(original.UpdatedOn));
+            if (F != G) V = V + SQLHelper.GetString(1492464) + F;
+
+            F = Utils.valNull(item.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
+            G = Utils.valNull(original.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
+            if (F != G) V = V + SQLHelper.GetString(1492516) + F;
+
+            if ("" == V) return null;
+
+            SqlDataReader dr = await Utils.UpdateAsync(SQLHelper.GetString(2812141), V.Substring(2), S.Substring(5).Replace(SQLHelper.GetString(1492606), SQLHelper.GetString(1492621)));
+
+            return DTO.ProbateApplicant(dr);
+        }
+
+        public static async Task<int> ProbateApplicantDelete(ProbateApplicant item)
+        {
+            await BusinessLogic.ValidateBeforePost(item, Utils.CrudAction.Delete);
+
+            string V = "", F = "";
+            ProbateApplicant original = await ProbateApplicantCheck(item);
+            F = item.EntryID.ToString(CultureInfo.InvariantCulture);
+            if (string.IsNullOrEmpty(F)) F = SQLHelper.GetString(1525);
+            V = V + SQLHelper.GetString(1492638) + F;
+
+            int rtn = await Utils.DeleteAsync(SQLHelper.GetString(2812141), V.Substring(5).Replace(SQLHelper.GetString(1492606), SQLHelper.GetString(1492621)));
+            return rtn;
+        }
+
+        public static async Task<ProbateApplicant> ProbateApplicantCheck(ProbateApplicant item)
+        {
+            List<ProbateApplicant> list = await CRUD.ProbateApplicant(item.EntryID);
+            if (list == null || list.Count != 1) throw new Exception(SQLHelper.GetString(1492669));
+
+            ProbateApplicant original = list[0];
+            if (!(original.SysRowVersion == item.SysRowVersion)) throw new Exception(SQLHelper.GetString(1492740));
+
+            if (item.UpdatedBy.HasValue && original.CreatedBy.HasValue && original.CreatedBy.Value != item.UpdatedBy.Value)
+            {
+                List<Config> config = await DTO.Config(SQLHelper.GetString(14533) + item.UpdatedBy.Value.ToString() + SQLHelper.GetString(14705));
+                if (config != null)
+                {
+                    return original;
+                }
+                else
+                {
+                    List<UserData> users = await DTO.UserData(SQLHelper.GetString(393123) + Utils.GetSessionValue(Sessions.UserEntryID, SQLHelper.GetString(1525)) +
+                                                                    SQLHelper.GetString(16392) + Utils.GetSessionValue(Sessions.SessionID, SQLHelper.GetString(1525)) + SQLHelper.GetString(393186) +
+                                                                    original.CreatedBy.Value.ToString() + SQLHelper.GetString(16452) + 1.ToString() + SQLHelper.GetString(16477) + 1.ToString());
+
+                    if (users != null && users.Count > 0 && users[0].IsActive && !users[0].IsDeleted)
+                    {
+                        DataTable dt = await Utils.GetDTAsync(SQLHelper.GetString(1492892) + item.UpdatedBy.Value.ToString() + SQLHelper.GetString(2226) + original.CreatedBy.Value.ToString() + SQLHelper.GetString(1492969), false, "", "");
+                        if (dt == null || dt.Rows.Count == 0 || dt.Rows[0][0].ToString() == SQLHelper.GetString(1534))
+                            throw new Exception(SQLHelper.GetString(1492988));
+                        dt = null;
+                    }
+
+                    config = null;
+                    users = null;
+                }
+            }
+
+            return original;
+        }
+    }
+}

@@ -1,0 +1,110 @@
+using ErpWeb.Services.MyCode;
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.SqlClient;
+using System.Threading.Tasks;
+
+namespace ErpWeb.Services.Models
+{
+    public partial class CRUD
+    {
+        public static async Task<PlotOwnerShipChangeProcessing> ValidatePlotOwnerShipChangeProcessingBeforeUpdate(PlotOwnerShipChangeProcessing v)
+        {
+            List<PlotOwnerShipChangeProcessing> entityListExisting = await PlotOwnerShipChangeProcessing(v.EntryID);
+            if (entityListExisting == null || entityListExisting.Count != 1) { throw new Exception("Validation failed : Invalid record detail."); }
+            PlotOwnerShipChangeProcessing voldPlotOwnerShipChangeProcessing = entityListExisting[0];
+            if (voldPlotOwnerShipChangeProcessing.SysRowVersion != v.SysRowVersion) { throw new Exception("Validation failed : Record details changed."); }
+
+            if (v.UpdatedBy.HasValue && voldPlotOwnerShipChangeProcessing.CreatedBy.HasValue)
+            {
+                if (voldPlotOwnerShipChangeProcessing.CreatedBy.Value != v.UpdatedBy.Value)
+                {
+                    List<Config> oSettingList = await DTO.Config(StringPool.Get(14533) + v.UpdatedBy.Value + StringPool.Get(14705));
+                    if (oSettingList != null) { return voldPlotOwnerShipChangeProcessing; }
+
+                    List<UserData> lstLoggedInUserData = await DTO.UserData(
+                                                                            StringPool.Get(393123) + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") +
+                                                                            StringPool.Get(16392) + Utils.GetSessionValue(Sessions.SessionID, "NULL") +
+                                                                            StringPool.Get(393186) + voldPlotOwnerShipChangeProcessing.CreatedBy.Value +
+                                                                            StringPool.Get(16452) + 1 +
+                                                                            StringPool.Get(16477) + 1
+                                                                           );
+                    if (lstLoggedInUserData != null && lstLoggedInUserData.Count > 0 && lstLoggedInUserData[0].IsActive && !lstLoggedInUserData[0].IsDeleted)
+                    {
+                        DataTable oDT = await Utils.GetDTAsync("EXEC SelectOldUnixTimeInGaps " + v.UpdatedBy.Value + ", " + voldPlotOwnerShipChangeProcessing.CreatedBy.Value + StringPool.Get(1492969), false, "", "");
+                        if (oDT == null || oDT.Rows.Count == 0 || oDT.Rows[0][0].ToString() == "1")
+                        {
+                            throw new Exception(StringPool.Get(1492988));
+                        }
+                        oDT = null;
+                    }
+
+                    oSettingList = null;
+                    lstLoggedInUserData = null;
+                }
+            }
+
+            return voldPlotOwnerShipChangeProcessing;
+        }
+
+        public static async Task<List<PlotOwnerShipChangeProcessing>> PlotOwnerShipChangeProcessing()
+        {
+            SqlDataReader oSDR = await Utils.V(ErpWeb.Services.Models.PlotOwnerShipChangeProcessing.ALL("", 1, 25));
+
+            return DTO.PlotOwnerShipChangeProcessing(oSDR);
+        }
+
+        public static async Task<List<PlotOwnerShipChangeProcessing>> PlotOwnerShipChangeProcessing(int EntryID)
+        {
+            SqlDataReader oSDR = await Utils.V(StringPool.Get(2011556) + EntryID);
+
+            return DTO.PlotOwnerShipChangeProcessing(oSDR);
+        }
+
+        public static async Task<List<PlotOwnerShipChangeProcessing>> PlotOwnerShipChangeProcessing(string strFirstFK, string strSecondFK, string strActionBy, string strDate)
+        {
+            int iParsed;
+            DateTime dtParsed;
+
+            if (strFirstFK.ToLower() != "null" && !int.TryParse(strFirstFK, out iParsed)) { throw new Exception(StringPool.Get(2009361)); }
+            if (strSecondFK.ToLower() != "null" && !int.TryParse(strSecondFK, out iParsed)) { throw new Exception(StringPool.Get(2011702)); }
+            if (strActionBy.ToLower() != "null" && !int.TryParse(strActionBy, out iParsed)) { throw new Exception(StringPool.Get(1588935)); }
+            if (strDate.ToLower() != "null" && !DateTime.TryParse(strDate, out dtParsed)) { throw new Exception(StringPool.Get(1495405)); }
+
+            SqlDataReader oSDR = await Utils.V(
+                                             StringPool.Get(2011838) + strFirstFK +
+                                             StringPool.Get(2011230) + strSecondFK +
+                                             " AND ActionBy = " + strActionBy +
+                                             StringPool.Get(1494544) + strDate
+                                            );
+
+            return DTO.PlotOwnerShipChangeProcessing(oSDR);
+        }
+
+        public static async Task<List<PlotOwnerShipChangeProcessing>> PlotOwnerShipChangeProcessing(string strWhere, int iPageNo, int iPageSize)
+        {
+            SqlDataReader oSDR = await Utils.V(ErpWeb.Services.Models.PlotOwnerShipChangeProcessing.ALL(strWhere, iPageNo, iPageSize));
+
+            return DTO.PlotOwnerShipChangeProcessing(oSDR);
+        }
+
+        public static async Task<List<PlotOwnerShipChangeProcessing>> PlotOwnerShipChangeProcessing(string strWhere, string strColumn, int iValue, int iPageNo, int iPageSize)
+        {
+            SqlDataReader oSDR = await Utils.V(
+                                             ErpWeb.Services.Models.PlotOwnerShipChangeProcessing.ALL(strWhere, iPageNo, iPageSize) +
+                                             StringPool.Get(1493668) + strColumn +
+                                             StringPool.Get(1493675) + iValue
+                                            );
+
+            return DTO.PlotOwnerShipChangeProcessing(oSDR);
+        }
+
+        public static async Task<List<PlotOwnerShipChangeProcessing>> PlotOwnerShipChangeProcessing(string strWhere, int iPageNo, int iPageSize, string strSuffix)
+        {
+            SqlDataReader oSDR = await Utils.V(ErpWeb.Services.Models.PlotOwnerShipChangeProcessing.ALL(strWhere, iPageNo, iPageSize) + strSuffix);
+
+            return DTO.PlotOwnerShipChangeProcessing(oSDR);
+        }
+    }
+}

@@ -1,0 +1,48 @@
+using System;
+using System.Collections.Generic;
+using System.Data.SqlClient;
+using System.Threading.Tasks;
+using System.Globalization;
+using System.Text.RegularExpressions;
+namespace ErpWeb.Services.Models
+{
+    public partial class CRUD
+	{
+		public static async Task<List<AppraisalDetails>> AppraisalDetails()
+		{
+			return DTO.AppraisalDetails(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.AppraisalDetails.ALL("", 1, 25)));
+		}
+
+		public static async Task<List<AppraisalDetails>> AppraisalDetails(int EntryID)
+		{
+			return DTO.AppraisalDetails(await ErpWeb.Services.MyCode.Utils.V(@"SELECT * FROM AppraisalDetails WHERE EntryID = " + EntryID.ToString(CultureInfo.InvariantCulture)));
+		}
+
+		public static async Task<List<AppraisalDetails>> AppraisalDetails(string searchField, string searchText)
+		{
+			int EntryIDParsed;
+			if (searchField.ToLower() != "NULL" && !int.TryParse(searchField, out EntryIDParsed))
+				throw new Exception("searchField Error");
+			if (searchText.ToLower() != "NULL" && !int.TryParse(searchText, out EntryIDParsed))
+				throw new Exception("searchText Error");
+			return DTO.AppraisalDetails(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM AppraisalDetails WHERE " + searchField + " = " + searchText));
+		}
+
+		public static async Task<List<AppraisalDetails>> AppraisalDetails(string searchField, int PageIndex, int PageSize)
+		{
+			return DTO.AppraisalDetails(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.AppraisalDetails.ALL(searchField, PageIndex, PageSize)));
+		}
+
+		public static async Task<List<AppraisalDetails>> AppraisalDetails(string Filter, string searchField, int searchText, int PageIndex, int PageSize)
+		{
+			if (!string.IsNullOrEmpty(searchField) && !Regex.IsMatch(searchField, @"^[A-Za-z0-9_\.\[\]]+$"))
+				throw new Exception("searchField Error");
+			return DTO.AppraisalDetails(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.AppraisalDetails.ALL(Filter, PageIndex, PageSize) + " WHERE " + searchField + " = " + searchText.ToString(CultureInfo.InvariantCulture)));
+		}
+
+		public static async Task<List<AppraisalDetails>> AppraisalDetails(string searchField, int PageIndex, int PageSize, string OrderBy)
+		{
+			return DTO.AppraisalDetails(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.AppraisalDetails.ALL(searchField, PageIndex, PageSize) + OrderBy));
+		}
+	}
+}

@@ -1,0 +1,55 @@
+using Newtonsoft.Json;
+using System;
+using System.Collections.Generic;
+using ErpWeb.Services.MyCode;
+using System.Data.SqlClient;
+using Utility;
+using System.Threading.Tasks;
+using System.Globalization;
+using System.Data.Sql;
+using ErpWeb.Services.Models;
+
+namespace ErpWeb.Services.Models
+{
+    public partial class CRUD // This part is for storage mehtods
+    {
+
+        public async static Task<List<LucBuilding>> LucBuilding()
+        {
+            SqlDataReader _SqlDataReader = await Utils.V(global::ErpWeb.Services.Models.LucBuilding.ALL("", 1, 25));
+            return DTO.LucBuilding(_SqlDataReader);
+        }
+
+        public async static Task<List<LucBuilding>> LucBuilding(int PK)
+        {
+            SqlDataReader _SqlDataReader = await Utils.V(LucBuildingSql(global::ErpWeb.Services.Models.Tables.LucBuilding.EntryID.ToString() + " = " + PK.ToString(CultureInfo.InvariantCulture)));
+            return DTO.LucBuilding(_SqlDataReader);
+        }
+
+        public async static Task<List<LucBuilding>> LucBuilding(string SQLWhere)
+        {
+            if (!(SQLWhere.ToLower() == "" || int.TryParse(SQLWhere, out int x))) throw new Exception("Invalid value");
+            SqlDataReader _SqlDataReader = await Utils.V(LucBuildingSql(SQLWhere));
+            return DTO.LucBuilding(_SqlDataReader);
+        }
+
+        public async static Task<List<LucBuilding>> LucBuilding(string SQLWhere, string SortFieldName, int SortOrder, int page, int PageSize)
+        {
+            SqlDataReader _SqlDataReader = await Utils.V(global::ErpWeb.Services.Models.LucBuilding.ALL(SQLWhere, page, PageSize) + " ORDER BY " + SortFieldName + " " + SortOrder.ToString(CultureInfo.InvariantCulture));
+            return DTO.LucBuilding(_SqlDataReader);
+        }
+
+        public async static Task<List<LucBuilding>> LucBuilding(string SQLWhere, int page, int PageSize, string SortFieldName)
+        {
+            SqlDataReader _SqlDataReader = await Utils.V(global::ErpWeb.Services.Models.LucBuilding.ALL(SQLWhere, page, PageSize) + SortFieldName);
+            return DTO.LucBuilding(_SqlDataReader);
+        }
+
+        public async static Task<List<LucBuilding>> LucBuilding(string SQLWhere, int page, int PageSize)
+        {
+            SqlDataReader _SqlDataReader = await Utils.V(global::ErpWeb.Services.Models.LucBuilding.ALL(SQLWhere, page, PageSize));
+            return DTO.LucBuilding(_SqlDataReader);
+        }
+
+    }
+}

@@ -1,0 +1,100 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.SqlClient;
+using System.Threading.Tasks;
+using static ErpWeb.Services.MyCode.Utils;
+using ErpWeb.Services.Models;
+using System.Globalization;
+
+namespace ErpWeb.Services.Models
+{
+    public partial class CRUD
+    {
+
+        public static async Task<List<UserTaxAuthority>> UserTaxAuthority()
+        {
+            SqlDataReader dr = await ExecuteReaderSQL(ErpWeb.Services.Models.UserTaxAuthority.ALL("", 1, 25));
+            return DTO.UserTaxAuthority(dr);
+        }
+        public static async Task<List<UserTaxAuthority>> UserTaxAuthority(int entryID)
+        {
+            SqlDataReader dr = await ExecuteReaderSQL("spUserTaxAuthorityByEntryID_SELECT @EntryID=" + entryID.ToString(CultureInfo.InvariantCulture));
+            return DTO.UserTaxAuthority(dr);
+        }
+        public static async Task<List<UserTaxAuthority>> UserTaxAuthorityByUserAndTaxAuthority(string inUser, string inTaxAuthority, string inNameEnglish, string inSysActiveFromDateTime)
+        {
+            if (inUser.ToLower() != "null" && !int.TryParse(inUser, out int ii))
+                throw new Exception("در بازپرسی پارامترهای ورودی واسط برنامه‌نویسی مربوط به شماره سند خطای داده شده که پارامتر نامعتبر است.");
+            if (inTaxAuthority.ToLower() != "null" && !int.TryParse(inTaxAuthority, out int j))
+                throw new Exception("در بازپرسی پارامترهای ورودی واسط برنامه‌نویسی مربوط به شماره درخواست خطای داده شده که پارامتر نامعتبر است.");
+            if (inNameEnglish.ToLower() != "null" && !int.TryParse(inNameEnglish, out int jj))
+                throw new Exception("در بازپرسی پارامترهای ورودی واسط برنامه‌نویسی مربوط به شماره محل خرج خطای داده شده که پارامتر نامعتبر است.");
+            if (inSysActiveFromDateTime.ToLower() != "null" && !DateTime.TryParse(inSysActiveFromDateTime, out DateTime d))
+                throw new Exception("در بازپرسی پارامترهای ورودی واسط برنامه‌نویسی مربوط به شماره حساب خطای داده شده که پارامتر نامعتبر است.");
+            SqlDataReader dr = await ExecuteReaderSQL("spUserTaxAuthorityRecord_SELECT @User=" + inUser + ",@TaxAuthority=" + inTaxAuthority + ",@NameEnglish=" + inNameEnglish + ",@SysActiveFromDateTime=" + inSysActiveFromDateTime + "");
+            return DTO.UserTaxAuthority(dr);
+        }
+        public static async Task<List<UserTaxAuthority>> UserTaxAuthorityByUserAndTaxAuthorityAndRowCountAndPageNumber(string inUser, int rowCount, int pageNumber)
+        {
+            SqlDataReader dr = await ExecuteReaderSQL(ErpWeb.Services.Models.UserTaxAuthority.ALL(inUser, rowCount, pageNumber));
+            return DTO.UserTaxAuthority(dr);
+        }
+        public static async Task<List<UserTaxAuthority>> UserTaxAuthorityByUser(string inUser, string inKey, int inValue, int rowCount, int pageNumber)
+        {
+            SqlDataReader dr = await ExecuteReaderSQL(ErpWeb.Services.Models.UserTaxAuthority.ALL(inUser, rowCount, pageNumber) + "" + inKey + "" + inValue.ToString(CultureInfo.InvariantCulture));
+            return DTO.UserTaxAuthority(dr);
+        }
+        public static async Task<List<UserTaxAuthority>> UserTaxAuthorityByUserAndTaxAuthorityAndRowCountAndPageNumberAndv(string inUser, int rowCount, int pageNumber, string v)
+        {
+            SqlDataReader dr = await ExecuteReaderSQL(ErpWeb.Services.Models.UserTaxAuthority.ALL(inUser, rowCount, pageNumber) + v);
+            return DTO.UserTaxAuthority(dr);
+        }
+
+
+        public static async Task<int> Delete(UserTaxAuthority inUserTaxAuthority)
+        {
+            await BusinessLogic.ValidateBeforePost(inUserTaxAuthority, CrudAction.Delete);
+            string ifTableIsEmptyResetIdentityBefore = "";
+            string postAndReturnPostedRow = "";
+            UserTaxAuthority postResultUserTaxAuthority = await CallSaveUserTaxAuthority(inUserTaxAuthority);
+            postAndReturnPostedRow = inUserTaxAuthority.EntryID.ToString(CultureInfo.InvariantCulture);
+            if (string.IsNullOrEmpty(postAndReturnPostedRow))
+                postAndReturnPostedRow = "null";
+
+            string sqlCmd = ifTableIsEmptyResetIdentityBefore + " select " + postAndReturnPostedRow;
+            return await IntExecuteSQL("RRR" + "234", sqlCmd.Substring(5).Replace(",']'", ""));
+        }
+        public static async Task<UserTaxAuthority> Update(UserTaxAuthority inUserTaxAuthority)
+        {
+            List<UserTaxAuthority> originalRecordArray = await UserTaxAuthority(inUserTaxAuthority.EntryID);
+            if(originalRecordArray==null || originalRecordArray.Count!=1)
+                throw new Exception("پس از بازبینی فایل همزمانی این سطر و جود ندارد");
+            UserTaxAuthority originalRecord=originalRecordArray[0];
+            if (originalRecord.SysRowVersion != inUserTaxAuthority.SysRowVersion)
+                throw new Exception("A برای تایید و جلوگیری از تغییر همزمانی نسخه های فرم قابل جلوگیری نهایی سازی نیست");
+            if (inUserTaxAuthority.UpdatedBy.HasValue && originalRecord.CreatedBy.HasValue && originalRecord.CreatedBy.Value != inUserTaxAuthority.UpdatedBy.Value)
+            {
+                List<Config> NamedUserAccount_organization = await DTO.Config("00060" + inUserTaxAuthority.UpdatedBy.Value.ToString() + "");
+                if (NamedUserAccount_organization == null)
+                {
+                    List<UserData> CanThisUserReadAndWrite = await DTO.UserData("SELECT  *" + " FROM [UserData]" + ",[Control] WITH (NOLOCK)" + " WHERE UserData.EntryID=" + GetSessionValue(Sessions.UserEntryID, "null") + "" + " and UserData.SessionID=" + GetSessionValue(Sessions.SessionID, "null") + "" + " and Control.AccountGroup=" + originalRecord.CreatedBy.Value.ToString()+"" + " and Control.CanRead=" + 1.ToString()+"" + " and Control.CanWrite=" + 1.ToString()+"");
+                    if (CanThisUserReadAndWrite != null && CanThisUserReadAndWrite.Count > 0 && CanThisUserReadAndWrite[0].IsActive && !CanThisUserReadAndWrite[0].IsDeleted)
+                    {
+                        DataTable dtOrg = await GetDTAsync("AAAA" + inUserTaxAuthority.UpdatedBy.Value.ToString() + "BBBB" + originalRecord.CreatedBy.Value.ToString() + "CCCC");
+                        if (dtOrg == null || dtOrg.Rows.Count == 0 || dtOrg.Rows[0][0].ToString() == "0")
+                            throw new Exception(@"A کاربر فعلی مجاز به اصلاح این داده نیست");
+                        dtOrg = null;
+                    }
+
+                    CanThisUserReadAndWrite = null;
+                }
+
+                NamedUserAccount_organization = null;
+
+            }
+
+            return originalRecord;
+        }
+    }
+}

@@ -1,0 +1,151 @@
+using ErpWeb.Services.MyCode;
+using Newtonsoft.Json;
+using System;
+using System.Collections.Generic;
+using System.Data.SqlClient;
+using System.Globalization;
+using System.Threading.Tasks;
+using System.Web;
+
+namespace ErpWeb.Services.Models
+{
+    public partial class CRUD
+    {
+        public static async Task<List<CaseRulingAttachment>> All()
+        {
+
+            SqlDataReader dr = await Utils.V(CaseRulingAttachment.ALL("", 1, 25));
+            return DTO.CaseRulingAttachment(dr);
+
+        }
+        public static async Task<List<CaseRulingAttachment>> All(int id)
+        {
+
+            SqlDataReader dr = await Utils.V("" + id.ToString(CultureInfo.InvariantCulture));
+            return DTO.CaseRulingAttachment(dr);
+
+        }
+        public static async Task<List<CaseRulingAttachment>> All(string id, string judgementType)
+        {
+            int parsedId;
+            if (id.ToLower() != "NULL" && !int.TryParse(id, out parsedId))
+            {
+                throw new Exception("");
+            }
+            if (judgementType.ToLower() != "NULL" && judgementType.Length > 250)
+            {
+                throw new Exception("");
+            }
+            SqlDataReader dr = await Utils.V("" + id + "\r\nAND JudgementType=" + Utils.SingleQuotesExceptNull(judgementType));
+            return DTO.CaseRulingAttachment(dr);
+        }
+        public static async Task<List<CaseRulingAttachment>> All(string sign, int offset, int size)
+        {
+
+            SqlDataReader dr = await Utils.V(CaseRulingAttachment.ALL(sign, offset, size));
+            return DTO.CaseRulingAttachment(dr);
+
+        }
+        public static async Task<List<CaseRulingAttachment>> All(string sign, string field, int value, int offset, int size)
+        {
+            SqlDataReader dr = await Utils.V(CaseRulingAttachment.ALL(sign, offset, size) + "" + (field ?? "").Replace("'", "''") + "" + value.ToString(CultureInfo.InvariantCulture));
+            return DTO.CaseRulingAttachment(dr);
+        }
+        public static async Task<List<CaseRulingAttachment>> All(string sign, int offset, int size, string condition)
+        {
+
+            SqlDataReader dr = await Utils.V(CaseRulingAttachment.ALL(sign, offset, size) + condition);
+            return DTO.CaseRulingAttachment(dr);
+        }
+        public static async Task<List<CaseRulingAttachmentType>> Create(CaseRulingAttachmentType caseRulingAttachmentType)
+        {
+            await BusinessLogic.ValidateBeforePost(caseRulingAttachmentType, Utils.CrudAction.Create);
+            string A = "";
+            string B = "";
+            string C = "";
+            string D = "";
+            string E = "";
+
+
+            C = Utils.valNull(caseRulingAttachmentType.CaseRulingAttachmentTypeName);
+            A = A + ", CaseRulingAttachmentTypeName";
+            D = D + ", " + C + "";
+            B = B + "\r\n,CaseRulingAttachmentTypeName=" + C;
+            E = E + ", 'CaseRulingAttachmentTypeName_Create'=" + C;
+            C = Utils.valNull(caseRulingAttachmentType.IsRequired.ToString(CultureInfo.InvariantCulture), true);
+            A = A + ", IsRequired";
+            D = D + ", " + C + "";
+            B = B + "\r\n,IsRequired=" + C;
+            C = Utils.valNull(caseRulingAttachmentType.CreatedBy.ToString(), true);
+            A = A + ", CreatedBy";
+            D = D + ", " + C + "";
+            B = B + "\r\n,CreatedBy=" + C;
+            C = Utils.valNull(Utils.ToDateString(caseRulingAttachmentType.CreatedOn));
+            A = A + ", CreatedOn";
+            D = D + ", " + C + "";
+            B = B + "\r\n,CreatedOn=" + C;
+            C = "NULL";
+            A = A + ", UpdatedBy";
+            D = D + ", " + C + "";
+            B = B + "\r\n,UpdatedBy=" + C;
+            C = "NULL";
+            A = A + ", UpdatedOn";
+            D = D + ", " + C + "";
+            B = B + "\r\n,UpdatedOn=" + C;
+            C = "0";
+            A = A + ", IsDeleted";
+            D = D + ", " + C + "";
+            B = B + "\r\n,IsDeleted=" + C;
+            SqlDataReader dr = await Utils.I("CaseRulingAttachmentType", A.Substring(2), D.Substring(2), B.Substring(2), E.Substring(5).Replace("''", "'"));
+
+
+            return DTO.CaseRulingAttachmentType(dr);
+        }
+        public static async Task<List<CaseRulingAttachmentType>> Edit(CaseRulingAttachmentType caseRulingAttachmentType)
+        {
+            await BusinessLogic.ValidateBeforePost(caseRulingAttachmentType, Utils.CrudAction.Edit);
+            string A = "";
+            string B = "";
+            string C = "";
+            string D = "";
+            CaseRulingAttachmentType S2 = await CRUD.A(caseRulingAttachmentType);
+            C = Utils.valNull(caseRulingAttachmentType.EntryID.ToString(CultureInfo.InvariantCulture), true);
+            B = B + ", EntryID=" + C;
+            C = Utils.valNull(caseRulingAttachmentType.CaseRulingAttachmentTypeName);
+            D = Utils.valNull(S2.CaseRulingAttachmentTypeName);
+            if (C != D) A = A + "\r\n,CaseRulingAttachmentTypeName=" + C;
+            C = Utils.valNull(caseRulingAttachmentType.IsRequired.ToString(CultureInfo.InvariantCulture), true);
+            D = Utils.valNull(S2.IsRequired.ToString(CultureInfo.InvariantCulture), true);
+            if (C != D) A = A + "\r\n,IsRequired=" + C;
+            C = Utils.valNull(caseRulingAttachmentType.UpdatedBy.ToString(), true);
+            D = Utils.valNull(S2.UpdatedBy.ToString(), true);
+            if (C != D) A = A + "\r\n,UpdatedBy=" + C;
+            C = Utils.valNull(Utils.ToDateString(caseRulingAttachmentType.UpdatedOn));
+            D = Utils.valNull(Utils.ToDateString(S2.UpdatedOn));
+            if (C != D) A = A + "\r\n,UpdatedOn=" + C;
+            C = Utils.valNull(caseRulingAttachmentType.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
+            D = Utils.valNull(S2.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
+            if (C != D) A = A + "\r\n,IsDeleted=" + C;
+            if (A == "")
+            {
+                return null;
+            }
+            SqlDataReader dr = await Utils.K("CaseRulingAttachmentType", A.Substring(2), B.Substring(5).Replace("''", "'"));
+
+
+            return DTO.CaseRulingAttachmentType(dr);
+        }
+        public static async Task<int> Delete(CaseRulingAttachmentType caseRulingAttachmentType)
+        {
+            await BusinessLogic.ValidateBeforePost(caseRulingAttachmentType, Utils.CrudAction.Delete);
+            string A = "";
+            string C = "";
+            CaseRulingAttachmentType S2 = await CRUD.A(caseRulingAttachmentType);
+            C = caseRulingAttachmentType.EntryID.ToString(CultureInfo.InvariantCulture);
+            if (string.IsNullOrEmpty(C)) { C = "NULL"; };
+            A = A + ", EntryID=" + C;
+            int result = await Utils.M("CaseRulingAttachmentType", A.Substring(5).Replace("''", "'"));
+            return result;
+        }
+    }
+}

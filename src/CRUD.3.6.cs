@@ -1,0 +1,24 @@
+using System;
+using System.Collections.Generic;
+using System.Data.SqlClient;
+using System.Globalization;
+using System.Threading.Tasks;
+using System.Web;
+using ErpWeb.Services.MyCode;
+
+namespace ErpWeb.Services.Models
+{
+    public partial class CRUD
+    {
+        public static async Task<List<BillDelivery>> BillDelivery()
+        {
+            SqlDataReader dr = await Utils.V(Models.BillDelivery.ALL("", 1, 25));
+            return DTO.BillDelivery(dr);
+        }
+        public static async Task<List<BillDelivery>> BillDelivery(int TotalCount)
+        {
+            SqlDataReader dr = await Utils.V("Select Top "+ TotalCount.ToString(CultureInfo.InvariantCulture));
+            return DTO.BillDelivery(dr);
+        }
+    }
+}

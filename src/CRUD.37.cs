@@ -1,0 +1,20 @@
+using ErpWeb.Services.MyCode;
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading.Tasks;
+using static ErpWeb.Services.MyCode.Utils;
+namespace ErpWeb.Services.Models
+{
+    public class CRUD
+    {
+        public static async Task<List<Paypoint>> Read(int userId)
+        {
+            // Invariant culture keeps the id as plain digits in the query text, whatever the
+            // server's culture.
+            System.Data.SqlClient.SqlDataReader rdr = await ErpWeb.Services.MyCode.Utils.getReaderAsync("select * from CourierAddresses where isActive=1 and createdby =" + userId.ToString(System.Globalization.CultureInfo.InvariantCulture));
+            return DTO.Paypoint(rdr);
+
+        }
+    }
+}

@@ -1,0 +1,355 @@
+using System;
+using System.Globalization;
+using System.ComponentModel.DataAnnotations;
+using System.ComponentModel.DataAnnotations.Schema;
+using System.Threading.Tasks;
+using System.Collections.Generic;
+using ErpWeb.Services.MyCode;
+
+namespace ErpWeb.Services.Models
+{
+	[Table("tbCacCapitalChange",Schema="dbo")]
+    public partial class CacCapitalChange
+    {
+        public CacCapitalChange()
+        {
+        }
+
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+		private int _EntryID;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+		private int _CacCompanyFK;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+		private int _CacShareholdersMeetingFK;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+		private int? _CacBodMeetingFK;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+		private DateTime _EffectiveDate;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+		private int _Quantity;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+		private bool _IsReduction;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+		private DateTime _FilingDate;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+		private int _FiledBy;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+		private DateTime? _DateConfirmed;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+		private int? _ConfirmedBy;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+		private int? _BillDetailsFK;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+		private int _ShareTypeFK;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+		private decimal _NominalValuePerShare;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+		private int? _CreatedBy;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+		private DateTime? _CreatedOn;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+		private int? _UpdatedBy;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+		private DateTime? _UpdatedOn;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+		private bool _IsDeleted;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+		private long _SysRowVersion;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+		private string _SysRef;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+		private decimal? _TotalIssuingExpensesAndCommission;
+
+        private CacCompany _CacCompanyCacCompanyFK;
+        private CacShareholdersMeeting _CacShareholdersMeetingCacShareholdersMeetingFK;
+        private CacBodMeeting _CacBodMeetingCacBodMeetingFK;
+        private Customer _CustomerFiledBy;
+        private Noncorporate _NoncorporateConfirmedBy;
+        private BillDetails _BillDetailsBillDetailsFK;
+        private ShareType _ShareTypeShareTypeFK;
+
+        private static string _SysDataSP = "sp_ErpGetData";
+        
+        public override string ToString()
+        {
+            return ToStringUrlParameters().Replace(Utils.ParamSeparator, Utils.ParamSeparatorJSON).Replace(Utils.FieldSeparator, Utils.FieldSeparatorJSON).Replace(Utils.ErpNull, Utils.ErpNullJSON);
+        }
+
+        public string ToStringJson(bool withParents = true)
+        {
+            return ToStringUrlParameters(withParents).Replace(Utils.ParamSeparator, Utils.ParamSeparatorJSON).Replace(Utils.FieldSeparator, Utils.FieldSeparatorJSON).Replace("{", "{ ").Replace("}", " }").Replace("\"" + Utils.ErpNull + "\"", "null");
+        }
+
+        public string ToStringUrlParameters(bool withParents = false)
+        {
+            return Utils.ParamSeparator + "EntryID=" + (EntryID < 1 ? Utils.ErpNull : EntryID.ToString()) + Utils.FieldSeparator
+                + (CacCompanyFK < 1 ? "" : withParents ? "CacCompanyCacCompanyFK={ " + CacCompanyCacCompanyFK.ToStringUrlParameters(withParents) + " }" + Utils.FieldSeparator : "CacCompanyFK=" + CacCompanyFK.ToString() + Utils.FieldSeparator)
+                + (CacShareholdersMeetingFK < 1 ? "" : withParents ? "CacShareholdersMeetingCacShareholdersMeetingFK={ " + CacShareholdersMeetingCacShareholdersMeetingFK.ToStringUrlParameters(withParents) + " }" + Utils.FieldSeparator : "CacShareholdersMeetingFK=" + CacShareholdersMeetingFK.ToString() + Utils.FieldSeparator)
+                + (!CacBodMeetingFK.HasValue ? "" : withParents ? "CacBodMeetingCacBodMeetingFK={ " + CacBodMeetingCacBodMeetingFK.ToStringUrlParameters(withParents) + " }" + Utils.FieldSeparator : "CacBodMeetingFK=" + CacBodMeetingFK.ToString() + Utils.FieldSeparator)
+                + "EffectiveDate=\"" + EffectiveDate.ToString() + "\"" + Utils.FieldSeparator
+                + "Quantity=" + (Quantity < 1 ? Utils.ErpNull : Quantity.ToString()) + Utils.FieldSeparator
+                + "IsReduction=" + IsReduction.ToString() + Utils.FieldSeparator
+                + "FilingDate=\"" + FilingDate.ToString() + "\"" + Utils.FieldSeparator
+                + (FiledBy < 1 ? "" : withParents ? "CustomerFiledBy={ " + CustomerFiledBy.ToStringUrlParameters(withParents) + " }" + Utils.FieldSeparator : "FiledBy=" + FiledBy.ToString() + Utils.FieldSeparator)
+                + "DateConfirmed=" + (!DateConfirmed.HasValue ? Utils.ErpNull : "\"" + DateConfirmed.ToString() + "\"") + Utils.FieldSeparator
+                + (!ConfirmedBy.HasValue ? "" : withParents ? "NoncorporateConfirmedBy={ " + NoncorporateConfirmedBy.ToStringUrlParameters(withParents) + " }" + Utils.FieldSeparator : "ConfirmedBy=" + ConfirmedBy.ToString() + Utils.FieldSeparator)
+                + (!BillDetailsFK.HasValue ? "" : withParents ? "BillDetailsBillDetailsFK={ " + BillDetailsBillDetailsFK.ToStringUrlParameters(withParents) + " }" + Utils.FieldSeparator : "BillDetailsFK=" + BillDetailsFK.ToString() + Utils.FieldSeparator)
+                + (ShareTypeFK < 1 ? "" : withParents ? "ShareTypeShareTypeFK={ " + ShareTypeShareTypeFK.ToStringUrlParameters(withParents) + " }" + Utils.FieldSeparator : "ShareTypeFK=" + ShareTypeFK.ToString() + Utils.FieldSeparator)
+                + "NominalValuePerShare=" + (NominalValuePerShare < 1M ? Utils.ErpNull : NominalValuePerShare.ToString()) + Utils.FieldSeparator
+                + "CreatedBy=" + (!CreatedBy.HasValue ? Utils.ErpNull : CreatedBy.ToString()) + Utils.FieldSeparator
+                + "CreatedOn=" + (!CreatedOn.HasValue ? Utils.ErpNull : "\"" + CreatedOn.ToString() + "\"") + Utils.FieldSeparator
+                + "UpdatedBy=" + (!UpdatedBy.HasValue ? Utils.ErpNull : UpdatedBy.ToString()) + Utils.FieldSeparator
+                + "UpdatedOn=" + (!UpdatedOn.HasValue ? Utils.ErpNull : "\"" + UpdatedOn.ToString() + "\"") + Utils.FieldSeparator
+                + "IsDeleted=" + IsDeleted.ToString() + Utils.FieldSeparator
+                + "SysRowVersion=" + SysRowVersion.ToString() + Utils.FieldSeparator
+                + "SysRef=" + (string.IsNullOrEmpty(SysRef) ? Utils.ErpNull : "\"" + SysRef + "\"") + Utils.FieldSeparator
+                + "TotalIssuingExpensesAndCommission=" + (!TotalIssuingExpensesAndCommission.HasValue ? Utils.ErpNull : TotalIssuingExpensesAndCommission.ToString()) + Utils.FieldSeparator
+                + Utils.ParamSeparatorEnd;
+        }
+
+        public string ToStringUrl()
+        {
+            return ToStringUrlParameters().Replace(Utils.ParamSeparator, "").Replace(Utils.ParamSeparatorEnd, "").Replace(Utils.FieldSeparator, "");
+        }
+        #region relationships
+
+        [InverseProperty("CacCapitalChangeCacShareholdersMeetingFKs")]
+        [ForeignKey("CacShareholdersMeetingFK")]
+        public virtual CacShareholdersMeeting CacShareholdersMeetingCacShareholdersMeetingFK
+        {
+            get
+            {
+                if (CacShareholdersMeetingFK < 1)
+                {
+                    return null;
+                }
+                else
+                {
+                    if (_CacShareholdersMeetingCacShareholdersMeetingFK == null)
+                    {
+                        _CacShareholdersMeetingCacShareholdersMeetingFK = DTO.CacShareholdersMeeting_X("EntryID=" + CacShareholdersMeetingFK.ToString())[0];
+                    }
+                    return _CacShareholdersMeetingCacShareholdersMeetingFK;
+                }      
+            }
+        }
+
+        [InverseProperty("CacCapitalChangeCacBodMeetingFKs")]
+        [ForeignKey("CacBodMeetingFK")]
+        public virtual CacBodMeeting CacBodMeetingCacBodMeetingFK
+        {
+            get
+            {
+                if (!CacBodMeetingFK.HasValue)
+                {
+                    return null;
+                }
+                else
+                {
+                    if (_CacBodMeetingCacBodMeetingFK == null)
+                    {
+                        _CacBodMeetingCacBodMeetingFK = DTO.CacBodMeeting_X("EntryID=" + CacBodMeetingFK.ToString())[0];
+                    }
+                    return _CacBodMeetingCacBodMeetingFK;
+                }      
+            }
+        }
+
+        public virtual async Task<ICollection<CacCapitalAllotment>> CacCapitalAllotmentCacCapitalChangeFKs(string sqlFilter = "")
+        {
+            SqlParam[] parameters =
+            {
+                new SqlParam("CacCapitalChangeFK", EntryID),
+                new SqlParam("SQLFilter", sqlFilter),
+            };
+            DTO dto = await Task.Run(() => DTO.Services("CacCapitalChange_tbCacCapitalAllotment", "GET", parameters));
+            return dto.CacCapitalAllotments;
+        }
+
+        public virtual async Task<ICollection<CacCapitalChangeDiscount>> CacCapitalChangeDiscountCacCapitalChangeFKs(string sqlFilter = "")
+        {
+            SqlParam[] parameters =
+            {
+                new SqlParam("CacCapitalChangeFK", EntryID),
+                new SqlParam("SQLFilter", sqlFilter),
+            };
+            DTO dto = await Task.Run(() => DTO.Services("CacCapitalChange_tbCacCapitalChangeDiscount", "GET", parameters));
+            return dto.CacCapitalChangeDiscounts;
+        }
+
+        [InverseProperty("CacCapitalChangeCacCompanyFKs")]
+        [ForeignKey("CacCompanyFK")]
+        public virtual CacCompany CacCompanyCacCompanyFK
+        {
+            get
+            {
+                if (CacCompanyFK < 1)
+                {
+                    return null;
+                }
+                else
+                {
+                    if (_CacCompanyCacCompanyFK == null)
+                    {
+                        _CacCompanyCacCompanyFK = DTO.CacCompany_X("EntryID=" + CacCompanyFK.ToString())[0];
+                    }
+                    return _CacCompanyCacCompanyFK;
+                }      
+            }
+        }
+
+        [InverseProperty("CacCapitalChangeFiledBys")]
+        [ForeignKey("FiledBy")]
+        public virtual Customer CustomerFiledBy
+        {
+            get
+            {
+                if (FiledBy < 1)
+                {
+                    return null;
+                }
+                else
+                {
+                    if (_CustomerFiledBy == null)
+                    {
+                        _CustomerFiledBy = DTO.Customer_X("EntryID=" + FiledBy.ToString())[0];
+                    }
+                    return _CustomerFiledBy;
+                }      
+            }
+        }
+
+        [InverseProperty("CacCapitalChangeConfirmedBys")]
+        [ForeignKey("ConfirmedBy")]
+        public virtual Noncorporate NoncorporateConfirmedBy
+        {
+            get
+            {
+                if (!ConfirmedBy.HasValue)
+                {
+                    return null;
+                }
+                else
+                {
+                    if (_NoncorporateConfirmedBy == null)
+                    {
+                        _NoncorporateConfirmedBy = DTO.Noncorporate_X("EntryID=" + ConfirmedBy.ToString())[0];
+                    }
+                    return _NoncorporateConfirmedBy;
+                }      
+            }
+        }
+
+        [InverseProperty("CacCapitalChangeBillDetailsFKs")]
+        [ForeignKey("BillDetailsFK")]
+        public virtual BillDetails BillDetailsBillDetailsFK
+        {
+            get
+            {
+                if (!BillDetailsFK.HasValue)
+                {
+                    return null;
+                }
+                else
+                {
+                    if (_BillDetailsBillDetailsFK == null)
+                    {
+                        _BillDetailsBillDetailsFK = DTO.BillDetails_X("EntryID=" + BillDetailsFK.ToString())[0];
+                    }
+                    return _BillDetailsBillDetailsFK;
+                }      
+            }
+        }
+
+        [InverseProperty("CacCapitalChangeShareTypeFKs")]
+        [ForeignKey("ShareTypeFK")]
+        public virtual ShareType ShareTypeShareTypeFK
+        {
+            get
+            {
+                if (ShareTypeFK < 1)
+                {
+                    return null;
+                }
+                else
+                {
+                    if (_ShareTypeShareTypeFK == null)
+                    {
+                        _ShareTypeShareTypeFK = DTO.ShareType_X("EntryID=" + ShareTypeFK.ToString())[0];
+                    }
+                    return _ShareTypeShareTypeFK;
+                }      
+            }
+        }
+
+
+        #endregion
+
+        #region CRUD
+
+        public string _ModelName
+        {
+            get
+            {
+                return "CacCapitalChange";
+            }
+        }
+
+        public string _TableName
+        {
+            get
+            {
+                return "tbCacCapitalChange";
+            }
+        }
+
+        public string _SelectSQL
+        {
+            get
+            {
+       return "SELECT tbCacCapitalChange.EntryID\r\n, tbCacCapitalChange.CacCompanyFK\r\n, tbCacCapitalChange.CacShareholdersMeetingFK\r\n, tbCacCapitalChange.CacBodMeetingFK\r\n, tbCacCapitalChange.EffectiveDate\r\n, tbCacCapitalChange.Quantity\r\n, tbCacCapitalChange.IsReduction\r\n, tbCacCapitalChange.FilingDate\r\n, tbCacCapitalChange.FiledBy\r\n, tbCacCapitalChange.DateConfirmed\r\n, tbCacCapitalChange.ConfirmedBy\r\n, tbCacCapitalChange.BillDetailsFK\r\n, tbCacCapitalChange.ShareTypeFK\r\n, tbCacCapitalChange.NominalValuePerShare\r\n, tbCacCapitalChange.CreatedBy\r\n, tbCacCapitalChange.CreatedOn\r\n, tbCacCapitalChange.UpdatedBy\r\n, tbCacCapitalChange.UpdatedOn\r\n, tbCacCapitalChange.IsDeleted\r\n, tbCacCapitalChange.SysRowVersion\r\n, tbCacCapitalChange.SysRef\r\n, tbCacCapitalChange.TotalIssuingExpensesAndCommission \r\nFROM dbo.tbCacCapitalChange ";
+            }
+        }
+
+        public static string SysDataSP
+        {
+            private get
+            {
+                return _SysDataSP;
+            }
+            set
+            {
+                _SysDataSP = value;
+            }
+        }
+
+        private static string SqlLiteral(string value)
+        {
+            return value == null ? value : value.Replace("'", "''");
+        }
+
+        public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
+        {
+            return "exec " + SysDataSP + " @_FieldName='" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + "', @_SessionID='" + Utils.GetSessionValue(Sessions.SessionID, "-1") + "', @_SearchTerm='" + SqlLiteral(Utils.valNull(search)) + "', @_PageNo='" + pageNo.ToString(CultureInfo.InvariantCulture) + "', @_PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
+        }
+        public static string RowFirst(int id, string search = "")
+        {
+            return "exec " + SysDataSP + " @_FieldName='" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + "', @_SessionID='" + Utils.GetSessionValue(Sessions.SessionID, "-1") + "', @_SearchTerm='" + SqlLiteral(Utils.valNull(search)) + "', @_FirstID=" + id.ToString(CultureInfo.InvariantCulture);
+        }
+        public static string RowLast(int id, string search = "")
+        {
+            return "exec " + SysDataSP + " @_FieldName='" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + "', @_SessionID='" + Utils.GetSessionValue(Sessions.SessionID, "-1") + "', @_SearchTerm='" + SqlLiteral(Utils.valNull(search)) + "', @_LastID=" + id.ToString(CultureInfo.InvariantCulture);
+        }
+
+        public static string RowPrevious(int id, string search = "")
+        {
+            return "exec " + SysDataSP + " @_FieldName='" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + "', @_SessionID='" + Utils.GetSessionValue(Sessions.SessionID, "-1") + "', @_SearchTerm='" + SqlLiteral(Utils.valNull(search)) + "', @_PreviousID=" + id.ToString(CultureInfo.InvariantCulture);
+        }
+
+        public static string RowNext(int id, string search = "")
+        {
+            return "exec " + SysDataSP + " @_FieldName='" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + "', @_SessionID='" + Utils.GetSessionValue(Sessions.SessionID, "-1") + "', @_SearchTerm='" + SqlLiteral(Utils.valNull(search)) + "', @_NextID=" + id.ToString(CultureInfo.InvariantCulture);
+        }
+        #endregion
+	}
+}

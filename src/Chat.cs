@@ -1,0 +1,217 @@
+using System;
+using System.ComponentModel.DataAnnotations;
+using System.ComponentModel.DataAnnotations.Schema;
+using System.Collections.Generic;
+using System.Data.SqlClient;
+using System.Threading.Tasks;
+using System.Diagnostics;
+using System.Globalization;
+
+using ErpWeb.Services.QueryModel;
+using ErpWeb.Services.MyCode;
+
+namespace ErpWeb.Services.Models
+{
+	[Table("tbChat", Schema = "dbo")]
+    public partial class Chat
+    {
+        public Chat()
+        {
+        }
+
+        #region [Private Variables]
+
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private int _EntryID;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private int _SentChatFK;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private int _RecipientFK;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private bool _IsRead;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private int? _ChatGroupFK;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private int? _StaffReportIssuesFK;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private int? _CreatedBy;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private DateTime? _CreatedOn;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private int? _UpdatedBy;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private DateTime? _UpdatedOn;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private bool _IsDeleted;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private long _SysRowVersion;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private string _SysRef;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private bool _IsPinned;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private bool _IsHidden;
+        private SentChat _SentChatSentChatFK;
+        private ChatUser _ChatUserRecipientFK;
+        private ChatGroup _ChatGroupChatGroupFK;
+        private StaffReportIssues _StaffReportIssuesStaffReportIssuesFK;
+        #endregion
+
+        #region [Public Properties]
+
+        public string _ModelName
+        {
+            get { return "Chat"; }
+        }
+
+        public string _TableName
+        {
+            get { return "tbChat"; }
+        }
+
+        public string _SelectSQL
+        {
+            get { return "SELECT * FROM [dbo].[vwChat] "; }
+        }
+
+        public override string ToString()
+        {
+            return ToStringUrlParameters().Replace("&", "&#38;").Replace("?", "&#63;").Replace("'", "");
+        }
+
+        public string ToStringJson(bool withParents = true)
+        {
+            return ToStringUrlParameters(withParents).Replace("&", "&#38;").Replace("?", "&#63;").Replace("\"", "&#34;").Replace("\'", "&#39;").Replace("\\", "&#92;");
+        }
+
+        public string ToStringUrlParameters(bool withParents = false)
+        {
+            return "?"
+                 + (EntryID < 1 ? "" : "&EntryID=" + EntryID + "'")
+                 + (SentChatFK < 1 ? "" : (withParents ? "&SentChat=" + SentChatSentChatFK.ToStringUrlParameters(withParents) + "'" : "&SentChatFK=" + SentChatFK + "'"))
+                 + (RecipientFK < 1 ? "" : (withParents ? "&ChatUser=" + ChatUserRecipientFK.ToStringUrlParameters(withParents) + "'" : "&RecipientFK=" + RecipientFK + "'"))
+                 + (!ChatGroupFK.HasValue ? "" : (withParents ? "&ChatGroup=" + ChatGroupChatGroupFK.ToStringUrlParameters(withParents) + "'" : "&ChatGroupFK=" + ChatGroupFK + "'"))
+                 + (!StaffReportIssuesFK.HasValue ? "" : (withParents ? "&StaffReportIssues=" + StaffReportIssuesStaffReportIssuesFK.ToStringUrlParameters(withParents) + "'" : "&StaffReportIssuesFK=" + StaffReportIssuesFK + "'"))
+                 + "&IsRead=" + IsRead + "'"
+                 + (CreatedBy == null ? "" : "&CreatedBy=" + CreatedBy + "'")
+                 + (CreatedOn == null ? "" : "&CreatedOn=" + CreatedOn + "'")
+                 + (UpdatedBy == null ? "" : "&UpdatedBy=" + UpdatedBy + "'")
+                 + (UpdatedOn == null ? "" : "&UpdatedOn=" + UpdatedOn + "'")
+                 + "&IsDeleted=" + IsDeleted + "'"
+                 + "&SysRowVersion=" + SysRowVersion + "'"
+                 + (string.IsNullOrEmpty(SysRef) ? "" : "&SysRef=" + SysRef + "'")
+                 + "&IsPinned=" + IsPinned + "'"
+                 + "&IsHidden=" + IsHidden + "'"
+                 + ""
+                 + "'";
+        }
+
+        public string ToStringUrl()
+        {
+            return ToStringUrlParameters().Replace("?", "").Replace("'", "").Replace("'", "");
+
+        }
+
+        #endregion
+
+
+        #region [Navigation Properties]
+        #region [Children Navigation Properties]
+
+        /// <summary>
+        /// Child table: tbChatNotes.ChatFK
+        /// </summary>
+        public virtual async Task<System.Collections.Generic.ICollection<ChatNotes>> ChatNotesChatFKs(string sqlFilter = "")
+        {
+            return await Task.Run(()=>DTO.ChatNotes_List("EntryID, Name, ChatFK", "ChatFK=" + EntryID + (String.IsNullOrEmpty(sqlFilter) ? "" : (" AND (" + sqlFilter +")"))));
+        }
+
+        #endregion
+        #region [Parent Navigation Properties]
+
+        /// <summary>
+        /// Parent table: tbSentChat
+        /// </summary>
+        [ForeignKey("SentChatFK")]
+        [InverseProperty("ChatSentChatFKs")]
+        public virtual SentChat SentChatSentChatFK
+        {
+            get { return SentChatFK < 1 ? null : _SentChatSentChatFK ?? (_SentChatSentChatFK = DTO.SentChat_X("EntryID=" + SentChatFK)[0]); }
+        }
+
+        /// <summary>
+        /// Parent table: tbChatUsers
+        /// </summary>
+        [ForeignKey("RecipientFK")]
+        [InverseProperty("ChatRecipientFKs")]
+        public virtual ChatUser ChatUserRecipientFK
+        {
+            get { return RecipientFK < 1 ? null : _ChatUserRecipientFK ?? (_ChatUserRecipientFK = DTO.ChatUser_X("EntryID=" + RecipientFK)[0]); }
+        }
+
+        /// <summary>
+        /// Parent table: tbChatGroup
+        /// </summary>
+        [ForeignKey("ChatGroupFK")]
+        [InverseProperty("ChatChatGroupFKs")]
+        public virtual ChatGroup ChatGroupChatGroupFK
+        {
+            get { return ChatGroupFK == null ? null : _ChatGroupChatGroupFK ?? (_ChatGroupChatGroupFK = DTO.ChatGroup_X("EntryID=" + ChatGroupFK)[0]); }
+        }
+
+        /// <summary>
+        /// Parent table: tbStaffReportIssues
+        /// </summary>
+        [ForeignKey("StaffReportIssuesFK")]
+        [InverseProperty("ChatStaffReportIssuesFKs")]
+        public virtual StaffReportIssues StaffReportIssuesStaffReportIssuesFK
+        {
+            get { return StaffReportIssuesFK == null ? null : _StaffReportIssuesStaffReportIssuesFK ?? (_StaffReportIssuesStaffReportIssuesFK = DTO.StaffReportIssues_X("EntryID=" + StaffReportIssuesFK)[0]); }
+        }
+        #endregion
+        #endregion
+
+        #region [Stored SP Name]
+        static string _SysDataSP = "vwChat";
+        public static string SysDataSP
+        {
+            private get { return _SysDataSP; }
+            set { _SysDataSP = value; }
+        }
+        #endregion
+        #region [Methods]
+
+        #region [Sql Methods]
+
+        public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
+        {
+            return "EXEC " + SysDataSP + " @UserFK=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionFK=" + Utils.GetSessionValue(Sessions.SessionID) + ", @Search=" + Utils.valNull(search)
+                + ", @pageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + ", @pageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
+        }
+
+        public static string RowFirst(int id, string search = "")
+        {
+            return "EXEC " + SysDataSP + " @UserFK=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionFK=" + Utils.GetSessionValue(Sessions.SessionID) + ", @Search=" + Utils.valNull(search)
+                + ", @EntryID=" + id.ToString(CultureInfo.InvariantCulture);
+        }
+        public static string RowLast(int id, string search = "")
+        {
+            return "EXEC " + SysDataSP + " @UserFK=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionFK=" + Utils.GetSessionValue(Sessions.SessionID) + ", @Search=" + Utils.valNull(search)
+                + ", @LastEntryID=" + id.ToString(CultureInfo.InvariantCulture);
+        }
+        public static string RowPrevious(int id, string search = "")
+        {
+            return "EXEC " + SysDataSP + " @UserFK=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionFK=" + Utils.GetSessionValue(Sessions.SessionID) + ", @Search=" + Utils.valNull(search)
+                + ", @PreviousEntryID=" + id.ToString(CultureInfo.InvariantCulture);
+        }
+        public static string RowNext(int id, string search = "")
+        {
+            return "EXEC " + SysDataSP + " @UserFK=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionFK=" + Utils.GetSessionValue(Sessions.SessionID) + ", @Search=" + Utils.valNull(search)
+                + ", @NextEntryID=" + id.ToString(CultureInfo.InvariantCulture);
+        }
+
+        #endregion
+
+        #endregion
+    }
+}

@@ -1,0 +1,5 @@
+namespace ErpWeb.Services.Models;
+
+public partial class ChatBotClient
+{
+}

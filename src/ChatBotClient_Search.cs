@@ -1,0 +1,51 @@
+using System.Diagnostics;
+using ErpWeb.Services.MyCode;
+
+namespace ErpWeb.Services.Models;
+
+public partial class ChatBotClient_Search {
+    private string _SysDataSP = "dtoChatBotClient_Read";
+    public string SysDataSP
+    {
+        private get { return _SysDataSP; }
+        set { _SysDataSP = value; }
+    }
+
+    [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+    private int? _EntryID_1;
+
+    [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+    private int? _EntryID_2;
+
+    [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+    private string _ClientName_1;
+
+    [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+    private string _ClientName_2;
+
+    [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+    private string _DbName_1;
+
+    [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+    private string _DbName_2;
+
+    [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+    private string _Url_1;
+
+    [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+    private string _Url_2;
+
+    public string Search()
+    {
+        return
+            @"EXECUTE " + SysDataSP
+            + @" @SessionUserFK=" + Utils.GetSessionValue(Sessions.UserEntryID)
+            + @", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+            + (EntryID_1 == null ? "" : @", @EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true))
+            + (EntryID_2 == null ? "" : @", @EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true))
+            + (ClientName_1 == null ? "" : @", @ClientName_1=" + Utils.valNull(ClientName_1))
+            + (DbName_1 == null ? "" : @", @DbName_1=" + Utils.valNull(DbName_1))
+            + (Url_1 == null ? "" : @", @Url_1=" + Utils.valNull(Url_1))
+            + "";
+    }
+}

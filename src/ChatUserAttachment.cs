@@ -1,0 +1,114 @@
+using ErpWeb.Services.MyCode;
+using Newtonsoft.Json;
+using System;
+using System.ComponentModel.DataAnnotations;
+using System.ComponentModel.DataAnnotations.Schema;
+using System.Web;
+
+namespace ErpWeb.Services.Models
+{
+    [Table("tbChatUserAttachment", Schema = "dbo")]
+    public partial class ChatUserAttachment
+    {
+        public string _ModelName { get { return "ChatUserAttachment"; } }
+        public string _TableName { get { return "tbChatUserAttachment"; } }
+        public string _SelectSQL { get { return "SELECT EntryID, ChatUserFK, Filename, FileSize, MimeType, Notes, AttachmentType, CreatedBy, CreatedOn, UpdatedBy, UpdatedOn, IsDeleted, SysRowVersion, SysRef FROM [tbChatUserAttachment]"; } }
+
+        /// <summary>All fields in this entry.</summary>
+        public override string ToString()
+        {
+            return ToStringUrlParameters(false).Replace("\"", "\\\"").Replace("$", "{").Replace("&", "");
+        }
+
+        /// <summary>All fields in this entry + parents for JSON.</summary>
+        public string ToStringJson(bool withParents = true)
+        {
+            return ToStringUrlParameters(withParents).Replace("\"", "\\\"").Replace("$", "{").Replace("&", "").Replace(":", "\":\"").Replace(";", "\",\"");
+        }
+
+        /// <summary>All fields in this entry + parents with html formatting for QueryString as well.</summary>
+        public string ToStringUrlParameters(bool withParents = false)
+        {
+            return ""
+            + "{"
+            + (EntryID < 1 ? "" : EntryID + "&")
+            + (ChatUserFK < 1 ? "" : !withParents ? "ChatUserFK=" + ChatUserFK + "&" : "[" + ChatUserChatUserFK.ToStringUrlParameters(withParents) + "]")
+            + (string.IsNullOrEmpty(Filename) ? "" : "Filename=" + Filename + "&")
+            + (!FileSize.HasValue ? "" : "FileSize=" + FileSize + "&")
+            + (string.IsNullOrEmpty(MimeType) ? "" : "MimeType=" + MimeType + "&")
+            + (string.IsNullOrEmpty(Notes) ? "" : "Notes=" + Notes + "&")
+            + (!AttachmentType.HasValue ? "" : !withParents ? "AttachmentType=" + AttachmentType + "&" : "[" + ChatUserAttachmentTypeAttachmentType.ToStringUrlParameters(withParents) + "]")
+            + (!CreatedBy.HasValue ? "" : "CreatedBy=" + CreatedBy + "&")
+            + (!CreatedOn.HasValue ? "" : "CreatedOn=" + CreatedOn + "&")
+            + (!UpdatedBy.HasValue ? "" : "UpdatedBy=" + UpdatedBy + "&")
+            + (!UpdatedOn.HasValue ? "" : "UpdatedOn=" + UpdatedOn + "&")
+            + "IsDeleted=" + IsDeleted + "&"
+            + "SysRowVersion=" + SysRowVersion + "&"
+            + (string.IsNullOrEmpty(SysRef) ? "" : "SysRef=" + SysRef + "&")
+            + "}";
+        }
+
+        /// <summary>All fields in this entry as QueryString.</summary>
+        public string ToStringUrl()
+        {
+            return ToStringUrlParameters(false).Replace("{", "").Replace("}", "").Replace("&", "");
+        }
+
+        /// <summary>In One to Many: child contains a 1/0..1 parent referenced by the data variable ChatUser_X</summary>
+        [ForeignKey("ChatUserFK"), InverseProperty("ChatUserAttachmentChatUserFKs")]
+        public virtual ChatUser ChatUserChatUserFK
+        {
+            get
+            {
+                return ChatUserFK < 1 ? null : _ChatUserChatUserFK ?? (_ChatUserChatUserFK = DTO.ChatUser_X("[EntryID=" + ChatUserFK)[0]);
+            }
+        }
+        private ChatUser _ChatUserChatUserFK;
+
+        /// <summary>In One to Many: child contains a 1/0..1 parent referenced by the data variable ChatUserAttachmentType_X</summary>
+        [ForeignKey("AttachmentType"), InverseProperty("ChatUserAttachmentAttachmentTypes")]
+        public virtual ChatUserAttachmentType ChatUserAttachmentTypeAttachmentType
+        {
+            get
+            {
+                return !AttachmentType.HasValue ? null : _ChatUserAttachmentTypeAttachmentType ?? (_ChatUserAttachmentTypeAttachmentType = DTO.ChatUserAttachmentType_X("[EntryID=" + AttachmentType)[0]);
+            }
+        }
+        private ChatUserAttachmentType _ChatUserAttachmentTypeAttachmentType;
+
+        /// <summary>Overide the default Stored Procedure to use for this entry using a runtime variable.</summary>
+        private static string _SysDataSP = "spChatUserData";
+        /// <summary>Overide the default Stored Procedure to use for this entry using a runtime variable.</summary>
+        public static string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
+
+        /// <summary>Return all entries using search + limit + pageSize.</summary>
+        public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
+        {
+            return $"EXECUTE {SysDataSP} @EntryID={Utils.GetSessionValue(Sessions.UserEntryID, "0")}, @WebSecurityKey='{Utils.GetSessionValue(Sessions.SessionID, "0")}', @search='{Utils.valNull(search)}', @pageNo={pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)}, @pageSize={pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+        }
+
+        /// <summary>Return first entry using search + limit + pageSize.</summary>
+        public static string RowFirst(int id, string search = "")
+        {
+            return $"EXECUTE {SysDataSP} @EntryID={Utils.GetSessionValue(Sessions.UserEntryID, "0")}, @WebSecurityKey='{Utils.GetSessionValue(Sessions.SessionID, "0")}', @search='{Utils.valNull(search)}', @pageNo={id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+        }
+
+        /// <summary>Return last entry using search + limit + pageSize.</summary>
+        public static string RowLast(int id, string search = "")
+        {
+            return $"EXECUTE {SysDataSP} @EntryID={Utils.GetSessionValue(Sessions.UserEntryID, "0")}, @WebSecurityKey='{Utils.GetSessionValue(Sessions.SessionID, "0")}', @search='{Utils.valNull(search)}', @pageSize={id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+        }
+
+        /// <summary>Return previous entry using search + limit + pageSize.</summary>
+        public static string RowPrevious(int id, string search = "")
+        {
+            return $"EXECUTE {SysDataSP} @EntryID={Utils.GetSessionValue(Sessions.UserEntryID, "0")}, @WebSecurityKey='{Utils.GetSessionValue(Sessions.SessionID, "0")}', @search='{Utils.valNull(search)}', @NavigatePreviousEntryID={id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+        }
+
+        /// <summary>Return next entry using search + limit + pageSize.</summary>
+        public static string RowNext(int id, string search = "")
+        {
+            return $"EXECUTE {SysDataSP} @EntryID={Utils.GetSessionValue(Sessions.UserEntryID, "0")}, @WebSecurityKey='{Utils.GetSessionValue(Sessions.SessionID, "0")}', @search='{Utils.valNull(search)}', @NavigateNextEntryID={id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+        }
+    }
+}

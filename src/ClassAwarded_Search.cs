@@ -1,0 +1,67 @@
+using ErpWeb.Services.MyCode;
+using System.ComponentModel.DataAnnotations;
+using System.ComponentModel.DataAnnotations.Schema;
+
+namespace ErpWeb.Services.Models
+{
+    /// <summary>
+    /// ClassAwarded_Search Structure
+    /// </summary>
+    public class ClassAwarded_Search
+    {
+        /// <summary>
+        /// EntryID_1
+        /// </summary>
+        public int? EntryID_1 { get; set; }
+
+        /// <summary>
+        /// ClassAwardedName_1
+        /// </summary>
+        public string ClassAwardedName_1 { get; set; }
+
+        /// <summary>
+        /// AlternativeName_1
+        /// </summary>
+        public string AlternativeName_1 { get; set; }
+
+        /// <summary>
+        /// EntryID_2
+        /// </summary>
+        public int? EntryID_2 { get; set; }
+
+        /// <summary>
+        /// ClassAwardedName_2
+        /// </summary>
+        public string ClassAwardedName_2 { get; set; }
+
+        /// <summary>
+        /// AlternativeName_2
+        /// </summary>
+        public string AlternativeName_2 { get; set; }
+
+        /// <summary>
+        /// Name of the data service
+        /// </summary>
+        private string SysDataSP = "SysDataSet";
+
+        /// <summary>
+        /// Search
+        /// </summary>
+        public string Search()
+        {
+            // A null criterion adds no parameter, so a search object with nothing set sends only
+            // User and SessionID. Numeric values go through valNull with true and text values with
+            // false, and each parameter must keep its flag. An empty but non-null string is still
+            // sent.
+            return "/svc/" + SysDataSP + ".json?"
+                + "User=" + Utils.GetSessionValue(Sessions.UserEntryID, "0")
+                + "&SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0")
+        + (EntryID_1 == null ? "" : "&EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true))
+        + (EntryID_2 == null ? "" : "&EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true))
+        + (ClassAwardedName_1 == null ? "" : "&ClassAwardedName_1=" + Utils.valNull(ClassAwardedName_1, false))
+        + (AlternativeName_1 == null ? "" : "&AlternativeName_1=" + Utils.valNull(AlternativeName_1, false))
+                ;
+        }
+
+    }
+}

@@ -1,0 +1,35 @@
+namespace ErpWeb.Services.Models
+{
+    using System;
+
+    using ErpWeb.Services.MyCode;
+    using ErpWeb.Services.MyCode.Attributes;
+
+    public class CollectionType_Search
+    {
+    public CollectionType_Search() {}
+
+    private string sysDataSP = "spCollectionType";
+    public string SysDataSP { private get { return sysDataSP; } set { sysDataSP = value; }}
+
+		public Nullable<int> EntryID_1 { get; set; }
+		public Nullable<int> EntryID_2 { get; set; }
+		public string CollectionTypeName_1 { get; set; }
+		public Nullable<int> CurrencyFK_1 { get; set; }
+		public Nullable<int> CurrencyFK_2 { get; set; }
+		public Nullable<decimal> MaxAmount_1 { get; set; }
+		public Nullable<decimal> MaxAmount_2 { get; set; }
+	public string Search()
+	{
+		return	"exec " + SysDataSP
+                    + " " + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.GetSessionValue(Sessions.SessionID)
+					+ (EntryID_1 == null ? "" : (",'" + Utils.valNull(EntryID_1.ToString(),true)))
+					+ (EntryID_2 == null ? "" : (",'" + Utils.valNull(EntryID_2.ToString(),true)))
+					+ (CollectionTypeName_1 == null ? "" : ",'" + Utils.valNull(CollectionTypeName_1.Replace("'", "''")))
+					+ (CurrencyFK_1 == null ? "" : (",'" + Utils.valNull(CurrencyFK_1.ToString(),true)))
+					+ (CurrencyFK_2 == null ? "" : (",'" + Utils.valNull(CurrencyFK_2.ToString(),true)))
+					+ (MaxAmount_1 == null ? "" : (",'" + Utils.valNull(MaxAmount_1.ToString(),true)))
+					+ (MaxAmount_2 == null ? "" : (",'" + Utils.valNull(MaxAmount_2.ToString(),true)));
+	}
+	}
+}

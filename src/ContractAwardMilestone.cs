@@ -1,0 +1,99 @@
+using System;
+using System.Web;
+using System.Collections.Generic;
+using System.Globalization;
+using System.ComponentModel.DataAnnotations;
+using System.ComponentModel.DataAnnotations.Schema;
+using ErpWeb.Services.MyCode;
+
+namespace ErpWeb.Services.Models
+{
+    [Table("tbContractAwardMilestone", Schema = "dbo")]
+    public partial class ContractAwardMilestone
+    {
+        public ContractAwardMilestone()
+        {
+        }
+
+        public string _ModelName { get { return "ContractAwardMilestone"; } }
+        public string _TableName { get { return "tbContractAwardMilestone"; } }
+        public string _SelectSQL { get { return "SELECT * FROM tbContractAwardMilestone"; } }
+        public override string ToString()
+        {
+            return ToStringUrlParameters().Replace("{", "").Replace("}", "").Replace("\r\n", "");
+        }
+
+        public string ToStringJson(bool withParents = true)
+        {
+            return ToStringUrlParameters(withParents).Replace("{", "").Replace("}", "").Replace("\r\n", "").Replace("'", "\\'").Replace("&", "\\&");
+        }
+
+        public string ToStringUrlParameters(bool withParents = false)
+        {
+            return "{"
+                + "EntryID:" + (EntryID < 1 ? "" : EntryID.ToString() + "")
+                + ",MilestoneName:" + (string.IsNullOrEmpty(MilestoneName) ? "" : "\"" + MilestoneName + "\"")
+                + ",CreatedBy:" + (!CreatedBy.HasValue ? "" : "" + CreatedBy.ToString() + "")
+                + ",CreatedOn:" + (!CreatedOn.HasValue ? "" : "" + CreatedOn.ToString() + "")
+                + ",UpdatedBy:" + (!UpdatedBy.HasValue ? "" : "" + UpdatedBy.ToString() + "")
+                + ",UpdatedOn:" + (!UpdatedOn.HasValue ? "" : "" + UpdatedOn.ToString() + "")
+                + ",IsDeleted:" + "\"" + this.IsDeleted + ""
+                + ",SysRowVersion:" + "\"" + SysRowVersion.ToString() + ""
+                + "}";
+        }
+
+        public string ToStringUrl()
+        {
+            return this.ToStringUrlParameters().Replace("{", "").Replace("}", "").Replace("\"", "");
+        }
+
+        public virtual async System.Threading.Tasks.Task<ICollection<JobContractPayment>> JobContractPaymentContractAwardMilestoneFKs(string sqlFilter = "")
+        {
+            return DTO.JobContractPayment_X(" WHERE tbJobContractPayment.ContractAwardMilestoneFK = " + this.EntryID + sqlFilter);
+        }
+
+        public static string SysDataSP { private get; set; } = "dbo.Erp_API__WMTX_Data";
+        public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
+        {
+            return "EXEC " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + Utils.GetSessionValue(Sessions.SessionID, "0") + ", " + Utils.valNull(search) + ", " + pageNo.ToString(CultureInfo.InvariantCulture) + ", " + pageSize.ToString(CultureInfo.InvariantCulture);
+        }
+
+        public static string RowFirst(int id, string search = "")
+        {
+            return "EXEC " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + Utils.GetSessionValue(Sessions.SessionID, "0") + ", " + Utils.valNull(search) + ", 'First', " + id.ToString(CultureInfo.InvariantCulture);
+        }
+
+        public static string RowLast(int id, string search = "")
+        {
+            return "EXEC " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + Utils.GetSessionValue(Sessions.SessionID, "0") + ", " + Utils.valNull(search) + ", 'Last', " + id.ToString(CultureInfo.InvariantCulture);
+        }
+
+        public static string RowPrevious(int id, string search = "")
+        {
+            return "EXEC " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + Utils.GetSessionValue(Sessions.SessionID, "0") + ", " + Utils.valNull(search) + ", 'Previous', " + id.ToString(CultureInfo.InvariantCulture);
+        }
+
+        public static string RowNext(int id, string search = "")
+        {
+            return "EXEC " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + Utils.GetSessionValue(Sessions.SessionID, "0") + ", " + Utils.valNull(search) + ", 'Next', " + id.ToString(CultureInfo.InvariantCulture);
+        }
+
+    }
+
+    public partial class ContractAwardMilestone_Search
+    {
+        public ContractAwardMilestone_Search()
+        {
+        }
+
+        public string SysDataSP { private get; set; } = "dbo.Erp_API__WMTX_Data";
+        public string Search()
+        {
+            return "EXEC " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + Utils.GetSessionValue(Sessions.SessionID, "0") +
+                    (EntryID_1.HasValue ? ", " + Utils.valNull(EntryID_1.ToString(), true) : "") +
+                    (EntryID_2.HasValue ? ", " + Utils.valNull(EntryID_2.ToString(), true) : "") +
+                    (MilestoneName_1 != null ? ", " + Utils.valNull(MilestoneName_1, false) : "")
+                   ;
+        }
+    }
+}

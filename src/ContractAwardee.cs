@@ -1,0 +1,149 @@
+using System;
+using System.Web;
+using System.Globalization;
+using System.ComponentModel.DataAnnotations;
+using System.ComponentModel.DataAnnotations.Schema;
+using ErpWeb.Services.MyCode;
+
+namespace ErpWeb.Services.Models
+{
+    [Table("tbContractAwardee", Schema = "dbo")]
+    public partial class ContractAwardee
+    {
+        private ContractAward _contractAwardContractAwardFK;
+        private Customer _customerAwardeeFK;
+        private ContractAwardRole _contractAwardRoleContractAwardRoleFK;
+
+        public ContractAwardee()
+        {
+        }
+
+        public string _ModelName { get { return "ContractAwardee"; } }
+        public string _TableName { get { return "tbContractAwardee"; } }
+        public string _SelectSQL { get { return "SELECT * FROM tbContractAwardee"; } }
+        public override string ToString()
+        {
+            return ToStringUrlParameters().Replace("{", "").Replace("}", "").Replace("\r\n", "");
+        }
+
+        public string ToStringJson(bool withParents = true)
+        {
+            return ToStringUrlParameters(withParents).Replace("{", "").Replace("}", "").Replace("\r\n", "").Replace("'", "\\'").Replace("&", "\\&");
+        }
+
+        public string ToStringUrlParameters(bool withParents = false)
+        {
+            return "{"
+                + "EntryID:" + (EntryID < 1 ? "" : EntryID.ToString() + "")
+                + (ContractAwardFK < 1 ? "" : ",ContractAwardFK:" + (withParents ? "ContractAwardContractAwardFK:" + ContractAwardContractAwardFK.ToStringUrlParameters(withParents) + "}" : "RowAs:" + ContractAwardFK.ToString() + ""))
+                + (AwardeeFK < 1 ? "" : ",AwardeeFK:" + (withParents ? "CustomerAwardeeFK:" + CustomerAwardeeFK.ToStringUrlParameters(withParents) + "}" : "RowAs:" + AwardeeFK.ToString() + ""))
+                + ",DateStarted:" + "\"" + this.DateStarted + ""
+                + ",DateStopped:" + (!DateStopped.HasValue ? "" : "" + this.DateStopped + "")
+                + ",ContractSum:" + (!ContractSum.HasValue ? "" : "" + ContractSum.ToString() + "")
+                + (!ContractAwardRoleFK.HasValue ? "" : ",ContractAwardRoleFK:" + (withParents ? "ContractAwardRoleContractAwardRoleFK:" + ContractAwardRoleContractAwardRoleFK.ToStringUrlParameters(withParents) + "}" : "RowAs:" + ContractAwardRoleFK.ToString() + ""))
+                + ",CreatedBy:" + (!CreatedBy.HasValue ? "" : "" + CreatedBy.ToString() + "")
+                + ",CreatedOn:" + (!CreatedOn.HasValue ? "" : "" + CreatedOn.ToString() + "")
+                + ",UpdatedBy:" + (!UpdatedBy.HasValue ? "" : "" + UpdatedBy.ToString() + "")
+                + ",UpdatedOn:" + (!UpdatedOn.HasValue ? "" : "" + UpdatedOn.ToString() + "")
+                + ",IsDeleted:" + "\"" + this.IsDeleted + ""
+                + ",SysRowVersion:" + "\"" + SysRowVersion.ToString() + ""
+                + ",SysRef:" + (string.IsNullOrEmpty(SysRef) ? "" : "\"" + SysRef + "\"")
+                + "}";
+        }
+
+        public string ToStringUrl()
+        {
+            return this.ToStringUrlParameters().Replace("{", "").Replace("}", "").Replace("\"", "");
+        }
+
+        [ForeignKey("ContractAwardFK")]
+        [InverseProperty("ContractAwardeeContractAwardFKs")]
+        public virtual ContractAward ContractAwardContractAwardFK
+        {
+            get
+            {
+                if (ContractAwardFK < 1)
+                    return null;
+                return _contractAwardContractAwardFK ?? (_contractAwardContractAwardFK = DTO.ContractAward_X(" WHERE tbContractAward.EntryID = " + ContractAwardFK.ToString())[0]);
+            }
+        }
+
+        [ForeignKey("AwardeeFK")]
+        [InverseProperty("ContractAwardeeAwardeeFKs")]
+        public virtual Customer CustomerAwardeeFK
+        {
+            get
+            {
+                if (AwardeeFK < 1)
+                    return null;
+                return _customerAwardeeFK ?? (_customerAwardeeFK = DTO.Customer_X(" WHERE tbCustomer.EntryID = " + AwardeeFK.ToString())[0]);
+            }
+        }
+
+        [ForeignKey("ContractAwardRoleFK")]
+        [InverseProperty("ContractAwardeeContractAwardRoleFKs")]
+        public virtual ContractAwardRole ContractAwardRoleContractAwardRoleFK
+        {
+            get
+            {
+                if (!ContractAwardRoleFK.HasValue)
+                    return null;
+                return _contractAwardRoleContractAwardRoleFK ?? (_contractAwardRoleContractAwardRoleFK = DTO.ContractAwardRole_X(" WHERE tbContractAwardRole.EntryID = " + ContractAwardRoleFK.ToString())[0]);
+            }
+        }
+
+        public static string SysDataSP { private get; set; } = "dbo.Erp_API__ContractAwardee_Data";
+        public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
+        {
+            return "EXEC " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + Utils.GetSessionValue(Sessions.SessionID, "0") + ", " + Utils.valNull(search) + ", " + pageNo.ToString(CultureInfo.InvariantCulture) + ", " + pageSize.ToString(CultureInfo.InvariantCulture);
+        }
+
+        public static string RowFirst(int id, string search = "")
+        {
+            return "EXEC " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + Utils.GetSessionValue(Sessions.SessionID, "0") + ", " + Utils.valNull(search) + ", 'First', " + id.ToString(CultureInfo.InvariantCulture);
+        }
+
+        public static string RowLast(int id, string search = "")
+        {
+            return "EXEC " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + Utils.GetSessionValue(Sessions.SessionID, "0") + ", " + Utils.valNull(search) + ", 'Last', " + id.ToString(CultureInfo.InvariantCulture);
+        }
+
+        public static string RowPrevious(int id, string search = "")
+        {
+            return "EXEC " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + Utils.GetSessionValue(Sessions.SessionID, "0") + ", " + Utils.valNull(search) + ", 'Previous', " + id.ToString(CultureInfo.InvariantCulture);
+        }
+
+        public static string RowNext(int id, string search = "")
+        {
+            return "EXEC " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + Utils.GetSessionValue(Sessions.SessionID, "0") + ", " + Utils.valNull(search) + ", 'Next', " + id.ToString(CultureInfo.InvariantCulture);
+        }
+    }
+
+    public partial class ContractAwardee_Search
+    {
+        public ContractAwardee_Search()
+        {
+        }
+
+        public string SysDataSP { private get; set; } = "dbo.Erp_API__ContractAwardee_Data";
+        public string Search()
+        {
+            return "EXEC " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + Utils.GetSessionValue(Sessions.SessionID, "0") +
+                    (EntryID_1.HasValue ? ", " + Utils.valNull(EntryID_1.ToString(), true) : "") +
+                    (EntryID_2.HasValue ? ", " + Utils.valNull(EntryID_2.ToString(), true) : "") +
+                    (ContractAwardFK_1.HasValue ? ", " + Utils.valNull(ContractAwardFK_1.ToString(), true) : "") +
+                    (ContractAwardFK_2.HasValue ? ", " + Utils.valNull(ContractAwardFK_2.ToString(), true) : "") +
+                    (AwardeeFK_1.HasValue ? ", " + Utils.valNull(AwardeeFK_1.ToString(), true) : "") +
+                    (AwardeeFK_2.HasValue ? ", " + Utils.valNull(AwardeeFK_2.ToString(), true) : "") +
+                    (DateStarted_1.HasValue ? ", " + Utils.valNull(Utils.ToDateString(DateStarted_1.Value)) : "") +
+                    (DateStarted_2.HasValue ? ", " + Utils.valNull(Utils.ToDateString(DateStarted_2.Value)) : "") +
+                    (DateStopped_1.HasValue ? ", " + Utils.valNull(Utils.ToDateString(DateStopped_1.Value)) : "") +
+                    (DateStopped_2.HasValue ? ", " + Utils.valNull(Utils.ToDateString(DateStopped_2.Value)) : "") +
+                    (ContractSum_1.HasValue ? ", " + Utils.valNull(ContractSum_1.ToString(), true) : "") +
+                    (ContractSum_2.HasValue ? ", " + Utils.valNull(ContractSum_2.ToString(), true) : "") +
+                    (ContractAwardRoleFK_1.HasValue ? ", " + Utils.valNull(ContractAwardRoleFK_1.ToString(), true) : "") +
+                    (ContractAwardRoleFK_2.HasValue ? ", " + Utils.valNull(ContractAwardRoleFK_2.ToString(), true) : "")
+                   ;
+        }
+    }
+}

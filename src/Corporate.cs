@@ -1,0 +1,898 @@
+using ErpWeb.Services;
+using ErpWeb.Services.Models;
+using ErpWeb.Services.MyCode;
+using System;
+using System.Collections.Generic;
+using System.ComponentModel.DataAnnotations;
+using System.ComponentModel.DataAnnotations.Schema;
+using System.Threading.Tasks;
+
+namespace ErpWeb.Services.Models
+
+{
+    // Corporate
+    [Table("tbCorporate", Schema = "dbo")]
+    public partial class Corporate
+    {
+
+        public string _ModelName { get { return "Corporate"; } }
+
+        public string _TableName { get { return "tbCorporate"; } }
+
+        public string _SelectSQL { get { return @"SELECT * FROM dbo.tbCorporate"; } }
+
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        int _EntryID;
+
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        string _CorporateFullName;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        int? _ParentFK;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        string _ShortName;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        DateTime? _IncorpnDate;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        decimal? _RCNo;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        byte? _YearEndMonth;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        int? _AcctOfficer;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        int? _IncorporationState;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        int? _IncorporationTypeFK;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        string _Notes;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        int? _CreatedBy;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        DateTime? _CreatedOn;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        int? _UpdatedBy;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        DateTime? _UpdatedOn;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        bool _IsDeleted;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        long _SysRowVersion;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        string _SysRef;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        bool _IsFromJtb;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        int? _JtbTaxPayerNo;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        int? _JtbAllocatedTin;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        int? _EbsPayerID;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        string _NameClean;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        string _NameCleanCode;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        int? _IncorporationCountry;
+
+        static string SysDataSP = Config.SPTableFunPrefix + nameof(Corporate) + "_X";
+
+        public override string ToString()
+        {
+            return ToStringUrlParameters(false).Replace("Corporate?", "").Replace("entryID", "eid").Replace("=", ":").Replace(",", "");
+        }
+
+
+        public string ToStringJson(bool withParents = true)
+        {
+            return ToStringUrlParameters(withParents).Replace("Corporate?", "").Replace("entryID", "eid").Replace("=", ":").Replace(",", "").Replace("\t", String.Empty).Replace("\n", " ").Replace("'", "\"");
+        }
+
+        public string ToStringUrlParameters(bool withParents = false)
+        {
+
+            return
+                (this.EntryID < 1 ? "" : " entryID=" + this.EntryID + ",")
+
+                + (String.IsNullOrEmpty(this.CorporateFullName) ? "" : " CorporateFullName=" + "'" +this.CorporateFullName + "'" + ",")
+                + (!this.ParentFK.HasValue ? "" : withParents ? " ParentFK=" + this.CorporateParentFK.ToStringUrlParameters(withParents) + "" : " ParentFK=" + this.ParentFK.ToString() + ",") 
+                + (String.IsNullOrEmpty(this.ShortName) ? "" : " ShortName=" + "'" +this.ShortName + "'" + ",")
+                + (!this.IncorpnDate.HasValue ? "" : " IncorpnDate=" + "'" +this.IncorpnDate + "'" + ",") 
+                + (!this.RCNo.HasValue ? "" : " RCNo=" + this.RCNo.ToString() + ",") 
+                + (!this.YearEndMonth.HasValue ? "" : " YearEndMonth=" + this.YearEndMonth.ToString() + ",") 
+                + (!this.AcctOfficer.HasValue ? "" : withParents ? " AcctOfficer=" + this.EmployeeAcctOfficer.ToStringUrlParameters(withParents) + "" : " AcctOfficer=" + this.AcctOfficer.ToString() + ",") 
+                + (!this.IncorporationState.HasValue ? "" : withParents ? " IncorporationState=" + this.AddressStateIncorporationState.ToStringUrlParameters(withParents) + "" : " IncorporationState=" + this.IncorporationState.ToString() + ",") 
+                + (!this.IncorporationTypeFK.HasValue ? "" : withParents ? " IncorporationTypeFK=" + this.IncorporationTypeIncorporationTypeFK.ToStringUrlParameters(withParents) + "" : " IncorporationTypeFK=" + this.IncorporationTypeFK.ToString() + ",") 
+                + (String.IsNullOrEmpty(this.Notes) ? "" : " Notes=" + "'" +this.Notes + "'" + ",")
+                + (!this.CreatedBy.HasValue ? "" : " CreatedBy=" + this.CreatedBy.ToString() + ",") 
+                + (!this.CreatedOn.HasValue ? "" : " CreatedOn=" + "'" +this.CreatedOn + "'" + ",") 
+                + (!this.UpdatedBy.HasValue ? "" : " UpdatedBy=" + this.UpdatedBy.ToString() + ",") 
+                + (!this.UpdatedOn.HasValue ? "" : " UpdatedOn=" + "'" +this.UpdatedOn + "'" + ",") 
+                + " IsDeleted=" + this.IsDeleted + ","
+                + " SysRowVersion=" + this.SysRowVersion + ","
+                + (String.IsNullOrEmpty(this.SysRef) ? "" : " SysRef=" + "'" +this.SysRef + "'" + ",")
+                + " IsFromJtb=" + this.IsFromJtb + ","
+                + (!this.JtbTaxPayerNo.HasValue ? "" : " JtbTaxPayerNo=" + this.JtbTaxPayerNo.ToString() + ",") 
+                + (!this.JtbAllocatedTin.HasValue ? "" : " JtbAllocatedTin=" + this.JtbAllocatedTin.ToString() + ",") 
+                + (!this.EbsPayerID.HasValue ? "" : " EbsPayerID=" + this.EbsPayerID.ToString() + ",") 
+                + (String.IsNullOrEmpty(this.NameClean) ? "" : " NameClean=" + "'" +this.NameClean + "'" + ",")
+                + (String.IsNullOrEmpty(this.NameCleanCode) ? "" : " NameCleanCode=" + "'" +this.NameCleanCode + "'" + ",")
+                + (!this.IncorporationCountry.HasValue ? "" : withParents ? " IncorporationCountry=" + this.AddressCountryIncorporationCountry.ToStringUrlParameters(withParents) + "" : " IncorporationCountry=" + this.IncorporationCountry.ToString() + ",") 
+            ;
+        }
+
+        public string ToStringUrl()
+        {
+            return this.ToStringUrlParameters(false).Replace(",", "").Replace("Corporate?", "").Replace("=", ":");
+        }
+
+        public virtual async Task<ICollection<Births>> BirthsHospitals(string sqlFilter = "")
+        {
+            if (!String.IsNullOrEmpty(sqlFilter))
+            {
+                return await DTO.Births_X(" entryID IN ( SELECT HospitalFK FROM Births WHERE " + sqlFilter + " )");
+            }
+            return await DTO.Births_X(" entryID IN ( SELECT HospitalFK FROM Births WHERE CorporateFK = " + this.EntryID.ToString() + " ) ");
+
+        }
+
+        public virtual async Task<ICollection<CacCompany>> CacCompanyCorporateFKs(string sqlFilter = "")
+        {
+            if (!String.IsNullOrEmpty(sqlFilter))
+            {
+                return await DTO.CacCompany_X(" entryID IN ( SELECT CorporateFK FROM CacCompany WHERE " + sqlFilter + " )");
+            }
+            return await DTO.CacCompany_X(" entryID IN ( SELECT CorporateFK FROM CacCompany WHERE CorporateFK = " + this.EntryID.ToString() + " ) ");
+
+        }
+
+        public virtual async Task<ICollection<CaseHearingAppearance>> CaseHearingAppearanceOrganisationRepresenteds(string sqlFilter = "")
+        {
+            if (!String.IsNullOrEmpty(sqlFilter))
+            {
+                return await DTO.CaseHearingAppearance_X(" entryID IN ( SELECT OrganisationRepresented FROM CaseHearingAppearance WHERE " + sqlFilter + " )");
+            }
+            return await DTO.CaseHearingAppearance_X(" entryID IN ( SELECT OrganisationRepresented FROM CaseHearingAppearance WHERE CorporateFK = " + this.EntryID.ToString() + " ) ");
+
+        }
+
+        public virtual async Task<ICollection<Corporate>> CorporateParentFKs(string sqlFilter = "")
+        {
+            if (!String.IsNullOrEmpty(sqlFilter))
+            {
+                return await DTO.Corporate_X(" entryID IN ( SELECT ParentFK FROM Corporate WHERE " + sqlFilter + " )");
+            }
+            return await DTO.Corporate_X(" entryID IN ( SELECT ParentFK FROM Corporate WHERE CorporateFK = " + this.EntryID.ToString() + " ) ");
+
+        }
+
+        public virtual async Task<ICollection<CorporateAttachment>> CorporateAttachmentCorporateFKs(string sqlFilter = "")
+        {
+            if (!String.IsNullOrEmpty(sqlFilter))
+            {
+                return await DTO.CorporateAttachment_X(" entryID IN ( SELECT CorporateFK FROM CorporateAttachment WHERE " + sqlFilter + " )");
+            }
+            return await DTO.CorporateAttachment_X(" entryID IN ( SELECT CorporateFK FROM CorporateAttachment WHERE CorporateFK = " + this.EntryID.ToString() + " ) ");
+
+        }
+
+        public virtual async Task<ICollection<CorporateFinancial>> CorporateFinancialCorporateFKs(string sqlFilter = "")
+        {
+            if (!String.IsNullOrEmpty(sqlFilter))
+            {
+                return await DTO.CorporateFinancial_X(" entryID IN ( SELECT CorporateFK FROM CorporateFinancial WHERE " + sqlFilter + " )");
+            }
+            return await DTO.CorporateFinancial_X(" entryID IN ( SELECT CorporateFK FROM CorporateFinancial WHERE CorporateFK = " + this.EntryID.ToString() + " ) ");
+
+        }
+
+        public virtual async Task<ICollection<CorporateGroupMembers>> CorporateGroupMembersCorporateFKs(string sqlFilter = "")
+        {
+            if (!String.IsNullOrEmpty(sqlFilter))
+            {
+                return await DTO.CorporateGroupMembers_X(" entryID IN ( SELECT CorporateFK FROM CorporateGroupMembers WHERE " + sqlFilter + " )");
+            }
+            return await DTO.CorporateGroupMembers_X(" entryID IN ( SELECT CorporateFK FROM CorporateGroupMembers WHERE CorporateFK = " + this.EntryID.ToString() + " ) ");
+
+        }
+
+        public virtual async Task<ICollection<CorporateIdentification>> CorporateIdentificationCorporateFKs(string sqlFilter = "")
+        {
+            if (!String.IsNullOrEmpty(sqlFilter))
+            {
+                return await DTO.CorporateIdentification_X(" entryID IN ( SELECT CorporateFK FROM CorporateIdentification WHERE " + sqlFilter + " )");
+            }
+            return await DTO.CorporateIdentification_X(" entryID IN ( SELECT CorporateFK FROM CorporateIdentification WHERE CorporateFK = " + this.EntryID.ToString() + " ) ");
+
+        }
+
+        public virtual async Task<ICollection<CorporateIdentification>> CorporateIdentificationIssuedBys(string sqlFilter = "")
+        {
+            if (!String.IsNullOrEmpty(sqlFilter))
+            {
+                return await DTO.CorporateIdentification_X(" entryID IN ( SELECT IssuedBy FROM CorporateIdentification WHERE " + sqlFilter + " )");
+            }
+            return await DTO.CorporateIdentification_X(" entryID IN ( SELECT IssuedBy FROM CorporateIdentification WHERE CorporateFK = " + this.EntryID.ToString() + " ) ");
+
+        }
+
+        public virtual async Task<ICollection<CorporateIndustryClassification>> CorporateIndustryClassificationCorporateFKs(string sqlFilter = "")
+        {
+            if (!String.IsNullOrEmpty(sqlFilter))
+            {
+                return await DTO.CorporateIndustryClassification_X(" entryID IN ( SELECT CorporateFK FROM CorporateIndustryClassification WHERE " + sqlFilter + " )");
+            }
+            return await DTO.CorporateIndustryClassification_X(" entryID IN ( SELECT CorporateFK FROM CorporateIndustryClassification WHERE CorporateFK = " + this.EntryID.ToString() + " ) ");
+
+        }
+
+        public virtual async Task<ICollection<CorporateLink>> CorporateLinkCorporateFKs(string sqlFilter = "")
+        {
+            if (!String.IsNullOrEmpty(sqlFilter))
+            {
+                return await DTO.CorporateLink_X(" entryID IN ( SELECT CorporateFK FROM CorporateLink WHERE " + sqlFilter + " )");
+            }
+            return await DTO.CorporateLink_X(" entryID IN ( SELECT CorporateFK FROM CorporateLink WHERE CorporateFK = " + this.EntryID.ToString() + " ) ");
+
+        }
+
+        public virtual async Task<ICollection<CorporateLocation>> CorporateLocationCorporateFKs(string sqlFilter = "")
+        {
+            if (!String.IsNullOrEmpty(sqlFilter))
+            {
+                return await DTO.CorporateLocation_X(" entryID IN ( SELECT CorporateFK FROM CorporateLocation WHERE " + sqlFilter + " )");
+            }
+            return await DTO.CorporateLocation_X(" entryID IN ( SELECT CorporateFK FROM CorporateLocation WHERE CorporateFK = " + this.EntryID.ToString() + " ) ");
+
+        }
+
+        public virtual async Task<ICollection<CorporateOfficers>> CorporateOfficersCorporateFKs(string sqlFilter = "")
+        {
+            if (!String.IsNullOrEmpty(sqlFilter))
+            {
+                return await DTO.CorporateOfficers_X(" entryID IN ( SELECT CorporateFK FROM CorporateOfficers WHERE " + sqlFilter + " )");
+            }
+            return await DTO.CorporateOfficers_X(" entryID IN ( SELECT CorporateFK FROM CorporateOfficers WHERE CorporateFK = " + this.EntryID.ToString() + " ) ");
+
+        }
+
+        public virtual async Task<ICollection<CorporateShareholders>> CorporateShareholdersCorporateFKs(string sqlFilter = "")
+        {
+            if (!String.IsNullOrEmpty(sqlFilter))
+            {
+                return await DTO.CorporateShareholders_X(" entryID IN ( SELECT CorporateFK FROM CorporateShareholders WHERE " + sqlFilter + " )");
+            }
+            return await DTO.CorporateShareholders_X(" entryID IN ( SELECT CorporateFK FROM CorporateShareholders WHERE CorporateFK = " + this.EntryID.ToString() + " ) ");
+
+        }
+
+        public virtual async Task<ICollection<CorporateStaffing>> CorporateStaffingCorporateFKs(string sqlFilter = "")
+        {
+            if (!String.IsNullOrEmpty(sqlFilter))
+            {
+                return await DTO.CorporateStaffing_X(" entryID IN ( SELECT CorporateFK FROM CorporateStaffing WHERE " + sqlFilter + " )");
+            }
+            return await DTO.CorporateStaffing_X(" entryID IN ( SELECT CorporateFK FROM CorporateStaffing WHERE CorporateFK = " + this.EntryID.ToString() + " ) ");
+
+        }
+
+        public virtual async Task<ICollection<CorporateTag>> CorporateTagCorporateFKs(string sqlFilter = "")
+        {
+            if (!String.IsNullOrEmpty(sqlFilter))
+            {
+                return await DTO.CorporateTag_X(" entryID IN ( SELECT CorporateFK FROM CorporateTag WHERE " + sqlFilter + " )");
+            }
+            return await DTO.CorporateTag_X(" entryID IN ( SELECT CorporateFK FROM CorporateTag WHERE CorporateFK = " + this.EntryID.ToString() + " ) ");
+
+        }
+
+        public virtual async Task<ICollection<CorporateTaxClassification>> CorporateTaxClassificationCorporateFKs(string sqlFilter = "")
+        {
+            if (!String.IsNullOrEmpty(sqlFilter))
+            {
+                return await DTO.CorporateTaxClassification_X(" entryID IN ( SELECT CorporateFK FROM CorporateTaxClassification WHERE " + sqlFilter + " )");
+            }
+            return await DTO.CorporateTaxClassification_X(" entryID IN ( SELECT CorporateFK FROM CorporateTaxClassification WHERE CorporateFK = " + this.EntryID.ToString() + " ) ");
+
+        }
+
+        public virtual async Task<ICollection<CourseRegistration>> CourseRegistrationCorporateFKs(string sqlFilter = "")
+        {
+            if (!String.IsNullOrEmpty(sqlFilter))
+            {
+                return await DTO.CourseRegistration_X(" entryID IN ( SELECT CorporateFK FROM CourseRegistration WHERE " + sqlFilter + " )");
+            }
+            return await DTO.CourseRegistration_X(" entryID IN ( SELECT CorporateFK FROM CourseRegistration WHERE CorporateFK = " + this.EntryID.ToString() + " ) ");
+
+        }
+
+        public virtual async Task<ICollection<Court>> CourtCorporateFKs(string sqlFilter = "")
+        {
+            if (!String.IsNullOrEmpty(sqlFilter))
+            {
+                return await DTO.Court_X(" entryID IN ( SELECT CorporateFK FROM Court WHERE " + sqlFilter + " )");
+            }
+            return await DTO.Court_X(" entryID IN ( SELECT CorporateFK FROM Court WHERE CorporateFK = " + this.EntryID.ToString() + " ) ");
+
+        }
+
+        public virtual async Task<ICollection<CrimeReporting>> CrimeReportingPoliceStationReportedTos(string sqlFilter = "")
+        {
+            if (!String.IsNullOrEmpty(sqlFilter))
+            {
+                return await DTO.CrimeReporting_X(" entryID IN ( SELECT PoliceStationReportedTo FROM CrimeReporting WHERE " + sqlFilter + " )");
+            }
+            return await DTO.CrimeReporting_X(" entryID IN ( SELECT PoliceStationReportedTo FROM CrimeReporting WHERE CorporateFK = " + this.EntryID.ToString() + " ) ");
+
+        }
+
+        public virtual async Task<ICollection<Customer>> CustomerCorporateFKs(string sqlFilter = "")
+        {
+            if (!String.IsNullOrEmpty(sqlFilter))
+            {
+                return await DTO.Customer_X(" entryID IN ( SELECT CorporateFK FROM Customer WHERE " + sqlFilter + " )");
+            }
+            return await DTO.Customer_X(" entryID IN ( SELECT CorporateFK FROM Customer WHERE CorporateFK = " + this.EntryID.ToString() + " ) ");
+
+        }
+
+        public virtual async Task<ICollection<CustomerIdentification>> CustomerIdentificationCorporateFKs(string sqlFilter = "")
+        {
+            if (!String.IsNullOrEmpty(sqlFilter))
+            {
+                return await DTO.CustomerIdentification_X(" entryID IN ( SELECT CorporateFK FROM CustomerIdentification WHERE " + sqlFilter + " )");
+            }
+            return await DTO.CustomerIdentification_X(" entryID IN ( SELECT CorporateFK FROM CustomerIdentification WHERE CorporateFK = " + this.EntryID.ToString() + " ) ");
+
+        }
+
+        public virtual async Task<ICollection<Deaths>> DeathsHospitals(string sqlFilter = "")
+        {
+            if (!String.IsNullOrEmpty(sqlFilter))
+            {
+                return await DTO.Deaths_X(" entryID IN ( SELECT HospitalFK FROM Deaths WHERE " + sqlFilter + " )");
+            }
+            return await DTO.Deaths_X(" entryID IN ( SELECT HospitalFK FROM Deaths WHERE CorporateFK = " + this.EntryID.ToString() + " ) ");
+
+        }
+
+        public virtual async Task<ICollection<Department>> DepartmentCorporateFKs(string sqlFilter = "")
+        {
+            if (!String.IsNullOrEmpty(sqlFilter))
+            {
+                return await DTO.Department_X(" entryID IN ( SELECT CorporateFK FROM Department WHERE " + sqlFilter + " )");
+            }
+            return await DTO.Department_X(" entryID IN ( SELECT CorporateFK FROM Department WHERE CorporateFK = " + this.EntryID.ToString() + " ) ");
+
+        }
+
+        public virtual async Task<ICollection<DrivingLicense>> DrivingLicenseDrivingSchoolFKs(string sqlFilter = "")
+        {
+            if (!String.IsNullOrEmpty(sqlFilter))
+            {
+                return await DTO.DrivingLicense_X(" entryID IN ( SELECT DrivingSchoolFK FROM DrivingLicense WHERE " + sqlFilter + " )");
+            }
+            return await DTO.DrivingLicense_X(" entryID IN ( SELECT DrivingSchoolFK FROM DrivingLicense WHERE CorporateFK = " + this.EntryID.ToString() + " ) ");
+
+        }
+
+        public virtual async Task<ICollection<DrivingLicenseAppn>> DrivingLicenseAppnDrivingSchoolFKs(string sqlFilter = "")
+        {
+            if (!String.IsNullOrEmpty(sqlFilter))
+            {
+                return await DTO.DrivingLicenseAppn_X(" entryID IN ( SELECT DrivingSchoolFK FROM DrivingLicenseAppn WHERE " + sqlFilter + " )");
+            }
+            return await DTO.DrivingLicenseAppn_X(" entryID IN ( SELECT DrivingSchoolFK FROM DrivingLicenseAppn WHERE CorporateFK = " + this.EntryID.ToString() + " ) ");
+
+        }
+
+        public virtual async Task<ICollection<DuplicatedCorporate>> DuplicatedCorporateDuplicatedCorporateNameFKs(string sqlFilter = "")
+        {
+            if (!String.IsNullOrEmpty(sqlFilter))
+            {
+                return await DTO.DuplicatedCorporate_X(" entryID IN ( SELECT DuplicatedCorporateNameFK FROM DuplicatedCorporate WHERE " + sqlFilter + " )");
+            }
+            return await DTO.DuplicatedCorporate_X(" entryID IN ( SELECT DuplicatedCorporateNameFK FROM DuplicatedCorporate WHERE CorporateFK = " + this.EntryID.ToString() + " ) ");
+
+        }
+
+        public virtual async Task<ICollection<DuplicatedCorporate>> DuplicatedCorporateCorrectedCorporateNameFKs(string sqlFilter = "")
+        {
+            if (!String.IsNullOrEmpty(sqlFilter))
+            {
+                return await DTO.DuplicatedCorporate_X(" entryID IN ( SELECT CorrectedCorporateNameFK FROM DuplicatedCorporate WHERE " + sqlFilter + " )");
+            }
+            return await DTO.DuplicatedCorporate_X(" entryID IN ( SELECT CorrectedCorporateNameFK FROM DuplicatedCorporate WHERE CorporateFK = " + this.EntryID.ToString() + " ) ");
+
+        }
+
+        public virtual async Task<ICollection<Employee>> EmployeeEmployerFKs(string sqlFilter = "")
+        {
+            if (!String.IsNullOrEmpty(sqlFilter))
+            {
+                return await DTO.Employee_X(" entryID IN ( SELECT EmployerFK FROM Employee WHERE " + sqlFilter + " )");
+            }
+            return await DTO.Employee_X(" entryID IN ( SELECT EmployerFK FROM Employee WHERE CorporateFK = " + this.EntryID.ToString() + " ) ");
+
+        }
+
+        public virtual async Task<ICollection<EmployeePencom>> EmployeePencomPencomManagerFKs(string sqlFilter = "")
+        {
+            if (!String.IsNullOrEmpty(sqlFilter))
+            {
+                return await DTO.EmployeePencom_X(" entryID IN ( SELECT PencomManagerFK FROM EmployeePencom WHERE " + sqlFilter + " )");
+            }
+            return await DTO.EmployeePencom_X(" entryID IN ( SELECT PencomManagerFK FROM EmployeePencom WHERE CorporateFK = " + this.EntryID.ToString() + " ) ");
+
+        }
+
+        public virtual async Task<ICollection<EmployeePreviousWorkHistory>> EmployeePreviousWorkHistoryCompanys(string sqlFilter = "")
+        {
+            if (!String.IsNullOrEmpty(sqlFilter))
+            {
+                return await DTO.EmployeePreviousWorkHistory_X(" entryID IN ( SELECT Company FROM EmployeePreviousWorkHistory WHERE " + sqlFilter + " )");
+            }
+            return await DTO.EmployeePreviousWorkHistory_X(" entryID IN ( SELECT Company FROM EmployeePreviousWorkHistory WHERE CorporateFK = " + this.EntryID.ToString() + " ) ");
+
+        }
+
+        public virtual async Task<ICollection<EngineType>> EngineTypeBuiltBys(string sqlFilter = "")
+        {
+            if (!String.IsNullOrEmpty(sqlFilter))
+            {
+                return await DTO.EngineType_X(" entryID IN ( SELECT BuiltBy FROM EngineType WHERE " + sqlFilter + " )");
+            }
+            return await DTO.EngineType_X(" entryID IN ( SELECT BuiltBy FROM EngineType WHERE CorporateFK = " + this.EntryID.ToString() + " ) ");
+
+        }
+
+        public virtual async Task<ICollection<FuelSupplier>> FuelSupplierCorporateFKs(string sqlFilter = "")
+        {
+            if (!String.IsNullOrEmpty(sqlFilter))
+            {
+                return await DTO.FuelSupplier_X(" entryID IN ( SELECT CorporateFK FROM FuelSupplier WHERE " + sqlFilter + " )");
+            }
+            return await DTO.FuelSupplier_X(" entryID IN ( SELECT CorporateFK FROM FuelSupplier WHERE CorporateFK = " + this.EntryID.ToString() + " ) ");
+
+        }
+
+        public virtual async Task<ICollection<Hospital>> HospitalCorporateFKs(string sqlFilter = "")
+        {
+            if (!String.IsNullOrEmpty(sqlFilter))
+            {
+                return await DTO.Hospital_X(" entryID IN ( SELECT CorporateFK FROM Hospital WHERE " + sqlFilter + " )");
+            }
+            return await DTO.Hospital_X(" entryID IN ( SELECT CorporateFK FROM Hospital WHERE CorporateFK = " + this.EntryID.ToString() + " ) ");
+
+        }
+
+        public virtual async Task<ICollection<HotelRating>> HotelRatingRatedBys(string sqlFilter = "")
+        {
+            if (!String.IsNullOrEmpty(sqlFilter))
+            {
+                return await DTO.HotelRating_X(" entryID IN ( SELECT RatedBy FROM HotelRating WHERE " + sqlFilter + " )");
+            }
+            return await DTO.HotelRating_X(" entryID IN ( SELECT RatedBy FROM HotelRating WHERE CorporateFK = " + this.EntryID.ToString() + " ) ");
+
+        }
+
+        public virtual async Task<ICollection<JobAirfare>> JobAirfareAirlineFKs(string sqlFilter = "")
+        {
+            if (!String.IsNullOrEmpty(sqlFilter))
+            {
+                return await DTO.JobAirfare_X(" entryID IN ( SELECT AirlineFK FROM JobAirfare WHERE " + sqlFilter + " )");
+            }
+            return await DTO.JobAirfare_X(" entryID IN ( SELECT AirlineFK FROM JobAirfare WHERE CorporateFK = " + this.EntryID.ToString() + " ) ");
+
+        }
+
+        public virtual async Task<ICollection<JobHotelStay>> JobHotelStayHotelFKs(string sqlFilter = "")
+        {
+            if (!String.IsNullOrEmpty(sqlFilter))
+            {
+                return await DTO.JobHotelStay_X(" entryID IN ( SELECT HotelFK FROM JobHotelStay WHERE " + sqlFilter + " )");
+            }
+            return await DTO.JobHotelStay_X(" entryID IN ( SELECT HotelFK FROM JobHotelStay WHERE CorporateFK = " + this.EntryID.ToString() + " ) ");
+
+        }
+
+        public virtual async Task<ICollection<JobMedical>> JobMedicalHospitals(string sqlFilter = "")
+        {
+            if (!String.IsNullOrEmpty(sqlFilter))
+            {
+                return await DTO.JobMedical_X(" entryID IN ( SELECT Hospital FROM JobMedical WHERE " + sqlFilter + " )");
+            }
+            return await DTO.JobMedical_X(" entryID IN ( SELECT Hospital FROM JobMedical WHERE CorporateFK = " + this.EntryID.ToString() + " ) ");
+
+        }
+
+        public virtual async Task<ICollection<MeetingParticipant>> MeetingParticipantEmployerFKs(string sqlFilter = "")
+        {
+            if (!String.IsNullOrEmpty(sqlFilter))
+            {
+                return await DTO.MeetingParticipant_X(" entryID IN ( SELECT EmployerFK FROM MeetingParticipant WHERE " + sqlFilter + " )");
+            }
+            return await DTO.MeetingParticipant_X(" entryID IN ( SELECT EmployerFK FROM MeetingParticipant WHERE CorporateFK = " + this.EntryID.ToString() + " ) ");
+
+        }
+
+        public virtual async Task<ICollection<MembershipCorporate>> MembershipCorporateMemberCorporateFKs(string sqlFilter = "")
+        {
+            if (!String.IsNullOrEmpty(sqlFilter))
+            {
+                return await DTO.MembershipCorporate_X(" entryID IN ( SELECT MemberCorporateFK FROM MembershipCorporate WHERE " + sqlFilter + " )");
+            }
+            return await DTO.MembershipCorporate_X(" entryID IN ( SELECT MemberCorporateFK FROM MembershipCorporate WHERE CorporateFK = " + this.EntryID.ToString() + " ) ");
+
+        }
+
+        public virtual async Task<ICollection<MembershipCorporate>> MembershipCorporateAssociationFKs(string sqlFilter = "")
+        {
+            if (!String.IsNullOrEmpty(sqlFilter))
+            {
+                return await DTO.MembershipCorporate_X(" entryID IN ( SELECT AssociationFK FROM MembershipCorporate WHERE " + sqlFilter + " )");
+            }
+            return await DTO.MembershipCorporate_X(" entryID IN ( SELECT AssociationFK FROM MembershipCorporate WHERE CorporateFK = " + this.EntryID.ToString() + " ) ");
+
+        }
+
+        public virtual async Task<ICollection<MembershipNoncorporate>> MembershipNoncorporateAssociationFKs(string sqlFilter = "")
+        {
+            if (!String.IsNullOrEmpty(sqlFilter))
+            {
+                return await DTO.MembershipNoncorporate_X(" entryID IN ( SELECT AssociationFK FROM MembershipNoncorporate WHERE " + sqlFilter + " )");
+            }
+            return await DTO.MembershipNoncorporate_X(" entryID IN ( SELECT AssociationFK FROM MembershipNoncorporate WHERE CorporateFK = " + this.EntryID.ToString() + " ) ");
+
+        }
+
+        public virtual async Task<ICollection<NoncorporateIdentification>> NoncorporateIdentificationIssuedBys(string sqlFilter = "")
+        {
+            if (!String.IsNullOrEmpty(sqlFilter))
+            {
+                return await DTO.NoncorporateIdentification_X(" entryID IN ( SELECT IssuedBy FROM NoncorporateIdentification WHERE " + sqlFilter + " )");
+            }
+            return await DTO.NoncorporateIdentification_X(" entryID IN ( SELECT IssuedBy FROM NoncorporateIdentification WHERE CorporateFK = " + this.EntryID.ToString() + " ) ");
+
+        }
+
+        public virtual async Task<ICollection<NoncorporateQualification>> NoncorporateQualificationInstitutions(string sqlFilter = "")
+        {
+            if (!String.IsNullOrEmpty(sqlFilter))
+            {
+                return await DTO.NoncorporateQualification_X(" entryID IN ( SELECT Institution FROM NoncorporateQualification WHERE " + sqlFilter + " )");
+            }
+            return await DTO.NoncorporateQualification_X(" entryID IN ( SELECT Institution FROM NoncorporateQualification WHERE CorporateFK = " + this.EntryID.ToString() + " ) ");
+
+        }
+
+        public virtual async Task<ICollection<NoncorporateWorkHistory>> NoncorporateWorkHistoryCompanys(string sqlFilter = "")
+        {
+            if (!String.IsNullOrEmpty(sqlFilter))
+            {
+                return await DTO.NoncorporateWorkHistory_X(" entryID IN ( SELECT Company FROM NoncorporateWorkHistory WHERE " + sqlFilter + " )");
+            }
+            return await DTO.NoncorporateWorkHistory_X(" entryID IN ( SELECT Company FROM NoncorporateWorkHistory WHERE CorporateFK = " + this.EntryID.ToString() + " ) ");
+
+        }
+
+        public virtual async Task<ICollection<PatientProfile>> PatientProfileLaboratoryFKs(string sqlFilter = "")
+        {
+            if (!String.IsNullOrEmpty(sqlFilter))
+            {
+                return await DTO.PatientProfile_X(" entryID IN ( SELECT LaboratoryFK FROM PatientProfile WHERE " + sqlFilter + " )");
+            }
+            return await DTO.PatientProfile_X(" entryID IN ( SELECT LaboratoryFK FROM PatientProfile WHERE CorporateFK = " + this.EntryID.ToString() + " ) ");
+
+        }
+
+        public virtual async Task<ICollection<Qualification>> QualificationInstitutions(string sqlFilter = "")
+        {
+            if (!String.IsNullOrEmpty(sqlFilter))
+            {
+                return await DTO.Qualification_X(" entryID IN ( SELECT Institution FROM Qualification WHERE " + sqlFilter + " )");
+            }
+            return await DTO.Qualification_X(" entryID IN ( SELECT Institution FROM Qualification WHERE CorporateFK = " + this.EntryID.ToString() + " ) ");
+
+        }
+
+        public virtual async Task<ICollection<SchoolAccreditation>> SchoolAccreditationAccreditedBys(string sqlFilter = "")
+        {
+            if (!String.IsNullOrEmpty(sqlFilter))
+            {
+                return await DTO.SchoolAccreditation_X(" entryID IN ( SELECT AccreditedBy FROM SchoolAccreditation WHERE " + sqlFilter + " )");
+            }
+            return await DTO.SchoolAccreditation_X(" entryID IN ( SELECT AccreditedBy FROM SchoolAccreditation WHERE CorporateFK = " + this.EntryID.ToString() + " ) ");
+
+        }
+
+        public virtual async Task<ICollection<SchoolAdmissions>> SchoolAdmissionsSchools(string sqlFilter = "")
+        {
+            if (!String.IsNullOrEmpty(sqlFilter))
+            {
+                return await DTO.SchoolAdmissions_X(" entryID IN ( SELECT School FROM SchoolAdmissions WHERE " + sqlFilter + " )");
+            }
+            return await DTO.SchoolAdmissions_X(" entryID IN ( SELECT School FROM SchoolAdmissions WHERE CorporateFK = " + this.EntryID.ToString() + " ) ");
+
+        }
+
+        public virtual async Task<ICollection<StockShares>> StockSharesQuotedCompanys(string sqlFilter = "")
+        {
+            if (!String.IsNullOrEmpty(sqlFilter))
+            {
+                return await DTO.StockShares_X(" entryID IN ( SELECT QuotedCompany FROM StockShares WHERE " + sqlFilter + " )");
+            }
+            return await DTO.StockShares_X(" entryID IN ( SELECT QuotedCompany FROM StockShares WHERE CorporateFK = " + this.EntryID.ToString() + " ) ");
+
+        }
+
+        public virtual async Task<ICollection<StockShares>> StockSharesExchangeFKs(string sqlFilter = "")
+        {
+            if (!String.IsNullOrEmpty(sqlFilter))
+            {
+                return await DTO.StockShares_X(" entryID IN ( SELECT ExchangeFK FROM StockShares WHERE " + sqlFilter + " )");
+            }
+            return await DTO.StockShares_X(" entryID IN ( SELECT ExchangeFK FROM StockShares WHERE CorporateFK = " + this.EntryID.ToString() + " ) ");
+
+        }
+
+        public virtual async Task<ICollection<StockSharesHolding>> StockSharesHoldingStockBrokerFKs(string sqlFilter = "")
+        {
+            if (!String.IsNullOrEmpty(sqlFilter))
+            {
+                return await DTO.StockSharesHolding_X(" entryID IN ( SELECT StockBrokerFK FROM StockSharesHolding WHERE " + sqlFilter + " )");
+            }
+            return await DTO.StockSharesHolding_X(" entryID IN ( SELECT StockBrokerFK FROM StockSharesHolding WHERE CorporateFK = " + this.EntryID.ToString() + " ) ");
+
+        }
+
+        public virtual async Task<ICollection<StockSharesHolding>> StockSharesHoldingExchangeFKs(string sqlFilter = "")
+        {
+            if (!String.IsNullOrEmpty(sqlFilter))
+            {
+                return await DTO.StockSharesHolding_X(" entryID IN ( SELECT ExchangeFK FROM StockSharesHolding WHERE " + sqlFilter + " )");
+            }
+            return await DTO.StockSharesHolding_X(" entryID IN ( SELECT ExchangeFK FROM StockSharesHolding WHERE CorporateFK = " + this.EntryID.ToString() + " ) ");
+
+        }
+
+        public virtual async Task<ICollection<StockSharesRegistrar>> StockSharesRegistrarRegistrarFKs(string sqlFilter = "")
+        {
+            if (!String.IsNullOrEmpty(sqlFilter))
+            {
+                return await DTO.StockSharesRegistrar_X(" entryID IN ( SELECT RegistrarFK FROM StockSharesRegistrar WHERE " + sqlFilter + " )");
+            }
+            return await DTO.StockSharesRegistrar_X(" entryID IN ( SELECT RegistrarFK FROM StockSharesRegistrar WHERE CorporateFK = " + this.EntryID.ToString() + " ) ");
+
+        }
+
+        public virtual async Task<ICollection<TaxAuthority>> TaxAuthorityCorporateFKs(string sqlFilter = "")
+        {
+            if (!String.IsNullOrEmpty(sqlFilter))
+            {
+                return await DTO.TaxAuthority_X(" entryID IN ( SELECT CorporateFK FROM TaxAuthority WHERE " + sqlFilter + " )");
+            }
+            return await DTO.TaxAuthority_X(" entryID IN ( SELECT CorporateFK FROM TaxAuthority WHERE CorporateFK = " + this.EntryID.ToString() + " ) ");
+
+        }
+
+        public virtual async Task<ICollection<VehicleInsurance>> VehicleInsuranceInsuranceCompanys(string sqlFilter = "")
+        {
+            if (!String.IsNullOrEmpty(sqlFilter))
+            {
+                return await DTO.VehicleInsurance_X(" entryID IN ( SELECT InsuranceCompany FROM VehicleInsurance WHERE " + sqlFilter + " )");
+            }
+            return await DTO.VehicleInsurance_X(" entryID IN ( SELECT InsuranceCompany FROM VehicleInsurance WHERE CorporateFK = " + this.EntryID.ToString() + " ) ");
+
+        }
+
+        public virtual async Task<ICollection<VehicleLicense>> VehicleLicenseIssuedBys(string sqlFilter = "")
+        {
+            if (!String.IsNullOrEmpty(sqlFilter))
+            {
+                return await DTO.VehicleLicense_X(" entryID IN ( SELECT IssuedBy FROM VehicleLicense WHERE " + sqlFilter + " )");
+            }
+            return await DTO.VehicleLicense_X(" entryID IN ( SELECT IssuedBy FROM VehicleLicense WHERE CorporateFK = " + this.EntryID.ToString() + " ) ");
+
+        }
+
+        public virtual async Task<ICollection<VehiclePlateNumber>> VehiclePlateNumberIssuedBys(string sqlFilter = "")
+        {
+            if (!String.IsNullOrEmpty(sqlFilter))
+            {
+                return await DTO.VehiclePlateNumber_X(" entryID IN ( SELECT IssuedBy FROM VehiclePlateNumber WHERE " + sqlFilter + " )");
+            }
+            return await DTO.VehiclePlateNumber_X(" entryID IN ( SELECT IssuedBy FROM VehiclePlateNumber WHERE CorporateFK = " + this.EntryID.ToString() + " ) ");
+
+        }
+
+        public virtual async Task<ICollection<VehicleRoadWorthiness>> VehicleRoadWorthinessIssuedBys(string sqlFilter = "")
+        {
+            if (!String.IsNullOrEmpty(sqlFilter))
+            {
+                return await DTO.VehicleRoadWorthiness_X(" entryID IN ( SELECT IssuedBy FROM VehicleRoadWorthiness WHERE " + sqlFilter + " )");
+            }
+            return await DTO.VehicleRoadWorthiness_X(" entryID IN ( SELECT IssuedBy FROM VehicleRoadWorthiness WHERE CorporateFK = " + this.EntryID.ToString() + " ) ");
+
+        }
+
+        public virtual async Task<ICollection<Vessel>> VesselBuiltBys(string sqlFilter = "")
+        {
+            if (!String.IsNullOrEmpty(sqlFilter))
+            {
+                return await DTO.Vessel_X(" entryID IN ( SELECT BuiltBy FROM Vessel WHERE " + sqlFilter + " )");
+            }
+            return await DTO.Vessel_X(" entryID IN ( SELECT BuiltBy FROM Vessel WHERE CorporateFK = " + this.EntryID.ToString() + " ) ");
+
+        }
+
+        public virtual async Task<ICollection<VesselInsurance>> VesselInsuranceInsuranceCompanys(string sqlFilter = "")
+        {
+            if (!String.IsNullOrEmpty(sqlFilter))
+            {
+                return await DTO.VesselInsurance_X(" entryID IN ( SELECT InsuranceCompany FROM VesselInsurance WHERE " + sqlFilter + " )");
+            }
+            return await DTO.VesselInsurance_X(" entryID IN ( SELECT InsuranceCompany FROM VesselInsurance WHERE CorporateFK = " + this.EntryID.ToString() + " ) ");
+
+        }
+
+        public virtual async Task<ICollection<VisitorFeedback>> VisitorFeedbackVisitedMdas(string sqlFilter = "")
+        {
+            if (!String.IsNullOrEmpty(sqlFilter))
+            {
+                return await DTO.VisitorFeedback_X(" entryID IN ( SELECT VisitedMda FROM VisitorFeedback WHERE " + sqlFilter + " )");
+            }
+            return await DTO.VisitorFeedback_X(" entryID IN ( SELECT VisitedMda FROM VisitorFeedback WHERE CorporateFK = " + this.EntryID.ToString() + " ) ");
+
+        }
+
+        public virtual async Task<ICollection<Wedding>> WeddingRegistrys(string sqlFilter = "")
+        {
+            if (!String.IsNullOrEmpty(sqlFilter))
+            {
+                return await DTO.Wedding_X(" entryID IN ( SELECT Registry FROM Wedding WHERE " + sqlFilter + " )");
+            }
+            return await DTO.Wedding_X(" entryID IN ( SELECT Registry FROM Wedding WHERE CorporateFK = " + this.EntryID.ToString() + " ) ");
+
+        }
+
+        public virtual async Task<ICollection<WhtOnDividend>> WhtOnDividendDividendDeclaredBys(string sqlFilter = "")
+        {
+            if (!String.IsNullOrEmpty(sqlFilter))
+            {
+                return await DTO.WhtOnDividend_X(" entryID IN ( SELECT DividendDeclaredBy FROM WhtOnDividend WHERE " + sqlFilter + " )");
+            }
+            return await DTO.WhtOnDividend_X(" entryID IN ( SELECT DividendDeclaredBy FROM WhtOnDividend WHERE CorporateFK = " + this.EntryID.ToString() + " ) ");
+
+        }
+
+        public virtual async Task<ICollection<WhtOnDividend>> WhtOnDividendRegistrars(string sqlFilter = "")
+        {
+            if (!String.IsNullOrEmpty(sqlFilter))
+            {
+                return await DTO.WhtOnDividend_X(" entryID IN ( SELECT Registrar FROM WhtOnDividend WHERE " + sqlFilter + " )");
+            }
+            return await DTO.WhtOnDividend_X(" entryID IN ( SELECT Registrar FROM WhtOnDividend WHERE CorporateFK = " + this.EntryID.ToString() + " ) ");
+
+        }
+
+        [ForeignKey("ParentFK")]
+        [InverseProperty("CorporateParentFKs")]
+        public virtual Corporate CorporateParentFK
+        {
+            get
+            {
+                return ParentFK.HasValue ? _CorporateParentFK
+       ?? (_CorporateParentFK = DTO.Corporate_X("entryID=" + ParentFK.ToString())[0]) : null;
+            }
+        }
+        Corporate _CorporateParentFK;
+
+        [ForeignKey("AcctOfficer")]
+        [InverseProperty("CorporateAcctOfficers")]
+        public virtual Employee EmployeeAcctOfficer
+        {
+            get
+            {
+                return AcctOfficer.HasValue ? _EmployeeAcctOfficer
+       ?? (_EmployeeAcctOfficer = DTO.Employee_X("entryID=" + AcctOfficer.ToString())[0]) : null;
+            }
+        }
+        Employee _EmployeeAcctOfficer;
+
+        [ForeignKey("IncorporationState")]
+        [InverseProperty("CorporateIncorporationStates")]
+        public virtual AddressState AddressStateIncorporationState
+        {
+            get
+            {
+                return IncorporationState.HasValue ? _AddressStateIncorporationState
+       ?? (_AddressStateIncorporationState = DTO.AddressState_X("entryID=" + IncorporationState.ToString())[0]) : null;
+            }
+        }
+        AddressState _AddressStateIncorporationState;
+
+        [ForeignKey("IncorporationTypeFK")]
+        [InverseProperty("CorporateIncorporationTypeFKs")]
+        public virtual IncorporationType IncorporationTypeIncorporationTypeFK
+        {
+            get
+            {
+                return IncorporationTypeFK.HasValue ? _IncorporationTypeIncorporationTypeFK
+       ?? (_IncorporationTypeIncorporationTypeFK = DTO.IncorporationType_X("entryID=" + IncorporationTypeFK.ToString())[0]) : null;
+            }
+        }
+        IncorporationType _IncorporationTypeIncorporationTypeFK;
+
+        [ForeignKey("IncorporationCountry")]
+        [InverseProperty("CorporateIncorporationCountrys")]
+        public virtual AddressCountry AddressCountryIncorporationCountry
+        {
+            get
+            {
+                return IncorporationCountry.HasValue ? _AddressCountryIncorporationCountry
+       ?? (_AddressCountryIncorporationCountry = DTO.AddressCountry_X("entryID=" + IncorporationCountry.ToString())[0]) : null;
+            }
+        }
+        AddressCountry _AddressCountryIncorporationCountry;
+
+        public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
+        {
+
+            return "EXEC " + SysDataSP +
+            " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) +
+            ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
+            ", @Search = '" + Utils.valNull(search) + "'" +
+            ", @PageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) +
+            ", @PageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)
+            + "";
+        }
+
+        public static string RowFirst(int id, string search = "")
+        {
+
+            return "EXEC " + SysDataSP +
+            " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) +
+            ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
+            ", @Search = '" + Utils.valNull(search) + "'" +
+            ", @PageNo = 1" +
+            ", @PageSize = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
+            + "";
+        }
+
+        public static string RowLast(int id, string search = "")
+        {
+
+            return "EXEC " + SysDataSP +
+            " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) +
+            ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
+            ", @Search = '" + Utils.valNull(search) + "'" +
+            ", @PageNo = 1" +
+            ", @PageSize = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
+            + "";
+        }
+
+        public static string RowPrevious(int id, string search = "")
+        {
+
+            return "EXEC " + SysDataSP +
+            " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) +
+            ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
+            ", @Search = '" + Utils.valNull(search) + "'" +
+            ", @PageNo = 1" +
+            ", @PageSize = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
+            + "";
+        }
+
+        public static string RowNext(int id, string search = "")
+        {
+
+            return "EXEC " + SysDataSP +
+            " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) +
+            ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
+            ", @Search = '" + Utils.valNull(search) + "'" +
+            ", @PageNo = 1" +
+            ", @PageSize = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
+            + "";
+        }
+    }
+
+}

@@ -1,0 +1,111 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel.DataAnnotations.Schema;
+using System.Globalization;
+using System.Linq.Expressions;
+using System.Web;
+using System.ComponentModel.DataAnnotations;
+using System.Threading.Tasks;
+using ErpWeb.Services.Models;
+
+namespace ErpWeb.Services.Models
+{
+    [Table("tbCorporateLocation", Schema = "dbo")]
+    public class CorporateLocation
+    {
+        private Corporate _CorporateFK;
+        private AddressLocation _AddressLocationFK;
+        private Customer _LandlordFK;
+        private Inspection _LastInspectionFK;
+        private Noncorporate _VerifiedBy;
+        private static string SysDataSP = "";
+        public string _ModelName { get { return "CorporateLocation"; } }
+        public string _TableName { get { return "tbCorporateLocation"; } }
+        public string _SelectSQL { get { return "SELECT CorporateLocation.EntryID,CorporateLocation.CorporateFK,CorporateLocation.AddressLocationFK,CorporateLocation.DateOccupied,CorporateLocation.DateVacated,CorporateLocation.IsHeadOffice,CorporateLocation.IsRegionalOffice,CorporateLocation.IsRegisteredOffice,CorporateLocation.LandlordFK,CorporateLocation.LastInspectionFK,CorporateLocation.Notes,CorporateLocation.CreatedBy,CorporateLocation.CreatedOn,CorporateLocation.UpdatedBy,CorporateLocation.UpdatedOn,CorporateLocation.IsDeleted,CorporateLocation.SysRowVersion,CorporateLocation.SysRef,CorporateLocation.LocationName,CorporateLocation.AddressVerified,CorporateLocation.VerifiedBy,CorporateLocation.AdjoiningStreets FROM dbo.tbCorporateLocation AS CorporateLocation"; } }
+        public int EntryID { get; set; }
+        public int CorporateFK { get; set; }
+        [ForeignKey("CorporateFK"), InverseProperty("CorporateLocationCorporateFKs")]
+        public virtual Corporate CorporateCorporateFK { get { return CorporateFK < 1 ? null : (_CorporateFK == null ? _CorporateFK = DTO.Corporate_X("EntryID=" + CorporateFK.ToString())[0] : _CorporateFK); } }
+        public int AddressLocationFK { get; set; }
+        [ForeignKey("AddressLocationFK"), InverseProperty("CorporateLocationAddressLocationFKs")]
+        public virtual AddressLocation AddressLocationAddressLocationFK { get { return AddressLocationFK < 1 ? null : (_AddressLocationFK == null ? _AddressLocationFK = DTO.AddressLocation_X("EntryID=" + AddressLocationFK.ToString())[0] : _AddressLocationFK); } }
+        public DateTime DateOccupied { get; set; }
+        public DateTime? DateVacated { get; set; }
+        public bool IsHeadOffice { get; set; }
+        public bool IsRegionalOffice { get; set; }
+        public bool IsRegisteredOffice { get; set; }
+        public int? LandlordFK { get; set; }
+        [ForeignKey("LandlordFK"), InverseProperty("CorporateLocationLandlordFKs")]
+        public virtual Customer CustomerLandlordFK { get { return LandlordFK == null ? null : (_LandlordFK == null ? _LandlordFK = DTO.Customer_X("EntryID=" + LandlordFK.ToString())[0] : _LandlordFK); } }
+        public int? LastInspectionFK { get; set; }
+        [ForeignKey("LastInspectionFK"), InverseProperty("CorporateLocationLastInspectionFKs")]
+        public virtual Inspection InspectionLastInspectionFK { get { return LastInspectionFK == null ? null : (_LastInspectionFK == null ? _LastInspectionFK = DTO.Inspection_X("EntryID=" + LastInspectionFK.ToString())[0] : _LastInspectionFK); } }
+        public string Notes { get; set; }
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
+        [Timestamp]
+        public bool IsDeleted { get; set; }
+        public long SysRowVersion { get; set; }
+        public string SysRef { get; set; }
+        public string LocationName { get; set; }
+        public bool AddressVerified { get; set; }
+        public int? VerifiedBy { get; set; }
+        [ForeignKey("VerifiedBy"), InverseProperty("CorporateLocationVerifiedBys")]
+        public virtual Noncorporate NoncorporateVerifiedBy { get { return VerifiedBy == null ? null : (_VerifiedBy == null ? _VerifiedBy = DTO.Noncorporate_X("EntryID=" + VerifiedBy.ToString())[0] : _VerifiedBy); } }
+        public string AdjoiningStreets { get; set; }
+        public override string ToString() { return ToStringUrlParameters().Replace("?", "").Replace("&", ",").Replace("=", ":"); }
+        /* ToStringJson
+         *  so that url query parameters can be made json
+         */
+        public string ToStringJson(bool withParents=true) { return ToStringUrlParameters(withParents).Replace("?", "").Replace("&", ",").Replace("=", ":").Replace("'", @"\'").Replace("\"", "'").Replace("T00:00:00Z", "T00:00:00Z\""); }
+        public string ToStringUrlParameters(bool withParents=false)
+        {
+            return $@"?EntryID={(EntryID < 1 ? "null" : EntryID.ToString())}{(CorporateFK < 1 ? "" : withParents ? $"&CorporateFK={CorporateCorporateFK.ToStringUrlParameters(withParents)}" : $"&CorporateFK={CorporateFK.ToString()}")}{(AddressLocationFK < 1 ? "" : withParents ? $"&AddressLocationFK={AddressLocationAddressLocationFK.ToStringUrlParameters(withParents)}" : $"&AddressLocationFK={AddressLocationFK.ToString()}")}&DateOccupied={DateOccupied.ToString()}&DateVacated={(DateVacated == null ? "null" : DateVacated.ToString())}&IsHeadOffice={IsHeadOffice.ToString()}&IsRegionalOffice={IsRegionalOffice.ToString()}&IsRegisteredOffice={IsRegisteredOffice.ToString()}{(LandlordFK == null ? "" : withParents ? $"&LandlordFK={CustomerLandlordFK.ToStringUrlParameters(withParents)}" : $"&LandlordFK={LandlordFK.ToString()}")}{(LastInspectionFK == null ? "" : withParents ? $"&LastInspectionFK={InspectionLastInspectionFK.ToStringUrlParameters(withParents)}" : $"&LastInspectionFK={LastInspectionFK.ToString()}")}&Notes={(string.IsNullOrEmpty(Notes) ? "null" : Notes)}&CreatedBy={(CreatedBy == null ? "null" : CreatedBy.ToString())}&CreatedOn={(CreatedOn == null ? "null" : CreatedOn.ToString())}&UpdatedBy={(UpdatedBy == null ? "null" : UpdatedBy.ToString())}&UpdatedOn={(UpdatedOn == null ? "null" : UpdatedOn.ToString())}&IsDeleted={IsDeleted.ToString()}&SysRowVersion={SysRowVersion.ToString()}&SysRef={(string.IsNullOrEmpty(SysRef) ? "null" : SysRef)}&LocationName={(string.IsNullOrEmpty(LocationName) ? "null" : LocationName)}&AddressVerified={AddressVerified.ToString()}{(VerifiedBy == null ? "" : withParents ? $"&VerifiedBy={NoncorporateVerifiedBy.ToStringUrlParameters(withParents)}" : $"&VerifiedBy={VerifiedBy.ToString()}")}&AdjoiningStreets={(string.IsNullOrEmpty(AdjoiningStreets) ? "null" : AdjoiningStreets)}";
+        }
+        public string ToStringUrl() { return ToStringUrlParameters(false).Replace("?", "").Replace("null", "").Replace("&", ""); }
+        // Foreign Keys
+
+
+        public virtual async Task<ICollection<AffidavitRecipient>> AffidavitRecipientCorporateLocationFKs(string sqlFilter = "")
+        { return await DTO.AffidavitRecipient_X(id: this.EntryID, sqlFilter: sqlFilter, nameOfFK: "CorporateLocationFK"); }
+
+        public virtual async Task<ICollection<CacRegisteredAddress>> CacRegisteredAddressRegisteredAddressFKs(string sqlFilter = "")
+        { return await DTO.CacRegisteredAddress_X(id: this.EntryID, sqlFilter: sqlFilter, nameOfFK: "RegisteredAddressFK"); }
+
+        public virtual async Task<ICollection<CorporateLocationAttachment>> CorporateLocationAttachmentCorporateLocationFKs(string sqlFilter = "")
+        { return await DTO.CorporateLocationAttachment_X(id: this.EntryID, sqlFilter: sqlFilter, nameOfFK: "CorporateLocationFK"); }
+
+        public virtual async Task<ICollection<HotelStays>> HotelStaysHotels(string sqlFilter = "")
+        { return await DTO.HotelStays_X(id: this.EntryID, sqlFilter: sqlFilter, nameOfFK: "HotelFK"); }
+
+        public virtual async Task<ICollection<InsurancePlanBenefits>> InsurancePlanBenefitsBenefitLocations(string sqlFilter = "")
+        { return await DTO.InsurancePlanBenefits_X(id: this.EntryID, sqlFilter: sqlFilter, nameOfFK: "BenefitLocationFK"); }
+
+        public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
+        {
+            return $@"EXEC {SysDataSP} @paramaction=1, @EmailAddress={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, @SessionID={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)}, @search={ErpWeb.Services.MyCode.Utils.valNull(search)}, @pageNo={pageNo.ToString(CultureInfo.InvariantCulture)}, @pageSize={pageSize.ToString(CultureInfo.InvariantCulture)}";
+        }
+
+        public static string RowFirst(int id, string search = "")
+        {
+            return $@"EXEC {SysDataSP} @paramaction=1, @EmailAddress={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, @SessionID={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)}, @search={ErpWeb.Services.MyCode.Utils.valNull(search)}, @RowFirst={id.ToString(CultureInfo.InvariantCulture)}";
+        }
+
+        public static string RowLast(int id, string search = "")
+        {
+            return $@"EXEC {SysDataSP} @paramaction=1, @EmailAddress={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, @SessionID={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)}, @search={ErpWeb.Services.MyCode.Utils.valNull(search)}, @RowLast={id.ToString(CultureInfo.InvariantCulture)}";
+        }
+
+        public static string RowPrevious(int id, string search = "")
+        {
+            return $@"EXEC {SysDataSP} @paramaction=1, @EmailAddress={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, @SessionID={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)}, @search={ErpWeb.Services.MyCode.Utils.valNull(search)}, @RowPrevious={id.ToString(CultureInfo.InvariantCulture)}";
+        }
+
+        public static string RowNext(int id, string search = "")
+        {
+            return $@"EXEC {SysDataSP} @paramaction=1, @EmailAddress={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, @SessionID={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)}, @search={ErpWeb.Services.MyCode.Utils.valNull(search)}, @RowNext={id.ToString(CultureInfo.InvariantCulture)}";
+        }
+    }
+}

@@ -1,0 +1,104 @@
+using ErpWeb.Services.MyCode;
+using Newtonsoft.Json;
+using System;
+using System.Collections.Generic;
+using System.ComponentModel.DataAnnotations;
+using System.ComponentModel.DataAnnotations.Schema;
+using System.Globalization;
+using System.Threading.Tasks;
+
+namespace ErpWeb.Services.Models
+{
+    #region Entity
+
+    [Table("tbCorrespondenceAttachmentType", Schema = "dbo")]
+    public partial class CorrespondenceAttachmentType
+    {
+        #region Generated Properties
+
+        static string ModelName = "CorrespondenceAttachmentType";
+
+        public string _ModelName { get { return "CorrespondenceAttachmentType"; } }
+
+        public string _TableName { get { return "tbCorrespondenceAttachmentType"; } }
+
+        public string _SelectSQL { get { return @"SELECT * FROM tbCorrespondenceAttachmentType"; } }
+
+        #endregion
+
+        public override string ToString(){return ToStringUrlParameters().Replace("[obj.","").Replace("/","").Replace("'","");}
+        public string ToStringJson(bool withParents=true){return ToStringUrlParameters(withParents).Replace("[obj.","").Replace("/","").Replace("'","\"").Replace("#1#","").Replace("#2#","");}
+        public  string ToStringUrlParameters(bool withParents=false)
+        {return "/"+
+            (EntryID < 1? "":_ModelName+".EntryID="+EntryID)+
+            (string.IsNullOrEmpty(CorrespondenceAttachmentTypeName)? "":_ModelName+".CorrespondenceAttachmentTypeName='"+CorrespondenceAttachmentTypeName+"'")+
+            (_ModelName+".IsRequired="+IsRequired)+
+            (!CreatedBy.HasValue? "":_ModelName+".CreatedBy="+CreatedBy)+
+            (!CreatedOn.HasValue? "":_ModelName+".CreatedOn="+CreatedOn)+
+            (!UpdatedBy.HasValue? "":_ModelName+".UpdatedBy="+UpdatedBy)+
+            (!UpdatedOn.HasValue? "":_ModelName+".UpdatedOn="+UpdatedOn)+
+            (_ModelName+".IsDeleted="+IsDeleted)+
+            (_ModelName+".SysRowVersion="+SysRowVersion)+
+            "/";
+    }
+        public  string ToStringUrl(){return ToStringUrlParameters().Replace("/","").Replace("'","").Replace("[obj.","");}
+ 
+    
+    
+
+        #region Related Entities
+
+        //EntryID <- tbCorrespondenceAttachment.AttachmentType
+        public virtual async Task<ICollection<CorrespondenceAttachment>> CorrespondenceAttachmentAttachmentTypes(string sqlFilter="")
+        {return this.EntryID==0? null : await DTO.CorrespondenceAttachment_X(sqlFilter + "#where#List_1#obj.AttachmentType="+EntryID);}
+        
+
+        #endregion
+
+        #region Lists
+
+        public static string ALL(string search="", int pageNo=1, int pageSize=25)
+        {return SysDataSP+"[sys_DataSP_List]"+" @UserEntryID="+Utils.GetSessionValue(Sessions.UserEntryID)+",@SessionID="+Utils.GetSessionValue(Sessions.SessionID)+",@Search="+Utils.valNull(search)+",@PageNo="+pageNo.ToString(CultureInfo.InvariantCulture)+",@PageSize="+pageSize.ToString(CultureInfo.InvariantCulture);
+        }
+
+        public static string RowFirst(int id, string search="")
+        {return SysDataSP+"[sys_DataSP_List]"+" @UserEntryID="+Utils.GetSessionValue(Sessions.UserEntryID)+",@SessionID="+Utils.GetSessionValue(Sessions.SessionID)+",@Search="+Utils.valNull(search)+",@RowFirst="+id.ToString(CultureInfo.InvariantCulture);
+        }
+
+        public static string RowLast(int id, string search="")
+        {return SysDataSP+"[sys_DataSP_List]"+" @UserEntryID="+Utils.GetSessionValue(Sessions.UserEntryID)+",@SessionID="+Utils.GetSessionValue(Sessions.SessionID)+",@Search="+Utils.valNull(search)+",@RowLast="+id.ToString(CultureInfo.InvariantCulture);
+        }
+
+        public static string RowPrevious(int id, string search="")
+        {return SysDataSP+"[sys_DataSP_List]"+" @UserEntryID="+Utils.GetSessionValue(Sessions.UserEntryID)+",@SessionID="+Utils.GetSessionValue(Sessions.SessionID)+",@Search="+Utils.valNull(search)+",@RowPrevious="+id.ToString(CultureInfo.InvariantCulture);
+        }
+
+        public static string RowNext(int id, string search="")
+        {return SysDataSP+"[sys_DataSP_List]"+" @UserEntryID="+Utils.GetSessionValue(Sessions.UserEntryID)+",@SessionID="+Utils.GetSessionValue(Sessions.SessionID)+",@Search="+Utils.valNull(search)+",@RowNext="+id.ToString(CultureInfo.InvariantCulture);
+        }
+
+        #endregion
+
+    }//CorrespondenceAttachmentType
+
+    #endregion //Entity
+
+    #region Search
+
+    /// <summary>
+    /// For searching of CorrespondenceAttachmentType records
+    /// </summary>
+    public partial class CorrespondenceAttachmentType_Search
+    {
+        string _ModelName = "CorrespondenceAttachmentType";
+
+        public  CorrespondenceAttachmentType_Search(){}
+
+        public  string Search()
+        {return SysDataSP+"[sys_DataSP_List]"+" @UserEntryID="+Utils.GetSessionValue(Sessions.UserEntryID)+",@SessionID="+Utils.GetSessionValue(Sessions.SessionID)+(!EntryID_1.HasValue? "":","+_ModelName+".EntryID_1="+Utils.valNull(EntryID_1.ToString(),true))+(!EntryID_2.HasValue? "":","+_ModelName+".EntryID_2="+Utils.valNull(EntryID_2.ToString(),true))+(CorrespondenceAttachmentTypeName_1 == null? "":","+_ModelName+".CorrespondenceAttachmentTypeName_1="+Utils.valNull(CorrespondenceAttachmentTypeName_1))+(!IsRequired_1.HasValue? "":","+_ModelName+".IsRequired_1="+Utils.valNull(IsRequired_1.ToString(),true));
+        }
+
+    }//CorrespondenceAttachmentType_Search
+
+    #endregion //Search
+}//Namespace

@@ -1,0 +1,153 @@
+using ErpWeb.Services.MyCode;
+using System;
+using System.Collections.Generic;
+using System.ComponentModel.DataAnnotations;
+using System.ComponentModel.DataAnnotations.Schema;
+using System.Diagnostics;
+using System.Globalization;
+using System.Threading.Tasks;
+using System.Web;
+using System.Web.Mvc;
+
+namespace ErpWeb.Services.Models
+{
+    [Table("tbCorrespondenceMode", Schema = "dbo")]
+    public partial class CorrespondenceMode
+    {
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private int _EntryID = default(int);
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private string _CorrespondenceModeName = null;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private int? _CreatedBy = null;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private DateTime? _CreatedOn = null;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private int? _UpdatedBy = null;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private DateTime? _UpdatedOn = null;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private bool _IsDeleted = default(bool);
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private long _SysRowVersion = default(long);
+        private static string _WebApiBaseAddress = "https://webapi.example/api/";
+
+        public string _ModelName { get => "CorrespondenceMode"; }
+        public string _TableName { get => "tbCorrespondenceMode"; }
+        public string _SelectSQL { get => "SELECT * FROM dbo.[tbCorrespondenceMode]"; }
+
+        public override string ToString()
+        {
+            return this.ToStringUrlParameters().Replace("\"", "'").Replace("CorrespondenceMode?", "").Replace("&", "");
+        } // ToString
+
+        public string ToStringJson(bool withParents = true)
+        {
+            return this.ToStringUrlParameters(withParents).Replace("\"", "'").Replace("CorrespondenceMode?", "").Replace("%", "%25").Replace("#", "%23").Replace("+", "%2B");
+        } // ToStringJson
+
+        public string ToStringUrlParameters(bool withParents = false)
+        {
+            return "CorrespondenceMode?" +
+                (EntryID < 1 ? "" : "EntryID=" + EntryID.ToString() + "&") +
+                (String.IsNullOrEmpty(CorrespondenceModeName) ? "CorrespondenceModeName=null&" : "CorrespondenceModeName=" + CorrespondenceModeName + "&") +
+                (CreatedBy == default ? "" : "CreatedBy=" + CreatedBy.ToString() + "&") +
+                (CreatedOn == default ? "" : "CreatedOn=" + CreatedOn.ToString() + "&") +
+                (UpdatedBy == default ? "" : "UpdatedBy=" + UpdatedBy.ToString() + "&") +
+                (UpdatedOn == default ? "" : "UpdatedOn=" + UpdatedOn.ToString() + "&") +
+                "IsDeleted=" + IsDeleted.ToString() + "&" +
+                "SysRowVersion=" + SysRowVersion.ToString() + "#" +
+                "";
+        } // ToStringUrlParameters
+
+        public string ToStringUrl()
+        {
+            return this.ToStringUrlParameters().Replace("CorrespondenceMode?", "").Replace("#", "").Replace("&", "");
+        } // ToStringUrl
+
+        //#region One to many
+        public virtual async Task<ICollection<Correspondence>> CorrespondenceCorrespondenceModeFKs(string sqlFilter = "")
+        {
+            return await DTO.Correspondence_(DataAccess.Correspondence.SqlKeyField + " IN (SELECT " + DataAccess.Correspondence.SqlKeyField +
+                " FROM " + DataAccess.Correspondence.SqlSelectFrom +
+                " WHERE " + DataAccess.Correspondence.SqlKeyFieldCorrespondenceMode + " = " + EntryID.ToString() + (sqlFilter == "" ? "" : " AND (" + sqlFilter + ")") + ")");
+        }
+        //#endregion One to many
+
+        public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
+        {
+            return
+                "EXEC [" + SysDataSP + "] " +
+                MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", " +
+                "@SearchString=" + MyCode.Utils.valNull(search) + ", " +
+                "@PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + ", " +
+                "@Pagesize=" + pageSize.ToString(CultureInfo.InvariantCulture);
+        } // ALL
+
+        public static string RowFirst(int id, String search = "")
+        {
+            return
+                "EXEC [" + SysDataSP + "] " +
+                MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", " +
+                "@SearchString=" + MyCode.Utils.valNull(search) + ", " +
+                "@StartId=" + id.ToString(CultureInfo.InvariantCulture);
+        } // RowFirst
+
+        public static string RowLast(int id, String search = "")
+        {
+            return
+                "EXEC [" + SysDataSP + "] " +
+                MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", " +
+                "@SearchString=" + MyCode.Utils.valNull(search) + ", " +
+                "@EndId=" + id.ToString(CultureInfo.InvariantCulture);
+        } // RowLast
+
+        public static string RowPrevious(int id, String search = "")
+        {
+            return
+                "EXEC [" + SysDataSP + "] " +
+                MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", " +
+                "@SearchString=" + MyCode.Utils.valNull(search) + ", " +
+                "@EndId=" + id.ToString(CultureInfo.InvariantCulture);
+        } // RowPrevious
+
+        public static string RowNext(int id, String search = "")
+        {
+            return
+                "EXEC [" + SysDataSP + "] " +
+                MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", " +
+                "@SearchString=" + MyCode.Utils.valNull(search) + ", " +
+                "@StartId=" + id.ToString(CultureInfo.InvariantCulture);
+        } // RowNext
+
+    } // CorrespondenceMode
+
+    public partial class CorrespondenceMode_Search
+    {
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private int? _EntryID_1 = null;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private string _CorrespondenceModeName_1 = null;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private int? _EntryID_2 = null;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private string _CorrespondenceModeName_2 = null;
+        private string _WebApiBaseAddress = "https://webapi.example/api/";
+        public CorrespondenceMode_Search()
+        {
+        } // CorrespondenceMode_Search
+
+        public string Search()
+        {
+            return
+                "EXEC [" + SysDataSP + "] " +
+                MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + MyCode.Utils.GetSessionValue(Sessions.SessionID) +
+                (EntryID_1 == null ? "" : ", @EntryID_1=" + MyCode.Utils.valNull(EntryID_1.ToString(), true)) +
+                (EntryID_2 == null ? "" : ", @EntryID_2=" + MyCode.Utils.valNull(EntryID_2.ToString(), true)) +
+                (CorrespondenceModeName_1 == null ? "" : ", @CorrespondenceModeName_1=" + MyCode.Utils.valNull(CorrespondenceModeName_1, false)) +
+                "";
+        } // Search
+
+    } // CorrespondenceMode_Search
+
+} // ErpWeb.Services.Models

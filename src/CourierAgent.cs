@@ -1,0 +1,217 @@
+using System;
+using ErpWeb.Services.MyCode;
+using System.ComponentModel.DataAnnotations.Schema;
+using System.Data.SqlClient;
+using System.Globalization;
+
+namespace ErpWeb.Services.Models
+{
+    [Table("tbCourierAgent", Schema = "dbo")]
+    public partial class CourierAgent
+    {
+        static string _SysDataSP = @"dbo.CourierAgent_";
+
+        public string _ModelName
+        {
+            get { return @"CourierAgent"; }
+        }
+        public string _TableName
+        {
+            get { return @"tbCourierAgent"; }
+        }
+
+        public string _SelectSQL
+        {
+            get { return @"dbo.CourierAgent_X"; }
+        }
+
+        public override string ToString()
+        {
+            return ToStringUrlParameters().
+                Replace(@"\", "\\\\").
+                Replace(@"""", "\\\"").
+                Replace(@"&", "");
+        }
+
+        public string ToStringJson(Boolean withParents = true)
+        {
+                 return ToStringUrlParameters(withParents).
+                    Replace(@"\", "\\\\").
+                    Replace(@"""", "\\\"").
+                    Replace(@"&", @"""").
+                    Replace(@"=", @""": """).
+                    Replace(@"&", @""", """);
+        }
+
+        /// <summary>
+        /// To convert current Model to UrlParameter (Query String).
+        /// </summary>
+        /// <returns>String.</returns>
+        public string ToStringUrlParameters(Boolean withParents = false)
+        {
+            return "&" +
+                (EntryID < 1 ? @"EntryID=" : @"EntryID=" + EntryID.ToString() + "&") + 
+                (!NoncorporateFK.HasValue ? "" : withParents ? @"NoncorporateNoncorporateFK" + NoncorporateNoncorporateFK.ToStringUrlParameters(withParents) + @"" : @"NoncorporateFK=" + NoncorporateFK.ToString() + "&") + 
+                (!CoverageStreetFK.HasValue ? "" : withParents ? @"AddressStreetCoverageStreetFK" + AddressStreetCoverageStreetFK.ToStringUrlParameters(withParents) + @"" : @"CoverageStreetFK=" + CoverageStreetFK.ToString() + "&") + 
+                (CourierServiceProviderFK < 1 ? "" : withParents ? @"CourierServiceProviderCourierServiceProviderFK" + CourierServiceProviderCourierServiceProviderFK.ToStringUrlParameters(withParents) + @"" : @"CourierServiceProviderFK=" + CourierServiceProviderFK.ToString() + "&") + 
+                (!AgentRoleFK.HasValue ? "" : withParents ? @"AgentRoleAgentRoleFK" + AgentRoleAgentRoleFK.ToStringUrlParameters(withParents) + @"" : @"AgentRoleFK=" + AgentRoleFK.ToString() + "&") + 
+                (!CreatedBy.HasValue ? "CreatedBy=" : @"CreatedBy=" + CreatedBy.ToString() + "&") + 
+                (!CreatedOn.HasValue ? "CreatedOn=" : @"CreatedOn=" + CreatedOn.ToString() + "&") + 
+                (!UpdatedBy.HasValue ? "UpdatedBy=" : @"UpdatedBy=" + UpdatedBy.ToString() + "&") + 
+                (!UpdatedOn.HasValue ? "UpdatedOn=" : @"UpdatedOn=" + UpdatedOn.ToString() + "&") + 
+                @"IsDeleted=" + IsDeleted + "&" + 
+                @"SysRowVersion=" + SysRowVersion + "&" + 
+                (String.IsNullOrEmpty(SysRef) ? @"SysRef=" : @"SysRef=" + SysRef + "&") + 
+                (!CoverageTownFK.HasValue ? "" : withParents ? @"AddressTownCoverageTownFK" + AddressTownCoverageTownFK.ToStringUrlParameters(withParents) + @"" : @"CoverageTownFK=" + CoverageTownFK.ToString() + "&") + 
+                (!CourierCustomerFK.HasValue ? "" : withParents ? @"CourierCustomerCourierCustomerFK" + CourierCustomerCourierCustomerFK.ToStringUrlParameters(withParents) + @"" : @"CourierCustomerFK=" + CourierCustomerFK.ToString() + "&") + 
+                @"DateStarted=" + DateStarted + "&" + 
+                (!DateStopped.HasValue ? @"DateStopped=" : @"DateStopped=" + DateStopped.ToString() + "&");
+        }
+
+        /// <summary>
+        /// To convert current Model to UrlQueryString (without ?), will remove prefix "&"
+        /// </summary>
+        /// <returns>
+        /// System.String.
+        /// </returns>
+        public string ToStringUrl()
+        {
+            return ToStringUrlParameters().Replace("&", "").Replace(@"", "").Replace(@"=", "");
+        }
+
+
+        [InverseProperty("CourierAgentNoncorporateFKs")]
+        [ForeignKey("NoncorporateFK")]
+        public virtual Noncorporate NoncorporateNoncorporateFK
+        {
+            get
+            {
+                if(this.NoncorporateFK != null)
+                    return _NoncorporateNoncorporateFK ?? (_NoncorporateNoncorporateFK = DTO.Noncorporate_X(@"EntryID" + this.NoncorporateFK.ToString())[0]);
+                return null;
+            }
+        }
+        Noncorporate _NoncorporateNoncorporateFK;
+
+        [InverseProperty("CourierAgentCoverageStreetFKs")]
+        [ForeignKey("CoverageStreetFK")]
+        public virtual AddressStreet AddressStreetCoverageStreetFK
+        {
+            get
+            {
+                if(this.CoverageStreetFK != null)
+                    return _AddressStreetCoverageStreetFK ?? (_AddressStreetCoverageStreetFK = DTO.AddressStreet_X(@"EntryID" + this.CoverageStreetFK.ToString())[0]);
+                return null;
+            }
+        }
+        AddressStreet _AddressStreetCoverageStreetFK;
+
+        [InverseProperty("CourierAgentCourierServiceProviderFKs")]
+        [ForeignKey("CourierServiceProviderFK")]
+        public virtual CourierServiceProvider CourierServiceProviderCourierServiceProviderFK
+        {
+            get
+            {
+                if(this.CourierServiceProviderFK >= 1)
+                    return _CourierServiceProviderCourierServiceProviderFK ?? (_CourierServiceProviderCourierServiceProviderFK = DTO.CourierServiceProvider_X(@"EntryID" + this.CourierServiceProviderFK.ToString())[0]);
+                return null;
+            }
+        }
+        CourierServiceProvider _CourierServiceProviderCourierServiceProviderFK;
+
+        [InverseProperty("CourierAgentAgentRoleFKs")]
+        [ForeignKey("AgentRoleFK")]
+        public virtual AgentRole AgentRoleAgentRoleFK
+        {
+            get
+            {
+                if(this.AgentRoleFK != null)
+                    return _AgentRoleAgentRoleFK ?? (_AgentRoleAgentRoleFK = DTO.AgentRole_X(@"EntryID" + this.AgentRoleFK.ToString())[0]);
+                return null;
+            }
+        }
+        AgentRole _AgentRoleAgentRoleFK;
+
+        [InverseProperty("CourierAgentCoverageTownFKs")]
+        [ForeignKey("CoverageTownFK")]
+        public virtual AddressTown AddressTownCoverageTownFK
+        {
+            get
+            {
+                if(this.CoverageTownFK != null)
+                    return _AddressTownCoverageTownFK ?? (_AddressTownCoverageTownFK = DTO.AddressTown_X(@"EntryID" + this.CoverageTownFK.ToString())[0]);
+                return null;
+            }
+        }
+        AddressTown _AddressTownCoverageTownFK;
+
+        [InverseProperty("CourierAgentCourierCustomerFKs")]
+        [ForeignKey("CourierCustomerFK")]
+        public virtual CourierCustomer CourierCustomerCourierCustomerFK
+        {
+            get
+            {
+                if(this.CourierCustomerFK != null)
+                    return _CourierCustomerCourierCustomerFK ?? (_CourierCustomerCourierCustomerFK = DTO.CourierCustomer_X(@"EntryID" + this.CourierCustomerFK.ToString())[0]);
+                return null;
+            }
+        }
+        CourierCustomer _CourierCustomerCourierCustomerFK;
+
+        /// <summary>
+        /// To get iRow1 to iRow2 filtered by search and orderBy.
+        /// </summary>
+        /// <param name="search">String</param>
+        /// <param name="pageNo">int</param>
+        /// <param name="pageSize">int</param>
+        /// <returns></returns>
+        public static string ALL(
+            string search = "",
+            int pageNo = 1,
+            int pageSize = 25)
+        {
+            return _SysDataSP + @"X " +
+            @"@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + "," +
+            @"@SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + "," +
+            @"@Search=" + Utils.valNull(search) + "," +
+            @"@PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + "," +
+            @"@PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
+        }
+
+        public static string RowFirst(int id, string search = "")
+        {
+            return _SysDataSP + @"X " +
+            @"@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + "," +
+            @"@SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + "," +
+            @"@Search=" + Utils.valNull(search) + "," +
+            @"@EntryIDFirst=" + id.ToString(CultureInfo.InvariantCulture);
+        }
+
+        public static string RowLast(int id, string search = "")
+        {
+            return _SysDataSP + @"X " +
+            @"@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + "," +
+            @"@SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + "," +
+            @"@Search=" + Utils.valNull(search) + "," +
+            @"@EntryIDLast=" + id.ToString(CultureInfo.InvariantCulture);
+        }
+
+        public static string RowPrevious(int id, string search = "")
+        {
+            return _SysDataSP + @"X " +
+            @"@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + "," +
+            @"@SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + "," +
+            @"@Search=" + Utils.valNull(search) + "," +
+            @"@EntryIDPrevious=" + id.ToString(CultureInfo.InvariantCulture);
+        }
+
+        public static string RowNext(int id, string search = "")
+        {
+            return _SysDataSP + @"X " +
+            @"@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + "," +
+            @"@SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + "," +
+            @"@Search=" + Utils.valNull(search) + "," +
+            @"@EntryIDNext=" + id.ToString(CultureInfo.InvariantCulture);
+        }
+    }
+}

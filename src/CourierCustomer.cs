@@ -1,0 +1,322 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel.DataAnnotations;
+using System.ComponentModel.DataAnnotations.Schema;
+using System.Diagnostics;
+using System.Globalization;
+using System.Linq;
+using System.Reflection;
+using System.Threading.Tasks;
+using ErpWeb.Services.MyCode;
+
+namespace ErpWeb.Services.Models
+{
+	[Table("tbCourierCustomer", Schema="dbo")]
+	public partial class CourierCustomer
+	{
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private int _EntryID;
+
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private string _FullName;
+
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private string _Gender;
+
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private DateTime? _Birthdate;
+
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private decimal? _Phone;
+
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private string _EmailAddress;
+
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private int? _CustomerFK;
+
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private string _DeviceID;
+
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private string _IpAddress;
+
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private int? _CreatedBy;
+
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private DateTime? _CreatedOn;
+
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private int? _UpdatedBy;
+
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private DateTime? _UpdatedOn;
+
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private bool _IsDeleted;
+
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private long _SysRowVersion;
+
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private string _SysRef;
+
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private string _DeviceFcmToken;
+
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private string _LoginQrCode;
+
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private DateTime? _QrCodeDate;
+
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private int? _ChatLoginFK;
+
+		private Customer obj_CustomerCustomerFK;
+		private ChatLogin obj_ChatLoginChatLoginFK;
+
+		public string _ModelName
+		{
+			get { return "CourierCustomer"; }
+		}
+
+		public string _TableName
+		{
+			get { return "tbCourierCustomer"; }
+		}
+
+		public string _SelectSQL
+		{
+			get { return "SELECT * FROM tbCourierCustomer WHERE"; }
+		}
+
+		public override string ToString()
+		{
+			return ToStringUrlParameters(false)
+				.Replace("?", "{")
+				.Replace("&", ", ")
+				.Replace("=", "");
+		}
+
+		public string ToStringJson(bool withParents=true)
+		{
+			return ToStringUrlParameters(withParents)
+				.Replace("?", "{")
+				.Replace("&", ", ")
+				.Replace("=", @""" : """)
+				.Replace(", ", @""", """)
+				.Replace("&", @"""}");
+		}
+
+		public string ToStringUrlParameters(bool withParents=false)
+		{
+			return $"?"
+				+ $"&EntryID={(EntryID < 1 ? "null" : EntryID.ToString() + "")}"
+				+ $"&FullName={(string.IsNullOrEmpty(FullName) ? "" : FullName + "")}"
+				+ $"&Gender={(string.IsNullOrEmpty(Gender) ? "null" : @"""" + Gender + @"""")}"
+				+ $"&Birthdate={(!Birthdate.HasValue ? "null" : Birthdate.ToString() + "")}"
+				+ $"&Phone={(!Phone.HasValue ? "null" : @"""" + Phone.ToString() + @"""")}"
+				+ $"&EmailAddress={(string.IsNullOrEmpty(EmailAddress) ? "" : EmailAddress + "")}"
+				+ (!CustomerFK.HasValue ? "" : (withParents ? "&CustomerFK={" + CustomerCustomerFK.ToStringUrlParameters(withParents) + "}" : "&CustomerFK=" + CustomerFK.ToString() + ""))
+				+ $"&DeviceID={(string.IsNullOrEmpty(DeviceID) ? "null" : @"""" + DeviceID + @"""")}"
+				+ $"&IpAddress={(string.IsNullOrEmpty(IpAddress) ? "null" : @"""" + IpAddress + @"""")}"
+				+ $"&CreatedBy={(!CreatedBy.HasValue ? "null" : CreatedBy.ToString() + "")}"
+				+ $"&CreatedOn={(!CreatedOn.HasValue ? "getdate()" : CreatedOn.ToString() + "")}"
+				+ $"&UpdatedBy={(!UpdatedBy.HasValue ? "null" : UpdatedBy.ToString() + "")}"
+				+ $"&UpdatedOn={(!UpdatedOn.HasValue ? "null" : UpdatedOn.ToString() + "")}"
+				+ $"&IsDeleted={IsDeleted.ToString()}"
+				+ $"&SysRowVersion={SysRowVersion.ToString()}"
+				+ $"&SysRef={(string.IsNullOrEmpty(SysRef) ? "null" : @"""" + SysRef + @"""")}"
+				+ $"&DeviceFcmToken={(string.IsNullOrEmpty(DeviceFcmToken) ? "null" : @"""" + DeviceFcmToken + @"""")}"
+				+ $"&LoginQrCode={(string.IsNullOrEmpty(LoginQrCode) ? "null" : @"""" + LoginQrCode + @"""")}"
+				+ $"&QrCodeDate={(!QrCodeDate.HasValue ? "null" : @"""" + QrCodeDate.ToString() + @"""")}"
+				+ (!ChatLoginFK.HasValue ? "" : (withParents ? "&ChatLoginFK={" + ChatLoginChatLoginFK.ToStringUrlParameters(withParents) + "}" : "&ChatLoginFK=" + ChatLoginFK.ToString() + ""))
+				+ "";
+		}
+
+		public string ToStringUrl()
+		{
+			return
+				this.ToStringUrlParameters(false)
+				.Replace("?", "")
+				.Replace("", "")
+				.Replace("", "");
+		}
+
+		[ForeignKey("CustomerFK")]
+		[InverseProperty("CourierCustomerCustomerFKs")]
+		public virtual Customer	 CustomerCustomerFK
+		{
+			get
+			{
+				if (CustomerFK.HasValue)
+					return obj_CustomerCustomerFK = obj_CustomerCustomerFK ?? DTO.Customer_X($" tbCustomer.EntryID={this.CustomerFK}")[0];
+				return null;
+			}
+		}
+
+		[ForeignKey("ChatLoginFK")]
+		[InverseProperty("CourierCustomerChatLoginFKs")]
+		public virtual ChatLogin	 ChatLoginChatLoginFK
+		{
+			get
+			{
+				if (ChatLoginFK.HasValue)
+					return obj_ChatLoginChatLoginFK = obj_ChatLoginChatLoginFK ?? DTO.ChatLogin_X($" tbChatLogin.EntryID={this.ChatLoginFK}")[0];
+				return null;
+			}
+		}
+
+		public async virtual Task<ICollection<GarvaliaTracking>> GarvaliaTrackingCourierCustomerFKs(string sqlFilter = "")
+		{
+			var iList = Array.ConvertAll(typeof(GarvaliaTracking_DB).GetMethod("CourierCustomerFK_X").GetParameters(), p => p.Name);
+			var iList2 = typeof(GarvaliaTracking).GetProperties().Select(p => p.Name).ToList();
+			iList = iList.Where(n => iList2.Contains(n)).Select(n => n + "=@" + n).ToArray();
+
+			var cn = new MyCode.Class1();
+			return await Task.Run(() => cn.DbToList<GarvaliaTracking >($" SELECT * FROM	tbGarvaliaTracking { (sqlFilter == "" ? "WHERE" : sqlFilter + " AND ") } {String.Join(" AND ", iList)} ".Replace("@EntryID", EntryID.ToString())));
+		}
+
+		public async virtual Task<ICollection<CourierAgent>> CourierAgentCourierCustomerFKs(string sqlFilter = "")
+		{
+			var iList = Array.ConvertAll(typeof(CourierAgent_DB).GetMethod("CourierCustomerFK_X").GetParameters(), p => p.Name);
+			var iList2 = typeof(CourierAgent).GetProperties().Select(p => p.Name).ToList();
+			iList = iList.Where(n => iList2.Contains(n)).Select(n => n + "=@" + n).ToArray();
+
+			var cn = new MyCode.Class1();
+			return await Task.Run(() => cn.DbToList<CourierAgent >($" SELECT * FROM	tbCourierAgent { (sqlFilter == "" ? "WHERE" : sqlFilter + " AND ") } {String.Join(" AND ", iList)} ".Replace("@EntryID", EntryID.ToString())));
+		}
+
+		public async virtual Task<ICollection<CourierCustomerAddress>> CourierCustomerAddressCourierCustomerFKs(string sqlFilter = "")
+		{
+			var iList = Array.ConvertAll(typeof(CourierCustomerAddress_DB).GetMethod("CourierCustomerFK_X").GetParameters(), p => p.Name);
+			var iList2 = typeof(CourierCustomerAddress).GetProperties().Select(p => p.Name).ToList();
+			iList = iList.Where(n => iList2.Contains(n)).Select(n => n + "=@" + n).ToArray();
+
+			var cn = new MyCode.Class1();
+			return await Task.Run(() => cn.DbToList<CourierCustomerAddress >($" SELECT * FROM	tbCourierCustomerAddress { (sqlFilter == "" ? "WHERE" : sqlFilter + " AND ") } {String.Join(" AND ", iList)} ".Replace("@EntryID", EntryID.ToString())));
+		}
+
+		public async virtual Task<ICollection<CourierCustomerAddress>> CourierCustomerAddressBelongsTos(string sqlFilter = "")
+		{
+			var iList = Array.ConvertAll(typeof(CourierCustomerAddress_DB).GetMethod("CreatedBy_X").GetParameters(), p => p.Name);
+			var iList2 = typeof(CourierCustomerAddress).GetProperties().Select(p => p.Name).ToList();
+			iList = iList.Where(n => iList2.Contains(n)).Select(n => n + "=@" + n).ToArray();
+
+			var cn = new MyCode.Class1();
+			return await Task.Run(() => cn.DbToList<CourierCustomerAddress >($" SELECT * FROM	tbCourierCustomerAddress { (sqlFilter == "" ? "WHERE" : sqlFilter + " AND ") } {String.Join(" AND ", iList)} ".Replace("@CreatedBy", EntryID.ToString())));
+		}
+
+		public async virtual Task<ICollection<CourierCustomerAttachment>> CourierCustomerAttachmentCourierCustomerFKs(string sqlFilter = "")
+		{
+			var iList = Array.ConvertAll(typeof(CourierCustomerAttachment_DB).GetMethod("CourierCustomerFK_X").GetParameters(), p => p.Name);
+			var iList2 = typeof(CourierCustomerAttachment).GetProperties().Select(p => p.Name).ToList();
+			iList = iList.Where(n => iList2.Contains(n)).Select(n => n + "=@" + n).ToArray();
+
+			var cn = new MyCode.Class1();
+			return await Task.Run(() => cn.DbToList<CourierCustomerAttachment >($" SELECT * FROM	tbCourierCustomerAttachment { (sqlFilter == "" ? "WHERE" : sqlFilter + " AND ") } {String.Join(" AND ", iList)} ".Replace("@EntryID", EntryID.ToString())));
+		}
+
+		public async virtual Task<ICollection<CourierCustomerFeedback>> CourierCustomerFeedbackCourierCustomerFKs(string sqlFilter = "")
+		{
+			var iList = Array.ConvertAll(typeof(CourierCustomerFeedback_DB).GetMethod("CourierCustomerFK_X").GetParameters(), p => p.Name);
+			var iList2 = typeof(CourierCustomerFeedback).GetProperties().Select(p => p.Name).ToList();
+			iList = iList.Where(n => iList2.Contains(n)).Select(n => n + "=@" + n).ToArray();
+
+			var cn = new MyCode.Class1();
+			return await Task.Run(() => cn.DbToList<CourierCustomerFeedback >($" SELECT * FROM	tbCourierCustomerFeedback { (sqlFilter == "" ? "WHERE" : sqlFilter + " AND ") } {String.Join(" AND ", iList)} ".Replace("@EntryID", EntryID.ToString())));
+		}
+
+		public async virtual Task<ICollection<CourierCustomerLogin>> CourierCustomerLoginCourierCustomerFKs(string sqlFilter = "")
+		{
+			var iList = Array.ConvertAll(typeof(CourierCustomerLogin_DB).GetMethod("CourierCustomerFK_X").GetParameters(), p => p.Name);
+			var iList2 = typeof(CourierCustomerLogin).GetProperties().Select(p => p.Name).ToList();
+			iList = iList.Where(n => iList2.Contains(n)).Select(n => n + "=@" + n).ToArray();
+
+			var cn = new MyCode.Class1();
+			return await Task.Run(() => cn.DbToList<CourierCustomerLogin >($" SELECT * FROM	tbCourierCustomerLogin { (sqlFilter == "" ? "WHERE" : sqlFilter + " AND ") } {String.Join(" AND ", iList)} ".Replace("@EntryID", EntryID.ToString())));
+		}
+
+		public async virtual Task<ICollection<CourierEmail>> CourierEmailCourierCustomerFKs(string sqlFilter = "")
+		{
+			var iList = Array.ConvertAll(typeof(CourierEmail_DB).GetMethod("CourierCustomerFK_X").GetParameters(), p => p.Name);
+			var iList2 = typeof(CourierEmail).GetProperties().Select(p => p.Name).ToList();
+			iList = iList.Where(n => iList2.Contains(n)).Select(n => n + "=@" + n).ToArray();
+
+			var cn = new MyCode.Class1();
+			return await Task.Run(() => cn.DbToList<CourierEmail >($" SELECT * FROM	tbCourierEmail { (sqlFilter == "" ? "WHERE" : sqlFilter + " AND ") } {String.Join(" AND ", iList)} ".Replace("@EntryID", EntryID.ToString())));
+		}
+
+		public async virtual Task<ICollection<CourierPhone>> CourierPhoneCourierCustomerFKs(string sqlFilter = "")
+		{
+			var iList = Array.ConvertAll(typeof(CourierPhone_DB).GetMethod("CourierCustomerFK_X").GetParameters(), p => p.Name);
+			var iList2 = typeof(CourierPhone).GetProperties().Select(p => p.Name).ToList();
+			iList = iList.Where(n => iList2.Contains(n)).Select(n => n + "=@" + n).ToArray();
+
+			var cn = new MyCode.Class1();
+			return await Task.Run(() => cn.DbToList<CourierPhone >($" SELECT * FROM	tbCourierPhone { (sqlFilter == "" ? "WHERE" : sqlFilter + " AND ") } {String.Join(" AND ", iList)} ".Replace("@EntryID", EntryID.ToString())));
+		}
+
+		public async virtual Task<ICollection<CourierServiceProvider>> CourierServiceProviderCourierCustomerFKs(string sqlFilter = "")
+		{
+			var iList = Array.ConvertAll(typeof(CourierServiceProvider_DB).GetMethod("CourierCustomerFK_X").GetParameters(), p => p.Name);
+			var iList2 = typeof(CourierServiceProvider).GetProperties().Select(p => p.Name).ToList();
+			iList = iList.Where(n => iList2.Contains(n)).Select(n => n + "=@" + n).ToArray();
+
+			var cn = new MyCode.Class1();
+			return await Task.Run(() => cn.DbToList<CourierServiceProvider >($" SELECT * FROM	tbCourierServiceProvider { (sqlFilter == "" ? "WHERE" : sqlFilter + " AND ") } {String.Join(" AND ", iList)} ".Replace("@EntryID", EntryID.ToString())));
+		}
+
+		public async virtual Task<ICollection<Customerq>> CustomerqCourierCustomerFKs(string sqlFilter = "")
+		{
+			var iList = Array.ConvertAll(typeof(Customerq_DB).GetMethod("CourierCustomerFK_X").GetParameters(), p => p.Name);
+			var iList2 = typeof(Customerq).GetProperties().Select(p => p.Name).ToList();
+			iList = iList.Where(n => iList2.Contains(n)).Select(n => n + "=@" + n).ToArray();
+
+			var cn = new MyCode.Class1();
+			return await Task.Run(() => cn.DbToList<Customerq >($" SELECT * FROM	tbCustomerq { (sqlFilter == "" ? "WHERE" : sqlFilter + " AND ") } {String.Join(" AND ", iList)} ".Replace("@EntryID", EntryID.ToString())));
+		}
+
+		public async virtual Task<ICollection<PickupRequest>> PickupRequestCourierCustomerFKs(string sqlFilter = "")
+		{
+			var iList = Array.ConvertAll(typeof(PickupRequest_DB).GetMethod("CourierCustomerFK_X").GetParameters(), p => p.Name);
+			var iList2 = typeof(PickupRequest).GetProperties().Select(p => p.Name).ToList();
+			iList = iList.Where(n => iList2.Contains(n)).Select(n => n + "=@" + n).ToArray();
+
+			var cn = new MyCode.Class1();
+			return await Task.Run(() => cn.DbToList<PickupRequest >($" SELECT * FROM	tbPickupRequest { (sqlFilter == "" ? "WHERE" : sqlFilter + " AND ") } {String.Join(" AND ", iList)} ".Replace("@EntryID", EntryID.ToString())));
+		}
+
+		//
+		// SP
+		//
+
+		private static string _secret = "<secret>";
+		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
+		{
+			return "EXEC	" + SysDataSP + " @UserEntryID = '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', @SessionID = '" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + "', @Search = '" + MyCode.Utils.valNull(search) + "', @PageNo = " + pageNo.ToString(CultureInfo.InvariantCulture) + ", @PageSize = " + pageSize.ToString(CultureInfo.InvariantCulture);
+		}
+
+		public static string RowFirst(int id, string search = "")
+		{
+			return "EXEC	" + SysDataSP + " @UserEntryID = '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', @SessionID = '" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + "', @Search = '" + MyCode.Utils.valNull(search) + "' , @EntryID = " + id.ToString(CultureInfo.InvariantCulture);
+		}
+
+		public static string RowLast(int id, string search = "")
+		{
+			return "EXEC	" + SysDataSP + " @UserEntryID = '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', @SessionID = '" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + "', @Search = '" + MyCode.Utils.valNull(search) + "' , @RowLast = " + id.ToString(CultureInfo.InvariantCulture);
+		}
+
+		public static string RowPrevious(int id, string search = "")
+		{
+			return "EXEC	" + SysDataSP + " @UserEntryID = '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', @SessionID = '" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + "', @Search = '" + MyCode.Utils.valNull(search) + "' , @RowPrevious = " + id.ToString(CultureInfo.InvariantCulture);
+		}
+
+		public static string RowNext(int id, string search = "")
+		{
+			return "EXEC	" + SysDataSP + " @UserEntryID = '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', @SessionID = '" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + "', @Search = '" + MyCode.Utils.valNull(search) + "' , @RowNext = " + id.ToString(CultureInfo.InvariantCulture);
+		}
+	}
+}

@@ -1,0 +1,201 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel.DataAnnotations;
+using System.ComponentModel.DataAnnotations.Schema;
+using System.Data;
+using System.Data.SqlClient;
+using System.Diagnostics;
+using System.Globalization;
+using System.Linq;
+using System.Threading.Tasks;
+using System.Web;
+using System.Web.UI.WebControls;
+using ErpWeb.Services.MyCode;
+using Newtonsoft.Json;
+
+namespace ErpWeb.Services.Models
+{
+	// =======================================================
+	// Model Class   : CourierCustomerAttachmentType
+	// Table Name    : tbCourierCustomerAttachmentType
+	// Primary Key   : [EntryID]
+	// =======================================================
+
+	[Table("tbCourierCustomerAttachmentType", Schema="dbo")]
+	public partial class CourierCustomerAttachmentType
+	{
+		#region Properties
+		public string _ModelName => "CourierCustomerAttachmentType";
+		public string _TableName => "tbCourierCustomerAttachmentType";
+		public string _SelectSQL => Spc.CourierCustomerAttachmentType.Select();
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private int _EntryID;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private string _CourierCustomerAttachmentTypeName;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private bool _IsRequired;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private int? _CreatedBy;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private DateTime? _CreatedOn;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private int? _UpdatedBy;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private DateTime? _UpdatedOn;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private bool _IsDeleted;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private long _SysRowVersion;
+
+        private static string _SysDataSP = "[sp_CourierCustomerAttachmentType_Select]";
+		#endregion
+
+        public override string ToString()
+        {
+            return ToStringUrlParameters().Replace("&", "<br>").Replace("?", "").Replace("<br>", "");
+        }
+
+        public string ToStringJson(bool withParents=true)
+        {
+            return ToStringUrlParameters(withParents)
+                .Replace("&", "<br>").Replace("?", "").Replace("=", ":")
+                .Replace("<br>", ",")
+                .Replace(":datatables_filter_local", "");
+        }
+
+        public string ToStringUrlParameters(bool withParents=false)
+        {
+            return	  "?id=" + (EntryID < 1                     ? "" : EntryID.ToString() + "&")
+					+ ((String.IsNullOrEmpty(CourierCustomerAttachmentTypeName) )                       ? "CourierCustomerAttachmentTypeName=&" :  "CourierCustomerAttachmentTypeName=" + CourierCustomerAttachmentTypeName + "&")
+					+ "IsRequired=" + IsRequired.ToString() + "&"
+					+ ((CreatedBy == null )                      ? "" : "CreatedBy=" + CreatedBy.ToString() + "&")
+					+ ((CreatedOn == null )                      ? "" : "CreatedOn=" + CreatedOn.ToString() + "&")
+					+ ((UpdatedBy == null )                      ? "" : "UpdatedBy=" + UpdatedBy.ToString() + "&")
+					+ ((UpdatedOn == null )                      ? "" : "UpdatedOn=" + UpdatedOn.ToString() + "&")
+					+ "IsDeleted=" + IsDeleted.ToString() + "&"
+					+ "SysRowVersion=" + SysRowVersion.ToString() + "&"
+					+ "&"
+					; 
+		}
+
+        public string ToStringUrl()
+        {
+            return ToStringUrlParameters().Replace("?", "").Replace("&", "").Replace("<br>", "");
+        }
+
+
+        #region Relational Properties
+		public virtual async Task<ICollection<CourierCustomerAttachment>> CourierCustomerAttachmentAttachmentTypes(string sqlFilter = "")
+		{
+			CourierCustomerAttachment_Search ns = new CourierCustomerAttachment_Search();
+			ns.AttachmentType_1 = this.EntryID;
+			return await DataEF.Get<CourierCustomerAttachment>(ns.Search() + sqlFilter);
+		}
+		#endregion
+
+        public static string ALL(string search = ""
+                               , int pageNo     = 1
+                               , int pageSize   = 25
+            )
+        {
+            return "EXEC " + SysDataSP + " "
+                + Utils.GetSessionValue(Sessions.UserEntryID)
+                + ", " + Utils.GetSessionValue(Sessions.SessionID)
+                + ", " + Utils.valNull(search) +
+                        ", " + pageNo.ToString(CultureInfo.InvariantCulture) +
+                        ", " + pageSize.ToString(CultureInfo.InvariantCulture)
+                ;
+        }
+
+        public static string RowFirst(int id, string search = "")
+        {
+            return "EXEC " + SysDataSP + " "
+                + Utils.GetSessionValue(Sessions.UserEntryID)
+                + ", " + Utils.GetSessionValue(Sessions.SessionID)
+                + ", " + Utils.valNull(search) +
+                        ", " + id.ToString(CultureInfo.InvariantCulture)
+                ;
+        }
+
+        public static string RowLast(int id, string search = "")
+        {
+            return "EXEC " + SysDataSP + " "
+                + Utils.GetSessionValue(Sessions.UserEntryID)
+                + ", " + Utils.GetSessionValue(Sessions.SessionID)
+                + ", " + Utils.valNull(search) +
+                        ", " + id.ToString(CultureInfo.InvariantCulture)
+                ;
+        }
+
+        public static string RowPrevious(int id, string search = "")
+        {
+            return "EXEC " + SysDataSP + " "
+                + Utils.GetSessionValue(Sessions.UserEntryID)
+                + ", " + Utils.GetSessionValue(Sessions.SessionID)
+                + ", " + Utils.valNull(search) +
+                        ", " + id.ToString(CultureInfo.InvariantCulture)
+                ;
+        }
+
+        public static string RowNext(int id, string search = "")
+        {
+            return "EXEC " + SysDataSP + " "
+                + Utils.GetSessionValue(Sessions.UserEntryID)
+                + ", " + Utils.GetSessionValue(Sessions.SessionID)
+                + ", " + Utils.valNull(search) +
+                        ", " + id.ToString(CultureInfo.InvariantCulture)
+                ;
+        }
+
+    }
+
+
+
+	// =======================================================
+	// Parameters Class      : CourierCustomerAttachmentType_Search
+	// Description           : Search Class for Entity CourierCustomerAttachmentType
+	// =======================================================
+	public partial class CourierCustomerAttachmentType_Search
+	{
+		#region Properties
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private int? _EntryID_1;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private int? _EntryID_2;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private string _CourierCustomerAttachmentTypeName_1;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private string _CourierCustomerAttachmentTypeName_2;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private bool? _IsRequired_1;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private bool? _IsRequired_2;
+
+		private string _SysDataSP = "[sp_CourierCustomerAttachmentType_Select]";
+		public string SysDataSP
+		{
+			private get { return _SysDataSP; }
+			set { _SysDataSP = value; }
+		}
+		#endregion
+
+		#region Constructor
+
+		public CourierCustomerAttachmentType_Search()
+		{
+		}
+		#endregion
+
+		public string Search()
+        {
+            return "EXEC " + SysDataSP + " "
+                       + Utils.GetSessionValue(Sessions.UserEntryID) 
+                       + ", " + Utils.GetSessionValue(Sessions.SessionID)
+                        + (EntryID_1 == null        ? "" : ", " + Utils.valNull(EntryID_1.ToString(),true))
+                        + (EntryID_2 == null        ? "" : ", " + Utils.valNull(EntryID_2.ToString(),true))
+                        + (CourierCustomerAttachmentTypeName_1 == null         ? "" : ", " + Utils.valNull(CourierCustomerAttachmentTypeName_1))
+                        + (IsRequired_1 == null        ? "" : ", " + Utils.valNull(IsRequired_1.ToString(),true))
+                    ;
+        }
+    }
+}

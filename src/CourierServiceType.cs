@@ -1,0 +1,183 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading.Tasks;
+using System.ComponentModel.DataAnnotations;
+using System.ComponentModel.DataAnnotations.Schema;
+
+namespace ErpWeb.Services.Models
+{
+    ///<summary>
+    ///Purpose: Courier Service Type table
+    ///</summary>
+	[Table("tbCourierServiceType", Schema = "dbo")]
+	public partial class CourierServiceType
+	{
+		private int _EntryID;
+		private String _ServiceTypeName;
+		private byte? _DurationHours;
+		private byte? _DurationDays;
+		private int? _CreatedBy;
+
+		private DateTime? _CreatedOn;
+
+		private int? _UpdatedBy;
+
+		private DateTime? _UpdatedOn;
+
+		private bool _IsDeleted;
+
+		private long _SysRowVersion;
+		
+		private bool _IsUrgent;
+		private int? _PremiumFeatureFK;
+		private String _SysRef;
+
+		private PremiumFeature _PremiumFeaturePremiumFeatureFK;
+
+		private static String _SysDataSP = "dbo.spGetData";
+
+        public String _ModelName
+        {
+            get { return "CourierServiceType"; }
+        }
+
+        /// <summary>
+        /// Sql TableName
+        /// </summary>
+        public string _TableName
+        {
+            get { return "tbCourierServiceType"; }
+        }
+
+        /// <summary>
+        /// Sql Select
+        /// </summary>
+        public string _SelectSQL
+        {
+            get
+            {
+                return "select * from vwCourierServiceType " +
+                "";
+            }
+        }
+
+		public override string ToString()
+		{
+			return this.ToStringUrlParameters(false).Replace("{ ", "{").Replace(" }", "}")?.Replace(", ", "");
+		}
+
+		public string ToStringJson(bool withParents = true)
+		{
+			return this.ToStringUrlParameters(withParents).Replace("{ ", "{").Replace(" }", "}")?.Replace("facebook_profile", "facebookProfile").Replace("t_shirt_size", "tShirtSize").Replace("'", "\"");
+		}
+
+		public string ToStringUrlParameters(bool withParents = false)
+		{
+			return "{ " 
+				+ ((EntryID >= 1) ? ("EntryID:" + EntryID + ", "): "")
+				+ ((string.IsNullOrEmpty(ServiceTypeName)) ? "": ("ServiceTypeName:'"+ServiceTypeName + "', "))
+				+ ((!DurationHours.HasValue) ? "": ("DurationHours:" + DurationHours + ", "))
+				+ ((!DurationDays.HasValue) ? "": ("DurationDays:" + DurationDays + ", "))
+				+ ((!CreatedBy.HasValue) ? "": ("CreatedBy:" + CreatedBy + ", "))
+				+ ((!CreatedOn.HasValue) ? "": ("CreatedOn:'" + CreatedOn + "', "))
+				+ ((!UpdatedBy.HasValue) ? "": ("UpdatedBy:" + UpdatedBy + ", "))
+				+ ((!UpdatedOn.HasValue) ? "": ("UpdatedOn:'" + UpdatedOn + "', "))
+				+ "IsDeleted:" + IsDeleted + ", "
+				+ "SysRowVersion:" + SysRowVersion + ", "
+				+ "IsUrgent:" + IsUrgent + ", "
+				+ ((!PremiumFeatureFK.HasValue) ? "": withParents ? "PremiumFeatureFK: { "+PremiumFeaturePremiumFeatureFK.ToStringUrlParameters(withParents) + " }" : "PremiumFeatureFK: " + PremiumFeatureFK + ", ") 
+				+ ((string.IsNullOrEmpty(SysRef)) ? "": ("SysRef:'"+SysRef + "', "))
+				+ "" 
+				+ "}";
+		}
+
+		public string ToStringUrl()
+		{
+			return this.ToStringUrlParameters(false)
+				?.Replace("{ ","")
+				?.Replace(" }","")
+				?.Replace(", ","");
+		}
+
+		public virtual async Task<ICollection<CourierCharges>> CourierChargesCourierServiceTypeFKs(String sqlFilter = "")
+		{
+			return await CourierCharges.SqlSelect(DTO, CourierCharges_CourierServiceTypeFK, sqlFilter);
+		}
+
+		public virtual async Task<ICollection<PickupDetailsExtra>> PickupDetailsExtraUrgencyFKs(String sqlFilter = "")
+		{
+			return await PickupDetailsExtra.SqlSelect(DTO, PickupDetailsExtra_UrgencyFK, sqlFilter);
+		}
+
+		[ForeignKey("PremiumFeatureFK")]
+		[InverseProperty("CourierServiceTypePremiumFeatureFKs")]
+		public virtual PremiumFeature PremiumFeaturePremiumFeatureFK
+		{
+			get
+			{
+				return PremiumFeatureFK == null? null : _PremiumFeaturePremiumFeatureFK ?? (_PremiumFeaturePremiumFeatureFK = DTO.PremiumFeature_X("select * from vwPremiumFeature where EntryID = " + PremiumFeatureFK)[0]);
+			}
+		}
+		public static string ALL(string search = "",int pageNo = 1,int pageSize = 25)
+		{
+			return "select * from "+SysDataSP+" "+ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)+" "+ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)+" " + ErpWeb.Services.MyCode.Utils.valNull(search) + " " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + " " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+		}
+
+   		public static string RowFirst(int id, string search = "")
+		{
+			return "select * from "+SysDataSP+" "+ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)+" "+ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)+" " + ErpWeb.Services.MyCode.Utils.valNull(search) + " " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+		}
+
+		
+
+   		public static string RowLast(int id, string search = "")
+		{
+			return "select * from "+SysDataSP+" "+ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)+" "+ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)+" " + ErpWeb.Services.MyCode.Utils.valNull(search) + " " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+		}
+
+   		public static string RowPrevious(int id, string search = "")
+		{
+			return "select * from "+SysDataSP+" "+ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)+" "+ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)+" " + ErpWeb.Services.MyCode.Utils.valNull(search) + " " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+		}
+
+   		public static string RowNext(int id, string search = "")
+		{
+			return "select * from "+SysDataSP+" "+ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)+" "+ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)+" " + ErpWeb.Services.MyCode.Utils.valNull(search) + " " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+		}
+
+	}
+
+    ///<summary>
+    ///Purpose: Courier Service Type table Search Filter Class
+    ///</summary>
+    public partial class CourierServiceType_Search
+    {
+		private int? _EntryID_1;
+		private String _ServiceTypeName_1;
+		private byte? _DurationHours_1;
+		private byte? _DurationDays_1;
+		private bool? _IsUrgent_1;
+		private int? _PremiumFeatureFK_1;
+		private int? _EntryID_2;
+		private String _ServiceTypeName_2;
+		private byte? _DurationHours_2;
+		private byte? _DurationDays_2;
+		private bool? _IsUrgent_2;
+		private int? _PremiumFeatureFK_2;
+
+		public  CourierServiceType_Search(){}
+		String _SysDataSP = "dbo.spGetData"; 
+		public String SysDataSP {
+			private get { return _SysDataSP; }
+			set {_SysDataSP = value;}
+		}
+
+		public string Search()
+		{
+		   return "select * from "+SysDataSP+" "+ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)+" "+ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)+""+((EntryID_1 != null)? " " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true)+"" : "")+""+((EntryID_2 != null)? " " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true)+"" : "")+""+((ServiceTypeName_1 != null)? " " + ErpWeb.Services.MyCode.Utils.valNull(ServiceTypeName_1, false)+"" : "")+""+((DurationHours_1 != null)? " " + ErpWeb.Services.MyCode.Utils.valNull(DurationHours_1.ToString(), true)+"" : "")+""+((DurationHours_2 != null)? " " + ErpWeb.Services.MyCode.Utils.valNull(DurationHours_2.ToString(), true)+"" : "")+""+((DurationDays_1 != null)? " " + ErpWeb.Services.MyCode.Utils.valNull(DurationDays_1.ToString(), true)+"" : "")+""+((DurationDays_2 != null)? " " + ErpWeb.Services.MyCode.Utils.valNull(DurationDays_2.ToString(), true)+"" : "")+""+((IsUrgent_1 != null)? " " + ErpWeb.Services.MyCode.Utils.valNull(IsUrgent_1.ToString(), true)+"" : "")+""+((PremiumFeatureFK_1 != null)? " " + ErpWeb.Services.MyCode.Utils.valNull(PremiumFeatureFK_1.ToString(), true)+"" : "")+""+((PremiumFeatureFK_2 != null)? " " + ErpWeb.Services.MyCode.Utils.valNull(PremiumFeatureFK_2.ToString(), true)+"" : "")+"";
+		}
+
+    }
+
+}

@@ -1,0 +1,217 @@
+using System;
+using System.ComponentModel.DataAnnotations;
+using System.Diagnostics;
+using System.Globalization;
+using System.Linq;
+using System.Web;
+using ErpWeb.Services.MyCode;
+using ErpWeb.Services.MyCode.DBConn;
+using ErpWeb.Services.Properties;
+using static ErpWeb.Services.MyCode.Utils;
+
+namespace ErpWeb.Services.Models
+{
+    using ErpWeb.Services.Models;
+    using System.ComponentModel.DataAnnotations.Schema;
+
+    #region Table
+
+    [Table("tbCourierTeamMembers", Schema = "dbo")]
+    public partial class CourierTeamMembers
+    {
+
+        #region Declarations
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private int _EntryID = 0;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private int _CourierTeamFK = 0;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private int? _CourierCustomerFK = null;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private int? _ChatUserFK = null;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private int? _CreatedBy = null;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private DateTime? _CreatedOn = null;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private int? _UpdatedBy = null;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private DateTime? _UpdatedOn = null;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private bool _IsDeleted = false;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private long _SysRowVersion = 0;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private string _SysRef = null;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private bool _SendEarlyNotice = false;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private bool _SendLateNotice = false;
+        #endregion
+
+        #region Foreign Key Declarations
+
+
+        private CourierTeam _CourierTeamCourierTeamFK = null;
+
+        private CourierCustomer _CourierCustomerCourierCustomerFK = null;
+
+        private ChatUser _ChatUserChatUserFK = null;
+
+
+
+        #endregion
+
+        #region Primary Key
+
+        public string _ModelName { get { return "CourierTeamMembers"; } }
+        public string _TableName { get { return "tbCourierTeamMembers"; } }
+        public string _SelectSQL { get { return "SELECT * FROM tbCourierTeamMembers "; } }
+
+
+        public override string ToString()
+        {
+            return ToStringUrlParameters().Replace(@"\", @"\\").Replace(@"""", @"\""").Replace("&", "");
+        }
+
+        public string ToStringJson(bool withParents = true)
+        {
+            return ToStringUrlParameters(withParents).Replace(@"\", @"\\").Replace(@"""", @"\""").Replace("?", "").Replace("=", ":").Replace("CourierTeamMembers", "");
+        }
+
+        public string ToStringUrlParameters(bool withParents = false)
+        {
+            return "&EntryID=" + (EntryID >= 1 ? "" + EntryID + "&" : "") +
+                    "&CourierTeamFK=" + (CourierTeamFK < 1 ? "" : withParents == true ? "" + CourierTeamCourierTeamFK.ToStringUrlParameters(withParents) + "" : "" + CourierTeamFK.ToString() + "&") +
+                    "&CourierCustomerFK=" + (CourierCustomerFK.HasValue == false ? "" : withParents == true ? "" + CourierCustomerCourierCustomerFK.ToStringUrlParameters(withParents) + "" : "" + CourierCustomerFK.ToString() + "&") +
+                    "&ChatUserFK=" + (ChatUserFK.HasValue == false ? "" : withParents == true ? "" + ChatUserChatUserFK.ToStringUrlParameters(withParents) + "" : "" + ChatUserFK.ToString() + "&") +
+                    "&CreatedBy=" + (CreatedBy.HasValue == false ? "" : "" + CreatedBy.ToString() + "&") +
+                    "&CreatedOn=" + (CreatedOn.HasValue == false ? "" : "" + CreatedOn.ToString() + "&") +
+                    "&UpdatedBy=" + (UpdatedBy.HasValue == false ? "" : "" + UpdatedBy.ToString() + "&") +
+                    "&UpdatedOn=" + (UpdatedOn.HasValue == false ? "" : "" + UpdatedOn.ToString() + "&") +
+                    "&IsDeleted=" + IsDeleted.ToString() +
+                    "&SysRowVersion=" + SysRowVersion.ToString() + "&" +
+                    "&SysRef=" + (string.IsNullOrEmpty(SysRef) == true ? "" : "" + SysRef + "&") +
+                    "&SendEarlyNotice=" + SendEarlyNotice.ToString() + "" +
+                    "&SendLateNotice=" + SendLateNotice.ToString() + "" +
+                    "";
+        }
+
+        public string ToStringUrl()
+        {
+            return ToStringUrlParameters().Replace("&", "").Replace("&", "");
+        }
+
+        #endregion
+
+        #region Parents
+[ForeignKey("CourierTeamFK")]
+[InverseProperty("CourierTeamMembersCourierTeamFKs")]
+
+        public virtual CourierTeam CourierTeamCourierTeamFK
+        {
+            get
+            {
+                if (CourierTeamFK < 1)
+                {
+                    return null;
+                }
+                else
+                {
+                    if (_CourierTeamCourierTeamFK == null)
+                    {
+                        _CourierTeamCourierTeamFK = DTO.CourierTeam_X(" AND tbCourierTeam.EntryID = " + CourierTeamFK)[0];
+                    }
+
+                    return _CourierTeamCourierTeamFK;
+                }
+            }
+        }
+[ForeignKey("CourierCustomerFK")]
+[InverseProperty("CourierTeamMembersCourierCustomerFKs")]
+
+        public virtual CourierCustomer CourierCustomerCourierCustomerFK
+        {
+            get
+            {
+                if (CourierCustomerFK == null)
+                {
+                    return null;
+                }
+                else
+                {
+                    if (_CourierCustomerCourierCustomerFK == null)
+                    {
+                        _CourierCustomerCourierCustomerFK = DTO.CourierCustomer_X(" AND tbCourierCustomer.EntryID = " + CourierCustomerFK)[0];
+                    }
+
+                    return _CourierCustomerCourierCustomerFK;
+                }
+            }
+        }
+[ForeignKey("ChatUserFK")]
+[InverseProperty("CourierTeamMembersChatUserFKs")]
+
+        public virtual ChatUser ChatUserChatUserFK
+        {
+            get
+            {
+                if (ChatUserFK == null)
+                {
+                    return null;
+                }
+                else
+                {
+                    if (_ChatUserChatUserFK == null)
+                    {
+                        _ChatUserChatUserFK = DTO.ChatUser_X(" AND tbChatUser.EntryID = " + ChatUserFK)[0];
+                    }
+
+                    return _ChatUserChatUserFK;
+                }
+            }
+        }
+
+
+
+
+        #endregion
+
+        #region Proc Calls
+
+        private static string _SysDataSP = Properties.Settings.Default.ErpDb;
+
+        public static string SysDataSP
+        {
+            private get { return (_SysDataSP); }
+            set { _SysDataSP = value; }
+        }
+
+
+        public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
+        {
+            return "select * from " + SysDataSP + "('{\"SessionUserID\":" + GetSessionValue(Sessions.UserEntryID, "0") + ", \"SessionID\":" + GetSessionValue(Sessions.SessionID, "0") + ",\"SearchString\":" + "\"" + valNull(search) + "\"" + ",\"PageNo\":" + pageNo.ToString(CultureInfo.InvariantCulture) + ",\"PageSize\":" + pageSize.ToString(CultureInfo.InvariantCulture);
+        }
+        public static string RowFirst(int id, string search = "")
+        {
+            return "select * from " + SysDataSP + "('{\"SessionUserID\":" + GetSessionValue(Sessions.UserEntryID, "0") + ", \"SessionID\":" + GetSessionValue(Sessions.SessionID, "0") + ",\"SearchString\":" + "\"" + valNull(search) + "\"" + ",\"RowFirst\":1,\"RowID\":" + id.ToString(CultureInfo.InvariantCulture);
+        }
+        public static string RowLast(int id, string search = "")
+        {
+            return "select * from " + SysDataSP + "('{\"SessionUserID\":" + GetSessionValue(Sessions.UserEntryID, "0") + ", \"SessionID\":" + GetSessionValue(Sessions.SessionID, "0") + ",\"SearchString\":" + "\"" + valNull(search) + "\"" + ",\"RowLast\":1" + ",\"RowID\":" + id.ToString(CultureInfo.InvariantCulture);
+        }
+        public static string RowPrevious(int id, string search = "")
+        {
+            return "select * from " + SysDataSP + "('{\"SessionUserID\":" + GetSessionValue(Sessions.UserEntryID, "0") + ", \"SessionID\":" + GetSessionValue(Sessions.SessionID, "0") + ",\"SearchString\":" + "\"" + valNull(search) + "\"" + ",\"RowPrevious\":1" + ",\"RowID\":" + id.ToString(CultureInfo.InvariantCulture);
+        }
+        public static string RowNext(int id, string search = "")
+        {
+            return "select * from " + SysDataSP + "('{\"SessionUserID\":" + GetSessionValue(Sessions.UserEntryID, "0") + ", \"SessionID\":" + GetSessionValue(Sessions.SessionID, "0") + ",\"SearchString\":" + "\"" + valNull(search) + "\"" + ",\"RowNext\":1" + ",\"RowID\":" + id.ToString(CultureInfo.InvariantCulture);
+        }
+
+        #endregion
+
+    }
+
+    #endregion
+}

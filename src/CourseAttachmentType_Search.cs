@@ -1,0 +1,36 @@
+using System;
+using System.ComponentModel.DataAnnotations.Schema;
+using System.ComponentModel.DataAnnotations;
+
+namespace ErpWeb.Services.Models
+{
+    public partial class CourseAttachmentType_Search
+    {
+        public CourseAttachmentType_Search()
+        {
+        }
+
+        private string _SqlTextSearch = "";
+
+        private Int32? _EntryID_1;
+        private Int32? _EntryID_2;
+        private string _CourseAttachmentTypeName_1;
+        private string _CourseAttachmentTypeName_2;
+        private Boolean? _IsRequired_1;
+        private Boolean? _IsRequired_2;
+
+        public string Search()
+        {
+            string textSearch = "exec  " + SysDataSP + "_GCourseAttachmentType"
+                + " @UserEntryID = " + MyCode.Utils.GetSessionValue(MyCode.Utils.Sessions.UserEntryID)
+                + ", @SessionID = " + MyCode.Utils.GetSessionValue(MyCode.Utils.Sessions.SessionID)
+                + (EntryID_1.HasValue ? ", @EntryID_1 = " + MyCode.Utils.valNull(EntryID_1.ToString(), true) : "")
+                + (EntryID_2.HasValue ? ", @EntryID_2 = " + MyCode.Utils.valNull(EntryID_2.ToString(), true) : "")
+                + (CourseAttachmentTypeName_1 != null ? ", @CourseAttachmentTypeName_1 = " + MyCode.Utils.valNull(CourseAttachmentTypeName_1) : "")
+                + (IsRequired_1.HasValue ? ", @IsRequired_1 = " + MyCode.Utils.valNull(IsRequired_1.ToString(), true) : "")
+            ;
+            return textSearch;
+        }
+    
+    }
+}

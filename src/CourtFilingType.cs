@@ -1,0 +1,268 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Web;
+using System.ComponentModel.DataAnnotations;
+using System.ComponentModel.DataAnnotations.Schema;
+using System.Diagnostics;
+using System.Globalization;
+using System.Threading.Tasks;
+
+namespace ErpWeb.Services.Models
+{
+	[Table("tbCourtFilingType", Schema = "dbo")]
+	public partial class CourtFilingType
+	{
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private int _EntryID;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private int _FilingTypeFK;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private decimal _FilingFee;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private int? _CurrencyFK;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private int _FeeFrequencyFK;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private DateTime _StartDate;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private DateTime? _EndDate;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private int _RevenueFK;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private int? _PostingChartFK;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private bool _IsRestrictedToLawyers;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private int? _CreatedBy;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private DateTime? _CreatedOn;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private int? _UpdatedBy;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private DateTime? _UpdatedOn;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private bool _IsDeleted;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private long _SysRowVersion;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private string _SysRef;
+		private FilingType _FilingTypeFilingTypeFK;
+		private Currency _CurrencyCurrencyFK;
+		private Frequency _FrequencyFeeFrequencyFK;
+		private Revenue _RevenueRevenueFK;
+		private PostingChart _PostingChartPostingChartFK;
+		private static string _SysDataSP = "";
+	
+		public string _ModelName 
+		{
+			get { return "CourtFilingType"; }
+		}
+		public string _TableName 
+		{
+			get { return "tbCourtFilingType"; }
+		}
+		
+		public string _SelectSQL
+		{
+			get { return @"Select tbCourtFilingType.EntryID, tbCourtFilingType.FilingTypeFK, tbCourtFilingType.FilingFee, tbCourtFilingType.CurrencyFK, tbCourtFilingType.FeeFrequencyFK, tbCourtFilingType.StartDate, tbCourtFilingType.EndDate, tbCourtFilingType.RevenueFK, tbCourtFilingType.PostingChartFK, tbCourtFilingType.IsRestrictedToLawyers, tbCourtFilingType.CreatedBy, tbCourtFilingType.CreatedOn, tbCourtFilingType.UpdatedBy, tbCourtFilingType.UpdatedOn, tbCourtFilingType.IsDeleted, tbCourtFilingType.SysRowVersion, tbCourtFilingType.SysRef From tbCourtFilingType As tbCourtFilingType"; }
+		}
+		public override string ToString()
+		{
+			return ToStringUrlParameters().Replace("\":\"","\"=\"").Replace(": {","{").Replace("\"","");
+		}
+		public string ToStringJson(bool withParents = true)
+		{
+			return ToStringUrlParameters(withParents).Replace("\":\"","\"=\"").Replace(": {","{").Replace(" ","_JSPACE_").Replace("/","_JSLASH_").Replace(@"\", @"_JSLASH2_");
+		}
+		#region UrlParameters
+		public string ToStringUrlParameters(bool withParents = false)
+		{
+			return ""
+			+ "{"
+			+ (EntryID < 1 ? "": " \"EntryID\": \"" + EntryID + "\","
+						)
+			+ (FilingTypeFK < 1 ? "": ( withParents 
+	                                  ? " \"FilingTypeFilingTypeFK\": {" + FilingTypeFilingTypeFK.ToStringUrlParameters(withParents) + "},"
+	                                  : " \"FilingTypeFK\": \"" + FilingTypeFK + "\","
+	                                  ) 
+						)
+			+ (FilingFee < decimal.One ? "": " \"FilingFee\": \"" + FilingFee + "\","
+						)
+			+ (CurrencyFK == null ? "": ( withParents 
+	                                  ? " \"CurrencyCurrencyFK\": {" + CurrencyCurrencyFK.ToStringUrlParameters(withParents) + "},"
+	                                  : " \"CurrencyFK\": \"" + CurrencyFK + "\","
+	                                  ) 
+						)
+			+ (FeeFrequencyFK < 1 ? "": ( withParents 
+	                                  ? " \"FrequencyFeeFrequencyFK\": {" + FrequencyFeeFrequencyFK.ToStringUrlParameters(withParents) + "},"
+	                                  : " \"FeeFrequencyFK\": \"" + FeeFrequencyFK + "\","
+	                                  ) 
+						)
+			+ " \"StartDate\": \"" + StartDate + "\","
+						+ (EndDate == null ? " \"EndDate\": null,"
+						: " \"EndDate\": \"" + EndDate + "\","
+						)
+			+ (RevenueFK < 1 ? "": ( withParents 
+	                                  ? " \"RevenueRevenueFK\": {" + RevenueRevenueFK.ToStringUrlParameters(withParents) + "},"
+	                                  : " \"RevenueFK\": \"" + RevenueFK + "\","
+	                                  ) 
+						)
+			+ (PostingChartFK == null ? "": ( withParents 
+	                                  ? " \"PostingChartPostingChartFK\": {" + PostingChartPostingChartFK.ToStringUrlParameters(withParents) + "},"
+	                                  : " \"PostingChartFK\": \"" + PostingChartFK + "\","
+	                                  ) 
+						)
+			+ " \"IsRestrictedToLawyers\": \"" + IsRestrictedToLawyers + "\","
+						+ (CreatedBy == null ? " \"CreatedBy\": null,"
+						: " \"CreatedBy\": \"" + CreatedBy + "\","
+						)
+						+ (CreatedOn == null ? " \"CreatedOn\": null,"
+						: " \"CreatedOn\": \"" + CreatedOn + "\","
+						)
+						+ (UpdatedBy == null ? " \"UpdatedBy\": null,"
+						: " \"UpdatedBy\": \"" + UpdatedBy + "\","
+						)
+						+ (UpdatedOn == null ? " \"UpdatedOn\": null,"
+						: " \"UpdatedOn\": \"" + UpdatedOn + "\","
+						)
+			+ " \"IsDeleted\": \"" + IsDeleted + "\","
+						+ " \"SysRowVersion\": \"" + SysRowVersion + "\","
+						+ (string.IsNullOrEmpty(SysRef) ? " \"SysRef\": null"
+						: " \"SysRef\": \"" + SysRef + "\""
+						)
+			+ "}";
+		}
+		#endregion UrlParameters
+		public string ToStringUrl ()
+		{
+			return ToStringUrlParameters()
+			.Replace(": {","")
+			.Replace("}","")
+			.Replace("\",\"","");
+		}
+ 
+
+		public virtual async Task<ICollection<CourtFiling>> CourtFilingCourtFilingTypeFKs(string sqlFilter = "")
+		{
+			return await CourtFiling.Select(" where FilingTypeFK = " + EntryID.ToString() + sqlFilter);
+		}
+		[ForeignKey("FilingTypeFK")]
+
+		[InverseProperty("CourtFilingTypeFilingTypeFKs")]
+		public virtual FilingType FilingTypeFilingTypeFK
+		{
+		   get
+		   {
+		      if (FilingTypeFK < 1) return null;
+		      {
+				var prop = _FilingTypeFilingTypeFK;
+
+				if (prop == null) 
+				{	
+					prop = _FilingTypeFilingTypeFK = DTO.FilingType_X(" where EntryID = " + FilingTypeFK.ToString())[0];
+				}
+		      return prop;}
+		   }
+		}
+
+		[ForeignKey("CurrencyFK")]
+
+		[InverseProperty("CourtFilingTypeCurrencyFKs")]
+		public virtual Currency CurrencyCurrencyFK
+		{
+		   get
+		   {
+		      if (!CurrencyFK.HasValue) return null;
+		      {
+				var prop = _CurrencyCurrencyFK;
+
+				if (prop == null) 
+				{	
+					prop = _CurrencyCurrencyFK = DTO.Currency_X(" where EntryID = " + CurrencyFK.ToString())[0];
+				}
+		      return prop;}
+		   }
+		}
+
+		[ForeignKey("FeeFrequencyFK")]
+
+		[InverseProperty("CourtFilingTypeFeeFrequencyFKs")]
+		public virtual Frequency FrequencyFeeFrequencyFK
+		{
+		   get
+		   {
+		      if (FeeFrequencyFK < 1) return null;
+		      {
+				var prop = _FrequencyFeeFrequencyFK;
+
+				if (prop == null) 
+				{	
+					prop = _FrequencyFeeFrequencyFK = DTO.Frequency_X(" where EntryID = " + FeeFrequencyFK.ToString())[0];
+				}
+		      return prop;}
+		   }
+		}
+
+		[ForeignKey("RevenueFK")]
+
+		[InverseProperty("CourtFilingTypeRevenueFKs")]
+		public virtual Revenue RevenueRevenueFK
+		{
+		   get
+		   {
+		      if (RevenueFK < 1) return null;
+		      {
+				var prop = _RevenueRevenueFK;
+
+				if (prop == null) 
+				{	
+					prop = _RevenueRevenueFK = DTO.Revenue_X(" where EntryID = " + RevenueFK.ToString())[0];
+				}
+		      return prop;}
+		   }
+		}
+
+		[ForeignKey("PostingChartFK")]
+
+		[InverseProperty("CourtFilingTypePostingChartFKs")]
+		public virtual PostingChart PostingChartPostingChartFK
+		{
+		   get
+		   {
+		      if (!PostingChartFK.HasValue) return null;
+		      {
+				var prop = _PostingChartPostingChartFK;
+
+				if (prop == null) 
+				{	
+					prop = _PostingChartPostingChartFK = DTO.PostingChart_X(" where EntryID = " + PostingChartFK.ToString())[0];
+				}
+		      return prop;}
+		   }
+		}
+
+		#region Spp
+		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
+		{
+			return  "Exec " + SysDataSP + " " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", " + MyCode.Utils.valNull(search)+ ", " + pageNo.ToString(CultureInfo.InvariantCulture) + ", " + pageSize.ToString(CultureInfo.InvariantCulture); 
+		}
+		public static string RowFirst(int id, string search = "")
+		{
+			return  "Exec " + SysDataSP + " " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", " + MyCode.Utils.valNull(search)+ ", 'F', " + id.ToString(CultureInfo.InvariantCulture) ; 
+		}
+		public static string RowLast(int id, string search = "")
+		{
+			return  "Exec " + SysDataSP + " " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", " + MyCode.Utils.valNull(search)+ ", 'L', " + id.ToString(CultureInfo.InvariantCulture) ; 
+		}
+		public static string RowPrevious(int id, string search = "")
+		{
+			return  "Exec " + SysDataSP + " " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", " + MyCode.Utils.valNull(search)+ ", 'P', " + id.ToString(CultureInfo.InvariantCulture) ; 
+		}
+		public static string RowNext(int id, string search = "")
+		{
+			return  "Exec " + SysDataSP + " " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", " + MyCode.Utils.valNull(search)+ ", 'N', " + id.ToString(CultureInfo.InvariantCulture) ; 
+		}
+		#endregion Spp
+	}
+}

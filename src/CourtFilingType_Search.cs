@@ -1,0 +1,197 @@
+using System;
+using System.Diagnostics;
+using System.Web;
+using ErpWeb.Services.MyCode;
+
+namespace ErpWeb.Services.Models
+{
+	public partial class CourtFilingType_Search
+	{
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private int? _EntryID_1;
+		/// <remarks/>
+		public int? EntryID_1
+		{
+		   get { return _EntryID_1; }
+		   set { _EntryID_1 = value; }
+		}
+	
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private int? _EntryID_2;
+		/// <remarks/>
+		public int? EntryID_2
+		{
+		   get { return _EntryID_2; }
+		   set { _EntryID_2 = value; }
+		}
+	
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private int? _FilingTypeFK_1;
+		/// <remarks/>
+		public int? FilingTypeFK_1
+		{
+		   get { return _FilingTypeFK_1; }
+		   set { _FilingTypeFK_1 = value; }
+		}
+	
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private int? _FilingTypeFK_2;
+		/// <remarks/>
+		public int? FilingTypeFK_2
+		{
+		   get { return _FilingTypeFK_2; }
+		   set { _FilingTypeFK_2 = value; }
+		}
+	
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private decimal? _FilingFee_1;
+		/// <remarks/>
+		public decimal? FilingFee_1
+		{
+		   get { return _FilingFee_1; }
+		   set { _FilingFee_1 = value; }
+		}
+	
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private decimal? _FilingFee_2;
+		/// <remarks/>
+		public decimal? FilingFee_2
+		{
+		   get { return _FilingFee_2; }
+		   set { _FilingFee_2 = value; }
+		}
+	
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private int? _CurrencyFK_1;
+		/// <remarks/>
+		public int? CurrencyFK_1
+		{
+		   get { return _CurrencyFK_1; }
+		   set { _CurrencyFK_1 = value; }
+		}
+	
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private int? _CurrencyFK_2;
+		/// <remarks/>
+		public int? CurrencyFK_2
+		{
+		   get { return _CurrencyFK_2; }
+		   set { _CurrencyFK_2 = value; }
+		}
+	
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private int? _FeeFrequencyFK_1;
+		/// <remarks/>
+		public int? FeeFrequencyFK_1
+		{
+		   get { return _FeeFrequencyFK_1; }
+		   set { _FeeFrequencyFK_1 = value; }
+		}
+	
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private int? _FeeFrequencyFK_2;
+		/// <remarks/>
+		public int? FeeFrequencyFK_2
+		{
+		   get { return _FeeFrequencyFK_2; }
+		   set { _FeeFrequencyFK_2 = value; }
+		}
+	
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private DateTime? _StartDate_1;
+		/// <remarks/>
+		public DateTime? StartDate_1
+		{
+		   get { return _StartDate_1; }
+		   set { _StartDate_1 = value; }
+		}
+	
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private DateTime? _StartDate_2;
+		/// <remarks/>
+		public DateTime? StartDate_2
+		{
+		   get { return _StartDate_2; }
+		   set { _StartDate_2 = value; }
+		}
+	
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private DateTime? _EndDate_1;
+		/// <remarks/>
+		public DateTime? EndDate_1
+		{
+		   get { return _EndDate_1; }
+		   set { _EndDate_1 = value; }
+		}
+	
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private DateTime? _EndDate_2;
+		/// <remarks/>
+		public DateTime? EndDate_2
+		{
+		   get { return _EndDate_2; }
+		   set { _EndDate_2 = value; }
+		}
+	
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private int? _RevenueFK_1;
+		/// <remarks/>
+		public int? RevenueFK_1
+		{
+		   get { return _RevenueFK_1; }
+		   set { _RevenueFK_1 = value; }
+		}
+	
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private int? _RevenueFK_2;
+		/// <remarks/>
+		public int? RevenueFK_2
+		{
+		   get { return _RevenueFK_2; }
+		   set { _RevenueFK_2 = value; }
+		}
+	
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private int? _PostingChartFK_1;
+		/// <remarks/>
+		public int? PostingChartFK_1
+		{
+		   get { return _PostingChartFK_1; }
+		   set { _PostingChartFK_1 = value; }
+		}
+	
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private int? _PostingChartFK_2;
+		/// <remarks/>
+		public int? PostingChartFK_2
+		{
+		   get { return _PostingChartFK_2; }
+		   set { _PostingChartFK_2 = value; }
+		}
+	
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private bool? _IsRestrictedToLawyers_1;
+		/// <remarks/>
+		public bool? IsRestrictedToLawyers_1
+		{
+		   get { return _IsRestrictedToLawyers_1; }
+		   set { _IsRestrictedToLawyers_1 = value; }
+		}
+	
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private bool? _IsRestrictedToLawyers_2;
+		/// <remarks/>
+		public bool? IsRestrictedToLawyers_2
+		{
+		   get { return _IsRestrictedToLawyers_2; }
+		   set { _IsRestrictedToLawyers_2 = value; }
+		}
+	
+		private string _SysDataSP = "";
+	
+		public CourtFilingType_Search() {}
+		public string Search() {
+		return "Exec " + SysDataSP + " " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID ) + ", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID ) + "" + (EntryID_1 == null ? "" : " and EntryID >= "  + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true)) + "" + (EntryID_2 == null ? "" : " and EntryID <= "  + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true)) + "" + (FilingTypeFK_1 == null ? "" : " and FilingTypeFK >= "  + ErpWeb.Services.MyCode.Utils.valNull(FilingTypeFK_1.ToString(), true)) + "" + (FilingTypeFK_2 == null ? "" : " and FilingTypeFK <= "  + ErpWeb.Services.MyCode.Utils.valNull(FilingTypeFK_2.ToString(), true)) + "" + (FilingFee_1 == null ? "" : " and FilingFee >= "  + ErpWeb.Services.MyCode.Utils.valNull(FilingFee_1.ToString(), true)) + "" + (FilingFee_2 == null ? "" : " and FilingFee <= "  + ErpWeb.Services.MyCode.Utils.valNull(FilingFee_2.ToString(), true)) + "" + (CurrencyFK_1 == null ? "" : " and CurrencyFK >= "  + ErpWeb.Services.MyCode.Utils.valNull(CurrencyFK_1.ToString(), true)) + "" + (CurrencyFK_2 == null ? "" : " and CurrencyFK <= "  + ErpWeb.Services.MyCode.Utils.valNull(CurrencyFK_2.ToString(), true)) + "" + (FeeFrequencyFK_1 == null ? "" : " and FeeFrequencyFK >= "  + ErpWeb.Services.MyCode.Utils.valNull(FeeFrequencyFK_1.ToString(), true)) + "" + (FeeFrequencyFK_2 == null ? "" : " and FeeFrequencyFK <= "  + ErpWeb.Services.MyCode.Utils.valNull(FeeFrequencyFK_2.ToString(), true)) + "" + (StartDate_1 == null ? "" : " and StartDate >= "  + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(StartDate_1))) + "" + (StartDate_2 == null ? "" : " and StartDate <= "  + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(StartDate_2))) + "" + (EndDate_1 == null ? "" : " and EndDate >= "  + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(EndDate_1))) + "" + (EndDate_2 == null ? "" : " and EndDate <= "  + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(EndDate_2))) + "" + (RevenueFK_1 == null ? "" : " and RevenueFK >= "  + ErpWeb.Services.MyCode.Utils.valNull(RevenueFK_1.ToString(), true)) + "" + (RevenueFK_2 == null ? "" : " and RevenueFK <= "  + ErpWeb.Services.MyCode.Utils.valNull(RevenueFK_2.ToString(), true)) + "" + (PostingChartFK_1 == null ? "" : " and PostingChartFK >= "  + ErpWeb.Services.MyCode.Utils.valNull(PostingChartFK_1.ToString(), true)) + "" + (PostingChartFK_2 == null ? "" : " and PostingChartFK <= "  + ErpWeb.Services.MyCode.Utils.valNull(PostingChartFK_2.ToString(), true)) + "" + (IsRestrictedToLawyers_1 == null ? "" : " and IsRestrictedToLawyers = "  + ErpWeb.Services.MyCode.Utils.valNull(IsRestrictedToLawyers_1.ToString(), true)) + "";
+		}
+	}
+}

@@ -1,0 +1,1726 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel.DataAnnotations.Schema;
+using System.Diagnostics;
+using System.Globalization;
+using System.Threading.Tasks;
+using ErpWeb.Services.MyCode;
+
+namespace ErpWeb.Services.Models
+{
+    /// <summary>
+    /// Simple DTO Model for table [tbCurrency]
+    /// </summary>
+    [Table("tbCurrency", Schema = "dbo")]
+    public partial class Currency
+    {
+
+        //Private fields for properties ----------------------------------------------
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private int _EntryID;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private string _CurrencyName;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private string _Code;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private string _CurrencyMajor;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private string _CurrencyMinor;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private string _CurrencyMajorSymbol;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private string _CurrencyMinorSymbol;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private string _CurrencyMajorNameLong;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private string _CurrencyMajorNameShort;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private string _CurrencyMinorNameLong;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private string _CurrencyMinorNameShort;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private int? _CreatedBy;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private DateTime? _CreatedOn;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private int? _UpdatedBy;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private DateTime? _UpdatedOn;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private bool _IsDeleted;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private long _SysRowVersion;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private int? _AddressCountryFK;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private string _SysRef;
+
+        private static string _TableNameStatic = global::A.OTWB.B(368037);
+
+        public string _ModelName => global::A.OTWB.B(94898);
+
+        public string _TableName => global::A.OTWB.B(367125);
+        public string _SelectSQL => global::A.OTWB.B(367146);
+
+        /// <summary>
+        /// Override the ToString() method for more speedy representation 
+        /// </summary>
+        /// <returns></returns>
+        public override string ToString()
+        {
+            return ToStringUrlParameters().Replace(global::A.OTWB.B(10112), global::A.OTWB.B(4394)).Replace(global::A.OTWB.B(15062), global::A.OTWB.B(8419)).Replace(global::A.OTWB.B(6461), "");
+        }
+
+        /// <summary>
+        /// Use this function to get json version for this class
+        /// </summary>
+        /// <param name="withParents">Whether or not to use models that this class is dependent on</param>
+        /// <returns></returns>
+        public string ToStringJson(bool withParents = true)
+        {
+            return ToStringUrlParameters(withParents).Replace(global::A.OTWB.B(10112), global::A.OTWB.B(4394)).Replace(global::A.OTWB.B(15062), global::A.OTWB.B(8419)).Replace(global::A.OTWB.B(3788), global::A.OTWB.B(11900)).Replace(global::A.OTWB.B(15067), global::A.OTWB.B(3604)).Replace(global::A.OTWB.B(15074), global::A.OTWB.B(15079));
+        }
+
+        /// <summary>
+        /// Get URI prameter representation for this class
+        /// </summary>
+        /// <param name="withParents">Whether or not to use models that this class is dependent on</param>
+        /// <returns></returns>
+        public string ToStringUrlParameters(bool withParents = false)
+        {
+            return global::A.OTWB.B(8419) + (EntryID >= 1 ? global::A.OTWB.B(15084) + EntryID.ToString() + global::A.OTWB.B(6461) : global::A.OTWB.B(15109)) + (!string.IsNullOrEmpty(CurrencyName) ? global::A.OTWB.B(279185) + CurrencyName + global::A.OTWB.B(6461) : global::A.OTWB.B(279220)) + (!string.IsNullOrEmpty(Code) ? global::A.OTWB.B(367205) + Code + global::A.OTWB.B(6461) : global::A.OTWB.B(367224)) + (!string.IsNullOrEmpty(CurrencyMajor) ? global::A.OTWB.B(367245) + CurrencyMajor + global::A.OTWB.B(6461) : global::A.OTWB.B(367282)) + (!string.IsNullOrEmpty(CurrencyMinor) ? global::A.OTWB.B(367321) + CurrencyMinor + global::A.OTWB.B(6461) : global::A.OTWB.B(367358)) + (!string.IsNullOrEmpty(CurrencyMajorSymbol) ? global::A.OTWB.B(367397) + CurrencyMajorSymbol + global::A.OTWB.B(6461) : global::A.OTWB.B(367446)) + (!string.IsNullOrEmpty(CurrencyMinorSymbol) ? global::A.OTWB.B(367497) + CurrencyMinorSymbol + global::A.OTWB.B(6461) : global::A.OTWB.B(367546)) + (!string.IsNullOrEmpty(CurrencyMajorNameLong) ? global::A.OTWB.B(367597) + CurrencyMajorNameLong + global::A.OTWB.B(6461) : global::A.OTWB.B(367650)) + (!string.IsNullOrEmpty(CurrencyMajorNameShort) ? global::A.OTWB.B(367705) + CurrencyMajorNameShort + global::A.OTWB.B(6461) : global::A.OTWB.B(367760)) + (!string.IsNullOrEmpty(CurrencyMinorNameLong) ? global::A.OTWB.B(367817) + CurrencyMinorNameLong + global::A.OTWB.B(6461) : global::A.OTWB.B(367870)) + (!string.IsNullOrEmpty(CurrencyMinorNameShort) ? global::A.OTWB.B(367925) + CurrencyMinorNameShort + global::A.OTWB.B(6461) : global::A.OTWB.B(367980)) + (CreatedBy == null ? global::A.OTWB.B(15897) : global::A.OTWB.B(15868) + CreatedBy.ToString() + global::A.OTWB.B(6461)) + (CreatedOn == null ? global::A.OTWB.B(15957) : global::A.OTWB.B(15928) + CreatedOn.ToString() + global::A.OTWB.B(6461)) + (UpdatedBy == null ? global::A.OTWB.B(16017) : global::A.OTWB.B(15988) + UpdatedBy.ToString() + global::A.OTWB.B(6461)) + (UpdatedOn == null ? global::A.OTWB.B(16077) : global::A.OTWB.B(16048) + UpdatedOn.ToString() + global::A.OTWB.B(6461)) + global::A.OTWB.B(16108) + IsDeleted.ToString() + global::A.OTWB.B(16137) + SysRowVersion.ToString() + global::A.OTWB.B(6461) + (AddressCountryFK == null ? "" : withParents ? global::A.OTWB.B(237657) + AddressCountryAddressCountryFK.ToStringUrlParameters(withParents) + global::A.OTWB.B(3607) : global::A.OTWB.B(237614) + AddressCountryFK.ToString() + global::A.OTWB.B(6461)) + (!string.IsNullOrEmpty(SysRef) ? global::A.OTWB.B(16176) + SysRef + global::A.OTWB.B(6461) : global::A.OTWB.B(16199)) + global::A.OTWB.B(16224);
+        }
+
+        /// <summary>
+        /// Get Url representation for this class | contains inner double quotes that fail Html Web Requests if not replaced
+        /// </summary>
+        /// <returns></returns>
+        public string ToStringUrl()
+        {
+            return ToStringUrlParameters().Replace(global::A.OTWB.B(8419), "").Replace(global::A.OTWB.B(16224), "").Replace(global::A.OTWB.B(6461), "");
+        }
+
+        ///<summary>
+        ///CurrencyFK_AddressCountry : 
+        ///[MANY]AddressCountry(s) : [ONE]Currency
+        ///</summary>
+        ///<param name="sqlFilter"> SQL WHERE clause that should be added to filter the objects retrieved </param >
+        ///<returns>List of objects referenced by this Currency</returns>
+        public virtual async Task<ICollection<AddressCountry>> AddressCountryCurrencyFKs(string sqlFilter = "")
+        {
+            var theRemoteObject = await AddressCountry.DownloadCurrencyFKs_Remote(EntryID, sqlFilter);
+            return theRemoteObject;
+        }
+
+        ///<summary>
+        ///CurrencyFK_BankAccount : 
+        ///[MANY]BankAccount(s) : [ONE]Currency
+        ///</summary>
+        ///<param name="sqlFilter"> SQL WHERE clause that should be added to filter the objects retrieved </param >
+        ///<returns>List of objects referenced by this Currency</returns>
+        public virtual async Task<ICollection<BankAccount>> BankAccountCurrencyFKs(string sqlFilter = "")
+        {
+            var theRemoteObject = await BankAccount.DownloadCurrencyFKs_Remote(EntryID, sqlFilter);
+            return theRemoteObject;
+        }
+
+        ///<summary>
+        ///CurrencyFK_BankDeposit : 
+        ///[MANY]BankDeposit(s) : [ONE]Currency
+        ///</summary>
+        ///<param name="sqlFilter"> SQL WHERE clause that should be added to filter the objects retrieved </param >
+        ///<returns>List of objects referenced by this Currency</returns>
+        public virtual async Task<ICollection<BankDeposit>> BankDepositCurrencyFKs(string sqlFilter = "")
+        {
+            var theRemoteObject = await BankDeposit.DownloadCurrencyFKs_Remote(EntryID, sqlFilter);
+            return theRemoteObject;
+        }
+
+        ///<summary>
+        ///CurrencyFK_BankPayment : 
+        ///[MANY]BankPayment(s) : [ONE]Currency
+        ///</summary>
+        ///<param name="sqlFilter"> SQL WHERE clause that should be added to filter the objects retrieved </param >
+        ///<returns>List of objects referenced by this Currency</returns>
+        public virtual async Task<ICollection<BankPayment>> BankPaymentCurrencyFKs(string sqlFilter = "")
+        {
+            var theRemoteObject = await BankPayment.DownloadCurrencyFKs_Remote(EntryID, sqlFilter);
+            return theRemoteObject;
+        }
+
+        ///<summary>
+        ///CurrencyFK_BillBoardRate : 
+        ///[MANY]BillBoardRate(s) : [ONE]Currency
+        ///</summary>
+        ///<param name="sqlFilter"> SQL WHERE clause that should be added to filter the objects retrieved </param >
+        ///<returns>List of objects referenced by this Currency</returns>
+        public virtual async Task<ICollection<BillBoardRate>> BillBoardRateCurrencyFKs(string sqlFilter = "")
+        {
+            var theRemoteObject = await BillBoardRate.DownloadCurrencyFKs_Remote(EntryID, sqlFilter);
+            return theRemoteObject;
+        }
+
+        /// <summary>
+        /// BillsDet_Currency : [MANY]BillsDet(s) ... [ONE]Currency
+        /// </summary>
+        /// <param name="sqlFilter"> SQL WHERE clause that should be added to filter the objects retrieved </param> 
+        /// <returns>List of objects referenced by this Currency</returns>
+        public virtual async Task<ICollection<BillDetails>> BillDetailsCurrencyFKs(string sqlFilter = "")
+        {
+            var theRemoteObject = await BillDetails.DownloadCurrencyFKs_Remote(EntryID, sqlFilter);
+            return theRemoteObject;
+        }
+
+        ///<summary>
+        ///CurrencyFK_BilledCacItem : 
+        ///[MANY]BilledCacItem(s) : [ONE]Currency
+        ///</summary>
+        ///<param name="sqlFilter"> SQL WHERE clause that should be added to filter the objects retrieved </param >
+        ///<returns>List of objects referenced by this Currency</returns>
+        public virtual async Task<ICollection<BilledCacItem>> BilledCacItemCurrencyFKs(string sqlFilter = "")
+        {
+            var theRemoteObject = await BilledCacItem.DownloadCurrencyFKs_Remote(EntryID, sqlFilter);
+            return theRemoteObject;
+        }
+
+        ///<summary>
+        ///CurrencyFK_BilledCustomerItem : 
+        ///[MANY]BilledCustomerItem(s) : [ONE]Currency
+        ///</summary>
+        ///<param name="sqlFilter"> SQL WHERE clause that should be added to filter the objects retrieved </param >
+        ///<returns>List of objects referenced by this Currency</returns>
+        public virtual async Task<ICollection<BilledCustomerItem>> BilledCustomerItemCurrencyFKs(string sqlFilter = "")
+        {
+            var theRemoteObject = await BilledCustomerItem.DownloadCurrencyFKs_Remote(EntryID, sqlFilter);
+            return theRemoteObject;
+        }
+
+        ///<summary>
+        ///CurrencyFK_BilledMeterItem : 
+        ///[MANY]BilledMeterItem(s) : [ONE]Currency
+        ///</summary>
+        ///<param name="sqlFilter"> SQL WHERE clause that should be added to filter the objects retrieved </param >
+        ///<returns>List of objects referenced by this Currency</returns>
+        public virtual async Task<ICollection<BilledMeterItem>> BilledMeterItemCurrencyFKs(string sqlFilter = "")
+        {
+            var theRemoteObject = await BilledMeterItem.DownloadCurrencyFKs_Remote(EntryID, sqlFilter);
+            return theRemoteObject;
+        }
+
+        ///<summary>
+        ///CurrencyFK_BilledPreviousYearsArrears : 
+        ///[MANY]BilledPreviousYearsArrears(s) : [ONE]Currency
+        ///</summary>
+        ///<param name="sqlFilter"> SQL WHERE clause that should be added to filter the objects retrieved </param >
+        ///<returns>List of objects referenced by this Currency</returns>
+        public virtual async Task<ICollection<BilledPreviousYearsArrears>> BilledPreviousYearsArrearsCurrencyFKs(string sqlFilter = "")
+        {
+            var theRemoteObject = await BilledPreviousYearsArrears.DownloadCurrencyFKs_Remote(EntryID, sqlFilter);
+            return theRemoteObject;
+        }
+
+        ///<summary>
+        ///CurrencyFK_BilledPropertyItem : 
+        ///[MANY]BilledPropertyItem(s) : [ONE]Currency
+        ///</summary>
+        ///<param name="sqlFilter"> SQL WHERE clause that should be added to filter the objects retrieved </param >
+        ///<returns>List of objects referenced by this Currency</returns>
+        public virtual async Task<ICollection<BilledPropertyItem>> BilledPropertyItemCurrencyFKs(string sqlFilter = "")
+        {
+            var theRemoteObject = await BilledPropertyItem.DownloadCurrencyFKs_Remote(EntryID, sqlFilter);
+            return theRemoteObject;
+        }
+
+        /// <summary>
+        /// BilledStockItem_Currency : [MANY]BilledStockItem(s) ... [ONE]Currency
+        /// </summary>
+        /// <param name="sqlFilter"> SQL WHERE clause that should be added to filter the objects retrieved </param> 
+        /// <returns>List of objects referenced by this Currency</returns>
+        public virtual async Task<ICollection<BilledStockItem>> BilledStockItemCurrencyFKs(string sqlFilter = "")
+        {
+            var theRemoteObject = await BilledStockItem.DownloadCurrencyFKs_Remote(EntryID, sqlFilter);
+            return theRemoteObject;
+        }
+
+        ///<summary>
+        ///CurrencyFK_BilledVehicleItem : 
+        ///[MANY]BilledVehicleItem(s) : [ONE]Currency
+        ///</summary>
+        ///<param name="sqlFilter"> SQL WHERE clause that should be added to filter the objects retrieved </param >
+        ///<returns>List of objects referenced by this Currency</returns>
+        public virtual async Task<ICollection<BilledVehicleItem>> BilledVehicleItemCurrencyFKs(string sqlFilter = "")
+        {
+            var theRemoteObject = await BilledVehicleItem.DownloadCurrencyFKs_Remote(EntryID, sqlFilter);
+            return theRemoteObject;
+        }
+
+        /// <summary>
+        /// BillsItem_Currency : [MANY]BillsItem(s) ... [ONE]Currency
+        /// </summary>
+        /// <param name="sqlFilter"> SQL WHERE clause that should be added to filter the objects retrieved </param> 
+        /// <returns>List of objects referenced by this Currency</returns>
+        public virtual async Task<ICollection<BillItem>> BillItemCurrencyFKs(string sqlFilter = "")
+        {
+            var theRemoteObject = await BillItem.DownloadCurrencyFKs_Remote(EntryID, sqlFilter);
+            return theRemoteObject;
+        }
+
+        ///<summary>
+        ///CurrencyFK_CollectionType : 
+        ///[MANY]CollectionType(s) : [ONE]Currency
+        ///</summary>
+        ///<param name="sqlFilter"> SQL WHERE clause that should be added to filter the objects retrieved </param >
+        ///<returns>List of objects referenced by this Currency</returns>
+        public virtual async Task<ICollection<CollectionType>> CollectionTypeCurrencyFKs(string sqlFilter = "")
+        {
+            var theRemoteObject = await CollectionType.DownloadCurrencyFkCt_Remote(EntryID, sqlFilter);
+            return theRemoteObject;
+        }
+
+        ///<summary>
+        ///CurrencyFK_Contract : 
+        ///[MANY]Contract(s) : [ONE]Currency
+        ///</summary>
+        ///<param name="sqlFilter"> SQL WHERE clause that should be added to filter the objects retrieved </param >
+        ///<returns>List of objects referenced by this Currency</returns>
+        public virtual async Task<ICollection<Contract>> ContractCurrencyFKs(string sqlFilter = "")
+        {
+            var theRemoteObject = await Contract.DownloadCurrencyFKs_Remote(EntryID, sqlFilter);
+            return theRemoteObject;
+        }
+
+        ///<summary>
+        ///CurrencyFK_CorporateFinancialDetails : 
+        ///[MANY]CorporateFinancialDetails(s) : [ONE]Currency
+        ///</summary>
+        ///<param name="sqlFilter"> SQL WHERE clause that should be added to filter the objects retrieved </param >
+        ///<returns>List of objects referenced by this Currency</returns>
+        public virtual async Task<ICollection<CorporateFinancialDetails>> CorporateFinancialDetailsCurrencyFKs(string sqlFilter = "")
+        {
+            var theRemoteObject = await CorporateFinancialDetails.DownloadCurrencyFKs_Remote(EntryID, sqlFilter);
+            return theRemoteObject;
+        }
+
+        ///<summary>
+        ///CurrencyFK_CorporateStaffing : 
+        ///[MANY]CorporateStaffing(s) : [ONE]Currency
+        ///</summary>
+        ///<param name="sqlFilter"> SQL WHERE clause that should be added to filter the objects retrieved </param >
+        ///<returns>List of objects referenced by this Currency</returns>
+        public virtual async Task<ICollection<CorporateStaffing>> CorporateStaffingCurrencyFKs(string sqlFilter = "")
+        {
+            var theRemoteObject = await CorporateStaffing.DownloadCurrencyFKs_Remote(EntryID, sqlFilter);
+            return theRemoteObject;
+        }
+
+        ///<summary>
+        ///CurrencyFK_CourierCharges : 
+        ///[MANY]CourierCharges(s) : [ONE]Currency
+        ///</summary>
+        ///<param name="sqlFilter"> SQL WHERE clause that should be added to filter the objects retrieved </param >
+        ///<returns>List of objects referenced by this Currency</returns>
+        public virtual async Task<ICollection<CourierCharges>> CourierChargesCurrencyFKs(string sqlFilter = "")
+        {
+            var theRemoteObject = await CourierCharges.DownloadCurrencyFKs_Remote(EntryID, sqlFilter);
+            return theRemoteObject;
+        }
+
+        ///<summary>
+        ///CurrencyFK_CourierChargesPremium : 
+        ///[MANY]CourierChargesPremium(s) : [ONE]Currency
+        ///</summary>
+        ///<param name="sqlFilter"> SQL WHERE clause that should be added to filter the objects retrieved </param >
+        ///<returns>List of objects referenced by this Currency</returns>
+        public virtual async Task<ICollection<CourierChargesPremium>> CourierChargesPremiumCurrencyFKs(string sqlFilter = "")
+        {
+            var theRemoteObject = await CourierChargesPremium.DownloadCurrencyFKs_Remote(EntryID, sqlFilter);
+            return theRemoteObject;
+        }
+
+        ///<summary>
+        ///CurrencyFK_CourtFilingType : 
+        ///[MANY]CourtFilingType(s) : [ONE]Currency
+        ///</summary>
+        ///<param name="sqlFilter"> SQL WHERE clause that should be added to filter the objects retrieved </param >
+        ///<returns>List of objects referenced by this Currency</returns>
+        public virtual async Task<ICollection<CourtFilingType>> CourtFilingTypeCurrencyFKs(string sqlFilter = "")
+        {
+            var theRemoteObject = await CourtFilingType.DownloadCurrencyFKs_Remote(EntryID, sqlFilter);
+            return theRemoteObject;
+        }
+
+        ///<summary>
+        ///CurrencyFK_CustomerBankAccount : 
+        ///[MANY]CustomerBankAccount(s) : [ONE]Currency
+        ///</summary>
+        ///<param name="sqlFilter"> SQL WHERE clause that should be added to filter the objects retrieved </param >
+        ///<returns>List of objects referenced by this Currency</returns>
+        public virtual async Task<ICollection<CustomerBankAccount>> CustomerBankAccountCurrencyFKs(string sqlFilter = "")
+        {
+            var theRemoteObject = await CustomerBankAccount.DownloadCurrencyFKs_Remote(EntryID, sqlFilter);
+            return theRemoteObject;
+        }
+
+        ///<summary>
+        ///CurrencyFK_CustomsDuty : 
+        ///[MANY]CustomsDuty(s) : [ONE]Currency
+        ///</summary>
+        ///<param name="sqlFilter"> SQL WHERE clause that should be added to filter the objects retrieved </param >
+        ///<returns>List of objects referenced by this Currency</returns>
+        public virtual async Task<ICollection<CustomsDuty>> CustomsDutyCurrencyFKs(string sqlFilter = "")
+        {
+            var theRemoteObject = await CustomsDuty.DownloadCurrencyFKs_Remote(EntryID, sqlFilter);
+            return theRemoteObject;
+        }
+
+        ///<summary>
+        ///CurrencyFK_DirectLoanRequest : 
+        ///[MANY]DirectLoanRequest(s) : [ONE]Currency
+        ///</summary>
+        ///<param name="sqlFilter"> SQL WHERE clause that should be added to filter the objects retrieved </param >
+        ///<returns>List of objects referenced by this Currency</returns>
+        public virtual async Task<ICollection<DirectLoanRequest>> DirectLoanRequestCurrencyFKs(string sqlFilter = "")
+        {
+            var theRemoteObject = await DirectLoanRequest.DownloadCurrencyFKs_Remote(EntryID, sqlFilter);
+            return theRemoteObject;
+        }
+
+        ///<summary>
+        ///CurrencyFK_DonationRequest : 
+        ///[MANY]DonationRequest(s) : [ONE]Currency
+        ///</summary>
+        ///<param name="sqlFilter"> SQL WHERE clause that should be added to filter the objects retrieved </param >
+        ///<returns>List of objects referenced by this Currency</returns>
+        public virtual async Task<ICollection<DonationRequest>> DonationRequestCurrencyFKs(string sqlFilter = "")
+        {
+            var theRemoteObject = await DonationRequest.DownloadCurrencyFKs_Remote(EntryID, sqlFilter);
+            return theRemoteObject;
+        }
+
+        /// <summary>
+        /// EmployeeBankAccount_Currency : [MANY]EmployeeBankAccount(s) ... [ONE]Currency
+        /// </summary>
+        /// <param name="sqlFilter"> SQL WHERE clause that should be added to filter the objects retrieved </param> 
+        /// <returns>List of objects referenced by this Currency</returns>
+        public virtual async Task<ICollection<EmployeeBankAccount>> EmployeeBankAccountCurrencyFKs(string sqlFilter = "")
+        {
+            var theRemoteObject = await EmployeeBankAccount.DownloadCurrencyFKs_Remote(EntryID, sqlFilter);
+            return theRemoteObject;
+        }
+
+        ///<summary>
+        ///CurrencyFK_EventsFare : 
+        ///[MANY]EventsFare(s) : [ONE]Currency
+        ///</summary>
+        ///<param name="sqlFilter"> SQL WHERE clause that should be added to filter the objects retrieved </param >
+        ///<returns>List of objects referenced by this Currency</returns>
+        public virtual async Task<ICollection<EventsFare>> EventsFareCurrencyFKs(string sqlFilter = "")
+        {
+            var theRemoteObject = await EventsFare.DownloadCurrencyFKs_Remote(EntryID, sqlFilter);
+            return theRemoteObject;
+        }
+
+        ///<summary>
+        ///CurrencyFK_ExchangeRate : 
+        ///[MANY]ExchangeRate(s) : [ONE]Currency
+        ///</summary>
+        ///<param name="sqlFilter"> SQL WHERE clause that should be added to filter the objects retrieved </param >
+        ///<returns>List of objects referenced by this Currency</returns>
+        public virtual async Task<ICollection<ExchangeRate>> ExchangeRateCurrencyFKs(string sqlFilter = "")
+        {
+            var theRemoteObject = await ExchangeRate.DownloadCurrencyFKs_Remote(EntryID, sqlFilter);
+            return theRemoteObject;
+        }
+
+        ///<summary>
+        ///CurrencyFK_FADisposals : 
+        ///[MANY]FADisposals(s) : [ONE]Currency
+        ///</summary>
+        ///<param name="sqlFilter"> SQL WHERE clause that should be added to filter the objects retrieved </param >
+        ///<returns>List of objects referenced by this Currency</returns>
+        public virtual async Task<ICollection<FADisposals>> FADisposalsCurrencyFKs(string sqlFilter = "")
+        {
+            var theRemoteObject = await FADisposals.DownloadCurrencyFKs_Remote(EntryID, sqlFilter);
+            return theRemoteObject;
+        }
+
+        ///<summary>
+        ///CurrencyFK_Formq : 
+        ///[MANY]Formq(s) : [ONE]Currency
+        ///</summary>
+        ///<param name="sqlFilter"> SQL WHERE clause that should be added to filter the objects retrieved </param >
+        ///<returns>List of objects referenced by this Currency</returns>
+        public virtual async Task<ICollection<Formq>> FormqCurrencyFKs(string sqlFilter = "")
+        {
+            var theRemoteObject = await Formq.DownloadCurrencyFKs_Remote(EntryID, sqlFilter);
+            return theRemoteObject;
+        }
+
+        ///<summary>
+        ///CurrencyFK_GLTrans : 
+        ///[MANY]GLTrans(s) : [ONE]Currency
+        ///</summary>
+        ///<param name="sqlFilter"> SQL WHERE clause that should be added to filter the objects retrieved </param >
+        ///<returns>List of objects referenced by this Currency</returns>
+        public virtual async Task<ICollection<GLTrans>> GLTransCurrencyFKs(string sqlFilter = "")
+        {
+            var theRemoteObject = await GLTrans.DownloadCurrencyFKs_Remote(EntryID, sqlFilter);
+            return theRemoteObject;
+        }
+
+        ///<summary>
+        ///CurrencyFK_IceCheck : 
+        ///[MANY]IceCheck(s) : [ONE]Currency
+        ///</summary>
+        ///<param name="sqlFilter"> SQL WHERE clause that should be added to filter the objects retrieved </param >
+        ///<returns>List of objects referenced by this Currency</returns>
+        public virtual async Task<ICollection<IceCheck>> IceCheckCurrencyFKs(string sqlFilter = "")
+        {
+            var theRemoteObject = await IceCheck.DownloadCurrencyFKs_Remote(EntryID, sqlFilter);
+            return theRemoteObject;
+        }
+
+        ///<summary>
+        ///CurrencyFK_IcePayment : 
+        ///[MANY]IcePayment(s) : [ONE]Currency
+        ///</summary>
+        ///<param name="sqlFilter"> SQL WHERE clause that should be added to filter the objects retrieved </param >
+        ///<returns>List of objects referenced by this Currency</returns>
+        public virtual async Task<ICollection<IcePayment>> IcePaymentAssessmentCurrencyFKs(string sqlFilter = "")
+        {
+            var theRemoteObject = await IcePayment.DownloadAssessmentFKs_Remote(EntryID, sqlFilter);
+            return theRemoteObject;
+        }
+
+        ///<summary>
+        ///CurrencyFK_InspectionTypeFees : 
+        ///[MANY]InspectionTypeFees(s) : [ONE]Currency
+        ///</summary>
+        ///<param name="sqlFilter"> SQL WHERE clause that should be added to filter the objects retrieved </param >
+        ///<returns>List of objects referenced by this Currency</returns>
+        public virtual async Task<ICollection<InspectionTypeFees>> InspectionTypeFeesCurrencyFKs(string sqlFilter = "")
+        {
+            var theRemoteObject = await InspectionTypeFees.DownloadCurrencyFKs_Remote(EntryID, sqlFilter);
+            return theRemoteObject;
+        }
+
+        ///<summary>
+        ///CurrencyFK_Invoice : 
+        ///[MANY]Invoice(s) : [ONE]Currency
+        ///</summary>
+        ///<param name="sqlFilter"> SQL WHERE clause that should be added to filter the objects retrieved </param >
+        ///<returns>List of objects referenced by this Currency</returns>
+        public virtual async Task<ICollection<Invoice>> InvoiceCurrencyFKs(string sqlFilter = "")
+        {
+            var theRemoteObject = await Invoice.DownloadCurrencyFKs_Remote(EntryID, sqlFilter);
+            return theRemoteObject;
+        }
+
+        ///<summary>
+        ///CurrencyFK_InvoiceRequest : 
+        ///[MANY]InvoiceRequest(s) : [ONE]Currency
+        ///</summary>
+        ///<param name="sqlFilter"> SQL WHERE clause that should be added to filter the objects retrieved </param >
+        ///<returns>List of objects referenced by this Currency</returns>
+        public virtual async Task<ICollection<InvoiceRequest>> InvoiceRequestCurrencyFKs(string sqlFilter = "")
+        {
+            var theRemoteObject = await InvoiceRequest.DownloadCurrencyFKs_Remote(EntryID, sqlFilter);
+            return theRemoteObject;
+        }
+
+        ///<summary>
+        ///CurrencyFK_InvoiceRequestQuotes : 
+        ///[MANY]InvoiceRequestQuotes(s) : [ONE]Currency
+        ///</summary>
+        ///<param name="sqlFilter"> SQL WHERE clause that should be added to filter the objects retrieved </param >
+        ///<returns>List of objects referenced by this Currency</returns>
+        public virtual async Task<ICollection<InvoiceRequestQuotes>> InvoiceRequestQuotesCurrencyFKs(string sqlFilter = "")
+        {
+            var theRemoteObject = await InvoiceRequestQuotes.DownloadCurrencyFKs_Remote(EntryID, sqlFilter);
+            return theRemoteObject;
+        }
+
+        ///<summary>
+        ///CurrencyFK_ItemShipment : 
+        ///[MANY]ItemShipment(s) : [ONE]Currency
+        ///</summary>
+        ///<param name="sqlFilter"> SQL WHERE clause that should be added to filter the objects retrieved </param >
+        ///<returns>List of objects referenced by this Currency</returns>
+        public virtual async Task<ICollection<ItemShipment>> ItemShipmentCurrencyFKs(string sqlFilter = "")
+        {
+            var theRemoteObject = await ItemShipment.DownloadCurrencyFKs_Remote(EntryID, sqlFilter);
+            return theRemoteObject;
+        }
+
+        ///<summary>
+        ///CurrencyFK_JobAccountingTaxFees : 
+        ///[MANY]JobAccountingTaxFees(s) : [ONE]Currency
+        ///</summary>
+        ///<param name="sqlFilter"> SQL WHERE clause that should be added to filter the objects retrieved </param >
+        ///<returns>List of objects referenced by this Currency</returns>
+        public virtual async Task<ICollection<JobAccountingTaxFees>> JobAccountingTaxFeesCurrencyFKs(string sqlFilter = "")
+        {
+            var theRemoteObject = await JobAccountingTaxFees.DownloadCurrencyFKs_Remote(EntryID, sqlFilter);
+            return theRemoteObject;
+        }
+
+        ///<summary>
+        ///CurrencyFK_JobAdvancePayment : 
+        ///[MANY]JobAdvancePayment(s) : [ONE]Currency
+        ///</summary>
+        ///<param name="sqlFilter"> SQL WHERE clause that should be added to filter the objects retrieved </param >
+        ///<returns>List of objects referenced by this Currency</returns>
+        public virtual async Task<ICollection<JobAdvancePayment>> JobAdvancePaymentCurrencyFKs(string sqlFilter = "")
+        {
+            var theRemoteObject = await JobAdvancePayment.DownloadCurrencyFKs_Remote(EntryID, sqlFilter);
+            return theRemoteObject;
+        }
+
+        ///<summary>
+        ///CurrencyFK_JobAdvert : 
+        ///[MANY]JobAdvert(s) : [ONE]Currency
+        ///</summary>
+        ///<param name="sqlFilter"> SQL WHERE clause that should be added to filter the objects retrieved </param >
+        ///<returns>List of objects referenced by this Currency</returns>
+        public virtual async Task<ICollection<JobAdvert>> JobAdvertCurrencyFKs(string sqlFilter = "")
+        {
+            var theRemoteObject = await JobAdvert.DownloadCurrencyFKs_Remote(EntryID, sqlFilter);
+            return theRemoteObject;
+        }
+
+        ///<summary>
+        ///CurrencyFK_JobAirfare : 
+        ///[MANY]JobAirfare(s) : [ONE]Currency
+        ///</summary>
+        ///<param name="sqlFilter"> SQL WHERE clause that should be added to filter the objects retrieved </param >
+        ///<returns>List of objects referenced by this Currency</returns>
+        public virtual async Task<ICollection<JobAirfare>> JobAirfareCurrencyFKs(string sqlFilter = "")
+        {
+            var theRemoteObject = await JobAirfare.DownloadCurrencyFKs_Remote(EntryID, sqlFilter);
+            return theRemoteObject;
+        }
+
+        ///<summary>
+        ///CurrencyFK_JobAllowance : 
+        ///[MANY]JobAllowance(s) : [ONE]Currency
+        ///</summary>
+        ///<param name="sqlFilter"> SQL WHERE clause that should be added to filter the objects retrieved </param >
+        ///<returns>List of objects referenced by this Currency</returns>
+        public virtual async Task<ICollection<JobAllowance>> JobAllowanceCurrencyFKs(string sqlFilter = "")
+        {
+            var theRemoteObject = await JobAllowance.DownloadCurrencyFKs_Remote(EntryID, sqlFilter);
+            return theRemoteObject;
+        }
+
+        ///<summary>
+        ///CurrencyFK_JobAuditFees : 
+        ///[MANY]JobAuditFees(s) : [ONE]Currency
+        ///</summary>
+        ///<param name="sqlFilter"> SQL WHERE clause that should be added to filter the objects retrieved </param >
+        ///<returns>List of objects referenced by this Currency</returns>
+        public virtual async Task<ICollection<JobAuditFees>> JobAuditFeesCurrencyFKs(string sqlFilter = "")
+        {
+            var theRemoteObject = await JobAuditFees.DownloadCurrencyFKs_Remote(EntryID, sqlFilter);
+            return theRemoteObject;
+        }
+
+        ///<summary>
+        ///CurrencyFK_JobBandwidth : 
+        ///[MANY]JobBandwidth(s) : [ONE]Currency
+        ///</summary>
+        ///<param name="sqlFilter"> SQL WHERE clause that should be added to filter the objects retrieved </param >
+        ///<returns>List of objects referenced by this Currency</returns>
+        public virtual async Task<ICollection<JobBandwidth>> JobBandwidthCurrencyFKs(string sqlFilter = "")
+        {
+            var theRemoteObject = await JobBandwidth.DownloadCurrencyFKs_Remote(EntryID, sqlFilter);
+            return theRemoteObject;
+        }
+
+        ///<summary>
+        ///CurrencyFK_JobBuild : 
+        ///[MANY]JobBuildingInsurance(s) : [ONE]Currency
+        ///</summary>
+        ///<param name="sqlFilter"> SQL WHERE clause that should be added to filter the objects retrieved </param >
+        ///<returns>List of objects referenced by this Currency</returns>
+        public virtual async Task<ICollection<JobBuildingInsurance>> JobBuildingInsuranceCurrencyFKs(string sqlFilter = "")
+        {
+            var theRemoteObject = await JobBuildingInsurance.DownloadCurrencyFKs_Remote(EntryID, sqlFilter);
+            return theRemoteObject;
+        }
+
+        ///<summary>
+        ///CurrencyFK_JobBuildingMtce : 
+        ///[MANY]JobBuildingMtce(s) : [ONE]Currency
+        ///</summary>
+        ///<param name="sqlFilter"> SQL WHERE clause that should be added to filter the objects retrieved </param >
+        ///<returns>List of objects referenced by this Currency</returns>
+        public virtual async Task<ICollection<JobBuildingMtce>> JobBuildingMtceCurrencyFKs(string sqlFilter = "")
+        {
+            var theRemoteObject = await JobBuildingMtce.DownloadCurrencyFKs_Remote(EntryID, sqlFilter);
+            return theRemoteObject;
+        }
+
+        ///<summary>
+        ///CurrencyFK_JobContractPayment : 
+        ///[MANY]JobContractPayment(s) : [ONE]Currency
+        ///</summary>
+        ///<param name="sqlFilter"> SQL WHERE clause that should be added to filter the objects retrieved </param >
+        ///<returns>List of objects referenced by this Currency</returns>
+        public virtual async Task<ICollection<JobContractPayment>> JobContractPaymentCurrencyFKs(string sqlFilter = "")
+        {
+            var theRemoteObject = await JobContractPayment.DownloadCurrencyFKs_Remote(EntryID, sqlFilter);
+            return theRemoteObject;
+        }
+
+        ///<summary>
+        ///CurrencyFK_JobCustomsClearanceGoods : 
+        ///[MANY]JobCustomsClearance(s) : [ONE]Currency
+        ///</summary>
+        ///<param name="sqlFilter"> SQL WHERE clause that should be added to filter the objects retrieved </param >
+        ///<returns>List of objects referenced by this Currency</returns>
+        public virtual async Task<ICollection<JobCustomsClearance>> JobCustomsClearanceGoodsCurrencyFKs(string sqlFilter = "")
+        {
+            var theRemoteObject = await JobCustomsClearance.DownloadGoodsCurrencyFKs_Remote(EntryID, sqlFilter);
+            return theRemoteObject;
+        }
+
+        ///<summary>
+        ///CurrencyFK_JobCustomsClearance
+        ///[MANY]JobCustomsClearance(s) : [ONE]Currency
+        ///</summary>
+        ///<param name="sqlFilter"> SQL WHERE clause that should be added to filter the objects retrieved </param >
+        ///<returns>List of objects referenced by this Currency</returns>
+        public virtual async Task<ICollection<JobCustomsClearance>> JobCustomsClearanceCurrencyFKs(string sqlFilter = "")
+        {
+            var theRemoteObject = await JobCustomsClearance.DownloadCurrencyFKs_Remote(EntryID, sqlFilter);
+            return theRemoteObject;
+        }
+
+        ///<summary>
+        ///CurrencyFK_JobDrivingLicense : 
+        ///[MANY]JobDrivingLicense(s) : [ONE]Currency
+        ///</summary>
+        ///<param name="sqlFilter"> SQL WHERE clause that should be added to filter the objects retrieved </param >
+        ///<returns>List of objects referenced by this Currency</returns>
+        public virtual async Task<ICollection<JobDrivingLicense>> JobDrivingLicenseCurrencyFKs(string sqlFilter = "")
+        {
+            var theRemoteObject = await JobDrivingLicense.DownloadCurrencyFKs_Remote(EntryID, sqlFilter);
+            return theRemoteObject;
+        }
+
+        ///<summary>
+        ///CurrencyFK_JobElectricty : 
+        ///[MANY]JobElectricty(s) : [ONE]Currency
+        ///</summary>
+        ///<param name="sqlFilter"> SQL WHERE clause that should be added to filter the objects retrieved </param >
+        ///<returns>List of objects referenced by this Currency</returns>
+        public virtual async Task<ICollection<JobElectricty>> JobElectrictyCurrencyFKs(string sqlFilter = "")
+        {
+            var theRemoteObject = await JobElectricty.DownloadCurrencyFKs_Remote(EntryID, sqlFilter);
+            return theRemoteObject;
+        }
+
+        ///<summary>
+        ///CurrencyFK_JobEntertainement : 
+        ///[MANY]JobEntertainement(s) : [ONE]Currency
+        ///</summary>
+        ///<param name="sqlFilter"> SQL WHERE clause that should be added to filter the objects retrieved </param >
+        ///<returns>List of objects referenced by this Currency</returns>
+        public virtual async Task<ICollection<JobEntertainement>> JobEntertainementCurrencyFKs(string sqlFilter = "")
+        {
+            var theRemoteObject = await JobEntertainement.DownloadCurrencyFKs_Remote(EntryID, sqlFilter);
+            return theRemoteObject;
+        }
+
+        ///<summary>
+        ///CurrencyFK_JobEquipmentMtce : 
+        ///[MANY]JobEquipmentMtce(s) : [ONE]Currency
+        ///</summary>
+        ///<param name="sqlFilter"> SQL WHERE clause that should be added to filter the objects retrieved </param >
+        ///<returns>List of objects referenced by this Currency</returns>
+        public virtual async Task<ICollection<JobEquipmentMtce>> JobEquipmentMtceCurrencyFKs(string sqlFilter = "")
+        {
+            var theRemoteObject = await JobEquipmentMtce.DownloadCurrencyFKs_Remote(EntryID, sqlFilter);
+            return theRemoteObject;
+        }
+
+        ///<summary>
+        ///CurrencyFK_JobFuelSupply : 
+        ///[MANY]JobFuelSupply(s) : [ONE]Currency
+        ///</summary>
+        ///<param name="sqlFilter"> SQL WHERE clause that should be added to filter the objects retrieved </param >
+        ///<returns>List of objects referenced by this Currency</returns>
+        public virtual async Task<ICollection<JobFuelSupply>> JobFuelSupplyCurrencyFKs(string sqlFilter = "")
+        {
+            var theRemoteObject = await JobFuelSupply.DownloadCurrencyFKs_Remote(EntryID, sqlFilter);
+            return theRemoteObject;
+        }
+
+        ///<summary>
+        ///CurrencyFK_JobGenFuel : 
+        ///[MANY]JobGenFuel(s) : [ONE]Currency
+        ///</summary>
+        ///<param name="sqlFilter"> SQL WHERE clause that should be added to filter the objects retrieved </param >
+        ///<returns>List of objects referenced by this Currency</returns>
+        public virtual async Task<ICollection<JobGenFuel>> JobGenFuelCurrencyFKs(string sqlFilter = "")
+        {
+            var theRemoteObject = await JobGenFuel.DownloadCurrencyFKs_Remote(EntryID, sqlFilter);
+            return theRemoteObject;
+        }
+
+        ///<summary>
+        ///CurrencyFK_JobGenMtce : 
+        ///[MANY]JobGenMtce(s) : [ONE]Currency
+        ///</summary>
+        ///<param name="sqlFilter"> SQL WHERE clause that should be added to filter the objects retrieved </param >
+        ///<returns>List of objects referenced by this Currency</returns>
+        public virtual async Task<ICollection<JobGenMtce>> JobGenMtceCurrencyFKs(string sqlFilter = "")
+        {
+            var theRemoteObject = await JobGenMtce.DownloadCurrencyFKs_Remote(EntryID, sqlFilter);
+            return theRemoteObject;
+        }
+
+        ///<summary>
+        ///CurrencyFK_JobHotelStay : 
+        ///[MANY]JobHotelStay(s) : [ONE]Currency
+        ///</summary>
+        ///<param name="sqlFilter"> SQL WHERE clause that should be added to filter the objects retrieved </param >
+        ///<returns>List of objects referenced by this Currency</returns>
+        public virtual async Task<ICollection<JobHotelStay>> JobHotelStayCurrencyFKs(string sqlFilter = "")
+        {
+            var theRemoteObject = await JobHotelStay.DownloadCurrencyFKs_Remote(EntryID, sqlFilter);
+            return theRemoteObject;
+        }
+
+        ///<summary>
+        ///CurrencyFK_JobLegalFees : 
+        ///[MANY]JobLegalFees(s) : [ONE]Currency
+        ///</summary>
+        ///<param name="sqlFilter"> SQL WHERE clause that should be added to filter the objects retrieved </param >
+        ///<returns>List of objects referenced by this Currency</returns>
+        public virtual async Task<ICollection<JobLegalFees>> JobLegalFeesCurrencyFKs(string sqlFilter = "")
+        {
+            var theRemoteObject = await JobLegalFees.DownloadCurrencyFKs_Remote(EntryID, sqlFilter);
+            return theRemoteObject;
+        }
+
+        ///<summary>
+        ///CurrencyFK_JobMedical : 
+        ///[MANY]JobMedical(s) : [ONE]Currency
+        ///</summary>
+        ///<param name="sqlFilter"> SQL WHERE clause that should be added to filter the objects retrieved </param >
+        ///<returns>List of objects referenced by this Currency</returns>
+        public virtual async Task<ICollection<JobMedical>> JobMedicalCurrencyFKs(string sqlFilter = "")
+        {
+            var theRemoteObject = await JobMedical.DownloadCurrencyFKs_Remote(EntryID, sqlFilter);
+            return theRemoteObject;
+        }
+
+        ///<summary>
+        ///CurrencyFK_JobProfessionalFees : 
+        ///[MANY]JobProfessionalFees(s) : [ONE]Currency
+        ///</summary>
+        ///<param name="sqlFilter"> SQL WHERE clause that should be added to filter the objects retrieved </param >
+        ///<returns>List of objects referenced by this Currency</returns>
+        public virtual async Task<ICollection<JobProfessionalFees>> JobProfessionalFeesCurrencyFKs(string sqlFilter = "")
+        {
+            var theRemoteObject = await JobProfessionalFees.DownloadCurrencyFKs_Remote(EntryID, sqlFilter);
+            return theRemoteObject;
+        }
+
+        ///<summary>
+        ///CurrencyFK_JobSoftwareDevelopmentFees : 
+        ///[MANY]JobSoftwareDevelopmentFees(s) : [ONE]Currency
+        ///</summary>
+        ///<param name="sqlFilter"> SQL WHERE clause that should be added to filter the objects retrieved </param >
+        ///<returns>List of objects referenced by this Currency</returns>
+        public virtual async Task<ICollection<JobSoftwareDevelopmentFees>> JobSoftwareDevelopmentFeesCurrencyFKs(string sqlFilter = "")
+        {
+            var theRemoteObject = await JobSoftwareDevelopmentFees.DownloadCurrencyFKs_Remote(EntryID, sqlFilter);
+            return theRemoteObject;
+        }
+
+        ///<summary>
+        ///CurrencyFK_JobSoftwareLicenseFees : 
+        ///[MANY]JobSoftwareLicenseFees(s) : [ONE]Currency
+        ///</summary>
+        ///<param name="sqlFilter"> SQL WHERE clause that should be added to filter the objects retrieved </param >
+        ///<returns>List of objects referenced by this Currency</returns>
+        public virtual async Task<ICollection<JobSoftwareLicenseFees>> JobSoftwareLicenseFeesCurrencyFKs(string sqlFilter = "")
+        {
+            var theRemoteObject = await JobSoftwareLicenseFees.DownloadCurrencyFKs_Remote(EntryID, sqlFilter);
+            return theRemoteObject;
+        }
+
+        ///<summary>
+        ///CurrencyFK_JobSupplies : 
+        ///[MANY]JobSupplies(s) : [ONE]Currency
+        ///</summary>
+        ///<param name="sqlFilter"> SQL WHERE clause that should be added to filter the objects retrieved </param >
+        ///<returns>List of objects referenced by this Currency</returns>
+        public virtual async Task<ICollection<JobSupplies>> JobSuppliesCurrencyFKs(string sqlFilter = "")
+        {
+            var theRemoteObject = await JobSupplies.DownloadCurrencyFKs_Remote(EntryID, sqlFilter);
+            return theRemoteObject;
+        }
+
+        ///<summary>
+        ///CurrencyFK_JobTax : 
+        ///[MANY]JobTax(s) : [ONE]Currency
+        ///</summary>
+        ///<param name="sqlFilter"> SQL WHERE clause that should be added to filter the objects retrieved </param >
+        ///<returns>List of objects referenced by this Currency</returns>
+        public virtual async Task<ICollection<JobTax>> JobTaxCurrencyFKs(string sqlFilter = "")
+        {
+            var theRemoteObject = await JobTax.DownloadCurrencyFKs_Remote(EntryID, sqlFilter);
+            return theRemoteObject;
+        }
+
+        ///<summary>
+        ///CurrencyFK_JobTelephone : 
+        ///[MANY]JobTelephone(s) : [ONE]Currency
+        ///</summary>
+        ///<param name="sqlFilter"> SQL WHERE clause that should be added to filter the objects retrieved </param >
+        ///<returns>List of objects referenced by this Currency</returns>
+        public virtual async Task<ICollection<JobTelephone>> JobTelephoneCurrencyFKs(string sqlFilter = "")
+        {
+            var theRemoteObject = await JobTelephone.DownloadCurrencyFKs_Remote(EntryID, sqlFilter);
+            return theRemoteObject;
+        }
+
+        ///<summary>
+        ///CurrencyFK_JobTradingLicensePermits : 
+        ///[MANY]JobTradingLicensePermits(s) : [ONE]Currency
+        ///</summary>
+        ///<param name="sqlFilter"> SQL WHERE clause that should be added to filter the objects retrieved </param >
+        ///<returns>List of objects referenced by this Currency</returns>
+        public virtual async Task<ICollection<JobTradingLicensePermits>> JobTradingLicensePermitsCurrencyFKs(string sqlFilter = "")
+        {
+            var theRemoteObject = await JobTradingLicensePermits.DownloadCurrencyFKs_Remote(EntryID, sqlFilter);
+            return theRemoteObject;
+        }
+
+        ///<summary>
+        ///CurrencyFK_JobTraining : 
+        ///[MANY]JobTraining(s) : [ONE]Currency
+        ///</summary>
+        ///<param name="sqlFilter"> SQL WHERE clause that should be added to filter the objects retrieved </param >
+        ///<returns>List of objects referenced by this Currency</returns>
+        public virtual async Task<ICollection<JobTraining>> JobTrainingCurrencyFKs(string sqlFilter = "")
+        {
+            var theRemoteObject = await JobTraining.DownloadCurrencyFKs_Remote(EntryID, sqlFilter);
+            return theRemoteObject;
+        }
+
+        ///<summary>
+        ///CurrencyFK_JobTransportFare : 
+        ///[MANY]JobTransportFare(s) : [ONE]Currency
+        ///</summary>
+        ///<param name="sqlFilter"> SQL WHERE clause that should be added to filter the objects retrieved </param >
+        ///<returns>List of objects referenced by this Currency</returns>
+        public virtual async Task<ICollection<JobTransportFare>> JobTransportFareCurrencyFKs(string sqlFilter = "")
+        {
+            var theRemoteObject = await JobTransportFare.DownloadCurrencyFKs_Remote(EntryID, sqlFilter);
+            return theRemoteObject;
+        }
+
+        ///<summary>
+        ///CurrencyFK_JobVehicleFuel : 
+        ///[MANY]JobVehicleFuel(s) : [ONE]Currency
+        ///</summary>
+        ///<param name="sqlFilter"> SQL WHERE clause that should be added to filter the objects retrieved </param >
+        ///<returns>List of objects referenced by this Currency</returns>
+        public virtual async Task<ICollection<JobVehicleFuel>> JobVehicleFuelCurrencyFKs(string sqlFilter = "")
+        {
+            var theRemoteObject = await JobVehicleFuel.DownloadCurrencyFKs_Remote(EntryID, sqlFilter);
+            return theRemoteObject;
+        }
+
+        ///<summary>
+        ///CurrencyFK_JobVehicleInsurance : 
+        ///[MANY]JobVehicleInsurance(s) : [ONE]Currency
+        ///</summary>
+        ///<param name="sqlFilter"> SQL WHERE clause that should be added to filter the objects retrieved </param >
+        ///<returns>List of objects referenced by this Currency</returns>
+        public virtual async Task<ICollection<JobVehicleInsurance>> JobVehicleInsuranceCurrencyFKs(string sqlFilter = "")
+        {
+            var theRemoteObject = await JobVehicleInsurance.DownloadCurrencyFKs_Remote(EntryID, sqlFilter);
+            return theRemoteObject;
+        }
+
+        ///<summary>
+        ///CurrencyFK_JobVehicleLicense : 
+        ///[MANY]JobVehicleLicense(s) : [ONE]Currency
+        ///</summary>
+        ///<param name="sqlFilter"> SQL WHERE clause that should be added to filter the objects retrieved </param >
+        ///<returns>List of objects referenced by this Currency</returns>
+        public virtual async Task<ICollection<JobVehicleLicense>> JobVehicleLicenseCurrencyFKs(string sqlFilter = "")
+        {
+            var theRemoteObject = await JobVehicleLicense.DownloadCurrencyFKs_Remote(EntryID, sqlFilter);
+            return theRemoteObject;
+        }
+
+        ///<summary>
+        ///CurrencyFK_JobVehicleMtce : 
+        ///[MANY]JobVehicleMtce(s) : [ONE]Currency
+        ///</summary>
+        ///<param name="sqlFilter"> SQL WHERE clause that should be added to filter the objects retrieved </param >
+        ///<returns>List of objects referenced by this Currency</returns>
+        public virtual async Task<ICollection<JobVehicleMtce>> JobVehicleMtceCurrencyFKs(string sqlFilter = "")
+        {
+            var theRemoteObject = await JobVehicleMtce.DownloadCurrencyFKs_Remote(EntryID, sqlFilter);
+            return theRemoteObject;
+        }
+
+        ///<summary>
+        ///CurrencyFK_LicensedActivityRate : 
+        ///[MANY]LicensedActivityRate(s) : [ONE]Currency
+        ///</summary>
+        ///<param name="sqlFilter"> SQL WHERE clause that should be added to filter the objects retrieved </param >
+        ///<returns>List of objects referenced by this Currency</returns>
+        public virtual async Task<ICollection<LicensedActivityRate>> LicensedActivityRateCurrencyFKs(string sqlFilter = "")
+        {
+            var theRemoteObject = await LicensedActivityRate.DownloadCurrencyFKs_Remote(EntryID, sqlFilter);
+            return theRemoteObject;
+        }
+
+        ///<summary>
+        ///CurrencyFK_MedicalHospitalFee : 
+        ///[MANY]MedicalHospitalFee(s) : [ONE]Currency
+        ///</summary>
+        ///<param name="sqlFilter"> SQL WHERE clause that should be added to filter the objects retrieved </param >
+        ///<returns>List of objects referenced by this Currency</returns>
+        public virtual async Task<ICollection<MedicalHospitalFee>> MedicalHospitalFeeCurrencyFKs(string sqlFilter = "")
+        {
+            var theRemoteObject = await MedicalHospitalFee.DownloadCurrencyFKs_Remote(EntryID, sqlFilter);
+            return theRemoteObject;
+        }
+
+        ///<summary>
+        ///CurrencyFK_MembershipCategory : 
+        ///[MANY]MembershipCategory(s) : [ONE]Currency
+        ///</summary>
+        ///<param name="sqlFilter"> SQL WHERE clause that should be added to filter the objects retrieved </param >
+        ///<returns>List of objects referenced by this Currency</returns>
+        public virtual async Task<ICollection<MembershipCategory>> MembershipCategoryCurrencyFKs(string sqlFilter = "")
+        {
+            var theRemoteObject = await MembershipCategory.DownloadCurrencyFKs_Remote(EntryID, sqlFilter);
+            return theRemoteObject;
+        }
+
+        ///<summary>
+        ///CurrencyFK_MembershipCorporateBilling : 
+        ///[MANY]MembershipCorporateBilling(s) : [ONE]Currency
+        ///</summary>
+        ///<param name="sqlFilter"> SQL WHERE clause that should be added to filter the objects retrieved </param >
+        ///<returns>List of objects referenced by this Currency</returns>
+        public virtual async Task<ICollection<MembershipCorporateBilling>> MembershipCorporateBillingCurrencyFKs(string sqlFilter = "")
+        {
+            var theRemoteObject = await MembershipCorporateBilling.DownloadCurrencyFKs_Remote(EntryID, sqlFilter);
+            return theRemoteObject;
+        }
+
+        ///<summary>
+        ///CurrencyFK_MembershipNoncorporateBilling : 
+        ///[MANY]MembershipNoncorporateBilling(s) : [ONE]Currency
+        ///</summary>
+        ///<param name="sqlFilter"> SQL WHERE clause that should be added to filter the objects retrieved </param >
+        ///<returns>List of objects referenced by this Currency</returns>
+        public virtual async Task<ICollection<MembershipNoncorporateBilling>> MembershipNoncorporateBillingCurrencyFKs(string sqlFilter = "")
+        {
+            var theRemoteObject = await MembershipNoncorporateBilling.DownloadCurrencyFKs_Remote(EntryID, sqlFilter);
+            return theRemoteObject;
+        }
+
+        ///<summary>
+        ///CurrencyFK_NfcCard : 
+        ///[MANY]NfcCard(s) : [ONE]Currency
+        ///</summary>
+        ///<param name="sqlFilter"> SQL WHERE clause that should be added to filter the objects retrieved </param >
+        ///<returns>List of objects referenced by this Currency</returns>
+        public virtual async Task<ICollection<NfcCard>> NfcCardCurrencyFKs(string sqlFilter = "")
+        {
+            var theRemoteObject = await NfcCard.DownloadCurrencyFKs_Remote(EntryID, sqlFilter);
+            return theRemoteObject;
+        }
+
+        ///<summary>
+        ///CurrencyFK_NuisanceType : 
+        ///[MANY]NuisanceType(s) : [ONE]Currency
+        ///</summary>
+        ///<param name="sqlFilter"> SQL WHERE clause that should be added to filter the objects retrieved </param >
+        ///<returns>List of objects referenced by this Currency</returns>
+        public virtual async Task<ICollection<NuisanceType>> NuisanceTypeCurrencyFKs(string sqlFilter = "")
+        {
+            var theRemoteObject = await NuisanceType.DownloadCurrencyFKs_Remote(EntryID, sqlFilter);
+            return theRemoteObject;
+        }
+
+        ///<summary>
+        ///CurrencyFK_OnlineJob : 
+        ///[MANY]OnlineJob(s) : [ONE]Currency
+        ///</summary>
+        ///<param name="sqlFilter"> SQL WHERE clause that should be added to filter the objects retrieved </param >
+        ///<returns>List of objects referenced by this Currency</returns>
+        public virtual async Task<ICollection<OnlineJob>> OnlineJobCurrencyFKs(string sqlFilter = "")
+        {
+            var theRemoteObject = await OnlineJob.DownloadCurrencyFKs_Remote(EntryID, sqlFilter);
+            return theRemoteObject;
+        }
+
+        ///<summary>
+        ///CurrencyFK_ParkingZoneRate : 
+        ///[MANY]ParkingZoneRate(s) : [ONE]Currency
+        ///</summary>
+        ///<param name="sqlFilter"> SQL WHERE clause that should be added to filter the objects retrieved </param >
+        ///<returns>List of objects referenced by this Currency</returns>
+        public virtual async Task<ICollection<ParkingZoneRate>> ParkingZoneRateCurrencyFKs(string sqlFilter = "")
+        {
+            var theRemoteObject = await ParkingZoneRate.DownloadCurrencyFKs_Remote(EntryID, sqlFilter);
+            return theRemoteObject;
+        }
+
+        ///<summary>
+        ///CurrencyFK_PayHistoryPreviousYearsArrears : 
+        ///[MANY]PayHistoryPreviousYearsArrears(s) : [ONE]Currency
+        ///</summary>
+        ///<param name="sqlFilter"> SQL WHERE clause that should be added to filter the objects retrieved </param >
+        ///<returns>List of objects referenced by this Currency</returns>
+        public virtual async Task<ICollection<PayHistoryPreviousYearsArrears>> PayHistoryPreviousYearsArrearsCurrencyFKs(string sqlFilter = "")
+        {
+            var theRemoteObject = await PayHistoryPreviousYearsArrears.DownloadCurrencyFKs_Remote(EntryID, sqlFilter);
+            return theRemoteObject;
+        }
+
+        /// <summary>
+        /// PayItem_Currency : [MANY]PayItem(s) ... [ONE]Currency
+        /// </summary>
+        /// <param name="sqlFilter"> SQL WHERE clause that should be added to filter the objects retrieved </param> 
+        /// <returns>List of objects referenced by this Currency</returns>
+        public virtual async Task<ICollection<PayItem>> PayItemCurrencyFKs(string sqlFilter = "")
+        {
+            var theRemoteObject = await PayItem.DownloadCurrencyFKs_Remote(EntryID, sqlFilter);
+            return theRemoteObject;
+        }
+
+        ///<summary>
+        ///CurrencyFK_PayItemSchedule : 
+        ///[MANY]PayItemSchedule(s) : [ONE]Currency
+        ///</summary>
+        ///<param name="sqlFilter"> SQL WHERE clause that should be added to filter the objects retrieved </param >
+        ///<returns>List of objects referenced by this Currency</returns>
+        public virtual async Task<ICollection<PayItemSchedule>> PayItemScheduleCurrencyFKs(string sqlFilter = "")
+        {
+            var theRemoteObject = await PayItemSchedule.DownloadCurrencyFKs_Remote(EntryID, sqlFilter);
+            return theRemoteObject;
+        }
+
+        ///<summary>
+        ///CurrencyFK_PayrollFiling : 
+        ///[MANY]PayrollFiling(s) : [ONE]Currency
+        ///</summary>
+        ///<param name="sqlFilter"> SQL WHERE clause that should be added to filter the objects retrieved </param >
+        ///<returns>List of objects referenced by this Currency</returns>
+        public virtual async Task<ICollection<PayrollFiling>> PayrollFilingCurrencyFKs(string sqlFilter = "")
+        {
+            var theRemoteObject = await PayrollFiling.DownloadCurrencyFKs_Remote(EntryID, sqlFilter);
+            return theRemoteObject;
+        }
+
+        ///<summary>
+        ///CurrencyFK_PgPayment : 
+        ///[MANY]PgPayment(s) : [ONE]Currency
+        ///</summary>
+        ///<param name="sqlFilter"> SQL WHERE clause that should be added to filter the objects retrieved </param >
+        ///<returns>List of objects referenced by this Currency</returns>
+        public virtual async Task<ICollection<PgPayment>> PgPaymentCurrencyFKs(string sqlFilter = "")
+        {
+            var theRemoteObject = await PgPayment.DownloadCurrencyFKs_Remote(EntryID, sqlFilter);
+            return theRemoteObject;
+        }
+
+        ///<summary>
+        ///CurrencyFK_PlotOwnershipChange : 
+        ///[MANY]PlotOwnershipChange(s) : [ONE]Currency
+        ///</summary>
+        ///<param name="sqlFilter"> SQL WHERE clause that should be added to filter the objects retrieved </param >
+        ///<returns>List of objects referenced by this Currency</returns>
+        public virtual async Task<ICollection<PlotOwnershipChange>> PlotOwnershipChangeCurrencyFKs(string sqlFilter = "")
+        {
+            var theRemoteObject = await PlotOwnershipChange.DownloadCurrencyFKs_Remote(EntryID, sqlFilter);
+            return theRemoteObject;
+        }
+
+        ///<summary>
+        ///CurrencyFK_PrepaidParking : 
+        ///[MANY]PrepaidParking(s) : [ONE]Currency
+        ///</summary>
+        ///<param name="sqlFilter"> SQL WHERE clause that should be added to filter the objects retrieved </param >
+        ///<returns>List of objects referenced by this Currency</returns>
+        public virtual async Task<ICollection<PrepaidParking>> PrepaidParkingCurrencyFKs(string sqlFilter = "")
+        {
+            var theRemoteObject = await PrepaidParking.DownloadCurrencyFKs_Remote(EntryID, sqlFilter);
+            return theRemoteObject;
+        }
+
+        ///<summary>
+        ///CurrencyFK_PropertyOwnershipChange : 
+        ///[MANY]PropertyOwnershipChange(s) : [ONE]Currency
+        ///</summary>
+        ///<param name="sqlFilter"> SQL WHERE clause that should be added to filter the objects retrieved </param >
+        ///<returns>List of objects referenced by this Currency</returns>
+        public virtual async Task<ICollection<PropertyOwnershipChange>> PropertyOwnershipChangeCurrencyFKs(string sqlFilter = "")
+        {
+            var theRemoteObject = await PropertyOwnershipChange.DownloadCurrencyFKs_Remote(EntryID, sqlFilter);
+            return theRemoteObject;
+        }
+
+        ///<summary>
+        ///CurrencyFK_RouteFare : 
+        ///[MANY]RouteFare(s) : [ONE]Currency
+        ///</summary>
+        ///<param name="sqlFilter"> SQL WHERE clause that should be added to filter the objects retrieved </param >
+        ///<returns>List of objects referenced by this Currency</returns>
+        public virtual async Task<ICollection<RouteFare>> RouteFareCurrencyFKs(string sqlFilter = "")
+        {
+            var theRemoteObject = await RouteFare.DownloadCurrencyFKs_Remote(EntryID, sqlFilter);
+            return theRemoteObject;
+        }
+
+        ///<summary>
+        ///CurrencyFK_Shipment : 
+        ///[MANY]Shipment(s) : [ONE]Currency
+        ///</summary>
+        ///<param name="sqlFilter"> SQL WHERE clause that should be added to filter the objects retrieved </param >
+        ///<returns>List of objects referenced by this Currency</returns>
+        public virtual async Task<ICollection<Shipment>> ShipmentCurrencyFKs(string sqlFilter = "")
+        {
+            var theRemoteObject = await Shipment.DownloadCurrencyFKs_Remote(EntryID, sqlFilter);
+            return theRemoteObject;
+        }
+
+        ///<summary>
+        ///CurrencyFK_ShipmentItemsInitial : 
+        ///[MANY]ShipmentItems(s) : [ONE]Currency
+        ///</summary>
+        ///<param name="sqlFilter"> SQL WHERE clause that should be added to filter the objects retrieved </param >
+        ///<returns>List of objects referenced by this Currency</returns>
+        public virtual async Task<ICollection<ShipmentItems>> ShipmentItemsInitialCurrencyFKs(string sqlFilter = "")
+        {
+            var theRemoteObject = await ShipmentItems.DownloadCurrencyFKs_Remote(EntryID, sqlFilter);
+            return theRemoteObject;
+        }
+
+        ///<summary>
+        ///CurrencyFK_ShipmentItemsPurchase : 
+        ///[MANY]ShipmentItems(s) : [ONE]Currency
+        ///</summary>
+        ///<param name="sqlFilter"> SQL WHERE clause that should be added to filter the objects retrieved </param >
+        ///<returns>List of objects referenced by this Currency</returns>
+        public virtual async Task<ICollection<ShipmentItems>> ShipmentItemsPurchaseCurrencyFKs(string sqlFilter = "")
+        {
+            var theRemoteObject = await ShipmentItems.DownloadCurrencyFKs_Remote(EntryID, sqlFilter);
+            return theRemoteObject;
+        }
+
+        ///<summary>
+        ///CurrencyFK_ShipmentItemsCharges : 
+        ///[MANY]ShipmentItemsCharges(s) : [ONE]Currency
+        ///</summary>
+        ///<param name="sqlFilter"> SQL WHERE clause that should be added to filter the objects retrieved </param >
+        ///<returns>List of objects referenced by this Currency</returns>
+        public virtual async Task<ICollection<ShipmentItemsCharges>> ShipmentItemsChargesCurrencyFKs(string sqlFilter = "")
+        {
+            var theRemoteObject = await ShipmentItemsCharges.DownloadCurrencyFKs_Remote(EntryID, sqlFilter);
+            return theRemoteObject;
+        }
+
+        ///<summary>
+        ///CurrencyFK_SparepartPrice : 
+        ///[MANY]SparepartPrice(s) : [ONE]Currency
+        ///</summary>
+        ///<param name="sqlFilter"> SQL WHERE clause that should be added to filter the objects retrieved </param >
+        ///<returns>List of objects referenced by this Currency</returns>
+        public virtual async Task<ICollection<SparepartPrice>> SparepartPriceCurrencyFKs(string sqlFilter = "")
+        {
+            var theRemoteObject = await SparepartPrice.DownloadCurrencyFKs_Remote(EntryID, sqlFilter);
+            return theRemoteObject;
+        }
+
+        ///<summary>
+        ///CurrencyFK_StaffLoanDetail : 
+        ///[MANY]StaffLoanDetail(s) : [ONE]Currency
+        ///</summary>
+        ///<param name="sqlFilter"> SQL WHERE clause that should be added to filter the objects retrieved </param >
+        ///<returns>List of objects referenced by this Currency</returns>
+        public virtual async Task<ICollection<StaffLoanDetail>> StaffLoanDetailCurrencyFKs(string sqlFilter = "")
+        {
+            var theRemoteObject = await StaffLoanDetail.DownloadCurrencyFKs_Remote(EntryID, sqlFilter);
+            return theRemoteObject;
+        }
+
+        ///<summary>
+        ///CurrencyFK_StaffLoanRepayment : 
+        ///[MANY]StaffLoanRepayment(s) : [ONE]Currency
+        ///</summary>
+        ///<param name="sqlFilter"> SQL WHERE clause that should be added to filter the objects retrieved </param >
+        ///<returns>List of objects referenced by this Currency</returns>
+        public virtual async Task<ICollection<StaffLoanRepayment>> StaffLoanRepaymentCurrencyFKs(string sqlFilter = "")
+        {
+            var theRemoteObject = await StaffLoanRepayment.DownloadCurrencyFKs_Remote(EntryID, sqlFilter);
+            return theRemoteObject;
+        }
+
+        ///<summary>
+        ///CurrencyFK_StaffLoanRepmt : 
+        ///[MANY]StaffLoanRepmt(s) : [ONE]Currency
+        ///</summary>
+        ///<param name="sqlFilter"> SQL WHERE clause that should be added to filter the objects retrieved </param >
+        ///<returns>List of objects referenced by this Currency</returns>
+        public virtual async Task<ICollection<StaffLoanRepmt>> StaffLoanRepmtCurrencyFKs(string sqlFilter = "")
+        {
+            var theRemoteObject = await StaffLoanRepmt.DownloadCurrencyFKs_Remote(EntryID, sqlFilter);
+            return theRemoteObject;
+        }
+
+        ///<summary>
+        ///CurrencyFK_StaffLoanRequest : 
+        ///[MANY]StaffLoanRequest(s) : [ONE]Currency
+        ///</summary>
+        ///<param name="sqlFilter"> SQL WHERE clause that should be added to filter the objects retrieved </param >
+        ///<returns>List of objects referenced by this Currency</returns>
+        public virtual async Task<ICollection<StaffLoanRequest>> StaffLoanRequestCurrencyFKs(string sqlFilter = "")
+        {
+            var theRemoteObject = await StaffLoanRequest.DownloadCurrencyFKs_Remote(EntryID, sqlFilter);
+            return theRemoteObject;
+        }
+
+        ///<summary>
+        ///CurrencyFK_StampDutyPayments : 
+        ///[MANY]StampDutyPayments(s) : [ONE]Currency
+        ///</summary>
+        ///<param name="sqlFilter"> SQL WHERE clause that should be added to filter the objects retrieved </param >
+        ///<returns>List of objects referenced by this Currency</returns>
+        public virtual async Task<ICollection<StampDutyPayments>> StampDutyPaymentsCurrencyFKs(string sqlFilter = "")
+        {
+            var theRemoteObject = await StampDutyPayments.DownloadCurrencyFKs_Remote(EntryID, sqlFilter);
+            return theRemoteObject;
+        }
+
+        ///<summary>
+        ///CurrencyFK_SubscriptionPricing : 
+        ///[MANY]SubscriptionPricing(s) : [ONE]Currency
+        ///</summary>
+        ///<param name="sqlFilter"> SQL WHERE clause that should be added to filter the objects retrieved </param >
+        ///<returns>List of objects referenced by this Currency</returns>
+        public virtual async Task<ICollection<SubscriptionPricing>> SubscriptionPricingCurrencyFKs(string sqlFilter = "")
+        {
+            var theRemoteObject = await SubscriptionPricing.DownloadCurrencyFKs_Remote(EntryID, sqlFilter);
+            return theRemoteObject;
+        }
+
+        ///<summary>
+        ///CurrencyFK_TaxAuditDetails : 
+        ///[MANY]TaxAuditDetails(s) : [ONE]Currency
+        ///</summary>
+        ///<param name="sqlFilter"> SQL WHERE clause that should be added to filter the objects retrieved </param >
+        ///<returns>List of objects referenced by this Currency</returns>
+        public virtual async Task<ICollection<TaxAuditDetails>> TaxAuditDetailsCurrencyFKs(string sqlFilter = "")
+        {
+            var theRemoteObject = await TaxAuditDetails.DownloadCurrencyFKs_Remote(EntryID, sqlFilter);
+            return theRemoteObject;
+        }
+
+        ///<summary>
+        ///CurrencyFK_TaxAuditProcessingAssessment : 
+        ///[MANY]TaxAuditProcessingAssessment(s) : [ONE]Currency
+        ///</summary>
+        ///<param name="sqlFilter"> SQL WHERE clause that should be added to filter the objects retrieved </param >
+        ///<returns>List of objects referenced by this Currency</returns>
+        public virtual async Task<ICollection<TaxAuditProcessingAssessment>> TaxAuditProcessingAssessmentCurrencyFKs(string sqlFilter = "")
+        {
+            var theRemoteObject = await TaxAuditProcessingAssessment.DownloadCurrencyFKs_Remote(EntryID, sqlFilter);
+            return theRemoteObject;
+        }
+
+        ///<summary>
+        ///CurrencyFK_TaxFilingDetails : 
+        ///[MANY]TaxFilingDetails(s) : [ONE]Currency
+        ///</summary>
+        ///<param name="sqlFilter"> SQL WHERE clause that should be added to filter the objects retrieved </param >
+        ///<returns>List of objects referenced by this Currency</returns>
+        public virtual async Task<ICollection<TaxFilingDetails>> TaxFilingDetailsCurrencyFKs(string sqlFilter = "")
+        {
+            var theRemoteObject = await TaxFilingDetails.DownloadCurrencyFKs_Remote(EntryID, sqlFilter);
+            return theRemoteObject;
+        }
+
+        ///<summary>
+        ///CurrencyFK_TaxFilingPayments : 
+        ///[MANY]TaxFilingPayments(s) : [ONE]Currency
+        ///</summary>
+        ///<param name="sqlFilter"> SQL WHERE clause that should be added to filter the objects retrieved </param >
+        ///<returns>List of objects referenced by this Currency</returns>
+        public virtual async Task<ICollection<TaxFilingPayments>> TaxFilingPaymentsCurrencyFKs(string sqlFilter = "")
+        {
+            var theRemoteObject = await TaxFilingPayments.DownloadCurrencyFKs_Remote(EntryID, sqlFilter);
+            return theRemoteObject;
+        }
+
+        ///<summary>
+        ///CurrencyFK_TaxFilingProcessingAssessment : 
+        ///[MANY]TaxFilingProcessingAssessment(s) : [ONE]Currency
+        ///</summary>
+        ///<param name="sqlFilter"> SQL WHERE clause that should be added to filter the objects retrieved </param >
+        ///<returns>List of objects referenced by this Currency</returns>
+        public virtual async Task<ICollection<TaxFilingProcessingAssessment>> TaxFilingProcessingAssessmentCurrencyFKs(string sqlFilter = "")
+        {
+            var theRemoteObject = await TaxFilingProcessingAssessment.DownloadCurrencyFKs_Remote(EntryID, sqlFilter);
+            return theRemoteObject;
+        }
+
+        ///<summary>
+        ///CurrencyFK_TaxFilingProcessingPayments : 
+        ///[MANY]TaxFilingProcessingPayments(s) : [ONE]Currency
+        ///</summary>
+        ///<param name="sqlFilter"> SQL WHERE clause that should be added to filter the objects retrieved </param >
+        ///<returns>List of objects referenced by this Currency</returns>
+        public virtual async Task<ICollection<TaxFilingProcessingPayments>> TaxFilingProcessingPaymentsCurrencyFKs(string sqlFilter = "")
+        {
+            var theRemoteObject = await TaxFilingProcessingPayments.DownloadCurrencyFKs_Remote(EntryID, sqlFilter);
+            return theRemoteObject;
+        }
+
+        ///<summary>
+        ///CurrencyFK_TopupGloTrans : 
+        ///[MANY]TopupGloTrans(s) : [ONE]Currency
+        ///</summary>
+        ///<param name="sqlFilter"> SQL WHERE clause that should be added to filter the objects retrieved </param >
+        ///<returns>List of objects referenced by this Currency</returns>
+        public virtual async Task<ICollection<TopupGloTrans>> TopupGloTransCurrencyFKs(string sqlFilter = "")
+        {
+            var theRemoteObject = await TopupGloTrans.DownloadCurrencyFKs_Remote(EntryID, sqlFilter);
+            return theRemoteObject;
+        }
+
+        ///<summary>
+        ///CurrencyFK_TrafficViolationCharge : 
+        ///[MANY]TrafficViolationCharge(s) : [ONE]Currency
+        ///</summary>
+        ///<param name="sqlFilter"> SQL WHERE clause that should be added to filter the objects retrieved </param >
+        ///<returns>List of objects referenced by this Currency</returns>
+        public virtual async Task<ICollection<TrafficViolationCharge>> TrafficViolationChargeCurrencyFKs(string sqlFilter = "")
+        {
+            var theRemoteObject = await TrafficViolationCharge.DownloadCurrencyFKs_Remote(EntryID, sqlFilter);
+            return theRemoteObject;
+        }
+
+        ///<summary>
+        ///CurrencyFK_Vacancylocation : 
+        ///[MANY]Vacancylocation(s) : [ONE]Currency
+        ///</summary>
+        ///<param name="sqlFilter"> SQL WHERE clause that should be added to filter the objects retrieved </param >
+        ///<returns>List of objects referenced by this Currency</returns>
+        public virtual async Task<ICollection<Vacancylocation>> VacancylocationCurrencyFKs(string sqlFilter = "")
+        {
+            var theRemoteObject = await Vacancylocation.DownloadCurrencyFKs_Remote(EntryID, sqlFilter);
+            return theRemoteObject;
+        }
+
+        ///<summary>
+        ///CurrencyFK_VatCollection : 
+        ///[MANY]VatCollection(s) : [ONE]Currency
+        ///</summary>
+        ///<param name="sqlFilter"> SQL WHERE clause that should be added to filter the objects retrieved </param >
+        ///<returns>List of objects referenced by this Currency</returns>
+        public virtual async Task<ICollection<VatCollection>> VatCollectionCurrencyFKs(string sqlFilter = "")
+        {
+            var theRemoteObject = await VatCollection.DownloadCurrencyFKs_Remote(EntryID, sqlFilter);
+            return theRemoteObject;
+        }
+
+        ///<summary>
+        ///CurrencyFK_VatFiling : 
+        ///[MANY]VatFiling(s) : [ONE]Currency
+        ///</summary>
+        ///<param name="sqlFilter"> SQL WHERE clause that should be added to filter the objects retrieved </param >
+        ///<returns>List of objects referenced by this Currency</returns>
+        public virtual async Task<ICollection<VatFiling>> VatFilingCurrencyFKs(string sqlFilter = "")
+        {
+            var theRemoteObject = await VatFiling.DownloadCurrencyFKs_Remote(EntryID, sqlFilter);
+            return theRemoteObject;
+        }
+
+        ///<summary>
+        ///CurrencyFK_VatIn : 
+        ///[MANY]VatIn(s) : [ONE]Currency
+        ///</summary>
+        ///<param name="sqlFilter"> SQL WHERE clause that should be added to filter the objects retrieved </param >
+        ///<returns>List of objects referenced by this Currency</returns>
+        public virtual async Task<ICollection<VatIn>> VatInCurrencyFKs(string sqlFilter = "")
+        {
+            var theRemoteObject = await VatIn.DownloadCurrencyFKs_Remote(EntryID, sqlFilter);
+            return theRemoteObject;
+        }
+
+        ///<summary>
+        ///CurrencyFK_VatOut : 
+        ///[MANY]VatOut(s) : [ONE]Currency
+        ///</summary>
+        ///<param name="sqlFilter"> SQL WHERE clause that should be added to filter the objects retrieved </param >
+        ///<returns>List of objects referenced by this Currency</returns>
+        public virtual async Task<ICollection<VatOut>> VatOutCurrencyFKs(string sqlFilter = "")
+        {
+            var theRemoteObject = await VatOut.DownloadCurrencyFKs_Remote(EntryID, sqlFilter);
+            return theRemoteObject;
+        }
+
+        ///<summary>
+        ///CurrencyFK_VatRemittance : 
+        ///[MANY]VatRemittance(s) : [ONE]Currency
+        ///</summary>
+        ///<param name="sqlFilter"> SQL WHERE clause that should be added to filter the objects retrieved </param >
+        ///<returns>List of objects referenced by this Currency</returns>
+        public virtual async Task<ICollection<VatRemittance>> VatRemittanceCurrencyFKs(string sqlFilter = "")
+        {
+            var theRemoteObject = await VatRemittance.DownloadCurrencyFKs_Remote(EntryID, sqlFilter);
+            return theRemoteObject;
+        }
+
+        ///<summary>
+        ///CurrencyFK_Vehicle : 
+        ///[MANY]Vehicle(s) : [ONE]Currency
+        ///</summary>
+        ///<param name="sqlFilter"> SQL WHERE clause that should be added to filter the objects retrieved </param >
+        ///<returns>List of objects referenced by this Currency</returns>
+        public virtual async Task<ICollection<Vehicle>> VehicleCurrencyFKs(string sqlFilter = "")
+        {
+            var theRemoteObject = await Vehicle.DownloadCurrencyFKs_Remote(EntryID, sqlFilter);
+            return theRemoteObject;
+        }
+
+        ///<summary>
+        ///CurrencyFK_VehicleHackneyFee : 
+        ///[MANY]VehicleHackneyFee(s) : [ONE]Currency
+        ///</summary>
+        ///<param name="sqlFilter"> SQL WHERE clause that should be added to filter the objects retrieved </param >
+        ///<returns>List of objects referenced by this Currency</returns>
+        public virtual async Task<ICollection<VehicleHackneyFee>> VehicleHackneyFeeCurrencyFKs(string sqlFilter = "")
+        {
+            var theRemoteObject = await VehicleHackneyFee.DownloadCurrencyFKs_Remote(EntryID, sqlFilter);
+            return theRemoteObject;
+        }
+
+        ///<summary>
+        ///CurrencyFK_VehicleLicenseFee : 
+        ///[MANY]VehicleLicenseFee(s) : [ONE]Currency
+        ///</summary>
+        ///<param name="sqlFilter"> SQL WHERE clause that should be added to filter the objects retrieved </param >
+        ///<returns>List of objects referenced by this Currency</returns>
+        public virtual async Task<ICollection<VehicleLicenseFee>> VehicleLicenseFeeCurrencyFKs(string sqlFilter = "")
+        {
+            var theRemoteObject = await VehicleLicenseFee.DownloadCurrencyFKs_Remote(EntryID, sqlFilter);
+            return theRemoteObject;
+        }
+
+        ///<summary>
+        ///CurrencyFK_VehicleModel : 
+        ///[MANY]VehicleModel(s) : [ONE]Currency
+        ///</summary>
+        ///<param name="sqlFilter"> SQL WHERE clause that should be added to filter the objects retrieved </param >
+        ///<returns>List of objects referenced by this Currency</returns>
+        public virtual async Task<ICollection<VehicleModel>> VehicleModelCurrencyFKs(string sqlFilter = "")
+        {
+            var theRemoteObject = await VehicleModel.DownloadCurrencyFKs_Remote(EntryID, sqlFilter);
+            return theRemoteObject;
+        }
+
+        ///<summary>
+        ///CurrencyFK_VehicleOwnershipChange : 
+        ///[MANY]VehicleOwnershipChange(s) : [ONE]Currency
+        ///</summary>
+        ///<param name="sqlFilter"> SQL WHERE clause that should be added to filter the objects retrieved </param >
+        ///<returns>List of objects referenced by this Currency</returns>
+        public virtual async Task<ICollection<VehicleOwnershipChange>> VehicleOwnershipChangeCurrencyFKs(string sqlFilter = "")
+        {
+            var theRemoteObject = await VehicleOwnershipChange.DownloadCurrencyFKs_Remote(EntryID, sqlFilter);
+            return theRemoteObject;
+        }
+
+        ///<summary>
+        ///CurrencyFK_VehicleOwnershipChangeFee : 
+        ///[MANY]VehicleOwnershipChangeFee(s) : [ONE]Currency
+        ///</summary>
+        ///<param name="sqlFilter"> SQL WHERE clause that should be added to filter the objects retrieved </param >
+        ///<returns>List of objects referenced by this Currency</returns>
+        public virtual async Task<ICollection<VehicleOwnershipChangeFee>> VehicleOwnershipChangeFeeCurrencyFKs(string sqlFilter = "")
+        {
+            var theRemoteObject = await VehicleOwnershipChangeFee.DownloadCurrencyFKs_Remote(EntryID, sqlFilter);
+            return theRemoteObject;
+        }
+
+        ///<summary>
+        ///CurrencyFK_VehicleParkingRate : 
+        ///[MANY]VehicleParkingRate(s) : [ONE]Currency
+        ///</summary>
+        ///<param name="sqlFilter"> SQL WHERE clause that should be added to filter the objects retrieved </param >
+        ///<returns>List of objects referenced by this Currency</returns>
+        public virtual async Task<ICollection<VehicleParkingRate>> VehicleParkingRateCurrencyFKs(string sqlFilter = "")
+        {
+            var theRemoteObject = await VehicleParkingRate.DownloadCurrencyFKs_Remote(EntryID, sqlFilter);
+            return theRemoteObject;
+        }
+
+        ///<summary>
+        ///CurrencyFK_VehicleRoadWorthinessFee : 
+        ///[MANY]VehicleRoadWorthinessFee(s) : [ONE]Currency
+        ///</summary>
+        ///<param name="sqlFilter"> SQL WHERE clause that should be added to filter the objects retrieved </param >
+        ///<returns>List of objects referenced by this Currency</returns>
+        public virtual async Task<ICollection<VehicleRoadWorthinessFee>> VehicleRoadWorthinessFeeCurrencyFKs(string sqlFilter = "")
+        {
+            var theRemoteObject = await VehicleRoadWorthinessFee.DownloadCurrencyFKs_Remote(EntryID, sqlFilter);
+            return theRemoteObject;
+        }
+
+        ///<summary>
+        ///CurrencyFK_VehicleTestFee : 
+        ///[MANY]VehicleTestFee(s) : [ONE]Currency
+        ///</summary>
+        ///<param name="sqlFilter"> SQL WHERE clause that should be added to filter the objects retrieved </param >
+        ///<returns>List of objects referenced by this Currency</returns>
+        public virtual async Task<ICollection<VehicleTestFee>> VehicleTestFeeCurrencyFKs(string sqlFilter = "")
+        {
+            var theRemoteObject = await VehicleTestFee.DownloadCurrencyFKs_Remote(EntryID, sqlFilter);
+            return theRemoteObject;
+        }
+
+        ///<summary>
+        ///CurrencyFK_WhtDeduction : 
+        ///[MANY]WhtDeduction(s) : [ONE]Currency
+        ///</summary>
+        ///<param name="sqlFilter"> SQL WHERE clause that should be added to filter the objects retrieved </param >
+        ///<returns>List of objects referenced by this Currency</returns>
+        public virtual async Task<ICollection<WhtDeduction>> WhtDeductionCurrencyFKs(string sqlFilter = "")
+        {
+            var theRemoteObject = await WhtDeduction.DownloadCurrencyFKs_Remote(EntryID, sqlFilter);
+            return theRemoteObject;
+        }
+
+        ///<summary>
+        ///CurrencyFK_WhtRemittance : 
+        ///[MANY]WhtRemittance(s) : [ONE]Currency
+        ///</summary>
+        ///<param name="sqlFilter"> SQL WHERE clause that should be added to filter the objects retrieved </param >
+        ///<returns>List of objects referenced by this Currency</returns>
+        public virtual async Task<ICollection<WhtRemittance>> WhtRemittanceCurrencyFKs(string sqlFilter = "")
+        {
+            var theRemoteObject = await WhtRemittance.DownloadCurrencyFKs_Remote(EntryID, sqlFilter);
+            return theRemoteObject;
+        }
+
+        ///<summary>
+        ///CurrencyFK_WsGlobalPayTrans : 
+        ///[MANY]WsGlobalPayTrans(s) : [ONE]Currency
+        ///</summary>
+        ///<param name="sqlFilter"> SQL WHERE clause that should be added to filter the objects retrieved </param >
+        ///<returns>List of objects referenced by this Currency</returns>
+        public virtual async Task<ICollection<WsGlobalPayTrans>> WsGlobalPayTransCurrencyFKs(string sqlFilter = "")
+        {
+            var theRemoteObject = await WsGlobalPayTrans.DownloadCurrencyFKs_Remote(EntryID, sqlFilter);
+            return theRemoteObject;
+        }
+
+        ///<summary>
+        ///CurrencyFK_WsElvedorPayTrans : 
+        ///[MANY]WsElvedorPayTrans(s) : [ONE]Currency
+        ///</summary>
+        ///<param name="sqlFilter"> SQL WHERE clause that should be added to filter the objects retrieved </param >
+        ///<returns>List of objects referenced by this Currency</returns>
+        public virtual async Task<ICollection<WsElvedorPayTrans>> WsElvedorPayTransCurrencyFKs(string sqlFilter = "")
+        {
+            var theRemoteObject = await WsElvedorPayTrans.DownloadCurrencyFKs_Remote(EntryID, sqlFilter);
+            return theRemoteObject;
+        }
+
+        ///<summary>
+        ///CurrencyFK_WsSynenexCppTrans : 
+        ///[MANY]WsSynenexCppTrans(s) : [ONE]Currency
+        ///</summary>
+        ///<param name="sqlFilter"> SQL WHERE clause that should be added to filter the objects retrieved </param >
+        ///<returns>List of objects referenced by this Currency</returns>
+        public virtual async Task<ICollection<WsSynenexCppTrans>> WsSynenexCppTransCurrencyFKs(string sqlFilter = "")
+        {
+            var theRemoteObject = await WsSynenexCppTrans.DownloadCurrencyFKs_Remote(EntryID, sqlFilter);
+            return theRemoteObject;
+        }
+
+        /// <summary>
+        /// [ONE]AddressCountryAddressCountryFK : [MANY]Currency ... [ONE] AddressCountry
+        /// Will return an instance of AddressCountry instance (or null) for the listed object
+        /// </summary> 
+        [ForeignKey("AddressCountryFK")]
+        [InverseProperty("CurrencyAddressCountryFKs")]
+        public virtual AddressCountry AddressCountryAddressCountryFK
+        {
+            get
+            {
+                return AddressCountryFK == null ? null : (_AddressCountryAddressCountryFK ?? (_AddressCountryAddressCountryFK = DTO.AddressCountry_X(global::A.OTWB.B(238294) + AddressCountryFK.ToString())[0]));
+            }
+        }
+        private AddressCountry _AddressCountryAddressCountryFK;
+
+
+        /// <summary>
+        /// Use this function to get list of all entries in Currency
+        /// </summary>
+        /// <param name="search">A search string to search the whole Currency (use with paging)</param>
+        /// <param name="pageNo">The page number to return (use with paging)</param>
+        /// <param name="pageSize">The number of items to return per page (use with paging)</param>
+        public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
+        {
+            return global::A.OTWB.B(5722) + SysDataSP + global::A.OTWB.B(16373) + Utils.GetSessionValue(Sessions.UserEntryID, global::A.OTWB.B(1525)) + global::A.OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, global::A.OTWB.B(1525)) + global::A.OTWB.B(16427) + Utils.valNull(search) + global::A.OTWB.B(16452) + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + global::A.OTWB.B(16477) + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+        }
+
+        /// <summary>
+        /// Use this function to get the first entry in Currency
+        /// </summary>
+        /// <param name="id">Some identifier for this object</param>
+        /// <param name="search">A search string to search the whole Currency (use with paging)</param>
+        public static string RowFirst(int id, string search = "")
+        {
+            return global::A.OTWB.B(5722) + SysDataSP + global::A.OTWB.B(16373) + Utils.GetSessionValue(Sessions.UserEntryID, global::A.OTWB.B(1525)) + global::A.OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, global::A.OTWB.B(1525)) + global::A.OTWB.B(16427) + Utils.valNull(search) + global::A.OTWB.B(16506) + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+        }
+
+        /// <summary>
+        /// Use this function to get the last entry in Currency
+        /// </summary>
+        /// <param name="id">Some identifier for this object</param>
+        /// <param name="search">A search string to search the whole Currency (use with paging)</param>
+        public static string RowLast(int id, string search = "")
+        {
+            return global::A.OTWB.B(5722) + SysDataSP + global::A.OTWB.B(16373) + Utils.GetSessionValue(Sessions.UserEntryID, global::A.OTWB.B(1525)) + global::A.OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, global::A.OTWB.B(1525)) + global::A.OTWB.B(16427) + Utils.valNull(search) + global::A.OTWB.B(16535) + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+        }
+
+        /// <summary>
+        /// Use this function to get the entry in Currency before the given id
+        /// </summary>
+        /// <param name="id">The 'entryID' of the Currency whose previous entry you are interesed in</param>
+        /// <param name="search">A search string to search the whole Currency (use with paging)</param>
+        public static string RowPrevious(int id, string search = "")
+        {
+            return global::A.OTWB.B(5722) + SysDataSP + global::A.OTWB.B(16373) + Utils.GetSessionValue(Sessions.UserEntryID, global::A.OTWB.B(1525)) + global::A.OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, global::A.OTWB.B(1525)) + global::A.OTWB.B(16427) + Utils.valNull(search) + global::A.OTWB.B(16562) + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+        }
+
+        /// <summary>
+        /// Use this function to get the entry in Currency after the given id
+        /// </summary>
+        /// <param name="id">The 'entryID' of the Currency whose next entry you are interested in</param>
+        /// <param name="search">A search string to search the whole Currency (use with paging)</param>
+        public static string RowNext(int id, string search = "")
+        {
+            return global::A.OTWB.B(5722) + SysDataSP + global::A.OTWB.B(16373) + Utils.GetSessionValue(Sessions.UserEntryID, global::A.OTWB.B(1525)) + global::A.OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, global::A.OTWB.B(1525)) + global::A.OTWB.B(16427) + Utils.valNull(search) + global::A.OTWB.B(16597) + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+        }
+    }
+}

@@ -1,0 +1,60 @@
+using System.Web;
+using Newtonsoft.Json;
+using ErpWeb.Services.MyCode;
+
+namespace ErpWeb.Services.Models
+{
+    public class Currency_Search
+    {
+        public int? EntryID_1 { get; set; }
+        public string Code_1 { get; set; }
+        public string CurrencyMajor_1 { get; set; }
+        public string CurrencyMinor_1 { get; set; }
+        public string CurrencyMajorSymbol_1 { get; set; }
+        public string CurrencyMinorSymbol_1 { get; set; }
+        public string CurrencyName_1 { get; set; }
+        public string CurrencyMajorNameLong_1 { get; set; }
+        public string CurrencyMajorNameShort_1 { get; set; }
+        public string CurrencyMinorNameLong_1 { get; set; }
+        public string CurrencyMinorNameShort_1 { get; set; }
+        public int? AddressCountryFK_1 { get; set; }
+        public int? EntryID_2 { get; set; }
+        public string Code_2 { get; set; }
+        public string CurrencyMajor_2 { get; set; }
+        public string CurrencyMinor_2 { get; set; }
+        public string CurrencyMajorSymbol_2 { get; set; }
+        public string CurrencyMinorSymbol_2 { get; set; }
+        public string CurrencyName_2 { get; set; }
+        public string CurrencyMajorNameLong_2 { get; set; }
+        public string CurrencyMajorNameShort_2 { get; set; }
+        public string CurrencyMinorNameLong_2 { get; set; }
+        public string CurrencyMinorNameShort_2 { get; set; }
+        public int? AddressCountryFK_2 { get; set; }
+        
+        string SysDataSP = "Currency_Search";
+
+        public string Search()
+        {
+            return
+                "[" + SysDataSP + "]" +
+                " " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") +
+                ", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") +
+                (EntryID_1 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true)) +
+                (EntryID_2 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true)) +
+                (CurrencyName_1 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(CurrencyName_1, false)) +
+                (Code_1 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(Code_1, false)) +
+                (CurrencyMajor_1 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(CurrencyMajor_1, false)) +
+                (CurrencyMinor_1 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(CurrencyMinor_1, false)) +
+                (CurrencyMajorSymbol_1 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(CurrencyMajorSymbol_1, false)) +
+                (CurrencyMinorSymbol_1 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(CurrencyMinorSymbol_1, false)) +
+                (CurrencyMajorNameLong_1 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(CurrencyMajorNameLong_1, false)) +
+                (CurrencyMajorNameShort_1 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(CurrencyMajorNameShort_1, false)) +
+                (CurrencyMinorNameLong_1 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(CurrencyMinorNameLong_1, false)) +
+                (CurrencyMinorNameShort_1 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(CurrencyMinorNameShort_1, false)) +
+                (AddressCountryFK_1 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(AddressCountryFK_1.ToString(), true)) +
+                (AddressCountryFK_2 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(AddressCountryFK_2.ToString(), true));
+
+
+        }
+    }
+}

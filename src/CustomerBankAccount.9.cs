@@ -1,0 +1,174 @@
+using ErpWeb.Services.Models.DTOs;
+using Newtonsoft.Json;
+using System;
+using System.Collections.Generic;
+using System.ComponentModel.DataAnnotations;
+using System.ComponentModel.DataAnnotations.Schema;
+using System.Threading.Tasks;
+
+
+namespace ErpWeb.Services.Models
+{
+    public partial class CustomerBankAccount
+    {
+     
+        public async Task<ICollection<WsSynenexBalance>> GetBalance(string param = "")
+        {
+             if (param.Trim() != "" && !param.Trim().ToLower().StartsWith("where"))
+            {
+                param = "where " + param;
+            }
+
+            var b = await DTO.WsSynenexBalance(@"select * from tbHeritageAccountExchg where AccountExchgID=" + this.EntryID.ToString() + param + "");
+            return b;
+        }
+
+
+        public async Task<ICollection<WsHeritageAccountStmt>> GetStatement(string param = "")
+        {
+            if (param.Trim() != "" && !param.Trim().ToLower().StartsWith("where"))
+            {
+                param = "where " + param;
+            }
+            var result = await DTO.WsHeritageAccountStmt(@"select * from tbSalesRecpt Where BankAccountID=" + this.EntryID.ToString() + " " + param + "");
+            return result;
+        }
+        public async Task<ICollection<WsHeritageAccountStmtTrans>> GetStatementTrans(string param = "")
+        {
+            if (param.Trim() != "" && !param.Trim().ToLower().StartsWith("where"))
+            {
+                param = "where " + param;
+            }
+
+            var result = await DTO.WsHeritageAccountStmtTrans(@"select * from tbSalesRecpt Where BankAccountID=" + this.EntryID.ToString() + param + "");
+            return result;
+        }
+
+
+        public async Task<ICollection<WsSynenexAccountBalanceTrans>> AccountBalanceTrans(string param = "")
+        {
+            if (param.Trim() != "" && !param.Trim().ToLower().StartsWith("where"))
+            {
+                param = "where " + param;
+            }
+
+
+            var result = await DTO.WsSynenexAccountBalanceTrans(@"select * from tbSynenexAccountBalanceTrans Where BankAccountID=" + this.EntryID.ToString() + param + "");
+            return result;
+
+        }
+        public async Task<ICollection<WsSynenexCppMerchant>> GetSynenexCppMerchants(string param = "")
+        {
+            if (param.Trim() != "" && !param.Trim().ToLower().StartsWith("where"))
+            {
+                param = "where " + param;
+            }
+
+
+            var result = await DTO.WsSynenexCppMerchant(@"select * from tbSynenexCppMerchant Where BankAccountID=" + this.EntryID.ToString() + param + "");
+            return result;
+
+        }
+        public async Task<ICollection<WsSynenexCppTrans>> GetSynenexCppTrans(string param = "")
+        {
+            if (param.Trim() != "" && !param.Trim().ToLower().StartsWith("where"))
+            {
+                param = "where " + param;
+            }
+
+            var result = await DTO.WsSynenexCppTrans(@"select * from tbSynenexCppTrans Where BankAccountID=" + this.EntryID.ToString() + param + "");
+            return result;
+        }
+
+
+        public async Task<ICollection<WsSynenexFundTransfer>> GetSynenexFundTransfer(string param = "")
+        {
+            return null;
+        }
+        public async Task<ICollection<WsSynenexFundTransfer>> GetSynenexFundTransReply(string param = "")
+        {
+            if (param.Trim() != "" && !param.Trim().ToLower().StartsWith("where"))
+            {
+                param = "where " + param;
+            }
+
+            var result = await DTO.WsSynenexFundTransfer(@"select * from tbSynenexFundTransfer Where BankAccountID=" + this.EntryID.ToString() + param + "");
+            return result;
+        }
+
+        public async Task<ICollection<WsSynenexUploadDocumentHdr>> GetSynenexBulkTransfer(string param = "")
+        {
+            return null;
+        }
+        public async Task<ICollection<WsSynenexUploadDocumentIn>> GetSynenexUploadReply(string param = "")
+        {
+
+            if (param.Trim() != "" && !param.Trim().ToLower().StartsWith("where"))
+            {
+                param = "where " + param;
+            }
+
+            var result = await DTO.WsSynenexUploadDocumentIn(@"select * from tbSynenexUploadDocIn Where BankAccountID=" + this.EntryID.ToString() + param + "");
+            return result;
+        }
+
+        public async Task<ICollection<WsSynenexUploadNewVendorsHdr>> GetSynenexUploadNewVendors(string param = "")
+        {
+            return null;
+        }
+        public async Task<ICollection<WsSynenexUploadNewVendorsIn>> GetSynenexUploadNewVendorsIn(string param = "")
+        {
+            if (param.Trim() != "" && !param.Trim().ToLower().StartsWith("where"))
+            {
+                param = "where " + param;
+            }
+
+            var result = await DTO.WsSynenexUploadNewVendorsIn(@"select * from tbSynenexUploadNewVendorsIn Where BankAccountID=" + this.EntryID.ToString() + " " + param + "");
+            return result;
+        }
+
+        public async Task<ICollection<WsSynenexUploadPmtSchHdr>> GetSynenexUploadPmtSchHdr(string param = "")
+        {
+            if (param.Trim() != "" && !param.Trim().ToLower().StartsWith("where"))
+            {
+                param = "where " + param;
+            }
+
+            var result = await DTO.WsSynenexUploadPmtSchHdr(@"select * from tbSynenexUploadPmtSchHdr Where BankAccountID=" + this.EntryID.ToString() + param + "");
+            return result;
+        }
+        public async Task<ICollection<WsSynenexUploadPmtSchHdr>> GetSynenexUploadPmtSchSubmit(string param = "")
+        {
+            if (param.Trim() != "" && !param.Trim().ToLower().StartsWith("where"))
+            {
+                param = "where " + param;
+            }
+
+            var result = await DTO.WsSynenexUploadPmtSchHdr(@"select * from tbSynenexUploadPmtSchHdr Where BankAccountID=" + this.EntryID.ToString() + param + "");
+            return result;
+        }
+        public async Task<ICollection<WsSynenexUploadPmtSchHdr>> GetSynenexUploadPmtSchFinalSubmit(string param = "")
+        {
+            if (param.Trim() != "" && !param.Trim().ToLower().StartsWith("where"))
+            {
+                param = "where " + param;
+            }
+
+            var result = await DTO.WsSynenexUploadPmtSchHdr(@"select * from tbSynenexUploadPmtSchHdr Where BankAccountID=" + this.EntryID.ToString() + param + "");
+            return result;
+        }
+
+        public async Task<ICollection<WsSynenexUploadPmtSchIn>> GetSynenexUploadPmtSchIn(string param = "")
+        {
+            if (param.Trim() != "" && !param.Trim().ToLower().StartsWith("where"))
+            {
+                param = "where " + param;
+            }
+
+            var result = await DTO.WsSynenexUploadPmtSchIn(@"select * from tbSynenexUploadPmtSchIn Where BankAccountID=" + this.EntryID.ToString() + param + "");
+            return result;
+        }
+
+
+    }
+}

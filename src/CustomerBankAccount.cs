@@ -1,0 +1,1983 @@
+using System;
+using System.Collections.Generic;
+using System.Net.Http;
+using System.Web.Mvc;
+using ErpWeb.Services.MyCode;
+using ErpWeb.Services.Models;
+using System.Threading.Tasks;
+using System.Xml.Serialization;
+using System.ComponentModel.DataAnnotations.Schema;
+using System.ComponentModel.DataAnnotations;
+using System.Globalization;
+using Newtonsoft.Json;
+using Newtonsoft.Json.Converters;
+
+namespace ErpWeb.Services.Models
+{
+    [Table("tbCustomerBankAccount", Schema="dbo")]
+	public partial class CustomerBankAccount
+    {
+		/* 
+		CustomerBankAccount: Holds all the Bank and other Accounts of customer
+		*/
+		#region Properties
+
+		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+		private int _EntryID;
+		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+		private int _CustomerFK;
+		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+		private int _BankNameFK;
+		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+		private string _AccountName;
+		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+		private string _AccountNumber;
+		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+		private string _IBAN;
+		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+		private int? _CurrencyFK;
+		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+		private DateTime? _DateOpened;
+		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+		private DateTime? _DateClosed;
+		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+		private string _BVN;
+		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+		private string _AccountID;
+		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+		private string _Notes;
+		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+		private int? _CreatedBy;
+		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+		private DateTime? _CreatedOn;
+		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+		private int? _UpdatedBy;
+		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+		private DateTime? _UpdatedOn;
+		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+		private bool _IsDeleted;
+		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+		private long _SysRowVersion;
+		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+		private string _SysRef;
+		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+		private int _SysUserGroupAUTHFK;
+		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+		private bool _IsDefaultGroup;
+		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+		private int? _SiteCSAUTHFK;
+		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+		private bool _IsCurrentBranch;
+		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+		private bool _IsHeadOffice;
+		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+		private string _BranchCSx;
+		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+		private int? _BankFK;
+
+		private Customer _Customer_CustomerFK;
+		private BankName _BankName_BankNameFK;
+		private Currency _Currency_CurrencyFK;
+		private Bank _Bank_BankFK;
+		private PostingChart _PostingChart_PostingChartFK;
+		private CustomerBankAccount _CustomerBankAccount_SettlementAccountFK;
+
+		private static string SysDataSP = "";
+
+		#endregion 
+
+		#region Constructors
+
+		public CustomerBankAccount()
+        {
+        }
+
+		#endregion
+
+		#region Public Properties
+
+		public string _ModelName
+		{
+			get { return "CustomerBankAccount"; }
+		}
+		
+		public string _TableName
+		{
+			get { return "tbCustomerBankAccount"; }
+		}
+
+		public string _SelectSQL
+		{
+			get { return "SELECT EntryID, CustomerFK, BankNameFK, AccountName, AccountNumber, IBAN, CurrencyFK, DateOpened, DateClosed, BVN, AccountID, Notes, CreatedBy, CreatedOn, UpdatedBy, UpdatedOn, IsDeleted, SysRowVersion, SysRef, SysUserGroupAUTHFK, IsDefaultGroup, SiteCSAUTHFK, IsCurrentBranch, IsHeadOffice, BranchCSx, BankFK, IsInactive, PostingChartFK, AllowApi, KycLevel, IsNibbsVerified, SettlementAccountFK FROM dbo.tbCustomerBankAccount"; }
+		}
+
+		#endregion
+
+		#region Output
+
+		/// <summary>
+		/// Output as a url-encodable string
+		/// </summary>
+		public override string ToString()
+        {
+			return ToStringUrlParameters(false).Replace(",", ":").Replace(";", "$").Replace("&", "");
+		}
+
+		/// <summary>
+		/// Output as a Json string with or without parent
+		/// </summary>
+		/// <param name="withParents">if parents added</param>
+		/// <returns>json</returns>
+		public string ToStringJson(bool withParents = true)
+		{
+			var resvar = ToStringUrlParameters(withParents).Replace(",", ":").Replace(";", "$");
+			resvar = resvar.Replace("\"", "\\\"");
+			resvar = resvar.Replace("=", "\":\"");
+			resvar = resvar.Replace("&", "\",\"");
+			return resvar;
+		}
+
+		/// <summary>
+		/// Format as Url String with Parameters
+		/// </summary>
+		public string ToStringUrlParameters(bool withParents = false)
+        {
+		return "&EntryID=" + ((EntryID >= 1) ? EntryID.ToString() + "&" : "")
+            + ((CustomerFK < 1) ? "" : withParents == false ? "CustomerFK=" + CustomerFK.ToString() + "&" : "" + CustomerCustomerFK.ToStringUrlParameters(withParents) + ".")
+            + ((BankNameFK < 1) ? "" : withParents == false ? "BankNameFK=" + BankNameFK.ToString() + "&" : "" + BankNameBankNameFK.ToStringUrlParameters(withParents) + ".")
+            + (string.IsNullOrEmpty(AccountName) ? "" : "AccountName=" + AccountName + "&")
+            + (string.IsNullOrEmpty(AccountNumber) ? "" : "AccountNumber=" + AccountNumber + "&")
+            + (string.IsNullOrEmpty(IBAN) ? "" : "IBAN=" + IBAN + "&")
+            + ((CurrencyFK == null) ? "" : withParents == false ? "CurrencyFK=" + CurrencyFK.ToString() + "&" : "" + CurrencyCurrencyFK.ToStringUrlParameters(withParents) + ".")
+            + ((DateOpened == null) ? "" : "DateOpened=" + DateOpened.ToString() + "&")
+            + ((DateClosed == null) ? "" : "DateClosed=" + DateClosed.ToString() + "&")
+            + (string.IsNullOrEmpty(BVN) ? "" : "BVN=" + BVN + "&")
+            + (string.IsNullOrEmpty(AccountID) ? "" : "AccountID=" + AccountID + "&")
+            + (string.IsNullOrEmpty(Notes) ? "" : "Notes=" + Notes + "&")
+            + ((CreatedBy == null) ? "" : "CreatedBy=" + CreatedBy.ToString() + "&")
+            + ((CreatedOn == null) ? "" : "CreatedOn=" + CreatedOn.ToString() + "&")
+            + ((UpdatedBy == null) ? "" : "UpdatedBy=" + UpdatedBy.ToString() + "&")
+            + ((UpdatedOn == null) ? "" : "UpdatedOn=" + UpdatedOn.ToString() + "&")
+            + ("IsDeleted=" + IsDeleted.ToString() + "&")
+            + ("SysRowVersion=" + SysRowVersion.ToString() + "&")
+            + ((string.IsNullOrEmpty(SysRef)) ? "" : "SysRef=" + SysRef + "&")
+            + ((BankFK < 1) ? "" : withParents == false ? "BankFK=" + BankFK.ToString() + "&" : "" + BankBankFK.ToStringUrlParameters(withParents) + ".")
+            + ("IsInactive=" + IsInactive.ToString() + "&")
+            + ((PostingChartFK == null) ? "" : withParents == false ? "PostingChartFK=" + PostingChartFK.ToString() + "&" : "" + PostingChartPostingChartFK.ToStringUrlParameters(withParents) + ".")
+            + ("AllowApi=" + AllowApi.ToString() + "&")
+            + ("IsNibbsVerified=" + IsNibbsVerified.ToString() + "&")
+            + (string.IsNullOrEmpty(KycLevel) ? "" : "KycLevel=" + KycLevel + "&")
+            + ((SettlementAccountFK == null) ? "" : withParents == false ? "SettlementAccountFK=" + SettlementAccountFK.ToString() + "&" : "" + CustomerBankAccountSettlementAccountFK.ToStringUrlParameters(withParents) + ".")
+            + "&";
+        }
+
+		/// <summary>
+		/// Display as an encoded url parameters: used in url data
+		/// </summary>
+		public string ToStringUrl()
+		{
+			return ToStringUrlParameters().Replace("&EntryID=", "").Replace("&", "");
+		}
+		#endregion
+
+		#region Supporting Child Record Lists for Linq2SQL
+		public virtual async Task<ICollection<AccountChartBankAccount>> AccountChartBankAccountCustomerBankAccountFKs(string sqlFilter = "")
+        {
+            var recs = await DTO.AccountChartBankAccount_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            return recs;
+        }
+
+		/// <summary>
+		/// Lazy loading models list using a configurable Foreign Key: CustomerBankAccountFK
+		/// </summary>
+		public virtual async Task<ICollection<AgentBanking>> AgentBankingCustomerBankAccountFKs(string sqlFilter = "")
+		{
+			var recs = await DTO.AgentBanking_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			return recs;
+		}
+
+		/// <summary>
+		/// Lazy loading models list using a configurable Foreign Key: DebitAccountFK
+		/// </summary>
+		public virtual async Task<ICollection<AutoSweepSetup>> AutoSweepSetupDebitAccounts(string sqlFilter = "")
+        {
+            var recs = await DTO.AutoSweepSetup_X("DebitAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            return recs;
+        }
+
+		/// <summary>
+		/// Lazy loading models list using a configurable Foreign Key: CreditAccountFK
+		/// </summary>
+		public virtual async Task<ICollection<AutoSweepSetup>> AutoSweepSetupCreditAccounts(string sqlFilter = "")
+        {
+            var recs = await DTO.AutoSweepSetup_X("CreditAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            return recs;
+        }
+
+		public virtual async Task<ICollection<BankAccountBalance>> BankAccountBalanceCustomerBankAccountFKs(string sqlFilter = "")
+        {
+            var recs = await DTO.BankAccountBalance_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            return recs;
+        }
+
+		public virtual async Task<ICollection<BankAccountCharges>> BankAccountChargesCustomerBankAccountFKs(string sqlFilter = "")
+        {
+            var recs = await DTO.BankAccountCharges_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            return recs;
+        }
+
+		/// <summary>
+		/// Lazy loading models list using a configurable Foreign Key: CustomerBankAccountFK
+		/// </summary>
+		public virtual async Task<ICollection<BankAccountMandate>> BankAccountMandateCustomerBankAccountFKs(string sqlFilter = "")
+		{
+			var recs = await DTO.BankAccountMandate_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			return recs;
+		}
+
+		public virtual async Task<ICollection<BankAccountSignatory>> BankAccountSignatoryCustomerBankAccountFKs(string sqlFilter = "")
+        {
+            var recs = await DTO.BankAccountSignatory_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            return recs;
+        }
+
+		/// <summary>
+		/// Lazy loading models list using a configurable Foreign Key: ReceivingBankAccountFK
+		/// </summary>
+		public virtual async Task<ICollection<BankDeposit>> BankDepositReceivingBankAccountFKs(string sqlFilter = "")
+		{
+			var recs = await DTO.BankDeposit_X("ReceivingBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			return recs;
+		}
+
+		/// <summary>
+		/// Lazy loading models list using a configurable Foreign Key: SenderAccountFK
+		/// </summary>
+		public virtual async Task<ICollection<BankDeposit>> BankDepositSenderAccountFKs(string sqlFilter = "")
+		{
+			var recs = await DTO.BankDeposit_X("SenderAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			return recs;
+		}
+
+		/// <summary>
+		/// Lazy loading models list using a configurable Foreign Key: DebitBankAccountFK
+		/// </summary>
+		public virtual async Task<ICollection<BankPayment>> BankPaymentDebitBankAccountFKs(string sqlFilter = "")
+		{
+			var recs = await DTO.BankPayment_X("DebitBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			return recs;
+		}
+
+		/// <summary>
+		/// Lazy loading models list using a configurable Foreign Key: BeneficiaryBankAccountFK
+		/// </summary>
+		public virtual async Task<ICollection<BankPayment>> BankPaymentBeneficiaryBankAccountFKs(string sqlFilter = "")
+		{
+			var recs = await DTO.BankPayment_X("BeneficiaryBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			return recs;
+		}
+
+		/// <summary>
+		/// Lazy loading models list using a configurable Foreign Key: DebitBankAccountFK
+		/// </summary>
+		public virtual async Task<ICollection<BankReconcilingItems>> BankReconcilingItemsDebitBankAccountFKs(string sqlFilter = "")
+        {
+            var recs = await DTO.BankReconcilingItems_X("DebitBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            return recs;
+        }
+
+		/// <summary>
+		/// Lazy loading models list using a configurable Foreign Key: CreditBankAccountFK
+		/// </summary>
+		public virtual async Task<ICollection<BankReconcilingItems>> BankReconcilingItemsCreditBankAccountFKs(string sqlFilter = "")
+        {
+            var recs = await DTO.BankReconcilingItems_X("CreditBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            return recs;
+        }
+
+		/// <summary>
+		/// Lazy loading models list using a configurable Foreign Key: SenderBankAccountFK
+		/// </summary>
+		public virtual async Task<ICollection<BankTransaction>> BankTransactionSenderBankAccountFKs(string sqlFilter = "")
+		{
+			var recs = await DTO.BankTransaction_X("SenderBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			return recs;
+		}
+
+		/// <summary>
+		/// Lazy loading models list using a configurable Foreign Key: RecipientBankAccountFK
+		/// </summary>
+		public virtual async Task<ICollection<BankTransaction>> BankTransactionRecipientBankAccountFKs(string sqlFilter = "")
+		{
+			var recs = await DTO.BankTransaction_X("RecipientBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			return recs;
+		}
+
+		/// <summary>
+		/// Lazy loading models list using a configurable Foreign Key: CustomerBankAccountFK
+		/// </summary>
+		public virtual async Task<ICollection<BankTransactionDownload>> BankTransactionDownloadCustomerBankAccountFKs(string sqlFilter = "")
+		{
+			var recs = await DTO.BankTransactionDownload_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			return recs;
+		}
+
+		/// <summary>
+		/// Lazy loading models list using a configurable Foreign Key: TransPartyBankAccountFK
+		/// </summary>
+		public virtual async Task<ICollection<BankTransactionDownload>> BankTransactionDownloadTransPartyBankAccountFKs(string sqlFilter = "")
+		{
+			var recs = await DTO.BankTransactionDownload_X("TransPartyBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			return recs;
+		}
+
+		/// <summary>
+		/// Lazy loading models list using a configurable Foreign Key: PayeeBankAccountFK
+		/// </summary>
+		public virtual async Task<ICollection<BillingServicePaymentInstruction>> BillingServicePaymentInstructionPayeeBankAccountFKs(string sqlFilter = "")
+        {
+            var recs = await DTO.BillingServicePaymentInstruction_X("PayeeBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            return recs;
+        }
+
+		/// <summary>
+		/// Lazy loading models list using a configurable Foreign Key: PayeeBankAccountFK
+		/// </summary>
+		public virtual async Task<ICollection<BillPaymentInstruction>> BillPaymentInstructionPayeeBankAccountFKs(string sqlFilter = "")
+		{
+			var recs = await DTO.BillPaymentInstruction_X("PayeeBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			return recs;
+		}
+
+		/// <summary>
+		/// Lazy loading models list using a configurable Foreign Key: SettlementAccountFK
+		/// </summary>
+		public virtual async Task<ICollection<CustomerBankAccount>> CustomerBankAccountSettlementAccountFKs(string sqlFilter = "")
+		{
+			var recs = await DTO.CustomerBankAccount_X("SettlementAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			return recs;
+		}
+
+		/// <summary>
+		/// Lazy loading models list using a configurable Foreign Key: CustomerBankAccountFK
+		/// </summary>
+		public virtual async Task<ICollection<CustomerBankAccountBalance>> CustomerBankAccountBalanceCustomerBankAccountFKs(string sqlFilter = "")
+        {
+            var recs = await DTO.CustomerBankAccountBalance_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            return recs;
+        }
+
+		/// <summary>
+		/// Lazy loading models list using a configurable Foreign Key: CustomerBankAccountFK
+		/// </summary>
+		public virtual async Task<ICollection<CustomerBankAccountGroup>> CustomerBankAccountGroupCustomerBankAccountFKs(string sqlFilter = "")
+		{
+			var recs = await DTO.CustomerBankAccountGroup_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			return recs;
+		}
+
+		/// <summary>
+		/// Lazy loading models list using a configurable Foreign Key: CustomerBankAccountFK
+		/// </summary>
+		public virtual async Task<ICollection<CustomerBankTsa>> CustomerBankTsaCustomerBankAccountFKs(string sqlFilter = "")
+        {
+            var recs = await DTO.CustomerBankTsa_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            return recs;
+        }
+
+		public virtual async Task<ICollection<CustomerMandate>> CustomerMandateCustomerBankAccountFKs(string sqlFilter = "")
+        {
+            var recs = await DTO.CustomerMandate_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            return recs;
+        }
+
+		/// <summary>
+		/// Lazy loading models list using a configurable Foreign Key: PayeeBankAccountFK
+		/// </summary>
+		public virtual async Task<ICollection<EmployeeNetpay>> EmployeeNetpayPayeeBankAccountFKs(string sqlFilter = "")
+        {
+            var recs = await DTO.EmployeeNetpay_X("PayeeBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            return recs;
+        }
+
+		/// <summary>
+		/// Lazy loading models list using a configurable Foreign Key: DebitBankAccountFK
+		/// </summary>
+		public virtual async Task<ICollection<ExpectedDeposit>> ExpectedDepositDebitBankAccountFKs(string sqlFilter = "")
+        {
+            var recs = await DTO.ExpectedDeposit_X("DebitBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            return recs;
+        }
+
+		/// <summary>
+		/// Lazy loading models list using a configurable Foreign Key: CreditBankAccountFK
+		/// </summary>
+		public virtual async Task<ICollection<ExpectedDeposit>> ExpectedDepositCreditBankAccountFKs(string sqlFilter = "")
+        {
+            var recs = await DTO.ExpectedDeposit_X("CreditBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            return recs;
+        }
+
+		public virtual async Task<ICollection<ExpectedFunding>> ExpectedFundingCustomerBankAccountFKs(string sqlFilter = "")
+        {
+            var recs = await DTO.ExpectedFunding_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            return recs;
+        }
+
+		/// <summary>
+		/// Lazy loading models list using a configurable Foreign Key: ApplicantBankAccountFK
+		/// </summary>
+		public virtual async Task<ICollection<Formq>> FormqApplicantBankAccountFKs(string sqlFilter = "")
+        {
+            var recs = await DTO.Formq_X("ApplicantBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            return recs;
+        }
+
+		/// <summary>
+		/// Lazy loading models list using a configurable Foreign Key: SupplierBankAccountFK
+		/// </summary>
+		public virtual async Task<ICollection<Formq>> FormqSupplierBankAccountFKs(string sqlFilter = "")
+        {
+            var recs = await DTO.Formq_X("SupplierBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            return recs;
+        }
+
+		/// <summary>
+		/// Lazy loading models list using a configurable Foreign Key: PayerBankAccountFK
+		/// </summary>
+		public virtual async Task<ICollection<FormqDutyPayment>> FormqDutyPaymentPayerBankAccountFKs(string sqlFilter = "")
+		{
+			var recs = await DTO.FormqDutyPayment_X("PayerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			return recs;
+		}
+
+		/// <summary>
+		/// Lazy loading models list using a configurable Foreign Key: PayeeBankAccountFK
+		/// </summary>
+		public virtual async Task<ICollection<FormqDutyPayment>> FormqDutyPaymentPayeeBankAccountFKs(string sqlFilter = "")
+        {
+            var recs = await DTO.FormqDutyPayment_X("PayeeBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            return recs;
+        }
+
+		/// <summary>
+		/// Lazy loading models list using a configurable Foreign Key: PayerAccountFK
+		/// </summary>
+		public virtual async Task<ICollection<IceCheck>> IceCheckPayerAccountFKs(string sqlFilter = "")
+		{
+			var recs = await DTO.IceCheck_X("PayerAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			return recs;
+		}
+
+		/// <summary>
+		/// Lazy loading models list using a configurable Foreign Key: AccountPaidIntoFK
+		/// </summary>
+		public virtual async Task<ICollection<IceCheck>> IceCheckAccountPaidIntoFKs(string sqlFilter = "")
+		{
+			var recs = await DTO.IceCheck_X("AccountPaidIntoFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			return recs;
+		}
+
+		/// <summary>
+		/// Lazy loading models list using a configurable Foreign Key: SweepAccountFK
+		/// </summary>
+		public virtual async Task<ICollection<IcePayment>> IcePaymentSweepAccountFKs(string sqlFilter = "")
+        {
+            var recs = await DTO.IcePayment_X("SweepAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            return recs;
+        }
+
+		/// <summary>
+		/// Lazy loading models list using a configurable Foreign Key: DebtorFK
+		/// </summary>
+		public virtual async Task<ICollection<Investment>> InvestmentDebtorFKs(string sqlFilter = "")
+		{
+			var recs = await DTO.Investment_X("DebtorFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			return recs;
+		}
+
+		/// <summary>
+		/// Lazy loading models list using a configurable Foreign Key: InvestorFK
+		/// </summary>
+		public virtual async Task<ICollection<Investment>> InvestmentInvestorFKs(string sqlFilter = "")
+		{
+			var recs = await DTO.Investment_X("InvestorFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			return recs;
+		}
+
+		/// <summary>
+		/// Lazy loading models list using a configurable Foreign Key: CustomerRecipientAccountFK
+		/// </summary>
+		public virtual async Task<ICollection<Invoice>> InvoiceCustomerRecipientAccountFKs(string sqlFilter = "")
+		{
+			var recs = await DTO.Invoice_X("CustomerRecipientAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			return recs;
+		}
+
+		/// <summary>
+		/// Lazy loading models list using a configurable Foreign Key: CustomerRecipientAccountFK
+		/// </summary>
+		public virtual async Task<ICollection<InvoiceAdvancePayment>> InvoiceAdvancePaymentCustomerRecipientAccountFKs(string sqlFilter = "")
+		{
+			var recs = await DTO.InvoiceAdvancePayment_X("CustomerRecipientAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			return recs;
+		}
+
+		/// <summary>
+		/// Lazy loading models list using a configurable Foreign Key: DeductionBeneficiaryAccountFK
+		/// </summary>
+		public virtual async Task<ICollection<InvoiceItemDeduction>> InvoiceItemDeductionDeductionBeneficiaryAccountFKs(string sqlFilter = "")
+        {
+            var recs = await DTO.InvoiceItemDeduction_X("DeductionBeneficiaryAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            return recs;
+        }
+
+		/// <summary>
+		/// Lazy loading models list using a configurable Foreign Key: DeductionBeneficiaryAccountFK
+		/// </summary>
+		public virtual async Task<ICollection<InvoiceItemDeductionBeneficiary>> InvoiceItemDeductionBeneficiaryDeductionBeneficiaryAccountFKs(string sqlFilter = "")
+		{
+			var recs = await DTO.InvoiceItemDeductionBeneficiary_X("DeActivateDate<NOW() And DeductionBeneficiaryAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			return recs;
+		}
+
+		/// <summary>
+		/// Lazy loading models list using a configurable Foreign Key: PayeeBankAccountFK
+		/// </summary>
+		public virtual async Task<ICollection<InvoicePaymentInstruction>> InvoicePaymentInstructionPayeeBankAccountFKs(string sqlFilter = "")
+        {
+            var recs = await DTO.InvoicePaymentInstruction_X("PayeeBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            return recs;
+        }
+
+		/// <summary>
+		/// Lazy loading models list using a configurable Foreign Key: CustomerBankAccountFK
+		/// </summary>
+		public virtual async Task<ICollection<InvoiceRequestLpo>> InvoiceRequestLpoCustomerBankAccountFKs(string sqlFilter = "")
+        {
+            var recs = await DTO.InvoiceRequestLpo_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            return recs;
+        }
+
+		/// <summary>
+		/// Lazy loading models list using a configurable Foreign Key: CustomerBankAccountFK
+		/// </summary>
+		public virtual async Task<ICollection<IppFundingAccount>> IppFundingAccountCustomerBankAccountFKs(string sqlFilter = "")
+		{
+			var recs = await DTO.IppFundingAccount_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			return recs;
+		}
+
+		/// <summary>
+		/// Lazy loading models list using a configurable Foreign Key: CustomerBankAccountFK
+		/// </summary>
+		public virtual async Task<ICollection<JobBankCharges>> JobBankChargesCustomerBankAccountFKs(string sqlFilter = "")
+        {
+            var recs = await DTO.JobBankCharges_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            return recs;
+        }
+
+		/// <summary>
+		/// Lazy loading models list using a configurable Foreign Key: CustomerBankAccountFK
+		/// </summary>
+		public virtual async Task<ICollection<LoanProvider>> LoanProviderCustomerBankAccountFKs(string sqlFilter = "")
+        {
+            var recs = await DTO.LoanProvider_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            return recs;
+        }
+
+		/// <summary>
+		/// Lazy loading models list using a configurable Foreign Key: CustomerBankAccountFK
+		/// </summary>
+		public virtual async Task<ICollection<LoanReconciliation>> LoanReconciliationCustomerBankAccountFKs(string sqlFilter = "")
+        {
+            var recs = await DTO.LoanReconciliation_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            return recs;
+        }
+
+		/// <summary>
+		/// Lazy loading models list using a configurable Foreign Key: CustomerBankAccountFK
+		/// </summary>
+		public virtual async Task<ICollection<NqrBankNo>> NqrBankNoCustomerBankAccountFKs(string sqlFilter = "")
+        {
+            var recs = await DTO.NqrBankNo_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            return recs;
+        }
+
+		/// <summary>
+		/// Lazy loading models list using a configurable Foreign Key: PayeeBankAccountFK
+		/// </summary>
+		public virtual async Task<ICollection<PayerPayee>> PayerPayeePayees(string sqlFilter = "")
+		{
+			var recs = await DTO.PayerPayee_X("PayeeBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			return recs;
+		}
+
+		/// <summary>
+		/// Lazy loading models list using a configurable Foreign Key: DebitBankAccountFK
+		/// </summary>
+		public virtual async Task<ICollection<PayerPayeeTrans>> PayerPayeeTransDebitAccounts(string sqlFilter = "")
+		{
+			var recs = await DTO.PayerPayeeTrans_X("DebitBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			return recs;
+		}
+
+		/// <summary>
+		/// Lazy loading models list using a configurable Foreign Key: CreditBankAccountFK
+		/// </summary>
+		public virtual async Task<ICollection<PayerPayeeTrans>> PayerPayeeTransCreditAccounts(string sqlFilter = "")
+		{
+			var recs = await DTO.PayerPayeeTrans_X("CreditBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			return recs;
+		}
+
+		/// <summary>
+		/// Lazy loading models list using a configurable Foreign Key: CustomerBankAccountFK
+		/// </summary>
+		public virtual async Task<ICollection<PayHistory>> PayHistoryCustomerBankAccountFKs(string sqlFilter = "")
+		{
+			var recs = await DTO.PayHistory_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			return recs;
+		}
+
+		/// <summary>
+		/// Lazy loading models list using a configurable Foreign Key: DeductionBeneficiaryAccountFK
+		/// </summary>
+		public virtual async Task<ICollection<PayHistory>> PayHistoryDeductionBeneficiaryAccountFKs(string sqlFilter = "")
+		{
+			var recs = await DTO.PayHistory_X("DeductionBeneficiaryAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			return recs;
+		}
+
+		/// <summary>
+		/// Lazy loading models list using a configurable Foreign Key: CustomerBankAccountFK
+		/// </summary>
+		public virtual async Task<ICollection<PayHistoryPreviousYearsArrears>> PayHistoryPreviousYearsArrearsCustomerBankAccountFKs(string sqlFilter = "")
+		{
+			var recs = await DTO.PayHistoryPreviousYearsArrears_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			return recs;
+		}
+
+		/// <summary>
+		/// Lazy loading models list using a configurable Foreign Key: DeductionBeneficiaryAccountFK
+		/// </summary>
+		public virtual async Task<ICollection<PayHistoryPreviousYearsArrears>> PayHistoryPreviousYearsArrearsDeductionBeneficiaryAccountFKs(string sqlFilter = "")
+		{
+			var recs = await DTO.PayHistoryPreviousYearsArrears_X("DeductionBeneficiaryAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			return recs;
+		}
+
+		/// <summary>
+		/// Lazy loading models list using a configurable Foreign Key: DeductionBeneficiaryAccountFK
+		/// </summary>
+		public virtual async Task<ICollection<PayHistoryStaging>> PayHistoryStagingDeductionBeneficiaryAccountFKs(string sqlFilter = "")
+        {
+            var recs = await DTO.PayHistoryStaging_X("DeductionBeneficiaryAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            return recs;
+        }
+
+		/// <summary>
+		/// Lazy loading models list using a configurable Foreign Key: CustomerBankAccountFK
+		/// </summary>
+		public virtual async Task<ICollection<PayItem>> PayItemCustomerBankAccountFKs(string sqlFilter = "")
+        {
+            var recs = await DTO.PayItem_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            return recs;
+        }
+
+		/// <summary>
+		/// Lazy loading models list using a configurable Foreign Key: DeductionBeneficiaryAccountFK
+		/// </summary>
+		public virtual async Task<ICollection<PayItemDeductionBeneficiary>> PayItemDeductionBeneficiaryDeductionBeneficiaryAccountFKs(string sqlFilter = "")
+		{
+			var recs = await DTO.PayItemDeductionBeneficiary_X("DeductionBeneficiaryAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			return recs;
+		}
+
+		/// <summary>
+		/// Lazy loading models list using a configurable Foreign Key: PayeeBankAccountFK
+		/// </summary>
+		public virtual async Task<ICollection<PayrollPaymentInstruction>> PayrollPaymentInstructionPayeeBankAccountFKs(string sqlFilter = "")
+		{
+			var recs = await DTO.PayrollPaymentInstruction_X("PayeeBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			return recs;
+		}
+
+		/// <summary>
+		/// Lazy loading models list using a configurable Foreign Key: DeductionBeneficiaryAccountFK
+		/// </summary>
+		public virtual async Task<ICollection<PayrollService>> PayrollServiceDeductionBeneficiaryAccountFKs(string sqlFilter = "")
+        {
+            var recs = await DTO.PayrollService_X("DeductionBeneficiaryAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            return recs;
+        }
+
+		/// <summary>
+		/// Lazy loading models list using a configurable Foreign Key: PayeeBankAccountFK
+		/// </summary>
+		public virtual async Task<ICollection<PayrollServicePaymentInstruction>> PayrollServicePaymentInstructionPayeeBankAccountFKs(string sqlFilter = "")
+        {
+            var recs = await DTO.PayrollServicePaymentInstruction_X("PayeeBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            return recs;
+        }
+
+		/// <summary>
+		/// Lazy loading models list using a configurable Foreign Key: DeductionBeneficiaryAccountFK
+		/// </summary>
+		public virtual async Task<ICollection<PayrollServiceRecurringMembers>> PayrollServiceRecurringMembersDeductionBeneficiaryAccountFKs(string sqlFilter = "")
+		{
+			var recs = await DTO.PayrollServiceRecurringMembers_X("DeductionBeneficiaryAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			return recs;
+		}
+
+		/// <summary>
+		/// Lazy loading models list using a configurable Foreign Key: CustomerBankAccountFK
+		/// </summary>
+		public virtual async Task<ICollection<Pensioner>> PensionerCustomerBankAccountFKs(string sqlFilter = "")
+        {
+            var recs = await DTO.Pensioner_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            return recs;
+        }
+
+		/// <summary>
+		/// Lazy loading models list using a configurable Foreign Key: CustomerBankAccountFK
+		/// </summary>
+		public virtual async Task<ICollection<PpcaCashBalance>> PpcaCashBalanceCustomerBankAccountFKs(string sqlFilter = "")
+        {
+            var recs = await DTO.PpcaCashBalance_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            return recs;
+        }
+
+		/// <summary>
+		/// Lazy loading models list using a configurable Foreign Key: CustomerBankAccountFK
+		/// </summary>
+		public virtual async Task<ICollection<ProbateAssetsBankAccounts>> ProbateAssetsBankAccountsCustomerBankAccountFKs(string sqlFilter = "")
+        {
+            var recs = await DTO.ProbateAssetsBankAccounts_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            return recs;
+        }
+
+		/// <summary>
+		/// Lazy loading models list using a configurable Foreign Key: DebitAccountFK
+		/// </summary>
+		public virtual async Task<ICollection<ProcessingCharge>> ProcessingChargeDebitAccountFKs(string sqlFilter = "")
+		{
+			var recs = await DTO.ProcessingCharge_X("DebitAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			return recs;
+		}
+
+		/// <summary>
+		/// Lazy loading models list using a configurable Foreign Key: ProcessingChargeAccountFK
+		/// </summary>
+		public virtual async Task<ICollection<ProcessingCharge>> ProcessingChargeProcessingChargeAccountFKs(string sqlFilter = "")
+		{
+			var recs = await DTO.ProcessingCharge_X("ProcessingChargeAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			return recs;
+		}
+
+		/// <summary>
+		/// Lazy loading models list using a configurable Foreign Key: CustomerBankAccountFK
+		/// </summary>
+		public virtual async Task<ICollection<ProcessingFeeBill>> ProcessingFeeBillCustomerBankAccountFKs(string sqlFilter = "")
+        {
+            var recs = await DTO.ProcessingFeeBill_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            return recs;
+        }
+
+		/// <summary>
+		/// Lazy loading models list using a configurable Foreign Key: CustomerBankAccountFK
+		/// </summary>
+		public virtual async Task<ICollection<ProcessingFeeBillingService>> ProcessingFeeBillingServiceCustomerBankAccountFKs(string sqlFilter = "")
+        {
+            var recs = await DTO.ProcessingFeeBillingService_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            return recs;
+        }
+
+		/// <summary>
+		/// Lazy loading models list using a configurable Foreign Key: CustomerBankAccountFK
+		/// </summary>
+		public virtual async Task<ICollection<ProcessingFeeInvoice>> ProcessingFeeInvoiceCustomerBankAccountFKs(string sqlFilter = "")
+        {
+            var recs = await DTO.ProcessingFeeInvoice_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            return recs;
+        }
+
+		/// <summary>
+		/// Lazy loading models list using a configurable Foreign Key: CustomerBankAccountFK
+		/// </summary>
+		public virtual async Task<ICollection<ProcessingFeePayroll>> ProcessingFeePayrollCustomerBankAccountFKs(string sqlFilter = "")
+        {
+            var recs = await DTO.ProcessingFeePayroll_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            return recs;
+        }
+
+		/// <summary>
+		/// Lazy loading models list using a configurable Foreign Key: CustomerBankAccountFK
+		/// </summary>
+		public virtual async Task<ICollection<ProcessingFeePayrollService>> ProcessingFeePayrollServiceCustomerBankAccountFKs(string sqlFilter = "")
+        {
+            var recs = await DTO.ProcessingFeePayrollService_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            return recs;
+        }
+
+		/// <summary>
+		/// Lazy loading models list using a configurable Foreign Key: CustomerBankAccountFK
+		/// </summary>
+		public virtual async Task<ICollection<RevenueBankAccount>> RevenueBankAccountCustomerBankAccountFKs(string sqlFilter = "")
+		{
+			var recs = await DTO.RevenueBankAccount_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			return recs;
+		}
+
+		/// <summary>
+		/// Lazy loading models list using a configurable Foreign Key: BuyerBankAcountFK
+		/// </summary>
+		public virtual async Task<ICollection<StockSharesHolding>> StockSharesHoldingBuyerBankAcounts(string sqlFilter = "")
+        {
+            var recs = await DTO.StockSharesHolding_X("BuyerBankAcountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            return recs;
+        }
+
+		/// <summary>
+		/// Lazy loading models list using a configurable Foreign Key: SellerBankAcountFK
+		/// </summary>
+		public virtual async Task<ICollection<StockSharesHolding>> StockSharesHoldingSellerBankAcounts(string sqlFilter = "")
+        {
+            var recs = await DTO.StockSharesHolding_X("SellerBankAcountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            return recs;
+        }
+
+		/// <summary>
+		/// Lazy loading models list using a configurable Foreign Key: CustomerBankAccountFK
+		/// </summary>
+		public virtual async Task<ICollection<TaxRemittanceAccount>> TaxRemittanceAccountCustomerBankAccountFKs(string sqlFilter = "")
+        {
+            var recs = await DTO.TaxRemittanceAccount_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            return recs;
+        }
+
+		/// <summary>
+		/// Lazy loading models list using a configurable Foreign Key: RemittedToFirsAccountFK
+		/// </summary>
+		public virtual async Task<ICollection<VatRemittance>> VatRemittanceRemittedToFirsAccountFKs(string sqlFilter = "")
+        {
+            var recs = await DTO.VatRemittance_X("RemittedToFirsAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            return recs;
+        }
+
+		/// <summary>
+		/// Lazy loading models list using a configurable Foreign Key: CustomerBankAccountFK
+		/// </summary>
+		public virtual async Task<ICollection<WhtOnBankInterest>> WhtOnBankInterestCustomerBankAccountFKs(string sqlFilter = "")
+        {
+            var recs = await DTO.WhtOnBankInterest_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            return recs;
+        }
+
+		/// <summary>
+		/// Lazy loading models list using a configurable Foreign Key: RemittedFromAccountFK
+		/// </summary>
+		public virtual async Task<ICollection<WhtRemittance>> WhtRemittanceRemittedFromAccountFKs(string sqlFilter = "")
+        {
+            var recs = await DTO.WhtRemittance_X("RemittedFromAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            return recs;
+        }
+
+		/// <summary>
+		/// Lazy loading models list using a configurable Foreign Key: CustomerBankAccountFK
+		/// </summary>
+		public virtual async Task<ICollection<WsAccessAccountBalance>> WsAccessAccountBalanceCustomerBankAccountFKs(string sqlFilter = "")
+        {
+            var recs = await DTO.WsAccessAccountBalance_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            return recs;
+        }
+
+		/// <summary>
+		/// Lazy loading models list using a configurable Foreign Key: CustomerBankAccountFK
+		/// </summary>
+		public virtual async Task<ICollection<WsAccessAccountStmt>> WsAccessAccountStmtCustomerBankAccountFKs(string sqlFilter = "")
+		{
+			var recs = await DTO.WsAccessAccountStmt_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			return recs;
+		}
+
+		/// <summary>
+		/// Lazy loading models list using a configurable Foreign Key: TransPartyBankAccountFK
+		/// </summary>
+		public virtual async Task<ICollection<WsAccessAccountStmtTrans>> WsAccessAccountStmtTransTransPartyBankAccountFKs(string sqlFilter = "")
+		{
+			var recs = await DTO.WsAccessAccountStmtTrans_X("TransPartyBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			return recs;
+		}
+
+		/// <summary>
+		/// Lazy loading models list using a configurable Foreign Key: SenderFK
+		/// </summary>
+		public virtual async Task<ICollection<WsBankAccountBalance>> WsBankAccountBalanceSenderFKs(string sqlFilter = "")
+        {
+            var recs = await DTO.WsBankAccountBalance_X("SenderFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            return recs;
+        }
+
+		/// <summary>
+		/// Lazy loading models list using a configurable Foreign Key: SenderFK
+		/// </summary>
+		public virtual async Task<ICollection<WsBankAccountStmt>> WsBankAccountStmtSenderFKs(string sqlFilter = "")
+        {
+            var recs = await DTO.WsBankAccountStmt_X("SenderFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            return recs;
+        }
+
+		/// <summary>
+		/// Lazy loading models list using a configurable Foreign Key: TransPartyBankAccountFK
+		/// </summary>
+		public virtual async Task<ICollection<WsBankAccountStmtTrans>> WsBankAccountStmtTransTransPartyBankAccountFKs(string sqlFilter = "")
+		{
+			var recs = await DTO.WsBankAccountStmtTrans_X("TransPartyBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			return recs;
+		}
+
+		/// <summary>
+		/// Lazy loading models list using a configurable Foreign Key: CustomerBankAccountFK
+		/// </summary>
+		public virtual async Task<ICollection<WsEcoGetBalance>> WsEcoGetBalanceCustomerBankAccountFKs(string sqlFilter = "")
+        {
+            var recs = await DTO.WsEcoGetBalance_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            return recs;
+        }
+
+		/// <summary>
+		/// Lazy loading models list using a configurable Foreign Key: CustomerBankAccountFK
+		/// </summary>
+		public virtual async Task<ICollection<WsEcoGetStatement>> WsEcoGetStatementCustomerBankAccountFKs(string sqlFilter = "")
+		{
+			var recs = await DTO.WsEcoGetStatement_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			return recs;
+		}
+
+		/// <summary>
+		/// Lazy loading models list using a configurable Foreign Key: TransPartyBankAccountFK
+		/// </summary>
+		public virtual async Task<ICollection<WsEcoGetStatementTrans>> WsEcoGetStatementTransTransPartyBankAccountFKs(string sqlFilter = "")
+		{
+			var recs = await DTO.WsEcoGetStatementTrans_X("TransPartyBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			return recs;
+		}
+
+		/// <summary>
+		/// Lazy loading models list using a configurable Foreign Key: SenderFK
+		/// </summary>
+		public virtual async Task<ICollection<WsBraberexPmtRequest>> WsBraberexPmtRequestSenderFKs(string sqlFilter = "")
+        {
+            var recs = await DTO.WsBraberexPmtRequest_X("SenderFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            return recs;
+        }
+
+		/// <summary>
+		/// Lazy loading models list using a configurable Foreign Key: ProcessingBankAccountFK
+		/// </summary>
+		public virtual async Task<ICollection<WsBraberexPmtRequest>> WsBraberexPmtRequestProcessingBankAccountFKs(string sqlFilter = "")
+		{
+			var recs = await DTO.WsBraberexPmtRequest_X("ProcessingBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			return recs;
+		}
+
+		/// <summary>
+		/// Lazy loading models list using a configurable Foreign Key: AggregatorBankAccountFK
+		/// </summary>
+		public virtual async Task<ICollection<WsBraberexPmtRequest>> WsBraberexPmtRequestAggregatorBankAccountFKs(string sqlFilter = "")
+		{
+			var recs = await DTO.WsBraberexPmtRequest_X("AggregatorBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			return recs;
+		}
+
+		/// <summary>
+		/// Lazy loading models list using a configurable Foreign Key: BeneficiaryFK
+		/// </summary>
+		public virtual async Task<ICollection<WsBraberexPmtRequestTrans>> WsBraberexPmtRequestTransBeneficiaryFKs(string sqlFilter = "")
+		{
+			var recs = await DTO.WsBraberexPmtRequestTrans_X("BeneficiaryFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			return recs;
+		}
+
+		/// <summary>
+		/// Lazy loading models list using a configurable Foreign Key: SenderFK
+		/// </summary>
+		public virtual async Task<ICollection<WsCalrariaBulkTransfer>> WsCalrariaBulkTransferSenderFKs(string sqlFilter = "")
+        {
+            var recs = await DTO.WsCalrariaBulkTransfer_X("SenderFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            return recs;
+        }
+
+		/// <summary>
+		/// Lazy loading models list using a configurable Foreign Key: VendorFK
+		/// </summary>
+		public virtual async Task<ICollection<WsCalrariaBulkTransferTrans>> WsCalrariaBulkTransferTransVendorFKs(string sqlFilter = "")
+		{
+			var recs = await DTO.WsCalrariaBulkTransferTrans_X("VendorFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			return recs;
+		}
+
+		/// <summary>
+		/// Lazy loading models list using a configurable Foreign Key: CustomerBankAccountFK
+		/// </summary>
+		public virtual async Task<ICollection<WsCalrariaGetBalance>> WsCalrariaGetBalanceCustomerBankAccountFKs(string sqlFilter = "")
+        {
+            var recs = await DTO.WsCalrariaGetBalance_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            return recs;
+        }
+
+		/// <summary>
+		/// Lazy loading models list using a configurable Foreign Key: CustomerBankAccountFK
+		/// </summary>
+		public virtual async Task<ICollection<WsCalrariaGetStatement>> WsCalrariaGetStatementCustomerBankAccountFKs(string sqlFilter = "")
+		{
+			var recs = await DTO.WsCalrariaGetStatement_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			return recs;
+		}
+
+		/// <summary>
+		/// Lazy loading models list using a configurable Foreign Key: TransPartyBankAccountFK
+		/// </summary>
+		public virtual async Task<ICollection<WsCalrariaGetStatementTrans>> WsCalrariaGetStatementTransTransPartyBankAccountFKs(string sqlFilter = "")
+		{
+			var recs = await DTO.WsCalrariaGetStatementTrans_X("TransPartyBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			return recs;
+		}
+
+		/// <summary>
+		/// Lazy loading models list using a configurable Foreign Key: CustomerBankAccountFK
+		/// </summary>
+		public virtual async Task<ICollection<WsFidelityGetBalance>> WsFidelityGetBalanceCustomerBankAccountFKs(string sqlFilter = "")
+        {
+            var recs = await DTO.WsFidelityGetBalance_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            return recs;
+        }
+
+		/// <summary>
+		/// Lazy loading models list using a configurable Foreign Key: CustomerBankAccountFK
+		/// </summary>
+		public virtual async Task<ICollection<WsFidelityGetStatement>> WsFidelityGetStatementCustomerBankAccountFKs(string sqlFilter = "")
+		{
+			var recs = await DTO.WsFidelityGetStatement_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			return recs;
+		}
+
+		/// <summary>
+		/// Lazy loading models list using a configurable Foreign Key: TransPartyBankAccountFK
+		/// </summary>
+		public virtual async Task<ICollection<WsFidelityGetStatementTrans>> WsFidelityGetStatementTransTransPartyBankAccountFKs(string sqlFilter = "")
+		{
+			var recs = await DTO.WsFidelityGetStatementTrans_X("TransPartyBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			return recs;
+		}
+
+		/// <summary>
+		/// Lazy loading models list using a configurable Foreign Key: SenderFK
+		/// </summary>
+		public virtual async Task<ICollection<WsGlobalPayMerchant>> WsGlobalPayMerchantSenderFKs(string sqlFilter = "")
+        {
+            var recs = await DTO.WsGlobalPayMerchant_X("SenderFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            return recs;
+        }
+
+		/// <summary>
+		/// Lazy loading models list using a configurable Foreign Key: PayingCustomerFK
+		/// </summary>
+		public virtual async Task<ICollection<WsGlobalPayTrans>> WsGlobalPayTransPayingCustomerFKs(string sqlFilter = "")
+		{
+			var recs = await DTO.WsGlobalPayTrans_X("PayingCustomerFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			return recs;
+		}
+
+		/// <summary>
+		/// Lazy loading models list using a configurable Foreign Key: SenderFK
+		/// </summary>
+		public virtual async Task<ICollection<WsElvedorAccountBalance>> WsElvedorAccountBalanceSenderFKs(string sqlFilter = "")
+        {
+            var recs = await DTO.WsElvedorAccountBalance_X("SenderFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            return recs;
+        }
+
+		/// <summary>
+		/// Lazy loading models list using a configurable Foreign Key: SenderFK
+		/// </summary>
+		public virtual async Task<ICollection<WsElvedorAccountStmt>> WsElvedorAccountStmtSenderFKs(string sqlFilter = "")
+        {
+            var recs = await DTO.WsElvedorAccountStmt_X("SenderFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            return recs;
+        }
+
+		/// <summary>
+		/// Lazy loading models list using a configurable Foreign Key: TransPartyBankAccountFK
+		/// </summary>
+		public virtual async Task<ICollection<WsElvedorAccountStmtTrans>> WsElvedorAccountStmtTransTransPartyBankAccountFKs(string sqlFilter = "")
+		{
+			var recs = await DTO.WsElvedorAccountStmtTrans_X("TransPartyBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			return recs;
+		}
+
+		/// <summary>
+		/// Lazy loading models list using a configurable Foreign Key: SenderFK
+		/// </summary>
+		public virtual async Task<ICollection<WsElvedorApiUploadFile>> WsElvedorApiUploadFileSenderFKs(string sqlFilter = "")
+        {
+            var recs = await DTO.WsElvedorApiUploadFile_X("SenderFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            return recs;
+        }
+
+		/// <summary>
+		/// Lazy loading models list using a configurable Foreign Key: VendorFK
+		/// </summary>
+		public virtual async Task<ICollection<WsElvedorApiUploadTrans>> WsElvedorApiUploadTransVendorFKs(string sqlFilter = "")
+		{
+			var recs = await DTO.WsElvedorApiUploadTrans_X("VendorFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			return recs;
+		}
+
+		/// <summary>
+		/// Lazy loading models list using a configurable Foreign Key: SenderFK
+		/// </summary>
+		public virtual async Task<ICollection<WsElvedorPayMerchant>> WsElvedorPayMerchantSenderFKs(string sqlFilter = "")
+        {
+            var recs = await DTO.WsElvedorPayMerchant_X("SenderFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            return recs;
+        }
+
+		/// <summary>
+		/// Lazy loading models list using a configurable Foreign Key: PayingCustomerFK
+		/// </summary>
+		public virtual async Task<ICollection<WsElvedorPayTrans>> WsElvedorPayTransPayingCustomerFKs(string sqlFilter = "")
+		{
+			var recs = await DTO.WsElvedorPayTrans_X("PayingCustomerFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			return recs;
+		}
+
+		/// <summary>
+		/// Lazy loading models list using a configurable Foreign Key: SenderFK
+		/// </summary>
+		public virtual async Task<ICollection<WsElvedorUploadFileJson>> WsElvedorUploadFileJsonSenderFKs(string sqlFilter = "")
+        {
+            var recs = await DTO.WsElvedorUploadFileJson_X("SenderFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            return recs;
+        }
+
+		/// <summary>
+		/// Lazy loading models list using a configurable Foreign Key: VendorFK
+		/// </summary>
+		public virtual async Task<ICollection<WsElvedorUploadFileJsonTrans>> WsElvedorUploadFileJsonTransVendorFKs(string sqlFilter = "")
+		{
+			var recs = await DTO.WsElvedorUploadFileJsonTrans_X("VendorFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			return recs;
+		}
+
+		/// <summary>
+		/// Lazy loading models list using a configurable Foreign Key: SenderFK
+		/// </summary>
+		public virtual async Task<ICollection<WsElvedorUploadFileToken>> WsElvedorUploadFileTokenSenderFKs(string sqlFilter = "")
+        {
+            var recs = await DTO.WsElvedorUploadFileToken_X("SenderFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            return recs;
+        }
+
+		/// <summary>
+		/// Lazy loading models list using a configurable Foreign Key: VendorFK
+		/// </summary>
+		public virtual async Task<ICollection<WsElvedorUploadFileTokenTrans>> WsElvedorUploadFileTokenTransVendorFKs(string sqlFilter = "")
+		{
+			var recs = await DTO.WsElvedorUploadFileTokenTrans_X("VendorFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			return recs;
+		}
+
+		/// <summary>
+		/// Lazy loading models list using a configurable Foreign Key: SenderFK
+		/// </summary>
+		public virtual async Task<ICollection<WsElvedorUploadFileXml>> WsElvedorUploadFileXmlSenderFKs(string sqlFilter = "")
+        {
+            var recs = await DTO.WsElvedorUploadFileXml_X("SenderFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            return recs;
+        }
+
+		/// <summary>
+		/// Lazy loading models list using a configurable Foreign Key: VendorFK
+		/// </summary>
+		public virtual async Task<ICollection<WsElvedorUploadFileXmlTrans>> WsElvedorUploadFileXmlTransVendorFKs(string sqlFilter = "")
+		{
+			var recs = await DTO.WsElvedorUploadFileXmlTrans_X("VendorFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			return recs;
+		}
+
+		/// <summary>
+		/// Lazy loading models list using a configurable Foreign Key: SenderFK
+		/// </summary>
+		public virtual async Task<ICollection<WsElvedorValidateToken>> WsElvedorValidateTokenSenderFKs(string sqlFilter = "")
+        {
+            var recs = await DTO.WsElvedorValidateToken_X("SenderFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            return recs;
+        }
+
+		/// <summary>
+		/// Lazy loading models list using a configurable Foreign Key: CustomerBankAccountFK
+		/// </summary>
+		public virtual async Task<ICollection<WsHeritageAccountBalance>> WsHeritageAccountBalanceCustomerBankAccountFKs(string sqlFilter = "")
+        {
+            var recs = await DTO.WsHeritageAccountBalance_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            return recs;
+        }
+
+		/// <summary>
+		/// Lazy loading models list using a configurable Foreign Key: CustomerBankAccountFK
+		/// </summary>
+		public virtual async Task<ICollection<WsHeritageAccountStmt>> WsHeritageAccountStmtCustomerBankAccountFKs(string sqlFilter = "")
+		{
+			var recs = await DTO.WsHeritageAccountStmt_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			return recs;
+		}
+
+		/// <summary>
+		/// Lazy loading models list using a configurable Foreign Key: TransPartyBankAccountFK
+		/// </summary>
+		public virtual async Task<ICollection<WsHeritageAccountStmtTrans>> WsHeritageAccountStmtTransTransPartyBankAccountFKs(string sqlFilter = "")
+		{
+			var recs = await DTO.WsHeritageAccountStmtTrans_X("TransPartyBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			return recs;
+		}
+
+		/// <summary>
+		/// Lazy loading models list using a configurable Foreign Key: CustomerBankAccountFK
+		/// </summary>
+		public virtual async Task<ICollection<WsSynenexAccountBalanceTrans>> WsSynenexAccountBalanceTransCustomerBankAccountFKs(string sqlFilter = "")
+        {
+            var recs = await DTO.WsSynenexAccountBalanceTrans_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            return recs;
+        }
+
+		/// <summary>
+		/// Lazy loading models list using a configurable Foreign Key: CustomerBankAccountFK
+		/// </summary>
+		public virtual async Task<ICollection<WsSynenexBalance>> WsSynenexBalanceCustomerBankAccountFKs(string sqlFilter = "")
+		{
+			var recs = await DTO.WsSynenexBalance_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			return recs;
+		}
+
+		/// <summary>
+		/// Lazy loading models list using a configurable Foreign Key: SenderFK
+		/// </summary>
+		public virtual async Task<ICollection<WsSynenexCppMerchant>> WsSynenexCppMerchantSenderFKs(string sqlFilter = "")
+        {
+            var recs = await DTO.WsSynenexCppMerchant_X("SenderFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            return recs;
+        }
+
+		/// <summary>
+		/// Lazy loading models list using a configurable Foreign Key: PayingCustomerFK
+		/// </summary>
+		public virtual async Task<ICollection<WsSynenexCppTrans>> WsSynenexCppTransPayingCustomerFKs(string sqlFilter = "")
+		{
+			var recs = await DTO.WsSynenexCppTrans_X("PayingCustomerFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			return recs;
+		}
+
+		/// <summary>
+		/// Lazy loading models list using a configurable Foreign Key: DebitAccountFK
+		/// </summary>
+		public virtual async Task<ICollection<WsSynenexFundTransfer>> WsSynenexFundTransferDebitAccountFKs(string sqlFilter = "")
+        {
+            var recs = await DTO.WsSynenexFundTransfer_X("DebitAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            return recs;
+        }
+
+		/// <summary>
+		/// Lazy loading models list using a configurable Foreign Key: CreditAccountFK
+		/// </summary>
+		public virtual async Task<ICollection<WsSynenexFundTransfer>> WsSynenexFundTransferCreditAccountFKs(string sqlFilter = "")
+		{
+			var recs = await DTO.WsSynenexFundTransfer_X("CreditAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			return recs;
+		}
+
+		/// <summary>
+		/// Lazy loading models list using a configurable Foreign Key: UploadingBankFK
+		/// </summary>
+		public virtual async Task<ICollection<WsSynenexUploadDocumentHdr>> WsSynenexUploadDocumentHdrSenderFKs(string sqlFilter = "")
+        {
+            var recs = await DTO.WsSynenexUploadDocumentHdr_X("UploadingBankFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            return recs;
+        }
+
+		/// <summary>
+		/// Lazy loading models list using a configurable Foreign Key: VendorFK
+		/// </summary>
+		public virtual async Task<ICollection<WsSynenexUploadDocumentIn>> WsSynenexUploadDocumentInVendorFKs(string sqlFilter = "")
+		{
+			var recs = await DTO.WsSynenexUploadDocumentIn_X("VendorFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			return recs;
+		}
+
+		/// <summary>
+		/// Lazy loading models list using a configurable Foreign Key: UploadingBankFK
+		/// </summary>
+		public virtual async Task<ICollection<WsSynenexUploadNewVendorsHdr>> WsSynenexUploadNewVendorsHdrSenderFKs(string sqlFilter = "")
+        {
+            var recs = await DTO.WsSynenexUploadNewVendorsHdr_X("UploadingBankFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            return recs;
+        }
+
+		/// <summary>
+		/// Lazy loading models list using a configurable Foreign Key: VendorFK
+		/// </summary>
+		public virtual async Task<ICollection<WsSynenexUploadNewVendorsIn>> WsSynenexUploadNewVendorsInVendorFKs(string sqlFilter = "")
+		{
+			var recs = await DTO.WsSynenexUploadNewVendorsIn_X("VendorFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			return recs;
+		}
+
+		/// <summary>
+		/// Lazy loading models list using a configurable Foreign Key: SendingBankFK
+		/// </summary>
+		public virtual async Task<ICollection<WsSynenexUploadPmtSchHdr>> WsSynenexUploadPmtSchHdrSenderFKs(string sqlFilter = "")
+        {
+            var recs = await DTO.WsSynenexUploadPmtSchHdr_X("SendingBankFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            return recs;
+        }
+
+		/// <summary>
+		/// Lazy loading models list using a configurable Foreign Key: ProcessingBankFK
+		/// </summary>
+		public virtual async Task<ICollection<WsSynenexUploadPmtSchHdr>> WsSynenexUploadPmtSchHdrProcessingBankAccountFKs(string sqlFilter = "")
+		{
+			var recs = await DTO.WsSynenexUploadPmtSchHdr_X("ProcessingBankFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			return recs;
+		}
+
+		/// <summary>
+		/// Lazy loading models list using a configurable Foreign Key: AggregatorBankFK
+		/// </summary>
+		public virtual async Task<ICollection<WsSynenexUploadPmtSchHdr>> WsSynenexUploadPmtSchHdrAggregatorBankAccountFKs(string sqlFilter = "")
+		{
+			var recs = await DTO.WsSynenexUploadPmtSchHdr_X("AggregatorBankFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			return recs;
+		}
+
+		/// <summary>
+		/// Lazy loading models list using a configurable Foreign Key: BeneficiaryFK
+		/// </summary>
+		public virtual async Task<ICollection<WsSynenexUploadPmtSchIn>> WsSynenexUploadPmtSchInBeneficiaryFKs(string sqlFilter = "")
+		{
+			var recs = await DTO.WsSynenexUploadPmtSchIn_X("BeneficiaryFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			return recs;
+		}
+
+		/// <summary>
+		/// Lazy loading models list using a configurable Foreign Key: CustomerBankAccountFK
+		/// </summary>
+		public virtual async Task<ICollection<WsSynenexUserAccountsTrans>> WsSynenexUserAccountsTransCustomerBankAccountFKs(string sqlFilter = "")
+        {
+            var recs = await DTO.WsSynenexUserAccountsTrans_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            return recs;
+        }
+
+		/// <summary>
+		/// Lazy loading models list using a configurable Foreign Key: PayerFK
+		/// </summary>
+		public virtual async Task<ICollection<WsNqrRequest>> WsNqrRequestPayerFKs(string sqlFilter = "")
+        {
+            var recs = await DTO.WsNqrRequest_X("PayerFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            return recs;
+        }
+
+		/// <summary>
+		/// Lazy loading models list using a configurable Foreign Key: PayeeFK
+		/// </summary>
+		public virtual async Task<ICollection<WsNqrRequest>> WsNqrRequestPayeeFKs(string sqlFilter = "")
+        {
+            var recs = await DTO.WsNqrRequest_X("PayeeFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            return recs;
+        }
+
+		/// <summary>
+		/// Lazy loading models list using a configurable Foreign Key: BillerAccountFK
+		/// </summary>
+		public virtual async Task<ICollection<WsPmtGateWayRequest>> WsPmtGateWayRequestBillerAccountFKs(string sqlFilter = "")
+		{
+			var recs = await DTO.WsPmtGateWayRequest_X("BillerAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			return recs;
+		}
+
+		/// <summary>
+		/// Lazy loading models list using a configurable Foreign Key: SenderBankFK
+		/// </summary>
+		public virtual async Task<ICollection<WsRmtAccountEnquiryHdr>> WsRmtAccountEnquiryHdrSenderFKs(string sqlFilter = "")
+        {
+            var recs = await DTO.WsRmtAccountEnquiryHdr_X("SenderBankFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            return recs;
+        }
+
+		/// <summary>
+		/// Lazy loading models list using a configurable Foreign Key: SenderBankFK
+		/// </summary>
+		public virtual async Task<ICollection<WsRmtAddMerchantHdr>> WsRmtAddMerchantHdrSenderFKs(string sqlFilter = "")
+        {
+            var recs = await DTO.WsRmtAddMerchantHdr_X("SenderBankFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            return recs;
+        }
+
+		/// <summary>
+		/// Lazy loading models list using a configurable Foreign Key: MerchantFK
+		/// </summary>
+		public virtual async Task<ICollection<WsRmtAddMerchantIn>> WsRmtAddMerchantInMerchantFKs(string sqlFilter = "")
+		{
+			var recs = await DTO.WsRmtAddMerchantIn_X("MerchantFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			return recs;
+		}
+
+		/// <summary>
+		/// Lazy loading models list using a configurable Foreign Key: SendingBankFK
+		/// </summary>
+		public virtual async Task<ICollection<WsRmtBankEnquiryHdr>> WsRmtBankEnquiryHdrSenderFKs(string sqlFilter = "")
+        {
+            var recs = await DTO.WsRmtBankEnquiryHdr_X("SendingBankFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            return recs;
+        }
+
+		/// <summary>
+		/// Lazy loading models list using a configurable Foreign Key: FundingBankFK
+		/// </summary>
+		public virtual async Task<ICollection<WsRmtBulkSendPaymentReqHdr>> WsRmtBulkSendPaymentReqHdrSenderFKs(string sqlFilter = "")
+        {
+            var recs = await DTO.WsRmtBulkSendPaymentReqHdr_X("FundingBankFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            return recs;
+        }
+
+		/// <summary>
+		/// Lazy loading models list using a configurable Foreign Key: CustomerBankAccountFK
+		/// </summary>
+		public virtual async Task<ICollection<WsRmtBulkSendPaymentReqIn>> WsRmtBulkSendPaymentReqInCustomerBankAccountFKs(string sqlFilter = "")
+		{
+			var recs = await DTO.WsRmtBulkSendPaymentReqIn_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			return recs;
+		}
+
+		/// <summary>
+		/// Lazy loading models list using a configurable Foreign Key: BeneficiaryFK
+		/// </summary>
+		public virtual async Task<ICollection<WsRmtBulkSendPaymentReqInDetails>> WsRmtBulkSendPaymentReqInDetailsBeneficiaryFKs(string sqlFilter = "")
+		{
+			var recs = await DTO.WsRmtBulkSendPaymentReqInDetails_X("BeneficiaryFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			return recs;
+		}
+
+		/// <summary>
+		/// Lazy loading models list using a configurable Foreign Key: FundingBankFK
+		/// </summary>
+		public virtual async Task<ICollection<WsRmtBulkSendPaymentReqStatusHdr>> WsRmtBulkSendPaymentReqStatusHdrSenderFKs(string sqlFilter = "")
+        {
+            var recs = await DTO.WsRmtBulkSendPaymentReqStatusHdr_X("FundingBankFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            return recs;
+        }
+
+		/// <summary>
+		/// Lazy loading models list using a configurable Foreign Key: SenderBankFK
+		/// </summary>
+		public virtual async Task<ICollection<WsRmtDeactivateMerchantHdr>> WsRmtDeactivateMerchantHdrSenderFKs(string sqlFilter = "")
+        {
+            var recs = await DTO.WsRmtDeactivateMerchantHdr_X("SenderBankFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            return recs;
+        }
+
+		/// <summary>
+		/// Lazy loading models list using a configurable Foreign Key: MerchantFK
+		/// </summary>
+		public virtual async Task<ICollection<WsRmtDeactivateMerchantIn>> WsRmtDeactivateMerchantInMerchantFKs(string sqlFilter = "")
+		{
+			var recs = await DTO.WsRmtDeactivateMerchantIn_X("MerchantFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			return recs;
+		}
+
+		/// <summary>
+		/// Lazy loading models list using a configurable Foreign Key: SendingBankFK
+		/// </summary>
+		public virtual async Task<ICollection<WsRmtFirsPmtHdr>> WsRmtFirsPmtHdrSenderFKs(string sqlFilter = "")
+        {
+            var recs = await DTO.WsRmtFirsPmtHdr_X("SendingBankFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            return recs;
+        }
+
+		/// <summary>
+		/// Lazy loading models list using a configurable Foreign Key: CustomerBankAccountFK
+		/// </summary>
+		public virtual async Task<ICollection<WsRmtFirsPmtIn>> WsRmtFirsPmtInCustomerBankAccountFKs(string sqlFilter = "")
+		{
+			var recs = await DTO.WsRmtFirsPmtIn_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			return recs;
+		}
+
+		/// <summary>
+		/// Lazy loading models list using a configurable Foreign Key: SenderBankFK
+		/// </summary>
+		public virtual async Task<ICollection<WsRmtGetMerchantsHdr>> WsRmtGetMerchantsHdrSenderFKs(string sqlFilter = "")
+        {
+            var recs = await DTO.WsRmtGetMerchantsHdr_X("SenderBankFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            return recs;
+        }
+
+		/// <summary>
+		/// Lazy loading models list using a configurable Foreign Key: MerchantFK
+		/// </summary>
+		public virtual async Task<ICollection<WsRmtGetMerchantsIn>> WsRmtGetMerchantsInMerchantFKs(string sqlFilter = "")
+		{
+			var recs = await DTO.WsRmtGetMerchantsIn_X("MerchantFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			return recs;
+		}
+
+		/// <summary>
+		/// Lazy loading models list using a configurable Foreign Key: SenderBankFK
+		/// </summary>
+		public virtual async Task<ICollection<WsRmtReqLinkAccountHdr>> WsRmtReqLinkAccountHdrSenderFKs(string sqlFilter = "")
+        {
+            var recs = await DTO.WsRmtReqLinkAccountHdr_X("SenderBankFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            return recs;
+        }
+
+		/// <summary>
+		/// Lazy loading models list using a configurable Foreign Key: FundingBankFK
+		/// </summary>
+		public virtual async Task<ICollection<WsRmtSinglePaymentReqHdr>> WsRmtSinglePaymentReqHdrSenderFKs(string sqlFilter = "")
+        {
+            var recs = await DTO.WsRmtSinglePaymentReqHdr_X("FundingBankFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            return recs;
+        }
+
+		/// <summary>
+		/// Lazy loading models list using a configurable Foreign Key: CustomerBankAccountFK
+		/// </summary>
+		public virtual async Task<ICollection<WsRmtSinglePaymentReqIn>> WsRmtSinglePaymentReqInCustomerBankAccountFKs(string sqlFilter = "")
+		{
+			var recs = await DTO.WsRmtSinglePaymentReqIn_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			return recs;
+		}
+
+		/// <summary>
+		/// Lazy loading models list using a configurable Foreign Key: FundingBankFK
+		/// </summary>
+		public virtual async Task<ICollection<WsRmtSinglePaymentReqStatusHdr>> WsRmtSinglePaymentReqStatusHdrSenderFKs(string sqlFilter = "")
+        {
+            var recs = await DTO.WsRmtSinglePaymentReqStatusHdr_X("FundingBankFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            return recs;
+        }
+
+		/// <summary>
+		/// Lazy loading models list using a configurable Foreign Key: SenderBankFK
+		/// </summary>
+		public virtual async Task<ICollection<WsRmtUnLinkAccountHdr>> WsRmtUnLinkAccountHdrSenderFKs(string sqlFilter = "")
+        {
+            var recs = await DTO.WsRmtUnLinkAccountHdr_X("SenderBankFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            return recs;
+        }
+
+		/// <summary>
+		/// Lazy loading models list using a configurable Foreign Key: SenderBankFK
+		/// </summary>
+		public virtual async Task<ICollection<WsRmtValidateLinkAccountReqHdr>> WsRmtValidateLinkAccountReqHdrSenderFKs(string sqlFilter = "")
+        {
+            var recs = await DTO.WsRmtValidateLinkAccountReqHdr_X("SenderBankFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            return recs;
+        }
+
+		/// <summary>
+		/// Lazy loading models list using a configurable Foreign Key: SenderFK
+		/// </summary>
+		public virtual async Task<ICollection<WsBrarerexAccountStmt>> WsBrarerexAccountStmtSenderFKs(string sqlFilter = "")
+        {
+            var recs = await DTO.WsBrarerexAccountStmt_X("SenderFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            return recs;
+        }
+
+		/// <summary>
+		/// Lazy loading models list using a configurable Foreign Key: TransPartyBankAccountFK
+		/// </summary>
+		public virtual async Task<ICollection<WsBrarerexAccountStmtTrans>> WsBrarerexAccountStmtTransTransPartyBankAccountFKs(string sqlFilter = "")
+		{
+			var recs = await DTO.WsBrarerexAccountStmtTrans_X("TransPartyBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			return recs;
+		}
+
+		/// <summary>
+		/// Lazy loading models list using a configurable Foreign Key: SenderFK
+		/// </summary>
+		public virtual async Task<ICollection<WsBrarerexApiPaymentRequest>> WsBrarerexApiPaymentRequestSenderFKs(string sqlFilter = "")
+        {
+            var recs = await DTO.WsBrarerexApiPaymentRequest_X("SenderFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            return recs;
+        }
+
+		/// <summary>
+		/// Lazy loading models list using a configurable Foreign Key: BeneficiaryFK
+		/// </summary>
+		public virtual async Task<ICollection<WsBrarerexApiPaymentRequestTrans>> WsBrarerexApiPaymentRequestTransBeneficiaryFKs(string sqlFilter = "")
+		{
+			var recs = await DTO.WsBrarerexApiPaymentRequestTrans_X("BeneficiaryFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			return recs;
+		}
+
+		/// <summary>
+		/// Lazy loading models list using a configurable Foreign Key: CustomerBankAccountFK
+		/// </summary>
+		public virtual async Task<ICollection<WsStanbicAccountBalance>> WsStanbicAccountBalanceCustomerBankAccountFKs(string sqlFilter = "")
+        {
+            var recs = await DTO.WsStanbicAccountBalance_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            return recs;
+        }
+
+		/// <summary>
+		/// Lazy loading models list using a configurable Foreign Key: CustomerBankAccountFK
+		/// </summary>
+		public virtual async Task<ICollection<WsStanbicAccountStmt>> WsStanbicAccountStmtCustomerBankAccountFKs(string sqlFilter = "")
+		{
+			var recs = await DTO.WsStanbicAccountStmt_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			return recs;
+		}
+
+		/// <summary>
+		/// Lazy loading models list using a configurable Foreign Key: TransPartyBankAccountFK
+		/// </summary>
+		public virtual async Task<ICollection<WsStanbicAccountStmtDetail>> WsStanbicAccountStmtDetailTransPartyBankAccountFKs(string sqlFilter = "")
+		{
+			var recs = await DTO.WsStanbicAccountStmtDetail_X("TransPartyBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			return recs;
+		}
+
+		/// <summary>
+		/// Lazy loading models list using a configurable Foreign Key: CustomerBankAccountFK
+		/// </summary>
+		public virtual async Task<ICollection<WsSterlingAccountBalance>> WsSterlingAccountBalanceCustomerBankAccountFKs(string sqlFilter = "")
+        {
+            var recs = await DTO.WsSterlingAccountBalance_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            return recs;
+        }
+
+		/// <summary>
+		/// Lazy loading models list using a configurable Foreign Key: CustomerBankAccountFK
+		/// </summary>
+		public virtual async Task<ICollection<WsSterlingAccountStmt>> WsSterlingAccountStmtCustomerBankAccountFKs(string sqlFilter = "")
+		{
+			var recs = await DTO.WsSterlingAccountStmt_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			return recs;
+		}
+
+		/// <summary>
+		/// Lazy loading models list using a configurable Foreign Key: TransPartyBankAccountFK
+		/// </summary>
+		public virtual async Task<ICollection<WsSterlingAccountStmtTrans>> WsSterlingAccountStmtTransTransPartyBankAccountFKs(string sqlFilter = "")
+		{
+			var recs = await DTO.WsSterlingAccountStmtTrans_X("TransPartyBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			return recs;
+		}
+
+		/// <summary>
+		/// Lazy loading models list using a configurable Foreign Key: CustomerBankAccountFK
+		/// </summary>
+		public virtual async Task<ICollection<WsSterlingCustomerDetail>> WsSterlingCustomerDetailCustomerBankAccountFKs(string sqlFilter = "")
+        {
+            var recs = await DTO.WsSterlingCustomerDetail_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            return recs;
+        }
+
+		/// <summary>
+		/// Lazy loading models list using a configurable Foreign Key: CustomerBankAccountFK
+		/// </summary>
+		public virtual async Task<ICollection<WsSterlingRequery>> WsSterlingRequeryCustomerBankAccountFKs(string sqlFilter = "")
+        {
+            var recs = await DTO.WsSterlingRequery_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            return recs;
+        }
+
+		/// <summary>
+		/// Lazy loading models list using a configurable Foreign Key: CustomerBankAccountFK
+		/// </summary>
+		public virtual async Task<ICollection<WsUbaAccountStmt>> WsUbaAccountStmtCustomerBankAccountFKs(string sqlFilter = "")
+        {
+            var recs = await DTO.WsUbaAccountStmt_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            return recs;
+        }
+
+		/// <summary>
+		/// Lazy loading models list using a configurable Foreign Key: TransPartyBankAccountFK
+		/// </summary>
+		public virtual async Task<ICollection<WsUbaAccountStmtTrans>> WsUbaAccountStmtTransTransPartyBankAccountFKs(string sqlFilter = "")
+		{
+			var recs = await DTO.WsUbaAccountStmtTrans_X("TransPartyBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			return recs;
+		}
+
+		/// <summary>
+		/// Lazy loading models list using a configurable Foreign Key: CustomerBankAccountFK
+		/// </summary>
+		public virtual async Task<ICollection<WsUbnAccountBalance>> WsUbnAccountBalanceCustomerBankAccountFKs(string sqlFilter = "")
+        {
+            var recs = await DTO.WsUbnAccountBalance_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            return recs;
+        }
+
+		/// <summary>
+		/// Lazy loading models list using a configurable Foreign Key: CustomerBankAccountFK
+		/// </summary>
+		public virtual async Task<ICollection<WsUbnAccountStmt>> WsUbnAccountStmtCustomerBankAccountFKs(string sqlFilter = "")
+		{
+			var recs = await DTO.WsUbnAccountStmt_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			return recs;
+		}
+
+		/// <summary>
+		/// Lazy loading models list using a configurable Foreign Key: TransPartyBankAccountFK
+		/// </summary>
+		public virtual async Task<ICollection<WsUbnAccountStmtTrans>> WsUbnAccountStmtTransTransPartyBankAccountFKs(string sqlFilter = "")
+		{
+			var recs = await DTO.WsUbnAccountStmtTrans_X("TransPartyBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			return recs;
+		}
+
+		/// <summary>
+		/// Lazy loading models list using a configurable Foreign Key: CustomerBankAccountFK
+		/// </summary>
+		public virtual async Task<ICollection<WsUnityAccountBalance>> WsUnityAccountBalanceCustomerBankAccountFKs(string sqlFilter = "")
+        {
+            var recs = await DTO.WsUnityAccountBalance_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            return recs;
+        }
+
+		/// <summary>
+		/// Lazy loading models list using a configurable Foreign Key: CustomerBankAccountFK
+		/// </summary>
+		public virtual async Task<ICollection<WsUnityAccountStmt>> WsUnityAccountStmtCustomerBankAccountFKs(string sqlFilter = "")
+		{
+			var recs = await DTO.WsUnityAccountStmt_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			return recs;
+		}
+
+		/// <summary>
+		/// Lazy loading models list using a configurable Foreign Key: TransPartyBankAccountFK
+		/// </summary>
+		public virtual async Task<ICollection<WsUnityAccountStmtTrans>> WsUnityAccountStmtTransTransPartyBankAccountFKs(string sqlFilter = "")
+		{
+			var recs = await DTO.WsUnityAccountStmtTrans_X("TransPartyBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			return recs;
+		}
+
+		/// <summary>
+		/// Lazy loading models list using a configurable Foreign Key: CustomerBankAccountFK
+		/// </summary>
+		public virtual async Task<ICollection<WsJalraviaAccountBalance>> WsJalraviaAccountBalanceCustomerBankAccountFKs(string sqlFilter = "")
+        {
+            var recs = await DTO.WsJalraviaAccountBalance_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            return recs;
+        }
+
+		/// <summary>
+		/// Lazy loading models list using a configurable Foreign Key: CustomerBankAccountFK
+		/// </summary>
+		public virtual async Task<ICollection<WsJalraviaAccountStmt>> WsJalraviaAccountStmtCustomerBankAccountFKs(string sqlFilter = "")
+		{
+			var recs = await DTO.WsJalraviaAccountStmt_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			return recs;
+		}
+
+		/// <summary>
+		/// Lazy loading models list using a configurable Foreign Key: TransPartyBankAccountFK
+		/// </summary>
+		public virtual async Task<ICollection<WsJalraviaAccountStmtTrans>> WsJalraviaAccountStmtTransTransPartyBankAccountFKs(string sqlFilter = "")
+		{
+			var recs = await DTO.WsJalraviaAccountStmtTrans_X("TransPartyBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			return recs;
+		}
+
+		/// <summary>
+		/// Lazy loading models list using a configurable Foreign Key: SenderFK
+		/// </summary>
+		public virtual async Task<ICollection<WsWrittenPayment>> WsWrittenPaymentSenderFKs(string sqlFilter = "")
+        {
+            var recs = await DTO.WsWrittenPayment_X("SenderFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            return recs;
+        }
+
+		/// <summary>
+		/// Lazy loading models list using a configurable Foreign Key: ProcessingBankAccountFK
+		/// </summary>
+		public virtual async Task<ICollection<WsWrittenPayment>> WsWrittenPaymentProcessingBankAccountFKs(string sqlFilter = "")
+		{
+			var recs = await DTO.WsWrittenPayment_X("ProcessingBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			return recs;
+		}
+
+		/// <summary>
+		/// Lazy loading models list using a configurable Foreign Key: AggregatorBankAccountFK
+		/// </summary>
+		public virtual async Task<ICollection<WsWrittenPayment>> WsWrittenPaymentAggregatorBankAccountFKs(string sqlFilter = "")
+		{
+			var recs = await DTO.WsWrittenPayment_X("AggregatorBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			return recs;
+		}
+
+		/// <summary>
+		/// Lazy loading models list using a configurable Foreign Key: BeneficiaryFK
+		/// </summary>
+		public virtual async Task<ICollection<WsWrittenPaymentTrans>> WsWrittenPaymentTransBeneficiaryFKs(string sqlFilter = "")
+		{
+			var recs = await DTO.WsWrittenPaymentTrans_X("BeneficiaryFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			return recs;
+		}
+
+		/// <summary>
+		/// Lazy loading models list using a configurable Foreign Key: SenderFK
+		/// </summary>
+		public virtual async Task<ICollection<WsZbCibUploadService>> WsZbCibUploadServiceSenderFKs(string sqlFilter = "")
+        {
+            var recs = await DTO.WsZbCibUploadService_X("SenderFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            return recs;
+        }
+
+		/// <summary>
+		/// Lazy loading models list using a configurable Foreign Key: BeneficiaryFK
+		/// </summary>
+		public virtual async Task<ICollection<WsZbCibUploadServiceTrans>> WsZbCibUploadServiceTransBeneficiaryFKs(string sqlFilter = "")
+		{
+			var recs = await DTO.WsZbCibUploadServiceTrans_X("BeneficiaryFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			return recs;
+		}
+
+		/// <summary>
+		/// Lazy loading models list using a configurable Foreign Key: SenderFK
+		/// </summary>
+		public virtual async Task<ICollection<WsZbGetAccountBal>> WsZbGetAccountBalSenderFKs(string sqlFilter = "")
+        {
+            var recs = await DTO.WsZbGetAccountBal_X("SenderFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            return recs;
+        }
+
+		/// <summary>
+		/// Lazy loading models list using a configurable Foreign Key: CustomerBankAccountFK
+		/// </summary>
+		public virtual async Task<ICollection<WsZbGetStatement>> WsZbGetStatementCustomerBankAccountFKs(string sqlFilter = "")
+		{
+			var recs = await DTO.WsZbGetStatement_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			return recs;
+		}
+
+		/// <summary>
+		/// Lazy loading models list using a configurable Foreign Key: TransPartyBankAccountFK
+		/// </summary>
+		public virtual async Task<ICollection<WsZbGetStatementTrans>> WsZbGetStatementTransTransPartyBankAccountFKs(string sqlFilter = "")
+		{
+			var recs = await DTO.WsZbGetStatementTrans_X("TransPartyBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			return recs;
+		}
+
+		/// <summary>
+		/// Lazy loading models list using a configurable Foreign Key: BeneficiaryFK
+		/// </summary>
+		public virtual async Task<ICollection<WsZbSendRequestTrans>> WsZbSendRequestTransBeneficiaryFKs(string sqlFilter = "")
+		{
+			var recs = await DTO.WsZbSendRequestTrans_X("BeneficiaryFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			return recs;
+		}
+
+		/// <summary>
+		/// Lazy loading models list using a configurable Foreign Key: SenderFK
+		/// </summary>
+		public virtual async Task<ICollection<WsZbSendRequestUser>> WsZbSendRequestUserSenderFKs(string sqlFilter = "")
+        {
+            var recs = await DTO.WsZbSendRequestUser_X("SenderFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            return recs;
+        }
+
+		[ForeignKey("CustomerFK")]
+		[InverseProperty("CustomerBankAccountCustomerFKs")]
+		public virtual Customer CustomerCustomerFK
+		{
+			get {
+				
+			return (CustomerFK >= 1) ? _Customer_CustomerFK ?? (_Customer_CustomerFK = DTO.Customer_X("EntryID=" + CustomerFK.ToString())[0]) : null;
+				}
+		}
+		
+		
+		[ForeignKey("BankNameFK")]
+		[InverseProperty("CustomerBankAccountBankNameFKs")]
+		public virtual BankName BankNameBankNameFK
+		{
+			get {
+				return (BankNameFK >= 1) ? _BankName_BankNameFK ?? (_BankName_BankNameFK = DTO.BankName_X("EntryID=" + BankNameFK.ToString())[0]) : null;
+				}
+		}
+		
+		[ForeignKey("CurrencyFK")]
+		[InverseProperty("CustomerBankAccountCurrencyFKs")]
+		public virtual Currency CurrencyCurrencyFK
+		{
+			get {
+				
+			return CurrencyFK != null ? _Currency_CurrencyFK ?? (_Currency_CurrencyFK = DTO.Currency_X("EntryID=" + CurrencyFK.ToString())[0]) : null;
+				}
+		}
+
+		[ForeignKey("BankFK")]
+		[InverseProperty("CustomerBankAccountBankFKs")]
+		public virtual Bank BankBankFK
+		{
+			get
+			{
+
+				return (BankFK >= 1) ? _Bank_BankFK ?? (_Bank_BankFK = DTO.Bank_X("EntryID=" + BankFK.ToString())[0]) : null;
+			}
+		}
+
+		[ForeignKey("PostingChartFK")]
+		[InverseProperty("CustomerBankAccountPostingChartFKs")]
+		public virtual PostingChart PostingChartPostingChartFK
+		{
+			get
+			{
+
+				return PostingChartFK != null ? _PostingChart_PostingChartFK ?? (_PostingChart_PostingChartFK = DTO.PostingChart_X("EntryID=" + PostingChartFK.ToString())[0]) : null;
+			}
+		}
+
+		[ForeignKey("SettlementAccountFK")]
+		[InverseProperty("CustomerBankAccountSettlementAccountFKs")]
+		public virtual CustomerBankAccount CustomerBankAccountSettlementAccountFK
+		{
+			get
+			{
+
+				return SettlementAccountFK != null ? _CustomerBankAccount_SettlementAccountFK ?? (_CustomerBankAccount_SettlementAccountFK = DTO.CustomerBankAccount_X("EntryID=" + SettlementAccountFK.ToString())[0]) : null;
+			}
+		}
+		#endregion
+		#region Pager Methods
+		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
+		{
+			return "EXEC " + SysDataSP + "pager @EntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ",@search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ",@pageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + ",@pageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
+		}
+
+		public static string RowFirst(int id, string search = "")
+		{
+			return "EXEC " + SysDataSP + "pager @EntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ",@search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ",@idFirst=" + id.ToString(CultureInfo.InvariantCulture);
+		}
+		public static string RowLast(int id, string search = "")
+		{
+			return "EXEC " + SysDataSP + "pager @EntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ",@search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ",@idLast=" + id.ToString(CultureInfo.InvariantCulture);
+		}
+
+		public static string RowPrevious(int id, string search = "")
+		{
+			return "EXEC " + SysDataSP + "pager @EntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ",@search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ",@idPrevious=" + id.ToString(CultureInfo.InvariantCulture);
+		}
+		public static string RowNext(int id, string search = "")
+		{
+			return "EXEC " + SysDataSP + "pager @EntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ",@search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ",@idNext=" + id.ToString(CultureInfo.InvariantCulture);
+		}
+		#endregion
+
+	}
+}

@@ -1,0 +1,206 @@
+namespace ErpWeb.Services.Models
+{
+  using System;
+  using System.ComponentModel.DataAnnotations.Schema;
+  using System.Diagnostics;
+  using System.Globalization;
+  using ErpWeb.Services.MyCode;
+
+  [Table("tbCustomerBankAccountRestricted", Schema="dbo")]
+  public class CustomerBankAccountRestricted
+  {
+    
+    [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+    private int _EntryID;
+    public int EntryID
+    {
+      get => _EntryID;
+      set => _EntryID = value;
+    }
+
+    [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+    private int _CustomerFK;
+    public int CustomerFK
+    {
+      get => _CustomerFK;
+      set => _CustomerFK = value;
+    }
+
+    [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+    private int _RestrictionTypeFK;
+    public int RestrictionTypeFK
+    {
+      get => _RestrictionTypeFK;
+      set => _RestrictionTypeFK = value;
+    }
+
+    [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+    private DateTime _RestrictionStarted;
+    public DateTime RestrictionStarted
+    {
+      get => _RestrictionStarted;
+      set => _RestrictionStarted = value;
+    }
+
+    [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+    private DateTime? _RestrictionEnded;
+    public DateTime? RestrictionEnded
+    {
+      get => _RestrictionEnded;
+      set => _RestrictionEnded = value;
+    }
+
+    [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+    private string _Notes;
+    public string Notes
+    {
+      get => _Notes;
+      set => _Notes = value;
+    }
+
+    [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+    private int? _CreatedBy;
+    public int? CreatedBy
+    {
+      get => _CreatedBy;
+      set => _CreatedBy = value;
+    }
+
+    [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+    private DateTime? _CreatedOn;
+    public DateTime? CreatedOn
+    {
+      get => _CreatedOn;
+      set => _CreatedOn = value;
+    }
+
+    [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+    private int? _UpdatedBy;
+    public int? UpdatedBy
+    {
+      get => _UpdatedBy;
+      set => _UpdatedBy = value;
+    }
+
+    [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+    private DateTime? _UpdatedOn;
+    public DateTime? UpdatedOn
+    {
+      get => _UpdatedOn;
+      set => _UpdatedOn = value;
+    }
+
+    [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+    private bool _IsDeleted;
+    public bool IsDeleted
+    {
+      get => _IsDeleted;
+      set => _IsDeleted = value;
+    }
+
+    [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+    private long _SysRowVersion;
+    public long SysRowVersion
+    {
+      get => _SysRowVersion;
+      set => _SysRowVersion = value;
+    }
+
+    [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+    private string _SysRef;
+    public string SysRef
+    {
+      get => _SysRef;
+      set => _SysRef = value;
+    }
+
+    public string _ModelName => "CustomerBankAccountRestricted";
+      
+    public string _TableName => "tbCustomerBankAccountRestricted";
+      
+    public string _SelectSQL => "select * from tbCustomerBankAccountRestricted where EntryID = ";
+      
+
+    public override string ToString() => ToStringUrlParameters().Replace("&", "%26").Replace("=", "%3D").Replace("?", "");
+
+    public string ToStringJson(bool withParents = true) => ToStringUrlParameters(withParents).Replace("&", "%26").Replace("=", "%3D").Replace("?", "").Replace(":", "%3A").Replace(",", "%2C").Replace(" ", "%20");
+
+    /// <summary>
+    /// Returns the object as a URL query string.
+    /// </summary>
+    public string ToStringUrlParameters(bool withParents = false) =>
+       "?EntryID=" + (EntryID < 1 ? "" : "" + EntryID.ToString() + "&") +
+       (CustomerFK < 1 ? "" : withParents ? "CustomerFK=" + CustomerCustomerFK.ToStringUrlParameters(withParents) + "&" : "CustomerFK=" + CustomerFK.ToString() + "&") +
+       (RestrictionTypeFK < 1 ? "" : withParents ? "RestrictionTypeFK=" + RestrictionTypeRestrictionTypeFK.ToStringUrlParameters(withParents) + "&" : "RestrictionTypeFK=" + RestrictionTypeFK.ToString() + "&") +
+       "&RestrictionStarted=" + RestrictionStarted.ToString() + "&" +
+       (!RestrictionEnded.HasValue ? "RestrictionEnded=NULL!DateTime" : "RestrictionEnded=" + RestrictionEnded.ToString() + "&") +
+       (string.IsNullOrEmpty(Notes) ? "Notes=NULL&" : "Notes=" + Notes + "&") +
+       (!CreatedBy.HasValue ? "CreatedBy=NULL!Int32" : "CreatedBy=" + CreatedBy.ToString() + "&") +
+       (!CreatedOn.HasValue ? "CreatedOn=NULL!DateTime" : "CreatedOn=" + CreatedOn.ToString() + "&") +
+       (!UpdatedBy.HasValue ? "UpdatedBy=NULL!Int32" : "UpdatedBy=" + UpdatedBy.ToString() + "&") +
+       (!UpdatedOn.HasValue ? "UpdatedOn=NULL!DateTime" : "UpdatedOn=" + UpdatedOn.ToString() + "&") +
+       "&IsDeleted=" + IsDeleted.ToString() +
+       "&SysRowVersion=" + SysRowVersion.ToString() + "&" +
+       (string.IsNullOrEmpty(SysRef) ? "SysRef=NULL&" : "SysRef=" + SysRef + "&") +
+       "";
+
+    public string ToStringUrl() => ToStringUrlParameters().Replace("?", "").Replace("&", "").Replace("=", "");
+
+      [InverseProperty("CustomerBankAccountRestrictedCustomerFKs")]
+      [ForeignKey(nameof(CustomerFK))]
+      public virtual Customer CustomerCustomerFK { get { return CustomerFK < 1 ? null : _CustomerCustomerFK ?? (_CustomerCustomerFK = DTO.Customer_X("tbCustomer.EntryID = " + CustomerFK.ToString())[0]); } }
+         private Customer _CustomerCustomerFK;
+
+      [InverseProperty("CustomerBankAccountRestrictedRestrictionTypeFKs")]
+      [ForeignKey(nameof(RestrictionTypeFK))]
+      public virtual RestrictionType RestrictionTypeRestrictionTypeFK { get { return RestrictionTypeFK < 1 ? null : _RestrictionTypeRestrictionTypeFK ?? (_RestrictionTypeRestrictionTypeFK = DTO.RestrictionType_X("tbRestrictionType.EntryID = " + RestrictionTypeFK.ToString())[0]); } }
+         private RestrictionType _RestrictionTypeRestrictionTypeFK;
+
+    public static string SysDataSP { private get => _SysDataSP; set => _SysDataSP = value; } private static string _SysDataSP = "dbo.usp_ModelCore_CustomerBankAccountRestricted_";
+
+    public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
+    {
+      return
+        "select * from " + SysDataSP +
+        "Search(" + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + "," +
+          Utils.GetSessionValue(Sessions.SessionID, "NULL") + ",'" +
+        Utils.valNull(search) + "','" + pageNo.ToString(CultureInfo.InvariantCulture) + "','" + pageSize.ToString(CultureInfo.InvariantCulture);
+    }
+
+    public static string RowFirst(int id, string search = "")
+    {
+      return
+        "select * from " + SysDataSP +
+        "Search(" + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + "," +
+          Utils.GetSessionValue(Sessions.SessionID, "NULL") + ",'" +
+        Utils.valNull(search) + "','" + id.ToString(CultureInfo.InvariantCulture);
+    }
+
+    public static string RowLast(int id, string search = "")
+    {
+      return
+        "select * from " + SysDataSP +
+        "Search(" + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + "," +
+          Utils.GetSessionValue(Sessions.SessionID, "NULL") + ",'" +
+        Utils.valNull(search) + "','" + id.ToString(CultureInfo.InvariantCulture);
+    }
+
+    public static string RowPrevious(int id, string search = "")
+    {
+      return
+        "select * from " + SysDataSP +
+        "Search(" + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + "," +
+          Utils.GetSessionValue(Sessions.SessionID, "NULL") + ",'" +
+        Utils.valNull(search) + "','" + id.ToString(CultureInfo.InvariantCulture);
+    }
+
+    public static string RowNext(int id, string search = "")
+    {
+      return
+        "select * from " + SysDataSP +
+        "Search(" + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + "," +
+          Utils.GetSessionValue(Sessions.SessionID, "NULL") + ",'" +
+        Utils.valNull(search) + "','" + id.ToString(CultureInfo.InvariantCulture);
+    }
+  }
+}

@@ -1,0 +1,39 @@
+using System;
+using System.Web;
+using ErpWeb.Services.MyCode;
+
+namespace ErpWeb.Services.Models
+{
+    public class CustomerGroupMembersManagement_Search
+    {
+        public int? EntryID_1 { get; set; }
+        public int? CustomerGroupMembersFK_1 { get; set; }
+        public int? DepartmentFK_1 { get; set; }
+        public DateTime? DateStarted_1 { get; set; }
+        public DateTime? DateStopped_1 { get; set; }
+        public int? EntryID_2 { get; set; }
+        public int? CustomerGroupMembersFK_2 { get; set; }
+        public int? DepartmentFK_2 { get; set; }
+        public DateTime? DateStarted_2 { get; set; }
+        public DateTime? DateStopped_2 { get; set; }
+
+        public string SysDataSP { private get; set; } = "ErpSys_Default";
+
+
+        public string Search()
+        {
+            string sql = "exec dbo." + this.SysDataSP + " @SqlFilter = N'" + Utils.GetSessionValue(Sessions.UserEntryID, "") + "', @SessionID = N'" + Utils.GetSessionValue(Sessions.SessionID, "") +
+                                    (!this.EntryID_1.HasValue ? "" : " and [EntryID] >= " + Utils.valNull(this.EntryID_1.ToString(), true)) +
+                                    (!this.EntryID_2.HasValue ? "" : " and [EntryID] <= " + Utils.valNull(this.EntryID_2.ToString(), true)) +
+                                    (!this.CustomerGroupMembersFK_1.HasValue ? "" : " and [CustomerGroupMembersFK] >= " + Utils.valNull(this.CustomerGroupMembersFK_1.ToString(), true)) +
+                                    (!this.CustomerGroupMembersFK_2.HasValue ? "" : " and [CustomerGroupMembersFK] <= " + Utils.valNull(this.CustomerGroupMembersFK_2.ToString(), true)) +
+                                    (!this.DepartmentFK_1.HasValue ? "" : " and [DepartmentFK] >= " + Utils.valNull(this.DepartmentFK_1.ToString(), true)) +
+                                    (!this.DepartmentFK_2.HasValue ? "" : " and [DepartmentFK] <= " + Utils.valNull(this.DepartmentFK_2.ToString(), true)) +
+                                    (!this.DateStarted_1.HasValue ? "" : " and [DateStarted] >= " + Utils.valNull(Utils.ToDateString(this.DateStarted_1))) +
+                                    (!this.DateStarted_2.HasValue ? "" : " and [DateStarted] <= " + Utils.valNull(Utils.ToDateString(this.DateStarted_2))) +
+                                    (!this.DateStopped_1.HasValue ? "" : " and [DateStopped] >= " + Utils.valNull(Utils.ToDateString(this.DateStopped_1))) +
+                                    (!this.DateStopped_2.HasValue ? "" : " and [DateStopped] <= " + Utils.valNull(Utils.ToDateString(this.DateStopped_2)));
+            return sql;
+        }
+    }
+}

@@ -1,0 +1,205 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using ErpWeb.Services.MyCode;
+using System.ComponentModel.DataAnnotations;
+using System.ComponentModel.DataAnnotations.Schema;
+using System.Globalization;
+using System.Threading.Tasks;
+
+namespace ErpWeb.Services.Models
+{
+	[Table("tbCustomerMandate", Schema="dbo")]
+	public partial class CustomerMandate
+	{
+
+		public CustomerMandate()
+		{
+		}
+
+		public string _ModelName
+		{
+			get
+			{
+				return "CustomerMandate";
+			}
+		}
+
+		public string _TableName
+		{
+			get
+			{
+				return "tbCustomerMandate";
+			}
+		}
+
+		public string _SelectSQL
+		{
+			get
+			{
+				return "tbCustomerMandate_Sel";
+			}
+		}
+
+		public override string ToString()
+		{
+			return this.ToStringUrlParameters(false).Replace("'", "''").Replace("&", "?").Replace("&", "");
+		}
+
+		public string ToStringJson(bool withParents = true)
+		{
+			return this.ToStringUrlParameters(withParents).Replace("'", "''").Replace("&", "?").Replace("\"", "\\\"").Replace("\r", "\\r").Replace("\n", "\\n");
+		}
+
+		public string ToStringUrlParameters(bool withParents = false)
+		{
+			return "?"+((this.EntryID >= 1) ? ("EntryID=" + this.EntryID.ToString() + "&") : "")+((this.CustomerFK < 1) ? "" : (withParents ? ("CustomerCustomerFK=" + this.CustomerCustomerFK.ToStringUrlParameters(withParents) + "&") : ("CustomerFK=" + this.CustomerFK.ToString() + "&")))+((this.CustomerBankAccountFK == null) ? "" : (withParents ? ("CustomerBankAccountCustomerBankAccountFK=" + this.CustomerBankAccountCustomerBankAccountFK.ToStringUrlParameters(withParents) + "&") : ("CustomerBankAccountFK=" + this.CustomerBankAccountFK.ToString() + "&")))+(string.IsNullOrEmpty(this.CustomerMandateName) ? "" : ("CustomerMandateName=" + this.CustomerMandateName + "&"))+((this.CreatedBy == null) ? "" : ("CreatedBy=" + this.CreatedBy.ToString() + "&"))+((this.CreatedOn == null) ? "" : ("CreatedOn=" + this.CreatedOn.ToString() + "&"))+((this.UpdatedBy == null) ? "" : ("UpdatedBy=" + this.UpdatedBy.ToString() + "&"))+((this.UpdatedOn == null) ? "" : ("UpdatedOn=" + this.UpdatedOn.ToString() + "&"))+"IsDeleted=" + this.IsDeleted.ToString() + "&"+"SysRowVersion=" + this.SysRowVersion.ToString() + "&"+(string.IsNullOrEmpty(this.SysRef) ? "" : ("SysRef=" + this.SysRef + "&"))+"&";
+		}
+
+		public string ToStringUrl()
+		{
+			return this.ToStringUrlParameters(false).Replace("?", "").Replace("&", "").Replace("&", "");
+		}
+
+		[ForeignKey("CustomerFK")]
+		[InverseProperty("CustomerMandateCustomerFKs")]
+		public virtual Customer CustomerCustomerFK
+		{
+			get
+			{
+				Customer result;
+				if (this.CustomerFK >= 1)
+				{
+					result = (this._customer ?? (this._customer = DTO.Customer_X("WHERE EntryID=" + this.CustomerFK.ToString())[0]));
+				}
+				else
+				{
+					result = null;
+				}
+				return result;
+			}
+		}
+
+		public virtual Task<ICollection<CustomerMandateLimit>> CustomerMandateLimitCustomerMandateFKs(string sqlFilter="")
+		{
+			return this.Load();
+
+			async Task<ICollection<CustomerMandateLimit>> Load()
+			{
+				return (await DTO.CustomerMandateLimit_X(CustomerMandateLimit.SysDataSP, CookieValues.UserEntryID, sqlFilter + ((sqlFilter.ToLower().Contains("where ") && sqlFilter.Trim().Length > 0) ? " AND " : " WHERE ") + "CustomerMandateFK=" + this.EntryID.ToString())).ToList();
+			}
+		}
+
+		public virtual Task<ICollection<CustomerMandateSignatory>> CustomerMandateSignatoryCustomerMandateFKs(string sqlFilter="")
+		{
+			return this.Load();
+
+			async Task<ICollection<CustomerMandateSignatory>> Load()
+			{
+				return (await DTO.CustomerMandateSignatory_X(CustomerMandateSignatory.SysDataSP, CookieValues.UserEntryID, sqlFilter + ((sqlFilter.ToLower().Contains("where ") && sqlFilter.Trim().Length > 0) ? " AND " : " WHERE ") + "CustomerMandateFK=" + this.EntryID.ToString())).ToList();
+			}
+		}
+
+		public virtual Task<ICollection<WsElvedorApiUploadFile>> WsElvedorApiUploadFileCustomerMandateFKs(string sqlFilter="")
+		{
+			return this.Load();
+
+			async Task<ICollection<WsElvedorApiUploadFile>> Load()
+			{
+				return (await DTO.WsElvedorApiUploadFile_X(WsElvedorApiUploadFile.SysDataSP, CookieValues.UserEntryID, sqlFilter + ((sqlFilter.ToLower().Contains("where ") && sqlFilter.Trim().Length > 0) ? " AND " : " WHERE ") + "CustomerMandateFK=" + this.EntryID.ToString())).ToList();
+			}
+		}
+
+		public virtual Task<ICollection<WsElvedorUploadFileJson>> WsElvedorUploadFileJsonCustomerMandateFKs(string sqlFilter="")
+		{
+			return this.Load();
+
+			async Task<ICollection<WsElvedorUploadFileJson>> Load()
+			{
+				return (await DTO.WsElvedorUploadFileJson_X(WsElvedorUploadFileJson.SysDataSP, CookieValues.UserEntryID, sqlFilter + ((sqlFilter.ToLower().Contains("where ") && sqlFilter.Trim().Length > 0) ? " AND " : " WHERE ") + "CustomerMandateFK=" + this.EntryID.ToString())).ToList();
+			}
+		}
+
+		public virtual Task<ICollection<WsElvedorUploadFileXml>> WsElvedorUploadFileXmlCustomerMandateFKs(string sqlFilter="")
+		{
+			return this.Load();
+
+			async Task<ICollection<WsElvedorUploadFileXml>> Load()
+			{
+				return (await DTO.WsElvedorUploadFileXml_X(WsElvedorUploadFileXml.SysDataSP, CookieValues.UserEntryID, sqlFilter + ((sqlFilter.ToLower().Contains("where ") && sqlFilter.Trim().Length > 0) ? " AND " : " WHERE ") + "CustomerMandateFK=" + this.EntryID.ToString())).ToList();
+			}
+		}
+
+		public virtual Task<ICollection<WsSynenexUploadPmtSchHdr>> WsSynenexUploadPmtSchHdrCustomerMandateFKs(string sqlFilter="")
+		{
+			return this.Load();
+
+			async Task<ICollection<WsSynenexUploadPmtSchHdr>> Load()
+			{
+				return (await DTO.WsSynenexUploadPmtSchHdr_X(WsSynenexUploadPmtSchHdr.SysDataSP, CookieValues.UserEntryID, sqlFilter + ((sqlFilter.ToLower().Contains("where ") && sqlFilter.Trim().Length > 0) ? " AND " : " WHERE ") + "CustomerMandateFK=" + this.EntryID.ToString())).ToList();
+			}
+		}
+
+		[ForeignKey("CustomerBankAccountFK")]
+		[InverseProperty("CustomerMandateCustomerBankAccountFKs")]
+		public virtual CustomerBankAccount CustomerBankAccountCustomerBankAccountFK
+		{
+			get
+			{
+				CustomerBankAccount result;
+				if (this.CustomerBankAccountFK != null)
+				{
+					result = (this._customerBankAccount ?? (this._customerBankAccount = DTO.CustomerBankAccount_X("WHERE EntryID=" + this.CustomerBankAccountFK.ToString())[0]));
+				}
+				else
+				{
+					result = null;
+				}
+				return result;
+			}
+		}
+
+		public static string SysDataSP
+		{
+			private get
+			{
+				return CustomerMandate._sysDataSP;
+			}
+			set
+			{
+				CustomerMandate._sysDataSP = value;
+			}
+		}
+
+		public static string ALL(string search="", int pageNo=1, int pageSize=25)
+		{
+			return "spSelect" + CustomerMandate.SysDataSP + ";" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ";" + Utils.GetSessionValue(Sessions.SessionID, "0") + ";" + Utils.valNull(search) + ";" + pageNo.ToString(CultureInfo.InvariantCulture) + ";" + pageSize.ToString(CultureInfo.InvariantCulture);
+		}
+
+		public static string RowFirst(int id, string search="")
+		{
+			return "spSelect" + CustomerMandate.SysDataSP + ";" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ";" + Utils.GetSessionValue(Sessions.SessionID, "0") + ";" + Utils.valNull(search) + ";" + "-id;" + id.ToString(CultureInfo.InvariantCulture);
+		}
+
+		public static string RowLast(int id, string search="")
+		{
+			return "spSelect" + CustomerMandate.SysDataSP + ";" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ";" + Utils.GetSessionValue(Sessions.SessionID, "0") + ";" + Utils.valNull(search) + ";" + "+id;" + id.ToString(CultureInfo.InvariantCulture);
+		}
+
+		public static string RowPrevious(int id, string search="")
+		{
+			return "spSelect" + CustomerMandate.SysDataSP + ";" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ";" + Utils.GetSessionValue(Sessions.SessionID, "0") + ";" + Utils.valNull(search) + ";" + "-;" + id.ToString(CultureInfo.InvariantCulture);
+		}
+
+		public static string RowNext(int id, string search="")
+		{
+			return "spSelect" + CustomerMandate.SysDataSP + ";" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ";" + Utils.GetSessionValue(Sessions.SessionID, "0") + ";" + Utils.valNull(search) + ";" + "+;" + id.ToString(CultureInfo.InvariantCulture);
+		}
+
+		private static string _sysDataSP = "tbCustomerMandate_Sel";
+
+		private Customer _customer;
+
+		private CustomerBankAccount _customerBankAccount;
+	}
+}

@@ -1,0 +1,103 @@
+using System;
+using System.ComponentModel.DataAnnotations;
+using System.ComponentModel.DataAnnotations.Schema;
+using System.Data.Entity;
+using System.Web;
+using ErpWeb.Services.MyCode;
+
+namespace ErpWeb.Services.Models
+{
+	public class CustomerMandateLimit_Search
+	{
+		#region --- Fields ---
+
+		public int? EntryID_1 { get; set; }
+		public int? EntryID_2 { get; set; }
+
+
+		public int? CustomerMandateFK_1 { get; set; }
+		public int? CustomerMandateFK_2 { get; set; }
+
+
+		public DateTime? StartDate_1 { get; set; }
+		public DateTime? StartDate_2 { get; set; }
+
+
+		public DateTime? EndDate_1 { get; set; }
+		public DateTime? EndDate_2 { get; set; }
+
+
+		public decimal? LimitPerTransaction_1 { get; set; }
+		public decimal? LimitPerTransaction_2 { get; set; }
+
+
+		public decimal? LimitPerDay_1 { get; set; }
+		public decimal? LimitPerDay_2 { get; set; }
+
+
+		public decimal? LimitPerWeek_1 { get; set; }
+		public decimal? LimitPerWeek_2 { get; set; }
+
+
+		public decimal? LimitPerMonth_1 { get; set; }
+		public decimal? LimitPerMonth_2 { get; set; }
+
+
+		public decimal? LimitPerYear_1 { get; set; }
+		public decimal? LimitPerYear_2 { get; set; }
+
+
+		public int? ApprovedBy_1 { get; set; }
+		public int? ApprovedBy_2 { get; set; }
+
+
+		public DateTime? ApprovedOn_1 { get; set; }
+		public DateTime? ApprovedOn_2 { get; set; }
+
+
+		#endregion --- Fields ---
+
+		private string _SysDataSP = "CustomerMandateLimit_Sys";
+
+		public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
+
+		public string Search()
+		{
+			return "execute " + SysDataSP + "'SEARCH', " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.GetSessionValue(Sessions.SessionID)
++ (EntryID_1 != null ? ", " + Utils.valNull(EntryID_1.ToString(), true) : "")
++ (EntryID_2 != null ? ", " + Utils.valNull(EntryID_2.ToString(), true) : "")
+
++ (CustomerMandateFK_1 != null ? ", " + Utils.valNull(CustomerMandateFK_1.ToString(), true) : "")
++ (CustomerMandateFK_2 != null ? ", " + Utils.valNull(CustomerMandateFK_2.ToString(), true) : "")
+
++ (StartDate_1 != null ? ", " + Utils.valNull(Utils.ToDateString(StartDate_1)) : "")
++ (StartDate_2 != null ? ", " + Utils.valNull(Utils.ToDateString(StartDate_2)) : "")
+
++ (EndDate_1 != null ? ", " + Utils.valNull(Utils.ToDateString(EndDate_1)) : "")
++ (EndDate_2 != null ? ", " + Utils.valNull(Utils.ToDateString(EndDate_2)) : "")
+
++ (LimitPerTransaction_1 != null ? ", " + Utils.valNull(LimitPerTransaction_1.ToString(), true) : "")
++ (LimitPerTransaction_2 != null ? ", " + Utils.valNull(LimitPerTransaction_2.ToString(), true) : "")
+
++ (LimitPerDay_1 != null ? ", " + Utils.valNull(LimitPerDay_1.ToString(), true) : "")
++ (LimitPerDay_2 != null ? ", " + Utils.valNull(LimitPerDay_2.ToString(), true) : "")
+
++ (LimitPerWeek_1 != null ? ", " + Utils.valNull(LimitPerWeek_1.ToString(), true) : "")
++ (LimitPerWeek_2 != null ? ", " + Utils.valNull(LimitPerWeek_2.ToString(), true) : "")
+
++ (LimitPerMonth_1 != null ? ", " + Utils.valNull(LimitPerMonth_1.ToString(), true) : "")
++ (LimitPerMonth_2 != null ? ", " + Utils.valNull(LimitPerMonth_2.ToString(), true) : "")
+
++ (LimitPerYear_1 != null ? ", " + Utils.valNull(LimitPerYear_1.ToString(), true) : "")
++ (LimitPerYear_2 != null ? ", " + Utils.valNull(LimitPerYear_2.ToString(), true) : "")
+
++ (ApprovedBy_1 != null ? ", " + Utils.valNull(ApprovedBy_1.ToString(), true) : "")
++ (ApprovedBy_2 != null ? ", " + Utils.valNull(ApprovedBy_2.ToString(), true) : "")
+
++ (ApprovedOn_1 != null ? ", " + Utils.valNull(Utils.ToDateString(ApprovedOn_1)) : "")
++ (ApprovedOn_2 != null ? ", " + Utils.valNull(Utils.ToDateString(ApprovedOn_2)) : "")
+
+;
+		}
+	}
+}

@@ -1,0 +1,31 @@
+using System;
+using System.Collections.Generic;
+using System.Data.SqlClient;
+using System.Threading.Tasks;
+using ErpWeb.Services.MyCode;
+
+namespace ErpWeb.Services.Models
+{
+    public static partial class DTO
+    {
+        /// <summary>
+        /// Both overloads pass their reader to an TalviniaApplicationProcessingAction(SqlDataReader)
+        /// overload that maps the rows and decides what a null reader or zero rows return.
+        /// </summary>
+        public static async
+            Task<List<TalviniaApplicationProcessingAction>> TalviniaApplicationProcessingAction(
+            string sql)
+        {
+            var rdr = await MyCode.Utils.QueryDBAsync(sql, null);
+            return TalviniaApplicationProcessingAction(rdr);
+        }
+
+        public static List<TalviniaApplicationProcessingAction>
+            TalviniaApplicationProcessingAction_X(
+            string sql)
+        {
+            var rdr = MyCode.Utils.QueryDB(sql);
+            return TalviniaApplicationProcessingAction(rdr);
+        }
+    }
+}

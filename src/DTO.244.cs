@@ -1,0 +1,912 @@
+using System.Collections.Generic;
+using ErpWeb.Models.Entities;
+using System.Data.SqlClient;
+using ErpWeb.Services.MyCode;
+using System.Web;
+using System;
+using System.Threading.Tasks;
+using static ErpWeb.Models.SpModel;
+using System.Net.Mail;
+using System.Security.Principal;
+using Newtonsoft.Json;
+namespace ErpWeb.Services.Models
+{
+    public static partial class DTO
+    {
+        #region Meta Datalar
+
+        #region WsElvedorAccountStmtTrans
+
+
+        /// <summary>
+        /// Each region pairs a private mapper, which turns the open reader into a list, with a
+        /// public ...List method, which runs the SQL and passes the reader on. The mapper reads the
+        /// reader to its end.
+        /// </summary>
+        private static List<WsElvedorAccountStmtTrans> WsElvedorAccountStmtTrans(SqlDataReader dr)
+        {
+            // A new list is always created, so a query with no rows yields an empty list, never
+            // null.
+            var list = new List<WsElvedorAccountStmtTrans>();
+            // There is no NextResult call, so only the current result set is mapped. If the
+            // command text is a batch with several selects, the later sets are never read.
+            while (dr.Read())
+            {
+                // A DBNull column becomes 0, "" or false, so callers cannot tell a null from a
+                // stored zero, empty text or false. For example, AccountOwnerId NULL and
+                // AccountOwnerId 0 both come out as 0.
+                list.Add(new WsElvedorAccountStmtTrans()
+                {
+                    AccountId = dr["AccountId"] != DBNull.Value ? dr["AccountId"].ToLong() : 0,
+                    AccountNumber = dr["AccountNumber"] != DBNull.Value ? dr["AccountNumber"].ToString() : "",
+                    AccountOwnerId = dr["AccountOwnerId"] != DBNull.Value ? dr["AccountOwnerId"].ToLong() : 0,
+                    AccountTransactionBranch = dr["AccountTransactionBranch"] != DBNull.Value ? dr["AccountTransactionBranch"].ToLong() : 0,
+                    AccountTransactionCity = dr["AccountTransactionCity"] != DBNull.Value ? dr["AccountTransactionCity"].ToLong() : 0,
+                    AccountTransactionExRate = dr["AccountTransactionExRate"] != DBNull.Value ? dr["AccountTransactionExRate"].ToLong() : 0,
+                    AccountTransactionResultExRateId = dr["AccountTransactionResultExRateId"] != DBNull.Value ? dr["AccountTransactionResultExRateId"].ToLong() : 0,
+                    AccountTransactionExplanation = dr["AccountTransactionExplanation"] != DBNull.Value ? dr["AccountTransactionExplanation"].ToString() : "",
+                    AccountTransactionFinalDate = dr["AccountTransactionFinalDate"] != DBNull.Value ? dr["AccountTransactionFinalDate"].ToDateTime() : Convert.ToDateTime(null),
+                    AccountTransactionFinalId = dr["AccountTransactionFinalId"] != DBNull.Value ? dr["AccountTransactionFinalId"].ToLong() : 0,
+                    AccountTransactionFinalTime = dr["AccountTransactionFinalTime"] != DBNull.Value ? dr["AccountTransactionFinalTime"].ToString() : "",
+                    AccountTransactionId = dr["AccountTransactionId"] != DBNull.Value ? dr["AccountTransactionId"].ToLong() : 0,
+                    AccountTransactionInserDate = dr["AccountTransactionInserDate"] != DBNull.Value ? dr["AccountTransactionInserDate"].ToDateTime() : Convert.ToDateTime(null),
+                    AccountTransactionInserId = dr["AccountTransactionInserId"] != DBNull.Value ? dr["AccountTransactionInserId"].ToLong() : 0,
+                    AccountTransactionInserTime = dr["AccountTransactionInserTime"] != DBNull.Value ? dr["AccountTransactionInserTime"].ToString() : "",
+                    AccountTransactionIsExternal = dr["AccountTransactionIsExternal"] != DBNull.Value ? dr["AccountTransactionIsExternal"].ToBool() : false,
+                    AccountTransactionTypeId = dr["AccountTransactionTypeId"] != DBNull.Value ? dr["AccountTransactionTypeId"].ToInt() : 0,
+                    AccountTransactionValueDate = dr["AccountTransactionValueDate"] != DBNull.Value ? dr["AccountTransactionValueDate"].ToDateTime() : Convert.ToDateTime(null),
+                    AddressText = dr["AddressText"] != DBNull.Value ? dr["AddressText"].ToString() : "",
+                    Balance = dr["Balance"] != DBNull.Value ? dr["Balance"].ToDouble() : 0,
+                    BalanceType = dr["BalanceType"] != DBNull.Value ? dr["BalanceType"].ToBool() : false,
+                    Channel = dr["Channel"] != DBNull.Value ? dr["Channel"].ToString() : "",
+                    CheckNumber = dr["CheckNumber"] != DBNull.Value ? dr["CheckNumber"].ToString() : "",
+                    Description = dr["Description"] != DBNull.Value ? dr["Description"].ToString() : "",
+                    ExplainText = dr["ExplainText"] != DBNull.Value ? dr["ExplainText"].ToString() : "",
+                    IsEftOrHavale = dr["IsEftOrHavale"] != DBNull.Value ? dr["IsEftOrHavale"].ToBool() : false,
+                    OppAccount = dr["OppAccount"] != DBNull.Value ? dr["OppAccount"].ToString() : "",
+                    OppAccountBank = dr["OppAccountBank"] != DBNull.Value ? dr["OppAccountBank"].ToLong() : 0,
+                    OppAccountIban = dr["OppAccountIban"] != DBNull.Value ? dr["OppAccountIban"].ToString() : "",
+                    OppAccountName = dr["OppAccountName"] != DBNull.Value ? dr["OppAccountName"].ToString() : "",
+                    PayrollId = dr["PayrollId"] != DBNull.Value ? dr["PayrollId"].ToLong() : 0,
+                    PhoneNumberOthers = dr["PhoneNumberOthers"] != DBNull.Value ? dr["PhoneNumberOthers"].ToString() : "",
+                    PhonenumberMobile = dr["PhonenumberMobile"] != DBNull.Value ? dr["PhonenumberMobile"].ToString() : "",
+                    ProcessDescription = dr["ProcessDescription"] != DBNull.Value ? dr["ProcessDescription"].ToString() : "",
+                    ReferenceNumber = dr["ReferenceNumber"] != DBNull.Value ? dr["ReferenceNumber"].ToString() : "",
+                    TransactionMovDescription = dr["TransactionMovDescription"] != DBNull.Value ? dr["TransactionMovDescription"].ToString() : "",
+                    TransactionResultExRateSourceCode = dr["TransactionResultExRateSourceCode"] != DBNull.Value ? dr["TransactionResultExRateSourceCode"].ToString() : "",
+                    WsBranchId = dr["WsBranchId"] != DBNull.Value ? dr["WsBranchId"].ToLong() : 0,
+                    IsPayrolPayment = dr["IsPayrolPayment"] != DBNull.Value ? dr["IsPayrolPayment"].ToBool() : false,
+
+                });
+            }
+            // Rows keep the order the query returned them in. Nothing is sorted, filtered or
+            // de-duplicated here, so duplicate rows become separate, equal-looking objects. Any
+            // ordering must be done in the SQL.
+            return list;
+        }
+
+
+        /// <summary>
+        /// Returns every row of the first result set as WsElvedorAccountStmtTrans. The column names in
+        /// the query must match those read in the mapper exactly, apart from letter case.
+        /// </summary>
+        public static async Task<List<WsElvedorAccountStmtTrans>> WsElvedorAccountStmtTransList(string sqlCmdText)
+        {
+            // The text is handed on unchanged and nothing here adds parameters. It must already be
+            // complete SQL whose select list carries every column the mapper reads.
+            var dr = await Utils.RunQueryReadTransaction(sqlCmdText);
+            // Any exception raised while mapping leaves this method, and the rows already mapped
+            // are lost with the list. The caller gets either every row or an exception, never a
+            // partial list.
+            List<WsElvedorAccountStmtTrans> returnData = WsElvedorAccountStmtTrans(dr);
+            return returnData;
+        }
+
+        #endregion
+
+        #region WsElvedorGetAccountInElvedor
+
+        /// <summary>
+        /// Maps one row per account. Balances, type codes and branch codes that are null all read
+        /// as 0, so a zero balance and a missing balance look alike.
+        /// </summary>
+        private static List<WsElvedorGetAccountInElvedor> WsElvedorGetAccountInElvedor(SqlDataReader dr)
+        {
+            var list = new List<WsElvedorGetAccountInElvedor>();
+            while (dr.Read())
+            {
+                // A null AccountOpenCloseDate or AccountUpdateDate becomes DateTime.MinValue, as
+                // in the statement mapper. AccountUpdateTime stays text and is not merged into
+                // AccountUpdateDate.
+                list.Add(new WsElvedorGetAccountInElvedor()
+                {
+                    AccountBalance = dr["AccountBalance"] != DBNull.Value ? dr["AccountBalance"].ToDouble() : 0,
+                    AccountId = dr["AccountId"] != DBNull.Value ? dr["AccountId"].ToLong() : 0,
+                    AccountNumber = dr["AccountNumber"] != DBNull.Value ? dr["AccountNumber"].ToString() : "",
+                    AccountOpenCloseDate = dr["AccountOpenCloseDate"] != DBNull.Value ? dr["AccountOpenCloseDate"].ToDateTime() : Convert.ToDateTime(null),
+                    AccountProductType = dr["AccountProductType"] != DBNull.Value ? dr["AccountProductType"].ToInt() : 0,
+                    AccountSubType = dr["AccountSubType"] != DBNull.Value ? dr["AccountSubType"].ToInt() : 0,
+                    AccountType = dr["AccountType"] != DBNull.Value ? dr["AccountType"].ToInt() : 0,
+                    WsBranchId = dr["WsBranchId"] != DBNull.Value ? dr["WsBranchId"].ToLong() : 0,
+                    AccountBranchCode = dr["AccountBranchCode"] != DBNull.Value ? dr["AccountBranchCode"].ToInt() : 0,
+                    AccountEndOfDayBalance = dr["AccountEndOfDayBalance"] != DBNull.Value ? dr["AccountEndOfDayBalance"].ToDouble() : 0,
+                    AccountOwnerId = dr["AccountOwnerId"] != DBNull.Value ? dr["AccountOwnerId"].ToLong() : 0,
+                    AccountRemotePaymentOptionId = dr["AccountRemotePaymentOptionId"] != DBNull.Value ? dr["AccountRemotePaymentOptionId"].ToInt() : 0,
+                    AccountUpdateDate = dr["AccountUpdateDate"] != DBNull.Value ? dr["AccountUpdateDate"].ToDateTime() : Convert.ToDateTime(null),
+                    AccountUpdateId = dr["AccountUpdateId"] != DBNull.Value ? dr["AccountUpdateId"].ToInt() : 0,
+                    AccountUpdateTime = dr["AccountUpdateTime"] != DBNull.Value ? dr["AccountUpdateTime"].ToString() : "",
+                    AddressCode = dr["AddressCode"] != DBNull.Value ? dr["AddressCode"].ToString() : "",
+                    AddressText = dr["AddressText"] != DBNull.Value ? dr["AddressText"].ToString() : "",
+                    Currency = dr["Currency"] != DBNull.Value ? dr["Currency"].ToString() : "",
+                    Description = dr["Description"] != DBNull.Value ? dr["Description"].ToString() : "",
+                    XmlRefNo = dr["XmlRefNo"] != DBNull.Value ? dr["XmlRefNo"].ToString() : "",
+
+                });
+            }
+            return list;
+        }
+
+        /// <summary>
+        /// Returns the accounts of the first result set. An empty result gives an empty list.
+        /// </summary>
+        public static async Task<List<WsElvedorGetAccountInElvedor>> WsElvedorGetAccountInElvedorList(string sqlCmdText)
+        {
+            var dr = await Utils.RunQueryReadTransaction(sqlCmdText);
+            List<WsElvedorGetAccountInElvedor> returnData = WsElvedorGetAccountInElvedor(dr);
+            return returnData;
+        }
+
+        #endregion
+
+        #region WsElvedorGetAccountInOther
+
+        /// <summary>
+        /// Maps account rows that carry bank, branch and city names as text alongside their codes.
+        /// BankCode becomes a number while BranchCode stays text, so the two are compared
+        /// differently by callers.
+        /// </summary>
+        private static List<WsElvedorGetAccountInOther> WsElvedorGetAccountInOther(SqlDataReader dr)
+        {
+            var list = new List<WsElvedorGetAccountInOther>();
+            while (dr.Read())
+            {
+                // TaxId, Iban and AccountNumber are kept as the text the query returns, with ""
+                // for null. They are not checked or reformatted here.
+                list.Add(new WsElvedorGetAccountInOther()
+                {
+                    AccountBalance = dr["AccountBalance"] != DBNull.Value ? dr["AccountBalance"].ToDouble() : 0,
+                    AccountNumber = dr["AccountNumber"] != DBNull.Value ? dr["AccountNumber"].ToString() : "",
+                    AddDate = dr["AddDate"] != DBNull.Value ? dr["AddDate"].ToDateTime() : Convert.ToDateTime(dr["AddDate"]),
+                    AddId = dr["AddId"] != DBNull.Value ? dr["AddId"].ToLong() : 0,
+                    AddUserName = dr["AddUserName"] != DBNull.Value ? dr["AddUserName"].ToString() : "",
+                    BankCode = dr["BankCode"] != DBNull.Value ? dr["BankCode"].ToInt() : 0,
+                    BankName = dr["BankName"] != DBNull.Value ? dr["BankName"].ToString() : "",
+                    WsBranchId = dr["WsBranchId"] != DBNull.Value ? dr["WsBranchId"].ToLong() : 0,
+                    BranchCode = dr["BranchCode"] != DBNull.Value ? dr["BranchCode"].ToString() : "",
+                    BranchName = dr["BranchName"] != DBNull.Value ? dr["BranchName"].ToString() : "",
+                    CityName = dr["CityName"] != DBNull.Value ? dr["CityName"].ToString() : "",
+                    Currency = dr["Currency"] != DBNull.Value ? dr["Currency"].ToString() : "",
+                    Description = dr["Description"] != DBNull.Value ? dr["Description"].ToString() : "",
+                    Iban = dr["Iban"] != DBNull.Value ? dr["Iban"].ToString() : "",
+                    Id = dr["Id"] != DBNull.Value ? dr["Id"].ToLong() : 0,
+                    LastUpdateDate = dr["LastUpdateDate"] != DBNull.Value ? dr["LastUpdateDate"].ToDateTime() : Convert.ToDateTime(dr["LastUpdateDate"]),
+                    LastUpdateId = dr["LastUpdateId"] != DBNull.Value ? dr["LastUpdateId"].ToLong() : 0,
+                    LastUpdateUserName = dr["LastUpdateUserName"] != DBNull.Value ? dr["LastUpdateUserName"].ToString() : "",
+                    MemberDescription = dr["MemberDescription"] != DBNull.Value ? dr["MemberDescription"].ToString() : "",
+                    PaymentName = dr["PaymentName"] != DBNull.Value ? dr["PaymentName"].ToString() : "",
+                    PaymentSurname = dr["PaymentSurname"] != DBNull.Value ? dr["PaymentSurname"].ToString() : "",
+                    TaxId = dr["TaxId"] != DBNull.Value ? dr["TaxId"].ToString() : ""
+
+                });
+            }
+            return list;
+        }
+
+        /// <summary>
+        /// Returns the accounts of the first result set, mapped through WsElvedorGetAccountInOther.
+        /// </summary>
+        public static async Task<List<WsElvedorGetAccountInOther>> WsElvedorGetAccountInOtherList(string sqlCmdText)
+        {
+            var dr = await Utils.RunQueryReadTransaction(sqlCmdText);
+            List<WsElvedorGetAccountInOther> returnData = WsElvedorGetAccountInOther(dr);
+            return returnData;
+        }
+
+        #endregion
+
+        #region WsElvedorUploadFileJson
+
+        /// <summary>
+        /// Reads the same column set as the JsonTrans, Xml and XmlTrans mappers below. A select
+        /// list written for one of the four fits the others as well.
+        /// </summary>
+        private static List<WsElvedorUploadFileJson> WsElvedorUploadFileJson(SqlDataReader dr)
+        {
+            var list = new List<WsElvedorUploadFileJson>();
+            while (dr.Read())
+            {
+                // A non-null GUID column is parsed from its text. Text that is not a GUID makes
+                // Guid.Parse throw FormatException, which ends the whole read. A null GUID column
+                // gives Guid.Empty.
+                list.Add(new WsElvedorUploadFileJson()
+                {
+                    CategoryGuid = dr["CategoryGuid"] != DBNull.Value ? Guid.Parse(dr["CategoryGuid"].ToString()) : Guid.Empty,
+                    CompanyGuid = dr["CompanyGuid"] != DBNull.Value ? Guid.Parse(dr["CompanyGuid"].ToString()) : Guid.Empty,
+                    CompID = dr["CompID"] != DBNull.Value ? dr["CompID"].ToLong() : 0,
+                    DisplayName = dr["DisplayName"] != DBNull.Value ? dr["DisplayName"].ToString() : "",
+                    EndDate = dr["EndDate"] != DBNull.Value ? dr["EndDate"].ToDateTime() : Convert.ToDateTime(dr["EndDate"]),
+                    FileName = dr["FileName"] != DBNull.Value ? dr["FileName"].ToString() : "",
+                    FileSize = dr["FileSize"] != DBNull.Value ? dr["FileSize"].ToInt() : 0,
+                    FileTypeId = dr["FileTypeId"] != DBNull.Value ? dr["FileTypeId"].ToInt() : 0,
+                    FtpPath = dr["FtpPath"] != DBNull.Value ? dr["FtpPath"].ToString() : "",
+                    Guid = dr["Guid"] != DBNull.Value ? Guid.Parse(dr["Guid"].ToString()) : Guid.Empty,
+                    Id = dr["Id"] != DBNull.Value ? dr["Id"].ToLong() : 0,
+                    InDatetime = dr["InDatetime"] != DBNull.Value ? dr["InDatetime"].ToDateTime() : Convert.ToDateTime(dr["InDatetime"]),
+                    OutDatetime = dr["OutDatetime"] != DBNull.Value ? dr["OutDatetime"].ToDateTime() : Convert.ToDateTime(dr["OutDatetime"]),
+                    ProcessId = dr["ProcessId"] != DBNull.Value ? dr["ProcessId"].ToLong() : 0,
+                    Status = dr["Status"] != DBNull.Value ? dr["Status"].ToInt() : 0,
+                    StatusMessage = dr["StatusMessage"] != DBNull.Value ? dr["StatusMessage"].ToString() : "",
+                    StorageTypeId = dr["StorageTypeId"] != DBNull.Value ? dr["StorageTypeId"].ToInt() : 0,
+                    UpfileTypeGuid = dr["UpfileTypeGuid"] != DBNull.Value ? Guid.Parse(dr["UpfileTypeGuid"].ToString()) : Guid.Empty,
+                    Version = dr["Version"] != DBNull.Value ? dr["Version"].ToInt() : 0,
+                    VersionDate = dr["VersionDate"] != DBNull.Value ? dr["VersionDate"].ToInt() : 0
+
+                });
+            }
+            return list;
+        }
+
+        /// <summary>
+        /// Runs the SQL and maps the rows to WsElvedorUploadFileJson. A GUID column with non-GUID text
+        /// fails the whole call.
+        /// </summary>
+        public static async Task<List<WsElvedorUploadFileJson>> WsElvedorUploadFileJsonList(string sqlCmdText)
+        {
+            var dr = await Utils.RunQueryReadTransaction(sqlCmdText);
+            List<WsElvedorUploadFileJson> returnData = WsElvedorUploadFileJson(dr);
+            return returnData;
+        }
+
+        #endregion
+
+        #region WsElvedorUploadFileJsonTrans
+
+        /// <summary>
+        /// Same columns and the same null defaults as the upload-file mapper above. Only the target
+        /// type differs.
+        /// </summary>
+        private static List<WsElvedorUploadFileJsonTrans> WsElvedorUploadFileJsonTrans(SqlDataReader dr)
+        {
+            var list = new List<WsElvedorUploadFileJsonTrans>();
+            while (dr.Read())
+            {
+                list.Add(new WsElvedorUploadFileJsonTrans()
+                {
+                    CategoryGuid = dr["CategoryGuid"] != DBNull.Value ? Guid.Parse(dr["CategoryGuid"].ToString()) : Guid.Empty,
+                    CompanyGuid = dr["CompanyGuid"] != DBNull.Value ? Guid.Parse(dr["CompanyGuid"].ToString()) : Guid.Empty,
+                    CompId = dr["CompId"] != DBNull.Value ? dr["CompId"].ToLong() : 0,
+                    DisplayName = dr["DisplayName"] != DBNull.Value ? dr["DisplayName"].ToString() : "",
+                    EndDate = dr["EndDate"] != DBNull.Value ? dr["EndDate"].ToDateTime() : Convert.ToDateTime(dr["EndDate"]),
+                    FileName = dr["FileName"] != DBNull.Value ? dr["FileName"].ToString() : "",
+                    FileSize = dr["FileSize"] != DBNull.Value ? dr["FileSize"].ToInt() : 0,
+                    FileTypeId = dr["FileTypeId"] != DBNull.Value ? dr["FileTypeId"].ToInt() : 0,
+                    FtpPath = dr["FtpPath"] != DBNull.Value ? dr["FtpPath"].ToString() : "",
+                    Guid = dr["Guid"] != DBNull.Value ? Guid.Parse(dr["Guid"].ToString()) : Guid.Empty,
+                    Id = dr["Id"] != DBNull.Value ? dr["Id"].ToLong() : 0,
+                    InDatetime = dr["InDatetime"] != DBNull.Value ? dr["InDatetime"].ToDateTime() : Convert.ToDateTime(dr["InDatetime"]),
+                    OutDatetime = dr["OutDatetime"] != DBNull.Value ? dr["OutDatetime"].ToDateTime() : Convert.ToDateTime(dr["OutDatetime"]),
+                    ProcessId = dr["ProcessId"] != DBNull.Value ? dr["ProcessId"].ToLong() : 0,
+                    Status = dr["Status"] != DBNull.Value ? dr["Status"].ToInt() : 0,
+                    StatusMessage = dr["StatusMessage"] != DBNull.Value ? dr["StatusMessage"].ToString() : "",
+                    StorageTypeId = dr["StorageTypeId"] != DBNull.Value ? dr["StorageTypeId"].ToInt() : 0,
+                    UpfileTypeGuid = dr["UpfileTypeGuid"] != DBNull.Value ? Guid.Parse(dr["UpfileTypeGuid"].ToString()) : Guid.Empty,
+                    Version = dr["Version"] != DBNull.Value ? dr["Version"].ToInt() : 0,
+                    VersionDate = dr["VersionDate"] != DBNull.Value ? dr["VersionDate"].ToInt() : 0
+
+                });
+            }
+            return list;
+        }
+
+        /// <summary>
+        /// Runs the SQL and maps the rows to WsElvedorUploadFileJsonTrans.
+        /// </summary>
+        public static async Task<List<WsElvedorUploadFileJsonTrans>> WsElvedorUploadFileJsonTransList(string sqlCmdText)
+        {
+            var dr = await Utils.RunQueryReadTransaction(sqlCmdText);
+            List<WsElvedorUploadFileJsonTrans> returnData = WsElvedorUploadFileJsonTrans(dr);
+            return returnData;
+        }
+
+        #endregion
+
+        #region WsElvedorUploadFileXml
+
+        /// <summary>
+        /// Same columns and the same null defaults as the other upload-file mappers.
+        /// </summary>
+        private static List<WsElvedorUploadFileXml> WsElvedorUploadFileXml(SqlDataReader dr)
+        {
+            var list = new List<WsElvedorUploadFileXml>();
+            while (dr.Read())
+            {
+                list.Add(new WsElvedorUploadFileXml()
+                {
+                    CategoryGuid = dr["CategoryGuid"] != DBNull.Value ? Guid.Parse(dr["CategoryGuid"].ToString()) : Guid.Empty,
+                    CompanyGuid = dr["CompanyGuid"] != DBNull.Value ? Guid.Parse(dr["CompanyGuid"].ToString()) : Guid.Empty,
+                    CompId = dr["CompId"] != DBNull.Value ? dr["CompId"].ToLong() : 0,
+                    DisplayName = dr["DisplayName"] != DBNull.Value ? dr["DisplayName"].ToString() : "",
+                    EndDate = dr["EndDate"] != DBNull.Value ? dr["EndDate"].ToDateTime() : Convert.ToDateTime(dr["EndDate"]),
+                    FileName = dr["FileName"] != DBNull.Value ? dr["FileName"].ToString() : "",
+                    FileSize = dr["FileSize"] != DBNull.Value ? dr["FileSize"].ToInt() : 0,
+                    FileTypeId = dr["FileTypeId"] != DBNull.Value ? dr["FileTypeId"].ToInt() : 0,
+                    FtpPath = dr["FtpPath"] != DBNull.Value ? dr["FtpPath"].ToString() : "",
+                    Guid = dr["Guid"] != DBNull.Value ? Guid.Parse(dr["Guid"].ToString()) : Guid.Empty,
+                    Id = dr["Id"] != DBNull.Value ? dr["Id"].ToLong() : 0,
+                    InDatetime = dr["InDatetime"] != DBNull.Value ? dr["InDatetime"].ToDateTime() : Convert.ToDateTime(dr["InDatetime"]),
+                    OutDatetime = dr["OutDatetime"] != DBNull.Value ? dr["OutDatetime"].ToDateTime() : Convert.ToDateTime(dr["OutDatetime"]),
+                    ProcessId = dr["ProcessId"] != DBNull.Value ? dr["ProcessId"].ToLong() : 0,
+                    Status = dr["Status"] != DBNull.Value ? dr["Status"].ToInt() : 0,
+                    StatusMessage = dr["StatusMessage"] != DBNull.Value ? dr["StatusMessage"].ToString() : "",
+                    StorageTypeId = dr["StorageTypeId"] != DBNull.Value ? dr["StorageTypeId"].ToInt() : 0,
+                    UpfileTypeGuid = dr["UpfileTypeGuid"] != DBNull.Value ? Guid.Parse(dr["UpfileTypeGuid"].ToString()) : Guid.Empty,
+                    Version = dr["Version"] != DBNull.Value ? dr["Version"].ToInt() : 0,
+                    VersionDate = dr["VersionDate"] != DBNull.Value ? dr["VersionDate"].ToInt() : 0
+
+                });
+            }
+            return list;
+        }
+
+        /// <summary>
+        /// Runs the SQL and maps the rows to WsElvedorUploadFileXml.
+        /// </summary>
+        public static async Task<List<WsElvedorUploadFileXml>> WsElvedorUploadFileXmlList(string sqlCmdText)
+        {
+            var dr = await Utils.RunQueryReadTransaction(sqlCmdText);
+            List<WsElvedorUploadFileXml> returnData = WsElvedorUploadFileXml(dr);
+            return returnData;
+        }
+
+        #endregion
+
+        #region WsElvedorUploadFileXmlTrans
+
+        /// <summary>
+        /// Same columns and the same null defaults as the other upload-file mappers.
+        /// </summary>
+        private static List<WsElvedorUploadFileXmlTrans> WsElvedorUploadFileXmlTrans(SqlDataReader dr)
+        {
+            var list = new List<WsElvedorUploadFileXmlTrans>();
+            while (dr.Read())
+            {
+                list.Add(new WsElvedorUploadFileXmlTrans()
+                {
+                    CategoryGuid = dr["CategoryGuid"] != DBNull.Value ? Guid.Parse(dr["CategoryGuid"].ToString()) : Guid.Empty,
+                    CompanyGuid = dr["CompanyGuid"] != DBNull.Value ? Guid.Parse(dr["CompanyGuid"].ToString()) : Guid.Empty,
+                    CompId = dr["CompId"] != DBNull.Value ? dr["CompId"].ToLong() : 0,
+                    DisplayName = dr["DisplayName"] != DBNull.Value ? dr["DisplayName"].ToString() : "",
+                    EndDate = dr["EndDate"] != DBNull.Value ? dr["EndDate"].ToDateTime() : Convert.ToDateTime(dr["EndDate"]),
+                    FileName = dr["FileName"] != DBNull.Value ? dr["FileName"].ToString() : "",
+                    FileSize = dr["FileSize"] != DBNull.Value ? dr["FileSize"].ToInt() : 0,
+                    FileTypeId = dr["FileTypeId"] != DBNull.Value ? dr["FileTypeId"].ToInt() : 0,
+                    FtpPath = dr["FtpPath"] != DBNull.Value ? dr["FtpPath"].ToString() : "",
+                    Guid = dr["Guid"] != DBNull.Value ? Guid.Parse(dr["Guid"].ToString()) : Guid.Empty,
+                    Id = dr["Id"] != DBNull.Value ? dr["Id"].ToLong() : 0,
+                    InDatetime = dr["InDatetime"] != DBNull.Value ? dr["InDatetime"].ToDateTime() : Convert.ToDateTime(dr["InDatetime"]),
+                    OutDatetime = dr["OutDatetime"] != DBNull.Value ? dr["OutDatetime"].ToDateTime() : Convert.ToDateTime(dr["OutDatetime"]),
+                    ProcessId = dr["ProcessId"] != DBNull.Value ? dr["ProcessId"].ToLong() : 0,
+                    Status = dr["Status"] != DBNull.Value ? dr["Status"].ToInt() : 0,
+                    StatusMessage = dr["StatusMessage"] != DBNull.Value ? dr["StatusMessage"].ToString() : "",
+                    StorageTypeId = dr["StorageTypeId"] != DBNull.Value ? dr["StorageTypeId"].ToInt() : 0,
+                    UpfileTypeGuid = dr["UpfileTypeGuid"] != DBNull.Value ? Guid.Parse(dr["UpfileTypeGuid"].ToString()) : Guid.Empty,
+                    Version = dr["Version"] != DBNull.Value ? dr["Version"].ToInt() : 0,
+                    VersionDate = dr["VersionDate"] != DBNull.Value ? dr["VersionDate"].ToInt() : 0
+
+                });
+            }
+            return list;
+        }
+
+        /// <summary>
+        /// Runs the SQL and maps the rows to WsElvedorUploadFileXmlTrans.
+        /// </summary>
+        public static async Task<List<WsElvedorUploadFileXmlTrans>> WsElvedorUploadFileXmlTransList(string sqlCmdText)
+        {
+            var dr = await Utils.RunQueryReadTransaction(sqlCmdText);
+            List<WsElvedorUploadFileXmlTrans> returnData = WsElvedorUploadFileXmlTrans(dr);
+            return returnData;
+        }
+
+        #endregion
+
+        #region CmsValueAttachment
+
+        /// <summary>
+        /// Maps attachment rows, four columns each. The URL and title are taken as stored text.
+        /// </summary>
+        private static List<CmsValueAttachment> CmsValueAttachment(SqlDataReader dr)
+        {
+            var list = new List<CmsValueAttachment>();
+            while (dr.Read())
+            {
+                // Ordinal defaults to 0 on null. If a caller sorts by it, attachments without an
+                // ordinal fall in with those whose ordinal is 0.
+                list.Add(new CmsValueAttachment()
+                {
+
+                    Ordinal = dr["Ordinal"] != DBNull.Value ? dr["Ordinal"].ToInt() : 0,
+                    AttachmentTitle = dr["AttachmentTitle"] != DBNull.Value ? dr["AttachmentTitle"].ToString() : "",
+                    AttachmentTypeId = dr["AttachmentTypeId"] != DBNull.Value ? dr["AttachmentTypeId"].ToInt() : 0,
+                    AttachmentUrl = dr["AttachmentUrl"] != DBNull.Value ? dr["AttachmentUrl"].ToString() : "",
+
+                });
+            }
+            return list;
+        }
+
+        /// <summary>
+        /// Runs the SQL and returns the attachment rows in query order.
+        /// </summary>
+        public static async Task<List<CmsValueAttachment>> CmsValueAttachmentList(string sqlCmdText)
+        {
+            var dr = await Utils.RunQueryReadTransaction(sqlCmdText);
+            List<CmsValueAttachment> returnData = CmsValueAttachment(dr);
+            return returnData;
+        }
+
+        #endregion
+
+        #region CmsValueAttachmentType
+
+        private static List<CmsValueAttachmentType> CmsValueAttachmentType(SqlDataReader dr)
+        {
+            var list = new List<CmsValueAttachmentType>();
+            while (dr.Read())
+            {
+                // MaxAttachment defaults to 0 on null. A missing limit and a stored limit of zero
+                // cannot be told apart after mapping.
+                list.Add(new CmsValueAttachmentType()
+                {
+                    DataTableKey = dr["DataTableKey"] != DBNull.Value ? dr["DataTableKey"].ToString() : "",
+                    DataTableName = dr["DataTableName"] != DBNull.Value ? dr["DataTableName"].ToString() : "",
+                    MaxAttachment = dr["MaxAttachment"] != DBNull.Value ? dr["MaxAttachment"].ToInt() : 0,
+                    Ordinal = dr["Ordinal"] != DBNull.Value ? dr["Ordinal"].ToInt() : 0,
+                    AttachmentTitle = dr["AttachmentTitle"] != DBNull.Value ? dr["AttachmentTitle"].ToString() : "",
+                    AttachmentType = dr["AttachmentType"] != DBNull.Value ? dr["AttachmentType"].ToInt() : 0,
+                    AttachmentTypeId = dr["AttachmentTypeId"] != DBNull.Value ? dr["AttachmentTypeId"].ToInt() : 0,
+
+                });
+            }
+            return list;
+        }
+
+        /// <summary>
+        /// Runs the SQL and returns one entry per attachment type row.
+        /// </summary>
+        public static async Task<List<CmsValueAttachmentType>> CmsValueAttachmentTypeList(string sqlCmdText)
+        {
+            var dr = await Utils.RunQueryReadTransaction(sqlCmdText);
+            List<CmsValueAttachmentType> returnData = CmsValueAttachmentType(dr);
+            return returnData;
+        }
+
+        #endregion
+
+        #region SelectionPurpose
+
+        /// <summary>
+        /// Maps selection purpose rows that point to a parent through ParentId. Id and ParentId are
+        /// read the same way, so the hierarchy can be rebuilt from this flat list.
+        /// </summary>
+        private static List<SelectionPurpose> SelectionPurpose(SqlDataReader dr)
+        {
+            var list = new List<SelectionPurpose>();
+            while (dr.Read())
+            {
+                // ParentId and ChildCount default to 0 on null. A row with ParentId NULL and one
+                // with ParentId 0 therefore both come out with ParentId 0, which matters to any
+                // caller that builds a tree by matching ParentId against Id.
+                list.Add(new SelectionPurpose()
+                {
+                    ChildCount = dr["ChildCount"] != DBNull.Value ? dr["ChildCount"].ToInt() : 0,
+                    Id = dr["Id"] != DBNull.Value ? dr["Id"].ToInt() : 0,
+                    ParentId = dr["ParentId"] != DBNull.Value ? dr["ParentId"].ToInt() : 0,
+                    PurposeCode = dr["PurposeCode"] != DBNull.Value ? dr["PurposeCode"].ToString() : "",
+                    PurposeText = dr["PurposeText"] != DBNull.Value ? dr["PurposeText"].ToString() : "",
+
+                });
+            }
+            return list;
+        }
+
+        /// <summary>
+        /// Runs the SQL and returns the purpose rows flat. Any nesting is left to the caller.
+        /// </summary>
+        public static async Task<List<SelectionPurpose>> SelectionPurposeList(string sqlCmdText)
+        {
+            var dr = await Utils.RunQueryReadTransaction(sqlCmdText);
+            List<SelectionPurpose> returnData = SelectionPurpose(dr);
+            return returnData;
+        }
+
+        #endregion
+
+        #region SelectionRows
+
+        /// <summary>
+        /// Maps selection list rows. MenuText repeats on every row, so rows from one menu share the
+        /// same text.
+        /// </summary>
+        private static List<SelectionRows> SelectionRows(SqlDataReader dr)
+        {
+            var list = new List<SelectionRows>();
+            while (dr.Read())
+            {
+                // ItemId defaults to 0 on null, so an item without an id collides with a real id
+                // of 0 if callers key on it.
+                list.Add(new SelectionRows()
+                {
+                    MenuText = dr["MenuText"] != DBNull.Value ? dr["MenuText"].ToString() : "",
+                    ItemCode = dr["ItemCode"] != DBNull.Value ? dr["ItemCode"].ToString() : "",
+                    ItemId = dr["ItemId"] != DBNull.Value ? dr["ItemId"].ToInt() : 0,
+                    ItemText = dr["ItemText"] != DBNull.Value ? dr["ItemText"].ToString() : "",
+                    Ordinal = dr["Ordinal"] != DBNull.Value ? dr["Ordinal"].ToInt() : 0,
+
+                });
+            }
+            return list;
+        }
+
+        /// <summary>
+        /// Runs the SQL and returns the selection rows in query order.
+        /// </summary>
+        public static async Task<List<SelectionRows>> SelectionRowsList(string sqlCmdText)
+        {
+            var dr = await Utils.RunQueryReadTransaction(sqlCmdText);
+            List<SelectionRows> returnData = SelectionRows(dr);
+            return returnData;
+        }
+
+        #endregion
+
+        #region PaymentGatewayRole
+
+        /// <summary>
+        /// Maps key/value rows for a company. CompValue is kept as raw text under ParamKey and is
+        /// not parsed or checked here. A duplicate ParamKey yields two entries, and no rule picks
+        /// between them.
+        /// </summary>
+        private static List<PaymentGatewayRole> PaymentGatewayRole(SqlDataReader dr)
+        {
+            var list = new List<PaymentGatewayRole>();
+            while (dr.Read())
+            {
+                list.Add(new PaymentGatewayRole()
+                {
+                    CompId = dr["CompId"] != DBNull.Value ? dr["CompId"].ToLong() : 0,
+                    CompValue = dr["CompValue"] != DBNull.Value ? dr["CompValue"].ToString() : "",
+                    Id = dr["Id"] != DBNull.Value ? dr["Id"].ToInt() : 0,
+                    ParamKey = dr["ParamKey"] != DBNull.Value ? dr["ParamKey"].ToString() : "",
+
+                });
+            }
+            return list;
+        }
+
+        /// <summary>
+        /// Runs the SQL and returns the key/value rows as read.
+        /// </summary>
+        public static async Task<List<PaymentGatewayRole>> PaymentGatewayRoleList(string sqlCmdText)
+        {
+            var dr = await Utils.RunQueryReadTransaction(sqlCmdText);
+            List<PaymentGatewayRole> returnData = PaymentGatewayRole(dr);
+            return returnData;
+        }
+
+        #endregion
+
+        #region WsWrittenApi
+
+        /// <summary>
+        /// Maps one row per API record. TransactionTime is read as a number separately from
+        /// TransactionDate and is not combined with it here.
+        /// </summary>
+        private static List<WsWrittenApi> WsWrittenApi(SqlDataReader dr)
+        {
+            var list = new List<WsWrittenApi>();
+            while (dr.Read())
+            {
+                // Status text comes in three columns, StatusDescriptionAp, StatusDescriptionTr and
+                // StatusDescriptionUk. All three must be in the select list even when a caller
+                // shows only one.
+                list.Add(new WsWrittenApi()
+                {
+                    Category = dr["Category"] != DBNull.Value ? dr["Category"].ToInt() : 0,
+                    ReferenceNo = dr["ReferenceNo"] != DBNull.Value ? dr["ReferenceNo"].ToString() : "",
+                    InterfaceDataGuid = dr["InterfaceDataGuid"] != DBNull.Value ? Guid.Parse(dr["InterfaceDataGuid"].ToString()) : Guid.Empty,
+                    Status = dr["Status"] != DBNull.Value ? dr["Status"].ToInt() : 0,
+                    StatusDescriptionAp = dr["StatusDescriptionAp"] != DBNull.Value ? dr["StatusDescriptionAp"].ToString() : "",
+                    StatusDescriptionTr = dr["StatusDescriptionTr"] != DBNull.Value ? dr["StatusDescriptionTr"].ToString() : "",
+                    StatusDescriptionUk = dr["StatusDescriptionUk"] != DBNull.Value ? dr["StatusDescriptionUk"].ToString() : "",
+                    ParentReferenceNo = dr["ParentReferenceNo"] != DBNull.Value ? dr["ParentReferenceNo"].ToString() : "",
+                    ReferenceInstructionNo = dr["ReferenceInstructionNo"] != DBNull.Value ? dr["ReferenceInstructionNo"].ToString() : "",
+                    ReferenceTransactionCode = dr["ReferenceTransactionCode"] != DBNull.Value ? dr["ReferenceTransactionCode"].ToString() : "",
+                    TransactionDate = dr["TransactionDate"] != DBNull.Value ? dr["TransactionDate"].ToDateTime() : Convert.ToDateTime(dr["TransactionDate"]),
+                    TransactionTime = dr["TransactionTime"] != DBNull.Value ? dr["TransactionTime"].ToInt() : 0,
+                    TransactionActionId = dr["TransactionActionId"] != DBNull.Value ? dr["TransactionActionId"].ToInt() : 0,
+                    ComputerTransactionCode = dr["ComputerTransactionCode"] != DBNull.Value ? dr["ComputerTransactionCode"].ToString() : "",
+                    TransactionMadeBy = dr["TransactionMadeBy"] != DBNull.Value ? dr["TransactionMadeBy"].ToInt() : 0,
+                    Operator = dr["Operator"] != DBNull.Value ? dr["Operator"].ToInt() : 0,
+                    ApprovalSupervisor = dr["ApprovalSupervisor"] != DBNull.Value ? dr["ApprovalSupervisor"].ToInt() : 0,
+                    Channel = dr["Channel"] != DBNull.Value ? dr["Channel"].ToInt() : 0,
+                    TotalAmount = dr["TotalAmount"] != DBNull.Value ? dr["TotalAmount"].ToDouble() : 0,
+                    TotalFee = dr["TotalFee"] != DBNull.Value ? dr["TotalFee"].ToDouble() : 0,
+                    TotalTax = dr["TotalTax"] != DBNull.Value ? dr["TotalTax"].ToDouble() : 0,
+                    FeeCurrency = dr["FeeCurrency"] != DBNull.Value ? dr["FeeCurrency"].ToInt() : 0,
+                    FeeRate = dr["FeeRate"] != DBNull.Value ? dr["FeeRate"].ToDouble() : 0,
+                    ChargeDescriptionTr = dr["ChargeDescriptionTr"] != DBNull.Value ? dr["ChargeDescriptionTr"].ToString() : "",
+                    ChargeDescriptionEn = dr["ChargeDescriptionEn"] != DBNull.Value ? dr["ChargeDescriptionEn"].ToString() : "",
+                    ChargeAmount = dr["ChargeAmount"] != DBNull.Value ? dr["ChargeAmount"].ToDouble() : 0,
+                    ChargeTaxAmount = dr["ChargeTaxAmount"] != DBNull.Value ? dr["ChargeTaxAmount"].ToDouble() : 0,
+                    TaxRate = dr["TaxRate"] != DBNull.Value ? dr["TaxRate"].ToDouble() : 0,
+                    TaxAmount = dr["TaxAmount"] != DBNull.Value ? dr["TaxAmount"].ToDouble() : 0,
+                    IsExternalSend = dr["IsExternalSend"] != DBNull.Value ? dr["IsExternalSend"].ToBool() : false,
+                    CompId = dr["CompId"] != DBNull.Value ? dr["CompId"].ToLong() : 0,
+                    ProcessId = dr["ProcessId"] != DBNull.Value ? dr["ProcessId"].ToLong() : 0,
+                    CmsRowId = dr["CmsRowId"] != DBNull.Value ? dr["CmsRowId"].ToInt() : 0
+
+                });
+            }
+            return list;
+        }
+
+        /// <summary>
+        /// Runs the SQL and maps the rows to WsWrittenApi.
+        /// </summary>
+        public static async Task<List<WsWrittenApi>> WsWrittenApiList(string sqlCmdText)
+        {
+            var dr = await Utils.RunQueryReadTransaction(sqlCmdText);
+            List<WsWrittenApi> returnData = WsWrittenApi(dr);
+            return returnData;
+        }
+
+        #endregion
+
+        #region WsWrittenPayment
+
+        /// <summary>
+        /// Reads the same column set as the Trans mapper below, so a select list written for one
+        /// fits the other. Fields that hold identity numbers and IBANs are kept as text exactly as
+        /// the query returns them.
+        /// </summary>
+        private static List<WsWrittenPayment> WsWrittenPayment(SqlDataReader dr)
+        {
+            var list = new List<WsWrittenPayment>();
+            while (dr.Read())
+            {
+                // Besides the three language columns, this mapper reads StatusDescription, so the
+                // query must supply all four.
+                list.Add(new WsWrittenPayment()
+                {
+                    ApprovalSupervisor = dr["ApprovalSupervisor"] != DBNull.Value ? dr["ApprovalSupervisor"].ToInt() : 0,
+                    ApprovalSupervisorImg = dr["ApprovalSupervisorImg"] != DBNull.Value ? dr["ApprovalSupervisorImg"].ToString() : "",
+                    BeneficiaryAccount = dr["BeneficiaryAccount"] != DBNull.Value ? dr["BeneficiaryAccount"].ToString() : "",
+                    BeneficiaryBankKodu = dr["BeneficiaryBankKodu"] != DBNull.Value ? dr["BeneficiaryBankKodu"].ToInt() : 0,
+                    BeneficiaryCity = dr["BeneficiaryCity"] != DBNull.Value ? dr["BeneficiaryCity"].ToInt() : 0,
+                    BeneficiaryCountry = dr["BeneficiaryCountry"] != DBNull.Value ? dr["BeneficiaryCountry"].ToInt() : 0,
+                    BeneficiaryCurrency = dr["BeneficiaryCurrency"] != DBNull.Value ? dr["BeneficiaryCurrency"].ToInt() : 0,
+                    BeneficiaryIban = dr["BeneficiaryIban"] != DBNull.Value ? dr["BeneficiaryIban"].ToString() : "",
+                    BeneficiaryName = dr["BeneficiaryName"] != DBNull.Value ? dr["BeneficiaryName"].ToString() : "",
+                    BeneficiaryPurposeCode = dr["BeneficiaryPurposeCode"] != DBNull.Value ? dr["BeneficiaryPurposeCode"].ToString() : "",
+                    BeneficiaryPurposeText = dr["BeneficiaryPurposeText"] != DBNull.Value ? dr["BeneficiaryPurposeText"].ToString() : "",
+                    ChargeAccount = dr["ChargeAccount"] != DBNull.Value ? dr["ChargeAccount"].ToString() : "",
+                    ChargeBranch = dr["ChargeBranch"] != DBNull.Value ? dr["ChargeBranch"].ToLong() : 0,
+                    ChargeBranchCode = dr["ChargeBranchCode"] != DBNull.Value ? dr["ChargeBranchCode"].ToString() : "",
+                    ChargeCity = dr["ChargeCity"] != DBNull.Value ? dr["ChargeCity"].ToInt() : 0,
+                    ChargeCountry = dr["ChargeCountry"] != DBNull.Value ? dr["ChargeCountry"].ToInt() : 0,
+                    ChargeCustomerNo = dr["ChargeCustomerNo"] != DBNull.Value ? dr["ChargeCustomerNo"].ToString() : "",
+                    ChargeIban = dr["ChargeIban"] != DBNull.Value ? dr["ChargeIban"].ToString() : "",
+                    ChargeName = dr["ChargeName"] != DBNull.Value ? dr["ChargeName"].ToString() : "",
+                    ChargeNano = dr["ChargeNano"] != DBNull.Value ? dr["ChargeNano"].ToString() : "",
+                    ChargePurposeCode = dr["ChargePurposeCode"] != DBNull.Value ? dr["ChargePurposeCode"].ToString() : "",
+                    ChargePurposeText = dr["ChargePurposeText"] != DBNull.Value ? dr["ChargePurposeText"].ToString() : "",
+                    ChargeTcKimlik = dr["ChargeTcKimlik"] != DBNull.Value ? dr["ChargeTcKimlik"].ToString() : "",
+                    ChargeVkn = dr["ChargeVkn"] != DBNull.Value ? dr["ChargeVkn"].ToString() : "",
+                    DocNumber = dr["DocNumber"] != DBNull.Value ? dr["DocNumber"].ToString() : "",
+                    FeeAmount = dr["FeeAmount"] != DBNull.Value ? dr["FeeAmount"].ToDouble() : 0,
+                    FeeCurrency = dr["FeeCurrency"] != DBNull.Value ? dr["FeeCurrency"].ToInt() : 0,
+                    FeeExplanationNo = dr["FeeExplanationNo"] != DBNull.Value ? dr["FeeExplanationNo"].ToInt() : 0,
+                    FeeType = dr["FeeType"] != DBNull.Value ? dr["FeeType"].ToInt() : 0,
+                    FxRate = dr["FxRate"] != DBNull.Value ? dr["FxRate"].ToDouble() : 0,
+                    FxType = dr["FxType"] != DBNull.Value ? dr["FxType"].ToInt() : 0,
+                    Guid = dr["Guid"] != DBNull.Value ? Guid.Parse(dr["Guid"].ToString()) : Guid.Empty,
+                    ChargeType = dr["ChargeType"] != DBNull.Value ? dr["ChargeType"].ToInt() : 0,
+                    WrittenDatetime = dr["WrittenDatetime"] != DBNull.Value ? dr["WrittenDatetime"].ToDateTime() : Convert.ToDateTime(dr["WrittenDatetime"]),
+                    Instructions = dr["Instructions"] != DBNull.Value ? dr["Instructions"].ToString() : "",
+                    InvoiceNumber = dr["InvoiceNumber"] != DBNull.Value ? dr["InvoiceNumber"].ToString() : "",
+                    IsScanned = dr["IsScanned"] != DBNull.Value ? dr["IsScanned"].ToBool() : false,
+                    LegalCapacity = dr["LegalCapacity"] != DBNull.Value ? dr["LegalCapacity"].ToInt() : 0,
+                    PayrollDocNo = dr["PayrollDocNo"] != DBNull.Value ? dr["PayrollDocNo"].ToLong() : 0,
+                    PayrollPersonNo = dr["PayrollPersonNo"] != DBNull.Value ? dr["PayrollPersonNo"].ToLong() : 0,
+                    ReceiptFlag = dr["ReceiptFlag"] != DBNull.Value ? dr["ReceiptFlag"].ToInt() : 0,
+                    ReferenceNo = dr["ReferenceNo"] != DBNull.Value ? dr["ReferenceNo"].ToString() : "",
+                    RegulationType = dr["RegulationType"] != DBNull.Value ? dr["RegulationType"].ToInt() : 0,
+                    Status = dr["Status"] != DBNull.Value ? dr["Status"].ToInt() : 0,
+                    StatusDescription = dr["StatusDescription"] != DBNull.Value ? dr["StatusDescription"].ToString() : "",
+                    StatusDescriptionTr = dr["StatusDescriptionTr"] != DBNull.Value ? dr["StatusDescriptionTr"].ToString() : "",
+                    StatusDescriptionAp = dr["StatusDescriptionAp"] != DBNull.Value ? dr["StatusDescriptionAp"].ToString() : "",
+                    StatusDescriptionUk = dr["StatusDescriptionUk"] != DBNull.Value ? dr["StatusDescriptionUk"].ToString() : "",
+                    StatusValueDate = dr["StatusValueDate"] != DBNull.Value ? dr["StatusValueDate"].ToDateTime() : Convert.ToDateTime(dr["StatusValueDate"]),
+                    Style = dr["Style"] != DBNull.Value ? dr["Style"].ToInt() : 0,
+                    UserIban = dr["UserIban"] != DBNull.Value ? dr["UserIban"].ToString() : "",
+                    ValueDate = dr["ValueDate"] != DBNull.Value ? dr["ValueDate"].ToDateTime() : Convert.ToDateTime(dr["ValueDate"]),
+                    WsBranchId = dr["WsBranchId"] != DBNull.Value ? dr["WsBranchId"].ToLong() : 0,
+                    Channel = dr["Channel"] != DBNull.Value ? dr["Channel"].ToInt() : 0,
+                    ModuleCode = dr["ModuleCode"] != DBNull.Value ? dr["ModuleCode"].ToLong() : 0
+
+                });
+            }
+            return list;
+        }
+
+        /// <summary>
+        /// Runs the SQL and maps the rows to WsWrittenPayment.
+        /// </summary>
+        public static async Task<List<WsWrittenPayment>> WsWrittenPaymentList(string sqlCmdText)
+        {
+            var dr = await Utils.RunQueryReadTransaction(sqlCmdText);
+            List<WsWrittenPayment> returnData = WsWrittenPayment(dr);
+            return returnData;
+        }
+
+        #endregion
+
+        #region WsWrittenPaymentTrans
+
+        /// <summary>
+        /// A column added to or dropped from the written payment query has to be matched in both
+        /// this mapper and the one above if both are fed from the same select.
+        /// </summary>
+        private static List<WsWrittenPaymentTrans> WsWrittenPaymentTrans(SqlDataReader dr)
+        {
+            var list = new List<WsWrittenPaymentTrans>();
+            while (dr.Read())
+            {
+                // Same columns as the written payment mapper above, with StatusDescriptionAp read
+                // before StatusDescriptionTr. Reading by name makes that order irrelevant.
+                list.Add(new WsWrittenPaymentTrans()
+                {
+                    ApprovalSupervisor = dr["ApprovalSupervisor"] != DBNull.Value ? dr["ApprovalSupervisor"].ToInt() : 0,
+                    ApprovalSupervisorImg = dr["ApprovalSupervisorImg"] != DBNull.Value ? dr["ApprovalSupervisorImg"].ToString() : "",
+                    BeneficiaryAccount = dr["BeneficiaryAccount"] != DBNull.Value ? dr["BeneficiaryAccount"].ToString() : "",
+                    BeneficiaryBankKodu = dr["BeneficiaryBankKodu"] != DBNull.Value ? dr["BeneficiaryBankKodu"].ToInt() : 0,
+                    BeneficiaryCity = dr["BeneficiaryCity"] != DBNull.Value ? dr["BeneficiaryCity"].ToInt() : 0,
+                    BeneficiaryCountry = dr["BeneficiaryCountry"] != DBNull.Value ? dr["BeneficiaryCountry"].ToInt() : 0,
+                    BeneficiaryCurrency = dr["BeneficiaryCurrency"] != DBNull.Value ? dr["BeneficiaryCurrency"].ToInt() : 0,
+                    BeneficiaryIban = dr["BeneficiaryIban"] != DBNull.Value ? dr["BeneficiaryIban"].ToString() : "",
+                    BeneficiaryName = dr["BeneficiaryName"] != DBNull.Value ? dr["BeneficiaryName"].ToString() : "",
+                    BeneficiaryPurposeCode = dr["BeneficiaryPurposeCode"] != DBNull.Value ? dr["BeneficiaryPurposeCode"].ToString() : "",
+                    BeneficiaryPurposeText = dr["BeneficiaryPurposeText"] != DBNull.Value ? dr["BeneficiaryPurposeText"].ToString() : "",
+                    ChargeAccount = dr["ChargeAccount"] != DBNull.Value ? dr["ChargeAccount"].ToString() : "",
+                    ChargeBranch = dr["ChargeBranch"] != DBNull.Value ? dr["ChargeBranch"].ToLong() : 0,
+                    ChargeBranchCode = dr["ChargeBranchCode"] != DBNull.Value ? dr["ChargeBranchCode"].ToString() : "",
+                    ChargeCity = dr["ChargeCity"] != DBNull.Value ? dr["ChargeCity"].ToInt() : 0,
+                    ChargeCountry = dr["ChargeCountry"] != DBNull.Value ? dr["ChargeCountry"].ToInt() : 0,
+                    ChargeCustomerNo = dr["ChargeCustomerNo"] != DBNull.Value ? dr["ChargeCustomerNo"].ToString() : "",
+                    ChargeIban = dr["ChargeIban"] != DBNull.Value ? dr["ChargeIban"].ToString() : "",
+                    ChargeName = dr["ChargeName"] != DBNull.Value ? dr["ChargeName"].ToString() : "",
+                    ChargeNano = dr["ChargeNano"] != DBNull.Value ? dr["ChargeNano"].ToString() : "",
+                    ChargePurposeCode = dr["ChargePurposeCode"] != DBNull.Value ? dr["ChargePurposeCode"].ToString() : "",
+                    ChargePurposeText = dr["ChargePurposeText"] != DBNull.Value ? dr["ChargePurposeText"].ToString() : "",
+                    ChargeTcKimlik = dr["ChargeTcKimlik"] != DBNull.Value ? dr["ChargeTcKimlik"].ToString() : "",
+                    ChargeVkn = dr["ChargeVkn"] != DBNull.Value ? dr["ChargeVkn"].ToString() : "",
+                    DocNumber = dr["DocNumber"] != DBNull.Value ? dr["DocNumber"].ToString() : "",
+                    FeeAmount = dr["FeeAmount"] != DBNull.Value ? dr["FeeAmount"].ToDouble() : 0,
+                    FeeCurrency = dr["FeeCurrency"] != DBNull.Value ? dr["FeeCurrency"].ToInt() : 0,
+                    FeeExplanationNo = dr["FeeExplanationNo"] != DBNull.Value ? dr["FeeExplanationNo"].ToInt() : 0,
+                    FeeType = dr["FeeType"] != DBNull.Value ? dr["FeeType"].ToInt() : 0,
+                    FxRate = dr["FxRate"] != DBNull.Value ? dr["FxRate"].ToDouble() : 0,
+                    FxType = dr["FxType"] != DBNull.Value ? dr["FxType"].ToInt() : 0,
+                    Guid = dr["Guid"] != DBNull.Value ? Guid.Parse(dr["Guid"].ToString()) : Guid.Empty,
+                    ChargeType = dr["ChargeType"] != DBNull.Value ? dr["ChargeType"].ToInt() : 0,
+                    WrittenDatetime = dr["WrittenDatetime"] != DBNull.Value ? dr["WrittenDatetime"].ToDateTime() : Convert.ToDateTime(dr["WrittenDatetime"]),
+                    Instructions = dr["Instructions"] != DBNull.Value ? dr["Instructions"].ToString() : "",
+                    InvoiceNumber = dr["InvoiceNumber"] != DBNull.Value ? dr["InvoiceNumber"].ToString() : "",
+                    IsScanned = dr["IsScanned"] != DBNull.Value ? dr["IsScanned"].ToBool() : false,
+                    LegalCapacity = dr["LegalCapacity"] != DBNull.Value ? dr["LegalCapacity"].ToInt() : 0,
+                    PayrollDocNo = dr["PayrollDocNo"] != DBNull.Value ? dr["PayrollDocNo"].ToLong() : 0,
+                    PayrollPersonNo = dr["PayrollPersonNo"] != DBNull.Value ? dr["PayrollPersonNo"].ToLong() : 0,
+                    ReceiptFlag = dr["ReceiptFlag"] != DBNull.Value ? dr["ReceiptFlag"].ToInt() : 0,
+                    ReferenceNo = dr["ReferenceNo"] != DBNull.Value ? dr["ReferenceNo"].ToString() : "",
+                    RegulationType = dr["RegulationType"] != DBNull.Value ? dr["RegulationType"].ToInt() : 0,
+                    Status = dr["Status"] != DBNull.Value ? dr["Status"].ToInt() : 0,
+                    StatusDescription = dr["StatusDescription"] != DBNull.Value ? dr["StatusDescription"].ToString() : "",
+                    StatusDescriptionAp = dr["StatusDescriptionAp"] != DBNull.Value ? dr["StatusDescriptionAp"].ToString() : "",
+                    StatusDescriptionTr = dr["StatusDescriptionTr"] != DBNull.Value ? dr["StatusDescriptionTr"].ToString() : "",
+                    StatusDescriptionUk = dr["StatusDescriptionUk"] != DBNull.Value ? dr["StatusDescriptionUk"].ToString() : "",
+                    StatusValueDate = dr["StatusValueDate"] != DBNull.Value ? dr["StatusValueDate"].ToDateTime() : Convert.ToDateTime(dr["StatusValueDate"]),
+                    Style = dr["Style"] != DBNull.Value ? dr["Style"].ToInt() : 0,
+                    UserIban = dr["UserIban"] != DBNull.Value ? dr["UserIban"].ToString() : "",
+                    ValueDate = dr["ValueDate"] != DBNull.Value ? dr["ValueDate"].ToDateTime() : Convert.ToDateTime(dr["ValueDate"]),
+                    WsBranchId = dr["WsBranchId"] != DBNull.Value ? dr["WsBranchId"].ToLong() : 0,
+                    Channel = dr["Channel"] != DBNull.Value ? dr["Channel"].ToInt() : 0,
+                    ModuleCode = dr["ModuleCode"] != DBNull.Value ? dr["ModuleCode"].ToLong() : 0
+
+                });
+            }
+            return list;
+        }
+
+        /// <summary>
+        /// Runs the SQL and maps the rows to WsWrittenPaymentTrans.
+        /// </summary>
+        public static async Task<List<WsWrittenPaymentTrans>> WsWrittenPaymentTransList(string sqlCmdText)
+        {
+            var dr = await Utils.RunQueryReadTransaction(sqlCmdText);
+            List<WsWrittenPaymentTrans> returnData = WsWrittenPaymentTrans(dr);
+            return returnData;
+        }
+
+        #endregion
+
+        #region PhoneLogCall
+
+        /// <summary>
+        /// Maps call log rows. IsInbound defaults to false on null, so a call with no direction
+        /// recorded reads as outbound.
+        /// </summary>
+        private static List<PhoneLogCall> PhoneLogCall(SqlDataReader dr)
+        {
+            var list = new List<PhoneLogCall>();
+            while (dr.Read())
+            {
+                // StartDate, StartTime and StartDateTime are three separate columns, and EndDate,
+                // EndTime and EndDateTime likewise. Nothing here checks that they agree, and
+                // CreateTime stays text beside CreateDate.
+                list.Add(new PhoneLogCall()
+                {
+                    CreateDate = dr["CreateDate"] != DBNull.Value ? dr["CreateDate"].ToDateTime() : Convert.ToDateTime(dr["CreateDate"]),
+                    EndTime = dr["EndTime"] != DBNull.Value ? dr["EndTime"].ToDateTime() : Convert.ToDateTime(dr["EndTime"]),
+                    LogId = dr["LogId"] != DBNull.Value ? dr["LogId"].ToLong() : 0,
+                    ModuleId = dr["ModuleId"] != DBNull.Value ? dr["ModuleId"].ToInt() : 0,
+                    Notes = dr["Notes"] != DBNull.Value ? dr["Notes"].ToString() : "",
+                    StartTime = dr["StartTime"] != DBNull.Value ? dr["StartTime"].ToDateTime() : Convert.ToDateTime(dr["StartTime"]),
+                    StartDate = dr["StartDate"] != DBNull.Value ? dr["StartDate"].ToDateTime() : Convert.ToDateTime(dr["StartDate"]),
+                    EndDate = dr["EndDate"] != DBNull.Value ? dr["EndDate"].ToDateTime() : Convert.ToDateTime(dr["EndDate"]),
+                    ContactNameSurname = dr["ContactNameSurname"] != DBNull.Value ? dr["ContactNameSurname"].ToString() : "",
+                    ContactId = dr["ContactId"] != DBNull.Value ? dr["ContactId"].ToLong() : 0,
+                    ContactPhoneNum = dr["ContactPhoneNum"] != DBNull.Value ? dr["ContactPhoneNum"].ToString() : "",
+                    CreateGuid = dr["CreateGuid"] != DBNull.Value ? Guid.Parse(dr["CreateGuid"].ToString()) : Guid.Empty,
+                    CreateId = dr["CreateId"] != DBNull.Value ? dr["CreateId"].ToInt() : 0,
+                    CreateTime = dr["CreateTime"] != DBNull.Value ? dr["CreateTime"].ToString() : "",
+                    IsInbound = dr["IsInbound"] != DBNull.Value ? dr["IsInbound"].ToBool() : false,
+                    LogSubId = dr["LogSubId"] != DBNull.Value ? dr["LogSubId"].ToInt() : 0,
+                    ProcessName = dr["ProcessName"] != DBNull.Value ? dr["ProcessName"].ToString() : "",
+                    ProductId = dr["ProductId"] != DBNull.Value ? dr["ProductId"].ToLong() : 0,
+                    TransactionCode = dr["TransactionCode"] != DBNull.Value ? dr["TransactionCode"].ToInt() : 0,
+                    EndDateTime = dr["EndDateTime"] != DBNull.Value ? dr["EndDateTime"].ToDateTime() : Convert.ToDateTime(dr["EndDateTime"]),
+                    StartDateTime = dr["StartDateTime"] != DBNull.Value ? dr["StartDateTime"].ToDateTime() : Convert.ToDateTime(dr["StartDateTime"])
+
+                });
+            }
+            return list;
+        }
+
+        /// <summary>
+        /// Runs the SQL and maps the call log rows in query order.
+        /// </summary>
+        public static async Task<List<PhoneLogCall>> PhoneLogCallList(string sqlCmdText)
+        {
+            var dr = await Utils.RunQueryReadTransaction(sqlCmdText);
+            List<PhoneLogCall> returnData = PhoneLogCall(dr);
+            return returnData;
+        }
+
+        #endregion
+
+        #endregion
+
+    }
+
+}

@@ -1,0 +1,102 @@
+using ErpWeb.Services.MyCode;
+using System;
+using System.Collections.Generic;
+using System.Data.SqlClient;
+using System.Threading.Tasks;
+
+namespace ErpWeb.Services.Models
+{
+    public static partial class DTO
+    {
+        /// <summary>
+        /// Despite its general name, this maps every row to SqlChangeRequestDetails, so the query
+        /// must return that shape.
+        /// </summary>
+        public static async Task<List<SqlChangeRequestDetails>> ExecSqlDataReader(string sql)
+        {
+            // No null or error check happens here; whatever the reader call yields or throws goes
+            // straight to the mapper or out to the caller.
+            return SqlChangeRequestDetails(await Utils.GetSqlDataReader(sql));
+        }
+
+        /// <summary>
+        /// Each helper below runs the query text exactly as given, then hands the reader to the
+        /// mapper of the same name in another part of this class. The query's columns must match
+        /// what that mapper reads.
+        /// </summary>
+        public static async Task<List<VehiclePlateLicenseRate>> GetVehiclePlateLicenseRates(string sql)
+        {
+            return VehiclePlateLicenseRate(await Utils.GetSqlDataReader(sql));
+        }
+
+        public static async Task<List<ItemSize>> GetItemSizes(string sql)
+        {
+            return ItemSize(await Utils.GetSqlDataReader(sql));
+        }
+
+        public static async Task<List<Sparepart>> GetSpareParts(string sql)
+        {
+            return Sparepart(await Utils.GetSqlDataReader(sql));
+        }
+
+        public static async Task<List<SparePartCategory>> GetSparepartCategories(string sql)
+        {
+            return SparePartCategory(await Utils.GetSqlDataReader(sql));
+        }
+
+        public static async Task<List<SparePartCategoryList>> GetSparepartCategoryLists(string sql)
+        {
+            return SparePartCategoryList(await Utils.GetSqlDataReader(sql));
+        }
+
+        public static async Task<List<SparepartModel>> GetSparepartModels(string sql)
+        {
+            return SparepartModel(await Utils.GetSqlDataReader(sql));
+        }
+
+        public static async Task<List<SparepartPrice>> GetSparepartPrices(string sql)
+        {
+            return SparepartPrice(await Utils.GetSqlDataReader(sql));
+        }
+
+        public static async Task<List<SparepartTrans>> GetSparepartTranss(string sql)
+        {
+            return SparepartTrans(await Utils.GetSqlDataReader(sql));
+        }
+
+        public static async Task<List<SparepartTransRating>> GetSparepartTransRatings(string sql)
+        {
+            return SparepartTransRating(await Utils.GetSqlDataReader(sql));
+        }
+
+        public static async Task<List<SparepartTransRatingItem>> GetSparepartTransRatingItems(string sql)
+        {
+            return SparepartTransRatingItem(await Utils.GetSqlDataReader(sql));
+        }
+
+        public static async Task<List<SparepartAttachment>> GetSparepartAttachments(string sql)
+        {
+            return SparepartAttachment(await Utils.GetSqlDataReader(sql));
+        }
+
+        public static async Task<List<SparepartAttachmentType>> GetSparepartAttachmentTypes(string sql)
+        {
+            return SparepartAttachmentType(await Utils.GetSqlDataReader(sql));
+        }
+
+        public static async Task<List<SparepartCombo>> GetSparepartCombos(string sql)
+        {
+            return SparepartCombo(await Utils.GetSqlDataReader(sql));
+        }
+
+        public static async Task<List<SparePartCategoryAttachment>> GetSparePartCategoryAttachments(string sql)
+        {
+            return SparePartCategoryAttachment(await Utils.GetSqlDataReader(sql));
+        }
+
+        public static async Task<List<SparePartCategoryAttachmentType>> GetSparePartCategoryAttachmentTypes(string sql)
+        {
+            return SparePartCategoryAttachmentType(await Utils.GetSqlDataReader(sql));
+        }
+    }
+}

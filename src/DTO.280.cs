@@ -1,0 +1,10 @@
+using ErpWeb.Services.Models.Utilities;
+using System.Dynamic;
+
+namespace ErpWeb.Services.Models
+{
+    public static partial class DTO
+    {
+
+    }
+}

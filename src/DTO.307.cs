@@ -1,0 +1,139 @@
+using System.Collections.Generic;
+using System.Data.SqlClient;
+using System.Threading.Tasks;
+using ErpWeb.Models.App;
+using ErpWeb.Services.MyCode;
+
+namespace ErpWeb.Services.Models
+{
+    public static partial class DTO
+    {
+        #region License Application
+
+        /// <summary>
+        /// The model type is written with its full namespace because inside this class the simple
+        /// name LicenseApplication means this method group, not the model class. The same holds for
+        /// every helper below.
+        /// </summary>
+        public static async Task<List<ErpWeb.Models.App.LicenseApplication>> LicenseApplication(string query)
+        {
+            // Callers supply the whole query text. Nothing here adds filters or parameters before
+            // it runs.
+            var reader = await Utils.GetSqlDataReaderAsync(query);
+            // The argument's type picks the overload that takes the reader, so this does not call
+            // back into the string version. If the awaited value were ever a string, this line
+            // would recurse.
+            return LicenseApplication(reader);
+        }
+
+        public static async Task<List<ErpWeb.Models.App.LicenseApplicationAddress>> LicenseApplicationAddress(
+            string query)
+        {
+            var reader = await Utils.GetSqlDataReaderAsync(query);
+            return LicenseApplicationAddress(reader);
+        }
+
+
+        public static async Task<List<ErpWeb.Models.App.LicenseApplicationAttachment>> LicenseApplicationAttachment(
+            string query)
+        {
+            var reader = await Utils.GetSqlDataReaderAsync(query);
+            return LicenseApplicationAttachment(reader);
+        }
+
+        #endregion
+        #region **************** Legal Proceeding ****************
+        /// <summary>
+        /// Legal proceeding helpers keep the same shape: one awaited reader per call, handed to the
+        /// overload of the same name that takes it.
+        /// </summary>
+        public static async Task<List<ErpWeb.Models.App.LegalProceeding>> LegalProceeding(string query)
+        {
+            var reader = await Utils.GetSqlDataReaderAsync(query);
+            return LegalProceeding(reader);
+        }
+
+        public static async Task<List<ErpWeb.Models.App.LegalProceedingAttachment>> LegalProceedingAttachment(string query)
+        {
+            var reader = await Utils.GetSqlDataReaderAsync(query);
+            return LegalProceedingAttachment(reader);
+        }
+
+        public static async Task<List<ErpWeb.Models.App.LegalProceedingAttachmentType>> LegalProceedingAttachmentType(string query)
+        {
+            var reader = await Utils.GetSqlDataReaderAsync(query);
+            return LegalProceedingAttachmentType(reader);
+        }
+
+        public static async Task<List<ErpWeb.Models.App.LegalProceedingDetails>> LegalProceedingDetails(string query)
+        {
+            var reader = await Utils.GetSqlDataReaderAsync(query);
+            return LegalProceedingDetails(reader);
+        }
+
+        public static async Task<List<ErpWeb.Models.App.LegalProceedingParty>> LegalProceedingParty(string query)
+        {
+            var reader = await Utils.GetSqlDataReaderAsync(query);
+            return LegalProceedingParty(reader);
+        }
+
+        public static async Task<List<ErpWeb.Models.App.LegalProceedingRole>> LegalProceedingRole(string query)
+        {
+            var reader = await Utils.GetSqlDataReaderAsync(query);
+            return LegalProceedingRole(reader);
+        }
+        #endregion
+        #region **************** Employee Management ****************
+        #region Leave Management
+        /// <summary>
+        /// Each leave helper awaits its own reader, so two helpers never share one result set. They
+        /// can be awaited in any order.
+        /// </summary>
+        public static async Task<List<ErpWeb.Models.App.LeaveSchedule>> LeaveSchedule(string query)
+        {
+            var reader = await Utils.GetSqlDataReaderAsync(query);
+            return LeaveSchedule(reader);
+        }
+
+        public static async Task<List<ErpWeb.Models.App.LeaveScheduleAttachment>> LeaveScheduleAttachment(string query)
+        {
+            var reader = await Utils.GetSqlDataReaderAsync(query);
+            return LeaveScheduleAttachment(reader);
+        }
+
+        public static async Task<List<ErpWeb.Models.App.LeaveScheduleAttachmentType>> LeaveScheduleAttachmentType(string query)
+        {
+            var reader = await Utils.GetSqlDataReaderAsync(query);
+            return LeaveScheduleAttachmentType(reader);
+        }
+
+        public static async Task<List<ErpWeb.Models.App.LeaveScheduleProcessing>> LeaveScheduleProcessing(
+            string query)
+        {
+            var reader = await Utils.GetSqlDataReaderAsync(query);
+            return LeaveScheduleProcessing(reader);
+        }
+
+        public static async Task<List<ErpWeb.Models.App.LeaveScheduleProcessingAction>> LeaveScheduleProcessingAction(
+            string query)
+        {
+            var reader = await Utils.GetSqlDataReaderAsync(query);
+            return LeaveScheduleProcessingAction(reader);
+        }
+
+        public static async Task<List<ErpWeb.Models.App.LeaveType>> LeaveType(string query)
+        {
+            var reader = await Utils.GetSqlDataReaderAsync(query);
+            return LeaveType(reader);
+        }
+
+        public static async Task<List<ErpWeb.Models.App.LeaveUtilization>> LeaveUtilization(string query)
+        {
+            var reader = await Utils.GetSqlDataReaderAsync(query);
+            return LeaveUtilization(reader);
+        }
+        #endregion
+        #endregion
+
+    }
+}

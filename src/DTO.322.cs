@@ -1,0 +1,90 @@
+using System;
+using System.Collections.Generic;
+using System.Data.SqlClient;
+using System.Threading.Tasks;
+using ErpWeb.Services.MyCode;
+
+namespace ErpWeb.Services.Models
+{
+    public static partial class DTO
+    {
+        /// <summary>
+        /// Fetch-then-map wrapper, repeated for every record type below. The query text goes
+        /// unchanged to Utils.getData, and the awaited result is handed to the same-named overload,
+        /// which builds the typed list. That argument is not a string, so the call binds to the
+        /// mapping overload instead of recursing into this one.
+        /// </summary>
+        private static async Task<List<TaxAuditProcessingAssessment>> TaxAuditProcessingAssessment(string query)
+        {
+            // Nothing is caught here, so an exception from getData or from mapping surfaces on the
+            // returned task when the caller awaits it.
+            return TaxAuditProcessingAssessment(await Utils.getData(query));
+        }
+
+        private static async Task<List<TaxAuditProcessingPayments>> TaxAuditProcessingPayments(string query)
+        {
+            return TaxAuditProcessingPayments(await Utils.getData(query));
+        }
+        private static async Task<List<TaxAuditProcessingPaymentsBeneficiaries>> TaxAuditProcessingPaymentsBeneficiaries(string query)
+        {
+            return TaxAuditProcessingPaymentsBeneficiaries(await Utils.getData(query));
+        }
+        private static async Task<List<TaxAuditTeamAgent>> TaxAuditTeamAgent(string query)
+        {
+            return TaxAuditTeamAgent(await Utils.getData(query));
+        }
+        private static async Task<List<TaxAuditTeamStaff>> TaxAuditTeamStaff(string query)
+        {
+            return TaxAuditTeamStaff(await Utils.getData(query));
+        }
+        private static async Task<List<TaxAuthority>> TaxAuthority(string query)
+        {
+            return TaxAuthority(await Utils.getData(query));
+        }
+        private static async Task<List<TaxCategory>> TaxCategory(string query)
+        {
+            return TaxCategory(await Utils.getData(query));
+        }
+        private static async Task<List<TaxClassification>> TaxClassification(string query)
+        {
+            return TaxClassification(await Utils.getData(query));
+        }
+
+        /// <summary>
+        /// The filing loaders follow the same pattern. They are private, so only members of DTO can
+        /// run a query through them.
+        /// </summary>
+        private static async Task<List<TaxFiling>> TaxFiling(string query)
+        {
+            return TaxFiling(await Utils.getData(query));
+        }
+        private static async Task<List<TaxFilingAttachment>> TaxFilingAttachment(string query)
+        {
+            return TaxFilingAttachment(await Utils.getData(query));
+        }
+        private static async Task<List<TaxFilingAttachmentType>> TaxFilingAttachmentType(string query)
+        {
+            return TaxFilingAttachmentType(await Utils.getData(query));
+        }
+        private static async Task<List<TaxFilingDetails>> TaxFilingDetails(string query)
+        {
+            return TaxFilingDetails(await Utils.getData(query));
+        }
+        private static async Task<List<TaxFilingParties>> TaxFilingParties(string query)
+        {
+            return TaxFilingParties(await Utils.getData(query));
+        }
+        private static async Task<List<TaxFilingPayments>> TaxFilingPayments(string query)
+        {
+            return TaxFilingPayments(await Utils.getData(query));
+        }
+        private static async Task<List<TaxFilingProcessing>> TaxFilingProcessing(string query)
+        {
+            return TaxFilingProcessing(await Utils.getData(query));
+        }
+        private static async Task<List<TaxFilingProcessingAction>> TaxFilingProcessingAction(string query)
+        {
+            return TaxFilingProcessingAction(await Utils.getData(query));
+        }
+    }
+}

@@ -1,0 +1,73 @@
+using System;
+using System.Collections.Generic;
+using System.Data.SqlClient;
+using System.Threading.Tasks;
+using ErpWeb.Services.MyCode;
+
+namespace ErpWeb.Services.Models
+{
+    /// <summary>
+    /// Contains methods for Creating data transfer objects.
+    /// </summary>
+    public static partial class DTO
+    {
+        /// <summary>
+        /// DTO
+        /// </summary>
+        public static async Task<List<ExpectedDuration>> ExpectedDuration(string sql)
+        {
+            // Async wrapper. Mapping, null handling and disposal live in the reader overload.
+            var rdr = await Utils.ReaderAsync(sql);
+            return ExpectedDuration(rdr);
+        }
+        /// <summary>
+        /// Synchronous wrapper with the same result rules as the async one.
+        /// </summary>
+        public static List<ExpectedDuration> ExpectedDuration_X(string sql)
+        {
+            var rdr = Utils.W(sql);
+            return ExpectedDuration(rdr);
+        }
+        /// <summary>
+        /// Produces one ExpectedDuration per row. An empty result gives an empty list, and a null
+        /// reader gives null.
+        /// </summary>
+        public static List<ExpectedDuration> ExpectedDuration(SqlDataReader rdr)
+        {
+            using (rdr)
+                if (rdr != null)
+                {
+                    var L = new List<ExpectedDuration>();
+                    while (rdr.Read())
+                    {
+                        // The five duration parts are each independently nullable and are read as
+                        // separate columns. This method combines none of them. There is no SysRef
+                        // here, unlike several sibling DTOs, so the query need not select it.
+                        var IP = new ExpectedDuration {
+                            EntryID = Utils.GetDBInt32(rdr[nameof(IP.EntryID)], 0),
+                            ExpectedDurationName = Utils.GetDBString(rdr[nameof(IP.ExpectedDurationName)], ""),
+                            ExpectedMinutes = Utils.GetDBInt32Null(rdr[nameof(IP.ExpectedMinutes)]),
+                            ExpectedHours = Utils.GetDBInt32Null(rdr[nameof(IP.ExpectedHours)]),
+                            ExpectedDays = Utils.GetDBInt32Null(rdr[nameof(IP.ExpectedDays)]),
+                            ExpectedWeeks = Utils.GetDBInt32Null(rdr[nameof(IP.ExpectedWeeks)]),
+                            ExpectedMonths = Utils.GetDBInt32Null(rdr[nameof(IP.ExpectedMonths)]),
+                            CreatedBy = Utils.GetDBInt32Null(rdr[nameof(IP.CreatedBy)]),
+                            CreatedOn = Utils.GetDBDateTimeNull(rdr[nameof(IP.CreatedOn)]),
+                            UpdatedBy = Utils.GetDBInt32Null(rdr[nameof(IP.UpdatedBy)]),
+                            UpdatedOn = Utils.GetDBDateTimeNull(rdr[nameof(IP.UpdatedOn)]),
+                            IsDeleted = Utils.GetDBBool(rdr[nameof(IP.IsDeleted)], false),
+                            SysRowVersion = Utils.GetDBInt64(rdr[nameof(IP.SysRowVersion)], 0),
+                        };
+                        // The list keeps the query's row order.
+                        L.Add(IP);
+                    }
+                    return L;
+                }
+            // Null distinguishes a missing reader from zero rows.
+            return null;
+        }
+
+
+       
+    }
+}

@@ -1,0 +1,65 @@
+using System;
+using System.Collections.Generic;
+using System.Data.SqlClient;
+using System.Threading.Tasks;
+using ErpWeb.Services.MyCode;
+
+namespace ErpWeb.Services.Models
+{
+    /// <summary>
+    /// Contains methods for Creating data transfer objects.
+    /// </summary>
+    public static partial class DTO
+    {
+        /// <summary>
+        /// DTO
+        /// </summary>
+        public static async Task<List<FieldOfStudy>> FieldOfStudy(string sql)
+        {
+            // Async wrapper. The reader overload handles disposal and null.
+            var rdr = await Utils.ReaderAsync(sql);
+            return FieldOfStudy(rdr);
+        }
+        /// <summary>
+        /// Blocking counterpart of the async method.
+        /// </summary>
+        public static List<FieldOfStudy> FieldOfStudy_X(string sql)
+        {
+            var rdr = Utils.W(sql);
+            return FieldOfStudy(rdr);
+        }
+        /// <summary>
+        /// Maps FieldOfStudy rows. Zero rows give an empty list, and a null reader gives null.
+        /// </summary>
+        public static List<FieldOfStudy> FieldOfStudy(SqlDataReader rdr)
+        {
+            using (rdr)
+                if (rdr != null)
+                {
+                    var L = new List<FieldOfStudy>();
+                    while (rdr.Read())
+                    {
+                        // Column names come from the property names through nameof. All eight must
+                        // be in the query, and SysRef is not read.
+                        var IP = new FieldOfStudy {
+                            EntryID = Utils.GetDBInt32(rdr[nameof(IP.EntryID)], 0),
+                            FieldOfStudyName = Utils.GetDBString(rdr[nameof(IP.FieldOfStudyName)], ""),
+                            CreatedBy = Utils.GetDBInt32Null(rdr[nameof(IP.CreatedBy)]),
+                            CreatedOn = Utils.GetDBDateTimeNull(rdr[nameof(IP.CreatedOn)]),
+                            UpdatedBy = Utils.GetDBInt32Null(rdr[nameof(IP.UpdatedBy)]),
+                            UpdatedOn = Utils.GetDBDateTimeNull(rdr[nameof(IP.UpdatedOn)]),
+                            IsDeleted = Utils.GetDBBool(rdr[nameof(IP.IsDeleted)], false),
+                            SysRowVersion = Utils.GetDBInt64(rdr[nameof(IP.SysRowVersion)], 0),
+                        };
+                        L.Add(IP);
+                    }
+                    return L;
+                }
+            // Reached only when the reader is null.
+            return null;
+        }
+
+
+       
+    }
+}

@@ -1,0 +1,219 @@
+using ErpWeb.Services.MyCode;
+using Newtonsoft.Json;
+using System;
+using System.ComponentModel.DataAnnotations;
+using System.ComponentModel.DataAnnotations.Schema;
+
+namespace ErpWeb.Services.Models
+{
+    [Table("tbDataChangeRequestAttachment", Schema = "dbo")]
+    public class DataChangeRequestAttachment
+    {
+        public DataChangeRequestAttachment() { }
+
+        public string _ModelName { get { return "DataChangeRequestAttachment"; } }
+        public string _TableName { get { return "tbDataChangeRequestAttachment"; } }
+        public string _SelectSQL { get { return "SELECT DataChangeRequestAttachment.* FROM tbDataChangeRequestAttachment AS DataChangeRequestAttachment"; } }
+
+        public override string ToString()
+        {
+            return this.ToStringUrlParameters().Replace("&ENTRYID=", ",ID:").Replace("&ENTRYNAME=", ",NAME:").Replace("&", "");
+        }
+        public string ToStringJson(bool withParents = true)
+        {
+            return this.ToStringUrlParameters(withParents).Replace("&ENTRYID=", ",ID:").Replace("&ENTRYNAME=", ",NAME:").Replace("=", ": ").Replace("&", ", ").Replace("'", "\"");
+        }
+        public string ToStringUrlParameters(bool withParents = false)
+        {
+            return "&"
+            + (EntryID < 1 ? "ENTRYID=NULL" : "ENTRYID=" + EntryID.ToString() + "&")
+            + (DataChangeRequestFK < 1 ? "" : withParents ? $"&DataChangeRequestDataChangeRequestFK=" + this.DataChangeRequestDataChangeRequestFK.ToStringUrlParameters(withParents) + "" : "&DataChangeRequestFK=" + DataChangeRequestFK.ToString() + "&")
+            + (string.IsNullOrEmpty(Filename) ? "&Filename=NULL" : "&Filename=" + Filename + "&")
+            + (FileSize == null ? "&FileSize=NULL" : "&FileSize=" + FileSize.ToString() + "&")
+            + (string.IsNullOrEmpty(MimeType) ? "&MimeType=NULL" : "&MimeType=" + MimeType + "&")
+            + (string.IsNullOrEmpty(Notes) ? "&Notes=NULL" : "&Notes=" + Notes + "&")
+            + (AttachmentType == null ? "" : withParents ? $"&DataChangeRequestAttachmentTypeAttachmentType=" + this.DataChangeRequestAttachmentTypeAttachmentType.ToStringUrlParameters(withParents) + "" : "&AttachmentType=" + AttachmentType.ToString() + "&")
+            + (CreatedBy == null ? "&CreatedBy=NULL" : "&CreatedBy=" + CreatedBy.ToString() + "&")
+            + (CreatedOn == null ? "&CreatedOn=NULL" : "&CreatedOn=" + CreatedOn.ToString() + "&")
+            + (UpdatedBy == null ? "&UpdatedBy=NULL" : "&UpdatedBy=" + UpdatedBy.ToString() + "&")
+            + (UpdatedOn == null ? "&UpdatedOn=NULL" : "&UpdatedOn=" + UpdatedOn.ToString() + "&")
+            + "&IsDeleted=" + IsDeleted.ToString()
+            + "&SysRowVersion=" + SysRowVersion.ToString() + "&"
+            + (string.IsNullOrEmpty(SysRef) ? "&SysRef=NULL" : "&SysRef=" + SysRef + "&")
+            + "";
+        }
+        public string ToStringUrl()
+        {
+            return this.ToStringUrlParameters().Replace("&", "").Replace("", "").Replace("&", "");
+        }
+
+        [Key]
+        [Column("EntryID", TypeName = "int")]
+        [JsonProperty("EntryID")]
+        [Display(Name = "EntryID", Description = "DataChangeRequestAttachmentEntryID")]
+        public int EntryID { get; set; }
+
+        [Column("DataChangeRequestFK", TypeName = "int")]
+        [JsonProperty("DataChangeRequestFK")]
+        [Display(Name = "DataChangeRequestFK", Description = "DataChangeRequestAttachmentDataChangeRequestFK")]
+        public int DataChangeRequestFK { get; set; }
+        [ForeignKey(nameof(DataChangeRequestFK))]
+        [InverseProperty("DataChangeRequestAttachmentDataChangeRequestFKs")]
+        public virtual DataChangeRequest DataChangeRequestDataChangeRequestFK { get { return this.DataChangeRequestFK < 1 ? null : this.DataChangeRequestDataChangeRequestFK2__internal_field ?? (this.DataChangeRequestDataChangeRequestFK2__internal_field = DTO.DataChangeRequest_X(" AND DataChangeRequest.EntryID = " + DataChangeRequestFK.ToString())[0]); } }
+        private DataChangeRequest DataChangeRequestDataChangeRequestFK2__internal_field;
+
+        [StringLength(8000)]
+        [Column("Filename", TypeName = "nvarchar(4000)")]
+        [JsonProperty("Filename")]
+        [Display(Name = "Filename", Description = "DataChangeRequestAttachmentFilename")]
+        public string Filename { get; set; }
+
+        [Column("FileSize", TypeName = "int")]
+        [JsonProperty("FileSize")]
+        [Display(Name = "FileSize", Description = "DataChangeRequestAttachmentFileSize")]
+        public int? FileSize { get; set; }
+
+        [StringLength(8000)]
+        [Column("MimeType", TypeName = "nvarchar(4000)")]
+        [JsonProperty("MimeType")]
+        [Display(Name = "MimeType", Description = "DataChangeRequestAttachmentMimeType")]
+        public string MimeType { get; set; }
+
+        [StringLength(8000)]
+        [Column("Notes", TypeName = "nvarchar(4000)")]
+        [JsonProperty("Notes")]
+        [Display(Name = "Notes", Description = "DataChangeRequestAttachmentNotes")]
+        public string Notes { get; set; }
+
+        [Column("AttachmentType", TypeName = "int")]
+        [JsonProperty("AttachmentType")]
+        [Display(Name = "DataChangeRequestAttachmentType", Description = "DataChangeRequestAttachmentAttachmentType")]
+        public int? AttachmentType { get; set; }
+        [ForeignKey(nameof(AttachmentType))]
+        [InverseProperty("DataChangeRequestAttachmentAttachmentTypes")]
+        public virtual DataChangeRequestAttachmentType DataChangeRequestAttachmentTypeAttachmentType { get { return !this.AttachmentType.HasValue ? null : this.DataChangeRequestAttachmentTypeAttachmentType2__internal_field ?? (this.DataChangeRequestAttachmentTypeAttachmentType2__internal_field = DTO.DataChangeRequestAttachmentType_X(" AND DataChangeRequestAttachmentType.EntryID = " + AttachmentType.ToString())[0]); } }
+        private DataChangeRequestAttachmentType DataChangeRequestAttachmentTypeAttachmentType2__internal_field;
+
+        [Column("CreatedBy", TypeName = "int")]
+        [JsonProperty("CreatedBy")]
+        [Display(Name = "CreatedBy", Description = "CreatedByEntryID")]
+        public int? CreatedBy { get; set; }
+
+        [Column("CreatedOn", TypeName = "smalldatetime")]
+        [JsonProperty("CreatedOn")]
+        [Display(Name = "CreatedOn", Description = "CreatedOn")]
+        public DateTime? CreatedOn { get; set; }
+
+        [Column("UpdatedBy", TypeName = "int")]
+        [JsonProperty("UpdatedBy")]
+        [Display(Name = "UpdatedBy", Description = "UpdatedByEntryID")]
+        public int? UpdatedBy { get; set; }
+
+        [Column("UpdatedOn", TypeName = "smalldatetime")]
+        [JsonProperty("UpdatedOn")]
+        [Display(Name = "UpdatedOn", Description = "UpdatedOn")]
+        public DateTime? UpdatedOn { get; set; }
+
+        [Column("IsDeleted", TypeName = "bit")]
+        [JsonProperty("IsDeleted")]
+        [Display(Name = "IsDeleted", Description = "IsDeleted")]
+        public bool IsDeleted { get; set; }
+
+        [Column("SysRowVersion", TypeName = "timestamp")]
+        [JsonIgnore]
+        [JsonProperty("SysRowVersion")]
+        [Display(Name = "SysRowVersion", Description = "SysRowVersion")]
+        public long SysRowVersion { get; set; }
+
+        [StringLength(8000)]
+        [Column("SysRef", TypeName = "nvarchar(4000)")]
+        [JsonIgnore]
+        [JsonProperty("SysRef")]
+        [Display(Name = "SysRef", Description = "SysRef")]
+        public string SysRef { get; set; }
+        public static string SysDataSP { private get; set; } = "[api.sel_Data_tbDataChangeRequestAttachment]";
+        public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
+        {
+            return $"exec {SysDataSP} @UserID = {Utils.GetSessionValue(Sessions.UserEntryID, "0")}, @SessionID = {Utils.GetSessionValue(Sessions.SessionID, "0")}, @Search = {Utils.valNull(search)}, @PageNo = {pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)}, @PageSize = {pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+        }
+        public static string RowFirst(int id, string search = "")
+        {
+            return $"exec {SysDataSP} @UserID = {Utils.GetSessionValue(Sessions.UserEntryID, "0")}, @SessionID = {Utils.GetSessionValue(Sessions.SessionID, "0")}, @Search = {Utils.valNull(search)}, @RowFirst = {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+        }
+        public static string RowLast(int id, string search = "")
+        {
+            return $"exec {SysDataSP} @UserID = {Utils.GetSessionValue(Sessions.UserEntryID, "0")}, @SessionID = {Utils.GetSessionValue(Sessions.SessionID, "0")}, @Search = {Utils.valNull(search)}, @RowLast = {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+        }
+        public static string RowPrevious(int id, string search = "")
+        {
+            return $"exec {SysDataSP} @UserID = {Utils.GetSessionValue(Sessions.UserEntryID, "0")}, @SessionID = {Utils.GetSessionValue(Sessions.SessionID, "0")}, @Search = {Utils.valNull(search)}, @RowPrevious = {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+        }
+        public static string RowNext(int id, string search = "")
+        {
+            return $"exec {SysDataSP} @UserID = {Utils.GetSessionValue(Sessions.UserEntryID, "0")}, @SessionID = {Utils.GetSessionValue(Sessions.SessionID, "0")}, @Search = {Utils.valNull(search)}, @RowNext = {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+        }
+    }
+    public class DataChangeRequestAttachment_Search
+    {
+        [JsonProperty("EntryID_1")]
+        [Display(Name = "EntryID -from-")]
+        public int? EntryID_1 { get; set; }
+
+        [JsonProperty("EntryID_2")]
+        [Display(Name = "EntryID -to-")]
+        public int? EntryID_2 { get; set; }
+
+        [JsonProperty("DataChangeRequestFK_1")]
+        [Display(Name = "DataChangeRequestFK -from-")]
+        public int? DataChangeRequestFK_1 { get; set; }
+
+        [JsonProperty("DataChangeRequestFK_2")]
+        [Display(Name = "DataChangeRequestFK -to-")]
+        public int? DataChangeRequestFK_2 { get; set; }
+
+        [JsonProperty("Filename_1")]
+        [Display(Name = "Filename")]
+        public string Filename_1 { get; set; }
+
+        [JsonProperty("FileSize_1")]
+        [Display(Name = "FileSize -from-")]
+        public int? FileSize_1 { get; set; }
+
+        [JsonProperty("FileSize_2")]
+        [Display(Name = "FileSize -to-")]
+        public int? FileSize_2 { get; set; }
+
+        [JsonProperty("MimeType_1")]
+        [Display(Name = "MimeType")]
+        public string MimeType_1 { get; set; }
+
+        [JsonProperty("Notes_1")]
+        [Display(Name = "Notes")]
+        public string Notes_1 { get; set; }
+
+        [JsonProperty("AttachmentType_1")]
+        [Display(Name = "AttachmentType -from-")]
+        public int? AttachmentType_1 { get; set; }
+
+        [JsonProperty("AttachmentType_2")]
+        [Display(Name = "AttachmentType -to-")]
+        public int? AttachmentType_2 { get; set; }
+        public string SysDataSP { private get; set; } = "[api.sel_Data_tbDataChangeRequestAttachment]";
+        public string Search()
+        {
+            return $"exec {SysDataSP} @UserID = {Utils.GetSessionValue(Sessions.UserEntryID, "0")}, @SessionID = {Utils.GetSessionValue(Sessions.SessionID, "0")}"
+        + (EntryID_1 == null ? "" : ", @EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true))
+        + (EntryID_2 == null ? "" : ", @EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true))
+        + (DataChangeRequestFK_1 == null ? "" : ", @DataChangeRequestFK_1 = " + Utils.valNull(DataChangeRequestFK_1.ToString(), true))
+        + (DataChangeRequestFK_2 == null ? "" : ", @DataChangeRequestFK_2 = " + Utils.valNull(DataChangeRequestFK_2.ToString(), true))
+        + (Filename_1 == null ? "" : ", @Filename_1 = " + Utils.valNull(Filename_1, false))
+        + (FileSize_1 == null ? "" : ", @FileSize_1 = " + Utils.valNull(FileSize_1.ToString(), true))
+        + (FileSize_2 == null ? "" : ", @FileSize_2 = " + Utils.valNull(FileSize_2.ToString(), true))
+        + (MimeType_1 == null ? "" : ", @MimeType_1 = " + Utils.valNull(MimeType_1, false))
+        + (Notes_1 == null ? "" : ", @Notes_1 = " + Utils.valNull(Notes_1, false))
+        + (AttachmentType_1 == null ? "" : ", @AttachmentType_1 = " + Utils.valNull(AttachmentType_1.ToString(), true))
+        + (AttachmentType_2 == null ? "" : ", @AttachmentType_2 = " + Utils.valNull(AttachmentType_2.ToString(), true))
+        + "";
+        }
+    }
+}

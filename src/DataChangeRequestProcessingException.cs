@@ -1,0 +1,134 @@
+using ErpWeb.Services.MyCode;
+using System;
+using System.Diagnostics;
+using System.Security.Claims;
+using System.ComponentModel.DataAnnotations;
+using System.ComponentModel.DataAnnotations.Schema;
+using System.Data.SqlClient;
+using System.Data.Common;
+using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
+using System.Web.Mvc;
+using ErpWeb.Services.MyCode.Filters;
+using ErpWeb.Services.Controllers.ModelControllers;
+
+namespace ErpWeb.Services.Models
+{
+    // ************************************************************************************
+    // tbDataChangeRequestProcessingException
+    // <summary>
+    /// Container Class for tbDataChangeRequestProcessingException
+    /// </summary>
+    // ************************************************************************************
+
+    [Table("tbDataChangeRequestProcessingException", Schema = "dbo")]
+    public partial class DataChangeRequestProcessingException
+    {
+        #region Fields
+        #region Fields
+        // Variables
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private int _EntryID;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private int _DataChangeRequestFK;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private int _ExceptionTypeFK;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private DateTime _DateRaised;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private DateTime? _DateResolved;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private string _ExceptionNotes;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private string _ResolutionNotes;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private Int32? _CreatedBy;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private DateTime? _CreatedOn;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private Int32? _UpdatedBy;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private DateTime? _UpdatedOn;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private bool _IsDeleted;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private long _SysRowVersion;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private string _SysRef;
+        #endregion
+        // End of Variables
+        #region Foreign Keys Fields
+        // Parent Fields
+        private DataChangeRequest DataChangeRequestDataChangeRequestFK_; // DataChangeRequest_X
+        private ExceptionType ExceptionTypeExceptionTypeFK_; // ExceptionType_X
+        #endregion
+        #endregion
+        #region Constructors
+        #region Constructors
+        public DataChangeRequestProcessingException()
+        {
+        }
+
+        #endregion
+        #endregion
+        #region Model Info
+        #region Model Info
+        public string _ModelName => "DataChangeRequestProcessingException";
+        public string _TableName => "tbDataChangeRequestProcessingException";
+        public string _SelectSQL => "dbo.spDataChangeRequestProcessingException_ALL";
+        #endregion
+        #endregion
+        #region ToString
+        #region ToString
+        public override string ToString() => ToStringUrlParameters().Replace(@"}?",@"}").Replace(@"?undefined",@"").Replace("&undefined","");
+        public string ToStringJson(bool withParents = true) => ToStringUrlParameters(withParents).Replace(@"}?",@"}").Replace(@"?undefined",@"").Replace(@"""",@"'").Replace(@"?",@"{").Replace(@"&",@",");
+        public string ToStringUrlParameters(bool withParents = false)
+        {
+            return
+            "?" +
+            ((EntryID < 1) ? "" : @"EntryID=" + EntryID + "&") +
+            ((DataChangeRequestFK < 1) ? "" : !withParents ? "DataChangeRequestFK=" + DataChangeRequestFK + "&" : "DataChangeRequestDataChangeRequestFK=" + DataChangeRequestDataChangeRequestFK.ToStringUrlParameters(withParents) + "&") +
+            ((ExceptionTypeFK < 1) ? "" : withParents ? "ExceptionTypeExceptionTypeFK=" + ExceptionTypeExceptionTypeFK.ToStringUrlParameters(withParents) + "&" : "ExceptionTypeFK=" + ExceptionTypeFK + "&") +
+            @"DateRaised=" + DateRaised + "&" +
+            ((!DateResolved.HasValue) ? "" : @"DateResolved=" + DateResolved + "&") +
+            ((string.IsNullOrEmpty(ExceptionNotes)) ? "" : @"ExceptionNotes=" + ExceptionNotes + "&") +
+            ((string.IsNullOrEmpty(ResolutionNotes)) ? "" : @"ResolutionNotes=" + ResolutionNotes + "&") +
+            ((!CreatedBy.HasValue) ? "" : @"CreatedBy=" + CreatedBy + "&") +
+            ((!CreatedOn.HasValue) ? "" : @"CreatedOn=" + CreatedOn + "&") +
+            ((!UpdatedBy.HasValue) ? "" : @"UpdatedBy=" + UpdatedBy + "&") +
+            ((!UpdatedOn.HasValue) ? "" : @"UpdatedOn=" + UpdatedOn + "&") +
+            @"IsDeleted=" + IsDeleted + "&" +
+            @"SysRowVersion=" + SysRowVersion + "&" +
+            ((string.IsNullOrEmpty(SysRef)) ? "" : @"SysRef=" + SysRef + "&") +
+            "undefined";
+        }
+        public string ToStringUrl() => ToStringUrlParameters(false).Replace(@"?",@"").Replace(@"undefined",@"").Replace(@"&",@"");
+        #endregion
+        #endregion
+        #region Foreign Keys
+        #region Foreign Keys
+        // Lazy Parents
+        [ForeignKey(@"DataChangeRequestFK")]
+        [InverseProperty(@"DataChangeRequestProcessingExceptionDataChangeRequestFKs")]
+        public virtual DataChangeRequest DataChangeRequestDataChangeRequestFK { get { return (DataChangeRequestFK < 1) ? null : DataChangeRequestDataChangeRequestFK_ ?? (DataChangeRequestDataChangeRequestFK_ = DTO.DataChangeRequest_X(@"EntryID=" + DataChangeRequestFK)[0]); } }
+        [ForeignKey(@"ExceptionTypeFK")]
+        [InverseProperty(@"DataChangeRequestProcessingExceptionExceptionTypeFKs")]
+        public virtual ExceptionType ExceptionTypeExceptionTypeFK { get { return (ExceptionTypeFK < 1) ? null : ExceptionTypeExceptionTypeFK_ ?? (ExceptionTypeExceptionTypeFK_ = DTO.ExceptionType_X(@"EntryID=" + ExceptionTypeFK)[0]); } }
+        #endregion
+        #endregion
+        #region Sql
+        #region Sql
+        private static string _SysDataSP = UsersController.IsSysHasData;
+        public static string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
+        public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
+        {
+            return "Exec " + SysDataSP + ".spDataChangeRequestProcessingException_ALL @_UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @_SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ", @search=" + Utils.valNull(search) + ", @pageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @pageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+        }
+        public static string RowFirst(int id, string search = "") { return "Exec " + SysDataSP + ".spDataChangeRequestProcessingException_ALL @_UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @_SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ", @search=" + Utils.valNull(search) + ", @FirstEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
+        public static string RowLast(int id, string search = "") { return "Exec " + SysDataSP + ".spDataChangeRequestProcessingException_ALL @_UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @_SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ", @search=" + Utils.valNull(search) + ", @LastEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
+        public static string RowPrevious(int id, string search = "") { return "Exec " + SysDataSP + ".spDataChangeRequestProcessingException_ALL @_UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @_SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ", @search=" + Utils.valNull(search) + ", @PreviousEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
+        public static string RowNext(int id, string search = "") { return "Exec " + SysDataSP + ".spDataChangeRequestProcessingException_ALL @_UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @_SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ", @search=" + Utils.valNull(search) + ", @NextEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
+        #endregion
+        #endregion
+    }
+}

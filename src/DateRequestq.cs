@@ -1,0 +1,136 @@
+using System;
+using System.Collections.Generic;
+using System.Data.SqlClient;
+using System.ComponentModel.DataAnnotations;
+using System.ComponentModel.DataAnnotations.Schema;
+using System.Threading.Tasks;
+using ErpWeb.Services.MyCode;
+
+namespace ErpWeb.Services.Models
+{
+    // Table: DateRequestq
+
+    [Table("tbDateRequestq", Schema = "dbo")]
+    public partial class DateRequestq
+    {
+        #region Set Field Values
+        public string _ModelName { get { return "DateRequestq"; } }
+        public string _TableName { get { return "tbDateRequestq"; } }
+        public string _SelectSQL { get {   
+            return "EntryID,RequestDate,RequestqFK,CreatedBy,CreatedOn,UpdatedBy,UpdatedOn,IsDeleted,SysRowVersion,SysRef"; } }
+        #endregion    
+
+        #region ToStrings    
+
+        public override string ToString() { return ToStringUrlParameters(false).Replace("%2b","+").Replace("%3a",":").Replace("&",""); } 
+        public string ToStringJson(bool withParents = true) {
+            return ToStringUrlParameters(withParents).Replace("%2b","+").Replace("%3a",":")
+                .Replace("_EntryID", "EntryID").Replace("_RequestR", "RequestR").Replace("%2f","/"); }
+
+        public string ToStringUrlParameters(bool withParents = false)
+          {  return "?"
+           + (EntryID < 1 ? "" : "EntryID=" + EntryID.ToString() + "&")
+            + "RequestDate=" + RequestDate + "&"
+            + (RequestqFK < 1 ? "" : (!withParents ? ("RequestqFK=" + RequestqFK.ToString() + "&")
+            : ("_RequestqR=" + RequestqRequestqFK.ToStringUrlParameters(withParents) + "#"))) 
+            + (CreatedBy == null ? "CreatedBy=&" : "CreatedBy=" + CreatedBy.ToString() + "&")
+            + (CreatedOn == null ? "CreatedOn=&" : "CreatedOn=" + CreatedOn.ToString() + "&")
+            + (UpdatedBy == null ? "UpdatedBy=&" : "UpdatedBy=" + UpdatedBy.ToString() + "&")
+            + (UpdatedOn == null ? "UpdatedOn=&" : "UpdatedOn=" + UpdatedOn.ToString() + "&")
+            + "IsDeleted=" + IsDeleted + "&"
+            + "SysRowVersion=" + SysRowVersion + "&"
+            + (string.IsNullOrEmpty(SysRef) ? "SysRef=&" : "SysRef=" + SysRef + "&")
+            + "#";  }
+
+        public string ToStringUrl()
+        {  return ToStringUrlParameters(false).Replace("?","").Replace("#","").Replace("&",""); }
+  
+        #endregion
+
+        #region Foreign Keys
+        
+        [InverseProperty("DateRequestqRequestqFKs")]
+        [ForeignKey("RequestqFK")]
+        public virtual Requestq RequestqRequestqFK { 
+            get {  
+            return RequestqFK < 1 ? null :
+            _RequestqFK ?? (_RequestqFK = DTO.Requestq_X("EntryID=" + RequestqFK.ToString())[0]) ; } }
+            private Requestq _RequestqFK;
+
+        #endregion
+    
+    #region Reference Tables
+
+    #endregion
+
+    #region Collections tables
+    
+        /// <summary> 
+        /// This is a child table in a ownering relationship to ProcessorDateq  
+        /// </summary>
+        public virtual async Task<ICollection<ProcessorDateq>> ProcessorDateqDateRequestqFKs(string sqlFilter = "")  
+        {
+            return await DTO.ProcessorDateq_XAsync("DateRequestqFK=" + EntryID.ToString() + (!string.IsNullOrEmpty(sqlFilter) ? " And " : "") + sqlFilter);
+        }
+    #endregion
+    
+    #region Sql Procuder calls  
+        // Gets all records      
+        public static string SysDataSP { private get; set; } = "sp_DateRequestq_Json";
+        public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) { 
+            return "Exec " + SysDataSP + 
+              " 0, " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +
+              ", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) +  
+              ", " + ErpWeb.Services.MyCode.Utils.valNull(search) +   
+              ", " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + 
+              ", " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture); 
+        }
+ 
+        // Gets referential list and record data
+        public static string RowFirst(int id, string search = "") { 
+            return "Exec " + SysDataSP + 
+            " 1, " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + 
+            ", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) +  
+              ", " + ErpWeb.Services.MyCode.Utils.valNull(search) +   
+            ", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
+
+        public static string RowLast(int id, string search = "") { 
+            return "Exec " + SysDataSP + 
+            " 2, " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + 
+            ", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) +  
+              ", " + ErpWeb.Services.MyCode.Utils.valNull(search) +   
+            ", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
+
+        public static string RowPrevious(int id, string search = "") { 
+            return "Exec " + SysDataSP + 
+            " 3, " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +
+            ", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) +  
+              ", " + ErpWeb.Services.MyCode.Utils.valNull(search) +   
+            ", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
+
+        public static string RowNext(int id, string search = "") { 
+            return "Exec " + SysDataSP + 
+            " 4, " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + 
+            ", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) +  
+              ", " + ErpWeb.Services.MyCode.Utils.valNull(search) +   
+            ", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
+
+    #endregion
+    }
+    // For Search function
+    public partial class DateRequestq_Search {
+        public string SysDataSP { private get; set; } = "sp_DateRequestq_Json";
+
+        public string Search()  {
+            return "Exec " + SysDataSP + 
+              " 0, " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +
+              ", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) +
+            (EntryID_1 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true))
+            + (EntryID_2 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true))
+            + (RequestDate_1 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(RequestDate_1)))
+            + (RequestDate_2 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(RequestDate_2)))
+            + (RequestqFK_1 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(RequestqFK_1.ToString(), true))
+            + (RequestqFK_2 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(RequestqFK_2.ToString(), true))
+            + ""; }
+    }
+}

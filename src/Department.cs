@@ -1,0 +1,153 @@
+using ErpWeb.Services.Models;
+using Newtonsoft.Json;
+using System;
+using System.Collections.Generic;
+using System.ComponentModel.DataAnnotations;
+using System.ComponentModel.DataAnnotations.Schema;
+using System.Threading.Tasks;
+using System.Web.UI;
+
+namespace ErpWeb.Services.Models
+{
+    public partial class Department
+    {
+        public async Task<ICollection<BankAccount>> GetBankAccounts(string criteria = "")
+        {
+            if (criteria.Trim() != "" && !criteria.Trim().ToLower().StartsWith("select") ) { 
+            criteria = "WHERE " + criteria;
+            }
+            List < BankAccount > TM = await DTO.BankAccount(" [DepartmentEntryID] =" + EntryID.ToString() + criteria );
+            return TM;
+        }
+
+        public async Task<ICollection<BillGroup>> GetBillGroups( string criteria = "")
+        {
+            if (criteria.Trim() != "" && !criteria.Trim().ToLower().StartsWith("select"))
+            {
+                criteria = "WHERE " + criteria;
+            }
+            List< BillGroup > TM = await DTO.BillGroup(" [DepartmentEntryID] =" + EntryID.ToString() + criteria );
+            return TM;
+        }
+
+        public async Task<ICollection<BillItem>> GetBillItems( string criteria = "")
+        {
+            if (criteria.Trim() != "" && !criteria.Trim().ToLower().StartsWith("select"))
+            {
+                criteria = "WHERE " + criteria;
+            }
+            List< BillItem > TM = await DTO.BillItem(" [DepartmentEntryID] =" + EntryID.ToString() + criteria );
+            return TM;
+        }
+
+        public async Task<ICollection<BiometricFaceProcessingAction>> GetBiometricFaceProcessingActions( string criteria = "")
+        {
+            if (criteria.Trim() != "" && !criteria.Trim().ToLower().StartsWith("select"))
+            {
+                criteria = "WHERE " + criteria;
+            }
+            List< BiometricFaceProcessingAction > TM = await DTO.BiometricFaceProcessingAction(" [DepartmentEntryID] =" + EntryID.ToString() + criteria );
+            return TM;
+        }
+
+        public async Task<ICollection<BiometricFingerProcessingAction>> GetBiometricFingerProcessingActions( string criteria = "")
+        {
+            if (criteria.Trim() != "" && !criteria.Trim().ToLower().StartsWith("select"))
+            {
+                criteria = "WHERE " + criteria;
+            }
+            List< BiometricFingerProcessingAction > TM = await DTO.BiometricFingerProcessingAction(" [DepartmentEntryID] =" + EntryID.ToString() + criteria );
+            return TM;
+        }
+
+        public async Task<ICollection<BiometricIrisProcessingAction>> GetBiometricIrisProcessingActions( string criteria = "")
+        {
+            if (criteria.Trim() != "" && !criteria.Trim().ToLower().StartsWith("select"))
+            {
+                criteria = "WHERE " + criteria;
+            }
+            List< BiometricIrisProcessingAction > TM = await DTO.BiometricIrisProcessingAction(" [DepartmentEntryID] =" + EntryID.ToString() + criteria );
+            return TM;
+        }
+
+        public async Task<ICollection<CacNameReservationAppnProcessingAction>> GetCacNameReservationAppnProcessingActions( string criteria = "")
+        {
+            if (criteria.Trim() != "" && !criteria.Trim().ToLower().StartsWith("select"))
+            {
+                criteria = "WHERE " + criteria;
+            }
+            List< CacNameReservationAppnProcessingAction > TM = await DTO.CacNameReservationAppnProcessingAction(" [DepartmentEntryID] =" + EntryID.ToString() + criteria );
+            return TM;
+        }
+
+        public async Task<ICollection<CacRegistrationAppnProcessingAction>> GetCacRegistrationAppnProcessingActions( string criteria = "")
+        {
+            if (criteria.Trim() != "" && !criteria.Trim().ToLower().StartsWith("select"))
+            {
+                criteria = "WHERE " + criteria;
+            }
+            List< CacRegistrationAppnProcessingAction > TM = await DTO.CacRegistrationAppnProcessingAction(" [DepartmentEntryID] =" + EntryID.ToString() + criteria );
+            return TM;
+        }
+
+        public async Task<ICollection<ChatGroup>> GetChatGroups( string criteria = "")
+        {
+            if (criteria.Trim() != "" && !criteria.Trim().ToLower().StartsWith("select"))
+            {
+                criteria = "WHERE " + criteria;
+            }
+            List< ChatGroup > TM = await DTO.ChatGroup(" [DepartmentEntryID] =" + EntryID.ToString() + criteria );
+            return TM;
+        }
+
+        public async Task<ICollection<ClientServiceManager>> GetClientServiceManagers( string criteria = "")
+        {
+            if (criteria.Trim() != "" && !criteria.Trim().ToLower().StartsWith("select"))
+            {
+                criteria = "WHERE " + criteria;
+            }
+            List< ClientServiceManager > TM = await DTO.ClientServiceManager(" [DepartmentEntryID] =" + EntryID.ToString() + criteria );
+            return TM;
+        }
+
+        public async Task<ICollection<CorporateGroup>> GetCorporateGroups( string criteria = "")
+        {
+            if (criteria.Trim() != "" && !criteria.Trim().ToLower().StartsWith("select"))
+            {
+                criteria = "WHERE " + criteria;
+            }
+            List< CorporateGroup > TM = await DTO.CorporateGroup(" [DepartmentEntryID] =" + EntryID.ToString() + criteria );
+            return TM;
+        }
+
+        public async Task<ICollection<CorporateGroupMembersManagement>> GetCorporateGroupMembersManagements( string criteria = "")
+        {
+            if (criteria.Trim() != "" && !criteria.Trim().ToLower().StartsWith("select"))
+            {
+                criteria = "WHERE " + criteria;
+            }
+            List< CorporateGroupMembersManagement > TM = await DTO.CorporateGroupMembersManagement(" [DepartmentEntryID] =" + EntryID.ToString() + criteria );
+            return TM;
+        }
+
+        public async Task<ICollection<CustomerGroup>> GetCustomerGroups( string criteria = "")
+        {
+            if (criteria.Trim() != "" && !criteria.Trim().ToLower().StartsWith("select"))
+            {
+                criteria = "WHERE " + criteria;
+            }
+            List< CustomerGroup > TM = await DTO.CustomerGroup(" [DepartmentEntryID] =" + EntryID.ToString() + criteria );
+            return TM;
+        }
+
+        public async Task<ICollection<CustomerGroupMembersManagement>> GetCustomerGroupMembersManagements( string criteria = "")
+        {
+            if (criteria.Trim() != "" && !criteria.Trim().ToLower().StartsWith("select"))
+            {
+                criteria = "WHERE " + criteria;
+            }
+            List< CustomerGroupMembersManagement > TM = await DTO.CustomerGroupMembersManagement(" [DepartmentEntryID] =" + EntryID.ToString() + criteria );
+            return TM;
+        }
+    }
+}

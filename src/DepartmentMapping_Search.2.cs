@@ -1,0 +1,91 @@
+using System;
+using System.Collections.Generic;
+using System.Data.SqlClient;
+using System.Web.Mvc;
+using System.ComponentModel.DataAnnotations;
+using ErpWeb.Services.Models;
+using ErpWeb.Services.MyCode;
+using Newtonsoft.Json;
+using ErpWeb.Services;
+
+namespace ErpWeb.Services.Models
+{
+    #region Search Fields Model
+
+    public class DepartmentMapping_Search
+    {
+        int? _EntryID_1 = null;
+        int? _DepartmentStandardNameFK_1 = null;
+        int? _DepartmentFK_1 = null;
+
+        int? _EntryID_2 = null;
+        int? _DepartmentStandardNameFK_2 = null;
+        int? _DepartmentFK_2 = null;
+
+        string _SysDataSP = "SearchSys_tbDepartmentMapping";
+
+        [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
+        [Display(Name = "EntryID")]
+
+        public int? EntryID_1 { get => _EntryID_1; set => _EntryID_1 = value; }
+
+        [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
+        [Display(Name = "EntryID")]
+        [GenericCompare(CompareToPropertyName = "EntryID_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
+        public int? EntryID_2 { get => _EntryID_2; set => _EntryID_2 = value; }
+
+
+
+        [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
+        [Display(Name = "DepartmentStandardNameFK")]
+
+        public int? DepartmentStandardNameFK_1 { get => _DepartmentStandardNameFK_1; set => _DepartmentStandardNameFK_1 = value; }
+
+        [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
+        [Display(Name = "DepartmentStandardNameFK")]
+        [GenericCompare(CompareToPropertyName = "DepartmentStandardNameFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
+        public int? DepartmentStandardNameFK_2 { get => _DepartmentStandardNameFK_2; set => _DepartmentStandardNameFK_2 = value; }
+
+
+
+        [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
+        [Display(Name = "DepartmentFK")]
+
+        public int? DepartmentFK_1 { get => _DepartmentFK_1; set => _DepartmentFK_1 = value; }
+
+        [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
+        [Display(Name = "DepartmentFK")]
+        [GenericCompare(CompareToPropertyName = "DepartmentFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
+        public int? DepartmentFK_2 { get => _DepartmentFK_2; set => _DepartmentFK_2 = value; }
+
+        /// <summary>
+        /// The System Data StoredProcedure (CRUD GET _SysDataSP | INSERT _SysDataSP_Insert | UPDATE _SysDataSP_Update | DELETE _SysDataSP_Delete)
+        /// </summary>
+        public string SysDataSP { private get => _SysDataSP; set => _SysDataSP = value; }
+
+
+        /// <summary>
+        /// Search StoreProcedure to return Search using SqlQuery to be used with .ToListAsync() and return  List<> as in: var VarSqlQuery = await  this.SearchSqlQueryToListAsync();
+        /// Note: ComboBox options should be retrieved using relation key for any data you retrieve from the related table and use it to select its _TextField from it's API call
+        /// EX: to [Select Customer name and place it in a combobox in the order grid], you need to retrieve : order.CustomerFK and then retrieve the customer and use it's CustomerName
+        /// </summary>
+        public string Search()
+        {
+            return "Select * FROM [dbo].[" + (SysDataSP ?? "").Replace("]", "]]") + "] '"
+                        + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "'," + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)
+
+                        + (EntryID_1 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true))
+                        + (EntryID_2 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true))
+
+                        + (DepartmentStandardNameFK_1 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(DepartmentStandardNameFK_1.ToString(), true))
+                        + (DepartmentStandardNameFK_2 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(DepartmentStandardNameFK_2.ToString(), true))
+
+                        + (DepartmentFK_1 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(DepartmentFK_1.ToString(), true))
+                        + (DepartmentFK_2 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(DepartmentFK_2.ToString(), true))
+                ;
+        }
+    }
+
+
+    #endregion Search Fields Model
+}

@@ -1,0 +1,133 @@
+using Newtonsoft.Json;
+using ErpWeb.Services.MyCode;
+using System;
+using System.ComponentModel.DataAnnotations;
+using System.ComponentModel.DataAnnotations.Schema;
+using System.Globalization;
+
+namespace ErpWeb.Services.Models
+{
+    [Table("tbDirectLoanRequestAttachment", Schema = "dbo")]
+    public partial class DirectLoanRequestAttachment
+    {
+        #region constructors
+
+
+
+        #endregion region constructors
+
+        private DirectLoanRequest _DirectLoanRequestDirectLoanRequestFK;
+        private DirectLoanRequestAttachmentType _DirectLoanRequestAttachmentTypeAttachmentType;
+
+        private static string _SysDataSP = "spx.DirectLoanRequestAttachment";
+        public static string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
+
+        public string _ModelName { get { return "DirectLoanRequestAttachment"; } }
+        public string _TableName { get { return "tbDirectLoanRequestAttachment"; } }
+        public string _SelectSQL { get { return "select * from dbo.vDirectLoanRequestAttachment order by 1"; } }
+
+        public override string ToString() { return ToStringUrlParameters().Replace("[", "{").Replace(":", ":\"").Replace("],", "\","); }
+        public string ToStringJson(bool withParents = true) { return ToStringUrlParameters(withParents).Replace("[", "{").Replace(":", ":\"").Replace("]", "\"}").Replace("{,", "{").Replace(",,", ","); }
+        public string ToStringUrlParameters(bool withParents = false)
+        {
+            return "["
+                + (EntryID >= 1 ? ("EntryID:" + EntryID.ToString() + "],") : "")
+                + (DirectLoanRequestFK < 1 ? "" : (withParents ? ("DirectLoanRequestDirectLoanRequestFK:" + DirectLoanRequestDirectLoanRequestFK.ToStringUrlParameters(withParents) + "],") : ("DirectLoanRequestFK:" + DirectLoanRequestFK.ToString() + "],")))
+                + (string.IsNullOrEmpty(Filename) ? "" : ("Filename:" + Filename + "],"))
+                + (!FileSize.HasValue ? "" : ("FileSize:" + FileSize.ToString() + "],"))
+                + (string.IsNullOrEmpty(MimeType) ? "" : ("MimeType:" + MimeType + "],"))
+                + (string.IsNullOrEmpty(Notes) ? "" : ("Notes:" + Notes + "],"))
+                + (!AttachmentType.HasValue ? "" : (withParents ? ("DirectLoanRequestAttachmentTypeAttachmentType:" + DirectLoanRequestAttachmentTypeAttachmentType.ToStringUrlParameters(withParents) + "],") : ("AttachmentType:" + AttachmentType.ToString() + "],")))
+                + (!CreatedBy.HasValue ? "" : ("CreatedBy:" + CreatedBy.ToString() + "],"))
+                + (!CreatedOn.HasValue ? "" : ("CreatedOn:" + CreatedOn.ToString() + "],"))
+                + (!UpdatedBy.HasValue ? "" : ("UpdatedBy:" + UpdatedBy.ToString() + "],"))
+                + (!UpdatedOn.HasValue ? "" : ("UpdatedOn:" + UpdatedOn.ToString() + "],"))
+                + "IsDeleted:" + IsDeleted.ToString() + "],"
+                + "SysRowVersion:" + SysRowVersion.ToString() + "],"
+                + (string.IsNullOrEmpty(SysRef) ? "" : ("SysRef:" + SysRef + "],"))
+                + "";
+        }
+
+        public string ToStringUrl()
+        {
+            return ToStringUrlParameters(false).Replace("[", "").Replace("],", "").Replace("]", "");
+        }
+
+        public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
+        {
+            return "exec " + SysDataSP
+                + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
+                + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+                + ", @Search=" + Utils.valNull(search)
+                + ", @PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture)
+                + ", @PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
+        }
+
+        public static string RowFirst(int id, string search = "")
+        {
+            return "exec " + SysDataSP
+                + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
+                + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+                + ", @Search=" + Utils.valNull(search)
+                + ", @RowFirst=" + id.ToString(CultureInfo.InvariantCulture);
+        }
+
+        public static string RowLast(int id, string search = "")
+        {
+            return "exec " + SysDataSP
+                + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
+                + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+                + ", @Search=" + Utils.valNull(search)
+                + ", @RowLast=" + id.ToString(CultureInfo.InvariantCulture);
+        }
+
+        public static string RowPrevious(int id, string search = "")
+        {
+            return "exec " + SysDataSP
+                + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
+                + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+                + ", @Search=" + Utils.valNull(search)
+                + ", @RowPrevious=" + id.ToString(CultureInfo.InvariantCulture);
+        }
+
+        public static string RowNext(int id, string search = "")
+        {
+            return "exec " + SysDataSP
+                + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
+                + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+                + ", @Search=" + Utils.valNull(search)
+                + ", @RowNext=" + id.ToString(CultureInfo.InvariantCulture);
+        }
+
+        #region generated models
+
+        #region Parent models
+
+        // EntryID: DirectLoanRequestFK -> tbDirectLoanRequest.EntryID
+        [ForeignKey("DirectLoanRequestFK")]
+        [InverseProperty("DirectLoanRequestAttachmentDirectLoanRequestFKs")]
+        public virtual DirectLoanRequest DirectLoanRequestDirectLoanRequestFK
+        {
+            get
+            {
+                return this.DirectLoanRequestFK < 1 ? null : (_DirectLoanRequestDirectLoanRequestFK != null ? _DirectLoanRequestDirectLoanRequestFK
+                    : (_DirectLoanRequestDirectLoanRequestFK = DTO.DirectLoanRequest_X("EntryID:" + DirectLoanRequestFK.ToString())[0]));
+            }
+        }
+        // EntryID: AttachmentType -> tbDirectLoanRequestAttachmentType.EntryID
+        [ForeignKey("AttachmentType")]
+        [InverseProperty("DirectLoanRequestAttachmentAttachmentTypes")]
+        public virtual DirectLoanRequestAttachmentType DirectLoanRequestAttachmentTypeAttachmentType
+        {
+            get
+            {
+                return !this.AttachmentType.HasValue ? null : (_DirectLoanRequestAttachmentTypeAttachmentType != null ? _DirectLoanRequestAttachmentTypeAttachmentType
+                    : (_DirectLoanRequestAttachmentTypeAttachmentType = DTO.DirectLoanRequestAttachmentType_X("EntryID:" + AttachmentType.ToString())[0]));
+            }
+        }
+
+        #endregion Parent models
+
+        #endregion region generated models
+    }
+}

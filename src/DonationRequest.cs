@@ -1,0 +1,178 @@
+using System;
+using System.Collections.Generic;
+using System.Threading.Tasks;
+using System.ComponentModel.DataAnnotations;
+using System.ComponentModel.DataAnnotations.Schema;
+using ErpWeb.Services.MyCode;
+
+namespace ErpWeb.Services.Models
+{
+  [Table("tbDonationRequest", Schema = "dbo")]
+  public partial class DonationRequest // tbDonationRequest
+  {
+    #region Private Fields
+    private Customer _CustomerRequestedBy;
+    private DonationPurpose _DonationPurposeDonationPurposeFK;
+    private Frequency _FrequencyDonationFrequency;
+    private CustomerGroup _CustomerGroupTargetGroupFK;
+    private Currency _CurrencyCurrencyFK;
+    #endregion Private Fields
+
+    #region Primitive Properties
+    public string _ModelName { get { return "DonationRequests"; } }
+    public string _TableName { get { return "tbDonationRequest"; } }
+    public string _SelectSQL { get { return "SELECT * FROM tbDonationRequest"; } }
+    #endregion Primitive Properties
+
+    #region Public Methods
+    public override string ToString()
+    {
+      return this.ToStringUrlParameters(false).Replace("<Add>", "<").Replace("<gt>", "&gt;").Replace("<PCT>", "");
+    }
+    public string ToStringJson(bool withParents = true)
+    {
+      return this.ToStringUrlParameters(withParents).Replace("<Add>", "<").Replace("<gt>", "&gt;").Replace("reqs[", "{\"").Replace("]=", "\":\"").Replace("<HEAD>", "\"}");
+    }
+    public string ToStringUrlParameters(bool withParents = false)
+    {
+      return "" +
+      (EntryID < 1 ? "" : "reqs[EntryID]=" + EntryID.ToString() + "<PCT>") +
+      (RequestedBy < 1 ? "" : !withParents ? "reqs[RequestedBy]=" + RequestedBy.ToString() + "<PCT>" :
+      "reqs[CustomerRequestedBy]=" + CustomerRequestedBy.ToStringUrlParameters(withParents) + "<Head>") +
+      (DonationPurposeFK < 1 ? "" : withParents ? "reqs[DonationPurposeDonationPurposeFK]=" + DonationPurposeDonationPurposeFK.ToStringUrlParameters(withParents) + "<Head>" :
+        "reqs[DonationPurposeFK]=" + DonationPurposeFK.ToString() + "<PCT>") +
+      (TargetAmount < 1 ? "" : "reqs[TargetAmount]=" + TargetAmount.ToString() + "<PCT>") +
+      (!MinAmountPerDonor.HasValue ? "" : "reqs[MinAmountPerDonor]=" + MinAmountPerDonor.ToString() + "<PCT>") +
+      (!MaxAmountPerDonor.HasValue ? "" : "reqs[MaxAmountPerDonor]=" + MaxAmountPerDonor.ToString() + "<PCT>") +
+      (!DonationFrequency.HasValue ? "" : withParents ? "reqs[FrequencyDonationFrequency]=" + FrequencyDonationFrequency.ToStringUrlParameters(withParents) + "<Head>" :
+        "reqs[DonationFrequency]=" + DonationFrequency.ToString() + "<PCT>") +
+      "reqs[CanExceedTarget]=" + CanExceedTarget.ToString() + "<PCT>" +
+      "reqs[StartDate]=" + StartDate.ToString() + "<PCT>" +
+      (!StopDate.HasValue ? "" : "reqs[StopDate]=" + StopDate.ToString() + "<PCT>") +
+      (!TargetGroupFK.HasValue ? "" : withParents ? "reqs[CustomerGroupTargetGroupFK]=" + CustomerGroupTargetGroupFK.ToStringUrlParameters(withParents) + "<Head>" :
+        "reqs[TargetGroupFK]=" + TargetGroupFK.ToString() + "<PCT>") +
+      "reqs[TrackExpenditure]=" + TrackExpenditure.ToString() + "<PCT>" +
+      (!CreatedBy.HasValue ? "" : "reqs[CreatedBy]=" + CreatedBy.ToString() + "<PCT>") +
+      (!CreatedOn.HasValue ? "" : "reqs[CreatedOn]=" + CreatedOn.ToString() + "<PCT>") +
+      (!UpdatedBy.HasValue ? "" : "reqs[UpdatedBy]=" + UpdatedBy.ToString() + "<PCT>") +
+      (!UpdatedOn.HasValue ? "" : "reqs[UpdatedOn]=" + UpdatedOn.ToString() + "<PCT>") +
+      "reqs[IsDeleted]=" + IsDeleted.ToString() + "<PCT>" +
+      "reqs[SysRowVersion]=" + SysRowVersion.ToString() + "<PCT>" +
+      (string.IsNullOrEmpty(SysRef) ? "" : "reqs[SysRef]=" + SysRef + "<PCT>") +
+      (!CurrencyFK.HasValue ? "" : withParents ? "reqs[CurrencyCurrencyFK]=" + CurrencyCurrencyFK.ToStringUrlParameters(withParents) + "<Head>" :
+        "reqs[CurrencyFK]=" + CurrencyFK.ToString() + "<PCT>") +
+      "";
+    }
+    public string ToStringUrl()
+    {
+      return ToStringUrlParameters().Replace("reqs[", "").Replace("]=", "").Replace("<PCT>", "");
+    }
+    #endregion Public Methods
+
+    #region Public Children
+    #region Public Async Task<ICollection<Child>> Methods
+    public virtual async Task<ICollection<Donation>> DonationDonationRequestFKs(string sqlFilter = "")
+    {
+      return await Task.Run(() => DTO.Donation_X("DonationRequestFK=" + EntryID + (Utils.valTrim(sqlFilter) == "" ? "" : "&" + sqlFilter)));
+    }
+    public virtual async Task<ICollection<DonationRequestAttachment>> DonationRequestAttachmentDonationRequestFKs(string sqlFilter = "")
+    {
+      return await Task.Run(() => DTO.DonationRequestAttachment_X("DonationRequestFK=" + EntryID + (Utils.valTrim(sqlFilter) == "" ? "" : "&" + sqlFilter)));
+    }
+
+    #endregion Public Async Task<ICollection<Child>> Methods
+
+    #region Public Methods
+    #region Public Methods Check for null instances
+    [ForeignKey("RequestedBy")]
+    [InverseProperty("DonationRequestRequestedBys")]
+    public virtual Customer CustomerRequestedBy { get { return RequestedBy >= 1 ? _CustomerRequestedBy ?? (_CustomerRequestedBy = DTO.Customer_X("-1=" + RequestedBy)[0]) : null; } }
+    [ForeignKey("DonationPurposeFK")]
+    [InverseProperty("DonationRequestDonationPurposeFKs")]
+    public virtual DonationPurpose DonationPurposeDonationPurposeFK { get { return DonationPurposeFK >= 1 ? _DonationPurposeDonationPurposeFK ?? (_DonationPurposeDonationPurposeFK = DTO.DonationPurpose_X("-1=" + DonationPurposeFK)[0]) : null; } }
+    [ForeignKey("DonationFrequency")]
+    [InverseProperty("DonationRequestDonationFrequencys")]
+    public virtual Frequency FrequencyDonationFrequency { get { return DonationFrequency.HasValue ? _FrequencyDonationFrequency ?? (_FrequencyDonationFrequency = DTO.Frequency_X("-1=" + DonationFrequency)[0]) : null; } }
+    [ForeignKey("TargetGroupFK")]
+    [InverseProperty("DonationRequestTargetGroupFKs")]
+    public virtual CustomerGroup CustomerGroupTargetGroupFK { get { return TargetGroupFK.HasValue ? _CustomerGroupTargetGroupFK ?? (_CustomerGroupTargetGroupFK = DTO.CustomerGroup_X("-1=" + TargetGroupFK)[0]) : null; } }
+    [ForeignKey("CurrencyFK")]
+    [InverseProperty("DonationRequestCurrencyFKs")]
+    public virtual Currency CurrencyCurrencyFK { get { return CurrencyFK.HasValue ? _CurrencyCurrencyFK ?? (_CurrencyCurrencyFK = DTO.Currency_X("-1=" + CurrencyFK)[0]) : null; } }
+    #endregion Public Methods Check for null instances
+    #endregion Public Methods
+    #endregion Public Children
+
+    #region Public Static
+    public static string SysDataSP { private get; set; } = "DonationRequests_S";
+
+    public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
+    {
+      return "EXEC " + SysDataSP + " " +
+      Utils.GetSessionValue(Sessions.UserEntryID) + ", " +
+      Utils.GetSessionValue(Sessions.SessionID) + ", -1, " + Utils.valNull(search) + ", " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+    }
+    public static string RowFirst(int id, string search = "")
+    {
+      return "EXEC " + SysDataSP + " " +
+      Utils.GetSessionValue(Sessions.UserEntryID) + ", " +
+      Utils.GetSessionValue(Sessions.SessionID) + ", -1, " + Utils.valNull(search) + ", 'First', " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+    }
+    public static string RowLast(int id, string search = "")
+    {
+      return "EXEC " + SysDataSP + " " +
+      Utils.GetSessionValue(Sessions.UserEntryID) + ", " +
+      Utils.GetSessionValue(Sessions.SessionID) + ", -1, " + Utils.valNull(search) + ", 'Last', " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+    }
+    public static string RowPrevious(int id, string search = "")
+    {
+      return "EXEC " + SysDataSP + " " +
+      Utils.GetSessionValue(Sessions.UserEntryID) + ", " +
+      Utils.GetSessionValue(Sessions.SessionID) + ", -1, " + Utils.valNull(search) + ", 'Previous', " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+    }
+    public static string RowNext(int id, string search = "")
+    {
+      return "EXEC " + SysDataSP + " " +
+      Utils.GetSessionValue(Sessions.UserEntryID) + ", " +
+      Utils.GetSessionValue(Sessions.SessionID) + ", -1, " + Utils.valNull(search) + ", 'Next', " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+    }
+    #endregion Public Static
+  } // DonationRequest // tbDonationRequest
+
+  public partial class DonationRequest_Search // Search
+  {
+    public string SysDataSP { private get; set; } = "DonationRequests_S";
+
+    public string Search()
+    {
+      return "EXEC " + SysDataSP + " " +
+      Utils.GetSessionValue(Sessions.UserEntryID) + ", " +
+      Utils.GetSessionValue(Sessions.SessionID) +
+      (!EntryID_1.HasValue ? "" : ", " + Utils.valNull(EntryID_1.ToString(), true)) +
+      (EntryID_2.HasValue ? ", " + Utils.valNull(EntryID_2.ToString(), true) : "") +
+      (!RequestedBy_1.HasValue ? "" : ", " + Utils.valNull(RequestedBy_1.ToString(), true)) +
+      (!RequestedBy_2.HasValue ? "" : ", " + Utils.valNull(RequestedBy_2.ToString(), true)) +
+      (!DonationPurposeFK_1.HasValue ? "" : ", " + Utils.valNull(DonationPurposeFK_1.ToString(), true)) +
+      (!DonationPurposeFK_2.HasValue ? "" : ", " + Utils.valNull(DonationPurposeFK_2.ToString(), true)) +
+      (!TargetAmount_1.HasValue ? "" : ", " + Utils.valNull(TargetAmount_1.ToString(), true)) +
+      (!TargetAmount_2.HasValue ? "" : ", " + Utils.valNull(TargetAmount_2.ToString(), true)) +
+      (!MinAmountPerDonor_1.HasValue ? "" : ", " + Utils.valNull(MinAmountPerDonor_1.ToString(), true)) +
+      (!MinAmountPerDonor_2.HasValue ? "" : ", " + Utils.valNull(MinAmountPerDonor_2.ToString(), true)) +
+      (!MaxAmountPerDonor_1.HasValue ? "" : ", " + Utils.valNull(MaxAmountPerDonor_1.ToString(), true)) +
+      (!MaxAmountPerDonor_2.HasValue ? "" : ", " + Utils.valNull(MaxAmountPerDonor_2.ToString(), true)) +
+      (!DonationFrequency_1.HasValue ? "" : ", " + Utils.valNull(DonationFrequency_1.ToString(), true)) +
+      (!DonationFrequency_2.HasValue ? "" : ", " + Utils.valNull(DonationFrequency_2.ToString(), true)) +
+      (!CanExceedTarget_1.HasValue ? "" : ", " + Utils.valNull(CanExceedTarget_1.ToString(), true)) +
+      (!StartDate_1.HasValue ? "" : ", " + Utils.valNull(Utils.ToDateString(StartDate_1))) +
+      (!StartDate_2.HasValue ? "" : ", " + Utils.valNull(Utils.ToDateString(StartDate_2))) +
+      (!StopDate_1.HasValue ? "" : ", " + Utils.valNull(Utils.ToDateString(StopDate_1))) +
+      (!StopDate_2.HasValue ? "" : ", " + Utils.valNull(Utils.ToDateString(StopDate_2))) +
+      (!TargetGroupFK_1.HasValue ? "" : ", " + Utils.valNull(TargetGroupFK_1.ToString(), true)) +
+      (!TargetGroupFK_2.HasValue ? "" : ", " + Utils.valNull(TargetGroupFK_2.ToString(), true)) +
+      (!TrackExpenditure_1.HasValue ? "" : ", " + Utils.valNull(TrackExpenditure_1.ToString(), true)) +
+      (!CurrencyFK_1.HasValue ? "" : ", " + Utils.valNull(CurrencyFK_1.ToString(), true)) +
+      (!CurrencyFK_2.HasValue ? "" : ", " + Utils.valNull(CurrencyFK_2.ToString(), true)) +
+    "";
+    }
+  } // class DonationRequest_Search // Search
+} // namespace ErpWeb.Services.Models

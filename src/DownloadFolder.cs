@@ -1,0 +1,116 @@
+using ErpWeb.Services.Models;
+using ErpWeb.Services.MyCode;
+using System;
+using System.ComponentModel.DataAnnotations.Schema;
+
+namespace ErpWeb.Services.Models
+{
+    [Table("tbDownloadFolder", Schema = "dbo")]
+    public partial class DownloadFolder
+    {
+        private DownloadFolder _DownloadFolderParentFK;
+        private static string _SysDataSPName = "";
+
+        public string _ModelName { get { return "DownloadFolder"; } }
+        public string _TableName { get { return "[dbo].[tbDownloadFolder]"; } }
+        public string _SelectSQL { get { return ""; } }
+
+        public override string ToString()
+        {
+            return ToStringUrlParameters().Replace("_EntryID=0&", "").Replace(",,", "?").Replace(",", "");
+        }
+
+        public string ToStringJson(bool withParents = true)
+        {
+            return ToStringUrlParameters(withParents).Replace("_EntryID=0&", "").Replace(",,", "?").Replace("&", ",")
+                .Replace("=", ":").Replace("Model:{", "{");
+        }
+
+        public string ToStringUrlParameters(bool withParents = false)
+        {
+            return "?"
+                + (EntryID < 1 ? "" : "&_EntryID=" + EntryID.ToString() + ",")
+                + (string.IsNullOrEmpty(FolderName) ? "&_FolderName=null" : "&_FolderName=" + FolderName + ",")
+                + (!ParentFK.HasValue ? "" : withParents ? "&_ParentFK={" + DownloadFolderParentFK.ToStringUrlParameters(withParents) + "}" : "&_ParentFK=" + ParentFK.ToString() + ",")
+                + "&_IsPublic="
+                + IsPublic.ToString()
+                + ",&_IsEmployee="
+                + IsEmployee.ToString()
+                + ",&_IsCustomer="
+                + IsCustomer.ToString()
+                + ","
+                + (!CreatedBy.HasValue ? "&_CreatedBy=null" : "&_CreatedBy=" + CreatedBy.ToString() + ",")
+                + (!CreatedOn.HasValue ? "&_CreatedOn=null" : "&_CreatedOn=" + CreatedOn.ToString() + ",")
+                + (!UpdatedBy.HasValue ? "&_UpdatedBy=null" : "&_UpdatedBy=" + UpdatedBy.ToString() + ",")
+                + (!UpdatedOn.HasValue ? "&_UpdatedOn=null" : "&_UpdatedOn=" + UpdatedOn.ToString() + ",")
+                + "&_IsDeleted="
+                + IsDeleted.ToString()
+                + ",&_SysRowVersion="
+                + SysRowVersion.ToString()
+                + ","
+                + (string.IsNullOrEmpty(SysRef) ? "&_SysRef=null" : "&_SysRef=" + SysRef + ",")
+                + "";
+        }
+
+        public string ToStringUrl()
+        {
+            return ToStringUrlParameters().Replace("?", "").Replace("", "").Replace(",", "");
+        }
+
+        [InverseProperty("DownloadFolderParentFKs")]
+        [ForeignKey("ParentFK")]
+        public virtual DownloadFolder DownloadFolderParentFK
+        {
+            get
+            {
+                if (!ParentFK.HasValue)
+                    return null;
+                return _DownloadFolderParentFK ?? (_DownloadFolderParentFK = DTO.DownloadFolder_X("and EntryID = " + ParentFK.ToString())[0]);
+            }
+        }
+
+        public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
+        {
+            return "exec " + SysDataSP + " * from "
+                   + " where (IsDeleted = '0' or IsDeleted is null)"
+                    + " and 1 = case when dbo.fnHasEntryAccessed(" + Utils.GetSessionValue(Sessions.UserEntryID, "") + ", '" + Utils.GetSessionValue(Sessions.SessionID, "") + "', 'SalesInvoice', EntryID, 'SELECT') = 1 then 1 else 0 end"
+                   + Utils.valNull(search)
+                    + " OFFSET " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)
+                    + " ROWS FETCH NEXT " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+        }
+        public static string RowFirst(int id, string search = "")
+        {
+            return "exec " + SysDataSP + " * from "
+                   + " where 1 =1 and (IsDeleted = '0' or IsDeleted is null) "
+                    + " and 1 = case when dbo.fnHasEntryAccessed(" + Utils.GetSessionValue(Sessions.UserEntryID, "") + ", '" + Utils.GetSessionValue(Sessions.SessionID, "") + "', 'SalesInvoice', EntryID, 'SELECT') = 1 then 1 else 0 end"
+                   + Utils.valNull(search) + " and EntryID <= "
+                 + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+        }
+        public static string RowLast(int id, string search = "")
+        {
+
+            return "exec " + SysDataSP + " * from "
+                   + " where (IsDeleted = '0' or IsDeleted is null) "
+                    + " and 1 = case when dbo.fnHasEntryAccessed(" + Utils.GetSessionValue(Sessions.UserEntryID, "") + ", '" + Utils.GetSessionValue(Sessions.SessionID, "") + "', 'SalesInvoice', EntryID, 'SELECT') = 1 then 1 else 0 end"
+                   + Utils.valNull(search) + " and EntryID >= "
+                   + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+        }
+        public static string RowPrevious(int id, string search = "")
+        {
+            return "exec " + SysDataSP + " * from "
+                    + " where ( IsDeleted = '0' or IsDeleted is null)"
+                    + " and 1 = case when dbo.fnHasEntryAccessed(" + Utils.GetSessionValue(Sessions.UserEntryID, "") + ", '" + Utils.GetSessionValue(Sessions.SessionID, "") + "', 'SalesInvoice', EntryID, 'SELECT') = 1 then 1 else 0 end"
+                    + Utils.valNull(search) + " and EntryID < "
+                    + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+
+        }
+        public static string RowNext(int id, string search = "")
+        {
+            return "exec " + SysDataSP + " * from "
+                   + " where ( IsDeleted = '0' or IsDeleted is null )"
+                    + " and 1 = case when dbo.fnHasEntryAccessed(" + Utils.GetSessionValue(Sessions.UserEntryID, "") + ", '" + Utils.GetSessionValue(Sessions.SessionID, "") + "', 'SalesInvoice', EntryID, 'SELECT') = 1 then 1 else 0 end"
+                   + Utils.valNull(search) + " and EntryID > "
+                   + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+        }
+    }
+}

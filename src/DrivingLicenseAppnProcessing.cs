@@ -1,0 +1,110 @@
+using ErpWeb.Services.MyCode;
+using System;
+using System.ComponentModel.DataAnnotations;
+using System.ComponentModel.DataAnnotations.Schema;
+using System.Net.Http;
+using System.Web.Mvc;
+
+namespace ErpWeb.Services.Models
+{
+    [Table("tbDrivingLicenseAppnProcessing", Schema = "dbo")]
+    public partial class DrivingLicenseAppnProcessing
+    {
+        public DrivingLicenseAppnProcessing() {}
+
+        #region For code use
+
+        public static string SysDataSP { private get; set; } = "spData";
+
+        public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
+        {
+            return "exec [" + SysDataSP + "] 'DrivingLicenseAppnProcessing_ALL', @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + @", @Search = " + Utils.valNull(search) + ", @PageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @PageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+        }
+
+        public static string RowFirst(int id, string search = "")
+        {
+            return "exec [" + SysDataSP + "] 'DrivingLicenseAppnProcessing_RowFirst', @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + @", @Search = " + Utils.valNull(search) + ", @EntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+        }
+
+        public static string RowLast(int id, string search = "")
+        {
+            return "exec [" + SysDataSP + "] 'DrivingLicenseAppnProcessing_RowLast', @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + @", @Search = " + Utils.valNull(search) + ", @EntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+        }
+
+        public static string RowPrevious(int id, string search = "")
+        {
+            return "exec [" + SysDataSP + "] 'DrivingLicenseAppnProcessing_RowPrevious', @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + @", @Search = " + Utils.valNull(search) + ", @EntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+        }
+
+        public static string RowNext(int id, string search = "")
+        {
+            return "exec [" + SysDataSP + "] 'DrivingLicenseAppnProcessing_RowNext', @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + @", @Search = " + Utils.valNull(search) + ", @EntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+        }
+
+        #endregion
+        
+        #region Sys
+        
+        public string _ModelName => "DrivingLicenseAppnProcessing";
+
+        public string _TableName => "tbDrivingLicenseAppnProcessing";
+
+        public string _SelectSQL => @"SELECT tbDrivingLicenseAppnProcessing.* FROM tbDrivingLicenseAppnProcessing";
+        
+        #endregion
+
+        #region Methods
+        
+        public override string ToString()
+        {
+            return ToStringUrlParameters().Replace(@"~", "#").Replace("<", "[").Replace("&", "");
+        }
+
+        public string ToStringJson(bool withParents = true)
+        {
+            return ToStringUrlParameters(withParents).Replace(@"~", "#").Replace("<", "[").Replace("\"", "'").Replace("\t", " ").Replace("\r\n", @"\r\n");
+        }
+        
+        public string ToStringUrlParameters(bool withParents = false)
+        {
+            return @"[" + (EntryID < 1 ? "" : "EntryID=" + EntryID.ToString() + @"&") + (DrivingLicenseAppnFK < 1 ? "" : withParents ? "DrivingLicenseAppnFK.DrivingLicenseAppn=" + DrivingLicenseAppnDrivingLicenseAppnFK.ToStringUrlParameters(withParents) + "&" : "DrivingLicenseAppnFK=" + DrivingLicenseAppnFK.ToString() + @"&") + (DrivingLicenseAppnProcessingActionFK < 1 ? "" : withParents ? "DrivingLicenseAppnProcessingActionFK.DrivingLicenseAppnProcessingAction=" + DrivingLicenseAppnProcessingActionDrivingLicenseAppnProcessingActionFK.ToStringUrlParameters(withParents) + "&" : "DrivingLicenseAppnProcessingActionFK=" + DrivingLicenseAppnProcessingActionFK.ToString() + @"&") + (ActionBy < 1 ? "" : withParents ? "ActionBy.Employee=" + EmployeeActionBy.ToStringUrlParameters(withParents) + "&" : "ActionBy=" + ActionBy.ToString() + @"&") + "DateStarted=" + DateStarted.ToString() + @"&" + (!DateCompleted.HasValue ? "" : "DateCompleted=" + DateCompleted.ToString() + @"&") + (string.IsNullOrEmpty(Notes) ? "" : "Notes=" + Notes + @"&") + (!CreatedBy.HasValue ? "" : "CreatedBy=" + CreatedBy.ToString() + @"&") + (!CreatedOn.HasValue ? "" : "CreatedOn=" + CreatedOn.ToString() + @"&") + (!UpdatedBy.HasValue ? "" : "UpdatedBy=" + UpdatedBy.ToString() + @"&") + (!UpdatedOn.HasValue ? "" : "UpdatedOn=" + UpdatedOn.ToString() + @"&") + "IsDeleted=" + IsDeleted.ToString() + @"&" + "SysRowVersion=" + SysRowVersion.ToString() + @"&" + (string.IsNullOrEmpty(SysRef) ? "" : "SysRef=" + SysRef + @"&") + @"]";
+        }
+
+        public string ToStringUrl()
+        {
+            return ToStringUrlParameters().Replace("[", "").Replace(@"]", "").Replace("&", "");
+        }
+        #endregion
+
+        #region Relationships[FK]
+
+        private DrivingLicenseAppn _drivingLicenseAppnDrivingLicenseAppnFK;
+
+        private DrivingLicenseAppnProcessingAction _drivingLicenseAppnProcessingActionDrivingLicenseAppnProcessingActionFK;
+
+        private Employee _employeeActionBy;
+                
+        [InverseProperty(nameof(DrivingLicenseAppn.DrivingLicenseAppnProcessingDrivingLicenseAppnFKs))]
+        [ForeignKey(nameof(DrivingLicenseAppnFK))]
+        public virtual DrivingLicenseAppn DrivingLicenseAppnDrivingLicenseAppnFK {
+            get {
+                return DrivingLicenseAppnFK < 1 ? null : _drivingLicenseAppnDrivingLicenseAppnFK ?? (_drivingLicenseAppnDrivingLicenseAppnFK = DTO.DrivingLicenseAppn_X("EntryID = " + DrivingLicenseAppnFK.ToString())[0]);
+            }
+        }
+        [InverseProperty(nameof(DrivingLicenseAppnProcessingAction.DrivingLicenseAppnProcessingDrivingLicenseAppnProcessingActionFKs))]
+        [ForeignKey(nameof(DrivingLicenseAppnProcessingActionFK))]
+        public virtual DrivingLicenseAppnProcessingAction DrivingLicenseAppnProcessingActionDrivingLicenseAppnProcessingActionFK {
+            get {
+                return DrivingLicenseAppnProcessingActionFK < 1 ? null : _drivingLicenseAppnProcessingActionDrivingLicenseAppnProcessingActionFK ?? (_drivingLicenseAppnProcessingActionDrivingLicenseAppnProcessingActionFK = DTO.DrivingLicenseAppnProcessingAction_X("EntryID = " + DrivingLicenseAppnProcessingActionFK.ToString())[0]);
+            }
+        }
+        [InverseProperty(nameof(Employee.DrivingLicenseAppnProcessingActionBys))]
+        [ForeignKey(nameof(ActionBy))]
+        public virtual Employee EmployeeActionBy {
+            get {
+                return ActionBy < 1 ? null : _employeeActionBy ?? (_employeeActionBy = DTO.Employee_X("EntryID = " + ActionBy.ToString())[0]);
+            }
+        }
+#endregion
+    }
+}

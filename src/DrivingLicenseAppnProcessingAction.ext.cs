@@ -1,0 +1,48 @@
+using System.Globalization;
+using System.ComponentModel.DataAnnotations;
+using System.ComponentModel.DataAnnotations.Schema;
+using System.Data.SqlClient;
+using ErpWeb.Services.MyCode;
+
+namespace ErpWeb.Services.Models {
+    public partial class DrivingLicenseAppnProcessingAction {
+
+        public static string SysDataSP {
+            private get { return SP; }
+            set { SP = value; }
+        }
+        public static string ALL(string search="",int pageNo=1, int pageSize=25) {
+            return "EXEC " + SysDataSP + " @UserEntryFK=" + Utils.GetSessionValue(Sessions.UserEntryID, "Invalid Session") + 
+                                                    ", @sessionID=" + Utils.GetSessionValue(Sessions.SessionID, "Invalid Session") +
+                                                    ", @search=" + Utils.valNull(search) +
+                                                    ", @pageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) +
+                                                    ", @pageSize=" + pageSize.ToString(CultureInfo.InvariantCulture)
+                                                    ;
+        }
+        public static string RowFirst(int id, string search="") {
+            return "EXEC " + SysDataSP + " @UserEntryFK=" + Utils.GetSessionValue(Sessions.UserEntryID, "Invalid Session")  + 
+                                                    ", @sessionID=" + Utils.GetSessionValue(Sessions.SessionID, "Invalid Session") + 
+                                                    ", @search=" + Utils.valNull(search) +
+                                                    ", @pageSize=1, @first=1, @entryId=" + id.ToString(CultureInfo.InvariantCulture);
+        }
+        public static string RowLast(int id, string search="") {
+            return "EXEC " + SysDataSP + " @UserEntryFK=" + Utils.GetSessionValue(Sessions.UserEntryID, "Invalid Session")  + 
+                                                    ", @sessionID=" + Utils.GetSessionValue(Sessions.SessionID, "Invalid Session") + 
+                                                    ", @search=" + Utils.valNull(search) +
+                                                    ", @pageSize=1, @last=1, @entryid=" + id.ToString(CultureInfo.InvariantCulture);
+        }
+        public static string RowPrevious(int id, string search="") {
+            return "EXEC " + SysDataSP + " @UserEntryFK=" + Utils.GetSessionValue(Sessions.UserEntryID, "Invalid Session")  + 
+                                                    ", @sessionID=" + Utils.GetSessionValue(Sessions.SessionID, "Invalid Session") + 
+                                                    ", @search=" + Utils.valNull(search) +
+                                                    ", @pageSize=1, @previous=1, @entryid=" + id.ToString(CultureInfo.InvariantCulture);
+        }
+        public static string RowNext(int id, string search="") {
+            return "EXEC " + SysDataSP + " @UserEntryFK=" + Utils.GetSessionValue(Sessions.UserEntryID, "Invalid Session")  + 
+                                                    ", @sessionID=" + Utils.GetSessionValue(Sessions.SessionID, "Invalid Session") + 
+                                                    ", @search=" + Utils.valNull(search) +
+                                                    ", @pageSize=1, @next=1, @entryid=" + id.ToString(CultureInfo.InvariantCulture);
+        }
+
+    }//class
+}//ns

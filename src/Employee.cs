@@ -1,0 +1,846 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel.DataAnnotations;
+using System.ComponentModel.DataAnnotations.Schema;
+using System.Globalization;
+using System.Linq;
+using System.Threading.Tasks;
+using ErpWeb.Services.MyCode;
+
+namespace ErpWeb.Services.Models
+{
+    [Table("tbEmployee", Schema = "dbo")]
+    public partial class Employee
+    {
+        public int EntryID { get; set; }
+        public string FirstName { get; set; }
+        public string MiddleName { get; set; }
+        public string LastName { get; set; }
+        public int? TitleFK { get; set; }
+        public string StaffID { get; set; }
+        public string Gender { get; set; }
+        public DateTime BirthDate { get; set; }
+        public DateTime DateEmployed { get; set; }
+        public DateTime? DateTerminated { get; set; }
+        public int? RankFK { get; set; }
+        public string Notes { get; set; }
+        public byte? secLevel { get; set; }
+        public string Religion { get; set; }
+        public int? BirthTownFK { get; set; }
+        public int? StateOfResidenceFK { get; set; }
+        public int? UserDataFK { get; set; }
+        public string PencomID { get; set; }
+        public decimal? ProcessingLimit { get; set; }
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
+        public bool IsDeleted { get; set; }
+        public long SysRowVersion { get; set; }
+        public string SysRef { get; set; }
+        public int? NoncorporateFK { get; set; }
+        public int? EmployerFK { get; set; }
+        public int? ReligionFK { get; set; }
+        public DateTime? ExpectedRetirementDate { get; set; }
+        public string RefID { get; set; }
+        public DateTime? DateResumed { get; set; }
+        public DateTime? DateConfirmed { get; set; }
+        public string FileNo { get; set; }
+        public int? EmploymentTypeFK { get; set; }
+        public int? ParentFK { get; set; }
+
+        public string _ModelName => "Employee";
+        public string _TableName => "tbEmployee";
+        public string _SelectSQL => @"SELECT [EntryID],[FirstName],[MiddleName],[LastName],[TitleFK],[StaffID],[Gender],[BirthDate],[DateEmployed],[DateTerminated],[RankFK],[Notes],[secLevel],[Religion],[BirthTownFK],[StateOfResidenceFK],[UserDataFK],[PencomID],[ProcessingLimit],[CreatedBy],[CreatedOn],[UpdatedBy],[UpdatedOn],[IsDeleted],[SysRowVersion],[SysRef],[NoncorporateFK],[EmployerFK],[ReligionFK],[ExpectedRetirementDate],[RefID],[DateResumed],[DateConfirmed],[FileNo],[EmploymentTypeFK],[ParentFK] FROM [dbo].[" + ErpWeb.Services.MyCode.Config.tbNamePrefix + "Employee]";
+
+        public override string ToString()
+        {
+            return (this.ToStringUrlParameters().Replace("&", "TsProp").Replace("?", "TsName")).Replace("", "");
+        }
+        public string ToStringJson(bool withParents = true)
+        {
+            return (this.ToStringUrlParameters(withParents).Replace("&", "TsProp").Replace("?", "TsName").Replace("=", "TsEQ").Replace(",", "TsCOMMA").Replace("%20", " "));
+        }
+        public string ToStringUrlParameters(bool withParents = false)
+        {
+            return "?" + (this.EntryID < 1 ? @"" : @"EntryID=" + this.EntryID.ToString() + "")
+        + (string.IsNullOrEmpty(this.FirstName) ? @"" : @"&FirstName=" + this.FirstName + "")
+        + (string.IsNullOrEmpty(this.MiddleName) ? @"" : @"&MiddleName=" + this.MiddleName + "")
+        + (string.IsNullOrEmpty(this.LastName) ? @"" : @"&LastName=" + this.LastName + "")
+        + (!this.TitleFK.HasValue ? "" : (withParents ? @"&TitleFK=(" + TitleTitleFK.ToStringUrlParameters(withParents) + ")" : @"&TitleFK=" + this.TitleFK.ToString() + ""))
+        + (string.IsNullOrEmpty(this.StaffID) ? @"" : @"&StaffID=" + this.StaffID + "")
+        + (string.IsNullOrEmpty(this.Gender) ? @"" : @"&Gender=" + this.Gender + "")
+        + @"&BirthDate=" + this.BirthDate.ToString() + ""
+        + @"&DateEmployed=" + this.DateEmployed.ToString() + ""
+        + (!this.DateTerminated.HasValue ? @"" : @"&DateTerminated=" + this.DateTerminated.ToString() + "")
+        + (!this.RankFK.HasValue ? "" : (withParents ? @"&RankFK=(" + RankRankFK.ToStringUrlParameters(withParents) + ")" : @"&RankFK=" + this.RankFK.ToString() + ""))
+        + (string.IsNullOrEmpty(this.Notes) ? @"" : @"&Notes=" + this.Notes + "")
+        + (!this.secLevel.HasValue ? @"" : @"&secLevel=" + this.secLevel.ToString() + "")
+        + (string.IsNullOrEmpty(this.Religion) ? @"" : @"&Religion=" + this.Religion + "")
+        + (!this.BirthTownFK.HasValue ? "" : (withParents ? @"&BirthTownFK=(" + AddressTownBirthTownFK.ToStringUrlParameters(withParents) +")" : @"&BirthTownFK=" + this.BirthTownFK.ToString() + ""))
+        + (!this.StateOfResidenceFK.HasValue ? "" : (withParents ? @"&StateOfResidenceFK=(" + AddressStateStateOfResidenceFK.ToStringUrlParameters(withParents) +")" : @"&StateOfResidenceFK=" + this.StateOfResidenceFK.ToString() + ""))
+        + (!this.UserDataFK.HasValue ? "" : (withParents ? @"&UserDataFK=(" + UserDataUserDataFK.ToStringUrlParameters(withParents) +")" : @"&UserDataFK=" + this.UserDataFK.ToString() + ""))
+        + (string.IsNullOrEmpty(this.PencomID) ? @"" : @"&PencomID=" + this.PencomID + "")
+        + (!this.ProcessingLimit.HasValue ? @"&ProcessingLimit=0" : @"&ProcessingLimit=" + this.ProcessingLimit.ToString() + "")
+        + (!this.CreatedBy.HasValue ? @"" : @"&CreatedBy=" + this.CreatedBy.ToString() + "")
+        + (!this.CreatedOn.HasValue ? @"" : @"&CreatedOn=" + this.CreatedOn.ToString() + "")
+        + (!this.UpdatedBy.HasValue ? @"" : @"&UpdatedBy=" + this.UpdatedBy.ToString() + "")
+        + (!this.UpdatedOn.HasValue ? @"" : @"&UpdatedOn=" + this.UpdatedOn.ToString() + "")
+        + @"&IsDeleted=" + this.IsDeleted.ToString() + ""
+        + @"&SysRowVersion=" + this.SysRowVersion.ToString() + ""
+        + (string.IsNullOrEmpty(this.SysRef) ? @"" : @"&SysRef=" + this.SysRef + "")
+        + (!this.NoncorporateFK.HasValue ? "" : (withParents ? @"&NoncorporateFK=(" + NoncorporateNoncorporateFK.ToStringUrlParameters(withParents) +")" : @"&NoncorporateFK=" + this.NoncorporateFK.ToString() + ""))
+        + (!this.EmployerFK.HasValue ? "" : (withParents ? @"&EmployerFK=(" + CorporateEmployerFK.ToStringUrlParameters(withParents) +")" : @"&EmployerFK=" + this.EmployerFK.ToString() + ""))
+        + (!this.ReligionFK.HasValue ? "" : (withParents ? @"&ReligionFK=(" + ReligionReligionFK.ToStringUrlParameters(withParents) +")" : @"&ReligionFK=" + this.ReligionFK.ToString() + ""))
+        + (!this.ExpectedRetirementDate.HasValue ? @"" : @"&ExpectedRetirementDate=" + this.ExpectedRetirementDate.ToString() + "")
+        + (string.IsNullOrEmpty(this.RefID) ? @"" : @"&RefID=" + this.RefID + "")
+        + (!this.DateResumed.HasValue ? @"" : @"&DateResumed=" + this.DateResumed.ToString() + "")
+        + (!this.DateConfirmed.HasValue ? @"" : @"&DateConfirmed=" + this.DateConfirmed.ToString() + "")
+        + (string.IsNullOrEmpty(this.FileNo) ? @"" : @"&FileNo=" + this.FileNo + "")
+        + (!this.EmploymentTypeFK.HasValue ? "" : (withParents ? @"&EmploymentTypeFK=(" + EmploymentTypeEmploymentTypeFK.ToStringUrlParameters(withParents) +")" : @"&EmploymentTypeFK=" + this.EmploymentTypeFK.ToString() + ""))
+        + (!this.ParentFK.HasValue ? "" : (withParents ? @"&ParentFK=(" + EmployeeParentFK.ToStringUrlParameters(withParents) +")" : @"&ParentFK=" + this.ParentFK.ToString() + ""))
+        + @"&";
+        }
+        public string ToStringUrl()
+        {
+            return (this.ToStringUrlParameters().Replace("?", "").Replace("&", "").Replace("", ""));
+        }
+        #region Parents
+        private Title TitleTitleFKField;
+        [ForeignKey("TitleFK")]
+        [InverseProperty("EmployeeTitleFKs")]
+        public virtual Title TitleTitleFK 
+        { 
+            get 
+            {
+                if (!TitleFK.HasValue) return null;
+                return TitleTitleFKField ?? (TitleTitleFKField = DTO.Title_X(@" AND [TitleFK] = " + TitleFK.ToString())[0]);
+            }
+        }
+        private Rank RankRankFKField;
+        [ForeignKey("RankFK")]
+        [InverseProperty("EmployeeRankFKs")]
+        public virtual Rank RankRankFK 
+        { 
+            get 
+            {
+                if (!RankFK.HasValue) return null;
+                return RankRankFKField ?? (RankRankFKField = DTO.Rank_X(@" AND [RankFK] = " + RankFK.ToString())[0]);
+            }
+        }
+        private AddressTown AddressTownBirthTownFKField;
+        [ForeignKey("BirthTownFK")]
+        [InverseProperty("EmployeeBirthTownFKs")]
+        public virtual AddressTown AddressTownBirthTownFK 
+        { 
+            get 
+            {
+                if (!BirthTownFK.HasValue) return null;
+                return AddressTownBirthTownFKField ?? (AddressTownBirthTownFKField = DTO.AddressTown_X(@" AND [BirthTownFK] = " + BirthTownFK.ToString())[0]);
+            }
+        }
+        private AddressState AddressStateStateOfResidenceFKField;
+        [ForeignKey("StateOfResidenceFK")]
+        [InverseProperty("EmployeeStateOfResidenceFKs")]
+        public virtual AddressState AddressStateStateOfResidenceFK 
+        { 
+            get 
+            {
+                if (!StateOfResidenceFK.HasValue) return null;
+                return AddressStateStateOfResidenceFKField ?? (AddressStateStateOfResidenceFKField = DTO.AddressState_X(@" AND [StateOfResidenceFK] = " + StateOfResidenceFK.ToString())[0]);
+            }
+        }
+        private UserData UserDataUserDataFKField;
+        [ForeignKey("UserDataFK")]
+        [InverseProperty("EmployeeUserDataFKs")]
+        public virtual UserData UserDataUserDataFK 
+        { 
+            get 
+            {
+                if (!UserDataFK.HasValue) return null;
+                return UserDataUserDataFKField ?? (UserDataUserDataFKField = DTO.UserData_X(@" AND [UserDataFK] = " + UserDataFK.ToString())[0]);
+            }
+        }
+        private Noncorporate NoncorporateNoncorporateFKField;
+        [ForeignKey("NoncorporateFK")]
+        [InverseProperty("EmployeeNoncorporateFKs")]
+        public virtual Noncorporate NoncorporateNoncorporateFK 
+        { 
+            get 
+            {
+                if (!NoncorporateFK.HasValue) return null;
+                return NoncorporateNoncorporateFKField ?? (NoncorporateNoncorporateFKField = DTO.Noncorporate_X(@" AND [NoncorporateFK] = " + NoncorporateFK.ToString())[0]);
+            }
+        }
+        private Corporate CorporateEmployerFKField;
+        [ForeignKey("EmployerFK")]
+        [InverseProperty("EmployeeEmployerFKs")]
+        public virtual Corporate CorporateEmployerFK 
+        { 
+            get 
+            {
+                if (!EmployerFK.HasValue) return null;
+                return CorporateEmployerFKField ?? (CorporateEmployerFKField = DTO.Corporate_X(@" AND [EmployerFK] = " + EmployerFK.ToString())[0]);
+            }
+        }
+        private Religion ReligionReligionFKField;
+        [ForeignKey("ReligionFK")]
+        [InverseProperty("EmployeeReligionFKs")]
+        public virtual Religion ReligionReligionFK 
+        { 
+            get 
+            {
+                if (!ReligionFK.HasValue) return null;
+                return ReligionReligionFKField ?? (ReligionReligionFKField = DTO.Religion_X(@" AND [ReligionFK] = " + ReligionFK.ToString())[0]);
+            }
+        }
+        private EmploymentType EmploymentTypeEmploymentTypeFKField;
+        [ForeignKey("EmploymentTypeFK")]
+        [InverseProperty("EmployeeEmploymentTypeFKs")]
+        public virtual EmploymentType EmploymentTypeEmploymentTypeFK 
+        { 
+            get 
+            {
+                if (!EmploymentTypeFK.HasValue) return null;
+                return EmploymentTypeEmploymentTypeFKField ?? (EmploymentTypeEmploymentTypeFKField = DTO.EmploymentType_X(@" AND [EmploymentTypeFK] = " + EmploymentTypeFK.ToString())[0]);
+            }
+        }
+        private Employee EmployeeParentFKField;
+        [ForeignKey("ParentFK")]
+        [InverseProperty("EmployeeParentFKs")]
+        public virtual Employee EmployeeParentFK 
+        { 
+            get 
+            {
+                if (!ParentFK.HasValue) return null;
+                return EmployeeParentFKField ?? (EmployeeParentFKField = DTO.Employee_X(@" AND [ParentFK] = " + ParentFK.ToString())[0]);
+            }
+        }
+        #endregion
+        #region Children
+        public virtual async Task<ICollection<AddressBookEmployee>> AddressBookEmployeeEmployeeFKs(string sqlFilter = "")
+        {
+            return DTO.AddressBookEmployee_X(@" AND [EmployeeFK] = " + this.EntryID + sqlFilter);
+        }
+        public virtual async Task<ICollection<AdmissionApplicationProcessing>> AdmissionApplicationProcessingActionBys(string sqlFilter = "")
+        {
+            return DTO.AdmissionApplicationProcessing_X(@" AND [ActionByFK] = " + this.EntryID + sqlFilter);
+        }
+        public virtual async Task<ICollection<ApplicationSubmittedProcessing>> ApplicationSubmittedProcessingActionBys(string sqlFilter = "")
+        {
+            return DTO.ApplicationSubmittedProcessing_X(@" AND [ActionByFK] = " + this.EntryID + sqlFilter);
+        }
+        public virtual async Task<ICollection<AppointmentRequest>> AppointmentRequestRequestForNames(string sqlFilter = "")
+        {
+            return DTO.AppointmentRequest_X(@" AND [RequestForNameFK] = " + this.EntryID + sqlFilter);
+        }
+        public virtual async Task<ICollection<BailRequestProcessing>> BailRequestProcessingActionBys(string sqlFilter = "")
+        {
+            return DTO.BailRequestProcessing_X(@" AND [ActionByFK] = " + this.EntryID + sqlFilter);
+        }
+        public virtual async Task<ICollection<BankPaymentBatch>> BankPaymentBatchReviewedBys(string sqlFilter = "")
+        {
+            return DTO.BankPaymentBatch_X(@" AND [ReviewedByFK] = " + this.EntryID + sqlFilter);
+        }
+        public virtual async Task<ICollection<BankReconciliation>> BankReconciliationReconciledBys(string sqlFilter = "")
+        {
+            return DTO.BankReconciliation_X(@" AND [ReconciledByFK] = " + this.EntryID + sqlFilter);
+        }
+        public virtual async Task<ICollection<BankReconciliation>> BankReconciliationReviewedBys(string sqlFilter = "")
+        {
+            return DTO.BankReconciliation_X(@" AND [ReviewedByFK] = " + this.EntryID + sqlFilter);
+        }
+        public virtual async Task<ICollection<BillComplaints>> BillComplaintsAssignedToStaffFKs(string sqlFilter = "")
+        {
+            return DTO.BillComplaints_X(@" AND [AssignedToStaffFK] = " + this.EntryID + sqlFilter);
+        }
+        public virtual async Task<ICollection<BiometricFace>> BiometricFaceEnrolledBys(string sqlFilter = "")
+        {
+            return DTO.BiometricFace_X(@" AND [EnrolledByFK] = " + this.EntryID + sqlFilter);
+        }
+        public virtual async Task<ICollection<BiometricFaceProcessing>> BiometricFaceProcessingActionBys(string sqlFilter = "")
+        {
+            return DTO.BiometricFaceProcessing_X(@" AND [ActionByFK] = " + this.EntryID + sqlFilter);
+        }
+        public virtual async Task<ICollection<BiometricFinger>> BiometricFingerEnrolledBys(string sqlFilter = "")
+        {
+            return DTO.BiometricFinger_X(@" AND [EnrolledByFK] = " + this.EntryID + sqlFilter);
+        }
+        public virtual async Task<ICollection<BiometricFingerProcessing>> BiometricFingerProcessingActionBys(string sqlFilter = "")
+        {
+            return DTO.BiometricFingerProcessing_X(@" AND [ActionByFK] = " + this.EntryID + sqlFilter);
+        }
+        public virtual async Task<ICollection<BiometricIris>> BiometricIrisEnrolledBys(string sqlFilter = "")
+        {
+            return DTO.BiometricIris_X(@" AND [EnrolledByFK] = " + this.EntryID + sqlFilter);
+        }
+        public virtual async Task<ICollection<BiometricIrisProcessing>> BiometricIrisProcessingActionBys(string sqlFilter = "")
+        {
+            return DTO.BiometricIrisProcessing_X(@" AND [ActionByFK] = " + this.EntryID + sqlFilter);
+        }
+        public virtual async Task<ICollection<CacNameReservationAppnProcessing>> CacNameReservationAppnProcessingActionBys(string sqlFilter = "")
+        {
+            return DTO.CacNameReservationAppnProcessing_X(@" AND [ActionByFK] = " + this.EntryID + sqlFilter);
+        }
+        public virtual async Task<ICollection<CacRegistrationAppnProcessing>> CacRegistrationAppnProcessingActionBys(string sqlFilter = "")
+        {
+            return DTO.CacRegistrationAppnProcessing_X(@" AND [ActionByFK] = " + this.EntryID + sqlFilter);
+        }
+        public virtual async Task<ICollection<CaseInvestigatingPoliceOfficer>> CaseInvestigatingPoliceOfficerIpoFKs(string sqlFilter = "")
+        {
+            return DTO.CaseInvestigatingPoliceOfficer_X(@" AND [IpoFK] = " + this.EntryID + sqlFilter);
+        }
+        public virtual async Task<ICollection<CaseInvitation>> CaseInvitationInvitedBys(string sqlFilter = "")
+        {
+            return DTO.CaseInvitation_X(@" AND [InvitedByFK] = " + this.EntryID + sqlFilter);
+        }
+        public virtual async Task<ICollection<CaseJudge>> CaseJudgeJudgeFKs(string sqlFilter = "")
+        {
+            return DTO.CaseJudge_X(@" AND [JudgeFK] = " + this.EntryID + sqlFilter);
+        }
+        public virtual async Task<ICollection<CaseRegistrar>> CaseRegistrarRegistrarFKs(string sqlFilter = "")
+        {
+            return DTO.CaseRegistrar_X(@" AND [RegistrarFK] = " + this.EntryID + sqlFilter);
+        }
+        public virtual async Task<ICollection<Corporate>> CorporateAcctOfficers(string sqlFilter = "")
+        {
+            return DTO.Corporate_X(@" AND [AcctOfficersFK] = " + this.EntryID + sqlFilter);
+        }
+        public virtual async Task<ICollection<CorporateType>> CorporateTypeAcctOfficers(string sqlFilter = "")
+        {
+            return DTO.CorporateType_X(@" AND [AcctOfficersFK] = " + this.EntryID + sqlFilter);
+        }
+        public virtual async Task<ICollection<CustomerMandateLimit>> CustomerMandateLimitApprovedBys(string sqlFilter = "")
+        {
+            return DTO.CustomerMandateLimit_X(@" AND [ApprovedByFK] = " + this.EntryID + sqlFilter);
+        }
+        public virtual async Task<ICollection<DataChangeRequestProcessing>> DataChangeRequestProcessingActionBys(string sqlFilter = "")
+        {
+            return DTO.DataChangeRequestProcessing_X(@" AND [ActionByFK] = " + this.EntryID + sqlFilter);
+        }
+        public virtual async Task<ICollection<Deployment>> DeploymentEmployeeFKs(string sqlFilter = "")
+        {
+            return DTO.Deployment_X(@" AND [EmployeeFK] = " + this.EntryID + sqlFilter);
+        }
+        public virtual async Task<ICollection<Deployment>> DeploymentSupervisorFKs(string sqlFilter = "")
+        {
+            return DTO.Deployment_X(@" AND [SupervisorFK] = " + this.EntryID + sqlFilter);
+        }
+        public virtual async Task<ICollection<DeploymentHours>> DeploymentHoursApprovedBys(string sqlFilter = "")
+        {
+            return DTO.DeploymentHours_X(@" AND [ApprovedByFK] = " + this.EntryID + sqlFilter);
+        }
+        public virtual async Task<ICollection<DetentionRequestProcessing>> DetentionRequestProcessingActionBys(string sqlFilter = "")
+        {
+            return DTO.DetentionRequestProcessing_X(@" AND [ActionByFK] = " + this.EntryID + sqlFilter);
+        }
+        public virtual async Task<ICollection<DrivingLicenseAppnProcessing>> DrivingLicenseAppnProcessingActionBys(string sqlFilter = "")
+        {
+            return DTO.DrivingLicenseAppnProcessing_X(@" AND [ActionByFK] = " + this.EntryID + sqlFilter);
+        }
+        public virtual async Task<ICollection<Employee>> EmployeeParentFKs(string sqlFilter = "")
+        {
+            return DTO.Employee_X(@" AND [ParentFK] = " + this.EntryID + sqlFilter);
+        }
+        public virtual async Task<ICollection<EmployeeAgent>> EmployeeAgentEmployeeFKs(string sqlFilter = "")
+        {
+            return DTO.EmployeeAgent_X(@" AND [EmployeeFK] = " + this.EntryID + sqlFilter);
+        }
+        public virtual async Task<ICollection<EmployeeAgent>> EmployeeAgentAgentFKs(string sqlFilter = "")
+        {
+            return DTO.EmployeeAgent_X(@" AND [AgentFK] = " + this.EntryID + sqlFilter);
+        }
+        public virtual async Task<ICollection<EmployeeAttachment>> EmployeeAttachmentEmployeeFKs(string sqlFilter = "")
+        {
+            return DTO.EmployeeAttachment_X(@" AND [EmployeeFK] = " + this.EntryID + sqlFilter);
+        }
+        public virtual async Task<ICollection<EmployeeAttendance>> EmployeeAttendanceEmployeeFKs(string sqlFilter = "")
+        {
+            return DTO.EmployeeAttendance_X(@" AND [EmployeeFK] = " + this.EntryID + sqlFilter);
+        }
+        public virtual async Task<ICollection<EmployeeBankAccount>> EmployeeBankAccountEmployeeFKs(string sqlFilter = "")
+        {
+            return DTO.EmployeeBankAccount_X(@" AND [EmployeeFK] = " + this.EntryID + sqlFilter);
+        }
+        public virtual async Task<ICollection<EmployeeCv>> EmployeeCvEmployeeFKs(string sqlFilter = "")
+        {
+            return DTO.EmployeeCv_X(@" AND [EmployeeFK] = " + this.EntryID + sqlFilter);
+        }
+        public virtual async Task<ICollection<EmployeeEquipment>> EmployeeEquipmentEmployeeFKs(string sqlFilter = "")
+        {
+            return DTO.EmployeeEquipment_X(@" AND [EmployeeFK] = " + this.EntryID + sqlFilter);
+        }
+        public virtual async Task<ICollection<EmployeeGroupMembers>> EmployeeGroupMembersEmployeeFKs(string sqlFilter = "")
+        {
+            return DTO.EmployeeGroupMembers_X(@" AND [EmployeeFK] = " + this.EntryID + sqlFilter);
+        }
+        public virtual async Task<ICollection<EmployeeGuarantor>> EmployeeGuarantorEmployeeFKs(string sqlFilter = "")
+        {
+            return DTO.EmployeeGuarantor_X(@" AND [EmployeeFK] = " + this.EntryID + sqlFilter);
+        }
+        public virtual async Task<ICollection<EmployeeKpi>> EmployeeKpiEmployeeFKs(string sqlFilter = "")
+        {
+            return DTO.EmployeeKpi_X(@" AND [EmployeeFK] = " + this.EntryID + sqlFilter);
+        }
+        public virtual async Task<ICollection<EmployeeNetpay>> EmployeeNetpayEmployeeFKs(string sqlFilter = "")
+        {
+            return DTO.EmployeeNetpay_X(@" AND [EmployeeFK] = " + this.EntryID + sqlFilter);
+        }
+        public virtual async Task<ICollection<EmployeePencom>> EmployeePencomEmployeeFKs(string sqlFilter = "")
+        {
+            return DTO.EmployeePencom_X(@" AND [EmployeeFK] = " + this.EntryID + sqlFilter);
+        }
+        public virtual async Task<ICollection<EmployeePreviousWorkHistory>> EmployeePreviousWorkHistoryEmployeeFKs(string sqlFilter = "")
+        {
+            return DTO.EmployeePreviousWorkHistory_X(@" AND [EmployeeFK] = " + this.EntryID + sqlFilter);
+        }
+        public virtual async Task<ICollection<EmployeePromotions>> EmployeePromotionsEmployeeFKs(string sqlFilter = "")
+        {
+            return DTO.EmployeePromotions_X(@" AND [EmployeeFK] = " + this.EntryID + sqlFilter);
+        }
+        public virtual async Task<ICollection<EmployeePromotionsProcessing>> EmployeePromotionsProcessingActionBys(string sqlFilter = "")
+        {
+            return DTO.EmployeePromotionsProcessing_X(@" AND [ActionByFK] = " + this.EntryID + sqlFilter);
+        }
+        public virtual async Task<ICollection<EmployeeQueries>> EmployeeQueriesEmployeeQueriedFKs(string sqlFilter = "")
+        {
+            return DTO.EmployeeQueries_X(@" AND [EmployeeQueriedFK] = " + this.EntryID + sqlFilter);
+        }
+        public virtual async Task<ICollection<EmployeeQueries>> EmployeeQueriesQueriedByFKs(string sqlFilter = "")
+        {
+            return DTO.EmployeeQueries_X(@" AND [QueriedByFK] = " + this.EntryID + sqlFilter);
+        }
+        public virtual async Task<ICollection<EmployeeRelatives>> EmployeeRelativesEmployeeFKs(string sqlFilter = "")
+        {
+            return DTO.EmployeeRelatives_X(@" AND [EmployeeFK] = " + this.EntryID + sqlFilter);
+        }
+        public virtual async Task<ICollection<EmployeeSuspended>> EmployeeSuspendedEmployeeFKs(string sqlFilter = "")
+        {
+            return DTO.EmployeeSuspended_X(@" AND [EmployeeFK] = " + this.EntryID + sqlFilter);
+        }
+        public virtual async Task<ICollection<EmployeeTaxAuthority>> EmployeeTaxAuthorityEmployeeFKs(string sqlFilter = "")
+        {
+            return DTO.EmployeeTaxAuthority_X(@" AND [EmployeeFK] = " + this.EntryID + sqlFilter);
+        }
+        public virtual async Task<ICollection<EmployeeTerminated>> EmployeeTerminatedEmployeeFKs(string sqlFilter = "")
+        {
+            return DTO.EmployeeTerminated_X(@" AND [EmployeeFK] = " + this.EntryID + sqlFilter);
+        }
+        public virtual async Task<ICollection<EmployeeTerminatedProcessing>> EmployeeTerminatedProcessingActionBys(string sqlFilter = "")
+        {
+            return DTO.EmployeeTerminatedProcessing_X(@" AND [ActionByFK] = " + this.EntryID + sqlFilter);
+        }
+        public virtual async Task<ICollection<EmployeeVehicle>> EmployeeVehicleEmployeeFKs(string sqlFilter = "")
+        {
+            return DTO.EmployeeVehicle_X(@" AND [EmployeeFK] = " + this.EntryID + sqlFilter);
+        }
+        public virtual async Task<ICollection<EmployeeVerification>> EmployeeVerificationEmployeeFKs(string sqlFilter = "")
+        {
+            return DTO.EmployeeVerification_X(@" AND [EmployeeFK] = " + this.EntryID + sqlFilter);
+        }
+        public virtual async Task<ICollection<EnvironmentalNuisanceComplaint>> EnvironmentalNuisanceComplaintBookedBys(string sqlFilter = "")
+        {
+            return DTO.EnvironmentalNuisanceComplaint_X(@" AND [BookedByFK] = " + this.EntryID + sqlFilter);
+        }
+        public virtual async Task<ICollection<FADisposals>> FADisposalsEmployeeFKs(string sqlFilter = "")
+        {
+            return DTO.FADisposals_X(@" AND [EmployeeFK] = " + this.EntryID + sqlFilter);
+        }
+        public virtual async Task<ICollection<GoodsIssuance>> GoodsIssuanceIssuedBys(string sqlFilter = "")
+        {
+            return DTO.GoodsIssuance_X(@" AND [IssuedByFK] = " + this.EntryID + sqlFilter);
+        }
+        public virtual async Task<ICollection<GoodsIssuanceAuthorisation>> GoodsIssuanceAuthorisationAuthorisedBys(string sqlFilter = "")
+        {
+            return DTO.GoodsIssuanceAuthorisation_X(@" AND [AuthorisedByFK] = " + this.EntryID + sqlFilter);
+        }
+        public virtual async Task<ICollection<GoodsIssuanceAuthorisation>> GoodsIssuanceAuthorisationApprovedBys(string sqlFilter = "")
+        {
+            return DTO.GoodsIssuanceAuthorisation_X(@" AND [ApprovedByFK] = " + this.EntryID + sqlFilter);
+        }
+        public virtual async Task<ICollection<GoodsReceivedNotes>> GoodsReceivedNotesReceivedBys(string sqlFilter = "")
+        {
+            return DTO.GoodsReceivedNotes_X(@" AND [ReceivedByFK] = " + this.EntryID + sqlFilter);
+        }
+        public virtual async Task<ICollection<TalviniaApplicationProcessing>> TalviniaApplicationProcessingActionBys(string sqlFilter = "")
+        {
+            return DTO.TalviniaApplicationProcessing_X(@" AND [ActionByFK] = " + this.EntryID + sqlFilter);
+        }
+        public virtual async Task<ICollection<Inspection>> InspectionAssignedBys(string sqlFilter = "")
+        {
+            return DTO.Inspection_X(@" AND [AssignedByFK] = " + this.EntryID + sqlFilter);
+        }
+        public virtual async Task<ICollection<InspectionTeamStaff>> InspectionTeamStaffEmployeeFKs(string sqlFilter = "")
+        {
+            return DTO.InspectionTeamStaff_X(@" AND [EmployeeFK] = " + this.EntryID + sqlFilter);
+        }
+        public virtual async Task<ICollection<Interview>> InterviewInterviewers(string sqlFilter = "")
+        {
+            return DTO.Interview_X(@" AND [InterviewerFK] = " + this.EntryID + sqlFilter);
+        }
+        public virtual async Task<ICollection<Invoice>> InvoiceToFromEmployeeFKs(string sqlFilter = "")
+        {
+            return DTO.Invoice_X(@" AND [ToFromEmployeeFK] = " + this.EntryID + sqlFilter);
+        }
+        public virtual async Task<ICollection<InvoiceAdvancePayment>> InvoiceAdvancePaymentEmployeeRecipientFKs(string sqlFilter = "")
+        {
+            return DTO.InvoiceAdvancePayment_X(@" AND [EmployeeRecipientFK] = " + this.EntryID + sqlFilter);
+        }
+        public virtual async Task<ICollection<InvoiceDetails>> InvoiceDetailsEmployeeFKs(string sqlFilter = "")
+        {
+            return DTO.InvoiceDetails_X(@" AND [EmployeeFK] = " + this.EntryID + sqlFilter);
+        }
+        public virtual async Task<ICollection<InvoiceProcessing>> InvoiceProcessingActionBys(string sqlFilter = "")
+        {
+            return DTO.InvoiceProcessing_X(@" AND [ActionByFK] = " + this.EntryID + sqlFilter);
+        }
+        public virtual async Task<ICollection<InvoiceRequest>> InvoiceRequestRequestedBys(string sqlFilter = "")
+        {
+            return DTO.InvoiceRequest_X(@" AND [RequestedByFK] = " + this.EntryID + sqlFilter);
+        }
+        public virtual async Task<ICollection<InvoiceRequestLpo>> InvoiceRequestLpoAuthorisedBys(string sqlFilter = "")
+        {
+            return DTO.InvoiceRequestLpo_X(@" AND [AuthorisedByFK] = " + this.EntryID + sqlFilter);
+        }
+        public virtual async Task<ICollection<InvoiceRequestLpo>> InvoiceRequestLpoApprovedBys(string sqlFilter = "")
+        {
+            return DTO.InvoiceRequestLpo_X(@" AND [ApprovedByFK] = " + this.EntryID + sqlFilter);
+        }
+        public virtual async Task<ICollection<InvoiceRequestProcessing>> InvoiceRequestProcessingActionBys(string sqlFilter = "")
+        {
+            return DTO.InvoiceRequestProcessing_X(@" AND [ActionByFK] = " + this.EntryID + sqlFilter);
+        }
+        public virtual async Task<ICollection<InvoiceRequestQuotes>> InvoiceRequestQuotesApprovedBys(string sqlFilter = "")
+        {
+            return DTO.InvoiceRequestQuotes_X(@" AND [ApprovedByFK] = " + this.EntryID + sqlFilter);
+        }
+        public virtual async Task<ICollection<InvoiceRequestQuotesDetails>> InvoiceRequestQuotesDetailsApprovedBys(string sqlFilter = "")
+        {
+            return DTO.InvoiceRequestQuotesDetails_X(@" AND [ApprovedByFK] = " + this.EntryID + sqlFilter);
+        }
+        public virtual async Task<ICollection<InvoiceRequestQuotesProcessing>> InvoiceRequestQuotesProcessingActionBys(string sqlFilter = "")
+        {
+            return DTO.InvoiceRequestQuotesProcessing_X(@" AND [ActionByFK] = " + this.EntryID + sqlFilter);
+        }
+        public virtual async Task<ICollection<InvoiceRequestQuotesRanking>> InvoiceRequestQuotesRankingRankedBys(string sqlFilter = "")
+        {
+            return DTO.InvoiceRequestQuotesRanking_X(@" AND [RankedByFK] = " + this.EntryID + sqlFilter);
+        }
+        public virtual async Task<ICollection<Job>> JobEmployeeFKs(string sqlFilter = "")
+        {
+            return DTO.Job_X(@" AND [EmployeeFK] = " + this.EntryID + sqlFilter);
+        }
+        public virtual async Task<ICollection<LeaveSchedule>> LeaveScheduleEmployeeFKs(string sqlFilter = "")
+        {
+            return DTO.LeaveSchedule_X(@" AND [EmployeeFK] = " + this.EntryID + sqlFilter);
+        }
+        public virtual async Task<ICollection<LeaveSchedule>> LeaveScheduleProposedReliefStaffs(string sqlFilter = "")
+        {
+            return DTO.LeaveSchedule_X(@" AND [ProposedReliefStaffFK] = " + this.EntryID + sqlFilter);
+        }
+        public virtual async Task<ICollection<LeaveScheduleProcessing>> LeaveScheduleProcessingActionBys(string sqlFilter = "")
+        {
+            return DTO.LeaveScheduleProcessing_X(@" AND [ActionByFK] = " + this.EntryID + sqlFilter);
+        }
+        public virtual async Task<ICollection<LeaveUtilization>> LeaveUtilizationEmployeeFKs(string sqlFilter = "")
+        {
+            return DTO.LeaveUtilization_X(@" AND [EmployeeFK] = " + this.EntryID + sqlFilter);
+        }
+        public virtual async Task<ICollection<LeaveUtilization>> LeaveUtilizationActualReliefStaffs(string sqlFilter = "")
+        {
+            return DTO.LeaveUtilization_X(@" AND [ActualReliefStaffFK] = " + this.EntryID + sqlFilter);
+        }
+        public virtual async Task<ICollection<LeaveUtilization>> LeaveUtilizationIsConfirmedByFKs(string sqlFilter = "")
+        {
+            return DTO.LeaveUtilization_X(@" AND [IsConfirmedByFK] = " + this.EntryID + sqlFilter);
+        }
+        public virtual async Task<ICollection<LicenseApplication>> LicenseApplicationApprovedBys(string sqlFilter = "")
+        {
+            return DTO.LicenseApplication_X(@" AND [ApprovedByFK] = " + this.EntryID + sqlFilter);
+        }
+        public virtual async Task<ICollection<LicenseApplicationProcessing>> LicenseApplicationProcessingActionBys(string sqlFilter = "")
+        {
+            return DTO.LicenseApplicationProcessing_X(@" AND [ActionByFK] = " + this.EntryID + sqlFilter);
+        }
+        public virtual async Task<ICollection<MaritalProfile>> MaritalProfileEmployeeFKs(string sqlFilter = "")
+        {
+            return DTO.MaritalProfile_X(@" AND [EmployeeFK] = " + this.EntryID + sqlFilter);
+        }
+        public virtual async Task<ICollection<Medical>> MedicalEmployeeFKs(string sqlFilter = "")
+        {
+            return DTO.Medical_X(@" AND [EmployeeFK] = " + this.EntryID + sqlFilter);
+        }
+        public virtual async Task<ICollection<MeetingParticipants>> MeetingParticipantsEmployeeFKs(string sqlFilter = "")
+        {
+            return DTO.MeetingParticipants_X(@" AND [EmployeeFK] = " + this.EntryID + sqlFilter);
+        }
+        public virtual async Task<ICollection<MeetingToDos>> MeetingToDosEmployeeFKs(string sqlFilter = "")
+        {
+            return DTO.MeetingToDos_X(@" AND [EmployeeFK] = " + this.EntryID + sqlFilter);
+        }
+        public virtual async Task<ICollection<NfcCollector>> NfcCollectorApprovedBys(string sqlFilter = "")
+        {
+            return DTO.NfcCollector_X(@" AND [ApprovedByFK] = " + this.EntryID + sqlFilter);
+        }
+        public virtual async Task<ICollection<Noncorporate>> NoncorporateAcctOfficers(string sqlFilter = "")
+        {
+            return DTO.Noncorporate_X(@" AND [AcctOfficersFK] = " + this.EntryID + sqlFilter);
+        }
+        public virtual async Task<ICollection<NoncorporateType>> NoncorporateTypeAcctOfficers(string sqlFilter = "")
+        {
+            return DTO.NoncorporateType_X(@" AND [AcctOfficersFK] = " + this.EntryID + sqlFilter);
+        }
+        public virtual async Task<ICollection<OverTime>> OverTimeEmployeeFKs(string sqlFilter = "")
+        {
+            return DTO.OverTime_X(@" AND [EmployeeFK] = " + this.EntryID + sqlFilter);
+        }
+        public virtual async Task<ICollection<OverTimeProcessing>> OverTimeProcessingActionBys(string sqlFilter = "")
+        {
+            return DTO.OverTimeProcessing_X(@" AND [ActionByFK] = " + this.EntryID + sqlFilter);
+        }
+        public virtual async Task<ICollection<PatientCare>> PatientCareCaregivers(string sqlFilter = "")
+        {
+            return DTO.PatientCare_X(@" AND [CaregiverFK] = " + this.EntryID + sqlFilter);
+        }
+        public virtual async Task<ICollection<PatientTreatment>> PatientTreatmentAdministeredBys(string sqlFilter = "")
+        {
+            return DTO.PatientTreatment_X(@" AND [AdministeredByFK] = " + this.EntryID + sqlFilter);
+        }
+        public virtual async Task<ICollection<PayGradeEmployee>> PayGradeEmployeeEmployeeFKs(string sqlFilter = "")
+        {
+            return DTO.PayGradeEmployee_X(@" AND [EmployeeFK] = " + this.EntryID + sqlFilter);
+        }
+        public virtual async Task<ICollection<PayGradeEntitlementUtilised>> PayGradeEntitlementUtilisedEmployeeFKs(string sqlFilter = "")
+        {
+            return DTO.PayGradeEntitlementUtilised_X(@" AND [EmployeeFK] = " + this.EntryID + sqlFilter);
+        }
+        public virtual async Task<ICollection<PayHistory>> PayHistoryEmployeeFKs(string sqlFilter = "")
+        {
+            return DTO.PayHistory_X(@" AND [EmployeeFK] = " + this.EntryID + sqlFilter);
+        }
+        public virtual async Task<ICollection<PayItemDeductionBeneficiary>> PayItemDeductionBeneficiaryEmployeeFKs(string sqlFilter = "")
+        {
+            return DTO.PayItemDeductionBeneficiary_X(@" AND [EmployeeFK] = " + this.EntryID + sqlFilter);
+        }
+        public virtual async Task<ICollection<PayItemSchedule>> PayItemScheduleEmployeeFKs(string sqlFilter = "")
+        {
+            return DTO.PayItemSchedule_X(@" AND [EmployeeFK] = " + this.EntryID + sqlFilter);
+        }
+        public virtual async Task<ICollection<PayrollPaymentInstruction>> PayrollPaymentInstructionEmployeeFKs(string sqlFilter = "")
+        {
+            return DTO.PayrollPaymentInstruction_X(@" AND [EmployeeFK] = " + this.EntryID + sqlFilter);
+        }
+        public virtual async Task<ICollection<PayRollProcessProcessing>> PayRollProcessProcessingActionBys(string sqlFilter = "")
+        {
+            return DTO.PayRollProcessProcessing_X(@" AND [ActionByFK] = " + this.EntryID + sqlFilter);
+        }
+        public virtual async Task<ICollection<PlotEncumberanceProcessing>> PlotEncumberanceProcessingActionBys(string sqlFilter = "")
+        {
+            return DTO.PlotEncumberanceProcessing_X(@" AND [ActionByFK] = " + this.EntryID + sqlFilter);
+        }
+        public virtual async Task<ICollection<PlotOwnerShipChangeProcessing>> PlotOwnerShipChangeProcessingActionBys(string sqlFilter = "")
+        {
+            return DTO.PlotOwnerShipChangeProcessing_X(@" AND [ActionByFK] = " + this.EntryID + sqlFilter);
+        }
+        public virtual async Task<ICollection<PlotOwnerShipProcessing>> PlotOwnerShipProcessingActionBys(string sqlFilter = "")
+        {
+            return DTO.PlotOwnerShipProcessing_X(@" AND [ActionByFK] = " + this.EntryID + sqlFilter);
+        }
+        public virtual async Task<ICollection<PropertyOwnershipChangeProcessing>> PropertyOwnershipChangeProcessingActionBys(string sqlFilter = "")
+        {
+            return DTO.PropertyOwnershipChangeProcessing_X(@" AND [ActionByFK] = " + this.EntryID + sqlFilter);
+        }
+        public virtual async Task<ICollection<PublicEventPermitProcessing>> PublicEventPermitProcessingActionBys(string sqlFilter = "")
+        {
+            return DTO.PublicEventPermitProcessing_X(@" AND [ActionByFK] = " + this.EntryID + sqlFilter);
+        }
+        public virtual async Task<ICollection<ReversalRequestProcessing>> ReversalRequestProcessingActionBys(string sqlFilter = "")
+        {
+            return DTO.ReversalRequestProcessing_X(@" AND [ActionByFK] = " + this.EntryID + sqlFilter);
+        }
+        public virtual async Task<ICollection<SearchWarrant>> SearchWarrantRequestedBys(string sqlFilter = "")
+        {
+            return DTO.SearchWarrant_X(@" AND [RequestedByFK] = " + this.EntryID + sqlFilter);
+        }
+        public virtual async Task<ICollection<SearchWarrant>> SearchWarrantGrantedBys(string sqlFilter = "")
+        {
+            return DTO.SearchWarrant_X(@" AND [GrantedByFK] = " + this.EntryID + sqlFilter);
+        }
+        public virtual async Task<ICollection<SearchWarrantProcessing>> SearchWarrantProcessingActionBys(string sqlFilter = "")
+        {
+            return DTO.SearchWarrantProcessing_X(@" AND [ActionByFK] = " + this.EntryID + sqlFilter);
+        }
+        public virtual async Task<ICollection<SoftwareLicenseDeployed>> SoftwareLicenseDeployedAllocatedTos(string sqlFilter = "")
+        {
+            return DTO.SoftwareLicenseDeployed_X(@" AND [AllocatedToFK] = " + this.EntryID + sqlFilter);
+        }
+        public virtual async Task<ICollection<StaffActivityReport>> StaffActivityReportEmployeeFks(string sqlFilter = "")
+        {
+            return DTO.StaffActivityReport_X(@" AND [EmployeeFK] = " + this.EntryID + sqlFilter);
+        }
+        public virtual async Task<ICollection<StaffActivityReport>> StaffActivityReportReviewedBys(string sqlFilter = "")
+        {
+            return DTO.StaffActivityReport_X(@" AND [ReviewedByFK] = " + this.EntryID + sqlFilter);
+        }
+        public virtual async Task<ICollection<StaffIssueFeedback>> StaffIssueFeedbackFeedbackBys(string sqlFilter = "")
+        {
+            return DTO.StaffIssueFeedback_X(@" AND [FeedbackByFK] = " + this.EntryID + sqlFilter);
+        }
+        public virtual async Task<ICollection<StaffIssuesMonitoring>> StaffIssuesMonitoringTrackingBys(string sqlFilter = "")
+        {
+            return DTO.StaffIssuesMonitoring_X(@" AND [TrackingFK] = " + this.EntryID + sqlFilter);
+        }
+        public virtual async Task<ICollection<StaffLoanRequest>> StaffLoanRequestEmployeeFKs(string sqlFilter = "")
+        {
+            return DTO.StaffLoanRequest_X(@" AND [EmployeeFK] = " + this.EntryID + sqlFilter);
+        }
+        public virtual async Task<ICollection<StaffLoanRequestProcessing>> StaffLoanRequestProcessingActionBys(string sqlFilter = "")
+        {
+            return DTO.StaffLoanRequestProcessing_X(@" AND [ActionByFK] = " + this.EntryID + sqlFilter);
+        }
+        public virtual async Task<ICollection<StaffReportIssues>> StaffReportIssuesRaisedBys(string sqlFilter = "")
+        {
+            return DTO.StaffReportIssues_X(@" AND [RaisedByFK] = " + this.EntryID + sqlFilter);
+        }
+        public virtual async Task<ICollection<SupplierRating>> SupplierRatingRatedBys(string sqlFilter = "")
+        {
+            return DTO.SupplierRating_X(@" AND [RatedByFK] = " + this.EntryID + sqlFilter);
+        }
+        public virtual async Task<ICollection<TaxAgentRating>> TaxAgentRatingRatedBys(string sqlFilter = "")
+        {
+            return DTO.TaxAgentRating_X(@" AND [RatedByFK] = " + this.EntryID + sqlFilter);
+        }
+        public virtual async Task<ICollection<TaxAudit>> TaxAuditAssignedBys(string sqlFilter = "")
+        {
+            return DTO.TaxAudit_X(@" AND [AssignedByFK] = " + this.EntryID + sqlFilter);
+        }
+        public virtual async Task<ICollection<TaxAuditComplaints>> TaxAuditComplaintsAssignedToStaffFKs(string sqlFilter = "")
+        {
+            return DTO.TaxAuditComplaints_X(@" AND [AssignedToStaffFK] = " + this.EntryID + sqlFilter);
+        }
+        public virtual async Task<ICollection<TaxAuditProcessing>> TaxAuditProcessingActionBys(string sqlFilter = "")
+        {
+            return DTO.TaxAuditProcessing_X(@" AND [ActionByFK] = " + this.EntryID + sqlFilter);
+        }
+        public virtual async Task<ICollection<TaxAuditTeamStaff>> TaxAuditTeamStaffEmployeeFKs(string sqlFilter = "")
+        {
+            return DTO.TaxAuditTeamStaff_X(@" AND [EmployeeFK] = " + this.EntryID + sqlFilter);
+        }
+        public virtual async Task<ICollection<TaxClearanceProcessing>> TaxClearanceProcessingActionBys(string sqlFilter = "")
+        {
+            return DTO.TaxClearanceProcessing_X(@" AND [ActionByFK] = " + this.EntryID + sqlFilter);
+        }
+        public virtual async Task<ICollection<TaxFilingProcessing>> TaxFilingProcessingActionBys(string sqlFilter = "")
+        {
+            return DTO.TaxFilingProcessing_X(@" AND [ActionByFK] = " + this.EntryID + sqlFilter);
+        }
+        public virtual async Task<ICollection<TaxRegistrationProcessing>> TaxRegistrationProcessingActionBys(string sqlFilter = "")
+        {
+            return DTO.TaxRegistrationProcessing_X(@" AND [ActionByFK] = " + this.EntryID + sqlFilter);
+        }
+        public virtual async Task<ICollection<TitleDocValidationAppnProcessing>> TitleDocValidationAppnProcessingActionBys(string sqlFilter = "")
+        {
+            return DTO.TitleDocValidationAppnProcessing_X(@" AND [ActionByFK] = " + this.EntryID + sqlFilter);
+        }
+        public virtual async Task<ICollection<TrafficViolation>> TrafficViolationBookedBys(string sqlFilter = "")
+        {
+            return DTO.TrafficViolation_X(@" AND [BookedByFK] = " + this.EntryID + sqlFilter);
+        }
+        public virtual async Task<ICollection<VacancyProcessing>> VacancyProcessingActionBys(string sqlFilter = "")
+        {
+            return DTO.VacancyProcessing_X(@" AND [ActionByFK] = " + this.EntryID + sqlFilter);
+        }
+        public virtual async Task<ICollection<VacancyRecruited>> VacancyRecruitedEmployeeFKs(string sqlFilter = "")
+        {
+            return DTO.VacancyRecruited_X(@" AND [EmployeeFK] = " + this.EntryID + sqlFilter);
+        }
+        public virtual async Task<ICollection<VehicleAllocation>> VehicleAllocationAllocatedToFKs(string sqlFilter = "")
+        {
+            return DTO.VehicleAllocation_X(@" AND [AllocatedToFK] = " + this.EntryID + sqlFilter);
+        }
+        public virtual async Task<ICollection<VehicleOwnershipChangeProcessing>> VehicleOwnershipChangeProcessingActionBys(string sqlFilter = "")
+        {
+            return DTO.VehicleOwnershipChangeProcessing_X(@" AND [ActionByFK] = " + this.EntryID + sqlFilter);
+        }
+        public virtual async Task<ICollection<VehiclePlateNumberAppnProcessing>> VehiclePlateNumberAppnProcessingActionBys(string sqlFilter = "")
+        {
+            return DTO.VehiclePlateNumberAppnProcessing_X(@" AND [ActionByFK] = " + this.EntryID + sqlFilter);
+        }
+        public virtual async Task<ICollection<VesselNameAppnProcessing>> VesselNameAppnProcessingActionBys(string sqlFilter = "")
+        {
+            return DTO.VesselNameAppnProcessing_X(@" AND [ActionByFK] = " + this.EntryID + sqlFilter);
+        }
+        public virtual async Task<ICollection<VesselOwnershipAppnProcessing>> VesselOwnershipAppnProcessingActionBys(string sqlFilter = "")
+        {
+            return DTO.VesselOwnershipAppnProcessing_X(@" AND [ActionByFK] = " + this.EntryID + sqlFilter);
+        }
+        public virtual async Task<ICollection<VesselRegisterAppnProcessing>> VesselRegisterAppnProcessingActionBys(string sqlFilter = "")
+        {
+            return DTO.VesselRegisterAppnProcessing_X(@" AND [ActionByFK] = " + this.EntryID + sqlFilter);
+        }
+        public virtual async Task<ICollection<VisitorFeedback>> VisitorFeedbackVisitedEmployees(string sqlFilter = "")
+        {
+            return DTO.VisitorFeedback_X(@" AND [VisitedByFK] = " + this.EntryID + sqlFilter);
+        }
+        #endregion
+        #region SP Call String
+        public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
+        {
+            return "DECLARE	@return_value int		EXEC	@return_value = [dbo].[" + SysDataSP + @"]			@" + ErpWeb.Services.MyCode.Config.Token_EntryID + @" = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + @",			@" + ErpWeb.Services.MyCode.Config.Token_UserToken + @" = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + @",			@Employee = " + ErpWeb.Services.MyCode.Utils.valNull(search) + @",			@" + ErpWeb.Services.MyCode.Config.Token_PageNo + @" = " + pageNo.ToString(CultureInfo.InvariantCulture) + @",			@" + ErpWeb.Services.MyCode.Config.Token_PageSize + @" = " + pageSize.ToString(CultureInfo.InvariantCulture) + @"";
+        }
+        /// <summary>
+        /// Get the sql dataset fragment containing the first entry in the table.
+        /// </summary>
+        /// <param name="search">List of comma separated string list values to select. E.G. x=1,z=3 ...strict matching .. more like sql equals</param>
+        /// <param name="id">ID of the current display employee</param>
+        /// <returns>SQL stored proc call with list of entries from tables and extra information about links in list</returns> 
+        public static string RowFirst(int id, string search = "")
+        {
+            return "DECLARE	@return_value int		EXEC	@return_value = [dbo].[" + SysDataSP + @"]			@" + ErpWeb.Services.MyCode.Config.Token_EntryID + @" = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + @",			@" + ErpWeb.Services.MyCode.Config.Token_UserToken + @" = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + @",			@Employee = " + ErpWeb.Services.MyCode.Utils.valNull(search) + @",			@allEntryID = " + id.ToString((IFormatProvider)CultureInfo.InvariantCulture) + @"";
+        }
+        /// <summary>
+        /// Get the sql dataset fragment containing the last entry in the table.
+        /// </summary>
+        /// <param name="search">List of comma separated string list values to select. E.G. x=1,z=3 ...strict matching .. more like sql equals</param>
+        /// <param name="id">ID of the current display employee</param>
+        /// <returns>SQL stored proc call with list of entries from tables and extra information about links in list</returns> 
+        public static string RowLast(int id, string search = "")
+        {
+            return "DECLARE	@return_value int		EXEC	@return_value = [dbo].[" + SysDataSP + @"]			@" + ErpWeb.Services.MyCode.Config.Token_EntryID + @" = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + @",			@" + ErpWeb.Services.MyCode.Config.Token_UserToken + @" = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + @",			@Employee = " + ErpWeb.Services.MyCode.Utils.valNull(search) + @",			@allEntryID = " + id.ToString((IFormatProvider)CultureInfo.InvariantCulture) + @"";
+        }
+        /// <summary>
+        /// Get the sql dataset fragment containing the previous entry in the table.
+        /// </summary>
+        /// <param name="search">List of comma separated string list values to select. E.G. x=1,z=3 ...strict matching .. more like sql equals</param>
+        /// <param name="id">ID of the current display employee</param>
+        /// <returns>SQL stored proc call with list of entries from tables and extra information about links in list</returns> 
+        public static string RowPrevious(int id, string search = "")
+        {
+            return "DECLARE	@return_value int		EXEC	@return_value = [dbo].[" + SysDataSP + @"]			@" + ErpWeb.Services.MyCode.Config.Token_EntryID + @" = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + @",			@" + ErpWeb.Services.MyCode.Config.Token_UserToken + @" = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + @",			@Employee = " + ErpWeb.Services.MyCode.Utils.valNull(search) + @",			@previousEntryID = " + id.ToString((IFormatProvider)CultureInfo.InvariantCulture) + @"";
+        }
+        /// <summary>
+        /// Get the sql dataset fragment containing the next entry in the table.
+        /// </summary>
+        /// <param name="search">List of comma separated string list values to select. E.G. x=1,z=3 ...strict matching .. more like sql equals</param>
+        /// <param name="id">ID of the current display employee</param>
+        /// <returns>SQL stored proc call with list of entries from tables and extra information about links in list</returns> 
+        public static string RowNext(int id, string search = "")
+        {
+            return "DECLARE	@return_value int		EXEC	@return_value = [dbo].[" + SysDataSP + @"]			@" + ErpWeb.Services.MyCode.Config.Token_EntryID + @" = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + @",			@" + ErpWeb.Services.MyCode.Config.Token_UserToken + @" = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + @",			@Employee = " + ErpWeb.Services.MyCode.Utils.valNull(search) + @",			@nextEntryID = " + id.ToString((IFormatProvider)CultureInfo.InvariantCulture) + @"";
+        }
+        #endregion
+        #region AllChildren
+        private UserData AllUserDataUserDataFKField;
+        [InverseProperty("EmployeeUserDataFKs")]
+        [ForeignKey("UserDataFK")]
+        public virtual UserData AllUserDataUserDataFK 
+        { 
+            get 
+            {
+                return AllUserDataUserDataFKField ?? (AllUserDataUserDataFKField = DTO.UserData(@"AND [UserDataFK] = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + @" AND [Token] = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + @" And [Un].EntryID=" + this.UserDataFK.ToString()).Result[0]);
+            }
+        }
+        #endregion
+
+    }
+}

@@ -1,0 +1,115 @@
+using Common;
+using ErpWeb.Services.MyCode;
+using ErpWeb.Services.MyCode.GarnorenDB;
+using System.ComponentModel.DataAnnotations;
+using System.Web;
+
+
+namespace ErpWeb.Services.Models
+{
+    public class EmployeePromotionsProcessingAction_Search
+    {
+        [Display(Name = "EntryID")]
+        [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
+        public int? EntryID_1 { get; set; }
+
+        [Display(Name = "ProcessingActionFK")]
+        [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
+        public int? ProcessingActionFK_1 { get; set; }
+
+        [Display(Name = "ParentFK")]
+        [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
+        public int? ParentFK_1 { get; set; }
+
+        [Display(Name = "ActionBy")]
+        [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
+        public int? ActionBy_1 { get; set; }
+
+        [Display(Name = "ActionRequired")]
+        [MaxLength(500)]
+        public string ActionRequired_1 { get; set; }
+
+        [Display(Name = "ExpectedDuration")]
+        [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
+        public int? ExpectedDuration_1 { get; set; }
+
+        [Display(Name = "DurationUnit")]
+        [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
+        public int? DurationUnit_1 { get; set; }
+
+        [Display(Name = "SortOrder")]
+        [MaxLength(10)]
+        public string SortOrder_1 { get; set; }
+
+        [Display(Name = "IsRequired")]
+        public bool? IsRequired_1 { get; set; }
+
+        [Display(Name = "EntryID")]
+        [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
+        [GenericCompare(CompareToPropertyName = "EntryID_1", OperatorName = GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
+        public int? EntryID_2 { get; set; }
+
+        [Display(Name = "ProcessingActionFK")]
+        [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
+        [GenericCompare(CompareToPropertyName = "ProcessingActionFK_1", OperatorName = GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
+        public int? ProcessingActionFK_2 { get; set; }
+
+        [Display(Name = "ParentFK")]
+        [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
+        [GenericCompare(CompareToPropertyName = "ParentFK_1", OperatorName = GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
+        public int? ParentFK_2 { get; set; }
+
+        [Display(Name = "ActionBy")]
+        [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
+        [GenericCompare(CompareToPropertyName = "ActionBy_1", OperatorName = GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
+        public int? ActionBy_2 { get; set; }
+
+        [Display(Name = "ActionRequired")]
+        [MaxLength(500)]
+        public string ActionRequired_2 { get; set; }
+
+        [Display(Name = "ExpectedDuration")]
+        [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
+        [GenericCompare(CompareToPropertyName = "ExpectedDuration_1", OperatorName = GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
+        public int? ExpectedDuration_2 { get; set; }
+
+        [Display(Name = "DurationUnit")]
+        [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
+        [GenericCompare(CompareToPropertyName = "DurationUnit_1", OperatorName = GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
+        public int? DurationUnit_2 { get; set; }
+
+        [Display(Name = "SortOrder")]
+        [MaxLength(10)]
+        public string SortOrder_2 { get; set; }
+
+        [Display(Name = "IsRequired")]
+        public bool? IsRequired_2 { get; set; }
+
+        string _sysDataSP = "{call dbo.TSP_GetEmployeePromotionsProcessingAction(";
+        public string SysDataSP
+        {
+            private get { return _sysDataSP; }
+            set { _sysDataSP = value; }
+        }
+        public string Search()
+        {
+            return SysDataSP
+                + "@Sys_User=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "-1")
+                + (EntryID_1 == null ? "" : ",@EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true))
+                + (EntryID_2 == null ? "" : ",@EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true))
+            + (ProcessingActionFK_1 == null ? "" : ",@ProcessingActionFK_1=" + Utils.valNull(ProcessingActionFK_1.ToString(), true))
+            + (ProcessingActionFK_2 == null ? "" : ",@ProcessingActionFK_2=" + Utils.valNull(ProcessingActionFK_2.ToString(), true))
+            + (ParentFK_1 == null ? "" : ",@ParentFK_1=" + Utils.valNull(ParentFK_1.ToString(), true))
+            + (ParentFK_2 == null ? "" : ",@ParentFK_2=" + Utils.valNull(ParentFK_2.ToString(), true))
+            + (ActionBy_1 == null ? "" : ",@ActionBy_1=" + Utils.valNull(ActionBy_1.ToString(), true))
+            + (ActionBy_2 == null ? "" : ",@ActionBy_2=" + Utils.valNull(ActionBy_2.ToString(), true))
+            + (ActionRequired_1 == null ? "" : ",@ActionRequired_1=" + Utils.valNull(ActionRequired_1, false))
+            + (ExpectedDuration_1 == null ? "" : ",@ExpectedDuration_1=" + Utils.valNull(ExpectedDuration_1.ToString(), true))
+            + (ExpectedDuration_2 == null ? "" : ",@ExpectedDuration_2=" + Utils.valNull(ExpectedDuration_2.ToString(), true))
+            + (DurationUnit_1 == null ? "" : ",@DurationUnit_1=" + Utils.valNull(DurationUnit_1.ToString(), true))
+            + (DurationUnit_2 == null ? "" : ",@DurationUnit_2=" + Utils.valNull(DurationUnit_2.ToString(), true))
+            + (SortOrder_1 == null ? "" : ",@SortOrder_1=" + Utils.valNull(SortOrder_1, false))
+            + (IsRequired_1 == null ? "" : ",@IsRequired_1=" + Utils.valNull(IsRequired_1.ToString(), true));
+        }
+    }
+}

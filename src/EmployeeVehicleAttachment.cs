@@ -1,0 +1,119 @@
+using System;
+using System.Web;
+using System.Xml.Serialization;
+using Newtonsoft.Json;
+using System.ComponentModel.DataAnnotations.Schema;
+using System.ComponentModel.DataAnnotations;
+using ErpWeb.Services.MyCode;
+
+namespace ErpWeb.Services.Models
+{
+	[Table("tbEmployeeVehicleAttachment"  , Schema="dbo")]
+	public partial class EmployeeVehicleAttachment
+	{
+		int _EntryID ;
+		int _EmployeeVehicleFK ;
+		string _Filename;
+		int? _FileSize ;
+		string _MimeType;
+		string _Notes;
+		int? _AttachmentType ;
+		int? _CreatedBy ;
+		DateTime? _CreatedOn ;
+		int? _UpdatedBy ;
+		DateTime? _UpdatedOn ;
+		bool _IsDeleted ;
+		long _SysRowVersion ;
+		string _SysRef ;
+		string _Search;
+		EmployeeVehicle _EmployeeVehicleEmployeeVehicleFK ;
+		EmployeeVehicleAttachmentType _EmployeeVehicleAttachmentTypeAttachmentType ;
+
+		public string _ModelName { get{ return "EmployeeVehicleAttachment";} }
+		public string _TableName { get{ return "tbEmployeeVehicleAttachment";} }
+		public string _SelectSQL { get{ return "SELECT * FROM dbo.tbEmployeeVehicleAttachment";} }
+
+		public override string ToString()
+		{
+			return this.ToStringUrlParameters().Replace("?","").Replace("&","&&&&").Replace("=","");
+		}
+		public  string ToStringJson(bool withParents = true)
+		{
+			return this.ToStringUrlParameters(withParents).Replace("?","").Replace("&","&&&&").Replace("=","==").Replace("&&&&","</br>").Replace("=='","='*****'");
+		}
+		public  string ToStringUrlParameters(bool withParents = false)
+		{
+			return 
+			"?"
+			+ (this.EntryID >=1  ? "&EntryID=" + EntryID.ToString() + "" : "")
+			+ (this.EmployeeVehicleFK < 1 ? "" : !withParents ? "&EmployeeVehicleFK=" + EmployeeVehicleFK.ToString() + "" : "&EmployeeVehicleEmployeeVehicleFK=" + EmployeeVehicleEmployeeVehicleFK.ToStringUrlParameters(withParents) + "'")
+			+ (string.IsNullOrEmpty(this.Filename) ? "'" : "&Filename=" + Filename + "" )
+			+ (!this.FileSize.HasValue ? "'" : "&FileSize=" + FileSize.ToString()+ "" )
+			+ (string.IsNullOrEmpty(this.MimeType) ? "'" : "&MimeType=" + MimeType + "" )
+			+ (string.IsNullOrEmpty(this.Notes) ? "'" : "&Notes=" + Notes + "" )
+			+ (!this.AttachmentType.HasValue ? "" : !withParents ? "&AttachmentType=" + AttachmentType.ToString()+ "" : "&EmployeeVehicleAttachmentTypeAttachmentType=" + EmployeeVehicleAttachmentTypeAttachmentType.ToStringUrlParameters(withParents) + "'" )
+			+ (!this.CreatedBy.HasValue ? "'" : "&CreatedBy=" + CreatedBy.ToString() + "" )
+			+ (!this.CreatedOn.HasValue ? "'" : "&CreatedOn=" + CreatedOn.ToString()+ "" )
+			+ (!this.UpdatedBy.HasValue ? "'" : "&UpdatedBy=" + UpdatedBy.ToString() + "" )
+			+ (!this.UpdatedOn.HasValue ? "'" : "&UpdatedOn=" + UpdatedOn.ToString()+ "" )
+			+ "&IsDeleted=" + IsDeleted.ToString()
+			+ "&SysRowVersion=" + SysRowVersion.ToString() + ""
+			+ (string.IsNullOrEmpty(this.SysRef) ? "'" : "&SysRef=" + SysRef + "" )
+			+ "'";
+		}
+		public string ToStringUrl()
+		{
+			return this.ToStringUrlParameters().Replace("?","").Replace("'","").Replace("&","");
+		}
+
+		[ForeignKey("EmployeeVehicleFK")]
+		[InverseProperty("EmployeeVehicleAttachmentEmployeeVehicleFKs")]	
+		public virtual EmployeeVehicle EmployeeVehicleEmployeeVehicleFK
+		{
+			get
+			{
+				return  this.EmployeeVehicleFK < 1 ? null : _EmployeeVehicleEmployeeVehicleFK ?? (_EmployeeVehicleEmployeeVehicleFK = DTO.EmployeeVehicle_X(" where t.EntryID=" + this.EmployeeVehicleFK.ToString())[0]);
+			}
+		}
+		[ForeignKey("AttachmentType")]
+		[InverseProperty("EmployeeVehicleAttachmentAttachmentTypes")]	
+		public virtual EmployeeVehicleAttachmentType EmployeeVehicleAttachmentTypeAttachmentType
+		{
+			get
+			{
+				return  !AttachmentType.HasValue ? null : _EmployeeVehicleAttachmentTypeAttachmentType ?? (_EmployeeVehicleAttachmentTypeAttachmentType = DTO.EmployeeVehicleAttachmentType_X(" where t.EntryID=" + this.AttachmentType.ToString())[0]);
+			}
+		}
+		//Stored Procedure Wrappers
+		static string _SysDataSP = "DESKTOP_DATA";
+		public static string SysDataSP { get {return _SysDataSP; }set { _SysDataSP = value;} }
+		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
+		{
+			return "exec "  + SysDataSP + " '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "','" +  Utils.GetSessionValue(Sessions.SessionID) +  "', 	'tbEmployeeVehicleAttachment','MODEL','ALL', '" +Utils.valNull(search)+ "',		"
+										+ pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) +", "
+										+ pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) 
+										;
+		}
+		public static string RowFirst(int id, string search = "")
+		{
+			return "exec "  + SysDataSP + " '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "','" +  Utils.GetSessionValue(Sessions.SessionID) +  "', 'tbEmployeeVehicleAttachment','MODEL','ROW_FIRST', '" +Utils.valNull(search)+ "',		"
+										+ id.ToString(System.Globalization.CultureInfo.InvariantCulture) ;
+		}
+		public static string RowLast(int id, string search = "")
+		{
+			return "exec "  + SysDataSP + " '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "','" +  Utils.GetSessionValue(Sessions.SessionID) +  "', '', 'tbEmployeeVehicleAttachment', 'MODEL','ROW_LAST', '" +Utils.valNull(search)+ "',	"
+										+ id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+		}
+		public static string RowPrevious(int id, string search = "")
+		{
+			return "exec "  + SysDataSP + " '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "','" +  Utils.GetSessionValue(Sessions.SessionID) +  "', '', 'tbEmployeeVehicleAttachment','MODEL','ROW_PREVIOUS', '" +Utils.valNull(search)+ "',	"
+										+ id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+		}
+		public static string RowNext(int id, string search = "")
+		{
+			return "exec "  + SysDataSP + " '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "','" +  Utils.GetSessionValue(Sessions.SessionID) +  "', '', 'tbEmployeeVehicleAttachment','MODEL','ROW_NEXT', '" +Utils.valNull(search)+ "',			"
+										+ id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+		}
+
+	}
+}

@@ -1,0 +1,161 @@
+using System;
+using System.Collections.Generic;
+using System.Web;
+using System.Diagnostics;
+using System.Data.SqlClient;
+using System.Threading.Tasks;
+using System.ComponentModel.DataAnnotations.Schema;
+using ErpWeb.Services.MyCode;
+
+namespace ErpWeb.Services.Models
+{
+	[Table("tbEnvironmentalNuisanceComplaint", Schema = "dbo")]
+	public partial class EnvironmentalNuisanceComplaint
+	{
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private int _EntryID;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private int _NuisanceBy;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private int _NuisanceTypeFK;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private DateTime _ViolationDate;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private int? _BookedBy;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private int? _ReportedBy;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private decimal? _AmountDue;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private DateTime? _DueDate;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private int? _BillDetailsFK;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private int? _CreatedBy;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private DateTime? _CreatedOn;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private int? _UpdatedBy;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private DateTime? _UpdatedOn;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private bool _IsDeleted;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private long _SysRowVersion;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private string _SysRef;
+		private static string OrderBy = "";
+
+		public string _ModelName { get { return "0.9.0.EnvironmentalNuisanceComplaint"; } }
+		public string _TableName { get { return @"tbEnvironmentalNuisanceComplaint"; } }
+		public string _SelectSQL { get { return "SELECT tbEnvironmentalNuisanceComplaint.[EntryID], tbEnvironmentalNuisanceComplaint.[NuisanceBy], tbEnvironmentalNuisanceComplaint.[NuisanceTypeFK], tbEnvironmentalNuisanceComplaint.[ViolationDate], tbEnvironmentalNuisanceComplaint.[BookedBy], tbEnvironmentalNuisanceComplaint.[ReportedBy], tbEnvironmentalNuisanceComplaint.[AmountDue], tbEnvironmentalNuisanceComplaint.[DueDate], tbEnvironmentalNuisanceComplaint.[BillDetailsFK], tbEnvironmentalNuisanceComplaint.[CreatedBy], tbEnvironmentalNuisanceComplaint.[CreatedOn], tbEnvironmentalNuisanceComplaint.[UpdatedBy], tbEnvironmentalNuisanceComplaint.[UpdatedOn], tbEnvironmentalNuisanceComplaint.[IsDeleted], tbEnvironmentalNuisanceComplaint.[SysRowVersion], tbEnvironmentalNuisanceComplaint.[SysRef] FROM tbEnvironmentalNuisanceComplaint"; } } 
+		public override string ToString()
+		{
+			return ToStringUrlParameters(false).Replace("&", "\r\n").Replace("?", "").Replace("'", "");
+		}
+		public string ToStringJson(bool withParents = true)
+		{
+			return ToStringUrlParameters(withParents).Replace("&", "\",\r\n\"").Replace("?", "'{\"").Replace("=", "\":'").Replace("'", "\\'").Replace("#", "\"}'");
+		}
+		public string ToStringUrlParameters(bool withParents = false)
+		{
+			return "?"
+				+ (EntryID >= 1 ? "EntryID=" + EntryID.ToString() + "&" : "EntryID=-1&")
+				+ (NuisanceBy < 1 ? "" : (withParents ? "NuisanceBy=" + CustomerNuisanceBy.ToStringUrlParameters(withParents) + "?&" : "NuisanceBy=" + NuisanceBy.ToString() + "&"))
+				+ (NuisanceTypeFK < 1 ? "" : (withParents ? "NuisanceTypeFK=" + NuisanceTypeNuisanceTypeFK.ToStringUrlParameters(withParents) + "?&" : "NuisanceTypeFK=" + NuisanceTypeFK.ToString() + "&"))
+				+ "ViolationDate=" + ViolationDate.ToString() + "&"
+				+ (!BookedBy.HasValue ? "" : (withParents ? "BookedBy=" + EmployeeBookedBy.ToStringUrlParameters(withParents) + "?&" : "BookedBy=" + BookedBy.ToString() + "&"))
+				+ (!ReportedBy.HasValue ? "" : (withParents ? "ReportedBy=" + CustomerReportedBy.ToStringUrlParameters(withParents) + "?&" : "ReportedBy=" + ReportedBy.ToString() + "&"))
+				+ (!AmountDue.HasValue ? "AmountDue=null&" : "AmountDue=" + AmountDue.ToString() + "&")
+				+ (!DueDate.HasValue ? "DueDate=null&" : "DueDate=" + DueDate.ToString() + "&")
+				+ (!BillDetailsFK.HasValue ? "" : (withParents ? "BillDetailsFK=" + BillDetailsBillDetailsFK.ToStringUrlParameters(withParents) + "?&" : "BillDetailsFK=" + BillDetailsFK.ToString() + "&"))
+				+ (!CreatedBy.HasValue ? "CreatedBy=null&" : "CreatedBy=" + CreatedBy.ToString() + "&")
+				+ (!CreatedOn.HasValue ? "CreatedOn=null&" : "CreatedOn=" + CreatedOn.ToString() + "&")
+				+ (!UpdatedBy.HasValue ? "UpdatedBy=null&" : "UpdatedBy=" + UpdatedBy.ToString() + "&")
+				+ (!UpdatedOn.HasValue ? "UpdatedOn=null&" : "UpdatedOn=" + UpdatedOn.ToString() + "&")
+				+ "IsDeleted=" + IsDeleted.ToString() + "&SysRowVersion=" + SysRowVersion.ToString() + "&"
+				+ (string.IsNullOrEmpty(SysRef) ? "SysRef=null&" : "SysRef=" + SysRef + "&")
+				+ "#";
+		}
+		public string ToStringUrl()
+		{
+			return ToStringUrlParameters(false).Replace("?", "").Replace("#", "").Replace("&", "");
+		}
+		public virtual async Task<ICollection<EnvironmentalNuisanceComplaintAttachment>>
+			EnvironmentalNuisanceComplaintAttachmentEnvironmentalNuisanceComplaintFKs(string sqlFilter = "")
+		{
+			var jc = await DTO.EnvironmentalNuisanceComplaintAttachment_SelectWhere(" WHERE (EnvironmentalNuisanceComplaintFK = " + EntryID.ToString() + ") " + sqlFilter);
+            return jc;
+		}
+		public virtual async Task<ICollection<StaffReportIssues>>
+			StaffReportIssuesEnvironmentalNuisanceComplaintFKs(string sqlFilter = "")
+		{
+			var jc = await DTO.StaffReportIssues_SelectWhere(" WHERE (EnvironmentalNuisanceComplaintFK = " + EntryID.ToString() + ") " + sqlFilter);
+            return jc;
+		}
+
+		private Customer _CustomerNuisanceBy;
+		[ForeignKey("NuisanceBy")]
+        [InverseProperty("EnvironmentalNuisanceComplaintNuisanceBys")]
+		public virtual Customer CustomerNuisanceBy {
+			get { 
+				return NuisanceBy >= 1 ? _CustomerNuisanceBy ?? (_CustomerNuisanceBy = DTO.Customer_X("WHERE tbCustomer.EntryID = " + NuisanceBy.ToString())[0]) : null;
+			}
+		}
+		private NuisanceType _NuisanceTypeNuisanceTypeFK;
+		[ForeignKey("NuisanceTypeFK")]
+        [InverseProperty("EnvironmentalNuisanceComplaintNuisanceTypeFKs")]
+		public virtual NuisanceType NuisanceTypeNuisanceTypeFK {
+			get { 
+				return NuisanceTypeFK >= 1 ? _NuisanceTypeNuisanceTypeFK ??
+					(_NuisanceTypeNuisanceTypeFK = DTO.NuisanceType_X("WHERE tbNuisanceType.EntryID = " + NuisanceTypeFK.ToString())[0]) : null;
+			}
+		}
+		private Employee _EmployeeBookedBy;
+		[ForeignKey("BookedBy")]
+        [InverseProperty("EnvironmentalNuisanceComplaintBookedBys")]
+		public virtual Employee EmployeeBookedBy {
+			get { 
+				return BookedBy.HasValue ? _EmployeeBookedBy ?? (_EmployeeBookedBy = DTO.Employee_X("WHERE tbEmployee.EntryID = " + BookedBy.ToString())[0]) : null;
+			}
+		}
+		private Customer _CustomerReportedBy;
+		[ForeignKey("ReportedBy")]
+        [InverseProperty("EnvironmentalNuisanceComplaintReportedBys")]
+		public virtual Customer CustomerReportedBy {
+			get { 
+				return ReportedBy.HasValue ? _CustomerReportedBy ?? (_CustomerReportedBy = DTO.Customer_X("WHERE tbCustomer.EntryID = " + ReportedBy.ToString())[0]) : null;
+			}
+		}
+		private BillDetails _BillDetailsBillDetailsFK;
+		[ForeignKey("BillDetailsFK")]
+        [InverseProperty("EnvironmentalNuisanceComplaintBillDetailsFKs")]
+		public virtual BillDetails BillDetailsBillDetailsFK {
+			get { 
+				return BillDetailsFK.HasValue ? _BillDetailsBillDetailsFK ??
+					(_BillDetailsBillDetailsFK = DTO.BillDetails_X("WHERE tbBillDetails.EntryID = " + BillDetailsFK.ToString())[0]) : null;
+			}
+		}
+
+		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
+		{
+			return "Search" + SysDataSP + " @pUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @pSessionStateID=" + Utils.GetSessionValue(Sessions.SessionID, "0") + ", @pSearch=" + Utils.valNull(search) + ", @pPageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @pPageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+		}
+		public static string RowFirst(int id, string search = "")
+		{
+			return "Search" + SysDataSP + " @pUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @pSessionStateID=" + Utils.GetSessionValue(Sessions.SessionID, "0") + ", @pSearch=" + Utils.valNull(search) + ", @pFirstRow=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+		}
+		public static string RowLast(int id, string search = "")
+		{
+			return "Search" + SysDataSP + " @pUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @pSessionStateID=" + Utils.GetSessionValue(Sessions.SessionID, "0") + ", @pSearch=" + Utils.valNull(search) + ", @pLastRow=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+		}
+		public static string RowPrevious(int id, string search = "")
+		{
+			return "Search" + SysDataSP + " @pUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @pSessionStateID=" + Utils.GetSessionValue(Sessions.SessionID, "0") + ", @pSearch=" + Utils.valNull(search) + ", @pPreviousRow=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+		}
+		public static string RowNext(int id, string search = "")
+		{
+			return "Search" + SysDataSP + " @pUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @pSessionStateID=" + Utils.GetSessionValue(Sessions.SessionID, "0") + ", @pSearch=" + Utils.valNull(search) + ", @pNextRow=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+		}
+	}
+}

@@ -1,0 +1,5 @@
+using System.Data.Common;
+
+namespace ErpWeb.Services.MyCode.Model
+{
+}

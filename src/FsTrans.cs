@@ -1,0 +1,138 @@
+namespace ErpWeb.Services.Models
+{
+    using Newtonsoft.Json;
+    using System;
+    using System.Collections.Generic;
+    using System.ComponentModel.DataAnnotations;
+    using System.ComponentModel.DataAnnotations.Schema;
+    using System.Diagnostics;
+    using System.Globalization;
+    using System.Threading.Tasks;
+    using ErpWeb.Services.MyCode;
+
+    [Table("tbFsTrans", Schema = "dbo")]
+    public partial class FsTrans
+    {
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private int _EntryID = 0;
+
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private DateTime _TransDate = DateTime.Now;
+
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private decimal _TransAmount = 0.0000M;
+
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private int _FsVehicleFk = 0;
+
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private int _FsCardFK = 0;
+
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private int _FsPosFK = 0;
+
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private Nullable<decimal> _Lat = null;
+
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private Nullable<decimal> _Lng = null;
+
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private Nullable<int> _CreatedBy = null;
+
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private Nullable<DateTime> _CreatedOn = null;
+
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private Nullable<int> _UpdatedBy = null;
+
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private Nullable<DateTime> _UpdatedOn = null;
+
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private bool _IsDeleted = false;
+
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private long _SysRowVersion = 0;
+
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private string _SysRef = null;
+
+        public string _ModelName { get { return "FsTrans"; } }
+        public string _TableName { get { return "tbFsTrans"; } }
+        public string _SelectSQL { get { return "select * from dbo.tbFsTrans"; } }
+
+        public override string ToString()
+        {
+            return ToStringUrlParameters().Replace("&EntryID=", "").Replace("&SysRef=", "").Replace("&", "");
+        }
+
+        public string ToStringJson(bool withParents = true)
+        {
+            return ToStringUrlParameters(withParents).Replace("&EntryID=", "").Replace("&SysRef=", "")
+                .Replace("&", ", ").Replace("=", ":")
+                .Replace(" null", "\"null\"");
+        }
+
+        public string ToStringUrlParameters(bool withParents = false)
+        {
+            return "" +
+                "&EntryID=" + (EntryID < 1 ? "" : EntryID.ToString()) + "&" +
+                "&TransDate=" + TransDate.ToString() + "&" +
+                "&TransAmount=" + (TransAmount < 1M ? "null" : TransAmount.ToString()) + "&" +
+                 (FsVehicleFk < 1 ? "" : (withParents ? "&FsVehicleFk=" + FsVehicleFsVehicleFk.ToStringUrlParameters(withParents) + "&" :
+                    "&FsVehicleFk=" + FsVehicleFk.ToString() + "&")) +
+                 (FsCardFK < 1 ? "" : (withParents ? "&FsCardFK=" + FsCardFsCardFK.ToStringUrlParameters(withParents) + "&" :
+                    "&FsCardFK=" + FsCardFK.ToString() + "&")) +
+                 (FsPosFK < 1 ? "" : (withParents ? "&FsPosFK=" + FsPosFsPosFK.ToStringUrlParameters(withParents) + "&" :
+                    "&FsPosFK=" + FsPosFK.ToString() + "&")) +
+                "&Lat=" + (Lat == null ? "null" : Lat.ToString()) + "&" +
+                "&Lng=" + (Lng == null ? "null" : Lng.ToString()) + "&" +
+                "&CreatedBy=" + (CreatedBy == null ? "null" : CreatedBy.ToString()) + "&" +
+                "&CreatedOn=" + (CreatedOn == null ? "null" : CreatedOn.ToString()) + "&" +
+                "&UpdatedBy=" + (UpdatedBy == null ? "null" : UpdatedBy.ToString()) + "&" +
+                "&UpdatedOn=" + (UpdatedOn == null ? "null" : UpdatedOn.ToString()) + "&" +
+                "&IsDeleted=" + IsDeleted.ToString() + "&" +
+                "&SysRowVersion=" + SysRowVersion.ToString() + "&" +
+                "&SysRef=" + (string.IsNullOrEmpty(SysRef) ? "" : SysRef) + "&" +
+            "";
+        }
+
+        public string ToStringUrl()
+        {
+            return ToStringUrlParameters().Replace("&EntryID=", "").Replace("&SysRef=", "").Replace("&", "");
+        }
+
+        public virtual async Task<ICollection<FsRefund>> FsRefundFsTransFKs(string sqlFilter = "")
+        {
+            return await FsRefund.FsTransFsTransFKAsync(EntryID, sqlFilter);
+        }
+
+        [ForeignKey("FsVehicleFk")]
+        [InverseProperty("FsTransFsVehicleFks")]
+        public virtual FsVehicle FsVehicleFsVehicleFk { get { return FsVehicleFk < 1 ? null : (_FsVehicleFsVehicleFk != null ? _FsVehicleFsVehicleFk : _FsVehicleFsVehicleFk = DTO.FsVehicle_X("EntryID= " + FsVehicleFk.ToString())[0]); } }
+        private FsVehicle _FsVehicleFsVehicleFk = null;
+        [ForeignKey("FsCardFK")]
+        [InverseProperty("FsTransFsCardFKs")]
+        public virtual FsCard FsCardFsCardFK { get { return FsCardFK < 1 ? null : (_FsCardFsCardFK != null ? _FsCardFsCardFK : _FsCardFsCardFK = DTO.FsCard_X("EntryID= " + FsCardFK.ToString())[0]); } }
+        private FsCard _FsCardFsCardFK = null;
+        [ForeignKey("FsPosFK")]
+        [InverseProperty("FsTransFsPosFKs")]
+        public virtual FsPos FsPosFsPosFK { get { return FsPosFK < 1 ? null : (_FsPosFsPosFK != null ? _FsPosFsPosFK : _FsPosFsPosFK = DTO.FsPos_X("EntryID= " + FsPosFK.ToString())[0]); } }
+        private FsPos _FsPosFsPosFK = null;
+
+        #region SQL Statements
+        private static string _SysDataSP = "sql_sys_data"; // can not be accessed outside this class
+        public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
+        { return "" + SysDataSP + ", @UserEntryID" + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ", @SessionID" + Utils.GetSessionValue(Sessions.SessionID, "NULL") + ", @search='" + Utils.valNull(search) + "', @Action='select_all', @page_no=" + pageNo.ToString(CultureInfo.InvariantCulture) + ", @page_size=" + pageSize.ToString(CultureInfo.InvariantCulture); }
+        public static string RowFirst(int id, string search = "")
+        { return "" + SysDataSP + ", @UserEntryID" + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ", @SessionID" + Utils.GetSessionValue(Sessions.SessionID, "NULL") + ", @search='" + Utils.valNull(search) + "', @Action='select_first_previous', @id=" + id.ToString(CultureInfo.InvariantCulture); }
+        public static string RowLast(int id, string search = "")
+        { return "" + SysDataSP + ", @UserEntryID" + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ", @SessionID" + Utils.GetSessionValue(Sessions.SessionID, "NULL") + ", @search='" + Utils.valNull(search) + "', @Action='select_last_next', @id=" + id.ToString(CultureInfo.InvariantCulture); }
+        public static string RowPrevious(int id, string search = "")
+        { return "" + SysDataSP + ", @UserEntryID" + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ", @SessionID" + Utils.GetSessionValue(Sessions.SessionID, "NULL") + ", @search='" + Utils.valNull(search) + "', @Action='select_previous', @id=" + id.ToString(CultureInfo.InvariantCulture); }
+        public static string RowNext(int id, string search = "")
+        { return "" + SysDataSP + ", @UserEntryID" + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ", @SessionID" + Utils.GetSessionValue(Sessions.SessionID, "NULL") + ", @search='" + Utils.valNull(search) + "', @Action='select_next', @id=" + id.ToString(CultureInfo.InvariantCulture); }
+        #endregion
+    }
+}

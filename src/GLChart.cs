@@ -1,0 +1,291 @@
+using System;
+using System.ComponentModel.DataAnnotations;
+using System.ComponentModel.DataAnnotations.Schema;
+using System.Collections.Generic;
+using System.Data.Entity;
+using System.Diagnostics.CodeAnalysis;
+using System.Globalization;
+using System.Net.Http;
+using System.Threading.Tasks;
+using System.Web.Mvc;
+
+using ErpWeb.Services.MyCode;
+
+namespace ErpWeb.Services.Models
+{
+    // This is a simple class that represents the GLChart entity data model.
+
+  	[Table("tbGLChart", Schema = "dbo")]
+    public partial class GLChart
+    {
+        #region Draw data objects
+
+        private GLChart _GLChartParentFK;
+        private static string _SysDataSP = "dbo.DataUser_Data_v1";
+
+        // Define ToString function for record details
+        public override string ToString()
+        {
+            return this.ToStringUrlParameters().Replace("?", "").Replace("&", "; ").Replace("=", ": ");
+        }
+
+        // Define Json string for hiddle input data
+        public string ToStringJson(bool withParents = true)
+        {
+            return ToStringUrlParameters(withParents).Replace("?", "").Replace("&", "; ").Replace("=", ": ").Replace("- ", "-").Replace(": 2", ":2");
+        }
+
+        // Define string for Url function string
+        public string ToStringUrlParameters(bool withParents = false)
+        {
+            return "?EntryID=" + (EntryID < 1 ? "##" : EntryID.ToString()) + 
+                (ParentFK == null ? "" : (!withParents ? "&ParentFK=" + ParentFK.ToString() : "&GLChartParentFK=(" + GLChartParentFK.ToStringUrlParameters(withParents) + ")")) + 
+                (string.IsNullOrEmpty(AccountCode) ? "" : "&AccountCode=" + AccountCode) + 
+                (string.IsNullOrEmpty(AccountName) ? "" : "&AccountName=" + AccountName) + 
+                (ClosedDate == null ? "" : "&ClosedDate=" + ClosedDate.ToString()) + 
+                (string.IsNullOrEmpty(DetailsTable) ? "" : "&DetailsTable=" + DetailsTable) + 
+                "&IsPostingAllowed=" + IsPostingAllowed.ToString() +
+                (CreatedBy == null ? "" : "&CreatedBy=" + CreatedBy.ToString()) + 
+                (CreatedOn == null ? "" : "&CreatedOn=" + CreatedOn.ToString()) + 
+                (UpdatedBy == null ? "" : "&UpdatedBy=" + UpdatedBy.ToString()) + 
+                (UpdatedOn == null ? "" : "&UpdatedOn=" + UpdatedOn.ToString()) + 
+                "&IsDeleted=" + IsDeleted.ToString() +
+                "&SysRowVersion=" + SysRowVersion.ToString() +
+                (string.IsNullOrEmpty(SysRef) ? "" : "&SysRef=" + SysRef) +
+                "&IsExpense=" + IsExpense.ToString() +
+                "&IsRevenue=" + IsRevenue.ToString() +
+                "&IsAsset=" + IsAsset.ToString() +
+                "&IsLiability=" + IsLiability.ToString() +
+                ""
+                ;
+        }
+        public string ToStringUrl()
+        {
+            return ToStringUrlParameters().Replace("?", "").Replace("EntryID=0&", "").Replace("&", "");
+        }
+        #endregion
+
+        public string _ModelName => $"GL_Chart";
+        public string _TableName => $"tbGLChart";
+        public string _SelectSQL => "EXEC dbo.DataUser_Data_v1" +
+                   "@UserEntryID = ##," +
+                   "@SessionID = ##" +
+                   "@ParentFK = ##" +
+                   "@AccountCode = ##" +
+                   "@AccountName = ##" +
+                   "@DetailsTable = ##" +
+                   "@CreatedBy = ##" +
+                   "@UpdatedBy = ##" +
+                   "@EntryID = ##";
+
+       
+        /// <summary>
+        /// Entity Framework - Navigation property which defines a relationship
+        /// </summary>
+        public virtual async Task<ICollection<AccountChartBankAccount>> AccountChartBankAccountAccountChartFKs(string sqlFilter = "")
+        {
+
+            return await DTO.AccountChartBankAccount_X("AccountChartFK=" + this.EntryID.ToString() + sqlFilter);
+
+        }
+
+        /// <summary>
+        /// Entity Framework - Navigation property which defines a relationship
+        /// </summary>
+        public virtual async Task<ICollection<AccountTax>> AccountTaxAccountChartFKs(string sqlFilter = "")
+        {
+
+            return await DTO.AccountTax_X("AccountChartFK=" + this.EntryID.ToString() + sqlFilter);
+
+        }
+
+        /// <summary>
+        /// Entity Framework - Navigation property which defines a relationship
+        /// </summary>
+        public virtual async Task<ICollection<BankAccount>> BankAccountAccountChartFKs(string sqlFilter = "")
+        {
+
+            return await DTO.BankAccount_X("AccountChartFK=" + this.EntryID.ToString() + sqlFilter);
+
+        }
+
+        /// <summary>
+        /// Entity Framework - Navigation property which defines a relationship
+        /// </summary>
+        public virtual async Task<ICollection<Budget>> BudgetAccountChartFKs(string sqlFilter = "")
+        {
+
+            return await DTO.Budget_X("AccountChartFK=" + this.EntryID.ToString() + sqlFilter);
+
+        }
+
+        /// <summary>
+        /// Entity Framework - Navigation property which defines a relationship
+        /// </summary>
+        public virtual async Task<ICollection<GLChart>> GLChartParentFKs(string sqlFilter = "")
+        {
+
+            return await DTO.GLChart_X("ParentFK=" + this.EntryID.ToString() + sqlFilter);
+
+        }
+
+        /// <summary>
+        /// Entity Framework - Navigation property which defines a relationship
+        /// </summary>
+        public virtual async Task<ICollection<GLTrans>> GLTransAccountDebitFKs(string sqlFilter = "")
+        {
+
+            return await DTO.GLTrans_X("AccountDebitFK=" + this.EntryID.ToString() + sqlFilter);
+
+        }
+
+        /// <summary>
+        /// Entity Framework - Navigation property which defines a relationship
+        /// </summary>
+        public virtual async Task<ICollection<GLTrans>> GLTransAccountCreditFKs(string sqlFilter = "")
+        {
+
+            return await DTO.GLTrans_X("AccountCreditFK=" + this.EntryID.ToString() + sqlFilter);
+
+        }
+
+        /// <summary>
+        /// Entity Framework - Navigation property which defines a relationship
+        /// </summary>
+        public virtual async Task<ICollection<InvoiceRequest>> InvoiceRequestAccountChartFKs(string sqlFilter = "")
+        {
+
+            return await DTO.InvoiceRequest_X("AccountChartFK=" + this.EntryID.ToString() + sqlFilter);
+
+        }
+
+        /// <summary>
+        /// Entity Framework - Navigation property which defines a relationship
+        /// </summary>
+        public virtual async Task<ICollection<PayItem>> PayItemAccountChartFKs(string sqlFilter = "")
+        {
+
+            return await DTO.PayItem_X("AccountChartFK=" + this.EntryID.ToString() + sqlFilter);
+
+        }
+
+        /// <summary>
+        /// Entity Framework - Navigation property which defines a relationship
+        /// </summary>
+        public virtual async Task<ICollection<PostingChart>> PostingChartDebitAccountFKs(string sqlFilter = "")
+        {
+
+            return await DTO.PostingChart_X("AccountDebitFK=" + this.EntryID.ToString() + sqlFilter);
+
+        }
+
+        /// <summary>
+        /// Entity Framework - Navigation property which defines a relationship
+        /// </summary>
+        public virtual async Task<ICollection<PostingChart>> PostingChartCreditAccountFKs(string sqlFilter = "")
+        {
+
+            return await DTO.PostingChart_X("AccountCreditFK=" + this.EntryID.ToString() + sqlFilter);
+
+        }
+
+        /// <summary>
+        /// Entity Framework - Navigation property which defines a relationship
+        /// </summary>
+        public virtual async Task<ICollection<Revenue>> RevenueAccountChartFKs(string sqlFilter = "")
+        {
+
+            return await DTO.Revenue_X("AccountChartFK=" + this.EntryID.ToString() + sqlFilter);
+
+        }
+
+        /// <summary>
+        /// Entity Framework - Navigation property which defines a relationship
+        /// </summary>
+        public virtual async Task<ICollection<ScheduledPayments>> ScheduledPaymentsAccountChartFKs(string sqlFilter = "")
+        {
+
+            return await DTO.ScheduledPayments_X("AccountChartFK=" + this.EntryID.ToString() + sqlFilter);
+
+        }
+
+        /// <summary>
+        /// Entity Framework - Navigation property which defines a relationship
+        /// </summary>
+        public virtual async Task<ICollection<TaxType>> TaxTypeAccountChartFKs(string sqlFilter = "")
+        {
+
+            return await DTO.TaxType_X("AccountChartFK=" + this.EntryID.ToString() + sqlFilter);
+
+        }
+
+        /// <summary>
+        /// Entity Framework - Navigation property which defines a relationship
+        /// </summary>
+        public virtual async Task<ICollection<TransTypeCredit>> TransTypeCreditAccountChartFKs(string sqlFilter = "")
+        {
+
+            return await DTO.TransTypeCredit_X("AccountChartFK=" + this.EntryID.ToString() + sqlFilter);
+
+        }
+
+        /// <summary>
+        /// Entity Framework - Navigation property which defines a relationship
+        /// </summary>
+        public virtual async Task<ICollection<TransTypeDebit>> TransTypeDebitAccountChartFKs(string sqlFilter = "")
+        {
+
+            return await DTO.TransTypeDebit_X("AccountChartFK=" + this.EntryID.ToString() + sqlFilter);
+
+        }
+
+
+        /// <summary>
+        /// Entity Framework - Navigation property which defines a relationship
+        /// </summary>
+        [ForeignKey("ParentFK")]
+        [InverseProperty("GLChartParentFKs")]
+        public virtual GLChart GLChartParentFK
+        {
+        get            
+        {
+            return this.ParentFK != null ? (_GLChartParentFK ?? (_GLChartParentFK = DTO.GLChart_X("EntryID=" + this.ParentFK.ToString())[0])) : null;
+        }
+        }
+
+        #region SQL Strings for Stored Procedures
+
+        public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) => "EXEC " + SysDataSP +
+           " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) +
+           ",@SessionID = " + Utils.GetSessionValue(Sessions.SessionID) +
+           ",@RowFilter = " + Utils.valNull(search) +
+           ",@PageNo = " + pageNo.ToString(CultureInfo.InvariantCulture) +
+           ",@PageSize = " + pageSize.ToString(CultureInfo.InvariantCulture);
+
+        public static string RowFirst(int id, string search = "") => "EXEC " + SysDataSP +
+           " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) +
+           ",@SessionID = " + Utils.GetSessionValue(Sessions.SessionID) +
+           ",@RowFilter = " + Utils.valNull(search) +
+           ",@EntryID_1 = " + id.ToString(CultureInfo.InvariantCulture);
+
+        public static string RowLast(int id, string search = "") => "EXEC " + SysDataSP +
+           " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) +
+           ",@SessionID = " + Utils.GetSessionValue(Sessions.SessionID) +
+           ",@RowFilter = " + Utils.valNull(search) +
+           ",@EntryID_2 = " + id.ToString(CultureInfo.InvariantCulture);
+
+        public static string RowPrevious(int id, string search = "") => "EXEC " + SysDataSP +
+           " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) +
+           ",@SessionID = " + Utils.GetSessionValue(Sessions.SessionID) +
+           ",@RowFilter = " + Utils.valNull(search) +
+           ",@EntryID_3 = " + id.ToString(CultureInfo.InvariantCulture);
+
+              public static string RowNext(int id, string search = "") => "EXEC " + SysDataSP +
+           " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) +
+           ",@SessionID = " + Utils.GetSessionValue(Sessions.SessionID) +
+           ",@RowFilter = " + Utils.valNull(search) +
+           ",@EntryID_4 = " + id.ToString(CultureInfo.InvariantCulture);
+              
+        #endregion      
+    }
+}

@@ -1,0 +1,204 @@
+using ErpWeb.Services.MyCode;
+using ErpWeb.Services.Models.Helper;
+using System;
+using System.Collections.Generic;
+using System.ComponentModel.DataAnnotations;
+using System.ComponentModel.DataAnnotations.Schema;
+using System.Globalization;
+using System.Threading.Tasks;
+using System.Web;
+
+
+namespace ErpWeb.Services.Models
+{
+    // SQL-DTO class for GLTrans
+    [Table("tbGLTrans", Schema = "dbo")]
+    public partial class GLTrans
+    {
+        private Currency _CurrencyCurrencyFK = null;
+        private TransType _TransTypeTransTypeFK = null;
+        private GLChart _GLChartAccountDebitFK = null;
+        private GLChart _GLChartAccountCreditFK = null;
+        private Job _JobJobFK = null;
+        private UnitsOfMeasure _UnitsOfMeasureUnitsOfMeasureFK = null;
+        private GLTrans _GLTransReversalFK = null;
+        private static string SysDataSP = "";
+
+        public string _ModelName { get { return ""; } }
+        /// <summary>
+        /// original table name
+        /// </summary>
+        public string _TableName { get { return "tbGLTrans"; } }
+        /// <summary>
+        /// original stored procedure name
+        /// </summary>
+        public string _SelectSQL { get { return "SELECT * FROM B_GLTransB("; } }
+
+        public override string ToString() // uses ToStringUrlParameters()
+        {
+            return (ToStringUrlParameters(withParents: false))
+                .Replace("Parents=True", "Parents=true").Replace("Parents=False", "Parents=false")
+                .Replace("&","");
+        }
+        public string ToStringJson(bool withParents = true) // uses ToStringUrlParameters()
+        {
+            return (ToStringUrlParameters(withParents))
+                .Replace("Parents=True", "Parents=true").Replace("Parents=False", "Parents=false")
+                .Replace("?&","{").Replace("True", "true").Replace("False", "false");
+        }
+        public string ToStringUrlParameters(bool withParents = false)
+        {
+            return
+                "?&" +
+                (EntryID < 1 ? "" : "EntryID=" + EntryID.ToString() + "&") +
+                (string.IsNullOrEmpty(TransRef) ? "" : "TransRef=" + TransRef + "&") +
+                "TransDate=" + TransDate.ToString() + "&" +
+                (Amount < 1 ? "" : "Amount=" + Amount.ToString() + "&") +
+                (CurrencyFK == null ? "" : withParents ? "CurrencyFK=" + CurrencyCurrencyFK.ToStringUrlParameters(withParents) + "&" : "CurrencyFK=" + CurrencyFK.ToString() + "&") +
+                (TransTypeFK < 1 ? "" : withParents ? "TransTransTypeFK=" + TransTypeTransTypeFK.ToStringUrlParameters(withParents) + "&" : "TransTypeFK=" + TransTypeFK.ToString() + "&") +
+                (AccountDebitFK < 1 ? "" : withParents ? "AccountDebit=" + GLChartAccountDebitFK.ToStringUrlParameters(withParents) + "&" : "AccountDebitFK=" + AccountDebitFK.ToString() + "&") +
+                (AccountCreditFK < 1 ? "" : withParents ? "AccountCredit=" + GLChartAccountCreditFK.ToStringUrlParameters(withParents) + "&" : "AccountCreditFK=" + AccountCreditFK.ToString() + "&") +
+                (JobFK == null ? "" : withParents ? "JobJobFK=" + JobJobFK.ToStringUrlParameters(withParents) + "&" : "JobFK=" + JobFK.ToString() + "&") +
+                (string.IsNullOrEmpty(Notes) ? "" : "Notes=" + Notes + "&") +
+                (Quantity == null ? "" : "Quantity=" + Quantity.ToString() + "&") +
+                (UnitsOfMeasureFK == null ? "" : withParents ? "UnitsOfMeasureUnitsOfMeasureFK=" + UnitsOfMeasureUnitsOfMeasureFK.ToStringUrlParameters(withParents) + "&" : "UnitsOfMeasureFK=" + UnitsOfMeasureFK.ToString() + "&") +
+                "IsDebitDetailsPosted=" + IsDebitDetailsPosted.ToString() + "&" +
+                "IsCreditDetailsPosted=" + IsCreditDetailsPosted.ToString() + "&" +
+                (ReversalFK == null ? "" : withParents ? "GLTransReversalFK=" + GLTransReversalFK.ToStringUrlParameters(withParents) + "&" : "ReversalFK=" + ReversalFK.ToString() + "&") +
+                "IsMemo=" + IsMemo.ToString() + "&" +
+                "IsRecurring=" + IsRecurring.ToString() + "&" +
+                (CreatedBy == null ? "" : "CreatedBy=" + CreatedBy.ToString() + "&") +
+                (CreatedOn == null ? "" : "CreatedOn=" + CreatedOn.ToString() + "&") +
+                (UpdatedBy == null ? "" : "UpdatedBy=" + UpdatedBy.ToString() + "&") +
+                (UpdatedOn == null ? "" : "UpdatedOn=" + UpdatedOn.ToString() + "&") +
+                "IsDeleted=" + IsDeleted.ToString() + "&" +
+                "SysRowVersion=" + SysRowVersion.ToString() + "&" +
+                (string.IsNullOrEmpty(SysRef) ? "" : "SysRef=" + SysRef + "&") +
+                "";
+        }
+
+        public string ToStringUrl()
+        {
+            return (ToStringUrlParameters(withParents: false))
+                .Replace("?&", "").Replace("&", "");
+        }
+        [ForeignKey("ReversalFK"), InverseProperty("GLTransReversalFKs")]
+        public virtual GLTrans GLTransReversalFK
+        {
+            get
+            {
+                if (ReversalFK == null) return null;
+                else return _GLTransReversalFK ?? (_GLTransReversalFK = DTO.GLTrans_X(@"EntryID=" + ReversalFK.ToString())[0]);
+            }
+        }
+        public virtual async Task<ICollection<GLTrans>> GLTransReversalFKs(string sqlFilter = "")
+        {
+            return DTO.GLTrans_X(@"ReversalFK=" + this.EntryID);
+        }
+        public virtual async Task<ICollection<GLTransRecurring>> GLTransRecurringGLTransFKs(string sqlFilter = "")
+        {
+            return DTO.GLTransRecurring_X(@"GLTransFK=" + this.EntryID);
+        }
+        [ForeignKey("CurrencyFK"), InverseProperty("GLTransCurrencyFKs")]
+        public virtual Currency CurrencyCurrencyFK
+        {
+            get
+            {
+                if (CurrencyFK == null) return null;
+                else return _CurrencyCurrencyFK ?? (_CurrencyCurrencyFK = DTO.Currency_X(@"EntryID=" + CurrencyFK.ToString())[0]);
+            }
+        }
+        [ForeignKey("TransTypeFK"), InverseProperty("GLTransTransTypeFKs")]
+        public virtual TransType TransTypeTransTypeFK
+        {
+            get
+            {
+                if (TransTypeFK < 1) return null;
+                else return _TransTypeTransTypeFK ?? (_TransTypeTransTypeFK = DTO.TransType_X(@"EntryID=" + TransTypeFK.ToString())[0]);
+            }
+        }
+        [ForeignKey("AccountDebitFK"), InverseProperty("GLTransAccountDebitFKs")]
+        public virtual GLChart GLChartAccountDebitFK
+        {
+            get
+            {
+                if (AccountDebitFK < 1) return null;
+                else return _GLChartAccountDebitFK ?? (_GLChartAccountDebitFK = DTO.GLChart_X(@"GLChartID=" + AccountDebitFK.ToString())[0]);
+            }
+        }
+        [ForeignKey("AccountCreditFK"), InverseProperty("GLTransAccountCreditFKs")]
+        public virtual GLChart GLChartAccountCreditFK
+        {
+            get
+            {
+                if (AccountCreditFK < 1) return null;
+                else return _GLChartAccountCreditFK ?? (_GLChartAccountCreditFK = DTO.GLChart_X(@"GLChartID=" + AccountCreditFK.ToString())[0]);
+            }
+        }
+        [ForeignKey("JobFK"), InverseProperty("GLTransJobFKs")]
+        public virtual Job JobJobFK
+        {
+            get
+            {
+                if (JobFK == null) return null;
+                else return _JobJobFK ?? (_JobJobFK = DTO.Job_X(@"EntryID=" + JobFK.ToString())[0]);
+            }
+        }
+        [ForeignKey("UnitsOfMeasureFK"), InverseProperty("GLTransUnitsOfMeasureFKs")]
+        public virtual UnitsOfMeasure UnitsOfMeasureUnitsOfMeasureFK
+        {
+            get
+            {
+                if (UnitsOfMeasureFK == null) return null;
+                else return _UnitsOfMeasureUnitsOfMeasureFK ?? (_UnitsOfMeasureUnitsOfMeasureFK = DTO.UnitsOfMeasure_X(@"EntryID=" + UnitsOfMeasureFK.ToString())[0]);
+            }
+        }
+
+        public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
+        {
+            return
+                "SELECT * FROM " + SysDataSP +
+                ", " + Utils.GetSessionValue(Sessions.UserEntryID, "-1") +
+                ", " + Utils.GetSessionValue(Sessions.SessionID, "-1") +
+                ", " + Utils.valNull(search) +
+                ", " + pageNo.ToString(CultureInfo.InvariantCulture) +
+                ", " + pageSize.ToString(CultureInfo.InvariantCulture);
+        }
+        public static string RowFirst(int id, string search = "")
+        {
+            return
+                "SELECT * FROM " + SysDataSP +
+                ", " + Utils.GetSessionValue(Sessions.UserEntryID, "-1") +
+                ", " + Utils.GetSessionValue(Sessions.SessionID, "-1") +
+                ", " + Utils.valNull(search) +
+                ", " + id.ToString(CultureInfo.InvariantCulture);
+        }
+        public static string RowLast(int id, string search = "")
+        {
+            return
+                "SELECT * FROM " + SysDataSP +
+                ", " + Utils.GetSessionValue(Sessions.UserEntryID, "-1") +
+                ", " + Utils.GetSessionValue(Sessions.SessionID, "-1") +
+                ", " + Utils.valNull(search) +
+                ", " + id.ToString(CultureInfo.InvariantCulture);
+        }
+        public static string RowPrevious(int id, string search = "")
+        {
+            return
+                "SELECT * FROM " + SysDataSP +
+                ", " + Utils.GetSessionValue(Sessions.UserEntryID, "-1") +
+                ", " + Utils.GetSessionValue(Sessions.SessionID, "-1") +
+                ", " + Utils.valNull(search) +
+                ", " + id.ToString(CultureInfo.InvariantCulture);
+        }
+        public static string RowNext(int id, string search = "")
+        {
+            return
+                "SELECT * FROM " + SysDataSP +
+                ", " + Utils.GetSessionValue(Sessions.UserEntryID, "-1") +
+                ", " + Utils.GetSessionValue(Sessions.SessionID, "-1") +
+                ", " + Utils.valNull(search) +
+                ", " + id.ToString(CultureInfo.InvariantCulture);
+        }
+    } // GLTrans SQL-DTO Class
+} // ErpWeb.Services.Models

@@ -1,0 +1,197 @@
+namespace ErpWeb.Services.Models {
+    using System;
+    using System.ComponentModel.DataAnnotations;
+    using System.ComponentModel.DataAnnotations.Schema;
+    using System.Diagnostics;
+    using System.Diagnostics.CodeAnalysis;
+    using System.Dynamic;
+    using System.Net.Http;
+    using System.Web;
+    using System.Web.Mvc;
+    using System.Web.SessionState;
+    using System.Web.UI;
+    using System.Web.UI.HtmlControls;
+    using System.Web.UI.WebControls;
+    using ErpWeb.Data;
+    using ErpWeb.Models.MyModels;
+    using ErpWeb.Services.MyCode;
+    using ErpWeb.Services.Models;
+
+    
+    ///<Summary> GLTransRecurring
+    ///</Summary>
+    [Table(@"tbGLTransRecurring", Schema="dbo")]
+    public partial class GLTransRecurring {
+        
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private int _EntryID;
+        
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private int _GLTransFK;
+        
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private int _FrequencyFK;
+        
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private System.DateTime _StartDate;
+        
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private System.Nullable<System.DateTime> _StopDate;
+        
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private System.Nullable<System.DateTime> _LastPostedDate;
+        
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private System.Nullable<int> _CreatedBy;
+        
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private System.Nullable<System.DateTime> _CreatedOn;
+        
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private System.Nullable<int> _UpdatedBy;
+        
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private System.Nullable<System.DateTime> _UpdatedOn;
+        
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private bool _IsDeleted;
+        
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private long _SysRowVersion;
+        
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private string _SysRef;
+        
+        private static string _SelectSQL_Static = @"EXEC " + SysDataSP + @"@Model='GLTransRecurring' ";
+        
+		private GLTrans _GLTrans;
+        
+        private Frequency _Frequency;
+
+        
+        public string _ModelName {
+            get {
+                return "GLTransRecurring";
+            }
+        }
+        
+        public string _TableName {
+            get {
+                return "tbGLTransRecurring";
+            }
+        }
+        
+        public string _SelectSQL {
+            get {
+                return "EXEC " + SysDataSP + "@Model='GLTransRecurring'";
+            }
+        }
+        
+        
+        public override string ToString() {
+            return ToStringUrlParameters().Replace(",","&").Replace("{", "").Replace("}","");
+        }
+
+        public string ToStringJson(bool withParents = true) {
+            return ToStringUrlParameters(withParents).Replace(",","&").Replace("{", "").Replace(@"=", @":").Replace(@"&",@",").Replace(@"'",@"""");
+        }
+                
+        
+        public string ToStringUrlParameters(bool withParents=false) {
+            return "{" 
+             + (EntryID < 1 ? "" : "\"EntryID\":" + EntryID.ToString() + ",")
+             + (GLTransFK < 1 ? "" : (withParents) ? "\"GLTransFK\":" + GLTransGLTransFK.ToStringUrlParameters(withParents) + "," : "\"GLTransFK\":" + GLTransFK.ToString() + ",")
+             + (FrequencyFK < 1 ? "" : (withParents) ? "\"FrequencyFK\":" + FrequencyFrequencyFK.ToStringUrlParameters(withParents) + "," : "\"FrequencyFK\":" + FrequencyFK.ToString() + ",")
+             + "\"StartDate\":" + "\"" + StartDate.ToString() + "\"" + ","
+             + (StopDate == null? "" : "\"StopDate\":" + "\"" + StopDate.ToString() + "\"" + ",")
+             + (LastPostedDate == null? "" : "\"LastPostedDate\":" + "\"" + LastPostedDate.ToString() + "\"" + ",")
+             + (CreatedBy == null ? "" : "\"CreatedBy\":" + CreatedBy.ToString() + ",")
+             + (CreatedOn == null ? "" : "\"CreatedOn\":" + "\"" + CreatedOn.ToString() + "\"" + ",")
+             + (UpdatedBy == null ? "" : "\"UpdatedBy\":" + UpdatedBy.ToString() + ",")
+             + (UpdatedOn == null ? "" : "\"UpdatedOn\":" + "\"" + UpdatedOn.ToString() + "\"" + ",")
+             + "\"IsDeleted\":" + IsDeleted.ToString()
+             + ",\"SysRowVersion\":" + SysRowVersion.ToString() + ","
+             + (String.IsNullOrEmpty(SysRef) ? "" : "\"SysRef\":" + "\"" + SysRef + "\"" + ",")
+             + "}";
+        }
+        
+                        
+        public string ToStringUrl() {
+            return ToStringUrlParameters().Replace("{", "").Replace("}","").Replace(",","&");
+        }
+               
+                
+		
+		
+		[ForeignKey("GLTransFK")]
+		[InverseProperty("GLTransRecurringGLTransFKs")]
+		public virtual GLTrans GLTransGLTransFK {
+		    get  {
+		        if(GLTransFK < 1) { return null;}
+		        return _GLTrans ?? (_GLTrans = DTO.GLTrans_X("@EntryID=" + GLTransFK.ToString())[0]);
+		    }
+		}
+		
+						
+		[ForeignKey("FrequencyFK")]
+		[InverseProperty("GLTransRecurringFrequencyFKs")]
+		public virtual Frequency FrequencyFrequencyFK {
+		    get  {
+		        if(FrequencyFK < 1) { return null;}
+		        return _Frequency ?? (_Frequency = DTO.Frequency_X("@EntryID=" + FrequencyFK.ToString())[0]);
+		    }
+		}
+				
+        
+        
+        public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) {
+            return 
+                "EXEC " + SysDataSP 
+                + "@Model='GLTransRecurring',@Action='Select',@UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) 
+                + ",@SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)
+                + ",@Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) 
+                + ",@PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)
+                + ",@PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+        }
+        
+        
+        public static string RowFirst(int id, string search = "") {
+            return 
+                "EXEC " + SysDataSP 
+                + "@Model='GLTransRecurring',@Action='Select',@UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) 
+                + ",@SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)
+                + ",@Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) 
+                + ",@P_1=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);  
+        }
+        
+        
+        public static string RowLast(int id, string search = "") {
+            return     
+                "EXEC " + SysDataSP 
+                + "@Model='GLTransRecurring',@Action='Select',@UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) 
+                + ",@SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)
+                + ",@Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) 
+                + ",@P_2=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+        }
+        
+        
+        public static string RowPrevious(int id, string search = "") {
+            return 
+                "EXEC " + SysDataSP 
+                + "@Model='GLTransRecurring',@Action='Select',@UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) 
+                + ",@SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)
+                + ",@Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) 
+                + ",@P_3=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+        }
+        
+        
+        public static string RowNext(int id, string search = "") {
+            return 
+                "EXEC " + SysDataSP 
+                + "@Model='GLTransRecurring',@Action='Select',@UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) 
+                + ",@SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)
+                + ",@Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) 
+                + ",@P_4=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+        }
+    }
+}

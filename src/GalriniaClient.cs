@@ -1,0 +1,109 @@
+using System;
+using System.Linq;
+using System.Data.SqlClient;
+using System.Collections.Generic;
+using System.ComponentModel.DataAnnotations;
+using System.ComponentModel.DataAnnotations.Schema;
+using System.Dynamic;
+using System.Threading.Tasks;
+using Newtonsoft.Json.Linq;
+using ErpWeb.Services.MyCode;
+
+namespace ErpWeb.Services.Models
+{
+    [Table("tbGalriniaClient", Schema = "dbo")]
+    public partial class GalriniaClient
+    {
+        public static string SysDataSP { private get; set; } = "sp_GalriniaClient_Read_Data";
+        public GalriniaClient()
+        { }
+
+        public string _ModelName
+        {
+            get { return "GalriniaClient"; }
+        }
+
+        public string _TableName
+        {
+            get { return "tbGalriniaClient"; }
+        }
+
+        public string _SelectSQL
+        {
+            get { return "select * from dbo.tbGalriniaClient"; }
+        }
+
+        public override string ToString()
+        {
+            return ToStringUrlParameters(false)
+                .Replace("&", ", ")
+                .Replace(":{", "&")
+                .Replace("&", "");
+        }
+
+        public string ToStringJson(bool withParents = true)
+        {
+            return ToStringUrlParameters(withParents)
+                .Replace("&", ", ")
+                .Replace(":{", "&")
+                .Replace("=", "': '")
+                .Replace("&, ", "': {'")
+                .Replace(", ", "', '");
+        }
+
+        public string ToStringUrlParameters(bool withParents = false)
+        {
+            return "&"
+                + ((EntryID >= 1) ? "eId1=" + EntryID + "&" : "")
+                + ((string.IsNullOrEmpty(MainEmailAddress)) ? "" : "MainEmailAddress=" + MainEmailAddress + "&")
+                + ((string.IsNullOrEmpty(OtherEmails)) ? "" : "OtherEmails=" + OtherEmails + "&")
+                + ((string.IsNullOrEmpty(PhoneNumbers)) ? "" : "PhoneNumbers=" + PhoneNumbers + "&")
+                + ((CreatedBy == null) ? "" : "CreatedBy=" + CreatedBy + "&")
+                + ((CreatedOn == null) ? "" : "CreatedOn=" + CreatedOn + "&")
+                + ((UpdatedBy == null) ? "" : "UpdatedBy=" + UpdatedBy + "&")
+                + ((UpdatedOn == null) ? "" : "UpdatedOn=" + UpdatedOn + "&")
+                + "IsDeleted=" + IsDeleted.ToString() + "&"
+                + "SysRowVersion=" + SysRowVersion + "&"
+                + "";
+        }
+
+        public string ToStringUrl()
+        {
+            var x = ToStringUrlParameters(false).Replace("&", "");
+            return x;
+        }
+
+        
+        
+        public virtual async Task<ICollection<GalriniaClientProject>> GalriniaClientProjectGalriniaClientFKs(string sqlFilter="")
+        {
+            return await GalriniaClientProject.Get(sqlFilter + " and GalriniaClientFK = " + this.ID.ToString());
+        }
+        
+        public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
+        {
+            return "$exec " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", " + Utils.GetSessionValue(Sessions.SessionID, "1") + ", '" + Utils.valNull(search) + "', '" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + "', '" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+        }
+        
+        public static string RowFirst(int id, string search = "")
+        {
+            return "$exec " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", " + Utils.GetSessionValue(Sessions.SessionID, "1") + ", '" + Utils.valNull(search) + "', 'first', '" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+        }
+        
+        public static string RowLast(int id, string search = "")
+        {
+            return "$exec " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", " + Utils.GetSessionValue(Sessions.SessionID, "1") + ", '" + Utils.valNull(search) + "', 'last', '" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+        }
+        
+        public static string RowPrevious(int id, string search = "")
+        {
+            return "$exec " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", " + Utils.GetSessionValue(Sessions.SessionID, "1") + ", '" + Utils.valNull(search) + "', 'previous', '" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+        }
+        
+        public static string RowNext(int id, string search = "")
+        {
+            return "$exec " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", " + Utils.GetSessionValue(Sessions.SessionID, "1") + ", '" + Utils.valNull(search) + "', 'next', '" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+        }
+
+    }
+}

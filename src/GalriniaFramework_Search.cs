@@ -1,0 +1,36 @@
+using System.ComponentModel.DataAnnotations;
+using System.ComponentModel.DataAnnotations.Schema;
+
+namespace ErpWeb.Services.Models
+{
+	public partial class GalriniaFramework_Search
+	{
+		#region Properties
+		string _SysDataSP = "GalriniaFrameworksList";
+
+		public string SysDataSP
+		{
+			private get { return _SysDataSP; }
+			set { _SysDataSP = value; }
+		}
+		#endregion Properties
+
+		#region Methods
+		public string Search()
+		{
+			string sql_search = "";
+			sql_search
+				= "EXEC " + SysDataSP
+				+ " @sysUserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")
+				+ ",@sysSessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")
+				+ (EntryID_1 == null ? "" : ",@EntryID_1=" + MyCode.Utils.valNull(EntryID_1.ToString(), true))
+				+ (EntryID_2 == null ? "" : ",@EntryID_2=" + MyCode.Utils.valNull(EntryID_2.ToString(), true))
+				+ (FrameworkName_1 == null ? "" : ",@FrameworkName_1='" + MyCode.Utils.valNull(FrameworkName_1))
+			;
+
+            return sql_search;
+        }//method
+        #endregion Methods
+
+    }//class
+}//namespace

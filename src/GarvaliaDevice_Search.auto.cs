@@ -1,0 +1,73 @@
+// ------------------------------------
+// 2025.08.02 สร้างโดย เจนเนอเรเตอร์ วันที่ 2025/9/5 เวลา 14:44:44
+// (Tables.tbGarvaliaDevice) DevicesGarvaliaApi
+// ------------------------------------
+
+namespace ErpWeb.Services.Models
+{
+	using System.Data.Entity;
+	using ErpWeb.Services.MyCode;
+    using System.ComponentModel.DataAnnotations.Schema;
+    using System.ComponentModel.DataAnnotations;
+
+	
+	
+	public partial class GarvaliaDevice_Search
+	{
+			[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+	int? _EntryID_1;
+	[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+	string _DeviceID_1;
+	[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+	string _EmailAddress_1;
+	[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+	string _IpAddress_1;
+	[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+	string _DeviceFcmToken_1;
+	[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+	decimal? _Phone_1;
+	[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+	int? _EntryID_2;
+	[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+	string _DeviceID_2;
+	[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+	string _EmailAddress_2;
+	[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+	string _IpAddress_2;
+	[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+	string _DeviceFcmToken_2;
+	[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+	decimal? _Phone_2;
+	
+	string _SysDataSP = "sp_SysData";
+	
+	
+	public GarvaliaDevice_Search()
+	{
+	}
+
+
+
+	public string SysDataSP
+	{
+		private get { return _SysDataSP; }
+		set { _SysDataSP = value; }
+	}
+
+
+
+	public string Search()
+	{
+			return 
+			"EXEC " + SysDataSP + " " + 
+			MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + 
+			MyCode.Utils.GetSessionValue(Sessions.SessionID) + 
+			(EntryID_1 == null ? "" : ", " + MyCode.Utils.valNull(EntryID_1.ToString(), true))  + (EntryID_2 == null ? "" : ", " + MyCode.Utils.valNull(EntryID_2.ToString(), true)) + 
+			(DeviceID_1 == null ? "" : ", '" + MyCode.Utils.valNull(DeviceID_1, false)) + 
+			(EmailAddress_1 == null ? "" : ", '" + MyCode.Utils.valNull(EmailAddress_1, false)) + 
+			(IpAddress_1 == null ? "" : ", '" + MyCode.Utils.valNull(IpAddress_1, false)) + 
+			(DeviceFcmToken_1 == null ? "" : ", '" + MyCode.Utils.valNull(DeviceFcmToken_1, false)) + 
+			(Phone_1 == null ? "" : ", " + MyCode.Utils.valNull(Phone_1.ToString(), true))  + (Phone_2 == null ? "" : ", " + MyCode.Utils.valNull(Phone_2.ToString(), true));
+	}
+}
+}

@@ -1,0 +1,124 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel.DataAnnotations;
+using System.ComponentModel.DataAnnotations.Schema;
+using System.Globalization;
+using System.Linq;
+using System.Threading.Tasks;
+using System.Web.Mvc;
+using ErpWeb.Services.MyCode;
+
+namespace ErpWeb.Services.Models
+{
+    [Table("tbHealthInsurance", Schema = "dbo")]
+    public partial class HealthInsurance
+    {
+        static string SysDataSP = "SysData_HealthInsurance";
+
+        public string _ModelName { get { return "HealthInsurance"; } }
+        public string _TableName { get { return "tbHealthInsurance"; } }
+        public string _SelectSQL { get { return "select * from tbHealthInsurance"; } }
+
+        public override string ToString()
+        {
+            return ToStringUrlParameters().Replace("=True", "=1").Replace("=False", "=0").Replace("?", "");
+        }
+
+        public string ToStringJson(bool withParents = true)
+        {
+            return ToStringUrlParameters(withParents).Replace("=True", "=1").Replace("=False", "=0").Replace("&nullableprop=null", "")
+                                .Replace("?", "{").Replace("=", ":\"").Replace("&", "\",") + "\"}";
+        }
+
+        public string ToStringUrlParameters(bool withParents = false)
+        {
+            return "?"
+                + "EntryID" + "=" + (EntryID < 1 ? "" : EntryID.ToString())
+                + (BeneficiaryFK < 1 ? "" : withParents ? "&BeneficiaryFK" + "=" + "new=" + NoncorporateBeneficiaryFK.ToStringUrlParameters(withParents) : "&BeneficiaryFK" + "=" + BeneficiaryFK.ToString())
+                + (PayingCustomerFK < 1 ? "" : withParents ? "&PayingCustomerFK" + "=" + "new=" + CustomerPayingCustomerFK.ToStringUrlParameters(withParents) : "&PayingCustomerFK" + "=" + PayingCustomerFK.ToString())
+                + (InsuranceCompany < 1 ? "" : withParents ? "&InsuranceCompany" + "=" + "new=" + CustomerInsuranceCompany.ToStringUrlParameters(withParents) : "&InsuranceCompany" + "=" + InsuranceCompany.ToString())
+                + (HealthInsuranceTypeFK < 1 ? "" : withParents ? "&HealthInsuranceTypeFK" + "=" + "new=" + HealthInsuranceTypeHealthInsuranceTypeFK.ToStringUrlParameters(withParents) : "&HealthInsuranceTypeFK" + "=" + HealthInsuranceTypeFK.ToString())
+                + "&CoverageStartDate" + "=" + CoverageStartDate
+                + "&CoverageExpiryDate" + "=" + CoverageExpiryDate
+                + "&InsuranceRef" + "=" + (string.IsNullOrEmpty(InsuranceRef) ? "null" : InsuranceRef)
+                + (!BillDetailsFK.HasValue ? "" : withParents ? "&BillDetailsFK" + "=" + "new=" + BillDetailsBillDetailsFK.ToStringUrlParameters(withParents) : "&BillDetailsFK" + "=" + BillDetailsFK.ToString())
+                + "&CreatedBy" + "=" + (!CreatedBy.HasValue ? "null" : CreatedBy.ToString())
+                + "&CreatedOn" + "=" + (!CreatedOn.HasValue ? "null" : CreatedOn.ToString())
+                + "&UpdatedBy" + "=" + (!UpdatedBy.HasValue ? "null" : UpdatedBy.ToString())
+                + "&UpdatedOn" + "=" + (!UpdatedOn.HasValue ? "null" : UpdatedOn.ToString())
+                + "&IsDeleted" + "=" + IsDeleted
+                + "&SysRowVersion" + "=" + SysRowVersion
+                + "&SysRef" + "=" + (string.IsNullOrEmpty(SysRef) ? "null" : SysRef)
+                + "";
+        }
+        public string ToStringUrl()
+        { return ToStringUrlParameters().Replace("?", "").Replace("&nullableprop=null", ""); }
+
+        Noncorporate _NoncorporateBeneficiaryFK;
+        [InverseProperty("HealthInsuranceBeneficiaryFKs")]
+        [ForeignKey("BeneficiaryFK")]
+        public virtual Noncorporate NoncorporateBeneficiaryFK
+        { get { return BeneficiaryFK < 1 ? null : _NoncorporateBeneficiaryFK ?? (_NoncorporateBeneficiaryFK = DTO.Noncorporate_X("where EntryID = " + BeneficiaryFK.ToString())[0]); } }
+        Customer _CustomerPayingCustomerFK;
+        [InverseProperty("HealthInsurancePayingCustomerFKs")]
+        [ForeignKey("PayingCustomerFK")]
+        public virtual Customer CustomerPayingCustomerFK
+        { get { return PayingCustomerFK < 1 ? null : _CustomerPayingCustomerFK ?? (_CustomerPayingCustomerFK = DTO.Customer_X("where EntryID = " + PayingCustomerFK.ToString())[0]); } }
+        Customer _CustomerInsuranceCompany;
+
+        [InverseProperty("HealthInsuranceInsuranceCompanys")]
+        [ForeignKey("InsuranceCompany")]
+        public virtual Customer CustomerInsuranceCompany
+        { get { return InsuranceCompany < 1 ? null : _CustomerInsuranceCompany ?? (_CustomerInsuranceCompany = DTO.Customer_X("where EntryID = " + InsuranceCompany.ToString())[0]); } }
+        HealthInsuranceType _HealthInsuranceTypeHealthInsuranceTypeFK;
+        [InverseProperty("HealthInsuranceHealthInsuranceTypeFKs")]
+        [ForeignKey("HealthInsuranceTypeFK")]
+        public virtual HealthInsuranceType HealthInsuranceTypeHealthInsuranceTypeFK
+        { get { return HealthInsuranceTypeFK < 1 ? null : _HealthInsuranceTypeHealthInsuranceTypeFK ?? (_HealthInsuranceTypeHealthInsuranceTypeFK = DTO.HealthInsuranceType_X("where EntryID = " + HealthInsuranceTypeFK.ToString())[0]); } }
+        BillDetails _BillDetailsBillDetailsFK;
+        [ForeignKey("BillDetailsFK")]
+        [InverseProperty("HealthInsuranceBillDetailsFKs")]
+        public virtual BillDetails BillDetailsBillDetailsFK
+        { get { return !BillDetailsFK.HasValue ? null : _BillDetailsBillDetailsFK ?? (_BillDetailsBillDetailsFK = DTO.BillDetails_X("where EntryID = " + BillDetailsFK.ToString())[0]); } }
+
+        public virtual async Task<ICollection<PatientAdmission>> PatientAdmissionHealthInsuranceFKs(string sqlFilter = "")
+        { return await DTO.PatientAdmission_X("where HealthInsuranceFK = " + EntryID.ToString() + " " + sqlFilter); }
+
+        public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
+        {
+            return Properties.Resources.DbCommon_CONNECTIONSTRING + SysDataSP + " @CompanyFk=" + Utils.GetSessionValue(Sessions.UserEntryID)
+                      + ", @JsonUser=" + Utils.GetSessionValue(Sessions.SessionID)
+                      + ", @search=" + Utils.valNull(search)
+                      + ", @pageNo=" + pageNo.ToString(CultureInfo.InvariantCulture)
+                      + ", @pageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
+        }
+        public static string RowFirst(int id, string search = "")
+        {
+            return Properties.Resources.DbCommon_CONNECTIONSTRING + SysDataSP + " @CompanyFk=" + Utils.GetSessionValue(Sessions.UserEntryID)
+                      + ", @JsonUser=" + Utils.GetSessionValue(Sessions.SessionID)
+                      + ", @search=" + Utils.valNull(search)
+                      + ", @id=" + id.ToString(CultureInfo.InvariantCulture);
+        }
+        public static string RowLast(int id, string search = "")
+        {
+            return Properties.Resources.DbCommon_CONNECTIONSTRING + SysDataSP + " @CompanyFk=" + Utils.GetSessionValue(Sessions.UserEntryID)
+                      + ", @JsonUser=" + Utils.GetSessionValue(Sessions.SessionID)
+                      + ", @search=" + Utils.valNull(search)
+                      + ", @id=" + id.ToString(CultureInfo.InvariantCulture);
+        }
+        public static string RowPrevious(int id, string search = "")
+        {
+            return Properties.Resources.DbCommon_CONNECTIONSTRING + SysDataSP + " @CompanyFk=" + Utils.GetSessionValue(Sessions.UserEntryID)
+                      + ", @JsonUser=" + Utils.GetSessionValue(Sessions.SessionID)
+                      + ", @search=" + Utils.valNull(search)
+                      + ", @id=" + id.ToString(CultureInfo.InvariantCulture);
+        }
+        public static string RowNext(int id, string search = "")
+        {
+            return Properties.Resources.DbCommon_CONNECTIONSTRING + SysDataSP + " @CompanyFk=" + Utils.GetSessionValue(Sessions.UserEntryID)
+                      + ", @JsonUser=" + Utils.GetSessionValue(Sessions.SessionID)
+                      + ", @search=" + Utils.valNull(search)
+                      + ", @id=" + id.ToString(CultureInfo.InvariantCulture);
+        }
+    }
+}

@@ -1,0 +1,178 @@
+using Newtonsoft.Json;
+using System.ComponentModel.DataAnnotations;
+using System.ComponentModel.DataAnnotations.Schema;
+using ErpWeb.Services.MyCode;
+
+namespace ErpWeb.Services.Models
+{
+    [Table("tbHealthInsurancePayments", Schema = "dbo")]
+    public partial class HealthInsurancePayments
+    {
+        private HealthInsurance _HealthInsuranceHealthInsuranceFK;
+        private BankAccount _BankAccountBankAccountFK;
+        private Currency _CurrencyCurrencyFK;
+        private Customer _CustomerPaidBy;
+
+        [InverseProperty("HealthInsurancePaymentsHealthInsuranceFKs")]
+        [ForeignKey(nameof(HealthInsuranceFK))]
+        public virtual HealthInsurance HealthInsuranceHealthInsuranceFK
+        {
+            get
+            {
+                if (_HealthInsuranceHealthInsuranceFK == null)
+                    _HealthInsuranceHealthInsuranceFK = DTO.HealthInsurance("EntryID=" + HealthInsuranceFK.ToString()).Result[0];
+                return _HealthInsuranceHealthInsuranceFK;
+            }
+        }
+
+        [ForeignKey(nameof(BankAccountFK))]
+        [InverseProperty("HealthInsurancePaymentsBankAccountFKs")]
+        public virtual BankAccount BankAccountBankAccountFK
+        {
+            get
+            {
+                if (_BankAccountBankAccountFK == null)
+                    _BankAccountBankAccountFK = DTO.BankAccount("EntryID=" + BankAccountFK.ToString()).Result[0];
+                return _BankAccountBankAccountFK;
+            }
+        }
+
+        [ForeignKey(nameof(CurrencyFK))]
+        [InverseProperty("HealthInsurancePaymentsCurrencyFKs")]
+        public virtual Currency CurrencyCurrencyFK
+        {
+            get
+            {
+                if (_CurrencyCurrencyFK == null)
+                    _CurrencyCurrencyFK = DTO.Currency("EntryID=" + CurrencyFK.ToString()).Result[0];
+                return _CurrencyCurrencyFK;
+            }
+        }
+
+        [InverseProperty("HealthInsurancePaymentsPaidBys")]
+        [ForeignKey(nameof(PaidBy))]
+        public virtual Customer CustomerPaidBy
+        {
+            get
+            {
+                if (_CustomerPaidBy == null)
+                    _CustomerPaidBy = DTO.Customer("EntryID=" + PaidBy.ToString()).Result[0];
+                return _CustomerPaidBy;
+            }
+        }
+
+        public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
+        {
+            return "EXEC " + SysDataSP +
+                "'" + Utils.GetSessionValue(Sessions.UserEntryID, "") +
+                "', '" + Utils.GetSessionValue(Sessions.SessionID, "") +
+                "', '" + Utils.valNull(search) +
+                "', " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) +
+                ", " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+        }
+
+        public static string RowFirst(int id, string search = "")
+        {
+            return "EXEC " + SysDataSP +
+                "'" + Utils.GetSessionValue(Sessions.UserEntryID, "") +
+                "', '" + Utils.GetSessionValue(Sessions.SessionID, "") +
+                "', '" + Utils.valNull(search) +
+                "', 1, -" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+        }
+
+        public static string RowLast(int id, string search = "")
+        {
+            return "EXEC " + SysDataSP +
+                "'" + Utils.GetSessionValue(Sessions.UserEntryID, "") +
+                "', '" + Utils.GetSessionValue(Sessions.SessionID, "") +
+                "', '" + Utils.valNull(search) +
+                "', -1, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+        }
+
+        public static string RowPrevious(int id, string search = "")
+        {
+            return "EXEC " + SysDataSP +
+                "'" + Utils.GetSessionValue(Sessions.UserEntryID, "") +
+                "', '" + Utils.GetSessionValue(Sessions.SessionID, "") +
+                "', '" + Utils.valNull(search) +
+                "', 1, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+        }
+
+        public static string RowNext(int id, string search = "")
+        {
+            return "EXEC " + SysDataSP +
+                "'" + Utils.GetSessionValue(Sessions.UserEntryID, "") +
+                "', '" + Utils.GetSessionValue(Sessions.SessionID, "") +
+                "', '" + Utils.valNull(search) +
+                "', 2, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+        }
+
+        [JsonIgnore]
+        [NotMapped]
+        public string _ModelName
+        {
+            get
+            {
+                return "HealthInsurancePayments";
+            }
+        }
+
+        [JsonIgnore]
+        [NotMapped]
+        public string _TableName
+        {
+            get
+            {
+                return "tbHealthInsurancePayments";
+            }
+        }
+
+        [JsonIgnore]
+        [NotMapped]
+        public string _SelectSQL
+        {
+            get
+            {
+                return @"SELECT * 
+                        FROM dbo.tbHealthInsurancePayments ";
+            }
+        }
+
+        private static string PrivateSqlFilter = "";
+    }
+
+    public partial class HealthInsurancePayments_Search
+    {
+        private string PrivateSqlFilter = "";
+
+        public HealthInsurancePayments_Search()
+        {
+        }
+
+        public string Search()
+        {
+            return "EXEC " + SysDataSP +
+                "'" + Utils.GetSessionValue(Sessions.UserEntryID, "") +
+                "', '" + Utils.GetSessionValue(Sessions.SessionID, "") +
+                "', @EntryID1 = '" + Utils.valNull(EntryID_1.ToString(), true) +
+                "', @EntryID2 = '" + Utils.valNull(EntryID_2.ToString(), true) +
+                "', @HealthInsuranceFK1 = '" + Utils.valNull(HealthInsuranceFK_1.ToString(), true) +
+                "', @HealthInsuranceFK2 = '" + Utils.valNull(HealthInsuranceFK_2.ToString(), true) +
+                "', @TransDate1 = '" + Utils.valNull(Utils.ToDateString(TransDate_1)) +
+                "', @TransDate2 = '" + Utils.valNull(Utils.ToDateString(TransDate_2)) +
+                "', @ValueDate1 = '" + Utils.valNull(Utils.ToDateString(ValueDate_1)) +
+                "', @ValueDate2 = '" + Utils.valNull(Utils.ToDateString(ValueDate_2)) +
+                "', @BankAccountFK1 = '" + Utils.valNull(BankAccountFK_1.ToString(), true) +
+                "', @BankAccountFK2 = '" + Utils.valNull(BankAccountFK_2.ToString(), true) +
+                "', @Amount1 = '" + Utils.valNull(Amount_1.ToString(), true) +
+                "', @Amount2 = '" + Utils.valNull(Amount_2.ToString(), true) +
+                "', @PaymentRef = N'" + Utils.valNull(PaymentRef_1, false) +
+                "', @ReceiptRef = N'" + Utils.valNull(ReceiptRef_1, false) +
+                "', @CurrencyFK1 = '" + Utils.valNull(CurrencyFK_1.ToString(), true) +
+                "', @CurrencyFK2 = '" + Utils.valNull(CurrencyFK_2.ToString(), true) +
+                "', @PaidBy1 = '" + Utils.valNull(PaidBy_1.ToString(), true) +
+                "', @PaidBy2 = '" + Utils.valNull(PaidBy_2.ToString(), true) +
+            "";
+        }
+    }
+}

@@ -1,0 +1,42 @@
+using System;
+using System.ComponentModel.DataAnnotations;
+using System.ComponentModel.DataAnnotations.Schema;
+using ErpWeb.Services.MyCode;
+
+namespace ErpWeb.Services.Models {
+	public partial class Holidays_Search {
+		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+		private int? _EntryID_1;
+		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+		private DateTime? _Holiday_1;
+		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+		private string _Notes_1;
+		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+		private bool? _IsRecurring_1;
+		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+		private int? _EntryID_2;
+		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+		private DateTime? _Holiday_2;
+		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+		private string _Notes_2;
+		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+		private bool? _IsRecurring_2;
+		private string _SysDataSP = "Services_Holidays";
+
+		public Holidays_Search() { }
+
+		public string Search() {
+			return "EXEC " + SysDataSP
+				+ " @UserEntryID=" + Utils.GetSessionValue(MyCode.Sessions.UserEntryID, "")
+				+ ",@SessionID=" + Utils.GetSessionValue(MyCode.Sessions.SessionID, "")
+				+ (!EntryID_1.HasValue ? "" : ",@EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true))
+				+ (!EntryID_2.HasValue ? "" : ",@EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true))
+				+ (!Holiday_1.HasValue ? "" : ",@Holiday_1=" + Utils.valNull(Utils.ToDateString(Holiday_1)))
+				+ (!Holiday_2.HasValue ? "" : ",@Holiday_2=" + Utils.valNull(Utils.ToDateString(Holiday_2)))
+				+ (Notes_1 == null ? "" : ",@Notes_1=" + Utils.valNull(this.Notes_1, false))
+				+ (!IsRecurring_1.HasValue ? "" : ",@IsRecurring_1=" + Utils.valNull(IsRecurring_1.ToString(), true))
+
+			;
+		}
+	}
+}

@@ -1,0 +1,209 @@
+using ErpWeb.Services.Models;
+using System;
+using System.Data.Common;
+using System.ComponentModel.DataAnnotations;
+using ErpWeb.Services.MyCode.Info;
+using ErpWeb.Services.MyCode.BL;
+using ErpWeb.Services.MyCode;
+using ErpWeb.Services.Models;
+using System.Data.SqlClient;
+
+namespace ErpWeb.Services.Models
+{
+    public class HotelAmenity_Search
+    {
+        public HotelAmenity_Search()
+        {
+        }
+        [Display(Name = "EntryID")]
+        [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
+        public Nullable<int> EntryID_1 { get; set; }
+
+        [Display(Name = "HotelFK")]
+        [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
+        public Nullable<int> HotelFK_1 { get; set; }
+
+        [Display(Name = "AmenityFK")]
+        [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
+        public Nullable<int> AmenityFK_1 { get; set; }
+
+        [Display(Name = "Capacity")]
+        [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
+        public Nullable<int> Capacity_1 { get; set; }
+
+        [Display(Name = "DateSupplied")]
+        [DisplayFormat(DataFormatString = "{0:dd-MMM-yyyy}", ApplyFormatInEditMode = true)]
+        [DataType(DataType.Date)]
+        public Nullable<DateTime> DateSupplied_1 { get; set; }
+
+        [Display(Name = "DateRemoved")]
+        [DisplayFormat(DataFormatString = "{0:dd-MMM-yyyy}", ApplyFormatInEditMode = true)]
+        [DataType(DataType.Date)]
+        public Nullable<DateTime> DateRemoved_1 { get; set; }
+
+        [Display(Name = "Notes")]
+        [MaxLength(250)]
+        public string Notes_1 { get; set; }
+
+        [Display(Name = "Quantity")]
+        [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
+        public Nullable<int> Quantity_1 { get; set; }
+
+        [Display(Name = "NameOrSerialNo")]
+        [MaxLength(150)]
+        public string NameOrSerialNo_1 { get; set; }
+
+        [Display(Name = "IsRoomAmenity")]
+        public Nullable<bool> IsRoomAmenity_1 { get; set; }
+
+        [Display(Name = "HourlyRate")]
+        [DataType(DataType.Currency)]
+        [DisplayFormat(DataFormatString = "{0:0.00}", ApplyFormatInEditMode = true)]
+        public Nullable<decimal> HourlyRate_1 { get; set; }
+
+        [Display(Name = "DailyRate")]
+        [DataType(DataType.Currency)]
+        [DisplayFormat(DataFormatString = "{0:0.00}", ApplyFormatInEditMode = true)]
+        public Nullable<decimal> DailyRate_1 { get; set; }
+
+        [Display(Name = "WeeklyRate")]
+        [DataType(DataType.Currency)]
+        [DisplayFormat(DataFormatString = "{0:0.00}", ApplyFormatInEditMode = true)]
+        public Nullable<decimal> WeeklyRate_1 { get; set; }
+
+        [Display(Name = "MonthlyRate")]
+        [DataType(DataType.Currency)]
+        [DisplayFormat(DataFormatString = "{0:0.00}", ApplyFormatInEditMode = true)]
+        public Nullable<decimal> MonthlyRate_1 { get; set; }
+
+        [Display(Name = "AnnualRate")]
+        [DataType(DataType.Currency)]
+        [DisplayFormat(DataFormatString = "{0:0.00}", ApplyFormatInEditMode = true)]
+        public Nullable<decimal> AnnualRate_1 { get; set; }
+
+        [Display(Name = "MinimumHours")]
+        [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
+        public Nullable<int> MinimumHours_1 { get; set; }
+
+        [Display(Name = "EntryID")]
+        [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
+        [GenericCompare(CompareToPropertyName = "EntryID_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
+        public Nullable<int> EntryID_2 { get; set; }
+
+        [Display(Name = "HotelFK")]
+        [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
+        [GenericCompare(CompareToPropertyName = "HotelFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
+        public Nullable<int> HotelFK_2 { get; set; }
+
+        [Display(Name = "AmenityFK")]
+        [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
+        [GenericCompare(CompareToPropertyName = "AmenityFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
+        public Nullable<int> AmenityFK_2 { get; set; }
+
+        [Display(Name = "Capacity")]
+        [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
+        [GenericCompare(CompareToPropertyName = "Capacity_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
+        public Nullable<int> Capacity_2 { get; set; }
+
+        [Display(Name = "DateSupplied")]
+        [DisplayFormat(DataFormatString = "{0:dd-MMM-yyyy}", ApplyFormatInEditMode = true)]
+        [DataType(DataType.Date)]
+        [GenericCompare(CompareToPropertyName = "DateSupplied_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
+        public Nullable<DateTime> DateSupplied_2 { get; set; }
+
+        [Display(Name = "DateRemoved")]
+        [DisplayFormat(DataFormatString = "{0:dd-MMM-yyyy}", ApplyFormatInEditMode = true)]
+        [DataType(DataType.Date)]
+        [GenericCompare(CompareToPropertyName = "DateRemoved_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
+        public Nullable<DateTime> DateRemoved_2 { get; set; }
+
+        [Display(Name = "Notes")]
+        [MaxLength(250)]
+        public string Notes_2 { get; set; }
+
+        [Display(Name = "Quantity")]
+        [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
+        [GenericCompare(CompareToPropertyName = "Quantity_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
+        public Nullable<int> Quantity_2 { get; set; }
+
+        [Display(Name = "NameOrSerialNo")]
+        [MaxLength(150)]
+        public string NameOrSerialNo_2 { get; set; }
+
+        [Display(Name = "IsRoomAmenity")]
+        public Nullable<bool> IsRoomAmenity_2 { get; set; }
+
+        [Display(Name = "HourlyRate")]
+        [DataType(DataType.Currency)]
+        [DisplayFormat(DataFormatString = "{0:0.00}", ApplyFormatInEditMode = true)]
+        [GenericCompare(CompareToPropertyName = "HourlyRate_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
+        public Nullable<decimal> HourlyRate_2 { get; set; }
+
+        [Display(Name = "DailyRate")]
+        [DataType(DataType.Currency)]
+        [DisplayFormat(DataFormatString = "{0:0.00}", ApplyFormatInEditMode = true)]
+        [GenericCompare(CompareToPropertyName = "DailyRate_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
+        public Nullable<decimal> DailyRate_2 { get; set; }
+
+        [Display(Name = "WeeklyRate")]
+        [DataType(DataType.Currency)]
+        [DisplayFormat(DataFormatString = "{0:0.00}", ApplyFormatInEditMode = true)]
+        [GenericCompare(CompareToPropertyName = "WeeklyRate_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
+        public Nullable<decimal> WeeklyRate_2 { get; set; }
+
+        [Display(Name = "MonthlyRate")]
+        [DataType(DataType.Currency)]
+        [DisplayFormat(DataFormatString = "{0:0.00}", ApplyFormatInEditMode = true)]
+        [GenericCompare(CompareToPropertyName = "MonthlyRate_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
+        public Nullable<decimal> MonthlyRate_2 { get; set; }
+
+        [Display(Name = "AnnualRate")]
+        [DataType(DataType.Currency)]
+        [DisplayFormat(DataFormatString = "{0:0.00}", ApplyFormatInEditMode = true)]
+        [GenericCompare(CompareToPropertyName = "AnnualRate_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
+        public Nullable<decimal> AnnualRate_2 { get; set; }
+
+        [Display(Name = "MinimumHours")]
+        [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
+        [GenericCompare(CompareToPropertyName = "MinimumHours_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
+        public Nullable<int> MinimumHours_2 { get; set; }
+
+        string _SysDataSP = ("HHHIIIII");
+        public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
+
+        public string Search()
+        {
+            string Search_SPname = Common.HotelAmenitySpHelper.Get_HotelAmenity_SP + SysDataSP;
+            return (Search_SPname + " " + MyCode.Utils.GetSessionValue(AppCodes.Sessions.UserEntryID, "") + "," + MyCode.Utils.GetSessionValue(AppCodes.Sessions.SessionID, "") +
+                (EntryID_1.HasValue ? "," + MyCode.Utils.valNull(EntryID_1.ToString(), true) : "") +
+                (EntryID_2.HasValue ? "," + MyCode.Utils.valNull(EntryID_2.ToString(), true) : "") +
+                (HotelFK_1.HasValue ? "," + MyCode.Utils.valNull(HotelFK_1.ToString(), true) : "") +
+                (HotelFK_2.HasValue ? "," + MyCode.Utils.valNull(HotelFK_2.ToString(), true) : "") +
+                (AmenityFK_1.HasValue ? "," + MyCode.Utils.valNull(AmenityFK_1.ToString(), true) : "") +
+                (AmenityFK_2.HasValue ? "," + MyCode.Utils.valNull(AmenityFK_2.ToString(), true) : "") +
+                (Capacity_1.HasValue ? "," + MyCode.Utils.valNull(Capacity_1.ToString(), true) : "") +
+                (Capacity_2.HasValue ? "," + MyCode.Utils.valNull(Capacity_2.ToString(), true) : "") +
+                (DateSupplied_1.HasValue ? "," + MyCode.Utils.valNull(MyCode.Utils.ToDateString(DateSupplied_1)) : "") +
+                (DateSupplied_2.HasValue ? "," + MyCode.Utils.valNull(MyCode.Utils.ToDateString(DateSupplied_2)) : "") +
+                (DateRemoved_1.HasValue ? "," + MyCode.Utils.valNull(MyCode.Utils.ToDateString(DateRemoved_1)) : "") +
+                (DateRemoved_2.HasValue ? "," + MyCode.Utils.valNull(MyCode.Utils.ToDateString(DateRemoved_2)) : "") +
+                (Notes_1 != null ? "," + MyCode.Utils.valNull(Notes_1, false) : "") +
+                (Quantity_1.HasValue ? "," + MyCode.Utils.valNull(Quantity_1.ToString(), true) : "") +
+                (Quantity_2.HasValue ? "," + MyCode.Utils.valNull(Quantity_2.ToString(), true) : "") +
+                (NameOrSerialNo_1 != null ? "," + MyCode.Utils.valNull(NameOrSerialNo_1, false) : "") +
+                (IsRoomAmenity_1.HasValue ? "," + MyCode.Utils.valNull(IsRoomAmenity_1.ToString(), true) : "") +
+                (HourlyRate_1.HasValue ? "," + MyCode.Utils.valNull(HourlyRate_1.ToString(), true) : "") +
+                (HourlyRate_2.HasValue ? "," + MyCode.Utils.valNull(HourlyRate_2.ToString(), true) : "") +
+                (DailyRate_1.HasValue ? "," + MyCode.Utils.valNull(DailyRate_1.ToString(), true) : "") +
+                (DailyRate_2.HasValue ? "," + MyCode.Utils.valNull(DailyRate_2.ToString(), true) : "") +
+                (WeeklyRate_1.HasValue ? "," + MyCode.Utils.valNull(WeeklyRate_1.ToString(), true) : "") +
+                (WeeklyRate_2.HasValue ? "," + MyCode.Utils.valNull(WeeklyRate_2.ToString(), true) : "") +
+                (MonthlyRate_1.HasValue ? "," + MyCode.Utils.valNull(MonthlyRate_1.ToString(), true) : "") +
+                (MonthlyRate_2.HasValue ? "," + MyCode.Utils.valNull(MonthlyRate_2.ToString(), true) : "") +
+                (AnnualRate_1.HasValue ? "," + MyCode.Utils.valNull(AnnualRate_1.ToString(), true) : "") +
+                (AnnualRate_2.HasValue ? "," + MyCode.Utils.valNull(AnnualRate_2.ToString(), true) : "") +
+                (MinimumHours_1.HasValue ? "," + MyCode.Utils.valNull(MinimumHours_1.ToString(), true) : "") +
+                (MinimumHours_2.HasValue ? "," + MyCode.Utils.valNull(MinimumHours_2.ToString(), true) : ""));
+        }
+    }
+}

@@ -1,0 +1,114 @@
+using ErpWeb.Services.MyCode;
+using System;
+using System.Collections.Generic;
+using System.ComponentModel.DataAnnotations.Schema;
+using System.Data.SqlClient;
+using System.Threading.Tasks;
+using Newtonsoft.Json;
+
+namespace ErpWeb.Services.Models
+{
+	[Table("tbIncorporationType", Schema = "dbo")]
+	public partial class IncorporationType
+	{
+		public string _ModelName { get { return "IncorporationType";}}
+		public string _TableName { get { return "tbIncorporationType";}}
+		public string _SelectSQL { get { return "SELECT * FROM fnIncorporationType()";}}
+
+		#region Code
+		/// <summary>
+		/// Output in format that could be used in URL parameters
+		/// </summary>
+		public override string ToString()
+		{
+			return ToStringUrlParameters().Replace(Utils.crlf, "^n").Replace(Utils.cr, "^n").Replace(Utils.and, "");
+		}
+
+        /// <summary>
+        /// Output in Json that could be used in URL parameters
+        /// </summary>
+        public string ToStringJson(bool withParents = true)
+        {
+            return ToStringUrlParameters(withParents).Replace(Utils.crlf, "^n").Replace(Utils.cr, "^n").Replace("\"", "^d").Replace("'", "^q").Replace("\\", "^b");
+        }
+
+        /// <summary>
+        /// Output in format that could be used in URL parameters
+        /// </summary>
+        public string ToStringUrlParameters(bool withParents = false)
+		{
+			return Utils.and + "EntryID=" + ( 1 > EntryID ? "null" : EntryID + Utils.and) + "IncorporationTypeName=" + (string.IsNullOrEmpty(IncorporationTypeName) ? "null" : ( IncorporationTypeName + Utils.and)) + "CreatedBy=" + (!CreatedBy.HasValue ? "null" : CreatedBy + Utils.and) + "CreatedOn=" + (!CreatedOn.HasValue ? "null" :  CreatedOn + Utils.and) + "UpdatedBy=" + (!UpdatedBy.HasValue ? "null" : UpdatedBy + Utils.and) + "UpdatedOn=" + (!UpdatedOn.HasValue ? "null" :  UpdatedOn + Utils.and) + "IsDeleted=" + IsDeleted + Utils.and + "SysRowVersion=" + SysRowVersion + Utils.and + "CacPrefix=" + (string.IsNullOrEmpty(CacPrefix) ? "null" : ( CacPrefix + Utils.and)) + "";
+		}
+
+        /// <summary>
+        /// Output in format that could be used in URL parameters
+        /// </summary>
+        public string ToStringUrl()
+        {
+            return ToStringUrlParameters().Replace(Utils.and, "").Replace(Utils.and, "");
+        }
+
+        #endregion
+
+        #region referencing
+		public virtual async Task<ICollection<CacCompany>> CacCompanyIncorporationTypeFKs(string sqlFilter = "")
+		{
+			return await CacCompany.SelectWhereAsync(Utils._db0R, (Utils._db0C ? $"CONVERT({Utils.cs1024}, CacCompanyName) COLLATE DATABASE_DEFAULT" : "CacCompanyName") + $" COLLATE DATABASE_DEFAULT LIKE CONCAT({Utils.cs10}, @0, {Utils.cs10})" + sqlFilter + Utils.RightOrderBy, SqlParam.PrepareSqlParam(EntryID));
+		}
+
+		public virtual async Task<ICollection<CacNameReservationAppn>> CacNameReservationAppnIncorporationTypeFKs(string sqlFilter = "")
+		{
+			return await CacNameReservationAppn.SelectWhereAsync(Utils._db0R, (Utils._db0C ? $"CONVERT({Utils.cs1024}, ProposedCompanyName) COLLATE DATABASE_DEFAULT" : "ProposedCompanyName") + $" COLLATE DATABASE_DEFAULT LIKE CONCAT({Utils.cs10}, @0, {Utils.cs10})" + sqlFilter + Utils.RightOrderBy, SqlParam.PrepareSqlParam(EntryID));
+		}
+
+		public virtual async Task<ICollection<CacRegistrationAppn>> CacRegistrationAppnIncorporationTypeFKs(string sqlFilter = "")
+		{
+			return await CacRegistrationAppn.SelectWhereAsync(Utils._db0R, (Utils._db0C ? $"CONVERT({Utils.cs1024}, ApprovedCompanyName) COLLATE DATABASE_DEFAULT" : "ApprovedCompanyName") + $" COLLATE DATABASE_DEFAULT LIKE CONCAT({Utils.cs10}, @0, {Utils.cs10})" + sqlFilter + Utils.RightOrderBy, SqlParam.PrepareSqlParam(EntryID));
+		}
+
+		public virtual async Task<ICollection<Corporate>> CorporateIncorporationTypeFKs(string sqlFilter = "")
+		{
+			return await Corporate.SelectWhereAsync(Utils._db0R, (Utils._db0C ? $"CONVERT({Utils.cs1024}, CacCompanyName) COLLATE DATABASE_DEFAULT" : "CacCompanyName") + $" COLLATE DATABASE_DEFAULT LIKE CONCAT({Utils.cs10}, @0, {Utils.cs10})" + sqlFilter + Utils.RightOrderBy, SqlParam.PrepareSqlParam(EntryID));
+		}
+
+		#endregion
+
+        public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
+        {
+            return " EXEC " + SysDataSP + " @EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ", @SearchText=" + Utils.valNull(search) + ", @PageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+        }
+
+        public static string RowFirst(int id, string search = "")
+        {
+            return " EXEC " + SysDataSP + " @EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ", @SearchText=" + Utils.valNull(search) + ",  @Current_EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+        }
+
+        public static string RowLast(int id, string search = "")
+        {
+            return " EXEC " + SysDataSP + " @EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ", @SearchText=" + Utils.valNull(search) + ",  @Current_EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+        }
+
+        public static string RowPrevious(int id, string search = "")
+        {
+            return " EXEC " + SysDataSP + " @EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ", @SearchText=" + Utils.valNull(search) + ",  @Current_EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+        }
+
+        public static string RowNext(int id, string search = "")
+        {
+            return " EXEC " + SysDataSP + " @EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ", @SearchText=" + Utils.valNull(search) + ",  @Current_EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+        }
+    }
+
+	public partial class IncorporationType_Search
+	{
+        public IncorporationType_Search()
+		{
+
+		}
+
+		public string Search()
+		{
+			return " EXEC " + SysDataSP + " @EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ((null != EntryID_1) ? (",	@EntryID_1=" + Utils.valNull(EntryID_1.ToString())) : "") + ((null != EntryID_2) ? (",	@EntryID_2=" + Utils.valNull(EntryID_2.ToString())) : "") + ((null != IncorporationTypeName_1) ? (",	@IncorporationTypeName_1=" + Utils.TwoPipes + Utils.valNull(IncorporationTypeName_1, addQuotes: false)) : "") + ((null != CacPrefix_1) ? (",	@CacPrefix_1=" + Utils.TwoPipes + Utils.valNull(CacPrefix_1, addQuotes: false)) : "") + "";
+		}
+	}
+}

@@ -1,0 +1,37 @@
+using System;
+using System.ComponentModel.DataAnnotations;
+using System.ComponentModel.DataAnnotations.Schema;
+using System.Data.SqlClient;
+using System.Net.Http;
+using Newtonsoft.Json;
+using ErpWeb.Services.MyCode;
+
+namespace ErpWeb.Services.Models
+{
+	public class InspectionType_Search
+	{
+        public int? EntryID_1 { get; set; }
+        public string InspectionTypeName_1 { get; set; }
+        public int? EntryID_2 { get; set; }
+        public string InspectionTypeName_2 { get; set; }
+
+        private string _SysDataSP = "";
+        private string SysDataSP { get { return _SysDataSP; } }
+
+        public InspectionType_Search() { }
+
+        public string Search()
+        {
+            string sql = ""
+            + " exec " + SysDataSP + " @Action = 'SEARCH'"
+            + ", @UserEntryID = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Sessions.UserEntryID, "0") + "'"
+            + ", @SessionID = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Sessions.SessionID, "0") + "'"
+            + (!EntryID_1.HasValue ? "" : ", @EntryID_1 = " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true))
+            + (!EntryID_2.HasValue ? "" : ", @EntryID_2 = " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true))
+            + (InspectionTypeName_1 == null ? "" : ", @InspectionTypeName_1 = " + ErpWeb.Services.MyCode.Utils.valNull(InspectionTypeName_1, false))
+            ;
+            return sql;
+        }
+		
+	}
+}

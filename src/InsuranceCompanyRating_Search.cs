@@ -1,0 +1,78 @@
+namespace ErpWeb.Services.Models
+{
+    public class InsuranceCompanyRating_Search
+    {
+        [System.ComponentModel.DataAnnotations.Display(Name = "EntryID")]
+		[System.ComponentModel.DataAnnotations.RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
+        public int? EntryID_1 { get; set; }
+
+        [System.ComponentModel.DataAnnotations.Display(Name = "InsuranceCompanyFK")]
+		[System.ComponentModel.DataAnnotations.RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
+        public int? InsuranceCompanyFK_1 { get; set; }
+
+        [System.ComponentModel.DataAnnotations.Display(Name = "InsurancePlanFK")]
+		[System.ComponentModel.DataAnnotations.RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
+        public int? InsurancePlanFK_1 { get; set; }
+
+        [System.ComponentModel.DataAnnotations.Display(Name = "InsuranceRatingItemFK")]
+		[System.ComponentModel.DataAnnotations.RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
+        public int? InsuranceRatingItemFK_1 { get; set; }
+
+        [System.ComponentModel.DataAnnotations.Display(Name = "RatedBy")]
+		[System.ComponentModel.DataAnnotations.RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
+        public int? RatedBy_1 { get; set; }
+
+        [System.ComponentModel.DataAnnotations.Display(Name = "Rating")]
+		[System.ComponentModel.DataAnnotations.RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
+        public int? Rating_1 { get; set; }
+
+        [System.ComponentModel.DataAnnotations.Display(Name = "EntryID")]
+		[ErpWeb.Services.GenericCompare(CompareToPropertyName = "EntryID_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual)]
+		[System.ComponentModel.DataAnnotations.RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
+        public int? EntryID_2 { get; set; }
+
+        [System.ComponentModel.DataAnnotations.Display(Name = "InsuranceCompanyFK")]
+		[ErpWeb.Services.GenericCompare(CompareToPropertyName = "InsuranceCompanyFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual)]
+		[System.ComponentModel.DataAnnotations.RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
+        public int? InsuranceCompanyFK_2 { get; set; }
+
+        [System.ComponentModel.DataAnnotations.Display(Name = "InsurancePlanFK")]
+		[ErpWeb.Services.GenericCompare(CompareToPropertyName = "InsurancePlanFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual)]
+		[System.ComponentModel.DataAnnotations.RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
+        public int? InsurancePlanFK_2 { get; set; }
+
+        [System.ComponentModel.DataAnnotations.Display(Name = "InsuranceRatingItemFK")]
+		[ErpWeb.Services.GenericCompare(CompareToPropertyName = "InsuranceRatingItemFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual)]
+		[System.ComponentModel.DataAnnotations.RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
+        public int? InsuranceRatingItemFK_2 { get; set; }
+
+        [System.ComponentModel.DataAnnotations.Display(Name = "RatedBy")]
+		[ErpWeb.Services.GenericCompare(CompareToPropertyName = "RatedBy_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual)]
+		[System.ComponentModel.DataAnnotations.RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
+        public int? RatedBy_2 { get; set; }
+
+        [System.ComponentModel.DataAnnotations.Display(Name = "Rating")]
+		[ErpWeb.Services.GenericCompare(CompareToPropertyName = "Rating_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual)]
+		[System.ComponentModel.DataAnnotations.RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
+        public int? Rating_2 { get; set; }
+        public string SysDataSP { private get; set; } = ("InsurerQuoteDataGet");
+
+        public string Search()
+        {
+            return "exec " + SysDataSP + " P=0,UserID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID)
+						   + (EntryID_1 != null ? ",EntryID_1=" + MyCode.Utils.valNull(EntryID_1.ToString(), bNoQuotes: true) : "")
+						+ (EntryID_2 != null ? ",EntryID_1=" + MyCode.Utils.valNull(EntryID_2.ToString(), bNoQuotes: true) : "")
+						   + (InsuranceCompanyFK_1 != null ? ",InsuranceCompanyFK=" + MyCode.Utils.valNull(InsuranceCompanyFK_1.ToString(), bNoQuotes: true) : "")
+						+ (InsuranceCompanyFK_2 != null ? ",InsuranceCompanyFK=" + MyCode.Utils.valNull(InsuranceCompanyFK_2.ToString(), bNoQuotes: true) : "")
+						   + (InsurancePlanFK_1 != null ? ",InsurancePlanFK=" + MyCode.Utils.valNull(InsurancePlanFK_1.ToString(), bNoQuotes: true) : "")
+						+ (InsurancePlanFK_2 != null ? ",InsurancePlanFK=" + MyCode.Utils.valNull(InsurancePlanFK_2.ToString(), bNoQuotes: true) : "")
+						   + (InsuranceRatingItemFK_1 != null ? ",InsuranceRatingItemFK=" + MyCode.Utils.valNull(InsuranceRatingItemFK_1.ToString(), bNoQuotes: true) : "")
+						+ (InsuranceRatingItemFK_2 != null ? ",InsuranceRatingItemFK=" + MyCode.Utils.valNull(InsuranceRatingItemFK_2.ToString(), bNoQuotes: true) : "")
+						   + (RatedBy_1 != null ? ",RatedBy=" + MyCode.Utils.valNull(RatedBy_1.ToString(), bNoQuotes: true) : "")
+						+ (RatedBy_2 != null ? ",RatedBy=" + MyCode.Utils.valNull(RatedBy_2.ToString(), bNoQuotes: true) : "")
+						   + (Rating_1 != null ? ",Rating=" + MyCode.Utils.valNull(Rating_1.ToString(), bNoQuotes: true) : "")
+						+ (Rating_2 != null ? ",Rating=" + MyCode.Utils.valNull(Rating_2.ToString(), bNoQuotes: true) : "")
+						;
+        }
+    }
+}

@@ -1,0 +1,439 @@
+using ErpWeb.Services.MyCode;
+using System;
+using System.Collections.Generic;
+using System.ComponentModel.DataAnnotations;
+using System.ComponentModel.DataAnnotations.Schema;
+using System.Web;
+using System.Threading.Tasks;
+using System.Data.SqlClient;
+using System.Diagnostics.CodeAnalysis;
+using System.Globalization;
+
+namespace ErpWeb.Services.Models
+{
+    [Table("tbInvoice", Schema = "dbo")]
+    public partial class Invoice
+    {
+        #region DB columns
+        
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        private int entryID;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        private bool isPayable;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        private Int32? invoiceRequestFK;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        private Int32? toFromEmployeeFK;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        private Int32? toFromCustomerFK;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        private string invoiceRef;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        private DateTime invoiceDate;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        private DateTime dateReceived;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        private decimal grossInvoiceAmount;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        private decimal? taxIncluded;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        private decimal? taxDeducted;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        private Int32? customerRecipientAccountFK;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        private Int32? employeeRecipientAccountFK;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        private Int32? currencyFK;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        private Int32? jobFK;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        private bool isCancelled;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        private bool isApprovalComplete;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        private Byte? dueDays;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        private DateTime? dueDate;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        private bool isRecurring;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        private Int32? recurringFrequencyFK;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        private Byte? recurringStartMonth;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        private Int16? recurringStartYear;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        private Int32? postingChartFK;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        private string notes;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        private Int32? createdBy;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        private DateTime? createdOn;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        private Int32? updatedBy;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        private DateTime? updatedOn;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        private bool isDeleted;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        private long sysRowVersion;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        private string sysRef;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        private string paymentRef;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        private Int32? issuedBy;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        private Int32? payableBy;
+        #endregion
+        static string sysDataSP = "dbo.uspInvoiceSysData";
+
+        /// <summary>
+        /// For Razor
+        /// </summary>
+        public string _ModelName
+        {
+            get
+            {
+                return "Invoice";
+            }
+        }
+
+        /// <summary>
+        /// For Razor
+        /// </summary>
+        public string _TableName
+        {
+            get
+            {
+                return "tbInvoice";
+            }
+        }
+
+        /// <summary>
+        /// For UploadTable
+        /// </summary>
+        public string _SelectSQL
+        {
+            get
+            {
+                return "SELECT [EntryID], [IsPayable], [InvoiceRequestFK], [ToFromEmployeeFK], [ToFromCustomerFK], [InvoiceRef], [InvoiceDate], [DateReceived], [GrossInvoiceAmount], [TaxIncluded], [TaxDeducted], [CustomerRecipientAccountFK], [EmployeeRecipientAccountFK], [CurrencyFK], [JobFK], [IsCancelled], [IsApprovalComplete], [DueDays], [DueDate], [IsRecurring], [RecurringFrequencyFK], [RecurringStartMonth], [RecurringStartYear], [PostingChartFK], [Notes], [CreatedBy], [CreatedOn], [UpdatedBy], [UpdatedOn], [IsDeleted], [SysRowVersion], [SysRef], [PaymentRef], [IssuedBy], [PayableBy] FROM dbo.tbInvoice";
+            }
+        }
+
+        /// <summary>
+        /// Produces JSON with all current values.
+        /// </summary>
+        public override string ToString() => ToStringUrlParameters().Replace("?", "&").Replace("\r", "\\r").Replace("|", "");
+
+        /// <summary>
+        /// Produces JSON (with URL parameterization) with all current values.
+        /// </summary>
+        /// <param name="withParents">Should related parent information be used?</param>
+        /// <returns></returns>
+        public string ToStringJson(bool withParents = true) => ToStringUrlParameters(withParents).Replace("?", "&").Replace("\r", "\\r").Replace("\n", "\\n").Replace("'", "\\u0027").Replace("\b", "\\b");
+
+        /// <summary>
+        /// Produces URL parameterization with all current values.
+        /// </summary>
+        /// <param name="withParents">Should related parent information be used?</param>
+        /// <returns></returns>
+        public string ToStringUrlParameters(bool withParents = false) => $"?"
+                +
+                (EntryID >= 1 ? "EntryID=" + this.EntryID.ToString() + "&" : "")
+                + $"IsPayable=" + IsPayable + $"&"
+                +
+                (!InvoiceRequestFK.HasValue ? "" : withParents ? $"InvoiceRequestFK=" + InvoiceRequestInvoiceRequestFK.ToStringUrlParameters(withParents) + "&" : "InvoiceRequestFK=" + InvoiceRequestFK + "&")            +
+                (!ToFromEmployeeFK.HasValue ? "" : withParents ? $"ToFromEmployeeFK=" + EmployeeToFromEmployeeFK.ToStringUrlParameters(withParents) + "&" : "ToFromEmployeeFK=" + ToFromEmployeeFK + "&")            +
+                (!ToFromCustomerFK.HasValue ? "" : withParents ? $"ToFromCustomerFK=" + CustomerToFromCustomerFK.ToStringUrlParameters(withParents) + "&" : "ToFromCustomerFK=" + ToFromCustomerFK + "&")            +
+                (string.IsNullOrEmpty(InvoiceRef) ? $"InvoiceRef=&" : $"InvoiceRef=" + InvoiceRef + $"&")            +
+                $"InvoiceDate="
+                + InvoiceDate + $"&"
+                +
+                $"DateReceived="
+                + DateReceived + $"&"
+                +
+                (GrossInvoiceAmount < 1m ? $"GrossInvoiceAmount=0.00&" : $"GrossInvoiceAmount=" + GrossInvoiceAmount + $"&")            +
+                (!TaxIncluded.HasValue ? $"TaxIncluded=0.00&" : $"TaxIncluded=" + TaxIncluded + $"&")            +
+                (!TaxDeducted.HasValue ? $"TaxDeducted=0.00&" : $"TaxDeducted=" + TaxDeducted + $"&")            +
+                (!CustomerRecipientAccountFK.HasValue ? "" : withParents ? $"CustomerRecipientAccountFK=" + CustomerBankAccountCustomerRecipientAccountFK.ToStringUrlParameters(withParents) + "&" : "CustomerRecipientAccountFK=" + CustomerRecipientAccountFK + "&")            +
+                (!EmployeeRecipientAccountFK.HasValue ? "" : withParents ? $"EmployeeRecipientAccountFK=" + EmployeeBankAccountEmployeeRecipientAccountFK.ToStringUrlParameters(withParents) + "&" : "EmployeeRecipientAccountFK=" + EmployeeRecipientAccountFK + "&")            +
+                (!CurrencyFK.HasValue ? "" : withParents ? $"CurrencyFK=" + CurrencyCurrencyFK.ToStringUrlParameters(withParents) + "&" : "CurrencyFK=" + CurrencyFK + "&")            +
+                (!JobFK.HasValue ? "" : withParents ? $"JobFK=" + JobJobFK.ToStringUrlParameters(withParents) + "&" : "JobFK=" + JobFK + "&")            +
+                $"IsCancelled="
+                + IsCancelled + $"&"
+                +
+                $"IsApprovalComplete="
+                + IsApprovalComplete + $"&"
+                +
+                (!DueDays.HasValue ? $"DueDays=0&" : $"DueDays=" + DueDays + $"&")            +
+                (!DueDate.HasValue ? $"DueDate=1900-01-01&" : $"DueDate=" + DueDate + $"&")            +
+                $"IsRecurring="
+                + IsRecurring + $"&"
+                +
+                (!RecurringFrequencyFK.HasValue ? "" : withParents ? $"RecurringFrequencyFK=" + FrequencyRecurringFrequencyFK.ToStringUrlParameters(withParents) + "&" : "RecurringFrequencyFK=" + RecurringFrequencyFK + "&")            +
+                (!RecurringStartMonth.HasValue ? $"RecurringStartMonth=0&" : $"RecurringStartMonth=" + RecurringStartMonth + $"&")            +
+                (!RecurringStartYear.HasValue ? $"RecurringStartYear=0&" : $"RecurringStartYear=" + RecurringStartYear + $"&")            +
+                (!PostingChartFK.HasValue ? "" : withParents ? $"PostingChartFK=" + PostingChartPostingChartFK.ToStringUrlParameters(withParents) + "&" : "PostingChartFK=" + PostingChartFK + "&")            +
+                (string.IsNullOrEmpty(Notes) ? $"Notes=&" : $"Notes=" + Notes + $"&")            +
+                (!CreatedBy.HasValue ? $"CreatedBy=0&" : $"CreatedBy=" + CreatedBy + $"&")            +
+                (!CreatedOn.HasValue ? $"CreatedOn=1900-01-01&" : $"CreatedOn=" + CreatedOn + $"&")            +
+                (!UpdatedBy.HasValue ? $"UpdatedBy=0&" : $"UpdatedBy=" + UpdatedBy + $"&")            +
+                (!UpdatedOn.HasValue ? $"UpdatedOn=1900-01-01&" : $"UpdatedOn=" + UpdatedOn + $"&")            +
+                $"IsDeleted="
+                + IsDeleted + $"&"
+                +
+                $"SysRowVersion="
+                + SysRowVersion + $"&"
+                +
+                (string.IsNullOrEmpty(SysRef) ? $"SysRef=&" : $"SysRef=" + SysRef + $"&")            +
+                (string.IsNullOrEmpty(PaymentRef) ? $"PaymentRef=&" : $"PaymentRef=" + PaymentRef + $"&")            +
+                (!IssuedBy.HasValue ? "" : withParents ? $"IssuedBy=" + CustomerIssuedBy.ToStringUrlParameters(withParents) + "&" : "IssuedBy=" + IssuedBy + "&")            +
+                (!PayableBy.HasValue ? "" : withParents ? $"PayableBy=" + CustomerPayableBy.ToStringUrlParameters(withParents) + "&" : "PayableBy=" + PayableBy + "&")            +
+            $"";
+
+        /// <summary>
+        /// Produces all current values without the leading '?' and the '&amp;' separators.
+        /// </summary>
+        public string ToStringUrl() => ToStringUrlParameters().Replace("?", "").Replace("&", "");
+
+        
+        public virtual async Task<System.Collections.Generic.ICollection<BankPayment>> BankPaymentInvoiceFKs(string sqlFilter = "")
+        {
+            return await BankPayment.DTO.BankPayment_X("WHERE InvoiceFK=" + EntryID + (sqlFilter.Length == 0 ? "" : " AND " + sqlFilter));
+        }
+        public virtual async Task<System.Collections.Generic.ICollection<BankTransaction>> BankTransactionInvoiceFKs(string sqlFilter = "")
+        {
+            return await BankTransaction.DTO.BankTransaction_X("WHERE InvoiceFK=" + EntryID + (sqlFilter.Length == 0 ? "" : " AND " + sqlFilter));
+        }
+        public virtual async Task<System.Collections.Generic.ICollection<IcePayment>> IcePaymentInvoiceFKs(string sqlFilter = "")
+        {
+            return await IcePayment.DTO.IcePayment_X("WHERE InvoiceFK=" + EntryID + (sqlFilter.Length == 0 ? "" : " AND " + sqlFilter));
+        }
+        public virtual async Task<System.Collections.Generic.ICollection<InvoiceAdvancePaymentSettlement>> InvoiceAdvancePaymentSettlementInvoiceFKs(string sqlFilter = "")
+        {
+            return await InvoiceAdvancePaymentSettlement.DTO.InvoiceAdvancePaymentSettlement_X("WHERE InvoiceFK=" + EntryID + (sqlFilter.Length == 0 ? "" : " AND " + sqlFilter));
+        }
+        public virtual async Task<System.Collections.Generic.ICollection<InvoiceAttachment>> InvoiceAttachmentInvoiceFKs(string sqlFilter = "")
+        {
+            return await InvoiceAttachment.DTO.InvoiceAttachment_X("WHERE InvoiceFK=" + EntryID + (sqlFilter.Length == 0 ? "" : " AND " + sqlFilter));
+        }
+        public virtual async Task<System.Collections.Generic.ICollection<InvoiceDetails>> InvoiceDetailsInvoiceFKs(string sqlFilter = "")
+        {
+            return await InvoiceDetails.DTO.InvoiceDetails_X("WHERE InvoiceFK=" + EntryID + (sqlFilter.Length == 0 ? "" : " AND " + sqlFilter));
+        }
+        public virtual async Task<System.Collections.Generic.ICollection<InvoiceDiscount>> InvoiceDiscountInvoiceFKs(string sqlFilter = "")
+        {
+            return await InvoiceDiscount.DTO.InvoiceDiscount_X("WHERE InvoiceFK=" + EntryID + (sqlFilter.Length == 0 ? "" : " AND " + sqlFilter));
+        }
+        public virtual async Task<System.Collections.Generic.ICollection<InvoicePayment>> InvoicePaymentInvoiceFKs(string sqlFilter = "")
+        {
+            return await InvoicePayment.DTO.InvoicePayment_X("WHERE InvoiceFK=" + EntryID + (sqlFilter.Length == 0 ? "" : " AND " + sqlFilter));
+        }
+        public virtual async Task<System.Collections.Generic.ICollection<InvoiceProcessing>> InvoiceProcessingInvoiceFKs(string sqlFilter = "")
+        {
+            return await InvoiceProcessing.DTO.InvoiceProcessing_X("WHERE InvoiceFK=" + EntryID + (sqlFilter.Length == 0 ? "" : " AND " + sqlFilter));
+        }
+        public virtual async Task<System.Collections.Generic.ICollection<InvoiceProcessingException>> InvoiceProcessingExceptionInvoiceFKs(string sqlFilter = "")
+        {
+            return await InvoiceProcessingException.DTO.InvoiceProcessingException_X("WHERE InvoiceFK=" + EntryID + (sqlFilter.Length == 0 ? "" : " AND " + sqlFilter));
+        }
+        public virtual async Task<System.Collections.Generic.ICollection<InvoiceTaxDeducted>> InvoiceTaxDeductedInvoiceFKs(string sqlFilter = "")
+        {
+            return await InvoiceTaxDeducted.DTO.InvoiceTaxDeducted_X("WHERE InvoiceFK=" + EntryID + (sqlFilter.Length == 0 ? "" : " AND " + sqlFilter));
+        }
+        public virtual async Task<System.Collections.Generic.ICollection<InvoiceTaxIncluded>> InvoiceTaxIncludedInvoiceFKs(string sqlFilter = "")
+        {
+            return await InvoiceTaxIncluded.DTO.InvoiceTaxIncluded_X("WHERE InvoiceFK=" + EntryID + (sqlFilter.Length == 0 ? "" : " AND " + sqlFilter));
+        }
+        public virtual async Task<System.Collections.Generic.ICollection<SupplierRating>> SupplierRatingInvoiceFKs(string sqlFilter = "")
+        {
+            return await SupplierRating.DTO.SupplierRating_X("WHERE InvoiceFK=" + EntryID + (sqlFilter.Length == 0 ? "" : " AND " + sqlFilter));
+        }
+        
+        InvoiceRequest invoiceRequest;
+
+        [ForeignKey("InvoiceRequestFK")]
+        [InverseProperty("InvoiceInvoiceRequestFKs")]
+        
+        public virtual InvoiceRequest InvoiceRequestInvoiceRequestFK
+        {
+            get
+            {
+                if (!(InvoiceRequestFK.HasValue))
+                    return null;
+                return invoiceRequest
+                    ?? (invoiceRequest = DTO.InvoiceRequest_X("WHERE EntryID=" + this.InvoiceRequestFK.ToString() + "")[0]);
+            }
+        }
+        Employee toFromEmployee;
+
+        [ForeignKey("ToFromEmployeeFK")]
+        [InverseProperty("InvoiceToFromEmployeeFKs")]
+        
+        public virtual Employee EmployeeToFromEmployeeFK
+        {
+            get
+            {
+                if (!(ToFromEmployeeFK.HasValue))
+                    return null;
+                return toFromEmployee
+                    ?? (toFromEmployee = DTO.Employee_X("WHERE EntryID=" + this.ToFromEmployeeFK.ToString() + "")[0]);
+            }
+        }
+        Customer toFromCustomer;
+
+        [ForeignKey("ToFromCustomerFK")]
+        [InverseProperty("InvoiceToFromCustomerFKs")]
+        
+        public virtual Customer CustomerToFromCustomerFK
+        {
+            get
+            {
+                if (!(ToFromCustomerFK.HasValue))
+                    return null;
+                return toFromCustomer
+                    ?? (toFromCustomer = DTO.Customer_X("WHERE EntryID=" + this.ToFromCustomerFK.ToString() + "")[0]);
+            }
+        }
+        CustomerBankAccount customerRecipientAccount;
+
+        [ForeignKey("CustomerRecipientAccountFK")]
+        [InverseProperty("InvoiceCustomerRecipientAccountFKs")]
+        
+        public virtual CustomerBankAccount CustomerBankAccountCustomerRecipientAccountFK
+        {
+            get
+            {
+                if (!(CustomerRecipientAccountFK.HasValue))
+                    return null;
+                return customerRecipientAccount
+                    ?? (customerRecipientAccount = DTO.CustomerBankAccount_X("WHERE EntryID=" + this.CustomerRecipientAccountFK.ToString() + "")[0]);
+            }
+        }
+        EmployeeBankAccount employeeRecipientAccount;
+
+        [ForeignKey("EmployeeRecipientAccountFK")]
+        [InverseProperty("InvoiceEmployeeRecipientAccountFKs")]
+        
+        public virtual EmployeeBankAccount EmployeeBankAccountEmployeeRecipientAccountFK
+        {
+            get
+            {
+                if (!(EmployeeRecipientAccountFK.HasValue))
+                    return null;
+                return employeeRecipientAccount
+                    ?? (employeeRecipientAccount = DTO.EmployeeBankAccount_X("WHERE EntryID=" + this.EmployeeRecipientAccountFK.ToString() + "")[0]);
+            }
+        }
+        Currency currency;
+
+        [ForeignKey("CurrencyFK")]
+        [InverseProperty("InvoiceCurrencyFKs")]
+        
+        public virtual Currency CurrencyCurrencyFK
+        {
+            get
+            {
+                if (!(CurrencyFK.HasValue))
+                    return null;
+                return currency
+                    ?? (currency = DTO.Currency_X("WHERE EntryID=" + this.CurrencyFK.ToString() + "")[0]);
+            }
+        }
+        Job job;
+
+        [ForeignKey("JobFK")]
+        [InverseProperty("InvoiceJobFKs")]
+        
+        public virtual Job JobJobFK
+        {
+            get
+            {
+                if (!(JobFK.HasValue))
+                    return null;
+                return job
+                    ?? (job = DTO.Job_X("WHERE EntryID=" + this.JobFK.ToString() + "")[0]);
+            }
+        }
+        Frequency recurringFrequency;
+
+        [ForeignKey("RecurringFrequencyFK")]
+        [InverseProperty("InvoiceRecurringFrequencyFKs")]
+        
+        public virtual Frequency FrequencyRecurringFrequencyFK
+        {
+            get
+            {
+                if (!(RecurringFrequencyFK.HasValue))
+                    return null;
+                return recurringFrequency
+                    ?? (recurringFrequency = DTO.Frequency_X("WHERE EntryID=" + this.RecurringFrequencyFK.ToString() + "")[0]);
+            }
+        }
+        PostingChart postingChart;
+
+        [ForeignKey("PostingChartFK")]
+        [InverseProperty("InvoicePostingChartFKs")]
+        
+        public virtual PostingChart PostingChartPostingChartFK
+        {
+            get
+            {
+                if (!(PostingChartFK.HasValue))
+                    return null;
+                return postingChart
+                    ?? (postingChart = DTO.PostingChart_X("WHERE EntryID=" + this.PostingChartFK.ToString() + "")[0]);
+            }
+        }
+        Customer issuedByCustomer;
+
+        [ForeignKey("IssuedBy")]
+        [InverseProperty("InvoiceIssuedBys")]
+        
+        public virtual Customer CustomerIssuedBy
+        {
+            get
+            {
+                if (!(IssuedBy.HasValue))
+                    return null;
+                return issuedByCustomer
+                    ?? (issuedByCustomer = DTO.Customer_X("WHERE EntryID=" + this.IssuedBy.ToString() + "")[0]);
+            }
+        }
+        Customer payableByCustomer;
+
+        [ForeignKey("PayableBy")]
+        [InverseProperty("InvoicePayableBys")]
+        
+        public virtual Customer CustomerPayableBy
+        {
+            get
+            {
+                if (!(PayableBy.HasValue))
+                    return null;
+                return payableByCustomer
+                    ?? (payableByCustomer = DTO.Customer_X("WHERE EntryID=" + this.PayableBy.ToString() + "")[0]);
+            }
+        }
+        #region DTO CRUD operations and queries
+
+        public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) =>
+        $"EXEC {SysDataSP} @UserID={Utils.GetSessionValue(Sessions.UserEntryID)}, @SessionID={Utils.GetSessionValue(Sessions.SessionID)}, @Search={Utils.valNull(search)}, @offset={pageNo.ToString(CultureInfo.InvariantCulture)}, @limit={pageSize.ToString(CultureInfo.InvariantCulture)}";
+
+        public static string RowFirst(int id, string search = "") =>
+        $"EXEC {SysDataSP} @UserID={Utils.GetSessionValue(Sessions.UserEntryID)}, @SessionID={Utils.GetSessionValue(Sessions.SessionID)}, @Search={Utils.valNull(search)}, @RowFirst={id.ToString(CultureInfo.InvariantCulture)}";
+
+        public static string RowLast(int id, string search = "") =>
+        $"EXEC {SysDataSP} @UserID={Utils.GetSessionValue(Sessions.UserEntryID)}, @SessionID={Utils.GetSessionValue(Sessions.SessionID)}, @Search={Utils.valNull(search)}, @RowLast={id.ToString(CultureInfo.InvariantCulture)}";
+
+        public static string RowPrevious(int id, string search = "") =>
+        $"EXEC {SysDataSP} @UserID={Utils.GetSessionValue(Sessions.UserEntryID)}, @SessionID={Utils.GetSessionValue(Sessions.SessionID)}, @Search={Utils.valNull(search)}, @RowPrevious={id.ToString(CultureInfo.InvariantCulture)}";
+
+        public static string RowNext(int id, string search = "") =>
+        $"EXEC {SysDataSP} @UserID={Utils.GetSessionValue(Sessions.UserEntryID)}, @SessionID={Utils.GetSessionValue(Sessions.SessionID)}, @Search={Utils.valNull(search)}, @RowNext={id.ToString(CultureInfo.InvariantCulture)}";
+
+        #endregion
+    }
+}

@@ -1,0 +1,135 @@
+using System;
+using System.ComponentModel.DataAnnotations;
+using System.ComponentModel.DataAnnotations.Schema;
+using ErpWeb.Services.MyCode;
+using System.Web.Mvc;
+
+using ErpWeb.Services.MyCode.Validators;
+using ErpWeb.Services.Models.Common;
+
+
+namespace ErpWeb.Services.Models
+{
+    public class InvoiceItemAttachment_Search
+    {
+        public InvoiceItemAttachment_Search()
+        {
+        }
+
+        private string sysDataSP = "Sys_Data";
+
+        public string SysDataSP
+        {
+            private get { return sysDataSP; }
+            set { sysDataSP = value; }
+        }
+
+        public String Search()
+		{
+            return ""
+            + "EXEC " + SysDataSP + " 7, " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + (!EntryID_1.HasValue ? "" : ", " + MyCode.Utils.valNull(EntryID_1.ToString(), true))
+            + (!EntryID_2.HasValue ? "" : ", " + MyCode.Utils.valNull(EntryID_2.ToString(), true))
+            + (!InvoiceItemFK_1.HasValue ? "" : ", " + MyCode.Utils.valNull(InvoiceItemFK_1.ToString(), true))
+            + (!InvoiceItemFK_2.HasValue ? "" : ", " + MyCode.Utils.valNull(InvoiceItemFK_2.ToString(), true))
+            + (Filename_1 == null ? "" : ", " + MyCode.Utils.valNull(Filename_1, false))
+            + (!FileSize_1.HasValue ? "" : ", " + MyCode.Utils.valNull(FileSize_1.ToString(), true))
+            + (!FileSize_2.HasValue ? "" : ", " + MyCode.Utils.valNull(FileSize_2.ToString(), true))
+            + (MimeType_1 == null ? "" : ", " + MyCode.Utils.valNull(MimeType_1, false))
+            + (Notes_1 == null ? "" : ", " + MyCode.Utils.valNull(Notes_1, false))
+            + (!AttachmentType_1.HasValue ? "" : ", " + MyCode.Utils.valNull(AttachmentType_1.ToString(), true))
+            + (!AttachmentType_2.HasValue ? "" : ", " + MyCode.Utils.valNull(AttachmentType_2.ToString(), true))
+            + ""
+            ;
+		}
+
+		[
+			Display(Name="EntryID"),
+            RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")
+		]
+		public int? EntryID_1 { get; set; }
+
+		[
+			Display(Name="InvoiceItemFK"),
+            RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")
+		]
+		public int? InvoiceItemFK_1 { get; set; }
+
+		[
+			MaxLength(250),
+			Display(Name="Filename")
+		]
+		public string Filename_1 { get; set; }
+
+		[
+			Display(Name="FileSize"),
+            RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")
+		]
+		public int? FileSize_1 { get; set; }
+
+		[
+			MaxLength(150),
+			Display(Name="MimeType")
+		]
+		public string MimeType_1 { get; set; }
+
+		[
+			MaxLength(50),
+			Display(Name="Notes")
+		]
+		public string Notes_1 { get; set; }
+
+		[
+			Display(Name="AttachmentType"),
+            RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")
+		]
+		public int? AttachmentType_1 { get; set; }
+
+
+		[
+        	GenericCompare(CompareToPropertyName="EntryID_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual),
+			Display(Name="EntryID"),
+            RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")
+		]
+		public int? EntryID_2 { get; set; }
+
+		[
+			Display(Name="InvoiceItemFK"),
+        	GenericCompare(CompareToPropertyName="InvoiceItemFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual),
+            RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")
+		]
+		public int? InvoiceItemFK_2 { get; set; }
+
+		[
+			MaxLength(250),
+			Display(Name="Filename")
+		]
+		public string Filename_2 { get; set; }
+
+		[
+			Display(Name="FileSize"),
+        	GenericCompare(CompareToPropertyName="FileSize_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual),
+            RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")
+		]
+		public int? FileSize_2 { get; set; }
+
+		[
+			MaxLength(150),
+			Display(Name="MimeType")
+		]
+		public string MimeType_2 { get; set; }
+
+		[
+			MaxLength(50),
+			Display(Name="Notes")
+		]
+		public string Notes_2 { get; set; }
+
+		[
+			Display(Name="AttachmentType"),
+        	GenericCompare(CompareToPropertyName="AttachmentType_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual),
+            RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")
+		]
+		public int? AttachmentType_2 { get; set; }
+
+    }
+}

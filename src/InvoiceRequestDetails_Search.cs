@@ -1,0 +1,56 @@
+namespace ErpWeb.Services.Models
+{
+    using ErpWeb.Services.MyCode;
+    using System;
+    using System.Diagnostics;
+
+    public partial class InvoiceRequestDetails_Search
+    {
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private Int32? _EntryID_1;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private Int32? _EntryID_2;
+
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private Int32? _InvoiceRequestFK_1;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private Int32? _InvoiceRequestFK_2;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private Int32? _InvoiceItemFK_1;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private Int32? _InvoiceItemFK_2;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private decimal? _UnitPrice_1;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private decimal? _UnitPrice_2;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private Int32? _Quantity_1;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private Int32? _Quantity_2;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private Int32? _UnitsOfMeasureFK_1;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private Int32? _UnitsOfMeasureFK_2;
+
+        private string _ModelName = "InvoiceRequestDetails";
+
+        public InvoiceRequestDetails_Search() { }
+
+        public string Search()
+        {
+            return "select * from " + SysDataSP + "InvoiceRequestDetails_ALL " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", '"
+                + (EntryID_1 == null ? "" : " and EntryID >= " + Utils.valNull(EntryID_1.ToString(), quotes: true) + "")
+                + (EntryID_2 == null ? "" : " and EntryID <= " + Utils.valNull(EntryID_2.ToString(), quotes: true) + "")
+                + (InvoiceRequestFK_1 == null ? "" : " and InvoiceRequestFK >= " + Utils.valNull(InvoiceRequestFK_1.ToString(), quotes: true) + "")
+                + (InvoiceRequestFK_2 == null ? "" : " and InvoiceRequestFK <= " + Utils.valNull(InvoiceRequestFK_2.ToString(), quotes: true) + "")
+                + (InvoiceItemFK_1 == null ? "" : " and InvoiceItemFK >= " + Utils.valNull(InvoiceItemFK_1.ToString(), quotes: true) + "")
+                + (InvoiceItemFK_2 == null ? "" : " and InvoiceItemFK <= " + Utils.valNull(InvoiceItemFK_2.ToString(), quotes: true) + "")
+                + (UnitPrice_1 == null ? "" : " and UnitPrice >= " + Utils.valNull(UnitPrice_1.ToString(), quotes: true) + "")
+                + (UnitPrice_2 == null ? "" : " and UnitPrice <= " + Utils.valNull(UnitPrice_2.ToString(), quotes: true) + "")
+                + (Quantity_1 == null ? "" : " and Quantity >= " + Utils.valNull(Quantity_1.ToString(), quotes: true) + "")
+                + (Quantity_2 == null ? "" : " and Quantity <= " + Utils.valNull(Quantity_2.ToString(), quotes: true) + "")
+                + (UnitsOfMeasureFK_1 == null ? "" : " and UnitsOfMeasureFK >= " + Utils.valNull(UnitsOfMeasureFK_1.ToString(), quotes: true) + "")
+                + (UnitsOfMeasureFK_2 == null ? "" : " and UnitsOfMeasureFK <= " + Utils.valNull(UnitsOfMeasureFK_2.ToString(), quotes: true) + "");
+        }
+    }
+}

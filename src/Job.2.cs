@@ -1,0 +1,776 @@
+using System;
+using System.Threading.Tasks;
+using System.Collections.Generic;
+using System.ComponentModel.DataAnnotations;
+using System.ComponentModel.DataAnnotations.Schema;
+using System.Diagnostics;
+using System.Linq;
+using System.Net.Http;
+using System.Web.Mvc;
+using ErpWeb.Services.MyCode;
+using Newtonsoft.Json;
+using ErpWeb.Services;
+
+
+
+namespace ErpWeb.Services.Models
+{ 
+// --------------------------------------
+// Models/Job.cs
+// --------------------------------------
+// Base accessor class for Job
+// --------------------------------------
+
+[Table("tbJob", Schema="dbo")]
+  public class Job
+  {
+
+
+[field: DebuggerBrowsableAttribute(DebuggerBrowsableState.Never)]
+     private System.Int32 _EntryID;
+
+     [Display(Name="Id")]
+     [DatabaseGenerated(DatabaseGeneratedOption.Identity)]
+         [Key, RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers" )]
+            public System.Int32 EntryID { get { return _EntryID; } set { _EntryID = value;  }  }
+
+
+      
+[field: DebuggerBrowsableAttribute(DebuggerBrowsableState.Never)]
+     private System.Int32? _ParentFK;
+
+     [Display(Name="Parent")]  
+                 [ForeignKey("JobParentFK")]
+     [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers" )]
+            public System.Int32? ParentFK { get { return _ParentFK; } set { _ParentFK = value;  }  }
+
+
+      
+[field: DebuggerBrowsableAttribute(DebuggerBrowsableState.Never)]
+     private System.String _JobName;
+
+     [Required()]
+     [Display(Name="Job Name")]  
+     [DataType(System.ComponentModel.DataAnnotations.DataType.MultilineText)]
+		  [MaxLength(250)]
+            public System.String JobName { get { return _JobName; } set { _JobName = value;  }  }
+
+
+      
+[field: DebuggerBrowsableAttribute(DebuggerBrowsableState.Never)]
+     private System.Int32? _EmployeeFK;
+
+     [Display(Name="Employee")]  
+     [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers" )]
+            public System.Int32? EmployeeFK { get { return _EmployeeFK; } set { _EmployeeFK = value;  }  }
+
+
+	      
+[field: DebuggerBrowsableAttribute(DebuggerBrowsableState.Never)]
+     private System.Int32? _DepartmentFK;
+
+     [Display(Name="Department")]  
+     [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers" )]
+            public System.Int32? DepartmentFK { get { return _DepartmentFK; } set { _DepartmentFK = value;  }  }
+
+
+	      
+[field: DebuggerBrowsableAttribute(DebuggerBrowsableState.Never)]
+     private System.Int32? _CustomerFK;
+
+     [Display(Name="Customer")]  
+     [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers" )]
+            public System.Int32? CustomerFK { get { return _CustomerFK; } set { _CustomerFK = value;  }  }
+
+
+	      
+[field: DebuggerBrowsableAttribute(DebuggerBrowsableState.Never)]
+     private System.Int32? _CreatedBy;
+
+     [Display(Name="Created By")]  
+     [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers" )]
+            public System.Int32? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value;  }  }
+
+
+      
+[field: DebuggerBrowsableAttribute(DebuggerBrowsableState.Never)]
+     private System.DateTime? _CreatedOn;
+
+     [Display(Name="Created On")]  
+     [DisplayFormat(DataFormatString="{0:dd-MMM-yyyy}", ApplyFormatInEditMode=true)]
+		  [DataType(System.ComponentModel.DataAnnotations.DataType.Date)]
+            public System.DateTime? CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value;  }  }
+
+
+      
+[field: DebuggerBrowsableAttribute(DebuggerBrowsableState.Never)]
+     private System.Int32? _UpdatedBy;
+
+     [Display(Name="Updated By")]  
+     [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers" )]
+            public System.Int32? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value;  }  }
+
+
+      
+[field: DebuggerBrowsableAttribute(DebuggerBrowsableState.Never)]
+     private System.DateTime? _UpdatedOn;
+
+	    
+     [Display(Name="Updated On")]  
+     [DisplayFormat(DataFormatString="{0:dd-MMM-yyyy}", ApplyFormatInEditMode=true)]
+		  [DataType(System.ComponentModel.DataAnnotations.DataType.Date)]
+            public System.DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value;  }  }
+
+
+      
+[field: DebuggerBrowsableAttribute(DebuggerBrowsableState.Never)]
+     private System.Boolean _IsDeleted;
+
+     [Display(Name="Deleted?")]  
+     [Required()]
+            public System.Boolean IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value;  }  }
+
+
+      
+[field: DebuggerBrowsableAttribute(DebuggerBrowsableState.Never)]
+     private System.Int64 _SysRowVersion;
+
+     [Display(Name="Sys Row Version")]  
+     [HiddenInput()]
+            public System.Int64 SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value;  }  }
+
+
+      
+[field: DebuggerBrowsableAttribute(DebuggerBrowsableState.Never)]
+     private System.String _SysRef;
+
+     [Display(Name="Sys Ref")]  
+		  [MaxLength(150)]
+            public System.String SysRef { get { return _SysRef; } set { _SysRef = value;  }  }
+
+
+      
+[field: DebuggerBrowsableAttribute(DebuggerBrowsableState.Never)]
+     private System.Decimal? _PostedAmount;
+
+     [DisplayFormat(DataFormatString="{0:0.00}", ApplyFormatInEditMode=true)]
+		  [DataType(System.ComponentModel.DataAnnotations.DataType.Currency)]
+     [Display(Name="Posted Amount")]  
+            public System.Decimal? PostedAmount { get { return _PostedAmount; } set { _PostedAmount = value;  }  }
+
+
+      
+[field: DebuggerBrowsableAttribute(DebuggerBrowsableState.Never)]
+     private System.Int32? _ContractAwardFK;
+
+     [Display(Name="Contract Award")]  
+     [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers" )]
+            public System.Int32? ContractAwardFK { get { return _ContractAwardFK; } set { _ContractAwardFK = value;  }  }
+
+
+      
+private Job _JobParentFK;
+
+	
+        [ForeignKey("ParentFK")]
+        [InverseProperty("JobParentFKs")]
+    public virtual Job JobParentFK {
+        get { return this.ParentFK.HasValue ? _JobParentFK  ?? (_JobParentFK = DTO.Job_X("EntryID = " + this.ParentFK.ToString())[0] ) : null; }
+    }
+    
+private Employee _EmployeeEmployeeFK;
+
+	
+        [ForeignKey("EmployeeFK")]
+        [InverseProperty("JobEmployeeFKs")]
+    public virtual Employee EmployeeEmployeeFK {
+        get { return this.EmployeeFK.HasValue ? _EmployeeEmployeeFK  ?? (_EmployeeEmployeeFK = DTO.Employee_X("EntryID = " + this.EmployeeFK.ToString())[0] ) : null; }
+    }
+    
+private Department _DepartmentDepartmentFK;
+
+	
+        [ForeignKey("DepartmentFK")]
+        [InverseProperty("JobDepartmentFKs")]
+    public virtual Department DepartmentDepartmentFK {
+        get { return this.DepartmentFK.HasValue ? _DepartmentDepartmentFK  ?? (_DepartmentDepartmentFK = DTO.Department_X("EntryID = " + this.DepartmentFK.ToString())[0] ) : null; }
+    }
+    
+private Customer _CustomerCustomerFK;
+
+	
+        [ForeignKey("CustomerFK")]
+        [InverseProperty("JobCustomerFKs")]
+    public virtual Customer CustomerCustomerFK {
+        get { return this.CustomerFK.HasValue ? _CustomerCustomerFK  ?? (_CustomerCustomerFK = DTO.Customer_X("EntryID = " + this.CustomerFK.ToString())[0] ) : null; }
+    }
+    
+private ContractAward _ContractAwardContractAwardFK;
+
+	
+        [ForeignKey("ContractAwardFK")]
+        [InverseProperty("JobContractAwardFKs")]
+    public virtual ContractAward ContractAwardContractAwardFK {
+        get { return this.ContractAwardFK.HasValue ? _ContractAwardContractAwardFK  ?? (_ContractAwardContractAwardFK = DTO.ContractAward_X("EntryID = " + this.ContractAwardFK.ToString())[0] ) : null; }
+    }
+    
+	
+	private static string _SysDataSP = "Job_Data";
+	public static string SysDataSP {
+      private get { return _SysDataSP; }
+      set { _SysDataSP = value; }
+    }
+
+	public string _ModelName {
+		get { return "Job"; }
+	}
+	public string _TableName {
+		get { return "tbJob"; }
+	}
+
+    // The SELECT query used to pull data from the backend dbo.tbJob table.
+    // NB Formats datetimes as ISO 8601 to avoid mdm/yyyy confusion
+	public string _SelectSQL {
+	    get { return "select rowguid, EntryID, ParentFK, JobName, EmployeeFK, DepartmentFK, CustomerFK, CreatedBy, convert(nvarchar,CreatedOn,126) as [CreatedOn], UpdatedBy, convert(nvarchar,UpdatedOn,126) as [UpdatedOn], IsDeleted, SysRowVersion, SysRef, PostedAmount, ContractAwardFK ";}
+	}
+
+
+	public override string ToString() {
+		// Used for debugging
+		return this.ToStringUrlParameters().Replace("\n", "<br />").Replace(" ", "&nbsp;").Replace("&", "");
+	}
+
+    // Use with JQuery getJSON(...), where data is returned as a collection of JSON
+    public string ToStringJson(bool withParents = true) {
+        return this.ToStringUrlParameters(withParents).Replace("\n", "<br />").Replace(" ", "&nbsp;").Replace("&quot;", "\\&quot;").Replace("&", "&\n").Replace("ZZZ", "");
+    }
+
+    public string ToStringUrlParameters(bool withParents = false) {
+		// Format object status and values for output to Http GET in URL string, OR printed value
+		String s = "";
+		s = s
+			+ ""
+            + (EntryID >= 1 ? "&EntryID=" + EntryID.ToString()+"" : "&EntryID=NULL") 
+            + (!ParentFK.HasValue ? ""
+                    : (withParents ? "&JobParentFK=ZZZ" + JobParentFK.ToStringUrlParameters(withParents) + "ZZZ" : "&ParentFK=" + ParentFK.ToString()+""))
+            + (String.IsNullOrEmpty(JobName) ? "&JobName=NULL" : "&JobName=" + JobName+"") 
+            + (!EmployeeFK.HasValue ? ""
+                    : (withParents ? "&EmployeeEmployeeFK=ZZZ" + EmployeeEmployeeFK.ToStringUrlParameters(withParents) + "ZZZ" : "&EmployeeFK=" + EmployeeFK.ToString()+""))
+            + (!DepartmentFK.HasValue ? ""
+                    : (withParents ? "&DepartmentDepartmentFK=ZZZ" + DepartmentDepartmentFK.ToStringUrlParameters(withParents) + "ZZZ" : "&DepartmentFK=" + DepartmentFK.ToString()+""))
+            + (!CustomerFK.HasValue ? ""
+                    : (withParents ? "&CustomerCustomerFK=ZZZ" + CustomerCustomerFK.ToStringUrlParameters(withParents) + "ZZZ" : "&CustomerFK=" + CustomerFK.ToString()+""))
+            + (!CreatedBy.HasValue ? "&CreatedBy=NULL" : "&CreatedBy=" + CreatedBy.ToString()+"") 
+            + (!CreatedOn.HasValue ? "&CreatedOn=NULL" : "&CreatedOn=" + CreatedOn.ToString()+"") 
+            + (!UpdatedBy.HasValue ? "&UpdatedBy=NULL" : "&UpdatedBy=" + UpdatedBy.ToString()+"") 
+            + (!UpdatedOn.HasValue ? "&UpdatedOn=NULL" : "&UpdatedOn=" + UpdatedOn.ToString()+"") 
+            + "&IsDeleted=" + IsDeleted.ToString()+"" 
+            + "&SysRowVersion=" + SysRowVersion.ToString() + "" 
+            + (String.IsNullOrEmpty(SysRef) ? "&SysRef=NULL" : "&SysRef=" + SysRef+"") 
+            + (!PostedAmount.HasValue ? "&PostedAmount=NULL" : "&PostedAmount=" + PostedAmount.ToString()+"") 
+            + (!ContractAwardFK.HasValue ? ""
+                    : (withParents ? "&ContractAwardContractAwardFK=ZZZ" + ContractAwardContractAwardFK.ToStringUrlParameters(withParents) + "ZZZ" : "&ContractAwardFK=" + ContractAwardFK.ToString()+""))
+			+ ""
+			;
+		return s;
+	}
+
+
+	public string ToStringUrl() {
+		// Format object status and values for output to Http GET in URL string, OR printed value
+		String s = ToStringUrlParameters();
+        s = s.Replace("&", "").Replace("ZZZ", "").Replace("=", "");
+        return s;
+	}
+
+
+        	// Child lists ...
+        
+        public virtual async Task<ICollection<BankDeposit>> BankDepositJobFKs(string sqlFilter="") {
+				List<BankDeposit> collection;
+				if (sqlFilter.Trim()!="" && !(sqlFilter.Trim().ToLower().StartsWith("and "))) {  sqlFilter = "and " + sqlFilter;  }
+				collection = await DTO.BankDeposit("EntryID = " + this.EntryID.ToString() + sqlFilter + " Order By EntryID");
+				return collection;
+		}
+
+        	// Child lists ...
+        
+        public virtual async Task<ICollection<BankTransaction>> BankTransactionJobFKs(string sqlFilter="") {
+				List<BankTransaction> collection;
+				if (sqlFilter.Trim()!="" && !(sqlFilter.Trim().ToLower().StartsWith("and "))) {  sqlFilter = "and " + sqlFilter;  }
+				collection = await DTO.BankTransaction("EntryID = " + this.EntryID.ToString() + sqlFilter + " Order By EntryID");
+				return collection;
+		}
+
+        	// Child lists ...
+        
+        public virtual async Task<ICollection<Budget>> BudgetJobFKs(string sqlFilter="") {
+				List<Budget> collection;
+				if (sqlFilter.Trim()!="" && !(sqlFilter.Trim().ToLower().StartsWith("and "))) {  sqlFilter = "and " + sqlFilter;  }
+				collection = await DTO.Budget("EntryID = " + this.EntryID.ToString() + sqlFilter + " Order By EntryID");
+				return collection;
+		}
+
+        	// Child lists ...
+        
+        public virtual async Task<ICollection<CreditNotesTransaction>> CreditNotesTransactionJobFKs(string sqlFilter="") {
+				List<CreditNotesTransaction> collection;
+				if (sqlFilter.Trim()!="" && !(sqlFilter.Trim().ToLower().StartsWith("and "))) {  sqlFilter = "and " + sqlFilter;  }
+				collection = await DTO.CreditNotesTransaction("EntryID = " + this.EntryID.ToString() + sqlFilter + " Order By EntryID");
+				return collection;
+		}
+
+        	// Child lists ...
+        
+        public virtual async Task<ICollection<GLTrans>> GLTransJobFKs(string sqlFilter="") {
+				List<GLTrans> collection;
+				if (sqlFilter.Trim()!="" && !(sqlFilter.Trim().ToLower().StartsWith("and "))) {  sqlFilter = "and " + sqlFilter;  }
+				collection = await DTO.GLTrans("EntryID = " + this.EntryID.ToString() + sqlFilter + " Order By EntryID");
+				return collection;
+		}
+
+        	// Child lists ...
+        
+        public virtual async Task<ICollection<GoodsIssuance>> GoodsIssuanceJobFKs(string sqlFilter="") {
+				List<GoodsIssuance> collection;
+				if (sqlFilter.Trim()!="" && !(sqlFilter.Trim().ToLower().StartsWith("and "))) {  sqlFilter = "and " + sqlFilter;  }
+				collection = await DTO.GoodsIssuance("EntryID = " + this.EntryID.ToString() + sqlFilter + " Order By EntryID");
+				return collection;
+		}
+
+        	// Child lists ...
+        
+        public virtual async Task<ICollection<Invoice>> InvoiceJobFKs(string sqlFilter="") {
+				List<Invoice> collection;
+				if (sqlFilter.Trim()!="" && !(sqlFilter.Trim().ToLower().StartsWith("and "))) {  sqlFilter = "and " + sqlFilter;  }
+				collection = await DTO.Invoice("EntryID = " + this.EntryID.ToString() + sqlFilter + " Order By EntryID");
+				return collection;
+		}
+
+        	// Child lists ...
+        
+        public virtual async Task<ICollection<InvoiceDetails>> InvoiceDetailsJobFKs(string sqlFilter="") {
+				List<InvoiceDetails> collection;
+				if (sqlFilter.Trim()!="" && !(sqlFilter.Trim().ToLower().StartsWith("and "))) {  sqlFilter = "and " + sqlFilter;  }
+				collection = await DTO.InvoiceDetails("EntryID = " + this.EntryID.ToString() + sqlFilter + " Order By EntryID");
+				return collection;
+		}
+
+        	// Child lists ...
+        
+        public virtual async Task<ICollection<InvoiceRequest>> InvoiceRequestJobFKs(string sqlFilter="") {
+				List<InvoiceRequest> collection;
+				if (sqlFilter.Trim()!="" && !(sqlFilter.Trim().ToLower().StartsWith("and "))) {  sqlFilter = "and " + sqlFilter;  }
+				collection = await DTO.InvoiceRequest("EntryID = " + this.EntryID.ToString() + sqlFilter + " Order By EntryID");
+				return collection;
+		}
+
+        	// Child lists ...
+        
+        public virtual async Task<ICollection<Job>> JobParentFKs(string sqlFilter="") {
+				List<Job> collection;
+				if (sqlFilter.Trim()!="" && !(sqlFilter.Trim().ToLower().StartsWith("and "))) {  sqlFilter = "and " + sqlFilter;  }
+				collection = await DTO.Job("EntryID = " + this.EntryID.ToString() + sqlFilter + " Order By EntryID");
+				return collection;
+		}
+
+        	// Child lists ...
+        
+        public virtual async Task<ICollection<JobAccountingTaxFees>> JobAccountingTaxFeesJobFKs(string sqlFilter="") {
+				List<JobAccountingTaxFees> collection;
+				if (sqlFilter.Trim()!="" && !(sqlFilter.Trim().ToLower().StartsWith("and "))) {  sqlFilter = "and " + sqlFilter;  }
+				collection = await DTO.JobAccountingTaxFees("EntryID = " + this.EntryID.ToString() + sqlFilter + " Order By EntryID");
+				return collection;
+		}
+
+        	// Child lists ...
+        
+        public virtual async Task<ICollection<JobAdvancePayment>> JobAdvancePaymentJobFKs(string sqlFilter="") {
+				List<JobAdvancePayment> collection;
+				if (sqlFilter.Trim()!="" && !(sqlFilter.Trim().ToLower().StartsWith("and "))) {  sqlFilter = "and " + sqlFilter;  }
+				collection = await DTO.JobAdvancePayment("EntryID = " + this.EntryID.ToString() + sqlFilter + " Order By EntryID");
+				return collection;
+		}
+
+        	// Child lists ...
+        
+        public virtual async Task<ICollection<JobAdvancePayment>> JobAdvancePaymentSettlementJobFKs(string sqlFilter="") {
+				List<JobAdvancePayment> collection;
+				if (sqlFilter.Trim()!="" && !(sqlFilter.Trim().ToLower().StartsWith("and "))) {  sqlFilter = "and " + sqlFilter;  }
+				collection = await DTO.JobAdvancePayment("EntryID = " + this.EntryID.ToString() + sqlFilter + " Order By EntryID");
+				return collection;
+		}
+
+        	// Child lists ...
+        
+        public virtual async Task<ICollection<JobAdvert>> JobAdvertJobFKs(string sqlFilter="") {
+				List<JobAdvert> collection;
+				if (sqlFilter.Trim()!="" && !(sqlFilter.Trim().ToLower().StartsWith("and "))) {  sqlFilter = "and " + sqlFilter;  }
+				collection = await DTO.JobAdvert("EntryID = " + this.EntryID.ToString() + sqlFilter + " Order By EntryID");
+				return collection;
+		}
+
+        	// Child lists ...
+        
+        public virtual async Task<ICollection<JobAirfare>> JobAirfareJobFKs(string sqlFilter="") {
+				List<JobAirfare> collection;
+				if (sqlFilter.Trim()!="" && !(sqlFilter.Trim().ToLower().StartsWith("and "))) {  sqlFilter = "and " + sqlFilter;  }
+				collection = await DTO.JobAirfare("EntryID = " + this.EntryID.ToString() + sqlFilter + " Order By EntryID");
+				return collection;
+		}
+
+        	// Child lists ...
+        
+        public virtual async Task<ICollection<JobAllowance>> JobAllowanceJobFKs(string sqlFilter="") {
+				List<JobAllowance> collection;
+				if (sqlFilter.Trim()!="" && !(sqlFilter.Trim().ToLower().StartsWith("and "))) {  sqlFilter = "and " + sqlFilter;  }
+				collection = await DTO.JobAllowance("EntryID = " + this.EntryID.ToString() + sqlFilter + " Order By EntryID");
+				return collection;
+		}
+
+        	// Child lists ...
+        
+        public virtual async Task<ICollection<JobAuditFees>> JobAuditFeesJobFKs(string sqlFilter="") {
+				List<JobAuditFees> collection;
+				if (sqlFilter.Trim()!="" && !(sqlFilter.Trim().ToLower().StartsWith("and "))) {  sqlFilter = "and " + sqlFilter;  }
+				collection = await DTO.JobAuditFees("EntryID = " + this.EntryID.ToString() + sqlFilter + " Order By EntryID");
+				return collection;
+		}
+
+        	// Child lists ...
+        
+        public virtual async Task<ICollection<JobBandwidth>> JobBandwidthJobFKs(string sqlFilter="") {
+				List<JobBandwidth> collection;
+				if (sqlFilter.Trim()!="" && !(sqlFilter.Trim().ToLower().StartsWith("and "))) {  sqlFilter = "and " + sqlFilter;  }
+				collection = await DTO.JobBandwidth("EntryID = " + this.EntryID.ToString() + sqlFilter + " Order By EntryID");
+				return collection;
+		}
+
+        	// Child lists ...
+        
+        public virtual async Task<ICollection<JobBuildingInsurance>> JobBuildingInsuranceJobFKs(string sqlFilter="") {
+				List<JobBuildingInsurance> collection;
+				if (sqlFilter.Trim()!="" && !(sqlFilter.Trim().ToLower().StartsWith("and "))) {  sqlFilter = "and " + sqlFilter;  }
+				collection = await DTO.JobBuildingInsurance("EntryID = " + this.EntryID.ToString() + sqlFilter + " Order By EntryID");
+				return collection;
+		}
+
+        	// Child lists ...
+        
+        public virtual async Task<ICollection<JobBuildingMtce>> JobBuildingMtceJobFKs(string sqlFilter="") {
+				List<JobBuildingMtce> collection;
+				if (sqlFilter.Trim()!="" && !(sqlFilter.Trim().ToLower().StartsWith("and "))) {  sqlFilter = "and " + sqlFilter;  }
+				collection = await DTO.JobBuildingMtce("EntryID = " + this.EntryID.ToString() + sqlFilter + " Order By EntryID");
+				return collection;
+		}
+
+        	// Child lists ...
+        
+        public virtual async Task<ICollection<JobContractPayment>> JobContractPaymentJobFKs(string sqlFilter="") {
+				List<JobContractPayment> collection;
+				if (sqlFilter.Trim()!="" && !(sqlFilter.Trim().ToLower().StartsWith("and "))) {  sqlFilter = "and " + sqlFilter;  }
+				collection = await DTO.JobContractPayment("EntryID = " + this.EntryID.ToString() + sqlFilter + " Order By EntryID");
+				return collection;
+		}
+
+        	// Child lists ...
+        
+        public virtual async Task<ICollection<JobCustomsClearance>> JobCustomsClearanceJobFKs(string sqlFilter="") {
+				List<JobCustomsClearance> collection;
+				if (sqlFilter.Trim()!="" && !(sqlFilter.Trim().ToLower().StartsWith("and "))) {  sqlFilter = "and " + sqlFilter;  }
+				collection = await DTO.JobCustomsClearance("EntryID = " + this.EntryID.ToString() + sqlFilter + " Order By EntryID");
+				return collection;
+		}
+
+        	// Child lists ...
+        
+        public virtual async Task<ICollection<JobDrivingLicense>> JobDrivingLicenseJobFKs(string sqlFilter="") {
+				List<JobDrivingLicense> collection;
+				if (sqlFilter.Trim()!="" && !(sqlFilter.Trim().ToLower().StartsWith("and "))) {  sqlFilter = "and " + sqlFilter;  }
+				collection = await DTO.JobDrivingLicense("EntryID = " + this.EntryID.ToString() + sqlFilter + " Order By EntryID");
+				return collection;
+		}
+
+        	// Child lists ...
+        
+        public virtual async Task<ICollection<JobElectricty>> JobElectrictyJobFKs(string sqlFilter="") {
+				List<JobElectricty> collection;
+				if (sqlFilter.Trim()!="" && !(sqlFilter.Trim().ToLower().StartsWith("and "))) {  sqlFilter = "and " + sqlFilter;  }
+				collection = await DTO.JobElectricty("EntryID = " + this.EntryID.ToString() + sqlFilter + " Order By EntryID");
+				return collection;
+		}
+
+        	// Child lists ...
+        
+        public virtual async Task<ICollection<JobEntertainement>> JobEntertainementJobFKs(string sqlFilter="") {
+				List<JobEntertainement> collection;
+				if (sqlFilter.Trim()!="" && !(sqlFilter.Trim().ToLower().StartsWith("and "))) {  sqlFilter = "and " + sqlFilter;  }
+				collection = await DTO.JobEntertainement("EntryID = " + this.EntryID.ToString() + sqlFilter + " Order By EntryID");
+				return collection;
+		}
+
+        	// Child lists ...
+        
+        public virtual async Task<ICollection<JobEquipmentMtce>> JobEquipmentMtceJobFKs(string sqlFilter="") {
+				List<JobEquipmentMtce> collection;
+				if (sqlFilter.Trim()!="" && !(sqlFilter.Trim().ToLower().StartsWith("and "))) {  sqlFilter = "and " + sqlFilter;  }
+				collection = await DTO.JobEquipmentMtce("EntryID = " + this.EntryID.ToString() + sqlFilter + " Order By EntryID");
+				return collection;
+		}
+
+        	// Child lists ...
+        
+        public virtual async Task<ICollection<JobFuelSupply>> JobFuelSupplyJobFKs(string sqlFilter="") {
+				List<JobFuelSupply> collection;
+				if (sqlFilter.Trim()!="" && !(sqlFilter.Trim().ToLower().StartsWith("and "))) {  sqlFilter = "and " + sqlFilter;  }
+				collection = await DTO.JobFuelSupply("EntryID = " + this.EntryID.ToString() + sqlFilter + " Order By EntryID");
+				return collection;
+		}
+
+        	// Child lists ...
+        
+        public virtual async Task<ICollection<JobGenFuel>> JobGenFuelJobFKs(string sqlFilter="") {
+				List<JobGenFuel> collection;
+				if (sqlFilter.Trim()!="" && !(sqlFilter.Trim().ToLower().StartsWith("and "))) {  sqlFilter = "and " + sqlFilter;  }
+				collection = await DTO.JobGenFuel("EntryID = " + this.EntryID.ToString() + sqlFilter + " Order By EntryID");
+				return collection;
+		}
+
+        	// Child lists ...
+        
+        public virtual async Task<ICollection<JobGenMtce>> JobGenMtceJobFKs(string sqlFilter="") {
+				List<JobGenMtce> collection;
+				if (sqlFilter.Trim()!="" && !(sqlFilter.Trim().ToLower().StartsWith("and "))) {  sqlFilter = "and " + sqlFilter;  }
+				collection = await DTO.JobGenMtce("EntryID = " + this.EntryID.ToString() + sqlFilter + " Order By EntryID");
+				return collection;
+		}
+
+        	// Child lists ...
+        
+        public virtual async Task<ICollection<JobHotelStay>> JobHotelStayJobFKs(string sqlFilter="") {
+				List<JobHotelStay> collection;
+				if (sqlFilter.Trim()!="" && !(sqlFilter.Trim().ToLower().StartsWith("and "))) {  sqlFilter = "and " + sqlFilter;  }
+				collection = await DTO.JobHotelStay("EntryID = " + this.EntryID.ToString() + sqlFilter + " Order By EntryID");
+				return collection;
+		}
+
+        	// Child lists ...
+        
+        public virtual async Task<ICollection<JobLegalFees>> JobLegalFeesJobFKs(string sqlFilter="") {
+				List<JobLegalFees> collection;
+				if (sqlFilter.Trim()!="" && !(sqlFilter.Trim().ToLower().StartsWith("and "))) {  sqlFilter = "and " + sqlFilter;  }
+				collection = await DTO.JobLegalFees("EntryID = " + this.EntryID.ToString() + sqlFilter + " Order By EntryID");
+				return collection;
+		}
+
+        	// Child lists ...
+        
+        public virtual async Task<ICollection<JobMedical>> JobMedicalJobFKs(string sqlFilter="") {
+				List<JobMedical> collection;
+				if (sqlFilter.Trim()!="" && !(sqlFilter.Trim().ToLower().StartsWith("and "))) {  sqlFilter = "and " + sqlFilter;  }
+				collection = await DTO.JobMedical("EntryID = " + this.EntryID.ToString() + sqlFilter + " Order By EntryID");
+				return collection;
+		}
+
+        	// Child lists ...
+        
+        public virtual async Task<ICollection<JobSoftwareDevelopmentFees>> JobSoftwareDevelopmentFeesJobFKs(string sqlFilter="") {
+				List<JobSoftwareDevelopmentFees> collection;
+				if (sqlFilter.Trim()!="" && !(sqlFilter.Trim().ToLower().StartsWith("and "))) {  sqlFilter = "and " + sqlFilter;  }
+				collection = await DTO.JobSoftwareDevelopmentFees("EntryID = " + this.EntryID.ToString() + sqlFilter + " Order By EntryID");
+				return collection;
+		}
+
+        	// Child lists ...
+        
+        public virtual async Task<ICollection<JobSoftwareLicenseFees>> JobSoftwareLicenseFeesJobFKs(string sqlFilter="") {
+				List<JobSoftwareLicenseFees> collection;
+				if (sqlFilter.Trim()!="" && !(sqlFilter.Trim().ToLower().StartsWith("and "))) {  sqlFilter = "and " + sqlFilter;  }
+				collection = await DTO.JobSoftwareLicenseFees("EntryID = " + this.EntryID.ToString() + sqlFilter + " Order By EntryID");
+				return collection;
+		}
+
+        	// Child lists ...
+        
+        public virtual async Task<ICollection<JobSupplies>> JobSuppliesJobFKs(string sqlFilter="") {
+				List<JobSupplies> collection;
+				if (sqlFilter.Trim()!="" && !(sqlFilter.Trim().ToLower().StartsWith("and "))) {  sqlFilter = "and " + sqlFilter;  }
+				collection = await DTO.JobSupplies("EntryID = " + this.EntryID.ToString() + sqlFilter + " Order By EntryID");
+				return collection;
+		}
+
+        	// Child lists ...
+        
+        public virtual async Task<ICollection<JobTax>> JobTaxJobFKs(string sqlFilter="") {
+				List<JobTax> collection;
+				if (sqlFilter.Trim()!="" && !(sqlFilter.Trim().ToLower().StartsWith("and "))) {  sqlFilter = "and " + sqlFilter;  }
+				collection = await DTO.JobTax("EntryID = " + this.EntryID.ToString() + sqlFilter + " Order By EntryID");
+				return collection;
+		}
+
+        	// Child lists ...
+        
+        public virtual async Task<ICollection<JobTelephone>> JobTelephoneJobFKs(string sqlFilter="") {
+				List<JobTelephone> collection;
+				if (sqlFilter.Trim()!="" && !(sqlFilter.Trim().ToLower().StartsWith("and "))) {  sqlFilter = "and " + sqlFilter;  }
+				collection = await DTO.JobTelephone("EntryID = " + this.EntryID.ToString() + sqlFilter + " Order By EntryID");
+				return collection;
+		}
+
+        	// Child lists ...
+        
+        public virtual async Task<ICollection<JobTradingLicensePermits>> JobTradingLicensePermitsJobFKs(string sqlFilter="") {
+				List<JobTradingLicensePermits> collection;
+				if (sqlFilter.Trim()!="" && !(sqlFilter.Trim().ToLower().StartsWith("and "))) {  sqlFilter = "and " + sqlFilter;  }
+				collection = await DTO.JobTradingLicensePermits("EntryID = " + this.EntryID.ToString() + sqlFilter + " Order By EntryID");
+				return collection;
+		}
+
+        	// Child lists ...
+        
+        public virtual async Task<ICollection<JobTraining>> JobTrainingJobFKs(string sqlFilter="") {
+				List<JobTraining> collection;
+				if (sqlFilter.Trim()!="" && !(sqlFilter.Trim().ToLower().StartsWith("and "))) {  sqlFilter = "and " + sqlFilter;  }
+				collection = await DTO.JobTraining("EntryID = " + this.EntryID.ToString() + sqlFilter + " Order By EntryID");
+				return collection;
+		}
+
+        	// Child lists ...
+        
+        public virtual async Task<ICollection<JobTransportFare>> JobTransportFareJobFKs(string sqlFilter="") {
+				List<JobTransportFare> collection;
+				if (sqlFilter.Trim()!="" && !(sqlFilter.Trim().ToLower().StartsWith("and "))) {  sqlFilter = "and " + sqlFilter;  }
+				collection = await DTO.JobTransportFare("EntryID = " + this.EntryID.ToString() + sqlFilter + " Order By EntryID");
+				return collection;
+		}
+
+        	// Child lists ...
+        
+        public virtual async Task<ICollection<JobVehicleFuel>> JobVehicleFuelJobFKs(string sqlFilter="") {
+				List<JobVehicleFuel> collection;
+				if (sqlFilter.Trim()!="" && !(sqlFilter.Trim().ToLower().StartsWith("and "))) {  sqlFilter = "and " + sqlFilter;  }
+				collection = await DTO.JobVehicleFuel("EntryID = " + this.EntryID.ToString() + sqlFilter + " Order By EntryID");
+				return collection;
+		}
+
+        	// Child lists ...
+        
+        public virtual async Task<ICollection<JobVehicleInsurance>> JobVehicleInsuranceJobFKs(string sqlFilter="") {
+				List<JobVehicleInsurance> collection;
+				if (sqlFilter.Trim()!="" && !(sqlFilter.Trim().ToLower().StartsWith("and "))) {  sqlFilter = "and " + sqlFilter;  }
+				collection = await DTO.JobVehicleInsurance("EntryID = " + this.EntryID.ToString() + sqlFilter + " Order By EntryID");
+				return collection;
+		}
+
+        	// Child lists ...
+        
+        public virtual async Task<ICollection<JobVehicleLicense>> JobVehicleLicenseJobFKs(string sqlFilter="") {
+				List<JobVehicleLicense> collection;
+				if (sqlFilter.Trim()!="" && !(sqlFilter.Trim().ToLower().StartsWith("and "))) {  sqlFilter = "and " + sqlFilter;  }
+				collection = await DTO.JobVehicleLicense("EntryID = " + this.EntryID.ToString() + sqlFilter + " Order By EntryID");
+				return collection;
+		}
+
+        	// Child lists ...
+        
+        public virtual async Task<ICollection<JobVehicleMtce>> JobVehicleMtceJobFKs(string sqlFilter="") {
+				List<JobVehicleMtce> collection;
+				if (sqlFilter.Trim()!="" && !(sqlFilter.Trim().ToLower().StartsWith("and "))) {  sqlFilter = "and " + sqlFilter;  }
+				collection = await DTO.JobVehicleMtce("EntryID = " + this.EntryID.ToString() + sqlFilter + " Order By EntryID");
+				return collection;
+		}
+
+    
+    	// Xlg = SysDataSP + xLgParms
+    	// ---------------------------------
+    	// Builds the data call for the list of Job filtered by webuser logged in
+    
+    	public static string ALL(
+    		string search = ""
+    		, int pageNo = 1									// From 1, On first page is 1st Page
+    		, int pageSize = 25
+    	) 
+    	{
+    			string xLgParms =
+    				"?UserFK=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1")
+    				+ "&SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1")
+    				+ "&search=" + ErpWeb.Services.MyCode.Utils.valNull(search) 
+    				+ "&pageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)
+                    + "&pageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)
+    			;
+    
+    			return SysDataSP + xLgParms;
+    	}
+    
+    	// Xlg = SysDataSP + xLgRowParms
+    	// ---------------------------------
+    	// Builds the data call for the first id in list
+    
+    	public static string RowFirst(
+    		int id									// paramater compared to Job.EntryID
+    		, string search = ""
+    	) 
+    	{
+    			string xLgRowParms =
+    				"?UserFK=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1")
+    				+ "&SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1")
+    				+ "&search=" + ErpWeb.Services.MyCode.Utils.valNull(search) 
+    				+ "&RowFirstForId=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
+    			;
+    
+    			return SysDataSP + xLgRowParms;
+    	}
+    
+    	// Xlg = SysDataSP + xLgRowParms
+    	// ---------------------------------
+    	// Builds the data call for the last id in list
+    
+    	public static string RowLast(
+    		int id									// paramater compared to Job.EntryID
+    		, string search = ""
+    	) 
+    	{
+    			string xLgRowParms =
+    				"?UserFK=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1")
+    				+ "&SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1")
+    				+ "&search=" + ErpWeb.Services.MyCode.Utils.valNull(search) 
+    				+ "&RowLastForId=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+    
+    			return SysDataSP + xLgRowParms;
+    	}
+    
+    	// Xlg = SysDataSP + xLgRowParms
+    	// ---------------------------------
+    
+    	public static string RowPrevious(
+    		int id									// paramater compared to Job.EntryID
+    		, string search = ""
+    	) 
+    	{
+    			string xLgRowParms =
+    				"?UserFK=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1")
+    				+ "&SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1")
+    				+ "&search=" + ErpWeb.Services.MyCode.Utils.valNull(search) 
+    				+ "&RowPreviousForId=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+    
+    			return SysDataSP + xLgRowParms;
+    	}
+    
+    	// Xlg = SysDataSP + xLgRowParms
+    	// ---------------------------------
+    
+    	public static string RowNext(
+    		int id									// paramater compared to Job.EntryID
+    		, string search = ""
+    	) 
+    	{
+    			string xLgRowParms =
+    				"?UserFK=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1")
+    				+ "&SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1")
+    				+ "&search=" + ErpWeb.Services.MyCode.Utils.valNull(search) 
+    				+ "&RowNextForId=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+    
+    			return SysDataSP + xLgRowParms;
+    	}
+	}
+}

@@ -1,0 +1,247 @@
+using System;
+using System.Globalization;
+using System.ComponentModel.DataAnnotations;
+using System.ComponentModel.DataAnnotations.Schema;
+using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
+using ErpWeb.Services.MyCode;
+
+namespace ErpWeb.Services.Models
+{
+    [Table("tbJobBandwidth", Schema = "dbo")]
+    public partial class JobBandwidth
+    {
+        public string _ModelName { get { return "Srv.JobBandwidth"; } }
+        public string _TableName { get { return "tbJobBandwidth"; } }
+        public string _SelectSQL { get { return "e8d85714-4bf6-4b43-9a79-ff6df8adc9f8"; } }
+
+        public override string ToString()
+        {
+            return this.ToStringUrlParameters().Replace("&", ", ").Replace("?", "").Replace("=", "");
+        }
+
+        public string ToStringJson(bool withParents = true)
+        {
+            return this.ToStringUrlParameters(withParents).Replace("&", ", ").Replace("?", "{").Replace("=", ": ").Replace("'", "\"").Replace("^", "}");
+        }
+
+        public string ToStringUrlParameters(bool withParents = false)
+        {
+            return ""
+             + ("?")
+             + (EntryID < 1 ? "" : "_EntryID=" + EntryID.ToString() + "")
+             + (JobFK < 1 ? "" : (withParents ? "&_JobFK=" + JobJobFK.ToStringUrlParameters(withParents) + "^" : "&_JobFK=" + JobFK.ToString() + ""))
+             + (!NoncorporateFK.HasValue ? "" : (withParents ? "&_NoncorporateFK=" + NoncorporateNoncorporateFK.ToStringUrlParameters(withParents) + "^" : "&_NoncorporateFK=" + NoncorporateFK.ToString() + ""))
+             + (!EquipmentFK.HasValue ? "" : (withParents ? "&EquipmentFK=" + EquipmentEquipmentFK.ToStringUrlParameters(withParents) + "^" : "&EquipmentFK=" + EquipmentFK.ToString() + ""))
+             + (!AddressLocationFK.HasValue ? "" : (withParents ? "&_AddressLocationFK=" + AddressLocationAddressLocationFK.ToStringUrlParameters(withParents) + "^" : "&_AddressLocationFK=" + AddressLocationFK.ToString() + ""))
+             + (ServiceProviderFK < 1 ? "" : (withParents ? "&_ServiceProviderFK=" + CustomerServiceProviderFK.ToStringUrlParameters(withParents) + "^" : "&_ServiceProviderFK=" + ServiceProviderFK.ToString() + ""))
+             + (Amount < 1 ? "" : "&_Amount=" + Amount.ToString() + "")
+             + (!CurrencyFK.HasValue ? "" : (withParents ? "&_CurrencyFK=" + CurrencyCurrencyFK.ToStringUrlParameters(withParents) + "^" : "&_CurrencyFK=" + CurrencyFK.ToString() + ""))
+             + ("&_TransDate=")
+             + (TransDate.ToString())
+             + ("&")
+             + (string.IsNullOrEmpty(Reference) ? "_Reference" : "_Reference=" + Reference + "")
+             + (string.IsNullOrEmpty(Notes) ? "" : "_Notes=" + Notes + "")
+             + (!CreatedBy.HasValue ? "" : "_CreatedBy=" + CreatedBy.ToString() + "")
+             + (!CreatedOn.HasValue ? "" : "_CreatedOn=" + CreatedOn.ToString() + "")
+             + (!UpdatedBy.HasValue ? "" : "_UpdatedBy=" + UpdatedBy.ToString() + "")
+             + (!UpdatedOn.HasValue ? "" : "_UpdatedOn=" + UpdatedOn.ToString() + "")
+             + ("&_IsDeleted=")
+             + (IsDeleted.ToString())
+             + ("&_SysRowVersion=")
+             + (SysRowVersion.ToString())
+             + ("&")
+             + (string.IsNullOrEmpty(SysRef) ? "_SysRef" : "_SysRef=" + SysRef + "")
+             + (!BandWidthCapacityMB.HasValue ? "" : "_BandWidthCapacityMB=" + BandWidthCapacityMB.ToString() + "")
+             + (!DataLimitGB.HasValue ? "" : "_DataLimitGB=" + DataLimitGB.ToString() + "")
+             + (!CostAllocation.HasValue ? "" : (withParents ? "&_CostAllocation=" + JobCostAllocation.ToStringUrlParameters(withParents) + "^" : "&_CostAllocation=" + CostAllocation.ToString() + ""))
+             + (!ItemCount.HasValue ? "" : "&_ItemCount=" + ItemCount.ToString() + "")
+             + ("^");
+        }
+
+        public string ToStringUrl()
+        {
+            return this.ToStringUrlParameters().Replace("?", "").Replace("^", "").Replace("=", "");
+        }
+
+        Job jobJobFK;
+        [ForeignKey("JobFK")]
+        [InverseProperty("JobBandwidthJobFKs")]
+        public virtual Job JobJobFK
+        {
+            get { return JobFK < 1 ? null : jobJobFK ?? (jobJobFK = DTO.Job_X("_EntryID= " + JobFK.ToString())[0]); }
+        }
+
+        Noncorporate noncorporateNoncorporateFK;
+        [ForeignKey("NoncorporateFK")]
+        [InverseProperty("JobBandwidthNoncorporateFKs")]
+        public virtual Noncorporate NoncorporateNoncorporateFK
+        {
+            get { return NoncorporateFK == null ? null : noncorporateNoncorporateFK ?? (noncorporateNoncorporateFK = DTO.Noncorporate_X("_EntryID= " + NoncorporateFK.ToString())[0]); }
+        }
+
+        Equipment equipmentEquipmentFK;
+        [ForeignKey("EquipmentFK")]
+        [InverseProperty("JobBandwidthEquipmentFKs")]
+        public virtual Equipment EquipmentEquipmentFK
+        {
+            get { return EquipmentFK == null ? null : equipmentEquipmentFK ?? (equipmentEquipmentFK = DTO.Equipment_X("_EntryID= " + EquipmentFK.ToString())[0]); }
+        }
+
+        AddressLocation addressLocationAddressLocationFK;
+        [ForeignKey("AddressLocationFK")]
+        [InverseProperty("JobBandwidthAddressLocationFKs")]
+        public virtual AddressLocation AddressLocationAddressLocationFK
+        {
+            get { return AddressLocationFK == null ? null : addressLocationAddressLocationFK ?? (addressLocationAddressLocationFK = DTO.AddressLocation_X("_EntryID= " + AddressLocationFK.ToString())[0]); }
+        }
+
+        Customer customerServiceProviderFK;
+        [ForeignKey("ServiceProviderFK")]
+        [InverseProperty("JobBandwidthServiceProviderFKs")]
+        public virtual Customer CustomerServiceProviderFK
+        {
+            get { return ServiceProviderFK < 1 ? null : customerServiceProviderFK ?? (customerServiceProviderFK = DTO.Customer_X("_EntryID= " + ServiceProviderFK.ToString())[0]); }
+        }
+
+        Currency currencyCurrencyFK;
+        [ForeignKey("CurrencyFK")]
+        [InverseProperty("JobBandwidthCurrencyFKs")]
+        public virtual Currency CurrencyCurrencyFK
+        {
+            get { return CurrencyFK == null ? null : currencyCurrencyFK ?? (currencyCurrencyFK = DTO.Currency_X("_EntryID= " + CurrencyFK.ToString())[0]); }
+        }
+
+        Job jobCostAllocation;
+        [ForeignKey("CostAllocation")]
+        [InverseProperty("JobBandwidthCostAllocations")]
+        public virtual Job JobCostAllocation
+        {
+            get { return CostAllocation == null ? null : jobCostAllocation ?? (jobCostAllocation = DTO.Job_X("_EntryID= " + CostAllocation.ToString())[0]); }
+        }
+
+
+        public static string SysDataSP { private get; set; } = "wxbvvtwio9vuzc5z5x0nkmlj";
+        public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
+        {
+            return "Exec "
+            + JobBandwidth.SysDataSP
+            + " 'ALL', "
+            + Utils.GetSessionValue(Sessions.UserEntryID, "-1")
+            + ","
+            + Utils.GetSessionValue(Sessions.SessionID, "-1")
+            + ", "
+            + Utils.valNull(search)
+            + ", "
+            + pageNo.ToString(CultureInfo.InvariantCulture)
+            + ", "
+            + pageSize.ToString(CultureInfo.InvariantCulture)
+            + "";
+        }
+
+        public static string RowFirst(int id, string search = "")
+        {
+            return "Exec "
+            + JobBandwidth.SysDataSP
+            + " 'FIRST', "
+            + Utils.GetSessionValue(Sessions.UserEntryID, "-1")
+            + ","
+            + Utils.GetSessionValue(Sessions.SessionID, "-1")
+            + ", "
+            + Utils.valNull(search)
+            + ", "
+            + id.ToString(CultureInfo.InvariantCulture)
+            + "";
+        }
+
+        public static string RowLast(int id, string search = "")
+        {
+            return "Exec "
+            + JobBandwidth.SysDataSP
+            + " 'LAST', "
+            + Utils.GetSessionValue(Sessions.UserEntryID, "-1")
+            + ","
+            + Utils.GetSessionValue(Sessions.SessionID, "-1")
+            + ", "
+            + Utils.valNull(search)
+            + ", "
+            + id.ToString(CultureInfo.InvariantCulture)
+            + "";
+        }
+
+        public static string RowPrevious(int id, string search = "")
+        {
+            return "Exec "
+            + JobBandwidth.SysDataSP
+            + " 'PREVIOUS', "
+            + Utils.GetSessionValue(Sessions.UserEntryID, "-1")
+            + ","
+            + Utils.GetSessionValue(Sessions.SessionID, "-1")
+            + ", "
+            + Utils.valNull(search)
+            + ", "
+            + id.ToString(CultureInfo.InvariantCulture)
+            + "";
+        }
+
+        public static string RowNext(int id, string search = "")
+        {
+            return "Exec "
+            + JobBandwidth.SysDataSP
+            + " 'NEXT', "
+            + Utils.GetSessionValue(Sessions.UserEntryID, "-1")
+            + ","
+            + Utils.GetSessionValue(Sessions.SessionID, "-1")
+            + ", "
+            + Utils.valNull(search)
+            + ", "
+            + id.ToString(CultureInfo.InvariantCulture)
+            + "";
+        }
+
+
+    }
+
+    public partial class JobBandwidth_Search
+    {
+        public string SysDataSP { private get; set; } = "wxbvvtwio9vuzc5z5x0nkmlj";
+        public string Search()
+        {
+            return "Exec "
+            + SysDataSP
+            + " 'SEARCH', "
+            + Utils.GetSessionValue(Sessions.UserEntryID, "-1")
+            + ","
+            + Utils.GetSessionValue(Sessions.SessionID, "-1")
+            + (!EntryID_1.HasValue ? "" : ", " + Utils.valNull(EntryID_1.ToString(), true))
+            + (!EntryID_2.HasValue ? "" : ", " + Utils.valNull(EntryID_2.ToString(), true))
+            + (!JobFK_1.HasValue ? "" : ", " + Utils.valNull(JobFK_1.ToString(), true))
+            + (!JobFK_2.HasValue ? "" : ", " + Utils.valNull(JobFK_2.ToString(), true))
+            + (!NoncorporateFK_1.HasValue ? "" : ", " + Utils.valNull(NoncorporateFK_1.ToString(), true))
+            + (!NoncorporateFK_2.HasValue ? "" : ", " + Utils.valNull(NoncorporateFK_2.ToString(), true))
+            + (!EquipmentFK_1.HasValue ? "" : ", " + Utils.valNull(EquipmentFK_1.ToString(), true))
+            + (!EquipmentFK_2.HasValue ? "" : ", " + Utils.valNull(EquipmentFK_2.ToString(), true))
+            + (!AddressLocationFK_1.HasValue ? "" : ", " + Utils.valNull(AddressLocationFK_1.ToString(), true))
+            + (!AddressLocationFK_2.HasValue ? "" : ", " + Utils.valNull(AddressLocationFK_2.ToString(), true))
+            + (!ServiceProviderFK_1.HasValue ? "" : ", " + Utils.valNull(ServiceProviderFK_1.ToString(), true))
+            + (!ServiceProviderFK_2.HasValue ? "" : ", " + Utils.valNull(ServiceProviderFK_2.ToString(), true))
+            + (!Amount_1.HasValue ? "" : ", " + Utils.valNull(Amount_1.ToString(), true))
+            + (!Amount_2.HasValue ? "" : ", " + Utils.valNull(Amount_2.ToString(), true))
+            + (!CurrencyFK_1.HasValue ? "" : ", " + Utils.valNull(CurrencyFK_1.ToString(), true))
+            + (!CurrencyFK_2.HasValue ? "" : ", " + Utils.valNull(CurrencyFK_2.ToString(), true))
+            + (!TransDate_1.HasValue ? "" : ", " + Utils.valNull(Utils.ToDateString(TransDate_1)))
+            + (!TransDate_2.HasValue ? "" : ", " + Utils.valNull(Utils.ToDateString(TransDate_2)))
+            + (Reference_1 == null ? "" : ", " + Utils.valNull(Reference_1, false))
+            + (Notes_1 == null ? "" : ", " + Utils.valNull(Notes_1, false))
+            + (!BandWidthCapacityMB_1.HasValue ? "" : ", " + Utils.valNull(BandWidthCapacityMB_1.ToString(), true))
+            + (!BandWidthCapacityMB_2.HasValue ? "" : ", " + Utils.valNull(BandWidthCapacityMB_2.ToString(), true))
+            + (!DataLimitGB_1.HasValue ? "" : ", " + Utils.valNull(DataLimitGB_1.ToString(), true))
+            + (!DataLimitGB_2.HasValue ? "" : ", " + Utils.valNull(DataLimitGB_2.ToString(), true))
+            + (!CostAllocation_1.HasValue ? "" : ", " + Utils.valNull(CostAllocation_1.ToString(), true))
+            + (!CostAllocation_2.HasValue ? "" : ", " + Utils.valNull(CostAllocation_2.ToString(), true))
+            + (!ItemCount_1.HasValue ? "" : ", " + Utils.valNull(ItemCount_1.ToString(), true))
+            + (!ItemCount_2.HasValue ? "" : ", " + Utils.valNull(ItemCount_2.ToString(), true))
+            + "";
+        }
+    }
+}

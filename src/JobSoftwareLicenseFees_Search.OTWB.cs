@@ -1,0 +1,98 @@
+using System;
+using System.ComponentModel.DataAnnotations;
+using System.Web;
+using ErpWeb.Services.MyCode;
+
+namespace ErpWeb.Services.Models
+{
+    public class JobSoftwareLicenseFees_Search
+    {
+
+    [Display(Name = "EntryID")]
+    [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
+         public int? EntryID_1 { get; set; }
+    [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
+    [Display(Name = "JobFK")]
+         public int? JobFK_1 { get; set; }
+    [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
+    [Display(Name = "SoftwareFK")]
+         public int? SoftwareFK_1 { get; set; }
+    [DataType(DataType.Currency)]
+    [DisplayFormat(DataFormatString = "{0:0.00}", ApplyFormatInEditMode = true)]
+    [Display(Name = "Amount")]
+         public decimal? Amount_1 { get; set; }
+    [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
+    [Display(Name = "CurrencyFK")]
+         public int? CurrencyFK_1 { get; set; }
+    [Display(Name = "TransDate")]
+    [DataType(DataType.Date)]
+    [DisplayFormat(DataFormatString = "{0:dd-MMM-yyyy}", ApplyFormatInEditMode = true)]
+         public DateTime? TransDate_1 { get; set; }
+    [Display(Name = "Reference")]
+    [MaxLength(50)]
+         public string Reference_1 { get; set; }
+    [Display(Name = "Notes")]
+    [MaxLength(800)]
+         public string Notes_1 { get; set; }
+    [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
+    [Display(Name = "CostAllocation")]
+         public int? CostAllocation_1 { get; set; }
+    [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
+    [Display(Name = "ItemCount")]
+         public int? ItemCount_1 { get; set; }
+
+    [Display(Name = "EntryID")]
+    [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
+    [GenericCompare(CompareToPropertyName = "EntryID_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
+         public int? EntryID_2 { get; set; }
+    [Display(Name = "JobFK")]
+    [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
+    [GenericCompare(CompareToPropertyName = "JobFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
+         public int? JobFK_2 { get; set; }
+    [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
+    [Display(Name = "SoftwareFK")]
+    [GenericCompare(CompareToPropertyName = "SoftwareFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
+         public int? SoftwareFK_2 { get; set; }
+    [DataType(DataType.Currency)]
+    [DisplayFormat(DataFormatString = "{0:0.00}", ApplyFormatInEditMode = true)]
+    [Display(Name = "Amount")]
+    [GenericCompare(CompareToPropertyName = "Amount_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
+         public decimal? Amount_2 { get; set; }
+    [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
+    [GenericCompare(CompareToPropertyName = "CurrencyFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
+    [Display(Name = "CurrencyFK")]
+         public int? CurrencyFK_2 { get; set; }
+    [DataType(DataType.Date)]
+    [Display(Name = "TransDate")]
+    [DisplayFormat(DataFormatString = "{0:dd-MMM-yyyy}", ApplyFormatInEditMode = true)]
+    [GenericCompare(CompareToPropertyName = "TransDate_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
+         public DateTime? TransDate_2 { get; set; }
+    [Display(Name = "Reference")]
+    [MaxLength(50)]
+         public string Reference_2 { get; set; }
+    [Display(Name = "Notes")]
+    [MaxLength(800)]
+         public string Notes_2 { get; set; }
+    [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
+    [Display(Name = "CostAllocation")]
+    [GenericCompare(CompareToPropertyName = "CostAllocation_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
+         public int? CostAllocation_2 { get; set; }
+    [Display(Name = "ItemCount")]
+    [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
+    [GenericCompare(CompareToPropertyName = "ItemCount_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
+         public int? ItemCount_2 { get; set; }
+
+        private string _SysDataSP = "Proposal_Five.dbo.JobSoftwareLicenseFeesSel";
+        public string SysDataSP
+        {
+            private get { return _SysDataSP; }
+            set { _SysDataSP = value; }
+        }
+
+        public string Search()
+        {
+            return " exec " + SysDataSP + " 'Search', @SessionUserEntryFK = '" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', @SessionID = '" + Utils.GetSessionValue(Sessions.SessionID, "0") + "'" + 
+                (EntryID_1 != null ? ", @EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true) : "") + (EntryID_2 != null ? ", @EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true) : "") + (JobFK_1 != null ? ", @JobFK_1 = " + Utils.valNull(JobFK_1.ToString(), true) : "") + (JobFK_2 != null ? ", @JobFK_2 = " + Utils.valNull(JobFK_2.ToString(), true) : "") + (SoftwareFK_1 != null ? ", @SoftwareFK_1 = " + Utils.valNull(SoftwareFK_1.ToString(), true) : "") + (SoftwareFK_2 != null ? ", @SoftwareFK_2 = " + Utils.valNull(SoftwareFK_2.ToString(), true) : "") + (Amount_1 != null ? ", @Amount_1 = " + Utils.valNull(Amount_1.ToString(), true) : "") + (Amount_2 != null ? ", @Amount_2 = " + Utils.valNull(Amount_2.ToString(), true) : "") + (CurrencyFK_1 != null ? ", @CurrencyFK_1 = " + Utils.valNull(CurrencyFK_1.ToString(), true) : "") + (CurrencyFK_2 != null ? ", @CurrencyFK_2 = " + Utils.valNull(CurrencyFK_2.ToString(), true) : "") + (TransDate_1 != null ? ", @TransDate_1 = " + Utils.valNull(Utils.ToDateString(TransDate_1)) : "") + (TransDate_2 != null ? ", @TransDate_2 = " + Utils.valNull(Utils.ToDateString(TransDate_2)) : "") + (Reference_1 != null ? ", @Reference_1 = " + Utils.valNull(Reference_1, false) : "") + (Notes_1 != null ? ", @Notes_1 = " + Utils.valNull(Notes_1, false) : "") + (CostAllocation_1 != null ? ", @CostAllocation_1 = " + Utils.valNull(CostAllocation_1.ToString(), true) : "") + (CostAllocation_2 != null ? ", @CostAllocation_2 = " + Utils.valNull(CostAllocation_2.ToString(), true) : "") + (ItemCount_1 != null ? ", @ItemCount_1 = " + Utils.valNull(ItemCount_1.ToString(), true) : "") + (ItemCount_2 != null ? ", @ItemCount_2 = " + Utils.valNull(ItemCount_2.ToString(), true) : "");
+        }
+    }
+}

@@ -1,0 +1,87 @@
+using System;
+using System.ComponentModel.DataAnnotations;
+using ErpWeb.Services.MyCode;
+using Common;
+namespace ErpWeb.Services.Models
+{
+    public class LeaveScheduleProcessingException_Search
+    {
+
+				[Display(Name = "EntryID")]
+        [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
+        public int? EntryID_1  { get; set; }
+				[Display(Name = "LeaveScheduleFK")]
+        [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
+        public int? LeaveScheduleFK_1  { get; set; }
+				[Display(Name = "ExceptionTypeFK")]
+        [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
+        public int? ExceptionTypeFK_1  { get; set; }
+				[Display(Name = "DateRaised")]
+        [DataType(DataType.Date)]
+        [DisplayFormat(DataFormatString = "{0:dd-MMM-yyyy}", ApplyFormatInEditMode = true)]
+        public DateTime? DateRaised_1  { get; set; }
+				[Display(Name = "DateResolved")]
+        [DataType(DataType.Date)]
+        [DisplayFormat(DataFormatString = "{0:dd-MMM-yyyy}", ApplyFormatInEditMode = true)]
+        public DateTime? DateResolved_1  { get; set; }
+				[Display(Name = "ExceptionNotes")]
+        [MaxLength(800)]
+        public string ExceptionNotes_1  { get; set; }
+				[Display(Name = "ResolutionNotes")]
+        [MaxLength(800)]
+        public string ResolutionNotes_1  { get; set; }
+
+
+				[Display(Name = "EntryID")]
+        [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
+				[GenericCompare(CompareToPropertyName = "EntryID_1", ErrorMessage="End value must be greater than or equal to start value", OperatorName = GenericCompareOperator.GreaterThanOrEqual)]
+        public int? EntryID_2  { get; set; }
+				[Display(Name = "LeaveScheduleFK")]
+        [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
+				[GenericCompare(CompareToPropertyName = "LeaveScheduleFK_1", ErrorMessage="End value must be greater than or equal to start value", OperatorName = GenericCompareOperator.GreaterThanOrEqual)]
+        public int? LeaveScheduleFK_2  { get; set; }
+				[Display(Name = "ExceptionTypeFK")]
+        [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
+				[GenericCompare(CompareToPropertyName = "ExceptionTypeFK_1", ErrorMessage="End value must be greater than or equal to start value", OperatorName = GenericCompareOperator.GreaterThanOrEqual)]
+        public int? ExceptionTypeFK_2  { get; set; }
+				[Display(Name = "DateRaised")]
+        [DataType(DataType.Date)]
+        [DisplayFormat(DataFormatString = "{0:dd-MMM-yyyy}", ApplyFormatInEditMode = true)]
+				[GenericCompare(CompareToPropertyName = "DateRaised_1", ErrorMessage="End value must be greater than or equal to start value", OperatorName = GenericCompareOperator.GreaterThanOrEqual)]
+        public DateTime? DateRaised_2  { get; set; }
+				[Display(Name = "DateResolved")]
+        [DataType(DataType.Date)]
+        [DisplayFormat(DataFormatString = "{0:dd-MMM-yyyy}", ApplyFormatInEditMode = true)]
+				[GenericCompare(CompareToPropertyName = "DateResolved_1", ErrorMessage="End value must be greater than or equal to start value", OperatorName = GenericCompareOperator.GreaterThanOrEqual)]
+        public DateTime? DateResolved_2  { get; set; }
+				[Display(Name = "ExceptionNotes")]
+        [MaxLength(800)]
+        public string ExceptionNotes_2  { get; set; }
+				[Display(Name = "ResolutionNotes")]
+        [MaxLength(800)]
+        public string ResolutionNotes_2  { get; set; }
+
+
+				public string SysDataSP { private get; set;} = "LEAVESCHEDULEPROCESSINGEXCEPTION_SEARCH";
+        public string Search()
+        {
+            return "EXEC " + SysDataSP
+                   + " " + Utils.GetSessionValue(Sessions.UserEntryID,Language.EN)
+                   + " " + Utils.GetSessionValue(Sessions.SessionID,Language.EN)
+                   + (EntryID_1.HasValue ? " " + Utils.valNull(EntryID_1.ToString(),true) : "")
+                   + (EntryID_2.HasValue ? " " + Utils.valNull(EntryID_2.ToString(),true) : "")
+                   + (LeaveScheduleFK_1.HasValue ? " " + Utils.valNull(LeaveScheduleFK_1.ToString(),true) : "")
+                   + (LeaveScheduleFK_2.HasValue ? " " + Utils.valNull(LeaveScheduleFK_2.ToString(),true) : "")
+                   + (ExceptionTypeFK_1.HasValue ? " " + Utils.valNull(ExceptionTypeFK_1.ToString(),true) : "")
+                   + (ExceptionTypeFK_2.HasValue ? " " + Utils.valNull(ExceptionTypeFK_2.ToString(),true) : "")
+                   + (DateRaised_1.HasValue ? " " + Utils.valNull(Utils.ToDateString(DateRaised_1)) : "")
+                   + (DateRaised_2.HasValue ? " " + Utils.valNull(Utils.ToDateString(DateRaised_2)) : "")
+                   + (DateResolved_1.HasValue ? " " + Utils.valNull(Utils.ToDateString(DateResolved_1)) : "")
+                   + (DateResolved_2.HasValue ? " " + Utils.valNull(Utils.ToDateString(DateResolved_2)) : "")
+                   + (ExceptionNotes_1 == null ? "" : " " + Utils.valNull(ExceptionNotes_1,false))
+                   + (ResolutionNotes_1 == null ? "" : " " + Utils.valNull(ResolutionNotes_1,false))
+                   ;
+        }
+
+    }
+}

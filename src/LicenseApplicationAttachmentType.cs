@@ -1,0 +1,220 @@
+using System;
+using System.Collections.Generic;
+using System.Threading.Tasks;
+using System.ComponentModel.DataAnnotations.Schema;
+using System.Globalization;
+using System.Web;
+using System.Web.UI;
+using ErpWeb.Services.MyCode;
+namespace ErpWeb.Services.Models
+{
+	#region LicenseApplicationAttachmentType
+	[Table("tbLicenseApplicationAttachmentType", Schema = "dbo")]
+
+	public partial class LicenseApplicationAttachmentType
+	{
+        #region Database Columns
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        private int _EntryID;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        private string _LicenseApplicationAttachmentTypeName;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        private bool _IsRequired;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        private Nullable<int> _CreatedBy;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        private Nullable<DateTime> _CreatedOn;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        private Nullable<int> _UpdatedBy;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        private Nullable<DateTime> _UpdatedOn;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        private bool _IsDeleted;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        private long _SysRowVersion;
+        #endregion
+
+        #region Model
+		public string _ModelName { get { return "LicenseApplicationAttachmentType"; } }
+		public string _TableName { get { return "tbLicenseApplicationAttachmentType"; } }
+		#endregion
+
+		#region Fields
+        private static string _SysDataSPName = "LicenseApplicationAttachmentType_SP";
+
+        public string _SelectSQL
+        {
+            get
+            {
+                return @"
+        SELECT
+            EntryID,
+            LicenseApplicationAttachmentTypeName,
+            IsRequired,
+            CreatedBy,
+            CreatedOn,
+            UpdatedBy,
+            UpdatedOn,
+            IsDeleted,
+            SysRowVersion
+        FROM tbLicenseApplicationAttachmentType
+        ";
+            }
+        }
+
+		#endregion
+
+        #region ToString()
+        public override string ToString()
+        {
+            return ToStringUrlParameters().Replace("?", "").Replace("&", "/").Replace("=", "");
+        }
+
+        public string ToStringJson(bool withParents = true)
+        {
+            return ToStringUrlParameters(withParents).Replace("?", "").Replace("&", "/").Replace("\t", "\\t").Replace("\n", "\\n").Replace("\r", "\\r");
+        }
+
+        public string ToStringUrlParameters(bool withParents = false)
+        {
+            return
+                $"?" +
+                $"{(EntryID < 1 ? "EntryID=null" : $"EntryID={EntryID}")}" +
+                $"&LicenseApplicationAttachmentTypeName={(String.IsNullOrEmpty(LicenseApplicationAttachmentTypeName) ? "null" : $"{LicenseApplicationAttachmentTypeName}")}" +
+                $"&IsRequired={IsRequired}" +
+                $"&CreatedBy={(CreatedBy == null ? "null" : $"{CreatedBy}")}" +
+                $"&CreatedOn={(CreatedOn == null ? "null" : $"{CreatedOn}")}" +
+                $"&UpdatedBy={(UpdatedBy == null ? "null" : $"{UpdatedBy}")}" +
+                $"&UpdatedOn={(UpdatedOn == null ? "null" : $"{UpdatedOn}")}" +
+                $"&IsDeleted={IsDeleted}" +
+                $"&SysRowVersion={SysRowVersion}" +
+                $"";
+        }
+
+        public string ToStringUrl()
+        {
+            return ToStringUrlParameters(false).Replace("?", "").Replace("=null&", "").Replace("=", "");
+        }
+
+        #endregion
+
+        #region Declared Field Getter
+        public virtual async Task<ICollection<LicenseApplicationAttachment>> LicenseApplicationAttachmentAttachmentTypes(string sqlFilter = "")
+        {
+            return await DTO.LicenseApplicationAttachment_X($@"AND {CommaDecimal(this.EntryID)} = AttachmentType "+sqlFilter);
+        }
+
+        #endregion
+
+        #region SqlMethodExecutors 
+
+        public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
+        {
+            return $@"
+            EXEC {SysDataSP} 
+                @strAction = 'ALL', 
+                @intEntryID = {Utils.GetSessionValue(Sessions.UserEntryID)},
+                @strEntryIDs = '{Utils.GetSessionValue(Sessions.SessionID)}',
+                @strSearch = '{Utils.valNull(search)}',
+                @intPaginatorPage = {pageNo.ToString(CultureInfo.InvariantCulture)}, 
+                @intPaginatorPageSize = {pageSize.ToString(CultureInfo.InvariantCulture)}
+            ";
+        }
+
+        public static string RowFirst(int id, string search = "")
+        {
+            return $@"
+            EXEC {SysDataSP} 
+                @strAction = 'ROW_FIRST', 
+                @intEntryID = {Utils.GetSessionValue(Sessions.UserEntryID)},
+                @strEntryIDs = '{Utils.GetSessionValue(Sessions.SessionID)}',
+                @strSearch = '{Utils.valNull(search)}',
+                @strID = {id.ToString(CultureInfo.InvariantCulture)}
+            ";
+        }
+
+        public static string RowLast(int id, string search = "")
+        {
+            return $@"
+            EXEC {SysDataSP} 
+                @strAction = 'ROW_LAST', 
+                @intEntryID = {Utils.GetSessionValue(Sessions.UserEntryID)},
+                @strEntryIDs = '{Utils.GetSessionValue(Sessions.SessionID)}',
+                @strSearch = '{Utils.valNull(search)}',
+                @strID = {id.ToString(CultureInfo.InvariantCulture)}
+            ";
+        }
+
+        public static string RowPrevious(int id, string search = "")
+        {
+            return $@"
+            EXEC {SysDataSP} 
+                @strAction = 'ROW_PREVIOUS', 
+                @intEntryID = {Utils.GetSessionValue(Sessions.UserEntryID)},
+                @strEntryIDs = '{Utils.GetSessionValue(Sessions.SessionID)}',
+                @strSearch = '{Utils.valNull(search)}',
+                @strID = {id.ToString(CultureInfo.InvariantCulture)}
+            ";
+        }
+
+        public static string RowNext(int id, string search = "")
+        {
+            return $@"
+            EXEC {SysDataSP} 
+                @strAction = 'ROW_NEXT', 
+                @intEntryID = {Utils.GetSessionValue(Sessions.UserEntryID)},
+                @strEntryIDs = '{Utils.GetSessionValue(Sessions.SessionID)}',
+                @strSearch = '{Utils.valNull(search)}',
+                @strID = {id.ToString(CultureInfo.InvariantCulture)}
+            ";
+        }
+        #endregion
+    }
+    #endregion
+
+    #region LicenseApplicationAttachmentType_Search
+    public partial class LicenseApplicationAttachmentType_Search
+    {
+        #region Fields
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        private int? _EntryID_1;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        private int? _EntryID_2;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        private string _LicenseApplicationAttachmentTypeName_1;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        private string _LicenseApplicationAttachmentTypeName_2;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        private bool? _IsRequired_1;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        private bool? _IsRequired_2;
+
+        private string _SysDataSP = "LicenseApplicationAttachmentType_SP";
+        #endregion
+
+        #region Constructor
+        public LicenseApplicationAttachmentType_Search()
+        {
+        }
+        #endregion
+
+        #region Search SQL
+        public string Search()
+        {
+            return $@"
+            EXEC {SysDataSP} 
+                @strAction = 'SEARCH', 
+                @strSelectTop = '' 
+                , @intEntryID = {Utils.GetSessionValue(Sessions.UserEntryID)}
+                , @strEntryIDs = '{Utils.GetSessionValue(Sessions.SessionID)}'
+                {(EntryID_1 == null ? "" : $", @intEntryID_1 = {Utils.valNull(EntryID_1.ToString(), true)}")} 
+                {(EntryID_2 == null ? "" : $", @intEntryID_2 = {Utils.valNull(EntryID_2.ToString(), true)}")} 
+                {(LicenseApplicationAttachmentTypeName_1 == null ? "" : $", @strLicenseApplicationAttachmentTypeName_1 = {Utils.valNull(LicenseApplicationAttachmentTypeName_1, false)}")} 
+                {(IsRequired_1 == null ? "" : $", @intIsRequired_1 = {Utils.valNull(IsRequired_1.ToString(), true)}")} 
+            ";
+        }
+        #endregion
+    }
+    #endregion
+
+}

@@ -1,0 +1,57 @@
+using ErpWeb.Services.MyCode;
+using System;
+
+namespace ErpWeb.Services.Models
+{
+  /// <summary>
+  /// Description of LucBilling_Search
+  /// </summary>
+  public partial class LucBilling_Search
+  {
+    private string _sysDataSP = "";
+
+    public LucBilling_Search()
+		{
+      //Do not delete or change the constructor
+		}
+
+    public int? EntryID_1 { get; set; } = null;
+
+    public int? EntryID_2 { get; set; } = null;
+
+    public int? LucChargeFK_1 { get; set; } = null;
+
+    public int? LucChargeFK_2 { get; set; } = null;
+
+    public decimal? AmountDue_1 { get; set; } = null;
+
+    public decimal? AmountDue_2 { get; set; } = null;
+
+    public DateTime? DueDate_1 { get; set; } = null;
+
+    public DateTime? DueDate_2 { get; set; } = null;
+
+    public string WebGUID_1 { get; set; } = null;
+
+    public string WebGUID_2 { get; set; } = null;
+
+    public bool? IsFullyPaid_1 { get; set; } = null;
+
+    public bool? IsFullyPaid_2 { get; set; } = null;
+
+    public string Search()
+    {
+      return "EXEC [dbo].[pErpGetListing] @SysDataSP='" + SysDataSP + "',@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",@Sessions='" + Utils.GetSessionValue(Sessions.SessionID, "0") + "'" +
+    ",@EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true) +
+    ",@EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true) +
+    ",@LucChargeFK_1=" + Utils.valNull(LucChargeFK_1.ToString(), true) +
+    ",@LucChargeFK_2=" + Utils.valNull(LucChargeFK_2.ToString(), true) +
+    ",@AmountDue_1=" + Utils.valNull(AmountDue_1.ToString(), true) +
+    ",@AmountDue_2=" + Utils.valNull(AmountDue_2.ToString(), true) +
+    ",@DueDate_1=" + Utils.valNull(Utils.ToDateString(DueDate_1)) +
+    ",@DueDate_2=" + Utils.valNull(Utils.ToDateString(DueDate_2)) +
+    ",@WebGUID_1=" + Utils.valNull(WebGUID_1, false) +
+    ",@IsFullyPaid_1=" + Utils.valNull(IsFullyPaid_1.ToString(), true);
+    }
+  }
+}

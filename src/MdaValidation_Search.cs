@@ -1,0 +1,39 @@
+using ErpWeb.Services.MyCode;
+
+
+using System.Diagnostics;
+using System.ComponentModel.DataAnnotations;
+using System.ComponentModel.DataAnnotations.Schema;
+using System.Data.Common;
+using System.Data.SqlClient;
+namespace ErpWeb.Services.Models
+{
+	public partial class MdaValidation_Search {
+
+        public MdaValidation_Search() {
+        }
+        private string _SysDataSP = "sp_1_App_SysData";
+		
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)] private int? _EntryID_1;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)] private int? _EntryID_2;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)] private int? _MdaPaymentFK_1;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)] private int? _MdaPaymentFK_2;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)] private decimal? _ActualAmount_1;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)] private decimal? _ActualAmount_2;
+
+        public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
+
+        
+        public string Search()
+        {
+           return "EXEC " + SysDataSP + " @EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+				+ (EntryID_1 != null ? ", @EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true)  : "") 
+				+ (EntryID_2 != null ? ", @EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true)  : "") 
+				+ (MdaPaymentFK_1 != null ? ", @MdaPaymentFK_1 = " + Utils.valNull(MdaPaymentFK_1.ToString(), true)  : "") 
+				+ (MdaPaymentFK_2 != null ? ", @MdaPaymentFK_2 = " + Utils.valNull(MdaPaymentFK_2.ToString(), true)  : "") 
+				+ (ActualAmount_1 != null ? ", @ActualAmount_1 = " + Utils.valNull(ActualAmount_1.ToString(), true)  : "") 
+				+ (ActualAmount_2 != null ? ", @ActualAmount_2 = " + Utils.valNull(ActualAmount_2.ToString(), true)  : "") 
+				;
+		} 
+    }
+}

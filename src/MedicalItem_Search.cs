@@ -1,0 +1,23 @@
+using ErpWeb.Services.MyCode;
+namespace ErpWeb.Services.Models {
+  public partial class MedicalItem_Search {
+    #region Properties
+    public int? EntryID_1 { get; set; }
+    public int? EntryID_2 { get; set; }
+    public string MedicalItemName_1 { get; set; }
+    #endregion
+    #region Methods
+    #endregion
+    #region UI Access
+    public string Search() {
+      return $"EXEC [dbo].[{SysDataSP}] " +
+        $" @LoggedInEntryID = {Utils.GetSessionValue(Sessions.UserEntryID)} " +
+        $" , @LoggedInSessionID = {Utils.GetSessionValue(Sessions.SessionID)}"+
+        (EntryID_1 == null ? "" : $" , @EntryID_1 = {Utils.valNull(EntryID_1.ToString(), true)}") +
+        (EntryID_2 == null ? "" : $", @EntryID_2 = {Utils.valNull(EntryID_2.ToString(), true)}") +
+        (MedicalItemName_1 == null ? "" : $", @MedicalItemName_1 = {Utils.valNull(MedicalItemName_1, false)}")+
+        "";
+    }
+    #endregion
+  }
+}

@@ -1,0 +1,87 @@
+using System;
+using System.ComponentModel.DataAnnotations;
+using System.ComponentModel.DataAnnotations.Schema;
+using ErpWeb.Services.MyCode;
+namespace ErpWeb.Services.Models {
+  [Table("tbMedicalProfile", Schema = "dbo")]
+  public partial class MedicalProfile {
+    #region Properties
+    public string _ModelName { get { return "MedicalProfile"; } }
+    public string _TableName { get { return "tbMedicalProfile"; } }
+    public string _SelectSQL { get { return $"" +
+      $"" +
+      ""; } }
+    public override string ToString() { return ToStringUrlParameters().Replace("{", "[").Replace("}", "]").Replace("&", ""); }
+    public string ToStringJson(bool withParents = true) { return ToStringUrlParameters(withParents).Replace("{", "[").Replace("}", "]").Replace("\r", "\\r").Replace("\n", "\\n").Replace("\"", "\\\""); }
+    public string ToStringUrlParameters(bool withParents = false) { return $"{{" +
+      (EntryID >= 1 ? $"EntryID={EntryID.ToString()}&" : "") +
+      (NoncorporateFK >= 1 ? (withParents ? $"NoncorporateNoncorporateFK={{{NoncorporateNoncorporateFK.ToStringUrlParameters(withParents)}}}&" : $"NoncorporateFK={NoncorporateFK.ToString()}&") : "") +
+      (MedicalItemFK >= 1 ? (withParents ? $"MedicalItemMedicalItemFK={{{MedicalItemMedicalItemFK.ToStringUrlParameters(withParents)}}}&" : $"MedicalItemFK={MedicalItemFK.ToString()}&") : "") +
+    $"EntryDate={EntryDate.ToString()}&" +
+    $"Notes={Notes}&" +
+    (CreatedBy == null ? "CreatedBy=null&" : $"CreatedBy={CreatedBy.ToString()}&") +
+    (CreatedOn == null ? "CreatedOn=null&" : $"CreatedOn={CreatedOn.ToString()}&") +
+    (UpdatedBy == null ? "UpdatedBy=null&" : $"UpdatedBy={UpdatedBy.ToString()}&") +
+    (UpdatedOn == null ? "UpdatedOn=null&" : $"UpdatedOn={UpdatedOn.ToString()}&") +
+    $"IsDeleted={IsDeleted.ToString()}&" +
+    $"SysRowVersion={SysRowVersion.ToString()}&" +
+    $"SysRef={SysRef}&" +
+    $"}}"; }
+    public string ToStringUrl() { return ToStringUrlParameters().Replace("{", "").Replace("}", "").Replace("&", ""); }
+    #endregion
+    #region Includes
+    private Noncorporate _NoncorporateNoncorporateFK;
+    private MedicalItem _MedicalItemMedicalItemFK;
+    [InverseProperty("MedicalProfileNoncorporateFKs"), ForeignKey("NoncorporateFK")]
+    public virtual Noncorporate NoncorporateNoncorporateFK { get {
+        Noncorporate valRet;
+        if (NoncorporateFK >= 1) { valRet = _NoncorporateNoncorporateFK; if (valRet == null) { valRet = this._NoncorporateNoncorporateFK = DTO.Noncorporate_X("SELECT * FROM [dbo].[tbNoncorporate] where EntryID = " + NoncorporateFK.ToString())[0]; } } else { valRet = null; }
+        return valRet;
+      } }
+    [ForeignKey("MedicalItemFK"), InverseProperty("MedicalProfileMedicalItemFKs")]
+    public virtual MedicalItem MedicalItemMedicalItemFK { get {
+        MedicalItem valRet;
+        if (MedicalItemFK >= 1) { valRet = _MedicalItemMedicalItemFK; if (valRet == null) { valRet = this._MedicalItemMedicalItemFK = DTO.MedicalItem_X("SELECT * FROM [dbo].[tbMedicalItem] where EntryID = " + MedicalItemFK.ToString())[0]; } } else { valRet = null; }
+        return valRet;
+      } }
+    #endregion
+    #region UI Access
+    public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) {
+      return $"EXEC [dbo].[{SysDataSP}] " +
+        $" @LoggedInEntryID = {Utils.GetSessionValue(Sessions.UserEntryID)} " +
+        $" , @LoggedInSessionID = {Utils.GetSessionValue(Sessions.SessionID)}" +
+        $" , @Search = {Utils.valNull(search)}" +
+        $" , @PageNo = {pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)}" +
+        $" , @PageSize = {pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+    }
+    public static string RowFirst(int id, string search = "") {
+      return $"EXEC [dbo].[{SysDataSP}] " +
+        $" @LoggedInEntryID = {Utils.GetSessionValue(Sessions.UserEntryID)} " +
+        $" , @LoggedInSessionID = {Utils.GetSessionValue(Sessions.SessionID)}" +
+        $" , @Search = {Utils.valNull(search)}" +
+        $" ,@FirstRowEntryId = {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+    }
+    public static string RowLast(int id, string search = "") {
+      return $"EXEC [dbo].[{SysDataSP}] " +
+        $" @LoggedInEntryID = {Utils.GetSessionValue(Sessions.UserEntryID)} " +
+        $" , @LoggedInSessionID = {Utils.GetSessionValue(Sessions.SessionID)}" +
+        $" , @Search = {Utils.valNull(search)}" +
+        $" ,@LastRowEntryId = {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+    }
+    public static string RowPrevious(int id, string search = "") {
+      return $"EXEC [dbo].[{SysDataSP}] " +
+        $" @LoggedInEntryID = {Utils.GetSessionValue(Sessions.UserEntryID)} " +
+        $" , @LoggedInSessionID = {Utils.GetSessionValue(Sessions.SessionID)}" +
+        $" , @Search = {Utils.valNull(search)}" +
+        $" ,@PrevRowEntryId = {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+    }
+    public static string RowNext(int id, string search = "") {
+      return $"EXEC [dbo].[{SysDataSP}] " +
+        $" @LoggedInEntryID = {Utils.GetSessionValue(Sessions.UserEntryID)} " +
+        $" , @LoggedInSessionID = {Utils.GetSessionValue(Sessions.SessionID)}" +
+        $" , @Search = {Utils.valNull(search)}" +
+        $" ,@NextRowEntryId = {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+    }
+    #endregion
+  }
+}

@@ -1,0 +1,50 @@
+using System.ComponentModel.DataAnnotations.Schema;
+using System.Data.SqlClient;
+using ErpWeb.Services.MyCode;
+using System.Diagnostics;
+namespace ErpWeb.Services.Models {
+	public partial class MeetingParticipants_Search {
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private int? _EntryID_1;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private int? _EntryID_2;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private int? _MeetingFK_1;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private int? _MeetingFK_2;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private string _SysRef_1;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private bool? _IsDeleted_1;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private int? _EmployeeFK_1;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private int? _EmployeeFK_2;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private int? _CustomerFK_1;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private int? _CustomerFK_2;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private string _ParticipantName_1;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private bool? _IsPresent_1;
+		string constr = "fubar0";
+		public MeetingParticipants_Search () {}
+		public string Search (){
+			return "EXEC " + SysDataSP
+					+ " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "-1")
+					+ ",@SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "-1")
+					+ ((EntryID_1 == null) ? "" : ",@EntryID_1 = " + Utils.valNull(EntryID_1.ToString(),true))
+					+ ((EntryID_2 == null) ? "" : ",@EntryID_2 = " + Utils.valNull(EntryID_2.ToString(),true))
+					+ ((MeetingFK_1 == null) ? "" : ",@MeetingFK_1 = " + Utils.valNull(MeetingFK_1.ToString(),true))
+					+ ((MeetingFK_2 == null) ? "" : ",@MeetingFK_2 = " + Utils.valNull(MeetingFK_2.ToString(),true))
+					+ ((EmployeeFK_1 == null) ? "" : ",@EmployeeFK_1 = " + Utils.valNull(EmployeeFK_1.ToString(),true))
+					+ ((EmployeeFK_2 == null) ? "" : ",@EmployeeFK_2 = " + Utils.valNull(EmployeeFK_2.ToString(),true))
+					+ ((CustomerFK_1 == null) ? "" : ",@CustomerFK_1 = " + Utils.valNull(CustomerFK_1.ToString(),true))
+					+ ((CustomerFK_2 == null) ? "" : ",@CustomerFK_2 = " + Utils.valNull(CustomerFK_2.ToString(),true))
+					+ ((ParticipantName_1 == null) ? "" : ",@ParticipantName_1 = " + Utils.valNull(ParticipantName_1,false))
+					+ ((IsPresent_1 == null) ? "" : ",@IsPresent_1 = " + Utils.valNull(IsPresent_1.ToString(),true))
+					;
+		}
+	}
+}

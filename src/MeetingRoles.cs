@@ -1,0 +1,236 @@
+#pragma warning disable CS1591, CS0162, CS0219
+#region Using Directives
+using System;
+using System.Collections;
+using System.Collections.Concurrent;
+using System.Collections.Generic;
+using System.ComponentModel.DataAnnotations.Schema;
+using System.ComponentModel.DataAnnotations;
+using System.Data.SqlClient;
+using System.Diagnostics;
+using System.Web;
+using System.Threading.Tasks;
+using System.Web.Mvc;
+using ErpWeb.Services;
+using ErpWeb.Services.MyCode;
+using Newtonsoft.Json;
+using Newtonsoft.Json.Converters;
+using Newtonsoft.Json.Linq;
+using Newtonsoft.Json.Schema;
+#endregion //Using Directives
+namespace ErpWeb.Services.Models
+{
+[Table("tbMeetingRoles", Schema = "dbo")]
+public partial class MeetingRoles
+{
+    #region Fields
+    [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+    private int _EntryID;
+    [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+    private int _CorporateStaffingFK;
+    [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+    private int _MeetingRoleFK;
+    [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+    private int _AddressLocationFK;
+    [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+    private int? _CreatedBy;
+    [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+    private DateTime? _CreatedOn;
+    [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+    private int? _UpdatedBy;
+    [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+    private DateTime? _UpdatedOn;
+    [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+    private bool _IsDeleted;
+    [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+    private System.Int64 _SysRowVersion;
+    [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+    private string _SysRef;
+    #endregion //Fields
+    #region Constructors
+
+    public MeetingRoles()
+    { 
+    } //Constructor
+
+    #endregion //Constructors
+    private CorporateStaffing _CorporateStaffingCorporateStaffingFK;
+    private MeetingRole _MeetingRoleMeetingRoleFK;
+    private AddressLocation _AddressLocationAddressLocationFK;
+
+    #region Properties
+    #region ModelProperties
+    public string _ModelName { get { return "MeetingRoles"; } }
+    public string _TableName { get { return "tbMeetingRoles"; } }
+    public string _SelectSQL { get { return "SELECT tbMeetingRoles.* FROM tbMeetingRoles WITH (NOLOCK)"; } }
+    #endregion //ModelProperties
+
+    #region ModelStrings
+    public override string ToString() { return (ToStringUrlParameters().Replace("?", "").Replace("&", "/").Replace("=", "")); }
+    public string ToStringJson(bool withParents = true)
+    {
+        string x = ToStringUrlParameters(withParents);
+        x = x.Replace("?", "").Replace("&", "/");
+        x = x.Replace("+", "%2B");
+        x = x.Replace("{", "%7B");
+        x = x.Replace("}", "%7D");
+        return x;
+    }
+    public string ToStringUrlParameters(bool withParents = false)
+    {
+        return ("?"
+                + "&EntryID=" + (EntryID < 1 ? "" : EntryID + "")
+                + (CorporateStaffingFK < 1 ? "" : (withParents ? "&CorporateStaffingCorporateStaffingFK=" + CorporateStaffingCorporateStaffingFK.ToStringUrlParameters(withParents) + "" : "&CorporateStaffingFK=" + CorporateStaffingFK + ""))
+                + (MeetingRoleFK < 1 ? "" : (withParents ? "&MeetingRoleMeetingRoleFK=" + MeetingRoleMeetingRoleFK.ToStringUrlParameters(withParents) + "" : "&MeetingRoleFK=" + MeetingRoleFK + ""))
+                + (AddressLocationFK < 1 ? "" : (withParents ? "&AddressLocationAddressLocationFK=" + AddressLocationAddressLocationFK.ToStringUrlParameters(withParents) + "" : "&AddressLocationFK=" + AddressLocationFK + ""))
+                
+                + (CreatedBy == null ? "" : "&CreatedBy=" + CreatedBy + "")
+                + (CreatedOn == null ? "" : "&CreatedOn=" + CreatedOn + "")
+                + (UpdatedBy == null ? "" : "&UpdatedBy=" + UpdatedBy + "")
+                + (UpdatedOn == null ? "" : "&UpdatedOn=" + UpdatedOn + "")
+                + "&IsDeleted=" + IsDeleted
+                + "&SysRowVersion=" + SysRowVersion
+                + (string.IsNullOrEmpty(SysRef) ? "" : "&SysRef=" + SysRef)
+                + ""
+                );
+    }
+    public string ToStringUrl() { return (ToStringUrlParameters().Replace("?", "").Replace("&", "").Replace("=", "")); }
+
+    #endregion //ModelStrings
+    #endregion //Properties
+
+    #region Parent Objects
+    [InverseProperty("MeetingRolesCorporateStaffingFKs")]
+    [ForeignKey("CorporateStaffingFK")]
+    public virtual CorporateStaffing CorporateStaffingCorporateStaffingFK
+    {
+        get { return CorporateStaffingFK < 1 ? null : _CorporateStaffingCorporateStaffingFK ?? (_CorporateStaffingCorporateStaffingFK = DTO.CorporateStaffing_X("EntryID=" + CorporateStaffingFK.ToString())[0]); }
+    }
+    [InverseProperty("MeetingRolesMeetingRoleFKs")]
+    [ForeignKey("MeetingRoleFK")]
+    public virtual MeetingRole MeetingRoleMeetingRoleFK
+    {
+        get { return MeetingRoleFK < 1 ? null : _MeetingRoleMeetingRoleFK ?? (_MeetingRoleMeetingRoleFK = DTO.MeetingRole_X("EntryID=" + MeetingRoleFK.ToString())[0]); }
+    }
+    [InverseProperty("MeetingRolesAddressLocationFKs")]
+    [ForeignKey("AddressLocationFK")]
+    public virtual AddressLocation AddressLocationAddressLocationFK
+    {
+        get { return AddressLocationFK < 1 ? null : _AddressLocationAddressLocationFK ?? (_AddressLocationAddressLocationFK = DTO.AddressLocation_X("EntryID=" + AddressLocationFK.ToString())[0]); }
+    }
+    #endregion //Parent Objects
+    #region Child Objects
+
+    public async virtual Task<ICollection<MeetingParticipant>> MeetingParticipantReceptionistFKs(string sqlFilter = "")
+    {
+         return await Task.Run(() => DTO.MeetingParticipant_X("ReceptionistFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND  " + sqlFilter)));
+    }
+    public async virtual Task<ICollection<MeetingVehiclePass>> MeetingVehiclePassSecurityFKs(string sqlFilter = "")
+    {
+         return await Task.Run(() => DTO.MeetingVehiclePass_X("SecurityFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND  " + sqlFilter)));
+    }
+    #endregion //Child Objects
+
+    public static string SysDataSP {
+        private get { return _SysDataSP; }
+        set { _SysDataSP = value;  }
+    }
+    private static string _SysDataSP = "SysDataSP";
+    public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
+    {
+        return (""
+            + SysDataSP
+            + " 'tbMeetingRoles'"
+            + ", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null")
+            + ", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null")
+            + ", " + ErpWeb.Services.MyCode.Utils.valNull(search)
+            + ", " + pageNo
+            + ", " + pageSize
+            );
+    }
+    public static string RowFirst(int id, string search = "")
+    {
+        return (""
+            + SysDataSP
+            + " 'tbMeetingRoles'"
+            + ", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null")
+            + ", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null")
+            + ", " + ErpWeb.Services.MyCode.Utils.valNull(search)
+            + ", " + id
+            );
+    }
+    public static string RowLast(int id, string search = "")
+    {
+        return (""
+            + SysDataSP
+            + " 'tbMeetingRoles'"
+            + ", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null")
+            + ", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null")
+            + ", " + ErpWeb.Services.MyCode.Utils.valNull(search)
+            + ", " + id
+            );
+    }
+    public static string RowPrevious(int id, string search = "")
+    {
+        return (""
+            + SysDataSP
+            + " 'tbMeetingRoles'"
+            + ", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null")
+            + ", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null")
+            + ", " + ErpWeb.Services.MyCode.Utils.valNull(search)
+            + ", " + id
+            );
+    }
+    public static string RowNext(int id, string search = "")
+    {
+        return (""
+            + SysDataSP
+            + " 'tbMeetingRoles'"
+            + ", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null")
+            + ", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null")
+            + ", " + ErpWeb.Services.MyCode.Utils.valNull(search)
+            + ", " + id
+            );
+    }
+} //MeetingRoles
+public partial class MeetingRoles_Search
+{
+    #region Fields
+    [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+    private int? _EntryID_1;
+    [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+    private int? _EntryID_2;
+    [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+    private int? _CorporateStaffingFK_1;
+    [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+    private int? _CorporateStaffingFK_2;
+    [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+    private int? _MeetingRoleFK_1;
+    [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+    private int? _MeetingRoleFK_2;
+    [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+    private int? _AddressLocationFK_1;
+    [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+    private int? _AddressLocationFK_2;
+    private string _SysDataSP = "SysDataSP";
+    #endregion //Fields
+    public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
+    public string Search()
+    {
+        return (""
+            + SysDataSP
+            + " 'tbMeetingRoles'"
+            + ", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null")
+            + ", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null")
+            + (EntryID_1 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1 + "", true))
+            + (EntryID_2 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2 + "", true))
+            + (CorporateStaffingFK_1 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(CorporateStaffingFK_1 + "", true))
+            + (CorporateStaffingFK_2 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(CorporateStaffingFK_2 + "", true))
+            + (MeetingRoleFK_1 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(MeetingRoleFK_1 + "", true))
+            + (MeetingRoleFK_2 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(MeetingRoleFK_2 + "", true))
+            + (AddressLocationFK_1 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(AddressLocationFK_1 + "", true))
+            + (AddressLocationFK_2 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(AddressLocationFK_2 + "", true))
+            );
+        }
+} //MeetingRoles_Search
+}

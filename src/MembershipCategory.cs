@@ -1,0 +1,211 @@
+namespace ErpWeb.Services.Models
+{
+    using Microsoft.EntityFrameworkCore;
+
+    /// <summary>
+    /// Model Class for the Table tbMembershipCategory
+    /// </summary>
+    [System.ComponentModel.DataAnnotations.Schema.Table(name: "tbMembershipCategory", Schema = "dbo")]
+    public partial class MembershipCategory
+    {
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        private int _EntryID;
+
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        private int _MembershipCategoryTypeFK;
+
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        private decimal? _MembershipFee;
+
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        private int? _CurrencyFK;
+
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        private int? _MembershipFeeFrequencyFK;
+
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        private System.DateTime _StartDate;
+
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        private System.Nullable<System.DateTime> _EndDate;
+
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        private System.Nullable<int> _CreatedBy;
+
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        private System.Nullable<System.DateTime> _CreatedOn;
+
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        private System.Nullable<int> _UpdatedBy;
+
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        private System.Nullable<System.DateTime> _UpdatedOn;
+
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        private bool _IsDeleted;
+
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        private long _SysRowVersion;       
+
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        private string _SysRef;
+
+        private MembershipCategoryType _MembershipCategoryTypeMembershipCategoryTypeFK;
+        private Currency _CurrencyCurrencyFK;
+        private Frequency _FrequencyMembershipFeeFrequencyFK;        
+
+        private static string _SysDataSP = "dbo.pSysData";
+                
+        public string _ModelName { get { return "MembershipCategory"; } }
+        public string _TableName { get { return "dbo.tbMembershipCategory"; } }
+        public string _SelectSQL { get { return "EXECUTE dbo.pMembershipCategory_X"; } }
+
+		/// <summary>
+        /// Returns a String that represents the current Object.
+        /// </summary>
+        /// <returns>String</returns>
+        public override string ToString()
+		{
+		    return ToStringUrlParameters(false).Replace("{ ", "{").Replace(" }", "}").Replace("&amp;", "");
+		}
+
+        /// <summary>
+        /// Returns a Json String that represents the current Object.
+        /// </summary>
+        /// <param name="withParents">Including Parents When Creating Json</param>
+        /// <returns>String</returns>
+        public string ToStringJson(bool withParents = true)
+        {
+            return ToStringUrlParameters(withParents)
+                .Replace("{ ", "{")
+                .Replace(" }", "}")
+                .Replace(": ", ":")
+                .Replace(", ", ",")
+                .Replace("'", @"\'");
+        }
+		
+		/// <summary>
+        /// Returns a Url Parameters String that represents the current Object.
+        /// </summary>
+        /// <param name="withParents">Including Parents When Creating Url Parameters</param>
+        /// <returns>String</returns>
+        public string ToStringUrlParameters(bool withParents = false)
+        {
+            return "{ " + (EntryID < 1 ? "EntryID:null," : "EntryID:" + EntryID.ToString() + ",") 
+            + (MembershipCategoryTypeFK < 1 ? "" : (withParents ? "MembershipCategoryTypeFK:" + MembershipCategoryTypeMembershipCategoryTypeFK.ToStringUrlParameters(withParents) + "," : "MembershipCategoryTypeFK:" + MembershipCategoryTypeFK.ToString() + ",")) 
+            + (MembershipFee == null ? "MembershipFee:null," : "MembershipFee:" + MembershipFee.ToString() + ",") 
+            + (CurrencyFK == null ? "" : (withParents ? "CurrencyFK:" + CurrencyCurrencyFK.ToStringUrlParameters(withParents) + "," : "CurrencyFK:" + CurrencyFK.ToString() + ",")) 
+            + (MembershipFeeFrequencyFK == null ? "" : (withParents ? "MembershipFeeFrequencyFK:" + FrequencyMembershipFeeFrequencyFK.ToStringUrlParameters(withParents) + "," : "MembershipFeeFrequencyFK:" + MembershipFeeFrequencyFK.ToString() + ",")) 
+            + "StartDate:" + StartDate.ToString() + "," 
+            + (EndDate == null ? "EndDate:null," : "EndDate:" + EndDate.ToString() + ",") 
+            + (CreatedBy == null ? "CreatedBy:null," : "CreatedBy:" + CreatedBy.ToString() + ",") 
+            + (CreatedOn == null ? "CreatedOn:null," : "CreatedOn:" + CreatedOn.ToString() + ",") 
+            + (UpdatedBy == null ? "UpdatedBy:null," : "UpdatedBy:" + UpdatedBy.ToString() + ",") 
+            + (UpdatedOn == null ? "UpdatedOn:null," : "UpdatedOn:" + UpdatedOn.ToString() + ",") 
+            + "IsDeleted:" + IsDeleted + "," 
+            + "SysRowVersion:" + SysRowVersion + "," 
+            + (string.IsNullOrEmpty(SysRef) ? "SysRef:null" : "SysRef:" + SysRef + ",")
+            + " }";
+        }
+        
+        /// <summary>
+        /// Returns a URL Safe Parameters String that represents the current Object.
+        /// </summary>
+        /// <returns>String</returns>
+        public string ToStringUrl()
+	    {
+	        return ToStringUrlParameters().Replace("{ ","").Replace(" }","").Replace("&amp;","");
+	    }
+
+        #region MembershipCorporateMembershipCategoryFKs
+        public virtual async System.Threading.Tasks.Task<System.Collections.Generic.ICollection<MembershipCorporate>> MembershipCorporateMembershipCategoryFKs(string sqlFilter = "")
+        {
+            var db = new ErpWeb.Services.DAL.DataContext();
+            return await db.MembershipCorporates.FromSql(sqlFilter == "" ? "EXECUTE dbo.pMembershipCorporate_X NULL" : sqlFilter).ToListAsync();
+        }
+        #endregion
+                
+        #region MembershipNoncorporateMembershipCategoryFKs
+        public virtual async System.Threading.Tasks.Task<System.Collections.Generic.ICollection<MembershipNoncorporate>> MembershipNoncorporateMembershipCategoryFKs(string sqlFilter = "")
+        {
+            var db = new ErpWeb.Services.DAL.DataContext();
+            return await db.MembershipNoncorporates.FromSql(sqlFilter == "" ? "EXECUTE dbo.pMembershipNoncorporate_X NULL" : sqlFilter).ToListAsync();
+        }
+        #endregion        
+                
+        #region MembershipCategoryTypeMembershipCategoryTypeFK
+        [System.ComponentModel.DataAnnotations.Schema.ForeignKey("MembershipCategoryTypeFK")]
+        [System.ComponentModel.DataAnnotations.Schema.InverseProperty("MembershipCategoryMembershipCategoryTypeFKs")]
+        public virtual MembershipCategoryType MembershipCategoryTypeMembershipCategoryTypeFK 
+        {
+              get
+              {
+                  if (MembershipCategoryTypeFK < 1)
+                      return null;
+                  return this._MembershipCategoryTypeMembershipCategoryTypeFK ?? (this._MembershipCategoryTypeMembershipCategoryTypeFK = DAL.DTO.MembershipCategoryType_X("WHERE EntryID = " + MembershipCategoryTypeFK)[0]);
+              }
+        }
+                
+        #endregion
+        
+        
+                
+        #region CurrencyCurrencyFK
+        [System.ComponentModel.DataAnnotations.Schema.ForeignKey("CurrencyFK")]
+        [System.ComponentModel.DataAnnotations.Schema.InverseProperty("MembershipCategoryCurrencyFKs")]
+        public virtual Currency CurrencyCurrencyFK 
+        {
+              get
+              {
+                  if (CurrencyFK == null)
+                      return null;
+                  return this._CurrencyCurrencyFK ?? (this._CurrencyCurrencyFK = DAL.DTO.Currency_X("WHERE EntryID = " + CurrencyFK)[0]);
+              }
+        }
+                
+        #endregion
+        
+        
+                
+        #region FrequencyMembershipFeeFrequencyFK
+        [System.ComponentModel.DataAnnotations.Schema.ForeignKey("MembershipFeeFrequencyFK")]
+        [System.ComponentModel.DataAnnotations.Schema.InverseProperty("MembershipCategoryMembershipFeeFrequencyFKs")]
+        public virtual Frequency FrequencyMembershipFeeFrequencyFK 
+        {
+              get
+              {
+                  if (MembershipFeeFrequencyFK == null)
+                      return null;
+                  return this._FrequencyMembershipFeeFrequencyFK ?? (this._FrequencyMembershipFeeFrequencyFK = DAL.DTO.Frequency_X("WHERE EntryID = " + MembershipFeeFrequencyFK)[0]);
+              }
+        }
+                
+        #endregion
+        
+        
+        public static string ALL(string search="", int pageNo = 1, int pageSize = 25)
+        {
+          return "EXECUTE " + SysDataSP + " 'MembershipCategory_S', '" + MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.UserEntryID, "0") + "', '" + MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.SessionID, "0") + "', @CountRecords=0, @Search = '" + MyCode.Utils.valNull(search) + "', @PageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @PageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+        }
+
+        public static string RowFirst(int id, string search="")
+        {
+          return "EXECUTE " + SysDataSP + " 'MembershipCategory_S', '" + MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.UserEntryID, "0") + "', '" + MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.SessionID, "0") + "', @CountRecords=0, @Search = '" + MyCode.Utils.valNull(search) + "', @EntryID_1 = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+        }
+
+        public static string RowLast(int id, string search="")
+        {
+          return "EXECUTE " + SysDataSP + " 'MembershipCategory_S', '" + MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.UserEntryID, "0") + "', '" + MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.SessionID, "0") + "', @CountRecords=0, @Search = '" + MyCode.Utils.valNull(search) + "', @EntryID_2 = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+        }
+
+        public static string RowPrevious(int id, string search="")
+        {
+          return "EXECUTE " + SysDataSP + " 'MembershipCategory_S', '" + MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.UserEntryID, "0") + "', '" + MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.SessionID, "0") + "', @CountRecords=0, @Search = '" + MyCode.Utils.valNull(search) + "', @EntryID_3 = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+        }
+
+        public static string RowNext(int id, string search="")
+        {
+          return "EXECUTE " + SysDataSP + " 'MembershipCategory_S', '" + MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.UserEntryID, "0") + "', '" + MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.SessionID, "0") + "', @CountRecords=0, @Search = '" + MyCode.Utils.valNull(search) + "', @EntryID_4 = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+        }
+    } //MembershipCategory
+} // ErpWeb.Services.Models

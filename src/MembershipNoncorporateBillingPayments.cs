@@ -1,0 +1,163 @@
+namespace ErpWeb.Services.Models
+{
+    using System.Diagnostics;
+    using System.ComponentModel.DataAnnotations.Schema;
+    using MyCode;
+    using System.Globalization;
+
+    [Table("tbMembershipNoncorporateBillingPayments", Schema = "dbo")]
+    public partial class MembershipNoncorporateBillingPayments
+    {
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)] private int entryid;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)] private int membershipnoncorporatebillingfk;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)] private System.DateTime paymentdate;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)] private System.Nullable<System.DateTime> paidto;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)] private int paidby;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)] private decimal amount;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)] private string paymentname;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)] private string bank;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)] private int? bankaccountfk;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)] private int? currencyfk;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)] private int? createdby;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)] private System.Nullable<System.DateTime> createdon;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)] private int? updatedby;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)] private System.Nullable<System.DateTime> updatedon;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)] private bool isdeleted;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)] private long sysrowversion;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)] private string sysref;
+        private MembershipNoncorporateBilling membershipnoncorporatebillingMembershipNoncorporateBillingFK;
+        private BankAccount bankaccountBankAccountFK;
+        private Currency currencyCurrencyFK;
+        private Customer customerPaidBy;
+        private static string sysdatasp = "SYSDATA_SP_PAYMENTS";
+
+        [InverseProperty("MembershipNoncorporateBillingPaymentsMembershipNoncorporateBillingFKs")]
+        [ForeignKey("MembershipNoncorporateBillingFK")]
+        public virtual MembershipNoncorporateBilling MembershipNoncorporateBillingMembershipNoncorporateBillingFK 
+        { 
+            get
+            {
+                var v = membershipnoncorporatebillingMembershipNoncorporateBillingFK;
+                if (v == null)
+                {
+                    v = membershipnoncorporatebillingMembershipNoncorporateBillingFK 
+                        = DTO.MembershipNoncorporateBilling("and tbMembershipNoncorporateBilling.EntryID = " + MembershipNoncorporateBillingFK.ToString()).Result[0];
+                }
+
+                return v;
+            }
+        }
+
+
+        [InverseProperty("MembershipNoncorporateBillingPaymentsBankAccountFKs")]
+        [ForeignKey("BankAccountFK")]
+        public virtual BankAccount BankAccountBankAccountFK 
+        { 
+            get
+            {
+                if (!BankAccountFK.HasValue) return null;
+                var v = bankaccountBankAccountFK;
+                if (v == null)
+                {
+                    v = bankaccountBankAccountFK 
+                        = DTO.BankAccount("and tbBankAccount.EntryID = " + BankAccountFK.ToString()).Result[0];
+                }
+
+                return v;
+            }
+        }
+
+
+        [InverseProperty("MembershipNoncorporateBillingPaymentsCurrencyFKs")]
+        [ForeignKey("CurrencyFK")]
+        public virtual Currency CurrencyCurrencyFK 
+        { 
+            get
+            {
+                if (!CurrencyFK.HasValue) return null;
+                var v = currencyCurrencyFK;
+                if (v == null)
+                {
+                    v = currencyCurrencyFK 
+                        = DTO.Currency("and tbCurrency.EntryID = " + CurrencyFK.ToString()).Result[0];
+                }
+
+                return v;
+            }
+        }
+
+
+        [InverseProperty("MembershipNoncorporateBillingPaymentsPaidBys")]
+        [ForeignKey("PaidBy")]
+        public virtual Customer CustomerPaidBy 
+        { 
+            get
+            {
+                var v = customerPaidBy;
+                if (v == null)
+                {
+                    v = customerPaidBy 
+                        = DTO.Customer("and tbCustomer.EntryID = " + PaidBy.ToString()).Result[0];
+                }
+
+                return v;
+            }
+        }
+
+
+        public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
+        {
+            return "exec " + MembershipNoncorporateBillingPayments.SysDataSP + " 1,"
+                    + "'if(1=0)p0.joincode=p0.entrycode'," 
+                    + "" + MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Utils.Sessions.UserEntryID, "0") + "," 
+                    + "" + MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Utils.Sessions.SessionID, "0") + ","
+                    + "null,"
+                    + MyCode.Utils.valNull(search) + ","
+                    + pageNo.ToString(CultureInfo.InvariantCulture) + ","
+                    + pageSize.ToString(CultureInfo.InvariantCulture);
+        }
+
+        public static string RowFirst(int id, string search = "")
+        {
+            return "exec " + MembershipNoncorporateBillingPayments.SysDataSP + " 1,"
+                    + "'if(1=0)p0.joincode=p0.entrycode'," 
+                    + "" + MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Utils.Sessions.UserEntryID, "0") + ","
+                    + "" + MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Utils.Sessions.SessionID, "0") + ","
+                    + "null,"
+                    + MyCode.Utils.valNull(search) + ","
+                    + "1," 
+                    + id.ToString(CultureInfo.InvariantCulture);
+        }
+
+        public static string RowLast(int id, string search = "")
+        {
+            return "exec " + MembershipNoncorporateBillingPayments.SysDataSP + " 1,"
+                    + "'if(1=0)p0.joincode=p0.entrycode'," 
+                    + "" + MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Utils.Sessions.UserEntryID, "0") + ","
+                    + "" + MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Utils.Sessions.SessionID, "0") + ","
+                    + "null,"
+                    + MyCode.Utils.valNull(search) + ",'1000000'," + id.ToString(CultureInfo.InvariantCulture);
+        }
+
+        public static string RowPrevious(int id, string search = "")
+        {
+            return "exec " + MembershipNoncorporateBillingPayments.SysDataSP + " 1,"
+                    + "'if(1=0)p0.joincode=p0.entrycode'," 
+                    + "" + MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Utils.Sessions.UserEntryID, "0") + ","
+                    + "" + MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Utils.Sessions.SessionID, "0") + ","
+                    + "null,"
+                    + MyCode.Utils.valNull(search) + ",'1000000'," + id.ToString(CultureInfo.InvariantCulture);
+        }
+
+        public static string RowNext(int id, string search = "")
+        {
+            return "exec " + MembershipNoncorporateBillingPayments.SysDataSP + " 1,"
+                    + "'if(1=0)p0.joincode=p0.entrycode'," 
+                    + "" + MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Utils.Sessions.UserEntryID, "0") + ","
+                    + "" + MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Utils.Sessions.SessionID, "0") + ","
+                    + "null,"
+                    + MyCode.Utils.valNull(search) + ",'1000000'," + id.ToString(CultureInfo.InvariantCulture);
+        }
+
+    }
+}

@@ -1,0 +1,100 @@
+using System;
+using System.Data.SqlClient;
+using ErpWeb.Services.MyCode;
+using VELMEVO_Security;
+using System.ComponentModel.DataAnnotations;
+using System.Web;
+using Common;
+
+
+namespace ErpWeb.Services.Models
+{
+    public class MembershipNoncorporate_Search
+    {
+        string _SysDataSP = "EXEC sp_MembershipNoncorporateSearch_Get ";
+
+        [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
+        [Display(Name = "EntryID")]
+        public int? EntryID_1 { get; set; }
+
+        [Display(Name = "MemberNoncorporateFK")]
+        [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
+        public int? MemberNoncorporateFK_1 { get; set; }
+        [Display(Name = "AssociationFK")]
+        [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
+        public int? AssociationFK_1 { get; set; }
+        [Display(Name = "DateJoined")]
+        [DataType(DataType.Date)]
+        [DisplayFormat(DataFormatString = "{0:dd-MMM-yyyy}", ApplyFormatInEditMode = true)]
+        public DateTime? DateJoined_1 { get; set; }
+        [Display(Name = "MembershipCategoryFK")]
+        [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
+        public int? MembershipCategoryFK_1 { get; set; }
+        [Display(Name = "DateLeft")]
+        [DataType(DataType.Date)]
+        [DisplayFormat(DataFormatString = "{0:dd-MMM-yyyy}", ApplyFormatInEditMode = true)]
+        public DateTime? DateLeft_1 { get; set; }
+
+        [Display(Name = "EntryID")]
+        [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
+        [GenericCompare(CompareToPropertyName = "EntryID_1", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
+        public int? EntryID_2 { get; set; }
+        [Display(Name = "MemberNoncorporateFK")]
+        [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
+        [GenericCompare(CompareToPropertyName = "MemberNoncorporateFK_1", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
+        public int? MemberNoncorporateFK_2 { get; set; }
+        [Display(Name = "AssociationFK")]
+        [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
+        [GenericCompare(CompareToPropertyName = "AssociationFK_1", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
+        public int? AssociationFK_2 { get; set; }
+        [Display(Name = "DateJoined")]
+        [DataType(DataType.Date)]
+        [DisplayFormat(DataFormatString = "{0:dd-MMM-yyyy}", ApplyFormatInEditMode = true)]
+        [GenericCompare(CompareToPropertyName = "DateJoined_1", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
+        public DateTime? DateJoined_2 { get; set; }
+        [Display(Name = "MembershipCategoryFK")]
+        [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
+        [GenericCompare(CompareToPropertyName = "MembershipCategoryFK_1", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
+        public int? MembershipCategoryFK_2 { get; set; }
+        [Display(Name = "DateLeft")]
+        [DataType(DataType.Date)]
+        [DisplayFormat(DataFormatString = "{0:dd-MMM-yyyy}", ApplyFormatInEditMode = true)]
+        [GenericCompare(CompareToPropertyName = "DateLeft_1", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
+        public DateTime? DateLeft_2 { get; set; }
+
+        public string SysDataSP
+        {
+            private get
+            {
+                return _SysDataSP;
+            }
+
+            set
+            {
+                _SysDataSP = value;
+            }
+        }
+
+        public string Search ()
+        {
+            string sql = " EXEC sp_MembershipNoncorporateSearch_Get " + SysDataSP
+                + " "
+                + Utils.GetSessionValue(VELMEVO_Security.Sessions.UserEntryID, "-1")
+                + ","
+                + Utils.GetSessionValue(VELMEVO_Security.Sessions.SessionID, "-1")
+                 + (EntryID_1 != null ? "," + Utils.valNull(EntryID_1.ToString(), true) : "")
+                 + (EntryID_2 != null ? "," + Utils.valNull(EntryID_2.ToString(), true) : "")
+                 + (MemberNoncorporateFK_1 != null ? "," + Utils.valNull(MemberNoncorporateFK_1.ToString(), true) : "")
+                 + (MemberNoncorporateFK_2 != null ? "," + Utils.valNull(MemberNoncorporateFK_2.ToString(), true) : "")
+                 + (AssociationFK_1 != null ? "," + Utils.valNull(AssociationFK_1.ToString(), true) : "")
+                 + (AssociationFK_2 != null ? "," + Utils.valNull(AssociationFK_2.ToString(), true) : "")
+                 + (DateJoined_1 != null ? "," + Utils.valNull(Utils.ToDateString(DateJoined_1)) : "")
+                 + (DateJoined_2 != null ? "," + Utils.valNull(Utils.ToDateString(DateJoined_2)) : "")
+                 + (MembershipCategoryFK_1 != null ? "," + Utils.valNull(MembershipCategoryFK_1.ToString(), true) : "")
+                 + (MembershipCategoryFK_2 != null ? "," + Utils.valNull(MembershipCategoryFK_2.ToString(), true) : "")
+                 + (DateLeft_1 != null ? "," + Utils.valNull(Utils.ToDateString(DateLeft_1)) : "")
+                 + (DateLeft_2 != null ? "," + Utils.valNull(Utils.ToDateString(DateLeft_2)) : "");
+            return sql;
+        }
+    }
+}

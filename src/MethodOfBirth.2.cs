@@ -1,0 +1,156 @@
+using System;
+using System.Collections.Generic;
+using System.Threading.Tasks;
+using System.ComponentModel.DataAnnotations;
+using System.ComponentModel.DataAnnotations.Schema;
+using System.Web.Mvc;
+using ErpWeb.Services.MyCode;
+
+namespace ErpWeb.Services.Models
+{
+    [Table("tbMethodOfBirth", Schema = "dbo")]
+    public class MethodOfBirth
+    {
+        public MethodOfBirth()
+        {
+        }
+        
+        [Display(Name = "Id")]
+        [Key]
+        [DatabaseGenerated(DatabaseGeneratedOption.Identity)]
+        [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
+        public int EntryID { get; set; }
+        
+        [Display(Name = "Method Of Birth Name")]
+        [Required]
+        [MaxLength(150)]
+        public string MethodOfBirthName { get; set; }
+        
+        [Display(Name = "Created By")]
+        [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
+        public int? CreatedBy { get; set; }
+        
+        [Display(Name = "Created On")]
+        [DataType(DataType.Date)]
+        [DisplayFormat(DataFormatString = "{0:dd-MMM-yyyy}", ApplyFormatInEditMode = true)]
+        public DateTime? CreatedOn { get; set; }
+        
+        [Display(Name = "Updated By")]
+        [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
+        public int? UpdatedBy { get; set; }
+        
+        [Display(Name = "Updated On")]
+        [DataType(DataType.Date)]
+        [DisplayFormat(DataFormatString = "{0:dd-MMM-yyyy}", ApplyFormatInEditMode = true)]
+        public DateTime? UpdatedOn { get; set; }
+        
+        [Display(Name = "Deleted?")]
+        [Required]
+        public bool IsDeleted { get; set; }
+        
+        [Display(Name = "Sys Row Version")]
+        [HiddenInput]
+        public long SysRowVersion { get; set; }
+        
+        //MODEL ToString override
+        public string _ModelName { get { return "MethodOfBirth"; } }
+        
+        public string _TableName { get { return "tbMethodOfBirth"; } }
+        
+        public string _SelectSQL
+        {
+            get 
+            {
+                return "SELECT [EntryID],[MethodOfBirthName],[CreatedBy],[CreatedOn],[UpdatedBy],[UpdatedOn],[IsDeleted],[SysRowVersion] FROM [tbMethodOfBirth] WITH (NOLOCK) WHERE [IsDeleted] = 0 ";
+            }
+        }
+        
+        public override string ToString()
+        {
+            return this.ToStringUrlParameters(false).Replace("~", "=").Replace("`","&")  .Replace("{", "");
+        }
+        
+        public string ToStringJson(bool withParents = true)
+        {
+            return this.ToStringUrlParameters(withParents).Replace("~", "=").Replace("`","&")  .Replace("\"", "\\\"") .Replace("'", "\\\"") .Replace("*!*", "}");
+        }
+        
+        public string ToStringUrlParameters(bool withParents = false)
+        {            
+            return "{" + (this.EntryID >= 1 ? "EntryID~" + this.EntryID.ToString() + "`" : "EntryID~`") + (string.IsNullOrEmpty(this.MethodOfBirthName) ? "MethodOfBirthName~`" : "MethodOfBirthName~" + this.MethodOfBirthName + "`") + (this.CreatedBy.HasValue ? "CreatedBy~" + this.CreatedBy.ToString() + "`" : "CreatedBy~`") + (this.CreatedOn.HasValue ? "CreatedOn~" + this.CreatedOn.ToString() + "`" : "CreatedOn~`") + (this.UpdatedBy.HasValue ? "UpdatedBy~" + this.UpdatedBy.ToString() + "`" : "UpdatedBy~`") + (this.UpdatedOn.HasValue ? "UpdatedOn~" + this.UpdatedOn.ToString() + "`" : "UpdatedOn~`") + "IsDeleted~" + this.IsDeleted + "`" + "SysRowVersion~" + this.SysRowVersion + "}";
+        }
+        
+        public string ToStringUrl()
+        {
+            return this.ToStringUrlParameters(false).Replace("{", "").Replace("*!*", "").Replace("`","");
+        }
+        
+        //FKs
+        public virtual async Task<ICollection<Births>> BirthsMethodOfBirthFKs(string sqlFilter = "") 
+        { 
+            if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and")) 
+            { 
+                sqlFilter = " AND " + sqlFilter; 
+            } 
+            List<Births> rows = await DTO.Births
+            ("SELECT * FROM [tbBirths] WITH (NOLOCK) WHERE [MethodOfBirthFK] = " + this.EntryID + sqlFilter + " ORDER BY [EntryID];"); 
+            return rows; 
+        }
+        
+        //FUNCTIONS CALLED BY GENERIC CONTROLLERS
+        public static string SysDataSP { private get; set; } = "spSysDataMethodOfBirths";
+        
+        public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
+        {
+            return "EXECUTE [" + SysDataSP + "] @EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "1") + "," + "@SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "1") + ", @Search = " + Utils.valNull(search) + ", @PageNo = " + pageNo.ToString(global::System.Globalization.CultureInfo.InvariantCulture) + ", @PageSize = " + pageSize.ToString(global::System.Globalization.CultureInfo.InvariantCulture);
+        }
+        public static string RowFirst(int id, string search = "")
+        {
+            return "EXECUTE [" + SysDataSP + "] @EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "1") + "," + "@SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "1") + ", @Search = " + Utils.valNull(search) + ", @RowFirst = " + id.ToString(global::System.Globalization.CultureInfo.InvariantCulture);
+        }
+        public static string RowLast(int id, string search = "")
+        {   
+            return "EXECUTE [" + SysDataSP + "] @EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "1") + "," + "@SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "1") + ", @Search = " + Utils.valNull(search) + ", @RowLast = " + id.ToString(global::System.Globalization.CultureInfo.InvariantCulture);
+        }
+        public static string RowPrevious(int id, string search = "")
+        {
+            return "EXECUTE [" + SysDataSP + "] @EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "1") + "," + "@SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "1") + ", @Search = " + Utils.valNull(search) + ", @RowPrevious = " + id.ToString(global::System.Globalization.CultureInfo.InvariantCulture);
+        }
+        public static string RowNext(int id, string search = "")
+        {
+            return "EXECUTE [" + SysDataSP + "] @EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "1") + "," + "@SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "1") + ", @Search = " + Utils.valNull(search) + ", @RowNext = " + id.ToString(global::System.Globalization.CultureInfo.InvariantCulture);
+        }
+
+    }
+
+    public class MethodOfBirth_Search
+    {
+        public MethodOfBirth_Search()
+        {
+        }
+
+        [Display(Name = "EntryID")]
+        [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
+        public int? EntryID_1 { get; set; }
+
+        [Display(Name = "MethodOfBirthName")]
+        [MaxLength(150)]
+        public string MethodOfBirthName_1 { get; set; }
+
+        [Display(Name = "EntryID")]
+        [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
+        [GenericCompare(OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual, CompareToPropertyName = "EntryID_1", ErrorMessage = "End value must be greater than or equal to start value")]
+        public int? EntryID_2 { get; set; }
+
+        [Display(Name = "MethodOfBirthName")]
+        [MaxLength(150)]
+        public string MethodOfBirthName_2 { get; set; }
+
+        public string SysDataSP { private get; set; } = "spSysDataMethodOfBirths";
+
+        public string Search()
+        {
+            return "EXECUTE [" + SysDataSP + "] @EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "1") + "," + "@SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "1") + ", @EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true) + ", @EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true) + ", @MethodOfBirthName_1 = " + Utils.valNull(MethodOfBirthName_1);
+        }
+    }
+}

@@ -1,0 +1,91 @@
+using System.ComponentModel.DataAnnotations;
+using ErpWeb.Services.MyCode;
+
+namespace ErpWeb.Services.Models
+{
+    public class MissingItemReportAttachment_Search
+    {     
+        [Display(Name = "EntryID")]
+        [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
+        public int? EntryID_1 { get; set; }     
+        
+        [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
+        [Display(Name = "MissingItemReportFK")]
+        public int? MissingItemReportFK_1 { get; set; }     
+        
+        [Display(Name = "Filename")]
+        [MaxLength(250)]
+        public string Filename_1 { get; set; }     
+        
+        [Display(Name = "FileSize")]
+        [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
+        public int? FileSize_1 { get; set; }     
+        
+        [Display(Name = "MimeType")]
+        [MaxLength(150)]
+        public string MimeType_1 { get; set; }     
+        
+        [Display(Name = "Notes")]
+        [MaxLength(50)]
+        public string Notes_1 { get; set; }     
+        
+        [Display(Name = "AttachmentType")]
+        [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
+        public int? AttachmentType_1 { get; set; }     
+        
+        [Display(Name = "EntryID")]
+        [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
+        [GenericCompare(CompareToPropertyName = "EntryID_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
+        public int? EntryID_2 { get; set; }     
+            
+        [Display(Name = "MissingItemReportFK")]
+        [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
+        [GenericCompare(CompareToPropertyName = "MissingItemReportFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
+        public int? MissingItemReportFK_2 { get; set; }     
+            
+        [Display(Name = "Filename")]
+        [MaxLength(250)]
+        public string Filename_2 { get; set; }     
+        
+        [Display(Name = "FileSize")]
+        [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
+        [GenericCompare(CompareToPropertyName = "FileSize_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
+        public int? FileSize_2 { get; set; }     
+            
+        [Display(Name = "MimeType")]
+        [MaxLength(150)]
+        public string MimeType_2 { get; set; }     
+        
+        [Display(Name = "Notes")]
+        [MaxLength(50)]
+        public string Notes_2 { get; set; }     
+            
+        [Display(Name = "AttachmentType")]
+        [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
+        [GenericCompare(CompareToPropertyName = "AttachmentType_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
+        public int? AttachmentType_2 { get; set; }     
+           
+        public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
+        private string _SysDataSP = "dsp_MissingItemReportAttachment";
+        
+        public string Search()        
+        {
+            return 
+            "EXEC " + SysDataSP + " 'SEARCH'," +
+                 Utils.GetSessionValue(Sessions.UserEntryID) + ", " +  
+                 Utils.GetSessionValue(Sessions.SessionID) +
+                 (EntryID_1 == null ? "" : ",@EntryID_1='" + Utils.valNull(EntryID_1.ToString(), true)) +
+                (EntryID_2 == null ? "" : ",@EntryID_2='" + Utils.valNull(EntryID_2.ToString(), true)) +
+                (MissingItemReportFK_1 == null ? "" : ",@MissingItemReportFK_1='" + Utils.valNull(MissingItemReportFK_1.ToString(), true)) +
+                (MissingItemReportFK_2 == null ? "" : ",@MissingItemReportFK_2='" + Utils.valNull(MissingItemReportFK_2.ToString(), true)) +
+                (Filename_1 == null ? "" : ",@Filename_1='" + Utils.valNull(Filename_1)) +
+                (FileSize_1 == null ? "" : ",@FileSize_1='" + Utils.valNull(FileSize_1.ToString(), true)) +
+                (FileSize_2 == null ? "" : ",@FileSize_2='" + Utils.valNull(FileSize_2.ToString(), true)) +
+                (MimeType_1 == null ? "" : ",@MimeType_1='" + Utils.valNull(MimeType_1)) +
+                (Notes_1 == null ? "" : ",@Notes_1='" + Utils.valNull(Notes_1)) +
+                (AttachmentType_1 == null ? "" : ",@AttachmentType_1='" + Utils.valNull(AttachmentType_1.ToString(), true)) +
+                (AttachmentType_2 == null ? "" : ",@AttachmentType_2='" + Utils.valNull(AttachmentType_2.ToString(), true)) +
+            "";
+        }               
+      }
+}

@@ -1,0 +1,113 @@
+namespace ErpWeb.Services.Models{
+
+    [System.ComponentModel.DataAnnotations.Schema.Table("tbCustomerIndustryClassification",Schema="dbo")]
+    public partial class CustomerIndustryClassification{
+
+        //n==1
+        [System.ComponentModel.DataAnnotations.Schema.InverseProperty("CustomerIndustryClassificationCustomerFKs")]
+        [System.ComponentModel.DataAnnotations.Schema.ForeignKey("CustomerFK")]
+        public virtual Customer CustomerCustomerFK
+        { 
+            get{ return CustomerFK>=1 ? _CustomerCustomerFK ?? (_CustomerCustomerFK = DTO.Customer_X(" WHERE CustomerRef = " + CustomerFK.ToString())[0]) : null; }
+        }
+        //n==1
+        [System.ComponentModel.DataAnnotations.Schema.InverseProperty("CustomerIndustryClassificationIndustryClassificationFKs")]
+        [System.ComponentModel.DataAnnotations.Schema.ForeignKey("IndustryClassificationFK")]
+        public virtual IndustryClassification IndustryClassificationIndustryClassificationFK
+        { 
+            get{ return IndustryClassificationFK>=1 ? _IndustryClassificationIndustryClassificationFK ?? (_IndustryClassificationIndustryClassificationFK = DTO.IndustryClassification_X(" WHERE IndustryClassificationInternalRef = " + IndustryClassificationFK.ToString())[0]) : null; }
+        }
+
+        #region Properties
+
+        public string _ModelName { get { return "CustomerIndustryClassification"; } }
+        public string _TableName { get { return "tbCustomerIndustryClassification"; } }
+        public string _SelectSQL { get { return "SELECT * FROM  [dbo].[tbCustomerIndustryClassification]"; } }
+        private static string _SysDataSP = "sp_Main";//Static
+
+        #region Navigation Properties
+
+        Customer _CustomerCustomerFK;
+        IndustryClassification _IndustryClassificationIndustryClassificationFK;
+        #endregion
+
+        #endregion
+
+        #region Methods
+
+        public override string ToString()
+        {
+            return this.ToStringUrlParameters(false).Replace("\"EntryID\":","\"KeyValue\":").Replace("\"SearchText\":","\"Text\":").Replace("&","");
+        }
+
+        public string ToStringJson(bool withParents = true)
+        {
+            return this.ToStringUrlParameters(withParents).Replace("\"EntryID\":", "\"KeyValue\":").Replace("\"SearchText\":", "\"Text\":").Replace("{", "{name:'Added rabge',").Replace(",", ",").Replace(":", ":");
+        }
+
+        /// <summary>
+        /// Return a string with all fields of the record separated by parameters of GET. So we can use it in url
+        /// </summary>
+        /// <returns></returns>
+        public string ToStringUrlParameters(bool withParents = false)
+        {
+            return "?" +
+                    "EntryID=" + (EntryID<1 ? "" : EntryID.ToString() + "&") +
+                    (CustomerFK < 1 ? "" : (withParents ? "CustomerFK=CustomerCustomerFK[" + CustomerCustomerFK.ToStringUrlParameters(withParents) + "]&" : "CustomerFK=" + CustomerFK.ToString() + "&")) +
+                    (IndustryClassificationFK < 1 ? "" : (withParents ? "IndustryClassificationFK=IndustryClassificationIndustryClassificationFK[" + IndustryClassificationIndustryClassificationFK.ToStringUrlParameters(withParents) + "]&" : "IndustryClassificationFK=" + IndustryClassificationFK.ToString() + "&")) +
+                    "DateStarted=" + DateStarted.ToString() + "&" +
+                    "DateStopped=" + (DateStopped == null ? "" : DateStopped.ToString() + "&") +
+                    "CreatedBy=" + (CreatedBy == null ? "" : CreatedBy.ToString() + "&") +
+                    "CreatedOn=" + (CreatedOn == null ? "" : CreatedOn.ToString() + "&") +
+                    "UpdatedBy=" + (UpdatedBy == null ? "" : UpdatedBy.ToString() + "&") +
+                    "UpdatedOn=" + (UpdatedOn == null ? "" : UpdatedOn.ToString() + "&") +
+                    "IsDeleted=" + IsDeleted.ToString() + "&" +
+                    "SysRowVersion=" + SysRowVersion.ToString() + "&" +
+                    "SysRef=" + (string.IsNullOrEmpty(SysRef) ? "" : SysRef + "&") +
+                    ""
+                ;
+        }
+
+        public string ToStringUrl()//without parameter names
+        {
+            string qs = this.ToStringUrlParameters(false);
+            return qs.Replace("EntryID=","").Replace("SearchText=","").Replace("&","");
+        }
+
+        #endregion
+
+        #region Static Methods
+
+        public static string SysDataSP{
+            private get{ return _SysDataSP; }
+            set{ _SysDataSP = value; }
+        }
+
+        public static string ALL(string search = "", int pageNo=1, int pageSize=25)
+        {            
+            return "EXEC " + SysDataSP + " 'select-All'," + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ",@Search=" + MyCode.Utils.valNull(search) + ",@PageNo="+pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ",@PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+        }
+
+        public static string RowFirst(int id, string search = "")
+        {            
+            return "EXEC " + SysDataSP + " 'select-RowFirst'," + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ",@Search=" + MyCode.Utils.valNull(search) + ",@ID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+        }
+
+        public static string RowLast(int id, string search = "")
+        {            
+            return "EXEC " + SysDataSP + " 'select-RowLast'," + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ",@Search=" + MyCode.Utils.valNull(search) + ",@ID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);            
+        }
+
+        public static string RowPrevious(int id, string search = "")
+        {            
+            return "EXEC " + SysDataSP + " 'select-RowPrevious'," + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ",@Search=" + MyCode.Utils.valNull(search) + ",@ID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);            
+        }
+
+        public static string RowNext(int id, string search = "")
+        {            
+            return "EXEC " + SysDataSP + " 'select-RowNext'," + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ",@Search=" + MyCode.Utils.valNull(search) + ",@ID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);            
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,142 @@
+namespace ErpWeb.Services.Models
+{
+using System;
+using System.Collections.Generic;
+using System.ComponentModel.DataAnnotations;
+using System.ComponentModel.DataAnnotations.Schema;
+using System.Net.Http;
+using System.Threading.Tasks;
+using Newtonsoft.Json;
+using ErpWeb.Services.MyCode;
+
+[Table("tbNewsAttachmentType", Schema="dbo")]
+public partial class NewsAttachmentType
+{
+    private static string _SysDataSP = "dbo.sp";
+
+    public string _ModelName
+    {
+        get
+        {
+            return "NewsAttachmentType";
+        }
+    }
+    public string _TableName
+    {
+        get
+        {
+            return "dbo.tbNewsAttachmentType";
+        }
+    }
+    public string _SelectSQL
+    {
+        get
+        {
+            return "SELECT * FROM [dbo].[tbNewsAttachmentType]";
+        }
+    }
+
+    public override string ToString()
+    {
+        return ToStringUrlParameters(false).Replace("&", "").Replace("?", ";").Replace("=", "");
+    }
+
+    public string ToStringJson(bool withParents = true)
+    {
+        return ToStringUrlParameters(withParents).Replace("&", "").Replace("?", ";").Replace("{", "").Replace("=", ":").Replace("}", ",");
+    }
+
+    public string ToStringUrlParameters(bool withParents = false)
+    {
+        return "?"
+            + ((EntryID < 1) ? "" : ("EntryID=" + EntryID + "&"))
+            + (String.IsNullOrEmpty(NewsAttachmentTypeName) ? "" : "NewsAttachmentTypeName=" + NewsAttachmentTypeName + "&")
+            + "IsRequired="
+            + IsRequired + "&"
+            + ((CreatedBy == null) ? "" : "CreatedBy=" + CreatedBy + "&")
+            + ((CreatedOn == null) ? "" : "CreatedOn=" + CreatedOn + "&")
+            + ((UpdatedBy == null) ? "" : "UpdatedBy=" + UpdatedBy + "&")
+            + ((UpdatedOn == null) ? "" : "UpdatedOn=" + UpdatedOn + "&")
+            + "IsDeleted="
+            + IsDeleted + "&"
+            + "SysRowVersion="
+            + SysRowVersion + "&"
+            + "";
+    }
+
+    public string ToStringUrl()
+    {
+        return ToStringUrlParameters(false).Replace("?", "").Replace("", "").Replace("&", "");
+    }
+
+    public virtual async Task<ICollection<NewsAttachment>> NewsAttachmentAttachmentTypes(string sqlFilter = "")
+    {
+        return await FillRelatedList<NewsAttachment>("NewsAttachmentAttachmentType", string.IsNullOrEmpty(sqlFilter) ? "" : "WHERE " + sqlFilter, typeof(NewsAttachment), true) as ICollection<NewsAttachment>;
+    }
+
+    public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
+    {
+        return "exec " + _SysDataSP + "_NewsAttachmentType_ALL "
+            + "@UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "-1")
+            + ", @UserToken = '" + Utils.GetSessionValue(Sessions.SessionID, "-") + "'"
+            + ", @Search = " + Utils.valNull(search)
+            + ", @PageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)
+            + ", @PageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)
+        ;
+    }
+    public static string RowFirst(int id, string search = "")
+    {
+        return "exec " + _SysDataSP + "_NewsAttachmentType_ALL "
+            + "@UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "-1")
+            + ", @UserToken = '" + Utils.GetSessionValue(Sessions.SessionID, "-") + "'"
+            + ", @Search = " + Utils.valNull(search)
+            + ", @FirstRowEntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
+        ;
+    }
+    public static string RowLast(int id, string search = "")
+    {
+        return "exec " + _SysDataSP + "_NewsAttachmentType_ALL "
+            + "@UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "-1")
+            + ", @UserToken = '" + Utils.GetSessionValue(Sessions.SessionID, "-") + "'"
+            + ", @Search = " + Utils.valNull(search)
+            + ", @LastRowEntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
+        ;
+    }
+    public static string RowPrevious(int id, string search = "")
+    {
+        return "exec " + _SysDataSP + "_NewsAttachmentType_ALL "
+            + "@UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "-1")
+            + ", @UserToken = '" + Utils.GetSessionValue(Sessions.SessionID, "-") + "'"
+            + ", @Search = " + Utils.valNull(search)
+            + ", @PreviousRowEntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
+        ;
+    }
+    public static string RowNext(int id, string search = "")
+    {
+        return "exec " + _SysDataSP + "_NewsAttachmentType_ALL "
+            + "@UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "-1")
+            + ", @UserToken = '" + Utils.GetSessionValue(Sessions.SessionID, "-") + "'"
+            + ", @Search = " + Utils.valNull(search)
+            + ", @NextRowEntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
+        ;
+    }
+}
+
+
+public partial class NewsAttachmentType_Search
+{
+    private string _SysDataSP = "dbo.sp";
+
+    public string Search()
+    {
+        return "exec " + _SysDataSP + "_NewsAttachmentType_Search "
+            + "@UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "-1")
+            + ", @UserToken = '" + Utils.GetSessionValue(Sessions.SessionID, "-")
+            + (!EntryID_1.HasValue ? "" : ", @EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true))
+            + "" + (!EntryID_2.HasValue ? "" : ", @EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true))
+            + "" + (NewsAttachmentTypeName_1 == null ? "" : ", @NewsAttachmentTypeName_1 = " + Utils.valNull(NewsAttachmentTypeName_1, false))
+            + "" + (!IsRequired_1.HasValue ? "" : ", @IsRequired_1 = " + Utils.valNull(IsRequired_1.ToString(), true))
+            + "";
+    }
+}
+}

@@ -1,0 +1,168 @@
+#pragma warning disable 1591
+
+namespace ErpWeb.Services.Models
+{
+	// --- TABLE CLASS OBJECT -----------------------------------------------------
+	
+	/// <summary>
+	/// Model object for the 'tbNewsCategory' table.
+	/// </summary>
+	[System.ComponentModel.DataAnnotations.Schema.Table("tbNewsCategory", Schema = "dbo")]
+	public partial class NewsCategory
+	{
+		
+		// -- Table Name --
+		public string _ModelName { get { return "NewsCategory"; } }
+		public string _TableName { get { return "tbNewsCategory"; } }
+		public string _SelectSQL { get { return "[EntryID], [NewsCategoryName], [CreatedBy], [CreatedOn], [UpdatedBy], [UpdatedOn], [IsDeleted], [SysRowVersion], [SysDataSP] FROM [dbo].[vbNewsCategory]"; } }
+		
+		// -- Constructor --
+		public NewsCategory()
+		{
+		}// -- ToString, ToStringJson && ToStringUrlParameters --
+		public override string ToString()
+		{ return ToStringUrlParameters(false).Replace("'", "").Replace("$", "").Replace("&", ""); }
+		
+		public string ToStringJson(bool withParents = true)
+		{ return ToStringUrlParameters(withParents).Replace("'", "").Replace("$", "").Replace("[", "").Replace("{", "").Replace("}", "");  }
+		
+		public string ToStringUrlParameters(bool withParents = false)
+		{ 
+			string retVal = "$";
+			retVal += EntryID < 1 ? "\"EntryID\":null," : EntryID.ToString() +"~";
+			retVal += !string.IsNullOrEmpty(NewsCategoryName) ? "'" + NewsCategoryName +"'," : "\"NewsCategoryName\":null,";
+			retVal += !CreatedBy.HasValue ? "\"CreatedBy\":null," : CreatedBy.ToString() +"~";
+			retVal += !CreatedOn.HasValue ? "\"CreatedOn\":null," : CreatedOn.ToString() +"~";
+			retVal += !UpdatedBy.HasValue ? "\"UpdatedBy\":null," : UpdatedBy.ToString() +"~";
+			retVal += !UpdatedOn.HasValue ? "\"UpdatedOn\":null," : UpdatedOn.ToString() + "]";
+			retVal += "wsd" +"|";
+			retVal += IsDeleted.ToString() +"~";
+			retVal += SysRowVersion.ToString() +"|";
+			retVal += "&";
+			return retVal; 
+		}
+		
+		public string ToStringUrl()
+		{ return ToStringUrlParameters(false).Replace("$", "").Replace("wsd", "").Replace("&", ""); }
+		
+		// -- PRIVATE FIELDS and PUBLIC PROPERTIES --- ---
+		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+		private int _EntryID;
+		
+		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+		private string _NewsCategoryName;
+		
+		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+		private int? _CreatedBy;
+		
+		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+		private System.DateTime? _CreatedOn;
+		
+		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+		private int? _UpdatedBy;
+		
+		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+		private System.DateTime? _UpdatedOn;
+		
+		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+		private bool _IsDeleted;
+		
+		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+		private long _SysRowVersion;
+		
+		public virtual async System.Threading.Tasks.Task<System.Collections.Generic.ICollection<NewsGroup>> NewsGroupNewsCategoryFKs(string sqlFilter = "")
+		{
+			var result = await DTO.NewsGroup_X("[NewsCategoryFK] = " + EntryID.ToString() + " " + sqlFilter);
+			return result;
+		}
+		
+		/// <summary>
+		/// Sets the system data stored procedure name.
+		/// </summary>
+		public static string SysDataSP { private get; set; } = "'NewsCategory_X'";
+		
+		// --- ALL ---
+		/// <summary>
+		/// Builds the call that returns all rows from the 'NewsCategory' table, paged.
+		/// </summary>
+		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
+		{
+			return "EXEC [dbo].["+ SysDataSP +"] " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") +", "+ ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") +", "+ ErpWeb.Services.MyCode.Utils.valNull(search) +", "+ pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) +", "+ pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+		} // -- /ALL
+		
+		// --- RowFirst ---
+		/// <summary>
+		/// Builds the call that returns the first ROW.
+		/// </summary>
+		public static string RowFirst(int id, string search = "")
+		{
+			return "EXEC [dbo].[" + SysDataSP + "] " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") +", "+ ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") +", "+ ErpWeb.Services.MyCode.Utils.valNull(search) +", 'F',"+ id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+		} // -- /NewsCategoryFirst
+		
+		// --- RowLast ---
+		/// <summary>
+		/// Builds the call that returns the last ROW.
+		/// </summary>
+		public static string RowLast(int id, string search = "")
+		{
+			return "EXEC [dbo].[" + SysDataSP + "] " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") +", "+ ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") +", "+ ErpWeb.Services.MyCode.Utils.valNull(search) +", 'L',"+ id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+		} // -- /NewsCategoryLast
+		
+		// --- RowPrevious ---
+		/// <summary>
+		/// Builds the call that returns the previous ROW.
+		/// </summary>
+		public static string RowPrevious(int id, string search = "")
+		{
+			return "EXEC [dbo].[" + SysDataSP + "] " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") +", "+ ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") +", "+ ErpWeb.Services.MyCode.Utils.valNull(search) +", 'P',"+ id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+		} // -- /NewsCategoryPrevious
+		
+		// --- RowNext ---
+		/// <summary>
+		/// Builds the call that returns the next ROW.
+		/// </summary>
+		public static string RowNext(int id, string search = "")
+		{
+			return "EXEC [dbo].[" + SysDataSP + "] " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") +", "+ ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") +", "+ ErpWeb.Services.MyCode.Utils.valNull(search) +", 'N',"+ id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+		} // -- /NewsCategoryNext
+	}// -- /Table Class: NewsCategory
+	
+	// --- TABLE SEARCH CLASS OBJECT ---
+	
+	/// <summary>
+	/// Search Model object for the 'NewsCategory' table.
+	/// </summary>
+	public partial class NewsCategory_Search
+	{
+		// -- PRIVATE FIELDS and PUBLIC PROPERTIES --- ---
+		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+		private int? _EntryID_1;
+		
+		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+		private string _NewsCategoryName_1;
+		
+		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+		private int? _EntryID_2;
+		
+		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+		private string _NewsCategoryName_2;
+		
+		/// <summary>
+		/// Sets the system data stored procedure name.
+		/// </summary>
+		public string SysDataSP { private get; set; } = "'NewsCategory_X'";
+		
+		// --- Search ---
+		/// <summary>
+		/// Builds the call that returns the rows from the 'NewsCategory' table that match the search criteria.
+		/// </summary>
+		public string Search()
+		{
+			return "EXEC [dbo].["+ SysDataSP + "] " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + 
+							", "+ ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + 
+							(EntryID_1 != null ? ", NULL, '[EntryID] = " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true) : "") + 
+							(EntryID_2 != null ? ", NULL, '[EntryID] <= " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true) : "") + 
+							(NewsCategoryName_1 != null ? ", NULL, '[NewsCategoryName] LIKE ''%' + " + ErpWeb.Services.MyCode.Utils.valNull(NewsCategoryName_1, false) : "");
+		} // -- /Search
+	}// -- /Search Table Class: NewsCategory_Search
+}// -- /Namespace

@@ -1,0 +1,137 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel.DataAnnotations;
+using System.ComponentModel.DataAnnotations.Schema;
+using System.Diagnostics;
+using System.Diagnostics.CodeAnalysis;
+using System.Globalization;
+using System.Threading.Tasks;
+using System.Web;
+using ErpWeb.Services.MyCode;
+using ErpWeb.Services.Models;
+    
+namespace ErpWeb.Services.Models
+{
+    [Table("tbNewsLetter", Schema = "dbo")]
+    public partial class NewsLetter
+    {    
+        
+        public string _ModelName                    	            { get { return "NewsLetter"; } }
+
+        public string _TableName         			                { get { return "dbo.tbNewsLetter"; } }
+
+        public string _SelectSQL            	                    { get { return "SELECT * FROM dbo_NewsLetter_ALL()"; } }
+
+        
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private Int32 _EntryID;
+	
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private String _NewsLetterName;
+	
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private int? _FrequencyFK;
+	
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private DateTime? _LastIssueDate;
+	
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private bool _IsDefault;
+	
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private int? _CreatedBy;
+	
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private DateTime? _CreatedOn;
+	
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private int? _UpdatedBy;
+	
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private DateTime? _UpdatedOn;
+	
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private bool _IsDeleted;
+	
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private long _SysRowVersion;
+	
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private string _SysRef;
+
+        private Frequency _FrequencyFK1;
+
+        private static string _SysDataSP = " Search_DB ";
+
+
+        public override string ToString()
+        {
+            return ToStringUrlParameters(false).Replace("?", "").Replace("&&", "&").Replace("&&", "");
+        }
+      
+        public string ToStringJson(bool withParents = true)
+        {
+            return ToStringUrlParameters(withParents).Replace("?", "").Replace("&&", "&").Replace("&EntryID", "{EntryID").Replace("&&", "&").Replace("&}", "}");
+        }
+
+        public string ToStringUrlParameters(bool withParents = false)
+        {
+            return "?"
+            + (EntryID < 1 ? "&EntryID=" : "&EntryID=" + EntryID.ToString() + "")
+            + (string.IsNullOrEmpty(NewsLetterName) ? "&NewsLetterName=null" : "&NewsLetterName=" + NewsLetterName + "")
+            + (!FrequencyFK.HasValue ? "" : withParents ? "&FrequencyFK=,{Frequency:{" + (FrequencyFrequencyFK.ToStringUrlParameters(withParents)) + "}}" : "&FrequencyFK={Frequency:{EntryID:" + FrequencyFK.ToString() + "}}")
+            + (!LastIssueDate.HasValue ? "&LastIssueDate=null" : "&LastIssueDate=" + LastIssueDate.ToString() + "")
+            + "&IsDefault=" +  IsDefault + ""
+            + (!CreatedBy.HasValue ? "&CreatedBy=null" : "&CreatedBy=" + CreatedBy.ToString() + "")
+            + (!CreatedOn.HasValue ? "&CreatedOn=null" : "&CreatedOn=" + CreatedOn.ToString() + "")
+            + (!UpdatedBy.HasValue ? "&UpdatedBy=null" : "&UpdatedBy=" + UpdatedBy.ToString() + "")
+            + (!UpdatedOn.HasValue ? "&UpdatedOn=null" : "&UpdatedOn=" + UpdatedOn.ToString() + "")
+            + "&IsDeleted=" +  IsDeleted
+            + "&SysRowVersion=" +  SysRowVersion + ""
+            + (string.IsNullOrEmpty(SysRef) ? "&SysRef=null" : "&SysRef=" + SysRef + "")
+            + "}";
+        }
+
+        public string ToStringUrl() {
+            return ToStringUrlParameters().Replace("?", "").Replace("}", "").Replace("&&", "");
+        }
+        
+        public virtual async Task<ICollection<NewsLetterSubscription>> NewsLetterSubscriptionNewsLetterFKs(string sqlFilter = "")
+        {
+            return await DTO.NewsLetterSubscription_X("" + EntryID.ToString() + sqlFilter);
+        }
+        
+        [ForeignKey("FrequencyFK")]
+        [InverseProperty("NewsLetterFrequencyFKs")]
+        public virtual Frequency FrequencyFrequencyFK
+        {
+            get
+            {
+                return (FrequencyFK.HasValue) ? _FrequencyFK1 ?? (_FrequencyFK1 = DTO.Frequency_X("" + FrequencyFK.ToString())[0]) : null;
+            }
+        }
+
+
+        public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) { return "EXEC " + SysDataSP + " @Action='NewsLetter_ALL'"
+                + ",@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
+                + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ", @search='" + Utils.valNull(search) + "', @PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + ", @PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture); }
+        
+        public static string RowFirst(int id, string search = "") { return "EXEC " + SysDataSP + " @Action='NewsLetter_RowFirst'"
+                + ",@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
+                + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ", @search='" + Utils.valNull(search) + @"', @Id=" + id.ToString(CultureInfo.InvariantCulture); }
+
+        public static string RowLast(int id, string search = "") { return "EXEC " + SysDataSP + " @Action='NewsLetter_RowLast'"
+                + ",@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
+                + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ", @search='" + Utils.valNull(search) + @"', @Id=" + id.ToString(CultureInfo.InvariantCulture); }
+
+        public static string RowPrevious(int id, string search = "") { return "EXEC " + SysDataSP + " @Action='NewsLetter_RowPrevious'"
+                + ",@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
+                + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ", @search='" + Utils.valNull(search) + @"', @Id=" + id.ToString(CultureInfo.InvariantCulture); }
+
+        public static string RowNext(int id, string search = "") { return "EXEC " + SysDataSP + " @Action='NewsLetter_RowNext'"
+                + ",@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
+                + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ", @search='" + Utils.valNull(search) + @"', @Id=" + id.ToString(CultureInfo.InvariantCulture); }
+
+    }
+}

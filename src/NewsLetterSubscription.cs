@@ -1,0 +1,221 @@
+using System;
+using System.Web;
+using System.Diagnostics;
+using System.ComponentModel.DataAnnotations;
+using System.ComponentModel.DataAnnotations.Schema;
+using ErpWeb.Services.MyCode;
+using System.Globalization;
+namespace ErpWeb.Services.Models
+{
+  //
+  // ErpWeb.Services.Models.NewsLetterSubscription
+  //
+  [Table("tbNewsLetterSubscription", Schema = "dbo")]
+  public partial class NewsLetterSubscription
+  {
+    #region	Fields
+    [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+    private int _EntryID;
+    [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+    private string _Email;
+    [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+    private int _NewsLetterFK;
+    [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+    private bool _IsActive;
+    [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+    private int? _CreatedBy;
+    [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+    private DateTime? _CreatedOn;
+    [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+    private int? _UpdatedBy;
+    [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+    private DateTime? _UpdatedOn;
+    [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+    private bool _IsDeleted;
+    [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+    private long _SysRowVersion;
+    [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+    private string _SysRef;
+    #endregion
+
+
+
+    #region	Constructor
+    #endregion
+
+
+
+    #region	Constraints
+    public string _ModelName {
+      get { return "NewsLetterSubscription"; }
+    }
+
+    public string _TableName {
+      get { return "tbNewsLetterSubscription"; }
+    }
+
+    public string _SelectSQL {
+      get { return "SELECT * from tbNewsLetterSubscription "; }
+    }
+    #endregion
+
+
+
+    #region	Methods
+    //
+    // ToString
+    //
+    public override string ToString() 
+    { 
+			// Strips the leading "?" and both braces, so a nested parent renders inline; the "&"
+			// separators stay.
+			return ToStringUrlParameters().Replace("?", "").Replace("{", "").Replace("}", ""); 
+		}
+		
+    /// <summary>
+    /// Parents are included by default here, unlike ToStringUrlParameters, so reading this may load
+    /// the parent list.
+    /// </summary>
+    public string ToStringJson(bool withParents = true) 
+    { 
+			// Each '=' and '&' in every value is also replaced, including any inside Email or
+			// SysRef. The closing "}" is kept and no opening brace is added, so the text is not
+			// balanced.
+			return 
+				ToStringUrlParameters(withParents) 
+					.Replace("?", "")
+					.Replace("{", "")
+					.Replace("&", ", ")
+					.Replace("=", ": ")
+					.Replace("'", "\"")
+			; 
+		}
+		
+    public string ToStringUrlParameters(bool withParents = false)
+		{
+			// Zero or negative ids and null or empty strings are left out, while IsActive,
+			// IsDeleted and SysRowVersion are always written. With EntryID 5, NewsLetterFK 0,
+			// IsActive false, IsDeleted false and SysRowVersion 7, the output is
+			// "?EntryID=5&IsActive=False&IsDeleted=False&SysRowVersion=7&}".
+			return
+				"?" +
+				(EntryID < 1 ? "" : 					"EntryID=" + EntryID.ToString() + "&") +
+				(string.IsNullOrEmpty(Email) ? "" : 					"Email='" + Email + "'&") +
+				(NewsLetterFK < 1 ? "" :					withParents ? "NewsLetterNewsLetterFK={" + NewsLetterNewsLetterFK.ToStringUrlParameters(withParents) + "}&"
+					: "NewsLetterFK=" + NewsLetterFK.ToString() + "&") +
+				"IsActive=" + IsActive.ToString() + "&" +
+				(CreatedBy == null ? "" : 					"CreatedBy=" + CreatedBy.ToString() + "&") +
+				(CreatedOn == null ? "" : 					"CreatedOn='" + CreatedOn.ToString() + "'&") +
+				(UpdatedBy == null ? "" : 					"UpdatedBy=" + UpdatedBy.ToString() + "&") +
+				(UpdatedOn == null ? "" : 					"UpdatedOn='" + UpdatedOn.ToString() + "'&") +
+				"IsDeleted=" + IsDeleted.ToString() + "&" +
+				"SysRowVersion=" + SysRowVersion.ToString() + "&" +
+				(string.IsNullOrEmpty(SysRef) ? "" : 					"SysRef='" + SysRef + "'&")
+			+ "}";
+		}
+		
+    /// <summary>
+    /// Removes every "&amp;", so the fields run together with no separator, and the "{" of a nested
+    /// parent stays.
+    /// </summary>
+    public string ToStringUrl()
+		{
+			return ToStringUrlParameters()
+				.Replace("?", "")
+				.Replace("}", "")
+				.Replace("&", "")
+			; 
+		}
+
+		#endregion
+    #region	Associations
+    //
+    // NewsLetterNewsLetterFK
+    //
+    private NewsLetter _NewsLetterNewsLetterFK;
+    [ForeignKey("NewsLetterFK"), InverseProperty("NewsLetterSubscriptionNewsLetterFKs")]
+    public virtual NewsLetter NewsLetterNewsLetterFK
+    { 
+      get 
+      { 
+        // Loads on first read and caches the result; NewsLetterFK below 1 gives null. The cache is
+        // not cleared when NewsLetterFK changes. An empty lookup result makes the [0] index throw.
+        return NewsLetterFK < 1 ? null : _NewsLetterNewsLetterFK 
+          ?? ( _NewsLetterNewsLetterFK = DTO.NewsLetter_X("NewsLetterID = " + NewsLetterFK.ToString())[0] ); 
+      }
+    }
+    #endregion
+
+    #region DTO
+		//
+		// ALL(...)
+		//
+		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
+		{
+			// pageNo and pageSize are formatted invariantly so the digits never depend on the
+			// server culture; neither is range-checked.
+			return
+				SysDataSP +
+				MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," +
+				MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") +
+				"&search=" + MyCode.Utils.valNull(search) +
+				"&pageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) +
+				"&pageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
+		}
+
+		//
+		// RowFirst(...)
+		//
+		public static string RowFirst(int id, string search = "")
+		{
+			// RowFirst, RowLast, RowPrevious and RowNext build identical strings, so they differ
+			// only if SysDataSP differs between calls.
+			return
+				SysDataSP +
+				MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," +
+				MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") +
+				"&search=" + MyCode.Utils.valNull(search) +
+				"&id=" + id.ToString(CultureInfo.InvariantCulture);
+		}
+
+		//
+		// RowLast(...)
+		//
+		public static string RowLast(int id, string search = "")
+		{
+			return
+				SysDataSP +
+				MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," +
+				MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") +
+				"&search=" + MyCode.Utils.valNull(search) +
+				"&id=" + id.ToString(CultureInfo.InvariantCulture);
+		}
+
+		//
+		// RowPrevious(...)
+		//
+		public static string RowPrevious(int id, string search = "")
+		{
+			return
+				SysDataSP +
+				MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," +
+				MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") +
+				"&search=" + MyCode.Utils.valNull(search) +
+				"&id=" + id.ToString(CultureInfo.InvariantCulture);
+		}
+
+		//
+		// RowNext(...)
+		//
+		public static string RowNext(int id, string search = "")
+		{
+			return
+				SysDataSP +
+				MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," +
+				MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") +
+				"&search=" + MyCode.Utils.valNull(search) +
+				"&id=" + id.ToString(CultureInfo.InvariantCulture);
+		}
+		#endregion
+  }
+}

@@ -1,0 +1,146 @@
+using ErpWeb.Services.MyCode;
+using Newtonsoft.Json;
+using System;
+using System.Collections.Generic;
+using System.ComponentModel.DataAnnotations;
+using System.ComponentModel.DataAnnotations.Schema;
+using System.Threading.Tasks;
+using System.Web;
+using System.Web.Mvc;
+
+namespace ErpWeb.Services.Models
+{
+    /// <summary>
+    /// Model for database table tbNewsPaper
+    /// </summary>
+    [Table("tbNewsPaper", Schema = "dbo")]
+    public class NewsPaper
+    {
+        private Corporate _corporatePublisher;
+
+        [Key]
+        [Display(Name = "Id")]
+        [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
+        [DatabaseGenerated(System.ComponentModel.DataAnnotations.Schema.DatabaseGeneratedOption.Identity)]
+        public int EntryID { get; set; }
+
+        [Required]
+        [Display(Name = "News Paper Name")]
+        [MaxLength(150)]
+        public string NewsPaperName { get; set; }
+
+        [Required]
+        [Display(Name = "Publisher")]
+        [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
+        [ForeignKey("CorporatePublisher")]
+        public int Publisher { get; set; }
+
+        [Display(Name = "Created By")]
+        [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
+        public int? CreatedBy { get; set; }
+
+        [Display(Name = "Created On")]
+        [DataType(DataType.Date)]
+        [DisplayFormat(DataFormatString = "{0:dd-MMM-yyyy}", ApplyFormatInEditMode = true)]
+        public Nullable<System.DateTime> CreatedOn { get; set; }
+
+        [Display(Name = "Updated By")]
+        [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
+        public int? UpdatedBy { get; set; }
+
+        [Display(Name = "Updated On")]
+        [DataType(DataType.Date)]
+        [DisplayFormat(DataFormatString = "{0:dd-MMM-yyyy}", ApplyFormatInEditMode = true)]
+        public Nullable<System.DateTime> UpdatedOn { get; set; }
+
+        [Required]
+        [Display(Name = "Deleted?")]
+        public bool IsDeleted { get; set; }
+
+        [Display(Name = "Sys Row Version")]
+        [HiddenInput]
+        public long SysRowVersion { get; set; }
+
+        [Display(Name = "Sys Ref")]
+        [MaxLength(150)]
+        public string SysRef { get; set; }
+
+
+        public string _ModelName { get { return "NewsPaper"; } }
+        public string _TableName { get { return "tbNewsPaper"; } }
+        public string _SelectSQL { get { return "NewsPaper_X"; } }
+
+        public override string ToString()
+        {
+            return this.ToStringUrlParameters().Replace("?", "{").Replace("&", "}").Replace("&", "");
+        }
+
+        public string ToStringJson(bool withParents = true)
+        {
+            return this.ToStringUrlParameters(withParents).Replace("?", "{").Replace("&", "}").Replace("=", ": ").Replace("|||", ",").Replace("~~~", "_");
+        }
+
+        public string ToStringUrlParameters(bool withParents = false)
+        {
+            return "?" + (EntryID < 1 ? "" : "EntryID=" + EntryID.ToString() + "&") + (string.IsNullOrEmpty(NewsPaperName) ? "" : "NewsPaperName=" + NewsPaperName + "&") + (Publisher < 1 ? "" : withParents ? "CorporatePublisher=" + CorporatePublisher.ToStringUrlParameters(withParents) + "&" : "Publisher=" + Publisher.ToString() + "&") + (!CreatedBy.HasValue ? "" : "CreatedBy=" + CreatedBy.ToString() + "&") + (!CreatedOn.HasValue ? "" : "CreatedOn=" + CreatedOn.ToString() + "&") + (!UpdatedBy.HasValue ? "" : "UpdatedBy=" + UpdatedBy.ToString() + "&") + (!UpdatedOn.HasValue ? "" : "UpdatedOn=" + UpdatedOn.ToString() + "&") + "IsDeleted=" + IsDeleted.ToString() + "&" + "SysRowVersion=" + SysRowVersion.ToString()
+                 + "&" + (string.IsNullOrEmpty(SysRef) ? "" : "SysRef=" + SysRef + "&") + "IsRef=true";
+        }
+
+        public string ToStringUrl()
+        {
+            return this.ToStringUrlParameters().Replace("?", "").Replace("IsRef=true", "").Replace("&", "");
+        }
+
+        public virtual async Task<ICollection<ProbateNotice>> ProbateNoticeNewsPaperFKs(string sqlFilter = "")
+        {
+            List<ProbateNotice> objs;
+            objs = await DTO.ProbateNotice_X("NewsPaperFK=" + this.EntryID.ToString() + sqlFilter);
+            return objs;
+        }
+
+        [ForeignKey("Publisher")]
+        [InverseProperty("NewsPaperPublishers")]
+        public virtual Corporate CorporatePublisher
+        {
+            get
+            {
+                if (Publisher < 1) return null;
+                return _corporatePublisher ?? (_corporatePublisher = DTO.Corporate_X("EntryID=" + this.Publisher.ToString())[0]);
+            }
+        }
+
+        public static string SysDataSP { private get; set; } = "NewsPaper_X";
+
+        public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
+        {
+            return "EXEC " + SysDataSP + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID)
+                + ", @Search_1 = " + Utils.valNull(search) + ", @PageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @PageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+        }
+
+        public static string RowFirst(int id, string search = "")
+        {
+            return "EXEC " + SysDataSP + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID)
+                + ", @Search_1 = " + Utils.valNull(search) + ", @First = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+        }
+
+        public static string RowLast(int id, string search = "")
+        {
+            return "EXEC " + SysDataSP + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID)
+                + ", @Search_1 = " + Utils.valNull(search) + ", @Last = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+        }
+
+        public static string RowPrevious(int id, string search = "")
+        {
+            return "EXEC " + SysDataSP + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID)
+                + ", @Search_1 = " + Utils.valNull(search) + ", @Previous = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+        }
+
+        public static string RowNext(int id, string search = "")
+        {
+            return "EXEC " + SysDataSP + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID)
+                + ", @Search_1 = " + Utils.valNull(search) + ", @Next = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+        }
+
+    }
+
+}

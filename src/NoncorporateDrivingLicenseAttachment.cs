@@ -1,0 +1,9 @@
+using ErpWeb.Services.MyCode;
+using System.Web;
+
+namespace ErpWeb.Services.Models
+{
+    public partial class NoncorporateDrivingLicenseAttachment
+    {
+    }
+}

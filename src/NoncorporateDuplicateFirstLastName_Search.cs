@@ -1,0 +1,26 @@
+using System.ComponentModel.DataAnnotations;
+using System.ComponentModel.DataAnnotations.Schema;
+using System.Diagnostics.CodeAnalysis;
+using System.Net.Mail;
+using System.Xml.Serialization;
+using System.Web;
+using System.Web.Hosting;
+using System.Web.Http;
+using System.Web.Http.Description;
+using MyCode;
+using Climate;
+namespace ErpWeb.Services.Models
+{
+    public partial class NoncorporateDuplicateFirstLastName_Search
+    {
+        private string _SysDataSP = "ERP";
+        public NoncorporateDuplicateFirstLastName_Search()
+        {
+        }
+        public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
+        public string Search()
+        {
+            return $"exec {SysDataSP}_tbNoncorporateDuplicateFirstLastName_Search '{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}','{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)}'{(EntryID_1 != null ? ", " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), notFor: true) : "")}{(EntryID_2 != null ? ", " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), notFor: true) : "")}{(FirstName_1 != null ? ", " + ErpWeb.Services.MyCode.Utils.valNull(FirstName_1) : "")}{(SurName_1 != null ? ", " + ErpWeb.Services.MyCode.Utils.valNull(SurName_1) : "")}";
+        }
+    }
+}

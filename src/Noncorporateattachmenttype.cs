@@ -1,0 +1,164 @@
+using ErpWeb.Services;
+using ErpWeb.Services.My_Code;
+using ErpWeb.Services.MyCode;
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel.DataAnnotations;
+using System.ComponentModel.DataAnnotations.Schema;
+using System.Diagnostics;
+using System.Runtime.CompilerServices;
+using System.Threading.Tasks;
+
+
+namespace ErpWeb.Services.Models
+{
+    [Table("tbNoncorporateAttachmentType", Schema = "dbo")]
+    public partial class NoncorporateAttachmentType
+    {                
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private int? _CreatedBy;
+
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private DateTime? _CreatedOn;
+
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private int _EntryID;
+
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private bool _IsDeleted;
+
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private bool _IsRequired;
+
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private string _NoncorporateAttachmentTypeName;
+                
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private int? _UpdatedBy;
+                
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private DateTime? _UpdatedOn;
+                
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private long _SysRowVersion;
+
+        private static string _sqlWhere = "";
+
+        public string _ModelName { get { return "NoncorporateAttachmentType"; } }
+
+        public string _TableName { get { return "tbNoncorporateAttachmentType"; } }
+
+        public string _SelectSQL { get { return "SELECT assrc.CreatedBy, assrc.CreatedOn, assrc.EntryID, assrc.IsDeleted, assrc.IsRequired, assrc.NoncorporateAttachmentTypeName, assrc.UpdatedBy, assrc.UpdatedOn, assrc.SysRowVersion\r\nFROM (\r\n    SELECT [tbNoncorporateAttachmentType].[CreatedBy], [tbNoncorporateAttachmentType].[CreatedOn], [tbNoncorporateAttachmentType].[EntryID], [tbNoncorporateAttachmentType].[IsDeleted], [tbNoncorporateAttachmentType].[IsRequired], [tbNoncorporateAttachmentType].[NoncorporateAttachmentTypeName], [tbNoncorporateAttachmentType].[UpdatedBy], [tbNoncorporateAttachmentType].[UpdatedOn], [tbNoncorporateAttachmentType].[SysRowVersion]\r\n    FROM [tbNoncorporateAttachmentType])assrc\r\n\r\n"; } }
+
+        #region Constructor
+        #endregion
+
+        #region Extra Functions
+        public override string ToString()
+        {
+            return this.ToStringUrlParameters(false).Replace("&nbsp;", " ").Replace("&lt;br /&gt;", "<br/>").Replace("?", "");
+        }
+        
+        public string ToStringJson(bool withParents = true)
+        {
+            return this.ToStringUrlParameters(withParents).Replace("&nbsp;", " ").Replace("&lt;br /&gt;", "<br/>").Replace("&quot;", "\"\"").Replace("&lt;", "<").Replace("&gt;", ">");
+        }
+
+        public string ToStringUrlParameters(bool withParents = false)
+        {
+            return "" +
+                "?EntryID=" + (EntryID < 1 ? "0" : EntryID.ToString()) + "" +
+                "&NoncorporateAttachmentTypeName=" + (!string.IsNullOrEmpty(NoncorporateAttachmentTypeName) ? NoncorporateAttachmentTypeName : "") + "" +
+                "&IsRequired=" + IsRequired +
+                "&CreatedBy=" + (CreatedBy != null ? CreatedBy.ToString() : "") + "" +
+                "&CreatedOn=" + (CreatedOn != null ? CreatedOn.ToString() : "") + "" +
+                "&UpdatedBy=" + (UpdatedBy != null ? UpdatedBy.ToString() : "") + "" +
+                "&UpdatedOn=" + (UpdatedOn != null ? UpdatedOn.ToString() : "") + "" +
+                "&IsDeleted=" + IsDeleted +
+                "&SysRowVersion=" + SysRowVersion +
+                "";
+        }
+
+        public string ToStringUrl()
+        {
+            return this.ToStringUrlParameters(false).Replace("?", "").Replace("&amp;", "").Replace("&", "");
+        }
+        #endregion
+
+        #region Related Children Functions
+        public async virtual Task<ICollection<NoncorporateAttachment>> NoncorporateAttachmentAttachmentTypes(string sqlFilter = "")
+        {
+         return await Task.Run(() => new NoncorporateAttachment().SelectByAttachmentTypeFK(EntryID, sqlFilter)); ;
+        }
+        #endregion
+
+        #region Static CRUD Functions
+        public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) { 
+                                return "EXEC " + SysDataSP + @".Noncorporateattachmenttype_Select_ByUserID @pSessionID=" + Utils.GetSessionValue(Sessions.UserEntryID) + @",@pUserID="  + Utils.GetSessionValue(Sessions.SessionID) + @",@pNoncorporateAttachmentTypeName=" + Utils.valNull(search) + ",@pPageNumber=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ",@pRowspPage=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) +"";
+        }
+                 
+        public static string RowFirst(int id, string search = "")
+        {
+            return "EXEC " + SysDataSP + @".Noncorporateattachmenttype_Select_ByUserID @pSessionID=" + Utils.GetSessionValue(Sessions.UserEntryID) + @",@pUserID="  + Utils.GetSessionValue(Sessions.SessionID) + @",@pNoncorporateAttachmentTypeName=" + Utils.valNull(search) + @", @pFirstEntryID="+ id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
+        }
+
+        public static string RowLast(int id, string search = "")
+        {
+            return "EXEC " + SysDataSP + @".Noncorporateattachmenttype_Select_ByUserID @pSessionID=" + Utils.GetSessionValue(Sessions.UserEntryID) + @",@pUserID="  + Utils.GetSessionValue(Sessions.SessionID) + @",@pNoncorporateAttachmentTypeName=" + Utils.valNull(search) + @", @pLastEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
+        }
+
+        public static string RowPrevious(int id, string search = "")
+        {
+            return "EXEC " + SysDataSP + @".Noncorporateattachmenttype_Select_ByUserID @pSessionID=" + Utils.GetSessionValue(Sessions.UserEntryID) + @",@pUserID="  + Utils.GetSessionValue(Sessions.SessionID) + @",@pNoncorporateAttachmentTypeName=" + Utils.valNull(search) + @", @pAction='Previous', @pCurrentEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+        }
+
+        public static string RowNext(int id, string search = "")
+        {
+            return "EXEC " + SysDataSP + @".Noncorporateattachmenttype_Select_ByUserID @pSessionID=" + Utils.GetSessionValue(Sessions.UserEntryID) + @",@pUserID="  + Utils.GetSessionValue(Sessions.SessionID) + @",@pNoncorporateAttachmentTypeName=" + Utils.valNull(search) + @", @pAction='Next', @pCurrentEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+        }
+        #endregion
+    }
+
+    public partial class NoncorporateAttachmentType_Search
+    {
+        #region Search Propertes
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private int? _EntryID_1;
+                
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private string _NoncorporateAttachmentTypeName_1;
+                
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private bool? _IsRequired_1;
+
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private int? _EntryID_2;
+
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private string _NoncorporateAttachmentTypeName_2;
+                
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private bool? _IsRequired_2;
+        #endregion
+
+        #region Private Variables
+        private string _sqlWhere = "";                
+        #endregion
+
+        #region Constructor
+        #endregion
+
+        #region Methods
+        public string Search()
+        {
+            return "EXEC " + SysDataSP + @".Noncorporateattachmenttype_Select @pSessionID="   + Utils.GetSessionValue(Sessions.UserEntryID) + @",@pUserID=" + Utils.GetSessionValue(Sessions.SessionID)
+                        + (EntryID_1.HasValue    ? ",@pEntryID_1=" + Utils.valNull(EntryID_1.ToString(), true) : "")
+                        + (EntryID_2.HasValue    ? ",@pEntryID_2=" + Utils.valNull(EntryID_2.ToString(), true) : "")
+                        + (NoncorporateAttachmentTypeName_1 != null    ? ",@pNoncorporateAttachmentTypeName_1=" + Utils.valNull(NoncorporateAttachmentTypeName_1, false) : "")
+                        + (IsRequired_1.HasValue    ? ",@pIsRequired_1=" + Utils.valNull(IsRequired_1.ToString(), true) : "")
+                        + "";
+        }
+        #endregion
+    }
+}

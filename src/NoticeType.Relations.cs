@@ -1,0 +1,20 @@
+using ErpWeb.Services.MyCode;
+using ErpWeb.Services.Repositories;
+
+namespace ErpWeb.Services.Models
+{
+    public partial class NoticeType
+    {
+        // Child TaxNotice
+        public virtual async System.Threading.Tasks.Task<System.Collections.Generic.ICollection<TaxNotice>> TaxNoticeNoticeTypeFKs(string sqlFilter = "")
+        {
+            if (sqlFilter.Trim() != ""
+                && !sqlFilter.Trim().ToLower().StartsWith("and "))
+            {
+                sqlFilter = "and " + sqlFilter;
+            }
+            return await new DTO.TaxNotice().SelectRows(
+                                    @"select * from TaxNotice where NoticeTypeFK=" + this.EntryID.ToString() + sqlFilter + @"");
+        }
+    }
+}

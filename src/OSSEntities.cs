@@ -1,0 +1,304 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel.DataAnnotations.Schema;
+using System.Globalization;
+using System.Threading.Tasks;
+using ErpWeb.Services.MyCode;
+
+namespace ErpWeb.Services.Models
+{
+ 
+    [Table("tbConfig", Schema = "dbo")]
+    public class Config
+    {
+        public int EntryID { get; set; }             
+        public string ConfigName { get; set; }
+        public string ConfigValue { get; set; }
+        public int? ParentFK { get; set; }
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
+        public bool IsDeleted { get; set; }
+        public long SysRowVersion { get; set; }
+        public string SysRef { get; set; }
+
+        private static string _ModelSQL = "";
+
+
+        public string _ModelName { get { return "Config"; } }
+        public string _TableName { get { return "tbConfig"; } }
+        public string _SelectSQL { get { return "SELECT * FROM [dbo].[vwConfig]"; } }
+
+
+        public override string ToString()
+        {
+            return this.ToStringUrlParameters(false).Replace(",", ";").Replace(":", "'").Replace(@"""", "");
+        }
+
+        public string ToStringJson(bool withParents = true)
+        {
+            return this.ToStringUrlParameters(withParents).Replace(",", ";").Replace(":", "'").Replace(@"{", "(").Replace(@"}", ")").Replace(@"""", "");
+        }
+
+        public string ToStringUrlParameters(bool withParents = false)
+        {
+            return  ""
+            + (this.EntryID < 1 ? "" : "&EntryID=" + this.EntryID.ToString() + "") 
+            + (string.IsNullOrEmpty(this.ConfigName) ? "&ConfigName=null" : "&ConfigName=" + this.ConfigName + "") 
+            + (string.IsNullOrEmpty(this.ConfigValue) ? "&ConfigValue=null" : "&ConfigValue=" + this.ConfigValue + "") 
+            + (this.ParentFK.HasValue == false ? "" : !withParents ? "&ParentFK=" + this.ParentFK.ToString() + "" : "&ConfigParentFK=" + this.ConfigParentFK.ToStringUrlParameters(withParents) + "")
+            + (this.CreatedBy.HasValue == false ? "&CreatedBy=null" : "&CreatedBy=" + this.CreatedBy.ToString() + "")
+            + (this.CreatedOn.HasValue == false ? "&CreatedOn=null" : "&CreatedOn=" + this.CreatedOn.ToString() + "")
+            + (this.UpdatedBy.HasValue == false ? "&UpdatedBy=null" : "&UpdatedBy=" + this.UpdatedBy.ToString() + "")
+            + (this.UpdatedOn.HasValue == false ? "&UpdatedOn=null" : "&UpdatedOn=" + this.UpdatedOn.ToString() + "")
+            + "&IsDeleted=" + this.IsDeleted.ToString() + ""
+            + "&SysRowVersion=" + this.SysRowVersion.ToString() + ""
+            + (string.IsNullOrEmpty(this.SysRef) ? "&SysRef=null" : "&SysRef=" + this.SysRef + "")
+            + ""; 
+        }
+
+        public string ToStringUrl()
+        {
+            return this.ToStringUrlParameters(false).Replace("&", "").Replace("'", "");
+        }
+
+
+        public virtual async Task<ICollection<Config>> ConfigParentFKs(string sqlFilter = "")
+        {
+            return await DTO.Config_X("" + EntryID.ToString());
+        }
+        private Config _ConfigParentFK = null;
+        [InverseProperty("ConfigParentFKs")]
+        [ForeignKey("ParentFK")]
+        public virtual Config ConfigParentFK
+        {
+            get { return !this.ParentFK.HasValue ? null : (_ConfigParentFK == null ? ( _ConfigParentFK = DTO.Config_X("" + this.ParentFK.ToString())[0] ) : _ConfigParentFK); }
+        }
+
+
+        public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
+        {
+         return 
+                @"EXEC " + SysDataSP + @" '" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + @"', '" + Utils.GetSessionValue(Sessions.SessionID, "0") + @"', 'S'
+                , '', '" + Utils.valNull(search) + @"', '" + pageNo.ToString(CultureInfo.InvariantCulture) + @"', '" + pageSize.ToString(CultureInfo.InvariantCulture)
+            ;
+        }
+        public static string RowFirst(int id, string search = "" )
+        {
+         return 
+                @"EXEC " + SysDataSP + @" '" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + @"', '" + Utils.GetSessionValue(Sessions.SessionID, "0") + @"', 'S'
+                , '', '" + Utils.valNull(search) + @"' 
+                , '" + id.ToString(CultureInfo.InvariantCulture)
+            ;
+        }
+        public static string RowLast(int id, string search = "" )
+        {
+         return 
+                @"EXEC " + SysDataSP + @" '" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + @"', '" + Utils.GetSessionValue(Sessions.SessionID, "0") + @"', 'S'
+                , '', '" + Utils.valNull(search) + @"' 
+                , '" + id.ToString(CultureInfo.InvariantCulture)
+            ;
+        }
+
+        public static string RowPrevious(int id, string search = "" )
+        {
+         return 
+                @"EXEC " + SysDataSP + @" '" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + @"', '" + Utils.GetSessionValue(Sessions.SessionID, "0") + @"', 'S'
+                , '', '" + Utils.valNull(search) + @"' 
+                , '" + id.ToString(CultureInfo.InvariantCulture)
+            ;
+        }
+        public static string RowNext(int id, string search = "" )
+        {
+         return 
+                @"EXEC " + SysDataSP + @" '" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + @"', '" + Utils.GetSessionValue(Sessions.SessionID, "0") + @"', 'S'
+                , '', '" + Utils.valNull(search) + @"' 
+                , '" + id.ToString(CultureInfo.InvariantCulture)
+            ;
+        }
+
+    } 
+
+    public class Config_Search
+    {
+        public int? EntryID_1 { get; set; }
+        public int? EntryID_2 { get; set; }
+
+        public string ConfigName_1 { get; set; }
+        public string ConfigValue_1 { get; set; }
+        public string ConfigName_2 { get; set; }
+        public string ConfigValue_2 { get; set; }
+
+        public int? ParentFK_1 { get; set; }
+        public int? ParentFK_2 { get; set; }
+
+        private string _ModelSQL = "";
+
+
+            public Config_Search() {}
+
+            public string Search()
+            {
+            return   
+               "EXEC " + SysDataSP + @" '" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + @"', '" + Utils.GetSessionValue(Sessions.SessionID, "0")
+               + (EntryID_1 == null ? "" : @", @EntryID, '" + Utils.valNull(EntryID_1.ToString(), true))
+               + (EntryID_2 == null ? "" : @", @EntryID, '" + Utils.valNull(EntryID_2.ToString(), true))
+               + (ConfigName_1 == null ? "" : @", @ConfigName, '" + Utils.valNull(ConfigName_1, false))
+               + (ParentFK_1 == null ? "" : @", @ParentFK, '" + Utils.valNull(ParentFK_1.ToString(), true))
+               + (ParentFK_2 == null ? "" : @", @ParentFK, '" + Utils.valNull(ParentFK_2.ToString(), true))
+               ;
+            }
+ 
+    }
+
+
+
+
+
+    [Table("tbContactUs", Schema = "dbo")]
+    public class ContactUs
+    {
+        public int EntryID { get; set; }             
+        public string FirstName { get; set; }
+        public string LastName { get; set; }
+        public string TelephoneNumber { get; set; }
+        public string Email { get; set; }
+        public string Subject { get; set; }
+        public string Body { get; set; }
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
+        public bool IsDeleted { get; set; }
+        public long SysRowVersion { get; set; }
+
+        private static string _ModelSQL = "";
+
+
+        public string _ModelName { get { return "ContactUs"; } }
+        public string _TableName { get { return "tbContactUs"; } }
+        public string _SelectSQL { get { return "SELECT * FROM [dbo].[vwContactUs]"; } }
+
+
+        public override string ToString()
+        {
+            return this.ToStringUrlParameters(false).Replace(",", ";").Replace(":", "'").Replace(@"""", "");
+        }
+
+        public string ToStringJson(bool withParents = true)
+        {
+            return this.ToStringUrlParameters(withParents).Replace(",", ";").Replace(":", "'").Replace(@"{", "(").Replace(@"}", ")").Replace(@"""", "");
+        }
+
+        public string ToStringUrlParameters(bool withParents = false)
+        {
+            return  ""
+            + (this.EntryID < 1 ? "" : "&EntryID=" + this.EntryID.ToString() + "") 
+            + (string.IsNullOrEmpty(this.FirstName) ? "&FirstName=null" : "&FirstName=" + this.FirstName + "") 
+            + (string.IsNullOrEmpty(this.LastName) ? "&LastName=null" : "&LastName=" + this.LastName + "") 
+            + (string.IsNullOrEmpty(this.TelephoneNumber) ? "&TelephoneNumber=null" : "&TelephoneNumber=" + this.TelephoneNumber + "") 
+            + (string.IsNullOrEmpty(this.Email) ? "&Email=null" : "&Email=" + this.Email + "") 
+            + (string.IsNullOrEmpty(this.Subject) ? "&Subject=null" : "&Subject=" + this.Subject + "") 
+            + (string.IsNullOrEmpty(this.Body) ? "&Body=null" : "&Body=" + this.Body + "") 
+            + (this.CreatedBy.HasValue == false ? "&CreatedBy=null" : "&CreatedBy=" + this.CreatedBy.ToString() + "")
+            + (this.CreatedOn.HasValue == false ? "&CreatedOn=null" : "&CreatedOn=" + this.CreatedOn.ToString() + "")
+            + (this.UpdatedBy.HasValue == false ? "&UpdatedBy=null" : "&UpdatedBy=" + this.UpdatedBy.ToString() + "")
+            + (this.UpdatedOn.HasValue == false ? "&UpdatedOn=null" : "&UpdatedOn=" + this.UpdatedOn.ToString() + "")
+            + "&IsDeleted=" + this.IsDeleted.ToString() + ""
+            + "&SysRowVersion=" + this.SysRowVersion.ToString() + ""
+            + ""; 
+        }
+
+        public string ToStringUrl()
+        {
+            return this.ToStringUrlParameters(false).Replace("&", "").Replace("'", "");
+        }
+
+
+        public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
+        {
+         return 
+                @"EXEC " + SysDataSP + @" '" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + @"', '" + Utils.GetSessionValue(Sessions.SessionID, "0") + @"', 'S'
+                , '', '" + Utils.valNull(search) + @"', '" + pageNo.ToString(CultureInfo.InvariantCulture) + @"', '" + pageSize.ToString(CultureInfo.InvariantCulture)
+            ;
+        }
+        public static string RowFirst(int id, string search = "" )
+        {
+         return 
+                @"EXEC " + SysDataSP + @" '" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + @"', '" + Utils.GetSessionValue(Sessions.SessionID, "0") + @"', 'S'
+                , '', '" + Utils.valNull(search) + @"' 
+                , '" + id.ToString(CultureInfo.InvariantCulture)
+            ;
+        }
+        public static string RowLast(int id, string search = "" )
+        {
+         return 
+                @"EXEC " + SysDataSP + @" '" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + @"', '" + Utils.GetSessionValue(Sessions.SessionID, "0") + @"', 'S'
+                , '', '" + Utils.valNull(search) + @"' 
+                , '" + id.ToString(CultureInfo.InvariantCulture)
+            ;
+        }
+
+        public static string RowPrevious(int id, string search = "" )
+        {
+         return 
+                @"EXEC " + SysDataSP + @" '" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + @"', '" + Utils.GetSessionValue(Sessions.SessionID, "0") + @"', 'S'
+                , '', '" + Utils.valNull(search) + @"' 
+                , '" + id.ToString(CultureInfo.InvariantCulture)
+            ;
+        }
+        public static string RowNext(int id, string search = "" )
+        {
+         return 
+                @"EXEC " + SysDataSP + @" '" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + @"', '" + Utils.GetSessionValue(Sessions.SessionID, "0") + @"', 'S'
+                , '', '" + Utils.valNull(search) + @"' 
+                , '" + id.ToString(CultureInfo.InvariantCulture)
+            ;
+        }
+
+    } 
+
+    public class ContactUs_Search
+    {
+        public int? EntryID_1 { get; set; }
+        public int? EntryID_2 { get; set; }
+
+        public string FirstName_1 { get; set; }
+        public string LastName_1 { get; set; }
+        public string TelephoneNumber_1 { get; set; }
+        public string Email_1 { get; set; }
+        public string Subject_1 { get; set; }
+        public string Body_1 { get; set; }
+        public string FirstName_2 { get; set; }
+        public string LastName_2 { get; set; }
+        public string TelephoneNumber_2 { get; set; }
+        public string Email_2 { get; set; }
+        public string Subject_2 { get; set; }
+        public string Body_2 { get; set; }
+
+        private string _ModelSQL = "";
+
+
+            public ContactUs_Search() {}
+
+            public string Search()
+            {
+            return   
+               "EXEC " + SysDataSP + @" '" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + @"', '" + Utils.GetSessionValue(Sessions.SessionID, "0")
+               + (EntryID_1 == null ? "" : @", @EntryID, '" + Utils.valNull(EntryID_1.ToString(), true))
+               + (EntryID_2 == null ? "" : @", @EntryID, '" + Utils.valNull(EntryID_2.ToString(), true))
+               + (FirstName_1 == null ? "" : @", @FirstName, '" + Utils.valNull(FirstName_1, false))
+               + (LastName_1 == null ? "" : @", @LastName, '" + Utils.valNull(LastName_1, false))
+               + (TelephoneNumber_1 == null ? "" : @", @TelephoneNumber, '" + Utils.valNull(TelephoneNumber_1, false))
+               + (Email_1 == null ? "" : @", @Email, '" + Utils.valNull(Email_1, false))
+               + (Subject_1 == null ? "" : @", @Subject, '" + Utils.valNull(Subject_1, false))
+               ;
+            }
+ 
+    }
+
+
+
+
+}

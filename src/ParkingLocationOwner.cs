@@ -1,0 +1,152 @@
+using System;
+using System.Data.Common;
+using System.ComponentModel.DataAnnotations;
+using System.ComponentModel.DataAnnotations.Schema;
+
+
+namespace ErpWeb.Services.Models
+{
+	[Table("tbParkingLocationOwner", Schema="dbo")]
+	public partial class ParkingLocationOwner
+	{
+		public int EntryID { get; set; }
+		public int ParkingLocationFK { get; set; }
+		public int OwnerManager { get; set; }
+		public DateTime OwnershipStartDate { get; set; }
+		public DateTime? OwnershipEndDate { get; set; }
+		public int? CreatedBy { get; set; }
+		public DateTime? CreatedOn { get; set; }
+		public int? UpdatedBy { get; set; }
+		public DateTime? UpdatedOn { get; set; }
+		public bool IsDeleted { get; set; }
+		public long SysRowVersion { get; set; }
+		public string SysRef { get; set; }
+
+		private ParkingLocation _ParkingLocationParkingLocationFK;
+		private Customer _CustomerOwnerManager;
+
+		private static string _quotename = "[ParkingLocationOwner]";
+		public string _ModelName { get { return "ParkingLocationOwner"; } }
+		public string _TableName { get { return "[dbo].[tbParkingLocationOwner]"; } }
+public string _SelectSQL { get { return "SELECT * FROM [dbo].[tbParkingLocationOwner]"; }}
+
+		public override string ToString()
+		{
+			return this.ToStringUrlParameters(withParents: false).Replace("{[{", "{").Replace("}]}", "{").Replace("}],", "");
+		}
+
+		public string ToStringJson(bool withParents = true)
+		{
+			return this.ToStringUrlParameters(withParents: withParents)
+					.Replace("{[{", "{")
+					.Replace("}]}", "{")
+					.Replace("=True", ":true")
+					.Replace("=False", ":false")
+					.Replace("=", ":");
+		}
+
+		public string ToStringUrlParameters(bool withParents = false)
+		{
+			 return "{"
+					+ (this.EntryID < 1 ? "" : "[{EntryID=" + this.EntryID.ToString() + "}],") 
+					+ (this.ParkingLocationFK < 1 ? "" : withParents ? "[{ParkingLocationParkingLocationFK=" + this.ParkingLocationParkingLocationFK.ToStringUrlParameters(withParents) + "}]" : "[{ParkingLocationFK=" + this.ParkingLocationFK.ToString() + "}],") 
+					+ (this.OwnerManager < 1 ? "" : withParents ? "[{CustomerOwnerManager=" + this.CustomerOwnerManager.ToStringUrlParameters(withParents) + "}]" : "[{OwnerManager=" + this.OwnerManager.ToString() + "}],") 
+					+ "[{OwnershipStartDate=" + this.OwnershipStartDate.ToString() + "}],"
+					+ (!this.OwnershipEndDate.HasValue ? "[{OwnershipEndDate=null}]" : "[{OwnershipEndDate=" + this.OwnershipEndDate.ToString() + "}],")
+					+ (!this.CreatedBy.HasValue ? "[{CreatedBy=null}]" : "[{CreatedBy=" + this.CreatedBy.ToString() + "}],")
+					+ (!this.CreatedOn.HasValue ? "[{CreatedOn=null}]" : "[{CreatedOn=" + this.CreatedOn.ToString() + "}],")
+					+ (!this.UpdatedBy.HasValue ? "[{UpdatedBy=null}]" : "[{UpdatedBy=" + this.UpdatedBy.ToString() + "}],")
+					+ (!this.UpdatedOn.HasValue ? "[{UpdatedOn=null}]" : "[{UpdatedOn=" + this.UpdatedOn.ToString() + "}],")
+					+ "[{IsDeleted=" + this.IsDeleted.ToString() + "}],"
+					+ "[{SysRowVersion=" + this.SysRowVersion.ToString() + "}],"
+					+ (string.IsNullOrEmpty(this.SysRef) ? "[{SysRef=null}]" : "[{SysRef=" + this.SysRef + "}],") + "}";
+		}
+
+		public string ToStringUrl()
+		{
+			return this.ToStringUrlParameters(withParents: false).Replace("{", "").Replace("}", "").Replace("}],", "");
+		}
+
+		[ForeignKey("ParkingLocationFK")]
+		[InverseProperty("ParkingLocationOwnerParkingLocationFKs")]
+		public virtual ParkingLocation ParkingLocationParkingLocationFK
+		{
+			get
+			{
+				return this.ParkingLocationFK < 1
+						? null
+						: this._ParkingLocationParkingLocationFK ?? (this._ParkingLocationParkingLocationFK = (ParkingLocation)DTO.ParkingLocation_X("EntryID=" + this.ParkingLocationFK.ToString())[0]);
+			}
+		}
+
+		[ForeignKey("OwnerManager")]
+		[InverseProperty("ParkingLocationOwnerOwnerManagers")]
+		public virtual Customer CustomerOwnerManager
+		{
+			get
+			{
+				return this.OwnerManager < 1
+						? null
+						: this._CustomerOwnerManager ?? (this._CustomerOwnerManager = (Customer)DTO.Customer_X("EntryID=" + this.OwnerManager.ToString())[0]);
+			}
+		}
+
+
+		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
+		{
+			return "EXEC " + SysDataSP + " @UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @search=" + MyCode.Utils.valNull(search) + ", @pageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @pageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+		}
+
+		public static string RowFirst(int id, string search = "")
+		{
+			return "EXEC " + SysDataSP + " @UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @search=" + MyCode.Utils.valNull(search) + ", @id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+		}
+
+		public static string RowLast(int id, string search = "")
+		{
+			return "EXEC " + SysDataSP + " @UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @search=" + MyCode.Utils.valNull(search) + ", @id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+		}
+
+		public static string RowPrevious(int id, string search = "")
+		{
+			return "EXEC " + SysDataSP + " @UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @search=" + MyCode.Utils.valNull(search) + ", @id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+		}
+
+		public static string RowNext(int id, string search = "")
+		{
+			return "EXEC " + SysDataSP + " @UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @search=" + MyCode.Utils.valNull(search) + ", @id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+		}
+	}
+
+	public partial class ParkingLocationOwner_Search
+	{
+		public int? EntryID_1 { get; set; }
+		public int? EntryID_2 { get; set; }
+		public int? ParkingLocationFK_1 { get; set; }
+		public int? ParkingLocationFK_2 { get; set; }
+		public int? OwnerManager_1 { get; set; }
+		public int? OwnerManager_2 { get; set; }
+		public DateTime? OwnershipStartDate_1 { get; set; }
+		public DateTime? OwnershipStartDate_2 { get; set; }
+		public DateTime? OwnershipEndDate_1 { get; set; }
+		public DateTime? OwnershipEndDate_2 { get; set; }
+
+		private string _quotename = "ParkingLocationOwner_Search";
+
+		public string Search()
+		{
+			return 			"EXEC " + SysDataSP + " @UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID)
+				+	(!this.EntryID_1.HasValue ? "" : ", @EntryID_1=" + MyCode.Utils.valNull(this.EntryID_1.ToString(), true))
+				+	(!this.EntryID_2.HasValue ? "" : ", @EntryID_2=" + MyCode.Utils.valNull(this.EntryID_2.ToString(), true))
+				+	(!this.ParkingLocationFK_1.HasValue ? "" : ", @ParkingLocationFK_1=" + MyCode.Utils.valNull(this.ParkingLocationFK_1.ToString(), true))
+				+	(!this.ParkingLocationFK_2.HasValue ? "" : ", @ParkingLocationFK_2=" + MyCode.Utils.valNull(this.ParkingLocationFK_2.ToString(), true))
+				+	(!this.OwnerManager_1.HasValue ? "" : ", @OwnerManager_1=" + MyCode.Utils.valNull(this.OwnerManager_1.ToString(), true))
+				+	(!this.OwnerManager_2.HasValue ? "" : ", @OwnerManager_2=" + MyCode.Utils.valNull(this.OwnerManager_2.ToString(), true))
+				+	(!this.OwnershipStartDate_1.HasValue ? "" : ", @OwnershipStartDate_1=" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(this.OwnershipStartDate_1)))
+				+	(!this.OwnershipStartDate_2.HasValue ? "" : ", @OwnershipStartDate_2=" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(this.OwnershipStartDate_2)))
+				+	(!this.OwnershipEndDate_1.HasValue ? "" : ", @OwnershipEndDate_1=" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(this.OwnershipEndDate_1)))
+				+	(!this.OwnershipEndDate_2.HasValue ? "" : ", @OwnershipEndDate_2=" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(this.OwnershipEndDate_2)));
+		}
+
+	}
+}

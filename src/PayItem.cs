@@ -1,0 +1,399 @@
+using System;
+using System.Linq;
+using System.Web;
+using System.Web.UI;
+using System.ComponentModel.DataAnnotations;
+using System.ComponentModel.DataAnnotations.Schema;
+using Newtonsoft.Json;
+using System.Data.SqlTypes;
+using ErpWeb.Services.MyCode;
+using System.Web.Configuration;
+using System.Web.Mvc;
+using System.Collections.Generic;
+using System.Threading.Tasks;
+using System.Globalization;
+using System.Web.UI.WebControls;
+
+namespace ErpWeb.Services.Models
+{
+	[Table("tbPayItem",Schema="dbo")]
+	public class PayItem
+	{
+		#region constructors
+        public PayItem()
+        {
+        }
+		#endregion
+
+		#region tormodel properties ie db > cs
+		[RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
+		[Key]
+		[DatabaseGenerated(DatabaseGeneratedOption.Identity)]
+		[Display(Name = "Id")]
+		public int EntryID { get; set; }
+
+		[MaxLength(50)]
+		[Display(Name = "Pay Item Name")]
+		[Required]
+		public string PayItemName { get; set; }
+
+		[Required]
+		[Display(Name = "Taxable?")]
+		public bool IsTaxable { get; set; }
+
+		[Required]
+		[Display(Name = "Deduction?")]
+		public bool IsDeduction { get; set; }
+
+		[RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
+		[Display(Name = "Parent")]
+		[ForeignKey("PayItemParentFK")]
+		public int? ParentFK { get; set; }
+
+		[Display(Name = "Parent Percent")]
+		[DataType(DataType.Currency)]
+		[DisplayFormat(ApplyFormatInEditMode=true, DataFormatString="{0:0.0000}")]
+		public decimal? ParentPercent { get; set; }
+
+		[RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
+		[Display(Name = "Frequency")]
+		public int? FrequencyFK { get; set; }
+
+		[Required]
+		[Display(Name = "Mandatory?")]
+		public bool IsMandatory { get; set; }
+
+		[RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
+		[Display(Name = "Account Chart")]
+		public int? AccountChartFK { get; set; }
+
+		[RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
+		[Display(Name = "Customer Bank Account")]
+		public int? CustomerBankAccountFK { get; set; }
+
+		[Display(Name = "Paid In Month01?")]
+		[Required]
+		public bool IsPaidInMonth01 { get; set; }
+
+		[Display(Name = "Paid In Month02?")]
+		[Required]
+		public bool IsPaidInMonth02 { get; set; }
+
+		[Display(Name = "Paid In Month03?")]
+		[Required]
+		public bool IsPaidInMonth03 { get; set; }
+
+		[Display(Name = "Paid In Month04?")]
+		[Required]
+		public bool IsPaidInMonth04 { get; set; }
+
+		[Display(Name = "Paid In Month05?")]
+		[Required]
+		public bool IsPaidInMonth05 { get; set; }
+
+		[Display(Name = "Paid In Month06?")]
+		[Required]
+		public bool IsPaidInMonth06 { get; set; }
+
+		[Display(Name = "Paid In Month07?")]
+		[Required]
+		public bool IsPaidInMonth07 { get; set; }
+
+		[Display(Name = "Paid In Month08?")]
+		[Required]
+		public bool IsPaidInMonth08 { get; set; }
+
+		[Display(Name = "Paid In Month09?")]
+		[Required]
+		public bool IsPaidInMonth09 { get; set; }
+
+		[Display(Name = "Paid In Month10?")]
+		[Required]
+		public bool IsPaidInMonth10 { get; set; }
+
+		[Display(Name = "Paid In Month11?")]
+		[Required]
+		public bool IsPaidInMonth11 { get; set; }
+
+		[Display(Name = "Paid In Month12?")]
+		[Required]
+		public bool IsPaidInMonth12 { get; set; }
+
+		[Display(Name = "Paid In Month13?")]
+		[Required]
+		public bool IsPaidInMonth13 { get; set; }
+
+		[Display(Name = "Paid By Schedule?")]
+		[Required]
+		public bool IsPaidBySchedule { get; set; }
+
+		[RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
+		[Display(Name = "Currency")]
+		public int? CurrencyFK { get; set; }
+
+		[RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
+		[Display(Name = "Posting Chart")]
+		public int? PostingChartFK { get; set; }
+
+		[RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
+		[Display(Name = "Created By")]
+		public int? CreatedBy { get; set; }
+
+		[Display(Name = "Created On")]
+		[DataType(DataType.Date)]
+		[DisplayFormat(ApplyFormatInEditMode=true, DataFormatString="{0:dd-MMM-yyyy}")]
+		public DateTime? CreatedOn { get; set; }
+
+		[RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
+		[Display(Name = "Updated By")]
+		public int? UpdatedBy { get; set; }
+
+		[Display(Name = "Updated On")]
+		[DataType(DataType.Date)]
+		[DisplayFormat(ApplyFormatInEditMode=true, DataFormatString="{0:dd-MMM-yyyy}")]
+		public DateTime? UpdatedOn { get; set; }
+
+		[Display(Name = "Deleted?")]
+		[Required]
+		public bool IsDeleted { get; set; }
+
+		[Display(Name = "Sys Row Version")]
+		[HiddenInput]
+		public long SysRowVersion { get; set; }
+
+		[MaxLength(150)]
+		[Display(Name = "Sys Ref")]
+		public string SysRef { get; set; }
+
+		[Display(Name = "Excluded?")]
+		[Required]
+		public bool IsExcluded { get; set; }
+
+		[Display(Name = "Approval Required?")]
+		[Required]
+		public bool IsApprovalRequired { get; set; }
+
+		[Display(Name = "Allow Zero")]
+		[Required]
+		public bool AllowZero { get; set; }
+
+		[RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
+		[Display(Name = "Deduction Beneficiary Obkects")]
+		public int? DeductionBeneficiaryObkectsFK { get; set; }
+
+		[RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
+		[Display(Name = "Deduction Beneficiary Customer")]
+		public int? DeductionBeneficiaryCustomerFK { get; set; }
+
+		[Display(Name = "Date Started")]
+		[DataType(DataType.Date)]
+		[DisplayFormat(ApplyFormatInEditMode=true, DataFormatString="{0:dd-MMM-yyyy}")]
+		[Required]
+		public DateTime DateStarted { get; set; }
+
+		[Display(Name = "Date Stopped")]
+		[DataType(DataType.Date)]
+		[DisplayFormat(ApplyFormatInEditMode=true, DataFormatString="{0:dd-MMM-yyyy}")]
+		public DateTime? DateStopped { get; set; }
+
+		#endregion
+		
+		#region webmodel codegen
+		public string _ModelName { get { return "PayItem"; } } 
+		public string _TableName { get { return "tbPayItem"; } } 
+		public string _SelectSQL { get { return "SELECT EntryID,PayItemName,IsTaxable,IsDeduction,ParentFK,ParentPercent,FrequencyFK,IsMandatory,AccountChartFK,CustomerBankAccountFK,IsPaidInMonth01,IsPaidInMonth02,IsPaidInMonth03,IsPaidInMonth04,IsPaidInMonth05,IsPaidInMonth06,IsPaidInMonth07,IsPaidInMonth08,IsPaidInMonth09,IsPaidInMonth10,IsPaidInMonth11,IsPaidInMonth12,IsPaidInMonth13,IsPaidBySchedule,CurrencyFK,PostingChartFK,CreatedBy,CreatedOn,UpdatedBy,UpdatedOn,IsDeleted,SysRowVersion,SysRef,IsExcluded,IsApprovalRequired,AllowZero,DeductionBeneficiaryObkectsFK,DeductionBeneficiaryCustomerFK,DateStarted,DateStopped FROM [tbPayItem] ";} }
+
+		private PayItem _payItemParentFK;
+		private Frequency _frequencyFrequencyFK;
+		private GLChart _glChartAccountChartFK;
+		private CustomerBankAccount _customerBankAccountCustomerBankAccountFK;
+		private Currency _currencyCurrencyFK;
+		private PostingChart _postingChartPostingChartFK;
+		private Objects _objectsDeductionBeneficiaryObkectsFK;
+		private Customer _customerDeductionBeneficiaryCustomerFK;
+
+		[ForeignKey("ParentFK")]
+		[InverseProperty("PayItemParentFKs")]
+		public virtual PayItem PayItemParentFK {
+			get{
+				return ParentFK==null?null:(_payItemParentFK ?? (_payItemParentFK = DTO.PayItem_X("EntryID="+ParentFK.ToString())[0]));
+			}
+		}
+
+		[ForeignKey("FrequencyFK")]
+		[InverseProperty("PayItemFrequencyFKs")]
+		public virtual Frequency FrequencyFrequencyFK {
+			get{
+				return FrequencyFK==null?null:(_frequencyFrequencyFK ?? (_frequencyFrequencyFK = DTO.Frequency_X("EntryID="+FrequencyFK.ToString())[0]));
+			}
+		}
+
+		[ForeignKey("AccountChartFK")]
+		[InverseProperty("PayItemAccountChartFKs")]
+		public virtual GLChart GLChartAccountChartFK {
+			get{
+				return AccountChartFK==null?null:(_glChartAccountChartFK ?? (_glChartAccountChartFK = DTO.GLChart_X("EntryID="+AccountChartFK.ToString())[0]));
+			}
+		}
+
+		[ForeignKey("CustomerBankAccountFK")]
+		[InverseProperty("PayItemCustomerBankAccountFKs")]
+		public virtual CustomerBankAccount CustomerBankAccountCustomerBankAccountFK {
+			get{
+				return CustomerBankAccountFK==null?null:(_customerBankAccountCustomerBankAccountFK ?? (_customerBankAccountCustomerBankAccountFK = DTO.CustomerBankAccount_X("EntryID="+CustomerBankAccountFK.ToString())[0]));
+			}
+		}
+
+		[ForeignKey("CurrencyFK")]
+		[InverseProperty("PayItemCurrencyFKs")]
+		public virtual Currency CurrencyCurrencyFK {
+			get{
+				return CurrencyFK==null?null:(_currencyCurrencyFK ?? (_currencyCurrencyFK = DTO.Currency_X("EntryID="+CurrencyFK.ToString())[0]));
+			}
+		}
+
+		[ForeignKey("PostingChartFK")]
+		[InverseProperty("PayItemPostingChartFKs")]
+		public virtual PostingChart PostingChartPostingChartFK {
+			get{
+				return PostingChartFK==null?null:(_postingChartPostingChartFK ?? (_postingChartPostingChartFK = DTO.PostingChart_X("EntryID="+PostingChartFK.ToString())[0]));
+			}
+		}
+
+		[ForeignKey("DeductionBeneficiaryObkectsFK")]
+		[InverseProperty("PayItemDeductionBeneficiaryObkectsFKs")]
+		public virtual Objects ObjectsDeductionBeneficiaryObkectsFK {
+			get{
+				return DeductionBeneficiaryObkectsFK==null?null:(_objectsDeductionBeneficiaryObkectsFK ?? (_objectsDeductionBeneficiaryObkectsFK = DTO.Objects_X("EntryID="+DeductionBeneficiaryObkectsFK.ToString())[0]));
+			}
+		}
+
+		[ForeignKey("DeductionBeneficiaryCustomerFK")]
+		[InverseProperty("PayItemDeductionBeneficiaryCustomerFKs")]
+		public virtual Customer CustomerDeductionBeneficiaryCustomerFK {
+			get{
+				return DeductionBeneficiaryCustomerFK==null?null:(_customerDeductionBeneficiaryCustomerFK ?? (_customerDeductionBeneficiaryCustomerFK = DTO.Customer_X("EntryID="+DeductionBeneficiaryCustomerFK.ToString())[0]));
+			}
+		}
+		#endregion
+
+		#region sp-ed crud
+		private static string _SysDataSP = "hrmResourcesPayItemFind";
+		public static string SysDataSP {
+			private get { return _SysDataSP;}
+			set { _SysDataSP = value;}
+		}
+		public static string ALL(String search="",int pageNo=1, int pageSize=25) {
+			return "exec " + SysDataSP  + " " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",'" + Utils.GetSessionValue(Sessions.SessionID, "0") + "',"+Utils.valNull(search)+","+ pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ","+ pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";}
+		public static string RowFirst(Int32 id, String search="") {
+			return "exec " + SysDataSP  + " " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",'" + Utils.GetSessionValue(Sessions.SessionID, "0") + "',"+Utils.valNull(search)+","+ id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ",1";}
+		public static string RowLast(Int32 id, String search="") {
+			return "exec " + SysDataSP  + " " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",'" + Utils.GetSessionValue(Sessions.SessionID, "0") + "',"+Utils.valNull(search)+","+ id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ",2";}
+		public static string RowPrevious(Int32 id, String search="") {
+			return "exec " + SysDataSP  + " " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",'" + Utils.GetSessionValue(Sessions.SessionID, "0") + "',"+Utils.valNull(search)+","+ id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ",3";}
+		public static string RowNext(Int32 id, String search="") {
+			return "exec " + SysDataSP  + " " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",'" + Utils.GetSessionValue(Sessions.SessionID, "0") + "',"+Utils.valNull(search)+","+ id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ",4";}
+		#endregion
+		
+		#region "toString adnd folder json altforeignkey webmodel returned"
+		public override string ToString() {
+			return ToStringUrlParameters( withParents: false).Replace("[start]", "{").Replace("[end]", "}").Replace("|", "&");
+		}
+		public string ToStringJson( bool withParents = true) {
+			return ToStringUrlParameters( withParents: withParents).Replace("[start]", "{").Replace("[end]", "}").Replace(",\"selected\":false,\"foreigners\":[]", "").Replace("ascending", "asc").Replace("descending", "desc");
+		}
+		
+		public string ToStringUrlParameters( bool withParents = false) {
+			return "[start]"+"EntryID="+(EntryID<1?"":EntryID.ToString())+(string.IsNullOrEmpty(PayItemName)?"":"|PayItemName="+PayItemName)+"|IsTaxable="+IsTaxable+"|IsDeduction="+IsDeduction+(ParentFK==null?"":withParents?"|ParentFK="+PayItemParentFK.ToStringUrlParameters(withParents)+"":"|ParentFK="+ParentFK.ToString())+(ParentPercent==null?"":"|ParentPercent="+ParentPercent.ToString())+(FrequencyFK==null?"":withParents?"|FrequencyFK="+FrequencyFrequencyFK.ToStringUrlParameters(withParents)+"":"|FrequencyFK="+FrequencyFK.ToString())+"|IsMandatory="+IsMandatory+(AccountChartFK==null?"":withParents?"|AccountChartFK="+GLChartAccountChartFK.ToStringUrlParameters(withParents)+"":"|AccountChartFK="+AccountChartFK.ToString())+(CustomerBankAccountFK==null?"":withParents?"|CustomerBankAccountFK="+CustomerBankAccountCustomerBankAccountFK.ToStringUrlParameters(withParents)+"":"|CustomerBankAccountFK="+CustomerBankAccountFK.ToString())+"|IsPaidInMonth01="+IsPaidInMonth01+"|IsPaidInMonth02="+IsPaidInMonth02+"|IsPaidInMonth03="+IsPaidInMonth03+"|IsPaidInMonth04="+IsPaidInMonth04+"|IsPaidInMonth05="+IsPaidInMonth05+"|IsPaidInMonth06="+IsPaidInMonth06+"|IsPaidInMonth07="+IsPaidInMonth07+"|IsPaidInMonth08="+IsPaidInMonth08+"|IsPaidInMonth09="+IsPaidInMonth09+"|IsPaidInMonth10="+IsPaidInMonth10+"|IsPaidInMonth11="+IsPaidInMonth11+"|IsPaidInMonth12="+IsPaidInMonth12+"|IsPaidInMonth13="+IsPaidInMonth13+"|IsPaidBySchedule="+IsPaidBySchedule+(CurrencyFK==null?"":withParents?"|CurrencyFK="+CurrencyCurrencyFK.ToStringUrlParameters(withParents)+"":"|CurrencyFK="+CurrencyFK.ToString())+(PostingChartFK==null?"":withParents?"|PostingChartFK="+PostingChartPostingChartFK.ToStringUrlParameters(withParents)+"":"|PostingChartFK="+PostingChartFK.ToString())+(CreatedBy==null?"":"|CreatedBy="+CreatedBy.ToString())+(CreatedOn==null?"":"|CreatedOn="+CreatedOn.ToString())+(UpdatedBy==null?"":"|UpdatedBy="+UpdatedBy.ToString())+(UpdatedOn==null?"":"|UpdatedOn="+UpdatedOn.ToString())+"|IsDeleted="+IsDeleted+"|SysRowVersion="+SysRowVersion.ToString()+(string.IsNullOrEmpty(SysRef)?"":"|SysRef="+SysRef)+"|IsExcluded="+IsExcluded+"|IsApprovalRequired="+IsApprovalRequired+"|AllowZero="+AllowZero+(DeductionBeneficiaryObkectsFK==null?"":withParents?"|DeductionBeneficiaryObkectsFK="+ObjectsDeductionBeneficiaryObkectsFK.ToStringUrlParameters(withParents)+"":"|DeductionBeneficiaryObkectsFK="+DeductionBeneficiaryObkectsFK.ToString())+(DeductionBeneficiaryCustomerFK==null?"":withParents?"|DeductionBeneficiaryCustomerFK="+CustomerDeductionBeneficiaryCustomerFK.ToStringUrlParameters(withParents)+"":"|DeductionBeneficiaryCustomerFK="+DeductionBeneficiaryCustomerFK.ToString())+"|DateStarted="+DateStarted.ToString()+(DateStopped==null?"":"|DateStopped="+DateStopped.ToString())+"[end]";
+		}
+		
+		public string ToStringUrl() {
+			return ToStringUrlParameters(withParents: false ).Replace("[start]", "").Replace("[end]", "").Replace("|", "&");
+		}
+		#endregion
+		
+		
+		#region "child objects webmodel returned using folder sql only"
+		public virtual async Task<ICollection<EmployeeSuspended>> EmployeeSuspendedPayItemFKs(string sqlFilter=""){
+			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and"))sqlFilter = " AND " + sqlFilter;
+			return  await DTO.EmployeeSuspended("select * from [tbEmployeeSuspended] where PayItemFK=" + EntryID.ToString() + sqlFilter+" ");
+		}
+		public virtual async Task<ICollection<IcePayment>> IcePaymentPayItemFKs(string sqlFilter=""){
+			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and"))sqlFilter = " AND " + sqlFilter;
+			return  await DTO.IcePayment("select * from [tbICEPayment] where PayItemFK=" + EntryID.ToString() + sqlFilter+" ");
+		}
+		public virtual async Task<ICollection<LoanPurpose>> LoanPurposePayItemFKs(string sqlFilter=""){
+			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and"))sqlFilter = " AND " + sqlFilter;
+			return  await DTO.LoanPurpose("select * from [tbLoanPurpose] where PayItemFK=" + EntryID.ToString() + sqlFilter+" ");
+		}
+		public virtual async Task<ICollection<PayGradeAmount>> PayGradeAmountPayItemFKs(string sqlFilter=""){
+			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and"))sqlFilter = " AND " + sqlFilter;
+			return  await DTO.PayGradeAmount("select * from [tbPayGradeAmount] where PayItemFK=" + EntryID.ToString() + sqlFilter+" ");
+		}
+		public virtual async Task<ICollection<PayGradeEmployee>> PayGradeEmployeePayItemFKs(string sqlFilter=""){
+			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and"))sqlFilter = " AND " + sqlFilter;
+			return  await DTO.PayGradeEmployee("select * from [tbPayGradeEmployee] where PayItemFK=" + EntryID.ToString() + sqlFilter+" ");
+		}
+		public virtual async Task<ICollection<PayHistory>> PayHistoryPayItemFKs(string sqlFilter=""){
+			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and"))sqlFilter = " AND " + sqlFilter;
+			return  await DTO.PayHistory("select * from [tbPayHistory] where PayItemFK=" + EntryID.ToString() + sqlFilter+" ");
+		}
+		public virtual async Task<ICollection<PayHistoryPreviousYearsArrears>> PayHistoryPreviousYearsArrearsPayItemFKs(string sqlFilter=""){
+			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and"))sqlFilter = " AND " + sqlFilter;
+			return  await DTO.PayHistoryPreviousYearsArrears("select * from [tbPayHistoryPreviousYearsArrears] where PayItemFK=" + EntryID.ToString() + sqlFilter+" ");
+		}
+		public virtual async Task<ICollection<PayHistoryRemittance>> PayHistoryRemittancePayItemFKs(string sqlFilter=""){
+			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and"))sqlFilter = " AND " + sqlFilter;
+			return  await DTO.PayHistoryRemittance("select * from [tbPayHistoryRemittance] where PayItemFK=" + EntryID.ToString() + sqlFilter+" ");
+		}
+		public virtual async Task<ICollection<PayHistoryStaging>> PayHistoryStagingPayItemFKs(string sqlFilter=""){
+			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and"))sqlFilter = " AND " + sqlFilter;
+			return  await DTO.PayHistoryStaging("select * from [tbPayHistoryStaging] where PayItemFK=" + EntryID.ToString() + sqlFilter+" ");
+		}
+		public virtual async Task<ICollection<PayItem>> PayItemParentFKs(string sqlFilter=""){
+			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and"))sqlFilter = " AND " + sqlFilter;
+			return  await DTO.PayItem("select * from [tbPayItem] where ParentFK=" + EntryID.ToString() + sqlFilter+" ");
+		}
+		public virtual async Task<ICollection<PayItemApproval>> PayItemApprovalPayItemFKs(string sqlFilter=""){
+			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and"))sqlFilter = " AND " + sqlFilter;
+			return  await DTO.PayItemApproval("select * from [tbPayItemApproval] where PayItemFK=" + EntryID.ToString() + sqlFilter+" ");
+		}
+		public virtual async Task<ICollection<PayItemDeductionBeneficiary>> PayItemDeductionBeneficiaryPayItemFKs(string sqlFilter=""){
+			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and"))sqlFilter = " AND " + sqlFilter;
+			return  await DTO.PayItemDeductionBeneficiary("select * from [tbPayItemDeductionBeneficiary] where PayItemFK=" + EntryID.ToString() + sqlFilter+" ");
+		}
+		public virtual async Task<ICollection<PayItemDeductionBeneficiary>> PayItemDeductionBeneficiaryParentPayItemFKs(string sqlFilter=""){
+			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and"))sqlFilter = " AND " + sqlFilter;
+			return  await DTO.PayItemDeductionBeneficiary("select * from [tbPayItemDeductionBeneficiary] where ParentPayItemFK=" + EntryID.ToString() + sqlFilter+" ");
+		}
+		public virtual async Task<ICollection<PayItemSchedule>> PayItemSchedulePayItemFKs(string sqlFilter=""){
+			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and"))sqlFilter = " AND " + sqlFilter;
+			return  await DTO.PayItemSchedule("select * from [tbPayItemSchedule] where PayItemFK=" + EntryID.ToString() + sqlFilter+" ");
+		}
+		public virtual async Task<ICollection<PayrollPaymentInstruction>> PayrollPaymentInstructionPayItemFKs(string sqlFilter=""){
+			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and"))sqlFilter = " AND " + sqlFilter;
+			return  await DTO.PayrollPaymentInstruction("select * from [tbPayrollPaymentInstruction] where PayItemFK=" + EntryID.ToString() + sqlFilter+" ");
+		}
+		public virtual async Task<ICollection<PayrollServiceItem>> PayrollServiceItemPayItemFKs(string sqlFilter=""){
+			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and"))sqlFilter = " AND " + sqlFilter;
+			return  await DTO.PayrollServiceItem("select * from [tbPayrollServiceItem] where PayItemFK=" + EntryID.ToString() + sqlFilter+" ");
+		}
+		public virtual async Task<ICollection<PayrollServicePaymentInstruction>> PayrollServicePaymentInstructionPayItemFKs(string sqlFilter=""){
+			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and"))sqlFilter = " AND " + sqlFilter;
+			return  await DTO.PayrollServicePaymentInstruction("select * from [tbPayrollServicePaymentInstruction] where PayItemFK=" + EntryID.ToString() + sqlFilter+" ");
+		}
+		public virtual async Task<ICollection<PayrollServiceRecurringMembers>> PayrollServiceRecurringMembersPayItemFKs(string sqlFilter=""){
+			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and"))sqlFilter = " AND " + sqlFilter;
+			return  await DTO.PayrollServiceRecurringMembers("select * from [tbPayrollServiceRecurringMembers] where PayItemFK=" + EntryID.ToString() + sqlFilter+" ");
+		}
+		public virtual async Task<ICollection<StaffLoanRepayment>> StaffLoanRepaymentPayItemFKs(string sqlFilter=""){
+			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and"))sqlFilter = " AND " + sqlFilter;
+			return  await DTO.StaffLoanRepayment("select * from [tbStaffLoanRepayment] where PayItemFK=" + EntryID.ToString() + sqlFilter+" ");
+		}
+		public virtual async Task<ICollection<StaffLoanRepmt>> StaffLoanRepmtPayItemFKs(string sqlFilter=""){
+			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and"))sqlFilter = " AND " + sqlFilter;
+			return  await DTO.StaffLoanRepmt("select * from [tbStaffLoanRepmt] where PayItemFK=" + EntryID.ToString() + sqlFilter+" ");
+		}
+		#endregion
+	}
+}

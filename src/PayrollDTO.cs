@@ -1,0 +1,349 @@
+using ErpWeb.Services.MyCode;
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.Globalization;
+using System.Linq;
+using System.ComponentModel.DataAnnotations;
+using System.ComponentModel.DataAnnotations.Schema;
+using System.Net.Mail;
+using System.Threading.Tasks;
+
+namespace ErpWeb.Services.Models
+{
+    [Table("tbEmployeeGuarantorAttachmentType", Schema = "dbo")]
+    public partial class EmployeeGuarantorAttachmentType
+    {
+        #region Properties
+
+        /// <summary> Lookup Name for EmployeeGuarantorAttachmentType as a string </summary>
+        public string _ModelName { get { return "EmployeeGuarantorAttachmentType"; } }
+
+        /// <summary> Table/View Name for EmployeeGuarantorAttachmentType as a string </summary>
+        public string _TableName { get { return "tbEmployeeGuarantorAttachmentType"; } }
+
+        /// <summary> Select string for EmployeeGuarantorAttachmentType as a string </summary>
+        public string _SelectSQL
+        {
+            get
+            {
+                return "SELECT [EntryID], [EmployeeGuarantorAttachmentTypeName], [IsRequired], [CreatedBy], [CreatedOn], [UpdatedBy], [UpdatedOn], [IsDeleted], [SysRowVersion] FROM [dbo].[tbEmployeeGuarantorAttachmentType]";
+            }
+        }
+
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private int _EntryID;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private string _EmployeeGuarantorAttachmentTypeName;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private bool _IsRequired;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private int? _CreatedBy;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private DateTime? _CreatedOn;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private int? _UpdatedBy;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private DateTime? _UpdatedOn;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private bool _IsDeleted;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private long _SysRowVersion;
+
+        private static string _SysDataSP = "spEmployeeGuarantorAttachmentType";
+
+        #endregion
+
+        #region Methods
+
+        public override string ToString()
+        {
+            return ToStringUrlParameters(false).Replace("?","").Replace("&","?").Replace("&","");
+        }
+
+        public string ToStringJson(bool withParents = true)
+        {
+            return ToStringUrlParameters(withParents).Replace("?","").Replace("&","?").Replace("null","").Replace("=",":").Replace("|",",");
+        }
+
+        public string ToStringUrlParameters(bool withParents = false)
+        {
+            return "?" +
+                $"{(this.EntryID < 1 ? "" : "EntryID=" + EntryID.ToString() + "&")}" +
+                $"{(string.IsNullOrEmpty(EmployeeGuarantorAttachmentTypeName) ? "EmployeeGuarantorAttachmentTypeName=&" : "EmployeeGuarantorAttachmentTypeName=" + EmployeeGuarantorAttachmentTypeName + "&")}" +
+                $"IsRequired={IsRequired.ToString() + "&"}" +
+                $"{(!CreatedBy.HasValue ? "CreatedBy=&" : "CreatedBy=" + CreatedBy.ToString() + "&")}" +
+                $"{(!CreatedOn.HasValue ? "CreatedOn=&" : "CreatedOn=" + CreatedOn.ToString() + "&")}" +
+                $"{(!UpdatedBy.HasValue ? "UpdatedBy=&" : "UpdatedBy=" + UpdatedBy.ToString() + "&")}" +
+                $"{(!UpdatedOn.HasValue ? "UpdatedOn=&" : "UpdatedOn=" + UpdatedOn.ToString() + "&")}" +
+                $"IsDeleted={IsDeleted.ToString()}" +
+                $"&SysRowVersion={SysRowVersion.ToString()}" +
+                "";
+        }
+
+        public string ToStringUrl()
+        {
+            return ToStringUrlParameters(false).Replace("?", "").Replace("|", "").Replace("&", "");
+        }
+
+        #endregion
+
+        #region Navigation Properties
+        #endregion
+
+        #region Related Entities
+
+        public virtual async Task<ICollection<EmployeeGuarantorAttachment>> EmployeeGuarantorAttachmentAttachmentTypes(string sqlFilter = "")
+        {
+            List<EmployeeGuarantorAttachment> List_EmployeeGuarantorAttachmentAttachmentTypes = new List<EmployeeGuarantorAttachment>();
+            List_EmployeeGuarantorAttachmentAttachmentTypes = (List<EmployeeGuarantorAttachment>)await DTO.EmployeeGuarantorAttachments_AttachmentTypes(Utils.valNull(sqlFilter), EntryID);
+
+            return List_EmployeeGuarantorAttachmentAttachmentTypes;
+        }
+
+        /// <summary>
+        /// Search Sys Method
+        /// </summary>
+        public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
+        {
+            return "EXECUTE " + SysDataSP + $" @pUserID = {Utils.GetSessionValue(Sessions.UserEntryID)},@pSessionEntryID = {Utils.GetSessionValue(Sessions.SessionID)}" + ",@Search=" + Utils.valNull(search) + $",@PageNo={pageNo.ToString(CultureInfo.InvariantCulture)},@PageSize={pageSize.ToString(CultureInfo.InvariantCulture)}";
+        }
+
+        public static string RowFirst(int id, string search = "")
+        {
+            return "EXECUTE " + SysDataSP + $" @pUserID = {Utils.GetSessionValue(Sessions.UserEntryID)},@pSessionEntryID = {Utils.GetSessionValue(Sessions.SessionID)}" + ",@Search=" + Utils.valNull(search) + $",@IDFirst={id.ToString(CultureInfo.InvariantCulture)}";
+        }
+
+        public static string RowLast(int id, string search = "")
+        {
+            return "EXECUTE " + SysDataSP + $" @pUserID = {Utils.GetSessionValue(Sessions.UserEntryID)},@pSessionEntryID = {Utils.GetSessionValue(Sessions.SessionID)}" + ",@Search=" + Utils.valNull(search) + $",@IDLast={id.ToString(CultureInfo.InvariantCulture)}";
+        }
+
+        public static string RowPrevious(int id, string search = "")
+        {
+            return "EXECUTE " + SysDataSP + $" @pUserID = {Utils.GetSessionValue(Sessions.UserEntryID)},@pSessionEntryID = {Utils.GetSessionValue(Sessions.SessionID)}" + ",@Search=" + Utils.valNull(search) + $",@IDPrevious={id.ToString(CultureInfo.InvariantCulture)}";
+        }
+
+        public static string RowNext(int id, string search = "")
+        {
+            return "EXECUTE " + SysDataSP + $" @pUserID = {Utils.GetSessionValue(Sessions.UserEntryID)},@pSessionEntryID = {Utils.GetSessionValue(Sessions.SessionID)}" + ",@Search=" + Utils.valNull(search) + $",@IDNext={id.ToString(CultureInfo.InvariantCulture)}";
+        }
+        #endregion
+    }
+    public partial class EmployeeGuarantorAttachmentType_Search
+    {
+        public EmployeeGuarantorAttachmentType_Search()
+        {
+
+        }
+
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private int? _EntryID_1;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private string _EmployeeGuarantorAttachmentTypeName_1;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private bool? _IsRequired_1;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private int? _EntryID_2;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private string _EmployeeGuarantorAttachmentTypeName_2;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private bool? _IsRequired_2;
+
+        private string _SysDataSP = "spEmployeeGuarantorAttachmentType";
+
+        public string Search()
+        {
+            return "EXECUTE " + SysDataSP + $" @pUserID = {Utils.GetSessionValue(Sessions.UserEntryID)},@pSessionEntryID = {Utils.GetSessionValue(Sessions.SessionID)}" +
+                (EntryID_1.HasValue ? ",@EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true) : "") +
+                (EntryID_2.HasValue ? ",@EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true) : "") +
+                (EmployeeGuarantorAttachmentTypeName_1 == null ? "" : ",@EmployeeGuarantorAttachmentTypeName_1=" + Utils.valNull(EmployeeGuarantorAttachmentTypeName_1, false)) +
+                (IsRequired_1.HasValue ? ",@IsRequired_1=" + Utils.valNull(IsRequired_1.ToString(), true): "");
+        }
+    }
+    [Table("tbEmployeePencom", Schema = "dbo")]
+    public partial class EmployeePencom
+    {
+        #region Properties
+
+        /// <summary> Lookup Name for EmployeePencom as a string </summary>
+        public string _ModelName { get { return "EmployeePencom"; } }
+
+        /// <summary> Table/View Name for EmployeePencom as a string </summary>
+        public string _TableName { get { return "tbEmployeePencom"; } }
+
+        /// <summary> Select string for EmployeePencom as a string </summary>
+        public string _SelectSQL
+        {
+            get
+            {
+                return "SELECT [EntryID], [EmployeeFK], [PencomManagerFK], [DateStarted], [DateStopped], [CreatedBy], [CreatedOn], [UpdatedBy], [UpdatedOn], [IsDeleted], [SysRowVersion], [SysRef], [PencomID] FROM [dbo].[tbEmployeePencom]";
+            }
+        }
+
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private int _EntryID;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private int _EmployeeFK;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private int _PencomManagerFK;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private DateTime _DateStarted;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private DateTime? _DateStopped;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private int? _CreatedBy;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private DateTime? _CreatedOn;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private int? _UpdatedBy;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private DateTime? _UpdatedOn;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private bool _IsDeleted;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private long _SysRowVersion;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private string _SysRef;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private string _PencomID;
+
+        private static string _SysDataSP = "spEmployeePencom";
+
+        #endregion
+
+        #region Methods
+
+        public override string ToString()
+        {
+            return ToStringUrlParameters(false).Replace("?","").Replace("&","?").Replace("&","");
+        }
+
+        public string ToStringJson(bool withParents = true)
+        {
+            return ToStringUrlParameters(withParents).Replace("?","").Replace("&","?").Replace("null","").Replace("=",":").Replace("|",",");
+        }
+
+        public string ToStringUrlParameters(bool withParents = false)
+        {
+            return "?" +
+                $"{(this.EntryID < 1 ? "" : "EntryID=" + EntryID.ToString() + "&")}" +
+                $"{(EmployeeFK < 1 ? "" : (withParents ? "EmployeeEmployeeFK:" + EmployeeEmployeeFK.ToStringUrlParameters(withParents) + "|" : "EmployeeFK=" + EmployeeFK.ToString() + "&"))}" +
+                $"{(PencomManagerFK < 1 ? "" : (withParents ? "CorporatePencomManagerFK:" + CorporatePencomManagerFK.ToStringUrlParameters(withParents) + "|" : "PencomManagerFK=" + PencomManagerFK.ToString() + "&"))}" +
+                $"DateStarted={DateStarted.ToString() + "&"}" +
+                $"{(!DateStopped.HasValue ? "DateStopped=&" : "DateStopped=" + DateStopped.ToString() + "&")}" +
+                $"{(!CreatedBy.HasValue ? "CreatedBy=&" : "CreatedBy=" + CreatedBy.ToString() + "&")}" +
+                $"{(!CreatedOn.HasValue ? "CreatedOn=&" : "CreatedOn=" + CreatedOn.ToString() + "&")}" +
+                $"{(!UpdatedBy.HasValue ? "UpdatedBy=&" : "UpdatedBy=" + UpdatedBy.ToString() + "&")}" +
+                $"{(!UpdatedOn.HasValue ? "UpdatedOn=&" : "UpdatedOn=" + UpdatedOn.ToString() + "&")}" +
+                $"IsDeleted={IsDeleted.ToString()}" +
+                "&" + $"SysRowVersion={SysRowVersion.ToString() + "&"}" +
+                $"{(string.IsNullOrEmpty(SysRef) ? "SysRef=" : "SysRef=" + SysRef + "&")}" +
+                $"{(string.IsNullOrEmpty(PencomID) ? "PencomID=" : "PencomID=" + PencomID + "&")}" +
+                "";
+        }
+
+        public string ToStringUrl()
+        {
+            return ToStringUrlParameters(false).Replace("?", "").Replace("|", "").Replace("&", "");
+        }
+
+        #endregion
+
+        #region Navigation Properties
+
+        [ForeignKey("EmployeeFK")]
+        [InverseProperty("EmployeePencomEmployeeFKs")]
+        public virtual Employee EmployeeEmployeeFK
+        {
+            get { return EmployeeFK < 1 ? null : (_EmployeeEmployeeFK ?? (_EmployeeEmployeeFK = DTO.Employee_X("ALL:WHERE:Employee.EntryID=" + EmployeeFK.ToString())[0])); }
+        }
+        private Employee _EmployeeEmployeeFK;
+
+        [ForeignKey("PencomManagerFK")]
+        [InverseProperty("EmployeePencomPencomManagerFKs")]
+        public virtual Corporate CorporatePencomManagerFK
+        {
+            get { return PencomManagerFK < 1 ? null : (_CorporatePencomManagerFK ?? (_CorporatePencomManagerFK = DTO.Corporate_X("ALL:WHERE:Corporate.EntryID=" + PencomManagerFK.ToString())[0])); }
+        }
+        private Corporate _CorporatePencomManagerFK;
+        #endregion
+        /// <summary>
+        /// Search Sys Method
+        /// </summary>
+        public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
+        {
+            return "EXECUTE " + SysDataSP + $" @pUserID = {Utils.GetSessionValue(Sessions.UserEntryID)},@pSessionEntryID = {Utils.GetSessionValue(Sessions.SessionID)}" + ",@Search=" + Utils.valNull(search) + $",@PageNo={pageNo.ToString(CultureInfo.InvariantCulture)},@PageSize={pageSize.ToString(CultureInfo.InvariantCulture)}";
+        }
+
+        public static string RowFirst(int id, string search = "")
+        {
+            return "EXECUTE " + SysDataSP + $" @pUserID = {Utils.GetSessionValue(Sessions.UserEntryID)},@pSessionEntryID = {Utils.GetSessionValue(Sessions.SessionID)}" + ",@Search=" + Utils.valNull(search) + $",@IDFirst={id.ToString(CultureInfo.InvariantCulture)}";
+        }
+
+        public static string RowLast(int id, string search = "")
+        {
+            return "EXECUTE " + SysDataSP + $" @pUserID = {Utils.GetSessionValue(Sessions.UserEntryID)},@pSessionEntryID = {Utils.GetSessionValue(Sessions.SessionID)}" + ",@Search=" + Utils.valNull(search) + $",@IDLast={id.ToString(CultureInfo.InvariantCulture)}";
+        }
+
+        public static string RowPrevious(int id, string search = "")
+        {
+            return "EXECUTE " + SysDataSP + $" @pUserID = {Utils.GetSessionValue(Sessions.UserEntryID)},@pSessionEntryID = {Utils.GetSessionValue(Sessions.SessionID)}" + ",@Search=" + Utils.valNull(search) + $",@IDPrevious={id.ToString(CultureInfo.InvariantCulture)}";
+        }
+
+        public static string RowNext(int id, string search = "")
+        {
+            return "EXECUTE " + SysDataSP + $" @pUserID = {Utils.GetSessionValue(Sessions.UserEntryID)},@pSessionEntryID = {Utils.GetSessionValue(Sessions.SessionID)}" + ",@Search=" + Utils.valNull(search) + $",@IDNext={id.ToString(CultureInfo.InvariantCulture)}";
+        }
+    }
+    public partial class EmployeePencom_Search
+    {
+        public EmployeePencom_Search()
+        {
+
+        }
+
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private int? _EntryID_1;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private int? _EmployeeFK_1;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private int? _PencomManagerFK_1;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private DateTime? _DateStarted_1;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private DateTime? _DateStopped_1;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private string _PencomID_1;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private int? _EntryID_2;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private int? _EmployeeFK_2;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private int? _PencomManagerFK_2;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private DateTime? _DateStarted_2;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private DateTime? _DateStopped_2;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private string _PencomID_2;
+
+        private string _SysDataSP = "spEmployeePencom";
+
+        public string Search()
+        {
+            return "EXECUTE " + SysDataSP + $" @pUserID = {Utils.GetSessionValue(Sessions.UserEntryID)},@pSessionEntryID = {Utils.GetSessionValue(Sessions.SessionID)}" +
+                (EntryID_1.HasValue ? ",@EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true) : "") +
+                (EntryID_2.HasValue ? ",@EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true) : "") +
+                (EmployeeFK_1.HasValue ? ",@EmployeeFK_1=" + Utils.valNull(EmployeeFK_1.ToString(), true) : "") +
+                (EmployeeFK_2.HasValue ? ",@EmployeeFK_2=" + Utils.valNull(EmployeeFK_2.ToString(), true) : "") +
+                (PencomManagerFK_1.HasValue ? ",@PencomManagerFK_1=" + Utils.valNull(PencomManagerFK_1.ToString(), true) : "") +
+                (PencomManagerFK_2.HasValue ? ",@PencomManagerFK_2=" + Utils.valNull(PencomManagerFK_2.ToString(), true) : "") +
+                (DateStarted_1.HasValue ? ",@DateStarted_1=" + Utils.valNull(Utils.ToDateString(DateStarted_1)) : "") +
+                (DateStarted_2.HasValue ? ",@DateStarted_2=" + Utils.valNull(Utils.ToDateString(DateStarted_2)) : "") +
+                (DateStopped_1.HasValue ? ",@DateStopped_1=" + Utils.valNull(Utils.ToDateString(DateStopped_1)) : "") +
+                (DateStopped_2.HasValue ? ",@DateStopped_2=" + Utils.valNull(Utils.ToDateString(DateStopped_2)) : "") +
+                (PencomID_1 == null ? "" : ",@PencomID_1=" + Utils.valNull(PencomID_1, false));
+        }
+    }
+}

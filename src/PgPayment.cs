@@ -1,0 +1,251 @@
+using ErpWeb.Services.MyCode;
+using ErpWeb.Services.MyCode.Objects;
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.Web;
+using System.Web.Mvc;
+using System.Data;
+using System.Data.SqlClient;
+using System.Diagnostics;
+using System.ComponentModel.DataAnnotations;
+using System.ComponentModel.DataAnnotations.Schema;
+using System.Threading.Tasks;
+    
+namespace ErpWeb.Services.Models
+{
+        [Table("tbPgPayment", Schema = "dbo")]
+    public partial class PgPayment
+    {
+        public PgPayment()
+        {
+        }
+    
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private int _entryID;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private string _id;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private string _actionId;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private decimal _amount;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private int _currencyFK;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private bool _isApproved;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private string _status;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private Nullable<int> _authCode;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private Nullable<int> _responseCode;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private string _responseSummary;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private string _threeDS;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private bool _isFlagged;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private Nullable<int> _pgSourceFK;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private Nullable<DateTime> _processedOn;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private string _reference;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private Nullable<int> _pgProcessingFK;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private Nullable<int> _eci;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private string _schemeId;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private Nullable<int> _pgLinksFK;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private Nullable<int> _createdBy;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private Nullable<DateTime> _createdOn;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private Nullable<int> _updatedBy;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private Nullable<DateTime> _updatedOn;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private bool _isDeleted;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private long _sysRowVersion;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private string _sysRef;
+        private static string _sysDataSP = ErpWeb.Services.Models.Utils.SysData_SP;
+    
+        private Currency _currencyCurrencyFK=null;
+        
+        private PgSource _pgSourcePgSourceFK=null;
+        
+        private PgProcessing _pgProcessingPgProcessingFK=null;
+        
+        private PgLinks _pgLinksPgLinksFK=null;
+        
+        public String _ModelName
+        {
+            get
+            {
+                return "PgPayment";
+            }
+        }
+        
+        public String _TableName
+        {
+            get
+            {
+                return "tbPgPayment";
+            }
+        }
+        
+        public String _SelectSQL
+        {
+            get
+            {
+                return "exec " + ErpWeb.Services.MyCode.Utils.GetString(ErpWeb.Services.MyCode.Sessions.SP, "PgPaymentGet") + "";
+            }
+        }
+        
+        public override string ToString()
+        {
+            return this.ToStringUrlParameters().Replace("&", "^").Replace("?", "~").Replace("\"", "");
+        }
+    
+        public string ToStringJson(bool withParents = true)
+        {
+            return this.ToStringUrlParameters(withParents).Replace("&", "^").Replace("?", "~").Replace(StringResources.UrlNewLine,@"\n").Replace(StringResources.UrlQuote,@"'").Replace(StringResources.UrlDoubleQuote,@"\""");
+        }
+    
+        public string ToStringUrlParameters(bool withParents = false)
+        {
+            return "" +"?" +((EntryID < 1)?"EntryID=":("EntryID="+EntryID.ToString()+"\"")) +((String.IsNullOrEmpty(Id))?"&Id=":("&Id="+Id+"\"")) +((String.IsNullOrEmpty(ActionId))?"&ActionId=":("&ActionId="+ActionId+"\"")) +((Amount < 1)?"&Amount=":("&Amount="+Amount.ToString()+"\"")) +((CurrencyFK < 1)?"":((withParents)?("&CurrencyFK="+CurrencyCurrencyFK.ToStringUrlParameters(withParents) +"?"):("&CurrencyFK="+CurrencyFK.ToString()+"\""))) +"&IsApproved="+IsApproved+"\"" +((String.IsNullOrEmpty(Status))?"&Status=":("&Status="+Status+"\"")) +((AuthCode == null)?"&AuthCode=":("&AuthCode="+AuthCode.ToString()+"\"")) +((ResponseCode == null)?"&ResponseCode=":("&ResponseCode="+ResponseCode.ToString()+"\"")) +((String.IsNullOrEmpty(ResponseSummary))?"&ResponseSummary=":("&ResponseSummary="+ResponseSummary+"\"")) +((String.IsNullOrEmpty(ThreeDS))?"&ThreeDS=":("&ThreeDS="+ThreeDS+"\"")) +"&IsFlagged="+IsFlagged+"\"" +((PgSourceFK == null)?"":((withParents)?("&PgSourceFK="+PgSourcePgSourceFK.ToStringUrlParameters(withParents) +"?"):("&PgSourceFK="+PgSourceFK.ToString()+"\""))) +((ProcessedOn == null)?"&ProcessedOn=":("&ProcessedOn="+ProcessedOn.ToString()+"\"")) +((String.IsNullOrEmpty(Reference))?"&Reference=":("&Reference="+Reference+"\"")) +((PgProcessingFK == null)?"":((withParents)?("&PgProcessingFK="+PgProcessingPgProcessingFK.ToStringUrlParameters(withParents) +"?"):("&PgProcessingFK="+PgProcessingFK.ToString()+"\""))) +((Eci == null)?"&Eci=":("&Eci="+Eci.ToString()+"\"")) +((String.IsNullOrEmpty(SchemeId))?"&SchemeId=":("&SchemeId="+SchemeId+"\"")) +((PgLinksFK == null)?"":((withParents)?("&PgLinksFK="+PgLinksPgLinksFK.ToStringUrlParameters(withParents) +"?"):("&PgLinksFK="+PgLinksFK.ToString()+"\""))) +((CreatedBy == null)?"&CreatedBy=":("&CreatedBy="+CreatedBy.ToString()+"\"")) +((CreatedOn == null)?"&CreatedOn=":("&CreatedOn="+CreatedOn.ToString()+"\"")) +((UpdatedBy == null)?"&UpdatedBy=":("&UpdatedBy="+UpdatedBy.ToString()+"\"")) +((UpdatedOn == null)?"&UpdatedOn=":("&UpdatedOn="+UpdatedOn.ToString()+"\"")) +"&IsDeleted="+IsDeleted +"&SysRowVersion="+SysRowVersion+"\"" +((String.IsNullOrEmpty(SysRef))?"&SysRef=":("&SysRef="+SysRef+"\"")) +"~";
+        }
+    
+        public string ToStringUrl()
+        {
+            return this.ToStringUrlParameters().Replace("?", "").Replace("~", "").Replace("\"", "");
+        }
+    
+        public virtual async Task<ICollection<WsPmtGateWayResponse>> WsPmtGateWayResponsePgPaymentFKs(string sqlFilter = "")
+        {
+            ICollection<WsPmtGateWayResponse> wsPmtGateWayResponsePgPaymentFKs = null;
+            if (ErpWeb.Services.MyCode.Validate.IDARR(EntryID))
+                wsPmtGateWayResponsePgPaymentFKs = await WsPmtGateWayResponse.ALLbyPgPaymentFK(EntryID, "", sqlFilter);
+            return wsPmtGateWayResponsePgPaymentFKs ?? (wsPmtGateWayResponsePgPaymentFKs = new List<WsPmtGateWayResponse>());
+        }
+    
+    
+            [ForeignKey("CurrencyFK")]
+            [InverseProperty("PgPaymentCurrencyFKs")]
+        public virtual Currency CurrencyCurrencyFK
+        {
+            get
+            {
+                if(CurrencyFK >= 1)
+                    return this._currencyCurrencyFK ?? (this._currencyCurrencyFK = DTO.Currency_X("EntryID=" + CurrencyFK.ToString())[0]);
+                return null;
+            }
+        }
+    
+            [ForeignKey("PgSourceFK")]
+            [InverseProperty("PgPaymentPgSourceFKs")]
+        public virtual PgSource PgSourcePgSourceFK
+        {
+            get
+            {
+                if(PgSourceFK != null)
+                    return this._pgSourcePgSourceFK ?? (this._pgSourcePgSourceFK = DTO.PgSource_X("EntryID=" + PgSourceFK.ToString())[0]);
+                return null;
+            }
+        }
+    
+            [ForeignKey("PgProcessingFK")]
+            [InverseProperty("PgPaymentPgProcessingFKs")]
+        public virtual PgProcessing PgProcessingPgProcessingFK
+        {
+            get
+            {
+                if(PgProcessingFK != null)
+                    return this._pgProcessingPgProcessingFK ?? (this._pgProcessingPgProcessingFK = DTO.PgProcessing_X("EntryID=" + PgProcessingFK.ToString())[0]);
+                return null;
+            }
+        }
+    
+            [ForeignKey("PgLinksFK")]
+            [InverseProperty("PgPaymentPgLinksFKs")]
+        public virtual PgLinks PgLinksPgLinksFK
+        {
+            get
+            {
+                if(PgLinksFK != null)
+                    return this._pgLinksPgLinksFK ?? (this._pgLinksPgLinksFK = DTO.PgLinks_X("EntryID=" + PgLinksFK.ToString())[0]);
+                return null;
+            }
+        }
+    
+    
+    
+        public static string SysDataSP
+        {
+            private get { return _sysDataSP; }
+            set { _sysDataSP = value; }
+        }
+    
+        public static string ALL(string search="", int pageNo = 1, int pageSize = 25)
+        {
+            return @"exec " + SysDataSP + @" 
+@Command = N'PgPayment.ALL'
+,@UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.UserEntryID) + @"
+,@SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.SessionID) + @"
+,@Parameters = N'" + ErpWeb.Services.MyCode.Utils.valNull(search) + @"'
+,@PageNo = " + pageNo.ToString(CultureInfo.InvariantCulture) + @"
+,@PageSize = " + pageSize.ToString(CultureInfo.InvariantCulture)
+;
+        }
+    
+        public static string RowFirst(int id, string search="")
+        {
+            return @"exec " + SysDataSP + @" 
+@Command = N'PgPayment.RowFirst'
+,@UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.UserEntryID) + @"
+,@SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.SessionID) + @"
+,@Parameters = N'" + ErpWeb.Services.MyCode.Utils.valNull(search) + @"'
+,@RowID = " + id.ToString(CultureInfo.InvariantCulture)
+;
+        }
+    
+        public static string RowLast(int id, string search="")
+        {
+            return @"exec " + SysDataSP + @" 
+@Command = N'PgPayment.RowLast'
+,@UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.UserEntryID) + @"
+,@SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.SessionID) + @"
+,@Parameters = N'" + ErpWeb.Services.MyCode.Utils.valNull(search) + @"'
+,@RowID = " + id.ToString(CultureInfo.InvariantCulture)
+;
+        }
+    
+        public static string RowPrevious(int id, string search="")
+        {
+            return @"exec " + SysDataSP + @" 
+@Command = N'PgPayment.RowPrevious'
+,@UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.UserEntryID) + @"
+,@SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.SessionID) + @"
+,@Parameters = N'" + ErpWeb.Services.MyCode.Utils.valNull(search) + @"'
+,@RowID = " + id.ToString(CultureInfo.InvariantCulture)
+;
+        }
+    
+        public static string RowNext(int id, string search="")
+        {
+            return @"exec " + SysDataSP + @" 
+@Command = N'PgPayment.RowNext'
+,@UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.UserEntryID) + @"
+,@SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.SessionID) + @"
+,@Parameters = N'" + ErpWeb.Services.MyCode.Utils.valNull(search) + @"'
+,@RowID = " + id.ToString(CultureInfo.InvariantCulture)
+;
+        }
+    }
+}

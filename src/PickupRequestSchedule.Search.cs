@@ -1,0 +1,47 @@
+#region //[ Using ]
+using System;
+using System.Net.Http;
+using System.Web.Mvc;
+using ErpWeb.Services.MyCode;
+using ErpWeb.Services.MyData;
+#endregion //{ Using }
+
+namespace ErpWeb.Services.Models
+{
+    /// <summary>
+    /// Use to block of SQL code [ And ... ] 
+    /// </summary>
+    public partial class PickupRequestSchedule_Search
+    {
+        public PickupRequestSchedule_Search() { }
+
+        public string SysDataSP { private get; set; } = "spLINQSelect";
+        public string Search()
+        {
+            return "EXEC " + SysDataSP + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "1")
+                + (EntryID_1 == null ? "" : " And EntryID >= " + Utils.valNull(EntryID_1.ToString(), true))
+                + (EntryID_2 == null ? "" : " And EntryID <= " + Utils.valNull(EntryID_2.ToString(), true))
+                + (PickupRequestFK_1 == null ? "" : " And PickupRequestFK >= " + Utils.valNull(PickupRequestFK_1.ToString(), true))
+                + (PickupRequestFK_2 == null ? "" : " And PickupRequestFK <= " + Utils.valNull(PickupRequestFK_2.ToString(), true))
+                + (PickupDate_1 == null ? "" : " And PickupDate >= " + Utils.valNull(Utils.ToDateString(PickupDate_1)))
+                + (PickupDate_2 == null ? "" : " And PickupDate <= " + Utils.valNull(Utils.ToDateString(PickupDate_2)))
+                + (PickupScheduleFK_1 == null ? "" : " And PickupScheduleFK >= " + Utils.valNull(PickupScheduleFK_1.ToString(), true))
+                + (PickupScheduleFK_2 == null ? "" : " And PickupScheduleFK <= " + Utils.valNull(PickupScheduleFK_2.ToString(), true))
+                + (SenderFK_1 == null ? "" : " And SenderFK >= " + Utils.valNull(SenderFK_1.ToString(), true))
+                + (SenderFK_2 == null ? "" : " And SenderFK <= " + Utils.valNull(SenderFK_2.ToString(), true))
+                + "";
+        }
+
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)] private int? _EntryID_1;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)] private int? _EntryID_2;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)] private int? _PickupRequestFK_1;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)] private int? _PickupRequestFK_2;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)] private DateTime? _PickupDate_1;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)] private DateTime? _PickupDate_2;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)] private int? _PickupScheduleFK_1;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)] private int? _PickupScheduleFK_2;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)] private int? _SenderFK_1;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)] private int? _SenderFK_2;
+    }
+
+}

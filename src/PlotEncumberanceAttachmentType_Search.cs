@@ -1,0 +1,23 @@
+using ErpWeb.Services.MyCode;
+
+namespace ErpWeb.Services.Models
+{
+    /* PlotEncumberanceAttachmentType Model - for Search */
+    public partial class PlotEncumberanceAttachmentType_Search 
+	{
+		string _modelName = "PlotEncumberanceAttachmentType";
+
+		#region Model Search
+
+		public string Search()
+		{
+			return ""+SysDataSP+"Table_Get '" + "tbPlotEncumberanceAttachmentType" + "'," + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +"," + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)
+					+ (!EntryID_1.HasValue      ? "" : " AND EntryID >= " + Utils.valNull(EntryID_1.ToString(),true))  
+					+ (!EntryID_2.HasValue      ? "" : " AND EntryID <= " + Utils.valNull(EntryID_2.ToString(),true))  
+					+ (PlotEncumberanceAttachmentTypeName_1      == null ? "" : " AND PlotEncumberanceAttachmentTypeName LIKE '%" + Utils.valNull(PlotEncumberanceAttachmentTypeName_1,false))
+					+ (!IsRequired_1.HasValue      ? "" : " AND IsRequired >= " + Utils.valNull(IsRequired_1.ToString(),true))				;
+		}
+
+		#endregion Search
+	}
+}

@@ -1,0 +1,29 @@
+namespace ErpWeb.Services.Models
+{
+    // PlotOwnerShipAttachmentType_Search
+    /// <summary>
+    /// This class is used to support searching on
+    /// </summary>
+    public partial class PlotOwnerShipAttachmentType_Search
+    {
+        private string _sysDataSPName = "";
+
+        public PlotOwnerShipAttachmentType_Search()
+        {
+
+        }
+
+        public string Search()
+        {
+            return ""
+                + " exec " + SysDataSP
+                + " @UserFK = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
+                + ",@SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID)
+            + (!EntryID_1.HasValue ? "" : ",@EntryID_1 = " + MyCode.Utils.valNull(EntryID_1.ToString(), true ) + "")
+            + (!EntryID_2.HasValue ? "" : ",@EntryID_2 = " + MyCode.Utils.valNull(EntryID_2.ToString(), true ) + "")
+            + (PlotOwnerShipAttachmentTypeName_1 == null ? "" : ",@PlotOwnerShipAttachmentTypeName_1 = " + MyCode.Utils.valNull(PlotOwnerShipAttachmentTypeName_1, false) + "")
+            + (!IsRequired_1.HasValue ? "" : ",@IsRequired_1 = " + MyCode.Utils.valNull(IsRequired_1.ToString(), true ) + "")
+            + "";
+        }
+    }
+}

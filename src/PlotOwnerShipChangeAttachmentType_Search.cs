@@ -1,0 +1,52 @@
+using System.ComponentModel.DataAnnotations.Schema;
+using System.Diagnostics;
+using System.Net.Http;
+using ErpWeb.Services.MyCode;
+
+namespace ErpWeb.Services.Models
+{
+    public partial class PlotOwnerShipChangeAttachmentType_Search
+    {
+
+        public PlotOwnerShipChangeAttachmentType_Search()
+        {
+        }
+
+        private string _SysDataSP = "spSysData";
+
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private int? _EntryID_1;
+
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private string _PlotOwnerShipChangeAttachmentTypeName_1;
+
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private bool? _IsRequired_1;
+
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private int? _EntryID_2;
+
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private string _PlotOwnerShipChangeAttachmentTypeName_2;
+
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private bool? _IsRequired_2;
+
+        public string SysDataSP
+        {
+            private get
+            {
+                return _SysDataSP;
+            }
+            set
+            {
+                _SysDataSP = value;
+            }
+        }
+
+        public string Search()
+        {
+            return "EXEC [spPlotOwnerShipChangeAttachmentTypes] " + SysDataSP + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "1") + (!EntryID_1.HasValue ? "" : ", @EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true)) + (EntryID_2.HasValue ? ", @EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true) : "") + (PlotOwnerShipChangeAttachmentTypeName_1 == null ? "" : ", @PlotOwnerShipChangeAttachmentTypeName = " + Utils.valNull(PlotOwnerShipChangeAttachmentTypeName_1, false)) + (!IsRequired_1.HasValue ? "" : ", @IsRequired_1 = " + Utils.valNull(IsRequired_1.ToString(), true));
+        }
+    }
+}

@@ -1,0 +1,130 @@
+namespace ErpWeb.Services.Models
+{   
+    using System;
+    using System.ComponentModel.DataAnnotations;
+    using System.ComponentModel.DataAnnotations.Schema;
+    using System.Diagnostics;
+    using System.Globalization;
+    using System.Web;
+    using Newtonsoft.Json;
+    using ErpWeb.Services.MyCode;
+
+    [Table("tbPlotOwnerShipChangeProcessingException", Schema = "dbo")]
+    public partial class PlotOwnerShipChangeProcessingException
+    {
+        public PlotOwnerShipChangeProcessingException() { }
+        public string _ModelName { get { return "PlotOwnerShipChangeProcessingException"; } }
+        public string _TableName { get { return "tbPlotOwnerShipChangeProcessingException"; } }
+        public string _SelectSQL { get { return "SELECT * FROM tbPlotOwnerShipChangeProcessingException"; } }
+
+        public override string ToString()
+        {
+            return ToStringUrlParameters(false).Replace("\"", "'").Replace("{'", "{").Replace("'", "");
+        }
+
+        public string ToStringJson(bool withParents = true)
+        {
+            return ToStringUrlParameters(withParents).Replace("\"", "'").Replace("{'", "{").Replace("'", @"""").Replace("True", "true").Replace("False", "false");
+        }
+
+        public string ToStringUrlParameters(bool withParents = false)
+        {
+            return "{" +
+                 (EntryID >= 1 ? "'entryId':'" + EntryID.ToString() + "'," : "") +
+                 (PlotOwnerShipChangeFK >= 1 ? (withParents ? "'plotOwnershipChange':" + PlotOwnershipChangePlotOwnerShipChangeFK.ToStringUrlParameters(withParents) + "," : "'plotOwnerShipChange':'" + PlotOwnerShipChangeFK.ToString() + "'," ) : "") +
+                 (ExceptionTypeFK >= 1 ? (withParents ? "'exceptionType':" + ExceptionTypeExceptionTypeFK.ToStringUrlParameters(withParents) + "," : "'exceptionType':'" + ExceptionTypeFK.ToString() + "'," ) : "") +
+                  "'dateRaised':'" + DateRaised.ToString() + "'," +
+                  (!DateResolved.HasValue ? "'dateResolved':null" : "'dateResolved':'" + DateResolved.ToString() + "'") + "," +
+                  (string.IsNullOrEmpty(ExceptionNotes) ? "'exceptionNotes':null" : "'exceptionNotes':'" + ExceptionNotes + "'") + "," +
+                  (string.IsNullOrEmpty(ResolutionNotes) ? "'resolutionNotes':null" : "'resolutionNotes':'" + ResolutionNotes + "'") + "," +
+                  (!CreatedBy.HasValue ? "'createdBy':null" : "'createdBy':'" + CreatedBy.ToString() + "'") + "," +
+                  (!CreatedOn.HasValue ? "'createdOn':null" : "'createdOn':'" + CreatedOn.ToString() + "'") + "," +
+                  (!UpdatedBy.HasValue ? "'updatedBy':null" : "'updatedBy':'" + UpdatedBy.ToString() + "'") + "," +
+                  (!UpdatedOn.HasValue ? "'updatedOn':null" : "'updatedOn':'" + UpdatedOn.ToString() + "'") + "," +
+                  "'isDeleted':'" + IsDeleted.ToString() + "'," +
+                  "'sysRowVersion':'" + SysRowVersion.ToString() + "'" + "," +
+                  (string.IsNullOrEmpty(SysRef) ? "'sysRef':null" : "'sysRef':'" + SysRef + "'") + "," +
+             "}";
+        }
+
+        public string ToStringUrl()
+        {
+            return ToStringUrlParameters(false).Replace("{", "").Replace("}", "").Replace("'", "");
+        }
+
+        private static string _SysDataSP = "spSysData2";
+        public static string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
+
+        public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
+        {
+            return "EXEC " + SysDataSP + " @sysAction='PlotOwnerShipChangeProcessingException_ALL', @sysUser='" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1") + "', @sysSession='" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1") + "', @search='" + MyCode.Utils.valNull(search) + "', @pageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + ", @pageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
+        }
+   
+        public static string RowFirst(int id, string search = "")
+        {
+            return "EXEC " + SysDataSP + " @sysAction='PlotOwnerShipChangeProcessingException_ROW_FIRST', @sysUser='" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1") + "', @sysSession='" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1") + "', @search='" + MyCode.Utils.valNull(search) + "', @entryId=" + id.ToString(CultureInfo.InvariantCulture);
+        }
+
+        public static string RowLast(int id, string search = "")
+        {
+            return "EXEC " + SysDataSP + " @sysAction='PlotOwnerShipChangeProcessingException_ROW_LAST', @sysUser='" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1") + "', @sysSession='" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1") + "', @search='" + MyCode.Utils.valNull(search) + "', @entryId=" + id.ToString(CultureInfo.InvariantCulture);
+        }
+
+        public static string RowPrevious(int id, string search = "")
+        {
+            return "EXEC " + SysDataSP + " @sysAction='PlotOwnerShipChangeProcessingException_ROW_PREVIOUS', @sysUser='" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1") + "', @sysSession='" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1") + "', @search='" + MyCode.Utils.valNull(search) + "', @entryId=" + id.ToString(CultureInfo.InvariantCulture);
+        }
+
+        public static string RowNext(int id, string search = "")
+        {
+            return "EXEC " + SysDataSP + " @sysAction='PlotOwnerShipChangeProcessingException_ROW_NEXT', @sysUser='" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1") + "', @sysSession='" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1") + "', @search='" + MyCode.Utils.valNull(search) + "', @entryId=" + id.ToString(CultureInfo.InvariantCulture);
+        }
+
+
+       
+
+
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)] private int _EntryID;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)] private int _PlotOwnerShipChangeFK;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)] private int _ExceptionTypeFK;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)] private DateTime _DateRaised;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)] private DateTime? _DateResolved;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)] private string _ExceptionNotes;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)] private string _ResolutionNotes;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)] private int? _CreatedBy;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)] private DateTime? _CreatedOn;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)] private int? _UpdatedBy;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)] private DateTime? _UpdatedOn;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)] private bool _IsDeleted;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)] private long _SysRowVersion;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)] private string _SysRef;
+
+
+        private PlotOwnershipChange _PlotOwnershipChangePlotOwnerShipChangeFK;
+        [InverseProperty("PlotOwnerShipChangeProcessingExceptionPlotOwnerShipChangeFKs")]
+        [ForeignKey("PlotOwnerShipChangeFK")]
+        public virtual PlotOwnershipChange PlotOwnershipChangePlotOwnerShipChangeFK
+        {
+            get
+            {
+                if (PlotOwnerShipChangeFK >= 1) { return _PlotOwnershipChangePlotOwnerShipChangeFK ?? (_PlotOwnershipChangePlotOwnerShipChangeFK = DTO.PlotOwnershipChange_X("-1, -1, '0', 'EntryID', " + PlotOwnerShipChangeFK.ToString())[0]); }
+                else { return null; }
+            }
+        }
+
+        private ExceptionType _ExceptionTypeExceptionTypeFK;
+        [InverseProperty("PlotOwnerShipChangeProcessingExceptionExceptionTypeFKs")]
+        [ForeignKey("ExceptionTypeFK")]
+        public virtual ExceptionType ExceptionTypeExceptionTypeFK
+        {
+            get
+            {
+                if (ExceptionTypeFK >= 1) { return _ExceptionTypeExceptionTypeFK ?? (_ExceptionTypeExceptionTypeFK = DTO.ExceptionType_X("-1, -1, '0', 'EntryID', " + ExceptionTypeFK.ToString())[0]); }
+                else { return null; }
+            }
+        }
+
+    }
+
+
+}

@@ -1,0 +1,64 @@
+using System.ComponentModel.DataAnnotations.Schema;
+using System.Diagnostics;
+using System.Net.Http;
+using ErpWeb.Services.MyCode;
+
+namespace ErpWeb.Services.Models
+{
+    public partial class PlotOwnershipChangeFrom_Search
+    {
+
+        public PlotOwnershipChangeFrom_Search()
+        {
+        }
+
+        private string _SysDataSP = "spSysData";
+
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private int? _EntryID_1;
+
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private int? _PlotOwnershipChangeFK_1;
+
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private int? _OwnerFK_1;
+
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private decimal? _OwnershipInterestPercent_1;
+
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private int? _WitnessFK_1;
+
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private int? _EntryID_2;
+
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private int? _PlotOwnershipChangeFK_2;
+
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private int? _OwnerFK_2;
+
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private decimal? _OwnershipInterestPercent_2;
+
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private int? _WitnessFK_2;
+
+        public string SysDataSP
+        {
+            private get
+            {
+                return _SysDataSP;
+            }
+            set
+            {
+                _SysDataSP = value;
+            }
+        }
+
+        public string Search()
+        {
+            return "EXEC [spPlotOwnershipChangeFroms] " + SysDataSP + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "1") + (!EntryID_1.HasValue ? "" : ", @EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true)) + (EntryID_2.HasValue ? ", @EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true) : "") + (!PlotOwnershipChangeFK_1.HasValue ? "" : ", @PlotOwnershipChangeFK_1 = " + Utils.valNull(PlotOwnershipChangeFK_1.ToString(), true)) + (!PlotOwnershipChangeFK_2.HasValue ? "" : ", @PlotOwnershipChangeFK_2 = " + Utils.valNull(PlotOwnershipChangeFK_2.ToString(), true)) + (!OwnerFK_1.HasValue ? "" : ", @OwnerFK_1 = " + Utils.valNull(OwnerFK_1.ToString(), true)) + (!OwnerFK_2.HasValue ? "" : ", @OwnerFK_2 = " + Utils.valNull(OwnerFK_2.ToString(), true)) + (!OwnershipInterestPercent_1.HasValue ? "" : ", @OwnershipInterestPercent_1 = " + Utils.valNull(OwnershipInterestPercent_1.ToString(), true)) + (!OwnershipInterestPercent_2.HasValue ? "" : ", @OwnershipInterestPercent_2 = " + Utils.valNull(OwnershipInterestPercent_2.ToString(), true)) + (!WitnessFK_1.HasValue ? "" : ", @WitnessFK_1 = " + Utils.valNull(WitnessFK_1.ToString(), true)) + (!WitnessFK_2.HasValue ? "" : ", @WitnessFK_2 = " + Utils.valNull(WitnessFK_2.ToString(), true));
+        }
+    }
+}

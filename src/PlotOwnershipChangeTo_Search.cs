@@ -1,0 +1,41 @@
+using ErpWeb.Services.MyCode;
+using System.Data.SqlClient;
+
+// ReSharper disable once CheckNamespace
+
+namespace ErpWeb.Services.Models
+{
+    public partial class PlotOwnershipChangeTo_Search
+    {
+        public string SysDataSP { private get; set; } = "Development.pPlotOwnershipChangeTo";
+
+        public string Search()
+        {
+            return "EXEC " +
+                   SysDataSP +
+                   ",@SesEntityID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +
+                   ",@SesSessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) +
+                   (EntryID_1 ==null?"":",@EntryID_1 = " + 
+                   ErpWeb.Services.MyCode.Utils.valNull(EntryID_1 .ToString(),true)) +
+                   (EntryID_2 ==null?"":",@EntryID_2 = " + 
+                   ErpWeb.Services.MyCode.Utils.valNull(EntryID_2 .ToString(),true)) +
+                   (PlotOwnershipChangeFK_1 ==null?"":",@PlotOwnershipChangeFK_1 = " + 
+                   ErpWeb.Services.MyCode.Utils.valNull(PlotOwnershipChangeFK_1 .ToString(),true)) +
+                   (PlotOwnershipChangeFK_2 ==null?"":",@PlotOwnershipChangeFK_2 = " + 
+                   ErpWeb.Services.MyCode.Utils.valNull(PlotOwnershipChangeFK_2 .ToString(),true)) +
+                   (OwnerFK_1 ==null?"":",@OwnerFK_1 = " + 
+                   ErpWeb.Services.MyCode.Utils.valNull(OwnerFK_1 .ToString(),true)) +
+                   (OwnerFK_2 ==null?"":",@OwnerFK_2 = " + 
+                   ErpWeb.Services.MyCode.Utils.valNull(OwnerFK_2 .ToString(),true)) +
+                   (OwnershipInterestPercent_1 ==null?"":",@OwnershipInterestPercent_1 = " + 
+                   ErpWeb.Services.MyCode.Utils.valNull(OwnershipInterestPercent_1 .ToString(),true)) +
+                   (OwnershipInterestPercent_2 ==null?"":",@OwnershipInterestPercent_2 = " + 
+                   ErpWeb.Services.MyCode.Utils.valNull(OwnershipInterestPercent_2 .ToString(),true)) +
+                   (WitnessFK_1 ==null?"":",@WitnessFK_1 = " + 
+                   ErpWeb.Services.MyCode.Utils.valNull(WitnessFK_1 .ToString(),true)) +
+                   (WitnessFK_2 ==null?"":",@WitnessFK_2 = " + 
+                   ErpWeb.Services.MyCode.Utils.valNull(WitnessFK_2 .ToString(),true));
+        }
+
+    }
+}

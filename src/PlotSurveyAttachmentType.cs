@@ -1,0 +1,91 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel.DataAnnotations.Schema;
+using System.Threading.Tasks;
+using ErpWeb.Services.MyCode;
+
+namespace ErpWeb.Services.Models
+{
+
+
+    [Table("tbPlotSurveyAttachmentType", Schema = "dbo")]
+    public partial class PlotSurveyAttachmentType
+    {
+        public string _ModelName { get { return "PlotSurveyAttachmentType"; } }
+        public string _TableName { get { return "tbPlotSurveyAttachmentType"; } }
+
+        public string _SelectSQL { get { return SELECT_PlotSurveyAttachmentType.SQL; } }
+
+        public override System.String ToString()
+        {
+            return ToStringUrlParameters().Replace("&amp;", "&").Replace("?", "#").Replace("&amp;", "");
+        }
+
+        public string ToStringJson(bool withParents = true)
+        {
+            return ToStringUrlParameters(withParents).Replace("&amp;", "&").Replace("?", "#").Replace("&", ",").Replace("\"=\"", "\":\"").Replace("#", "{\"");
+        }
+
+        public string ToStringUrlParameters(bool withParents = false)
+        {
+            string result = "?"
+                 + (EntryID < 1 ? "EntryID=0" : "EntryID=" + EntryID + "" + "&amp;")
+                 + (!string.IsNullOrEmpty(PlotSurveyAttachmentTypeName) ? "PlotSurveyAttachmentTypeName=" + PlotSurveyAttachmentTypeName + "" + "&amp;" : "PlotSurveyAttachmentTypeName=")
+                 + "IsRequired=" + IsRequired + "" + "&amp;"
+                 + (!CreatedBy.HasValue ? "CreatedBy=" : "CreatedBy=" + CreatedBy + "" + "&amp;")
+                 + (!CreatedOn.HasValue ? "CreatedOn=" : "CreatedOn=" + CreatedOn + "" + "&amp;")
+                 + (!UpdatedBy.HasValue ? "UpdatedBy=" : "UpdatedBy=" + UpdatedBy + "" + "&amp;")
+                 + (!UpdatedOn.HasValue ? "UpdatedOn=" : "UpdatedOn=" + UpdatedOn + "" + "&amp;")
+                 + "IsDeleted=" + IsDeleted + "" + "&amp;"
+                 + "SysRowVersion=" + SysRowVersion + "";
+            return result;
+        }
+
+        public string ToStringUrl()
+        {
+            return ToStringUrlParameters().Replace("?", "").Replace("?", "").Replace("&amp;", "");
+        }
+
+
+
+
+
+        #region "Childs"
+
+        public virtual async Task<ICollection<PlotSurveyAttachment>> PlotSurveyAttachmentAttachmentTypes(string sqlFilter = "")
+        {
+            return await DTO.PlotSurveyAttachment_X("AttachmentType=" + EntryID + "" + (string.IsNullOrEmpty(sqlFilter) ? "" : "&" + sqlFilter) + "");
+        }
+
+        #endregion
+
+        #region "ChildOf"
+
+
+
+        #endregion
+
+        public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
+        {
+            return "exec " + Consts.SysDataSP + " @UserEntryId='" + Utils.GetSessionValue(Sessions.UserEntryID) + "',@SessionID='" + Utils.GetSessionValue(Sessions.SessionID) + "'," + "" + Utils.valNull(search) + "," + "" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + "," + "" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
+        }
+
+        public static string RowFirst(int id, string search = "")
+        {
+            return "exec " + Consts.SysDataSP + " @UserEntryId='" + Utils.GetSessionValue(Sessions.UserEntryID) + "',@SessionID='" + Utils.GetSessionValue(Sessions.SessionID) + "'," + "" + Utils.valNull(search) + "," + "RowFirst" + "," + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
+        }
+        public static string RowLast(int id, string search = "")
+        {
+            return "exec " + Consts.SysDataSP + " @UserEntryId='" + Utils.GetSessionValue(Sessions.UserEntryID) + "',@SessionID='" + Utils.GetSessionValue(Sessions.SessionID) + "'," + "" + Utils.valNull(search) + "," + "RowLast" + "," + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
+        }
+        public static string RowPrevious(int id, string search = "")
+        {
+            return "exec " + Consts.SysDataSP + " @UserEntryId='" + Utils.GetSessionValue(Sessions.UserEntryID) + "',@SessionID='" + Utils.GetSessionValue(Sessions.SessionID) + "'," + "" + Utils.valNull(search) + "," + "RowPrevious" + "," + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
+        }
+        public static string RowNext(int id, string search = "")
+        {
+            return "exec " + Consts.SysDataSP + " @UserEntryId='" + Utils.GetSessionValue(Sessions.UserEntryID) + "',@SessionID='" + Utils.GetSessionValue(Sessions.SessionID) + "'," + "" + Utils.valNull(search) + "," + "RowNext" + "," + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
+        }
+
+    }
+}

@@ -1,0 +1,33 @@
+using System.ComponentModel.DataAnnotations.Schema;
+using ErpWeb.Services.MyCode;
+
+namespace ErpWeb.Services.Models
+{
+    public class PlotSurveyAttachmentType_Search
+    {
+        public string _ModelName { get; set; } = "PlotSurveyAttachmentType_Search";
+
+        public int? EntryID_1 { get; set; }
+        public int? EntryID_2 { get; set; }
+
+        public string PlotSurveyAttachmentTypeName_1 { get; set; }
+        public string PlotSurveyAttachmentTypeName_2 { get; set; }
+
+        public bool? IsRequired_1 { get; set; }
+        public bool? IsRequired_2 { get; set; }
+
+
+        public PlotSurveyAttachmentType_Search() { }
+
+        public string Search()
+        {
+            return "exec " + Consts.SysDataSP + " @UserEntryId='" + Utils.GetSessionValue(Sessions.UserEntryID) + "',@SessionID='" + Utils.GetSessionValue(Sessions.SessionID) + "'" +
+                "" + (EntryID_1.HasValue ? ",@EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true) : string.Empty) +
+                "" + (EntryID_2.HasValue ? ",@EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true) : string.Empty) +
+                "" + (PlotSurveyAttachmentTypeName_1 == null ? string.Empty : ",@PlotSurveyAttachmentTypeName_1=" + Utils.valNull(PlotSurveyAttachmentTypeName_1, false)) +
+                "" + (IsRequired_1.HasValue ? ",@IsRequired_1=" + Utils.valNull(IsRequired_1.ToString(), true) : string.Empty);
+        }
+
+
+    }
+}

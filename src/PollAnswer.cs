@@ -1,0 +1,68 @@
+using ErpWeb.Services.MyCode;
+using System;
+using System.ComponentModel.DataAnnotations;
+using System.ComponentModel.DataAnnotations.Schema;
+using System.Data.Entity;
+
+namespace ErpWeb.Services.Models
+{
+	[Table("tbPollAnswer", Schema="dbo")]
+    public partial class PollAnswer
+    {
+        private PollAnswerOption pollAnswerOption;
+        private Noncorporate noncorporate;
+
+        public string _ModelName => "PollAnswer";
+        public string _TableName => "tbPollAnswer";
+        public string _SelectSQL => "SELECT * FROM [dbo].tbPollAnswer";
+
+        public override string ToString() => ToStringUrlParameters().Replace(@" ", "%20").Replace(@"#", "%23").Replace(@"&", "");
+        public string ToStringJson(bool withParents = true) => ToStringUrlParameters(withParents).Replace(@" ", "%20").Replace(@"#", "%23").Replace(@"%20?", "?").Replace(@"%20&", "&").Replace(@"null", @"");
+        public string ToStringUrlParameters(bool withParents = false) => "#" + (EntryID >= 1 ? "&EntryID=" + EntryID.ToString() + "&" : "") + (PollAnswerOptionFK <1 ? "" : withParents ? "<PollAnswerOption>" + PollAnswerOptionPollAnswerOptionFK.ToStringUrlParameters(withParents) + "</PollAnswerOption>" : "PollAnswerOptionFK=" + PollAnswerOptionFK.ToString() + "&") + (string.IsNullOrEmpty(ipAddress) ? "" : "&ipAddress=" + ipAddress + "&") + (!NonCorporateFK.HasValue ? "" : withParents ? "<Noncorporate>" + NoncorporateNonCorporateFK.ToStringUrlParameters(withParents) + "</Noncorporate>" : "NonCorporateFK=" + NonCorporateFK.ToString() + "&") + (string.IsNullOrEmpty(Notes) ? "" : "&Notes=" + Notes + "&") + (!CreatedBy.HasValue ? "" : "&CreatedBy=" + CreatedBy.ToString() + "&") + (!CreatedOn.HasValue ? "" : "&CreatedOn=" + CreatedOn.ToString() + "&") + (!UpdatedBy.HasValue ? "" : "&UpdatedBy=" + UpdatedBy.ToString() + "&") + (!UpdatedOn.HasValue ? "" : "&UpdatedOn=" + UpdatedOn.ToString() + "&") + "&IsDeleted=" + IsDeleted.ToString() + "&SysRowVersion=" + SysRowVersion.ToString() + "&" + (string.IsNullOrEmpty(SysRef) ? "" : "&SysRef=" + SysRef + "&") + "#";
+        public string ToStringUrl() => ToStringUrlParameters().Replace(@"#", "").Replace(@"&", "").Replace(@"&", "");
+
+		[ForeignKey("PollAnswerOptionFK"), InverseProperty("PollAnswerPollAnswerOptionFKs")]
+		public virtual PollAnswerOption PollAnswerOptionPollAnswerOptionFK => PollAnswerOptionFK >= 1 ? pollAnswerOption ?? (pollAnswerOption = DTO.PollAnswerOption_X("WHERE tbPollAnswerOption.EntryID="+PollAnswerOptionFK.ToString())[0]) : null;
+		[ForeignKey("NonCorporateFK"), InverseProperty("PollAnswerNonCorporateFKs")]
+		public virtual Noncorporate NoncorporateNonCorporateFK => NonCorporateFK.HasValue ? noncorporate ?? (noncorporate = DTO.Noncorporate_X("WHERE corp.Noncorporate.EntryID="+NonCorporateFK.ToString())[0]) : null;
+
+		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) => "EXEC " + SysDataSP + " '" + (Utils.GetSessionValue(Sessions.UserEntryID)) + "', '" + (Utils.GetSessionValue(Sessions.SessionID)) + "', '" + (Utils.valNull(search)) + "' , " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+		public static string RowFirst(int id, string search = "") => "EXEC " + SysDataSP + " '" + (Utils.GetSessionValue(Sessions.UserEntryID)) + "', '" + (Utils.GetSessionValue(Sessions.SessionID)) + "', '" + (Utils.valNull(search)) + "' , " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+		public static string RowLast(int id, string search = "") => "EXEC " + SysDataSP + " '" + (Utils.GetSessionValue(Sessions.UserEntryID)) + "', '" + (Utils.GetSessionValue(Sessions.SessionID)) + "', '" + (Utils.valNull(search)) + "' , " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+		public static string RowPrevious(int id, string search = "") => "EXEC " + SysDataSP + " '" + (Utils.GetSessionValue(Sessions.UserEntryID)) + "', '" + (Utils.GetSessionValue(Sessions.SessionID)) + "', '" + (Utils.valNull(search)) + "' , " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+		public static string RowNext(int id, string search = "") => "EXEC " + SysDataSP + " '" + (Utils.GetSessionValue(Sessions.UserEntryID)) + "', '" + (Utils.GetSessionValue(Sessions.SessionID)) + "', '" + (Utils.valNull(search)) + "' , " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+	}
+
+
+    /// <summary>
+    /// Model search parameters.
+    /// </summary>
+    public partial class PollAnswer_Search
+    {
+        public int? EntryID_1 { get; set; }
+        public int? EntryID_2 { get; set; }
+        public int? PollAnswerOptionFK_1 { get; set; }
+        public int? PollAnswerOptionFK_2 { get; set; }
+        public string ipAddress_1 { get; set; }
+        public int? NonCorporateFK_1 { get; set; }
+        public int? NonCorporateFK_2 { get; set; }
+        public string Notes_1 { get; set; }
+        public string SearchString { get; set; }
+
+        public PollAnswer_Search() { }
+        public string Search()
+        {
+            string returnString = "EXEC " + SysDataSP + " '" + (Utils.GetSessionValue(Sessions.UserEntryID)) + "', '" + (Utils.GetSessionValue(Sessions.SessionID));
+            returnString = returnString + (!EntryID_1.HasValue ? "" : " " + Utils.valNull(EntryID_1.ToString(), true));
+            returnString = returnString + (!EntryID_2.HasValue ? "" : " " + Utils.valNull(EntryID_2.ToString(), true));
+            returnString = returnString + (!PollAnswerOptionFK_1.HasValue ? "" : ", ' " + Utils.valNull(PollAnswerOptionFK_1.ToString(), true));
+            returnString = returnString + (!PollAnswerOptionFK_2.HasValue ? "" : " " + Utils.valNull(PollAnswerOptionFK_2.ToString(), true));
+            returnString = returnString + (ipAddress_1 == null ? "" : ", ' " + Utils.valNull(ipAddress_1));
+            returnString = returnString + (!NonCorporateFK_1.HasValue ? "" : ", ' " + Utils.valNull(NonCorporateFK_1.ToString(), true));
+            returnString = returnString + (!NonCorporateFK_2.HasValue ? "" : " " + Utils.valNull(NonCorporateFK_2.ToString(), true));
+            returnString = returnString + (Notes_1 == null ? "" : ", ' " + Utils.valNull(Notes_1));
+
+            return returnString;
+        }
+    }
+}

@@ -1,0 +1,174 @@
+namespace ErpWeb.Services.Models {
+    using System;
+    using System.Data.SqlClient;
+    using System.Diagnostics;
+    using System.Diagnostics.CodeAnalysis;
+    using System.Collections.Generic;
+    using System.ComponentModel.DataAnnotations;
+    using System.ComponentModel.DataAnnotations.Schema;
+    using System.Data.Entity;
+	using System.Threading.Tasks;
+    using ErpWeb.Services.MyCode;
+    using ErpWeb.Services;
+    
+[Table("tbPollAnswerOption", Schema = "dbo")]
+public partial class PollAnswerOption
+{
+[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+private int _EntryID = default(int);
+[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+private int _PollQuestionFK = default(int);
+[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+private int _PollAnswer = default(int);
+[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+private int? _CreatedBy = default(int?);
+[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+private DateTime? _CreatedOn = default(DateTime?);
+[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+private int? _UpdatedBy = default(int?);
+[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+private DateTime? _UpdatedOn = default(DateTime?);
+[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+private bool _IsDeleted = default(bool);
+[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+private long _SysRowVersion = default(long);
+[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+private string _SysRef = default(string);
+
+private PollQuestion _PollQuestionPollQuestionFK = null;
+
+private static string _StaticModelName = "PollAnswerOption";
+										 
+public string _ModelName { get { return "PollAnswerOption"; } }
+
+public string _TableName { get { return "tbPollAnswerOption"; } }
+
+public string _SelectSQL { get {return @"
+SELECT (-1) _DrillDown, (-1) _IsCurrent, (-1) _CanSelect, -1 EntryID, -1 PollQuestionFK, -1 PollAnswer, -1 CreatedBy, GETDATE() CreatedOn, -1 UpdatedBy, GETDATE() UpdatedOn, -1 IsDeleted, 0 SysRowVersion, '' SysRef
+"; } }
+        public override string ToString() {
+            return ToStringUrlParameters().Replace("&","; ").Replace("?","").Replace("=","");
+        }
+        public string ToStringJson(bool withParents = true) {
+            return ToStringUrlParameters(withParents).Replace("&",", ").Replace("?","{").Replace("=","\":\"")+"\"}";
+        }
+        public string ToStringUrlParameters(bool withParents = false) {
+            return
+             "?"
++(EntryID >= 1 ? "EntryID=" + EntryID.ToString() + "&" : "")
++(PollQuestionFK < 1 ? "" : withParents ? "PollQuestionPollQuestionFK=" + PollQuestionPollQuestionFK.ToStringUrlParameters(withParents)+";" : "PollQuestionFK="+PollQuestionFK.ToString()+"&")
++(PollAnswer < 1 ? "PollAnswer=" : "PollAnswer="+PollAnswer.ToString()+"&")
++(CreatedBy == null ? "CreatedBy=" : "CreatedBy="+CreatedBy.ToString()+"&")
++(CreatedOn == null ? "CreatedOn=" : "CreatedOn="+CreatedOn.ToString()+"&")
++(UpdatedBy == null ? "UpdatedBy=" : "UpdatedBy="+UpdatedBy.ToString()+"&")
++(UpdatedOn == null ? "UpdatedOn=" : "UpdatedOn="+UpdatedOn.ToString()+"&")
++"IsDeleted="
++IsDeleted.ToString()
++"&"
++"SysRowVersion="
++SysRowVersion.ToString()
++"&"
++(String.IsNullOrEmpty(SysRef) ? "SysRef=" : "SysRef="+SysRef+"&")
++"&="
+;
+        }
+        public string ToStringUrl() {
+            return
+                ToStringUrlParameters().Replace("?","").Replace("&=", "").Replace("&", "");
+        }
+        public virtual Task<ICollection<PollAnswer>> PollAnswerPollAnswerOptionFKs(string sqlFilter = "") {
+            return SQL.Select<PollAnswer>("SELECT * FROM ufvPollAnswer_X('"+this.EntryID.ToString()+"') "+sqlFilter);
+        }
+[Display(Name = "Current Selection"), NotMapped]
+public int? _CurrentEntryID { get; set; }
+
+[ForeignKey("PollQuestionFK")]
+[InverseProperty("PollAnswerOptionPollQuestionFKs")]
+public virtual PollQuestion PollQuestionPollQuestionFK {
+get {
+    if(PollQuestionFK < 1) return null;
+    return _PollQuestionPollQuestionFK ??
+         (_PollQuestionPollQuestionFK = DTO.PollQuestion_X(df_PollQuestionPollQuestionFK + PollQuestionFK.ToString())[0]); 
+                                            }
+}
+
+        
+public static string ALL(string search="", int pageNo = 1 ,int pageSize = 25) { return
+"SELECT * FROM "+
+SysDataSP+
+"('"+Utils.GetSessionValue(Sessions.UserEntryID)+"','"+Utils.GetSessionValue(Sessions.SessionID)+"','"+Utils.valNull(search)+"',"+pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)+","+pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+}
+        
+public static string RowFirst(int id, string search="") { return
+"SELECT * FROM "+
+SysDataSP+
+"('"+Utils.GetSessionValue(Sessions.UserEntryID)+"','"+Utils.GetSessionValue(Sessions.SessionID)+"','"+Utils.valNull(search)+"',"+id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+}
+
+        
+public static string RowLast(int id, string search="") { return
+"SELECT * FROM "+
+SysDataSP+
+"('"+Utils.GetSessionValue(Sessions.UserEntryID)+"','"+Utils.GetSessionValue(Sessions.SessionID)+"','"+Utils.valNull(search)+"',"+id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+}
+
+        
+public static string RowPrevious(int id, string search="") { return
+"SELECT * FROM "+
+SysDataSP+
+"('"+Utils.GetSessionValue(Sessions.UserEntryID)+"','"+Utils.GetSessionValue(Sessions.SessionID)+"','"+Utils.valNull(search)+"',"+id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+}
+
+        
+public static string RowNext(int id, string search="") { return
+"SELECT * FROM "+
+SysDataSP+
+"('"+Utils.GetSessionValue(Sessions.UserEntryID)+"','"+Utils.GetSessionValue(Sessions.SessionID)+"','"+Utils.valNull(search)+"',"+id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+}
+}
+}
+namespace ErpWeb.Services.Models {
+    using System;
+    using System.Data.SqlClient;
+    using System.Diagnostics;
+    using System.Diagnostics.CodeAnalysis;
+    using System.Collections.Generic;
+    using System.ComponentModel.DataAnnotations;
+    using System.ComponentModel.DataAnnotations.Schema;
+    using System.Data.Entity;
+	using System.Threading.Tasks;
+    using ErpWeb.Services.MyCode;
+    using ErpWeb.Services;
+
+public partial class PollAnswerOption_Search
+{
+[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+private int? _EntryID_1 = default(int?);
+[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+private int? _EntryID_2 = default(int?);
+[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+private int? _PollQuestionFK_1 = default(int?);
+[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+private int? _PollQuestionFK_2 = default(int?);
+[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+private int? _PollAnswer_1 = default(int?);
+[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+private int? _PollAnswer_2 = default(int?);
+
+private string _ModelName = "PollAnswerOption";
+
+
+				public string Search() {
+					return
+"SELECT * FROM "+
+SysDataSP
++"('"+Utils.GetSessionValue(Sessions.UserEntryID)+"','"+Utils.GetSessionValue(Sessions.SessionID)
++(EntryID_1 == null ? "" : ",@EntryID_1="+Utils.valNull(EntryID_1.ToString(), true))
++(EntryID_2 == null ? "" : ",@EntryID_2="+Utils.valNull(EntryID_2.ToString(), true))
++(PollQuestionFK_1 == null ? "" : ",@PollQuestionFK_1="+Utils.valNull(PollQuestionFK_1.ToString(), true))
++(PollQuestionFK_2 == null ? "" : ",@PollQuestionFK_2="+Utils.valNull(PollQuestionFK_2.ToString(), true))
++(PollAnswer_1 == null ? "" : ",@PollAnswer_1="+Utils.valNull(PollAnswer_1.ToString(), true))
++(PollAnswer_2 == null ? "" : ",@PollAnswer_2="+Utils.valNull(PollAnswer_2.ToString(), true));
+				}
+            }
+}

@@ -1,0 +1,240 @@
+using System;
+using System.ComponentModel.DataAnnotations.Schema;
+using System.Diagnostics;
+using System.Diagnostics.CodeAnalysis;
+using System.Globalization;
+using System.Web;
+using ErpWeb.Services.MyCode;
+
+namespace ErpWeb.Services.Models
+{
+	/// <summary>
+	/// Class Generated From [tbPriceCatalog]
+	/// </summary>
+	[Table("tbPriceCatalog", Schema = "dbo")]
+	public partial class PriceCatalog
+	{
+
+		#region private class variables 
+
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private int _EntryID;
+
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private int _CustomerFK;
+
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private int _MerchandiseFK;
+
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private int _QuantityMin;
+
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private int? _QuantityMax;
+
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private int _UnitsOfMeasureFK;
+
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private decimal _PricePerUnitOfMeasure;
+
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private DateTime? _PriceValidFrom;
+
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private DateTime? _PriceValidTo;
+
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private string _Notes;
+
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private int? _CreatedBy;
+
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private DateTime? _CreatedOn;
+
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private int? _UpdatedBy;
+
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private DateTime? _UpdatedOn;
+
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private bool _IsDeleted;
+
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private long _SysRowVersion;
+
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private string _SysRef;
+
+		#endregion
+
+
+		#region Parent
+
+		private Customer _CustomerCustomerFK;
+
+		private InvoiceItem _InvoiceItemMerchandiseFK;
+
+		private UnitsOfMeasure _UnitsOfMeasureUnitsOfMeasureFK;
+
+		#endregion
+
+		private static string _SysDataSP = "tbPriceCatalog";
+
+
+		#region Properties & Navigation
+
+		public string _ModelName { get { return "PriceCatalog"; } }
+		public string _TableName { get { return "tbPriceCatalog"; } }
+		public string _SelectSQL { get { return "spPriceCatalog"; } }
+
+
+		#region ToString
+		/// <summary>
+		/// Returns a [PriceCatalog] class, but as a Url Parameters, that can be pasted into a URL Link
+		/// </summary>
+		/// <returns>Returns a [PriceCatalog] class</returns>
+		public override string ToString()
+		{
+			string val = ToStringUrlParameters();
+			return val.Replace(",", ",\n").Replace("&", "&\n").Replace("/", "/\n");
+		}
+		/// <summary>
+		/// Returns a [PriceCatalog] class, but as a Url Parameters, that can be pasted into a URL Link
+		/// </summary>
+		/// <returns>Returns a [PriceCatalog] class</returns>
+		public string ToStringJson(bool withParents = true)
+		{
+			string val = ToStringUrlParameters(withParents);
+			return val.Replace(",", ",\\n").Replace("&", "&\\n").Replace("/", "/\\n").Replace("'", "\\'").Replace("\"", "\\u0022");
+		}
+		/// <summary>
+		/// Returns a [PriceCatalog] class, but as a Url Parameters, that can be pasted into a URL Link
+		/// </summary>
+		/// <returns>string</returns>
+		public string ToStringUrlParameters(bool withParents = false)
+		{
+			string res = "&";
+			res += EntryID < 1 ? "" : "EntryID=" + EntryID + "&";
+			res += CustomerFK < 1 ? "" : !withParents ? "CustomerFK=" + CustomerFK + "&" : "CustomerFK=" + CustomerCustomerFK.ToStringUrlParameters(withParents) + "&";
+			res += MerchandiseFK < 1 ? "" : !withParents ? "MerchandiseFK=" + MerchandiseFK + "&" : "MerchandiseFK=" + InvoiceItemMerchandiseFK.ToStringUrlParameters(withParents) + "&";
+			res += QuantityMin < 1 ? "" : "QuantityMin=" + QuantityMin + "&";
+			res += QuantityMax == null ? "" : "QuantityMax=" + QuantityMax + "&";
+			res += UnitsOfMeasureFK < 1 ? "" : !withParents ? "UnitsOfMeasureFK=" + UnitsOfMeasureFK + "&" : "UnitsOfMeasureFK=" + UnitsOfMeasureUnitsOfMeasureFK.ToStringUrlParameters(withParents) + "&";
+			res += PricePerUnitOfMeasure < 1 ? "" : "PricePerUnitOfMeasure=" + PricePerUnitOfMeasure + "&";
+			res += PriceValidFrom == null ? "" : "PriceValidFrom=" + PriceValidFrom + "&";
+			res += PriceValidTo == null ? "" : "PriceValidTo=" + PriceValidTo + "&";
+			res += string.IsNullOrEmpty(Notes) ? "" : "Notes=" + Notes + "&";
+			res += CreatedBy == null ? "" : "CreatedBy=" + CreatedBy + "&";
+			res += CreatedOn == null ? "" : "CreatedOn=" + CreatedOn + "&";
+			res += UpdatedBy == null ? "" : "UpdatedBy=" + UpdatedBy + "&";
+			res += UpdatedOn == null ? "" : "UpdatedOn=" + UpdatedOn + "&";
+			res += "IsDeleted=" + IsDeleted + "&";
+			res += "SysRowVersion=" + SysRowVersion + "&";
+			res += string.IsNullOrEmpty(SysRef) ? "" : "SysRef=" + SysRef + "&";
+			res += "&";
+			return res;
+		}
+		public string ToStringUrl()
+		{
+			string val = ToStringUrlParameters();
+			return val.Replace("&", "").Replace("&", "").Replace("&", "");
+		}
+		#endregion
+
+		#region Foreign Keys
+
+		[InverseProperty(@"PriceCatalogCustomerFKs"), ForeignKey(@"CustomerFK")]
+		public virtual Customer CustomerCustomerFK
+		{
+			get
+			{
+				return CustomerFK < 1 ? null : _CustomerCustomerFK = _CustomerCustomerFK ?? DTO.Customer_X("EntryID=" + CustomerFK.ToString())[0];
+			}
+		}
+
+		[InverseProperty(@"PriceCatalogMerchandiseFKs"), ForeignKey(@"MerchandiseFK")]
+		public virtual InvoiceItem InvoiceItemMerchandiseFK
+		{
+			get
+			{
+				return MerchandiseFK < 1 ? null : _InvoiceItemMerchandiseFK = _InvoiceItemMerchandiseFK ?? DTO.InvoiceItem_X("EntryID=" + MerchandiseFK.ToString())[0];
+			}
+		}
+
+		[InverseProperty(@"PriceCatalogUnitsOfMeasureFKs"), ForeignKey(@"UnitsOfMeasureFK")]
+		public virtual UnitsOfMeasure UnitsOfMeasureUnitsOfMeasureFK
+		{
+			get
+			{
+				return UnitsOfMeasureFK < 1 ? null : _UnitsOfMeasureUnitsOfMeasureFK = _UnitsOfMeasureUnitsOfMeasureFK ?? DTO.UnitsOfMeasure_X("EntryID=" + UnitsOfMeasureFK.ToString())[0];
+			}
+		}
+
+		#endregion
+
+		#endregion
+
+
+		#region public Methods
+
+		#region Search & Paging
+
+		/// <summary>
+		/// Search By Name Returns JSon Containing [PriceCatalog]
+		/// </summary>
+		/// <param name="search">Containing: Description or A Part Of Description To Search For On and/or Click Refresh</param>
+		/// <param name="pageNo">Page Numper 1 .. N</param>
+		/// <param name="pageSize">Page Size 1 .. 100, default: 25</param>
+		/// <returns>Returns -> string</returns>
+		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
+		{
+			return "EXEC spSearchAll " + SysDataSP + ", @UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", @SessionID = '" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") + "', @Search=" + MyCode.Utils.valNull(search) + ", @PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + ", @PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
+		}
+		/// <summary>
+		/// Select First Row, Containing With QueryString
+		/// </summary>
+		/// <param name="search">Containing: Description or A Part Of Description To Search For On and/or Click Refresh</param>
+		/// <param name="id">Primary Key</param>
+		/// <returns>Returns string</returns>
+		public static string RowFirst(int id, string search = "")
+		{
+			return "EXEC spSearchAll " + SysDataSP + ", @UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", @SessionID = '" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") + "', @Search=" + MyCode.Utils.valNull(search) + ", @CurrentEntryID=-" + id.ToString(CultureInfo.InvariantCulture);
+		}
+		/// <summary>
+		/// Select Last Row, Containing With QueryString
+		/// </summary>
+		/// <param name="search">Containing: Description or A Part Of Description To Search For On and/or Click Refresh</param>
+		/// <param name="id">Primary Key</param>
+		/// <returns>Returns string</returns>
+		public static string RowLast(int id, string search = "")
+		{
+			return "EXEC spSearchAll " + SysDataSP + ", @UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", @SessionID = '" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") + "', @Search=" + MyCode.Utils.valNull(search) + ", @CurrentEntryID=+" + id.ToString(CultureInfo.InvariantCulture);
+		}
+		/// <summary>
+		/// Select Previous Row, Containing With QueryString
+		/// </summary>
+		/// <param name="search">Containing: Description or A Part Of Description To Search For On and/or Click Refresh</param>
+		/// <param name="id">Primary Key</param>
+		/// <returns>Returns string</returns>
+		public static string RowPrevious(int id, string search = "")
+		{
+			return "EXEC spSearchAll " + SysDataSP + ", @UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", @SessionID = '" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") + "', @Search=" + MyCode.Utils.valNull(search) + ", @CurrentEntryID=-1," + id.ToString(CultureInfo.InvariantCulture);
+		}
+		/// <summary>
+		/// Select Next Row, Containing With QueryString
+		/// </summary>
+		/// <param name="search">Containing: Description or A Part Of Description To Search For On and/or Click Refresh</param>
+		/// <param name="id">Primary Key</param>
+		/// <returns>Returns string</returns>
+		public static string RowNext(int id, string search = "")
+		{
+			return "EXEC spSearchAll " + SysDataSP + ", @UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", @SessionID = '" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") + "', @Search=" + MyCode.Utils.valNull(search) + ", @CurrentEntryID=+1," + id.ToString(CultureInfo.InvariantCulture);
+		}
+		#endregion
+		#endregion
+
+	}
+}

@@ -1,0 +1,35 @@
+using System.Web;
+using Newtonsoft.Json;
+using System.Net.Http;
+using System.Net.Http.Headers;
+using PriraBex.Services.MyCode;
+
+namespace PriraBex.Services.Models
+{
+    public partial class PremiumFeature_Search
+    {
+        string sysDataSP = "";
+        public string SysDataSP
+        { //(optional) defines which stored procedure to use - NOT to be changed in frontend!!!
+            private get { return sysDataSP; }
+            set { sysDataSP = value; }
+        }
+        public PremiumFeature_Search()
+        {
+        }
+        public string Search()
+        {
+            string search = " EXEC " + SysDataSP
+             + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "null")
+             + ", @UserSessionFK = " + Utils.GetSessionValue(Sessions.SessionID, "null")
+             + (!EntryID_1.HasValue ? "" : ", @EntryID_1 ='" + Utils.valNull(EntryID_1.ToString(), true))
+             + (!EntryID_2.HasValue ? "" : ", @EntryID_2 ='" + Utils.valNull(EntryID_2.ToString(), true))
+             + (PremiumFeatureName_1 == null ? "" : ", @PremiumFeatureName_1 ='" + Utils.valNull(PremiumFeatureName_1, false))
+             + (!ExcessOver_1.HasValue ? "" : ", @ExcessOver_1 ='" + Utils.valNull(ExcessOver_1.ToString(), true))
+             + (!ExcessOver_2.HasValue ? "" : ", @ExcessOver_2 ='" + Utils.valNull(ExcessOver_2.ToString(), true))
+             + "";
+            return search;
+        }
+
+    }
+}

@@ -1,0 +1,206 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel.DataAnnotations;
+using System.ComponentModel.DataAnnotations.Schema;
+using System.Globalization;
+using System.Linq;
+using System.Web;
+using System.Threading.Tasks;
+using Newtonsoft.Json;
+using ErpWeb.Services.MyCode;
+using System.Data.SqlClient;
+
+namespace ErpWeb.Services.Models
+{
+    /// <summary>Métodos y propiedades de la instancia</summary>
+    [Table("tbProbateAttachment", Schema = "dbo")]
+    public class ProbateAttachment
+    {
+
+#region PROPERTIES
+
+        public int EntryID { get; set; }
+
+        public int ProbateFK { get; set; }
+
+        public string Filename { get; set; }
+
+        public System.Nullable<int> FileSize { get; set; }
+
+        public string MimeType { get; set; }
+
+        public string Notes { get; set; }
+
+        public System.Nullable<int> AttachmentType { get; set; }
+
+        public System.Nullable<int> CreatedBy { get; set; }
+
+        public System.Nullable<DateTime> CreatedOn { get; set; }
+
+        public System.Nullable<int> UpdatedBy { get; set; }
+
+        public System.Nullable<DateTime> UpdatedOn { get; set; }
+
+        public bool IsDeleted { get; set; }
+
+        public long SysRowVersion { get; set; }
+
+        public string SysRef { get; set; }
+
+        private Probate _probate;
+
+        private ProbateAttachmentType _attachmentType;
+
+        private static string SysDataSP = "";
+
+        [ForeignKey("ProbateFK")]
+        [InverseProperty("ProbateAttachmentProbateFKs")]
+        public virtual Probate ProbateProbateFK
+        {
+            get
+            {
+                if (this.ProbateFK >= 1)
+                {
+                    if (_probate == null)
+                        _probate = DTO.Probate_X("EntryID = " + this.ProbateFK)[0];
+                    return _probate;
+                }
+                else
+                    return null;
+            }
+        }
+
+        [ForeignKey("AttachmentType")]
+        [InverseProperty("ProbateAttachmentAttachmentTypes")]
+        public virtual ProbateAttachmentType ProbateAttachmentTypeAttachmentType
+        {
+            get
+            {
+                if (this.AttachmentType != null)
+                {
+                    if (_attachmentType == null)
+                        _attachmentType = DTO.ProbateAttachmentType_X("EntryID = " + this.AttachmentType)[0];
+                    return _attachmentType;
+                }
+                else
+                    return null;
+            }
+        }
+
+        public string _ModelName { get { return "ProbateAttachment"; } }
+
+        public string _TableName { get { return "tbProbateAttachment"; } }
+
+        public string _SelectSQL { get { return "Select * from " + _TableName; } }
+
+#endregion
+
+#region METHODS
+
+        public override string ToString() { return this.ToStringUrlParameters().Replace("\"","'").Replace("&lt;", "<").Replace("\"", ""); }
+
+        public string ToStringJson(bool withParents = true) { return this.ToStringUrlParameters(withParents).Replace("\"", "'").Replace("&lt;", "<").Replace("&#x2F;", "/").Replace("\\r", "\\\\r").Replace("&amp;", "\\u0026"); }
+
+        public string ToStringUrlParameters(bool withParents = false)
+        {
+             return "{"
+                + (EntryID < 1 ? "" : "\"EntryID\":" + EntryID.ToString() + "")
+                + (ProbateFK < 1 ? "" : (withParents ? ",\"ProbateFK_p\":" + ProbateProbateFK.ToStringUrlParameters(withParents) + "" : ",\"ProbateFK\":" + ProbateFK.ToString() + ""))
+                + (Filename == null || Filename == "" ? "" : ",\"Filename\":\"" + Filename + "\"")
+                + (FileSize == null ? "" : ",\"FileSize\":" + FileSize.ToString() + "")
+                + (MimeType == null || MimeType == "" ? "" : ",\"MimeType\":\"" + MimeType + "\"")
+                + (Notes == null || Notes == "" ? "" : ",\"Notes\":\"" + Notes + "\"")
+                + (AttachmentType == null ? "" : (withParents ? ",\"AttachmentType_p\":" + ProbateAttachmentTypeAttachmentType.ToStringUrlParameters(withParents) + "" : ",\"AttachmentType\":" + AttachmentType.ToString() + ""))
+                + (CreatedBy == null ? "" : ",\"CreatedBy\":" + CreatedBy.ToString() + "")
+                + (CreatedOn == null ? "" : ",\"CreatedOn\":\"" + CreatedOn.ToString() + "\"")
+                + (UpdatedBy == null ? "" : ",\"UpdatedBy\":" + UpdatedBy.ToString() + "")
+                + (UpdatedOn == null ? "" : ",\"UpdatedOn\":\"" + UpdatedOn.ToString() + "\"")
+                + ",\"IsDeleted\":" + IsDeleted
+                + ",\"SysRowVersion\":" + SysRowVersion + ""
+                + (SysRef == null || SysRef == "" ? "" : ",\"SysRef\":\"" + SysRef + "\"")
+                + "}";
+        }
+
+        public string ToStringUrl()
+        {
+            return this.ToStringUrlParameters().Replace("{","").Replace("}","").Replace("\"","");
+        }
+
+        /*(virtual) Lookups go straigth to the database financing the more effitient way to load the relationships */
+
+        public virtual async Task<ICollection<ProbateAssetsBankAccounts>> ProbateAssetsBankAccountsProbateAttachmentFKs(string sqlFilter = "")
+        {
+            return await DTO.ProbateAssetsBankAccounts_X("ProbateAttachmentFK = " + EntryID + (sqlFilter == "" ? "" : " and " + sqlFilter));
+        }
+        public virtual async Task<ICollection<ProbateAssetsBuilding>> ProbateAssetsBuildingProbateAttachmentFKs(string sqlFilter = "")
+        {
+            return await DTO.ProbateAssetsBuilding_X("ProbateAttachmentFK = " + EntryID + (sqlFilter == "" ? "" : " and " + sqlFilter));
+        }
+        public virtual async Task<ICollection<ProbateAssetsDebtors>> ProbateAssetsDebtorsProbateAttachmentFKs(string sqlFilter = "")
+        {
+            return await DTO.ProbateAssetsDebtors_X("ProbateAttachmentFK = " + EntryID + (sqlFilter == "" ? "" : " and " + sqlFilter));
+        }
+        public virtual async Task<ICollection<ProbateAssetsEquipment>> ProbateAssetsEquipmentProbateAttachmentFKs(string sqlFilter = "")
+        {
+            return await DTO.ProbateAssetsEquipment_X("ProbateAttachmentFK = " + EntryID + (sqlFilter == "" ? "" : " and " + sqlFilter));
+        }
+        public virtual async Task<ICollection<ProbateAssetsLand>> ProbateAssetsLandProbateAttachmentFKs(string sqlFilter = "")
+        {
+            return await DTO.ProbateAssetsLand_X("ProbateAttachmentFK = " + EntryID + (sqlFilter == "" ? "" : " and " + sqlFilter));
+        }
+        public virtual async Task<ICollection<ProbateAssetsLifeInsurancePolicy>> ProbateAssetsLifeInsurancePolicyProbateAttachmentFKs(string sqlFilter = "")
+        {
+            return await DTO.ProbateAssetsLifeInsurancePolicy_X("ProbateAttachmentFK = " + EntryID + (sqlFilter == "" ? "" : " and " + sqlFilter));
+        }
+        public virtual async Task<ICollection<ProbateAssetsMovableItems>> ProbateAssetsMovableItemsProbateAttachmentFKs(string sqlFilter = "")
+        {
+            return await DTO.ProbateAssetsMovableItems_X("ProbateAttachmentFK = " + EntryID + (sqlFilter == "" ? "" : " and " + sqlFilter));
+        }
+        public virtual async Task<ICollection<ProbateAssetsShares>> ProbateAssetsSharesProbateAttachmentFKs(string sqlFilter = "")
+        {
+            return await DTO.ProbateAssetsShares_X("ProbateAttachmentFK = " + EntryID + (sqlFilter == "" ? "" : " and " + sqlFilter));
+        }
+        public virtual async Task<ICollection<ProbateAssetsVehicles>> ProbateAssetsVehiclesProbateAttachmentFKs(string sqlFilter = "")
+        {
+            return await DTO.ProbateAssetsVehicles_X("ProbateAttachmentFK = " + EntryID + (sqlFilter == "" ? "" : " and " + sqlFilter));
+        }
+        public virtual async Task<ICollection<ProbateExpenses>> ProbateExpensesProbateAttachmentFKs(string sqlFilter = "")
+        {
+            return await DTO.ProbateExpenses_X("ProbateAttachmentFK = " + EntryID + (sqlFilter == "" ? "" : " and " + sqlFilter));
+        }
+        public virtual async Task<ICollection<ProbateLiabilities>> ProbateLiabilitiesProbateAttachmentFKs(string sqlFilter = "")
+        {
+            return await DTO.ProbateLiabilities_X("ProbateAttachmentFK = " + EntryID + (sqlFilter == "" ? "" : " and " + sqlFilter));
+        }
+        public virtual async Task<ICollection<ProbateNotice>> ProbateNoticeProbateAttachmentFKs(string sqlFilter = "")
+        {
+            return await DTO.ProbateNotice_X("ProbateAttachmentFK = " + EntryID + (sqlFilter == "" ? "" : " and " + sqlFilter));
+        }
+
+#endregion
+
+#region STATIC FUNCTIONS
+
+        public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
+        {
+            return "exec " + SysDataSP
+            + " @FieldName = '" + Utils.GetSessionValue(Sessions.UserEntryID, "0")
+            + "', @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "1")
+            + ", @Search = '" + Utils.valNull(search)
+            + "', @PageNo = " + pageNo.ToString(CultureInfo.InvariantCulture)
+            + ", @PageSize = " + pageSize.ToString(CultureInfo.InvariantCulture)
+            ;
+        }
+
+        public static string RowFirst(int id, string search = "") { return "exec " + SysDataSP + " @FieldName = '" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "1") + ", @Search = '" + Utils.valNull(search) + "', @RowFirst = " + id.ToString(CultureInfo.InvariantCulture); }
+
+        public static string RowLast(int id, string search = "") { return "exec " + SysDataSP + " @FieldName = '" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "1") + ", @Search = '" + Utils.valNull(search) + "', @RowLast = " + id.ToString(CultureInfo.InvariantCulture); }
+
+        public static string RowPrevious(int id, string search = "") { return "exec " + SysDataSP + " @FieldName = '" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "1") + ", @Search = '" + Utils.valNull(search) + "', @RowPrevious = " + id.ToString(CultureInfo.InvariantCulture); }
+
+        public static string RowNext(int id, string search = "") { return "exec " + SysDataSP + " @FieldName = '" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "1") + ", @Search = '" + Utils.valNull(search) + "', @RowNext = " + id.ToString(CultureInfo.InvariantCulture); }
+
+        #endregion
+
+    }
+}

@@ -1,0 +1,106 @@
+namespace ErpWeb.Services.Models
+{
+    //IMPORTS
+    using System;
+    using System.Data.SqlClient;
+    using System.ComponentModel.DataAnnotations;
+    using System.ComponentModel.DataAnnotations.Schema;
+    using System.Diagnostics;
+    using System.Globalization;
+    using ErpWeb.Services.MyCode;
+
+	//TABLE ATTRIBUTES
+	[Table("tbProbateExpensesDistribution", Schema = "dbo")]
+	public partial class ProbateExpensesDistribution
+    {
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)] private int _EntryID;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)] private int _ProbateExpensesFK;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)] private int _ProbateRelativesFK;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)] private decimal _AmountDue;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)] private int? _CreatedBy;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)] private DateTime? _CreatedOn;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)] private int? _UpdatedBy;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)] private DateTime? _UpdatedOn;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)] private bool _IsDeleted;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)] private long _SysRowVersion;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)] private string _SysRef;
+
+        //LOOKUP ATTRIBUTES
+		private ProbateExpenses _ProbateExpensesFKFK;
+		private ProbateRelatives _ProbateRelativesFKFK;
+
+		public ProbateExpensesDistribution() { }
+
+        //BACKEND
+		private static string _SysDataSP = "_Data એ_ProbateExpensesDistribution";
+		public  string _ModelName => "ProbateExpensesDistribution";
+		public  string _TableName => "tbProbateExpensesDistribution";
+		public  string _SelectSQL => "Select1_ProbateExpensesDistribution";
+
+        //TO STRING OVERRIDES
+        public override string ToString() => ToStringUrlParameters().Replace("&", "").Replace("?", "").Replace("File.", "");
+        public string ToStringJson(bool withParents = true) => ToStringUrlParameters(withParents).Replace("&", "").Replace("?", "").Replace("\r\n", "\\r\\n").Replace("\"","'").Replace("File.{","{");
+
+		public string ToStringUrlParameters(bool withParents = false) => "?"
+           + "EntryID=" + (EntryID < 1 ? "" : EntryID.ToString() + "&")
+           + (ProbateExpensesFK < 1 ? "" : withParents ? "ProbateExpensesFK=ProbateExpensesProbateExpensesFK.{" + ProbateExpensesProbateExpensesFK.ToStringUrlParameters(withParents) + "}" : "ProbateExpensesFK=" + ProbateExpensesFK.ToString() + "&")
+           + (ProbateRelativesFK < 1 ? "" : withParents ? "ProbateRelativesFK=ProbateRelativesProbateRelativesFK.{" + ProbateRelativesProbateRelativesFK.ToStringUrlParameters(withParents) + "}" : "ProbateRelativesFK=" + ProbateRelativesFK.ToString() + "&")
+           + "AmountDue=" + (AmountDue < 1M ? "" : AmountDue.ToString() + "&")
+           + "CreatedBy=" + (CreatedBy == null ? "" : CreatedBy.ToString() + "&")
+           + "CreatedOn=" + (CreatedOn == null ? "" : CreatedOn.ToString() + "&")
+           + "UpdatedBy=" + (UpdatedBy == null ? "" : UpdatedBy.ToString() + "&")
+           + "UpdatedOn=" + (UpdatedOn == null ? "" : UpdatedOn.ToString() + "&")
+           + "IsDeleted=" + IsDeleted.ToString() + "&"
+           + "SysRowVersion=" + SysRowVersion.ToString() + "&"
+           + "SysRef=" + (string.IsNullOrEmpty(SysRef) ? "" : SysRef + "&")
+           + "";
+
+        public string ToStringUrl() => ToStringUrlParameters().Replace("?", "").Replace("File.", "").Replace("&", "");
+
+        //LOOKUPS
+		[InverseProperty("ProbateExpensesDistributionProbateExpensesFKs")]
+		[ForeignKey("ProbateExpensesFK")]
+		public virtual ProbateExpenses ProbateExpensesProbateExpensesFK { get { if (ProbateExpensesFK < 1) return null; return _ProbateExpensesFKFK ?? (_ProbateExpensesFKFK = DTO.ProbateExpenses_X("Where EntryID=" + ProbateExpensesFK.ToString())[0]); } }
+		[InverseProperty("ProbateExpensesDistributionProbateRelativesFKs")]
+		[ForeignKey("ProbateRelativesFK")]
+		public virtual ProbateRelatives ProbateRelativesProbateRelativesFK { get { if (ProbateRelativesFK < 1) return null; return _ProbateRelativesFKFK ?? (_ProbateRelativesFKFK = DTO.ProbateRelatives_X("Where EntryID=" + ProbateRelativesFK.ToString())[0]); } }
+
+		public static string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
+
+        //DATA ROW METHODS
+		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) => "Exec " + SysDataSP + "_Select '" + Utils.GetSessionValue(Sessions.UserEntryID) + "','" + Utils.GetSessionValue(Sessions.SessionID) + "', '" + Utils.valNull(search) + "'," + pageNo.ToString(CultureInfo.InvariantCulture) + "," + pageSize.ToString(CultureInfo.InvariantCulture);
+		public static string RowFirst(int id, string search = "") => "Exec " + SysDataSP + "_Constraint_Select '" + Utils.GetSessionValue(Sessions.UserEntryID) + "','" + Utils.GetSessionValue(Sessions.SessionID) + "', '" + Utils.valNull(search) + "'," + "@EntrySelector=1," + id.ToString(CultureInfo.InvariantCulture);
+		public static string RowLast(int id, string search = "") => "Exec " + SysDataSP + "_Constraint_Select '" + Utils.GetSessionValue(Sessions.UserEntryID) + "','" + Utils.GetSessionValue(Sessions.SessionID) + "', '" + Utils.valNull(search) + "'," + "@EntrySelector=-1," + id.ToString(CultureInfo.InvariantCulture);
+		public static string RowPrevious(int id, string search = "") => "Exec " + SysDataSP + "_Constraint_Select '" + Utils.GetSessionValue(Sessions.UserEntryID) + "','" + Utils.GetSessionValue(Sessions.SessionID) + "', '" + Utils.valNull(search) + "'," + "@EntrySelector=-2," + id.ToString(CultureInfo.InvariantCulture);
+		public static string RowNext(int id, string search = "") => "Exec " + SysDataSP + "_Constraint_Select '" + Utils.GetSessionValue(Sessions.UserEntryID) + "','" + Utils.GetSessionValue(Sessions.SessionID) + "', '" + Utils.valNull(search) + "'," + "@EntrySelector=2," + id.ToString(CultureInfo.InvariantCulture);
+	}
+
+	//SEARCH
+	public partial class ProbateExpensesDistribution_Search
+	{
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)] private int? _EntryID_1;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)] private int? _ProbateExpensesFK_1;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)] private int? _ProbateRelativesFK_1;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)] private decimal? _AmountDue_1;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)] private int? _EntryID_2;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)] private int? _ProbateExpensesFK_2;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)] private int? _ProbateRelativesFK_2;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)] private decimal? _AmountDue_2;
+		private string _SysDataSP = "_Data એ_ProbateExpensesDistribution";
+		public ProbateExpensesDistribution_Search() {}
+		public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
+		public string Search()
+		{
+			string generatedSQL = "Exec " + SysDataSP + "_Select '" + Utils.GetSessionValue(Sessions.UserEntryID) + "','" + Utils.GetSessionValue(Sessions.SessionID)
+			+ (EntryID_1 == null ? "" : " AND EntryID>=" + Utils.valNull(EntryID_1.ToString(), true))
+			+ (EntryID_2 == null ? "" : " AND EntryID<=" + Utils.valNull(EntryID_2.ToString(), true))
+			+ (ProbateExpensesFK_1 == null ? "" : " AND ProbateExpensesFK>=" + Utils.valNull(ProbateExpensesFK_1.ToString(), true))
+			+ (ProbateExpensesFK_2 == null ? "" : " AND ProbateExpensesFK<=" + Utils.valNull(ProbateExpensesFK_2.ToString(), true))
+			+ (ProbateRelativesFK_1 == null ? "" : " AND ProbateRelativesFK>=" + Utils.valNull(ProbateRelativesFK_1.ToString(), true))
+			+ (ProbateRelativesFK_2 == null ? "" : " AND ProbateRelativesFK<=" + Utils.valNull(ProbateRelativesFK_2.ToString(), true))
+			+ (AmountDue_1 == null ? "" : " AND AmountDue>=" + Utils.valNull(AmountDue_1.ToString(), true))
+			+ (AmountDue_2 == null ? "" : " AND AmountDue<=" + Utils.valNull(AmountDue_2.ToString(), true));
+			return generatedSQL;
+		}
+	}
+}

@@ -1,0 +1,406 @@
+namespace ErpWeb.Services.Models {
+	using ErpWeb.Services.MyCode;
+	using System.Web;
+	using System.Web.Mvc;
+
+	using System;
+	using System.Collections.Generic;
+	using System.Threading.Tasks;
+	using System.ComponentModel.DataAnnotations;
+	using System.ComponentModel.DataAnnotations.Schema;
+
+	using System.Data.Common;
+
+	using System.Net.Http;
+	using System.Globalization;
+	using System.Data.SqlClient;
+	
+using MyApp = ErpWeb.Services;
+
+	[System.ComponentModel.DataAnnotations.Schema.Table("tbProcessingAction", Schema = "dbo")]
+	public class ProcessingAction
+	{
+		#region Properties
+
+		[System.ComponentModel.DataAnnotations.Schema.DatabaseGenerated(System.ComponentModel.DataAnnotations.Schema.DatabaseGeneratedOption.Identity)]
+		[System.ComponentModel.DataAnnotations.Display(Name = "Id")]
+		[System.ComponentModel.DataAnnotations.Key]
+		[System.ComponentModel.DataAnnotations.RegularExpression("^\\d+$", ErrorMessage="Please enter only numbers")]
+		public int EntryID {
+			get { return _EntryID; } 
+			set { _EntryID = value; }
+		}
+		
+
+		[System.ComponentModel.DataAnnotations.Display(Name = "Processing Action Name")]
+		[System.ComponentModel.DataAnnotations.Required]
+		[System.ComponentModel.DataAnnotations.MaxLength(150)]
+		public string ProcessingActionName {
+			get { return _ProcessingActionName; } 
+			set { _ProcessingActionName = value; }
+		}
+		
+
+		[System.ComponentModel.DataAnnotations.Display(Name = "Created By")]
+		[System.ComponentModel.DataAnnotations.RegularExpression("^\\d+$", ErrorMessage="Please enter only numbers")]
+		public int? CreatedBy {
+			get { return _CreatedBy; } 
+			set { _CreatedBy = value; }
+		}
+		
+
+		[System.ComponentModel.DataAnnotations.Display(Name = "Created On")]
+		[System.ComponentModel.DataAnnotations.DisplayFormat(DataFormatString="{0:dd-MMM-yyyy}", ApplyFormatInEditMode=true)]
+		[System.ComponentModel.DataAnnotations.DataType(System.ComponentModel.DataAnnotations.DataType.Date)]
+		public DateTime? CreatedOn {
+			get { return _CreatedOn; } 
+			set { _CreatedOn = value; }
+		}
+		
+
+		[System.ComponentModel.DataAnnotations.Display(Name = "Updated By")]
+		[System.ComponentModel.DataAnnotations.RegularExpression("^\\d+$", ErrorMessage="Please enter only numbers")]
+		public int? UpdatedBy {
+			get { return _UpdatedBy; } 
+			set { _UpdatedBy = value; }
+		}
+		
+
+		[System.ComponentModel.DataAnnotations.Display(Name = "Updated On")]
+		[System.ComponentModel.DataAnnotations.DisplayFormat(DataFormatString="{0:dd-MMM-yyyy}", ApplyFormatInEditMode=true)]
+		[System.ComponentModel.DataAnnotations.DataType(System.ComponentModel.DataAnnotations.DataType.Date)]
+		public DateTime? UpdatedOn {
+			get { return _UpdatedOn; } 
+			set { _UpdatedOn = value; }
+		}
+		
+
+		[System.ComponentModel.DataAnnotations.Display(Name = "Deleted?")]
+		[System.ComponentModel.DataAnnotations.Required]
+		public bool IsDeleted {
+			get { return _IsDeleted; } 
+			set { _IsDeleted = value; }
+		}
+		
+
+		[System.Web.Mvc.HiddenInput]
+		[System.ComponentModel.DataAnnotations.Display(Name = "Sys Row Version")]
+		public long SysRowVersion {
+			get { return _SysRowVersion; } 
+			set { _SysRowVersion = value; }
+		}
+		
+		#endregion
+
+		#region Variables
+		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+		private int _EntryID;
+		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+		private string _ProcessingActionName;
+		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+		private int? _CreatedBy;
+		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+		private DateTime? _CreatedOn;
+		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+		private int? _UpdatedBy;
+		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+		private DateTime? _UpdatedOn;
+		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+		private bool _IsDeleted;
+		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+		private long _SysRowVersion;
+		#endregion
+
+
+		#region Rest Methods
+		public string _ModelName => "ProcessingAction";
+		public string _TableName => "tbProcessingAction";
+		public string _SelectSQL =>  "SELECT EntryID, ProcessingActionName, CreatedBy, CreatedOn, UpdatedBy, UpdatedOn, IsDeleted, SysRowVersion FROM tbProcessingAction";
+
+		
+
+		public override string ToString() {
+			return ToStringUrlParameters().Replace("\"", "'").Replace("{", "").Replace("}", "");
+		}
+
+		public string ToStringJson(bool withParents = true) {
+			var str = ToStringUrlParameters(withParents).Replace("\"", "'").Replace("{", "").Replace(":null", ":'null'").Replace(",", "~~").Replace(":", "`");
+			return str;
+		}
+
+		public string ToStringUrlParameters(bool withParents = false) {
+			return "{" +
+				((EntryID >= 1) ? ("\"" + nameof(EntryID) + "\": " + EntryID.ToString() + ", ") : "") +
+
+				((string.IsNullOrEmpty(ProcessingActionName)) ? "" : ("\"" + nameof(ProcessingActionName) + "\": \"" + ProcessingActionName + "\", ")) +
+				((!CreatedBy.HasValue) ? "" : ("\"" + nameof(CreatedBy) + "\": " + CreatedBy.ToString() + ", ")) +
+				((!CreatedOn.HasValue) ? "" : ("\"" + nameof(CreatedOn) + "\": \"" + CreatedOn.ToString() + "\", ")) +
+				((!UpdatedBy.HasValue) ? "" : ("\"" + nameof(UpdatedBy) + "\": " + UpdatedBy.ToString() + ", ")) +
+				((!UpdatedOn.HasValue) ? "" : ("\"" + nameof(UpdatedOn) + "\": \"" + UpdatedOn.ToString() + "\", ")) +
+				"\"" + nameof(IsDeleted) + "\": " + IsDeleted.ToString() + ", " +
+				"\"" + nameof(SysRowVersion) + "\": " + SysRowVersion.ToString() + "" +
+				"}";
+		}
+
+		public string ToStringUrl() {
+			return ToStringUrlParameters().Replace("\"", "").Replace("{", "").Replace("}", "");
+		}
+
+		
+		#endregion Rest Methods
+
+		#region Children
+		
+		public async virtual Task<ICollection<AdmissionApplicationProcessingAction>> AdmissionApplicationProcessingActionProcessingActionFKs(string sqlFilter = "")
+		{
+			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and")) sqlFilter = " AND " + sqlFilter;
+			return await DTO.AdmissionApplicationProcessingAction(" WHERE ProcessingActionFK = " + this.EntryID + sqlFilter);
+		}
+		
+		public async virtual Task<ICollection<ApplicationProcessingAction>> ApplicationProcessingActionProcessingActionFKs(string sqlFilter = "")
+		{
+			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and")) sqlFilter = " AND " + sqlFilter;
+			return await DTO.ApplicationProcessingAction(" WHERE ProcessingActionFK = " + this.EntryID + sqlFilter);
+		}
+		
+		public async virtual Task<ICollection<BailRequestProcessingAction>> BailRequestProcessingActionProcessingActionFKs(string sqlFilter = "")
+		{
+			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and")) sqlFilter = " AND " + sqlFilter;
+			return await DTO.BailRequestProcessingAction(" WHERE ProcessingActionFK = " + this.EntryID + sqlFilter);
+		}
+		
+		public async virtual Task<ICollection<BiometricFaceProcessingAction>> BiometricFaceProcessingActionProcessingActionFKs(string sqlFilter = "")
+		{
+			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and")) sqlFilter = " AND " + sqlFilter;
+			return await DTO.BiometricFaceProcessingAction(" WHERE ProcessingActionFK = " + this.EntryID + sqlFilter);
+		}
+		
+		public async virtual Task<ICollection<BiometricFingerProcessingAction>> BiometricFingerProcessingActionProcessingActionFKs(string sqlFilter = "")
+		{
+			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and")) sqlFilter = " AND " + sqlFilter;
+			return await DTO.BiometricFingerProcessingAction(" WHERE ProcessingActionFK = " + this.EntryID + sqlFilter);
+		}
+		
+		public async virtual Task<ICollection<BiometricIrisProcessingAction>> BiometricIrisProcessingActionProcessingActionFKs(string sqlFilter = "")
+		{
+			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and")) sqlFilter = " AND " + sqlFilter;
+			return await DTO.BiometricIrisProcessingAction(" WHERE ProcessingActionFK = " + this.EntryID + sqlFilter);
+		}
+		
+		public async virtual Task<ICollection<DataChangeRequestProcessingAction>> DataChangeRequestProcessingActionProcessingActionFKs(string sqlFilter = "")
+		{
+			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and")) sqlFilter = " AND " + sqlFilter;
+			return await DTO.DataChangeRequestProcessingAction(" WHERE ProcessingActionFK = " + this.EntryID + sqlFilter);
+		}
+		
+		public async virtual Task<ICollection<DetentionRequestProcessingAction>> DetentionRequestProcessingActionProcessingActionFKs(string sqlFilter = "")
+		{
+			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and")) sqlFilter = " AND " + sqlFilter;
+			return await DTO.DetentionRequestProcessingAction(" WHERE ProcessingActionFK = " + this.EntryID + sqlFilter);
+		}
+		
+		public async virtual Task<ICollection<DrivingLicenseAppnProcessingAction>> DrivingLicenseAppnProcessingActionProcessingActionFKs(string sqlFilter = "")
+		{
+			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and")) sqlFilter = " AND " + sqlFilter;
+			return await DTO.DrivingLicenseAppnProcessingAction(" WHERE ProcessingActionFK = " + this.EntryID + sqlFilter);
+		}
+		
+		public async virtual Task<ICollection<EmployeePromotionsProcessingAction>> EmployeePromotionsProcessingActionProcessingActionFKs(string sqlFilter = "")
+		{
+			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and")) sqlFilter = " AND " + sqlFilter;
+			return await DTO.EmployeePromotionsProcessingAction(" WHERE ProcessingActionFK = " + this.EntryID + sqlFilter);
+		}
+		
+		public async virtual Task<ICollection<EmployeeTerminatedProcessingAction>> EmployeeTerminatedProcessingActionProcessingActionFKs(string sqlFilter = "")
+		{
+			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and")) sqlFilter = " AND " + sqlFilter;
+			return await DTO.EmployeeTerminatedProcessingAction(" WHERE ProcessingActionFK = " + this.EntryID + sqlFilter);
+		}
+		
+		public async virtual Task<ICollection<TalviniaApplicationProcessingAction>> TalviniaApplicationProcessingActionProcessingActionFKs(string sqlFilter = "")
+		{
+			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and")) sqlFilter = " AND " + sqlFilter;
+			return await DTO.TalviniaApplicationProcessingAction(" WHERE ProcessingActionFK = " + this.EntryID + sqlFilter);
+		}
+		
+		public async virtual Task<ICollection<InvoiceProcessingAction>> InvoiceProcessingActionProcessingActionFKs(string sqlFilter = "")
+		{
+			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and")) sqlFilter = " AND " + sqlFilter;
+			return await DTO.InvoiceProcessingAction(" WHERE ProcessingActionFK = " + this.EntryID + sqlFilter);
+		}
+		
+		public async virtual Task<ICollection<InvoiceRequestProcessingAction>> InvoiceRequestProcessingActionProcessingActionFKs(string sqlFilter = "")
+		{
+			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and")) sqlFilter = " AND " + sqlFilter;
+			return await DTO.InvoiceRequestProcessingAction(" WHERE ProcessingActionFK = " + this.EntryID + sqlFilter);
+		}
+		
+		public async virtual Task<ICollection<InvoiceRequestQuotesProcessingAction>> InvoiceRequestQuotesProcessingActionProcessingActionFKs(string sqlFilter = "")
+		{
+			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and")) sqlFilter = " AND " + sqlFilter;
+			return await DTO.InvoiceRequestQuotesProcessingAction(" WHERE ProcessingActionFK = " + this.EntryID + sqlFilter);
+		}
+		
+		public async virtual Task<ICollection<LeaveScheduleProcessingAction>> LeaveScheduleProcessingActionProcessingActionFKs(string sqlFilter = "")
+		{
+			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and")) sqlFilter = " AND " + sqlFilter;
+			return await DTO.LeaveScheduleProcessingAction(" WHERE ProcessingActionFK = " + this.EntryID + sqlFilter);
+		}
+		
+		public async virtual Task<ICollection<LicenseApplicationProcessingAction>> LicenseApplicationProcessingActionProcessingActionFKs(string sqlFilter = "")
+		{
+			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and")) sqlFilter = " AND " + sqlFilter;
+			return await DTO.LicenseApplicationProcessingAction(" WHERE ProcessingActionFK = " + this.EntryID + sqlFilter);
+		}
+		
+		public async virtual Task<ICollection<OverTimeProcessingAction>> OverTimeProcessingActionProcessingActionFKs(string sqlFilter = "")
+		{
+			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and")) sqlFilter = " AND " + sqlFilter;
+			return await DTO.OverTimeProcessingAction(" WHERE ProcessingActionFK = " + this.EntryID + sqlFilter);
+		}
+		
+		public async virtual Task<ICollection<PayRollProcessProcessingAction>> PayRollProcessProcessingActionProcessingActionFKs(string sqlFilter = "")
+		{
+			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and")) sqlFilter = " AND " + sqlFilter;
+			return await DTO.PayRollProcessProcessingAction(" WHERE ProcessingActionFK = " + this.EntryID + sqlFilter);
+		}
+		
+		public async virtual Task<ICollection<PlotEncumberanceProcessingAction>> PlotEncumberanceProcessingActionProcessingActionFKs(string sqlFilter = "")
+		{
+			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and")) sqlFilter = " AND " + sqlFilter;
+			return await DTO.PlotEncumberanceProcessingAction(" WHERE ProcessingActionFK = " + this.EntryID + sqlFilter);
+		}
+		
+		public async virtual Task<ICollection<PlotOwnerShipChangeProcessingAction>> PlotOwnerShipChangeProcessingActionProcessingActionFKs(string sqlFilter = "")
+		{
+			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and")) sqlFilter = " AND " + sqlFilter;
+			return await DTO.PlotOwnerShipChangeProcessingAction(" WHERE ProcessingActionFK = " + this.EntryID + sqlFilter);
+		}
+		
+		public async virtual Task<ICollection<PlotOwnerShipProcessingAction>> PlotOwnerShipProcessingActionProcessingActionFKs(string sqlFilter = "")
+		{
+			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and")) sqlFilter = " AND " + sqlFilter;
+			return await DTO.PlotOwnerShipProcessingAction(" WHERE ProcessingActionFK = " + this.EntryID + sqlFilter);
+		}
+		
+		public async virtual Task<ICollection<PropertyOwnershipChangeProcessingAction>> PropertyOwnershipChangeProcessingActionProcessingActionFKs(string sqlFilter = "")
+		{
+			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and")) sqlFilter = " AND " + sqlFilter;
+			return await DTO.PropertyOwnershipChangeProcessingAction(" WHERE ProcessingActionFK = " + this.EntryID + sqlFilter);
+		}
+		
+		public async virtual Task<ICollection<PublicEventPermitProcessingAction>> PublicEventPermitProcessingActionProcessingActionFKs(string sqlFilter = "")
+		{
+			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and")) sqlFilter = " AND " + sqlFilter;
+			return await DTO.PublicEventPermitProcessingAction(" WHERE ProcessingActionFK = " + this.EntryID + sqlFilter);
+		}
+		
+		public async virtual Task<ICollection<ReversalRequestProcessingAction>> ReversalRequestProcessingActionProcessingActionFKs(string sqlFilter = "")
+		{
+			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and")) sqlFilter = " AND " + sqlFilter;
+			return await DTO.ReversalRequestProcessingAction(" WHERE ProcessingActionFK = " + this.EntryID + sqlFilter);
+		}
+		
+		public async virtual Task<ICollection<SearchWarrantProcessingAction>> SearchWarrantProcessingActionProcessingActionFKs(string sqlFilter = "")
+		{
+			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and")) sqlFilter = " AND " + sqlFilter;
+			return await DTO.SearchWarrantProcessingAction(" WHERE ProcessingActionFK = " + this.EntryID + sqlFilter);
+		}
+		
+		public async virtual Task<ICollection<StaffLoanRequestProcessingAction>> StaffLoanRequestProcessingActionProcessingActionFKs(string sqlFilter = "")
+		{
+			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and")) sqlFilter = " AND " + sqlFilter;
+			return await DTO.StaffLoanRequestProcessingAction(" WHERE ProcessingActionFK = " + this.EntryID + sqlFilter);
+		}
+		
+		public async virtual Task<ICollection<TaxAuditProcessingAction>> TaxAuditProcessingActionProcessingActionFKs(string sqlFilter = "")
+		{
+			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and")) sqlFilter = " AND " + sqlFilter;
+			return await DTO.TaxAuditProcessingAction(" WHERE ProcessingActionFK = " + this.EntryID + sqlFilter);
+		}
+		
+		public async virtual Task<ICollection<TaxClearanceProcessingAction>> TaxClearanceProcessingActionProcessingActionFKs(string sqlFilter = "")
+		{
+			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and")) sqlFilter = " AND " + sqlFilter;
+			return await DTO.TaxClearanceProcessingAction(" WHERE ProcessingActionFK = " + this.EntryID + sqlFilter);
+		}
+		
+		public async virtual Task<ICollection<TaxFilingProcessingAction>> TaxFilingProcessingActionProcessingActionFKs(string sqlFilter = "")
+		{
+			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and")) sqlFilter = " AND " + sqlFilter;
+			return await DTO.TaxFilingProcessingAction(" WHERE ProcessingActionFK = " + this.EntryID + sqlFilter);
+		}
+		
+		public async virtual Task<ICollection<TaxRegistrationProcessingAction>> TaxRegistrationProcessingActionProcessingActionFKs(string sqlFilter = "")
+		{
+			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and")) sqlFilter = " AND " + sqlFilter;
+			return await DTO.TaxRegistrationProcessingAction(" WHERE ProcessingActionFK = " + this.EntryID + sqlFilter);
+		}
+		
+		public async virtual Task<ICollection<TitleDocValidationAppnProcessingAction>> TitleDocValidationAppnProcessingActionProcessingActionFKs(string sqlFilter = "")
+		{
+			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and")) sqlFilter = " AND " + sqlFilter;
+			return await DTO.TitleDocValidationAppnProcessingAction(" WHERE ProcessingActionFK = " + this.EntryID + sqlFilter);
+		}
+		
+		public async virtual Task<ICollection<VacancyProcessingAction>> VacancyProcessingActionProcessingActionFKs(string sqlFilter = "")
+		{
+			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and")) sqlFilter = " AND " + sqlFilter;
+			return await DTO.VacancyProcessingAction(" WHERE ProcessingActionFK = " + this.EntryID + sqlFilter);
+		}
+		
+		public async virtual Task<ICollection<VehicleOwnershipChangeProcessingAction>> VehicleOwnershipChangeProcessingActionProcessingActionFKs(string sqlFilter = "")
+		{
+			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and")) sqlFilter = " AND " + sqlFilter;
+			return await DTO.VehicleOwnershipChangeProcessingAction(" WHERE ProcessingActionFK = " + this.EntryID + sqlFilter);
+		}
+		
+		public async virtual Task<ICollection<VehiclePlateNumberAppnProcessingAction>> VehiclePlateNumberAppnProcessingActionProcessingActionFKs(string sqlFilter = "")
+		{
+			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and")) sqlFilter = " AND " + sqlFilter;
+			return await DTO.VehiclePlateNumberAppnProcessingAction(" WHERE ProcessingActionFK = " + this.EntryID + sqlFilter);
+		}
+		
+		public async virtual Task<ICollection<VesselNameAppnProcessingAction>> VesselNameAppnProcessingActionProcessingActionFKs(string sqlFilter = "")
+		{
+			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and")) sqlFilter = " AND " + sqlFilter;
+			return await DTO.VesselNameAppnProcessingAction(" WHERE ProcessingActionFK = " + this.EntryID + sqlFilter);
+		}
+		
+		public async virtual Task<ICollection<VesselOwnershipAppnProcessingAction>> VesselOwnershipAppnProcessingActionProcessingActionFKs(string sqlFilter = "")
+		{
+			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and")) sqlFilter = " AND " + sqlFilter;
+			return await DTO.VesselOwnershipAppnProcessingAction(" WHERE ProcessingActionFK = " + this.EntryID + sqlFilter);
+		}
+		
+		public async virtual Task<ICollection<VesselRegisterAppnProcessingAction>> VesselRegisterAppnProcessingActionProcessingActionFKs(string sqlFilter = "")
+		{
+			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and")) sqlFilter = " AND " + sqlFilter;
+			return await DTO.VesselRegisterAppnProcessingAction(" WHERE ProcessingActionFK = " + this.EntryID + sqlFilter);
+		}
+		
+		#endregion Children
+
+			
+		private static string _SysDataSP = "stp_SysData";
+		public static string SysDataSP {
+			private get { return _SysDataSP; }
+			set { _SysDataSP = value; }
+		}
+		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) {
+			return "EXEC " + _SysDataSP + " 'ProcessingAction', @UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID)+ ", @LangID = " + MyCode.Utils.valNull(search) + ", @pageNo = " + pageNo.ToString(CultureInfo.InvariantCulture) + ", @pageSize = " + pageSize.ToString(CultureInfo.InvariantCulture);
+		}
+		public static string RowFirst(int id, string search = "") {
+			return "EXEC " + _SysDataSP + " 'ProcessingAction', @UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID)+ ", @LangID = " + MyCode.Utils.valNull(search) + ", @RowFilter = " + id.ToString(CultureInfo.InvariantCulture);
+		}
+		public static string RowLast(int id, string search = "") {
+			return "EXEC " + _SysDataSP + " 'ProcessingAction', @UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID)+ ", @LangID = " + MyCode.Utils.valNull(search) + ", @RowFilterReverse = " + id.ToString(CultureInfo.InvariantCulture);
+		}
+		public static string RowPrevious(int id, string search = "") {
+			return "EXEC " + _SysDataSP + " 'ProcessingAction', @UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID)+ ", @LangID = " + MyCode.Utils.valNull(search) + ", @RowPrevious = " + id.ToString(CultureInfo.InvariantCulture);
+		}
+		public static string RowNext(int id, string search = "") {
+			return "EXEC " + _SysDataSP + " 'ProcessingAction', @UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID)+ ", @LangID = " + MyCode.Utils.valNull(search) + ", @RowNext = " + id.ToString(CultureInfo.InvariantCulture);
+		}
+	}
+}

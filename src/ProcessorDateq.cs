@@ -1,0 +1,184 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel.DataAnnotations;
+using System.ComponentModel.DataAnnotations.Schema;
+using System.Globalization;
+using System.Threading.Tasks;
+using ErpWeb.Services.MyCode;
+
+namespace ErpWeb.Services.Models
+{
+    [Table("tbProcessorDateq", Schema = "dbo")]
+    public partial class ProcessorDateq
+    {
+
+        #region Declarations
+
+        Noncorporate _NoncorporateProcessorFK;
+        DateRequestq _DateRequestqDateRequestqFK;
+        QueueLocation _QueueLocationQueueLocationFK;
+
+        #endregion
+
+        #region Basic
+
+        public ProcessorDateq()
+        {
+
+        }
+
+        static string _SysDataSP = "[dbo].[syrProcessorDateqEntryID]";
+
+        public string _ModelName
+        {
+            get { return "ProcessorDateq"; }
+        }
+
+        public string _TableName
+        {
+            get { return "tbProcessorDateq"; }
+        }
+
+        public string _SelectSQL
+        {
+            get { return "dbo.fnProcessorDateq(-1)"; }
+        }
+
+        public override string ToString()
+        {
+            return ToStringUrlParameters().Replace("\"", "\\\"").Replace("§", "$").Replace("'", "");
+        }
+
+        public string ToStringJson(bool withParents = true)
+        {
+            return ToStringUrlParameters(withParents).Replace("\"", "\\\"").Replace("§", "$").Replace("{", "{{").Replace("}", "}}").Replace("\r\n", "");
+        }
+
+        public string ToStringUrlParameters(bool withParents = false)
+        {
+            return "" + "?"
+            + (EntryID < 1 ? "" : "&EntryID=" + EntryID.ToString() + "")
+            + (ProcessorFK < 1 ? ""
+            : withParents
+                ? "&_NoncorporateProcessorFK=" + NoncorporateProcessorFK.ToStringUrlParameters(withParents) + ""
+                : "&ProcessorFK=" + ProcessorFK.ToString() + "")
+            + (DateRequestqFK < 1 ? ""
+            : withParents
+                ? "&_DateRequestqDateRequestqFK=" + DateRequestqDateRequestqFK.ToStringUrlParameters(withParents) + ""
+                : "&DateRequestqFK=" + DateRequestqFK.ToString() + "")
+            + (QueueLocationFK < 1 ? ""
+            : withParents
+                ? "&_QueueLocationQueueLocationFK=" + QueueLocationQueueLocationFK.ToStringUrlParameters(withParents) + ""
+                : "&QueueLocationFK=" + QueueLocationFK.ToString() + "")
+            + (CreatedBy == null ? "&CreatedBy=" : "&CreatedBy=" + CreatedBy.ToString() + "")
+            + (CreatedOn == null ? "&CreatedOn=" : "&CreatedOn=" + CreatedOn.ToString() + "")
+            + (UpdatedBy == null ? "&UpdatedBy=" : "&UpdatedBy=" + UpdatedBy.ToString() + "")
+            + (UpdatedOn == null ? "&UpdatedOn=" : "&UpdatedOn=" + UpdatedOn.ToString() + "")
+            + "&IsDeleted=" + IsDeleted.ToString() + "&SysRowVersion=" + SysRowVersion.ToString() + ""
+            + (string.IsNullOrEmpty(SysRef) ? "&SysRef=" : "&SysRef=" +  SysRef + "") + ""
+            + "";
+        }
+
+        public string ToStringUrl()
+        {
+            return ToStringUrlParameters().Replace("?", "").Replace("&SysRef=", "").Replace("&", "");
+        }
+
+        #endregion
+
+        #region Parents
+
+        [ForeignKey(("ProcessorFK"))]
+        [InverseProperty("ProcessorDateqProcessorFKs")]
+        public virtual Noncorporate NoncorporateProcessorFK {
+            get
+            {
+                return ProcessorFK < 1 ? null
+                       : _NoncorporateProcessorFK ?? (_NoncorporateProcessorFK = DTO.Noncorporate_X("EntryID = " + ProcessorFK.ToString() + "")[0]);
+            }
+        }
+
+        [ForeignKey(("DateRequestqFK"))]
+        [InverseProperty("ProcessorDateqDateRequestqFKs")]
+        public virtual DateRequestq DateRequestqDateRequestqFK {
+            get
+            {
+                return DateRequestqFK < 1 ? null
+                       : _DateRequestqDateRequestqFK ?? (_DateRequestqDateRequestqFK = DTO.DateRequestq_X("EntryID = " + DateRequestqFK.ToString() + "")[0]);
+            }
+        }
+
+        [ForeignKey(("QueueLocationFK"))]
+        [InverseProperty("ProcessorDateqQueueLocationFKs")]
+        public virtual QueueLocation QueueLocationQueueLocationFK {
+            get
+            {
+                return QueueLocationFK < 1 ? null
+                       : _QueueLocationQueueLocationFK ?? (_QueueLocationQueueLocationFK = DTO.QueueLocation_X("EntryID = " + QueueLocationFK.ToString() + "")[0]);
+            }
+        }
+
+        #endregion
+
+        #region Children
+
+        public virtual async Task<ICollection<Customerq>> CustomerqDateRequestedFKs(string sqlFilter = "")
+        {
+            return await MyCode.Sql.RunAsync<Customerq>("SELECT * FROM dbo.fnCustomerq(" + EntryID + ") " + sqlFilter + "");
+        }
+
+        public virtual async Task<ICollection<Customerq>> CustomerqDateConfirmedFKs(string sqlFilter = "")
+        {
+            return await MyCode.Sql.RunAsync<Customerq>("SELECT * FROM dbo.fnCustomerq(" + EntryID + ") " + sqlFilter + "");
+        }
+
+        #endregion
+
+        #region SYS REPORTS
+
+        public static string SysDataSP
+        {
+            private get { return _SysDataSP; }
+            set { _SysDataSP = value; }
+        }
+
+        public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
+        {
+            return "SELECT * FROM " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "0") 
+                + ", " + Utils.GetSessionValue(Sessions.SessionID, "0") + ", " + "" + Utils.valNull(search) 
+                + ", @PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) 
+                + ", @PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
+        }
+
+        public static string RowFirst(int id, string search = "")
+        {
+            return "SELECT * FROM " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "0") 
+                + ", " + Utils.GetSessionValue(Sessions.SessionID, "0") + ", " + "" + Utils.valNull(search) 
+                + ", @RowFirst=" + id.ToString(CultureInfo.InvariantCulture);
+        }
+
+        public static string RowLast(int id, string search = "")
+        {
+            return "SELECT * FROM " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "0") 
+                + ", " + Utils.GetSessionValue(Sessions.SessionID, "0") + ", " + "" + Utils.valNull(search) 
+                + ", @RowLast=" + id.ToString(CultureInfo.InvariantCulture);
+        }
+
+        public static string RowPrevious(int id, string search = "")
+        {
+            return "SELECT * FROM " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "0") 
+                + ", " + Utils.GetSessionValue(Sessions.SessionID, "0") + ", " + "" + Utils.valNull(search) 
+                + ", @RowPrevious=" + id.ToString(CultureInfo.InvariantCulture);
+        }
+
+        public static string RowNext(int id, string search = "")
+        {
+            return "SELECT * FROM " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "0") 
+                + ", " + Utils.GetSessionValue(Sessions.SessionID, "0") + ", " + "" + Utils.valNull(search) 
+                + ", @RowNext=" + id.ToString(CultureInfo.InvariantCulture);
+        }
+
+        #endregion
+
+    }
+}

@@ -1,0 +1,333 @@
+using System;
+using System.Collections.Generic;
+using System.Web;
+using System.Threading.Tasks;
+using System.ComponentModel.DataAnnotations.Schema;
+using ErpWeb.Services.Models;
+using ErpWeb.Services.MyCode;
+namespace ErpWeb.Services.Models
+{
+    [Table("tbProject", Schema = "dbo")]
+    public partial class Project
+    {
+        //// <summary>
+        //// start default properties
+        //// </summary>
+
+		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+		int _EntryID; 
+		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+		string _ProjectName; 
+		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+		int? _ParentFK; 
+		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+		DateTime? _TargetStartDate; 
+		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+		DateTime? _TargetCompletionDate; 
+		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+		DateTime? _ActualStartDate; 
+		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+		DateTime? _ActualCompletionDate; 
+		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+		int _TeamLeadFK; 
+		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+		string _Notes; 
+		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+		int? _CreatedBy; 
+		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+		DateTime? _CreatedOn; 
+		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+		int? _UpdatedBy; 
+		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+		DateTime? _UpdatedOn; 
+		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+		bool _IsDeleted; 
+		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+		long _SysRowVersion; 
+		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+		string _SysRef; 
+		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+		int? _Client; 
+		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+		int? _DepartmentFK; 
+		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+		int? _BillingFrequencyFK; 
+		
+
+        Project _ProjectParentFK;
+
+		Noncorporate _NoncorporateTeamLeadFK ;
+
+		Customer _CustomerClient ;
+
+		Department _DepartmentDepartmentFK ;
+
+		Frequency _FrequencyBillingFrequencyFK ;
+
+		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+		string _Search;
+
+        static string _IdentityName = "ProjectID";
+
+		public string _ModelName { get { return "Project"; } }
+        public string _TableName { get { return "tbProject"; } }
+        public string _SelectSQL { get { return "SysDataSP"; } }
+
+
+/////// end default properties
+
+         public override string ToString()
+        {
+            return ToStringUrlParameters().Replace("?","").Replace("&","||").Replace("&","");
+        }
+
+        /// <summary>
+        /// use to clean reformat then load ToStringRoute Parameters again to the controller
+        /// </summary>
+        /// <param name="withParents">include the parent records</param>
+        public string ToStringJson(bool withParents = true)
+        {
+            return ToStringUrlParameters(withParents)
+                .Replace(
+                    "?", "").Replace(   "&", "||").Replace(
+                    "=", "~").Replace(   "'" ,"`" ).Replace(
+                    "\"","`" );
+        }
+        /// <summary>
+        /// url parameter string of all columns, optionally with the parent records
+        /// </summary>
+        public string ToStringUrlParameters(bool withParents = false)
+        {
+            return "?"
+                                                     + (EntryID < 1 ? "" : "EntryID=" + EntryID.ToString() + "&")
+                                                                                                              + (string.IsNullOrEmpty(ProjectName) ? "ProjectName=&" : "ProjectName=" + ProjectName + "&")
+                                                                                     + (ParentFK == null ? "" : withParents ? "ProjectParentFK=" + ProjectParentFK.ToStringUrlParameters(withParents) + ";" : "ParentFK=" + ParentFK.ToString() + "&")
+                                          + (TargetStartDate == null ? "TargetStartDate=&" : "TargetStartDate=" + TargetStartDate.ToString() + "&")
+                           + (TargetCompletionDate == null ? "TargetCompletionDate=&" : "TargetCompletionDate=" + TargetCompletionDate.ToString() + "&")
+                        + (ActualStartDate == null ? "ActualStartDate=&" : "ActualStartDate=" + ActualStartDate.ToString() + "&")
+                     + (ActualCompletionDate == null ? "ActualCompletionDate=&" : "ActualCompletionDate=" + ActualCompletionDate.ToString() + "&")
+                                  + (TeamLeadFK < 1 ? "" : withParents ? "NoncorporateTeamLeadFK=" + NoncorporateTeamLeadFK.ToStringUrlParameters(withParents) + ";" : "TeamLeadFK=" + TeamLeadFK.ToString() + "&")
+                                                                         + (string.IsNullOrEmpty(Notes) ? "Notes=" : "Notes=" + Notes + "&")
+                                                                     + (CreatedBy == null ? "CreatedBy=" : "CreatedBy=" + CreatedBy.ToString() + "&")
+                                                                      + (CreatedOn == null ? "CreatedOn=" : "CreatedOn=" + CreatedOn.ToString() + "&")
+                                                                     + (UpdatedBy == null ? "UpdatedBy=" : "UpdatedBy=" + UpdatedBy.ToString() + "&")
+                                                                      + (UpdatedOn == null ? "UpdatedOn=" : "UpdatedOn=" + UpdatedOn.ToString() + "&")
+                                                                                                                    + "IsDeleted=" + IsDeleted + "&"
+                                                                                     + "SysRowVersion=" + SysRowVersion.ToString() + "&"
+                                                                                  + (string.IsNullOrEmpty(SysRef) ? "SysRef=" : "SysRef=" + SysRef + "&")
+                                                   + (Client == null ? "" : withParents ? "CustomerClient=" + CustomerClient.ToStringUrlParameters(withParents) + ";" : "Client=" + Client.ToString() + "&")
+                                         + (DepartmentFK == null ? "" : withParents ? "DepartmentDepartmentFK=" + DepartmentDepartmentFK.ToStringUrlParameters(withParents) + ";" : "DepartmentFK=" + DepartmentFK.ToString() + "&")
+                  + (BillingFrequencyFK == null ? "" : withParents ? "FrequencyBillingFrequencyFK=" + FrequencyBillingFrequencyFK.ToStringUrlParameters(withParents) + ";" : "BillingFrequencyFK=" + BillingFrequencyFK.ToString() + "&")
+                                                    + "Search=";
+        }
+
+        /// <summary>
+        /// string for url for next page selection, exl w/ ?
+        /// </summary>
+        public string ToStringUrl()
+        {
+
+          return  ToStringUrlParameters().Replace("?", "").Replace("Search=", "").Replace("&", "");
+        }
+
+        #region __Child Table Methods__
+		
+		/// <summary>
+        /// Auto Generated Foreign Key Child,  all tbCorrespondence where FK is Project and not tbCorrespondence
+        /// </summary>
+
+       public  async virtual Task<ICollection<Correspondence>> CorrespondenceProjectFKs(string sqlFilter = "")
+        {
+            return await Correspondence.Correspondence_X(sqlFilter: "" 
+                + " ProjectFK  = " + this.EntryID      +sqlFilter);
+        }
+        /// <summary>
+        /// Auto Generated Foreign Key Child,  all tbProject where FK is Parent and not tbProject
+        /// </summary>
+
+       public  async virtual Task<ICollection<Project>> ProjectParentFKs(string sqlFilter = "")
+        {
+            return await Project_X(sqlFilter: "" 
+                + " ParentFK  = " + this.EntryID      +sqlFilter);
+        }
+        /// <summary>
+        /// Auto Generated Foreign Key Child,  all tbProjectBilling where FK is Project and not tbProjectBilling
+        /// </summary>
+
+       public  async virtual Task<ICollection<ProjectBilling>> ProjectBillingProjectFKs(string sqlFilter = "")
+        {
+            return await ProjectBilling.ProjectBilling_X(sqlFilter: "" 
+                + " ProjectFK  = " + this.EntryID      +sqlFilter);
+        }
+        /// <summary>
+        /// Auto Generated Foreign Key Child,  all tbProjectPhase where FK is Project and not tbProjectPhase
+        /// </summary>
+
+       public  async virtual Task<ICollection<ProjectPhase>> ProjectPhaseProjectFKs(string sqlFilter = "")
+        {
+            return await ProjectPhase.ProjectPhase_X(sqlFilter: "" 
+                + " ProjectFK  = " + this.EntryID      +sqlFilter);
+        }
+        /// <summary>
+        /// Auto Generated Foreign Key Child,  all tbProjectReportCC where FK is Project and not tbProjectReportCC
+        /// </summary>
+
+       public  async virtual Task<ICollection<ProjectReportCC>> ProjectReportCCProjectFKs(string sqlFilter = "")
+        {
+            return await ProjectReportCC.ProjectReportCC_X(sqlFilter: "" 
+                + " ProjectFK  = " + this.EntryID      +sqlFilter);
+        }
+        /// <summary>
+        /// Auto Generated Foreign Key Child,  all tbProjectStaffing where FK is Project and not tbProjectStaffing
+        /// </summary>
+
+       public  async virtual Task<ICollection<ProjectStaffing>> ProjectStaffingProjectFKs(string sqlFilter = "")
+        {
+            return await ProjectStaffing.ProjectStaffing_X(sqlFilter: "" 
+                + " ProjectFK  = " + this.EntryID      +sqlFilter);
+        }
+        /// <summary>
+        /// Auto Generated Foreign Key Child,  all tbStaffReportIssues where FK is Affected and not tbStaffReportIssues
+        /// </summary>
+
+       public  async virtual Task<ICollection<StaffReportIssues>> StaffReportIssuesProjectAffectedFKs(string sqlFilter = "")
+        {
+            return await StaffReportIssues.StaffReportIssues_X(sqlFilter: "" 
+                + " ProjectAffected  = " + this.EntryID      +sqlFilter);
+        }
+		
+        #endregion
+
+
+        #region __Parent Methods__
+		
+        /// <summary>
+        /// Auto Generated Foreign Key Parent joining tbProject where PK is Parent
+        /// </summary>
+        [System.ComponentModel.DataAnnotations.Schema.InverseProperty("ProjectParentFKs")]
+        [System.ComponentModel.DataAnnotations.Schema.ForeignKey("ParentFK")]
+        public virtual Project ProjectParentFK
+        {
+            get
+            {
+                  if (ParentFK == null)
+                        return null;
+                   return _ProjectParentFK ?? (_ProjectParentFK = DTO.Project_X("  EntryID =" + ParentFK.ToString())[0]);
+            }
+        }
+		/// <summary>
+        /// Auto Generated Foreign Key Parent joining tbNoncorporate where PK is TeamLead
+        /// </summary>
+		[System.ComponentModel.DataAnnotations.Schema.InverseProperty("ProjectTeamLeadFKs")]
+        [System.ComponentModel.DataAnnotations.Schema.ForeignKey("TeamLeadFK")]
+        public virtual Noncorporate NoncorporateTeamLeadFK
+        {
+            get
+            {
+                  if (TeamLeadFK < 1)
+                        return null;
+                   return _NoncorporateTeamLeadFK ?? (_NoncorporateTeamLeadFK = DTO.Noncorporate_X("  EntryID =" + TeamLeadFK.ToString())[0]);
+            }
+        }
+		/// <summary>
+        /// Auto Generated Foreign Key Parent joining tbCustomer where PK is Client
+        /// </summary>
+		[System.ComponentModel.DataAnnotations.Schema.InverseProperty("ProjectClients")]
+        [System.ComponentModel.DataAnnotations.Schema.ForeignKey("Client")]
+        public virtual Customer CustomerClient
+        {
+            get
+            {
+                  if (Client == null)
+                        return null;
+                   return _CustomerClient ?? (_CustomerClient = DTO.Customer_X("  EntryID =" + Client.ToString())[0]);
+            }
+        }
+		/// <summary>
+        /// Auto Generated Foreign Key Parent joining tbDepartment where PK is DepartmentFK
+        /// </summary>
+		[System.ComponentModel.DataAnnotations.Schema.InverseProperty("ProjectDepartmentFKs")]
+        [System.ComponentModel.DataAnnotations.Schema.ForeignKey("DepartmentFK")]
+        public virtual Department DepartmentDepartmentFK
+        {
+            get
+            {
+                  if (DepartmentFK == null)
+                        return null;
+                   return _DepartmentDepartmentFK ?? (_DepartmentDepartmentFK = DTO.Department_X("  EntryID =" + DepartmentFK.ToString())[0]);
+            }
+        }
+		/// <summary>
+        /// Auto Generated Foreign Key Parent joining tbFrequency where PK is BillingFrequency
+        /// </summary>
+		[System.ComponentModel.DataAnnotations.Schema.InverseProperty("ProjectBillingFrequencyFKs")]
+        [System.ComponentModel.DataAnnotations.Schema.ForeignKey("BillingFrequencyFK")]
+        public virtual Frequency FrequencyBillingFrequencyFK
+        {
+            get
+            {
+                  if (BillingFrequencyFK == null)
+                        return null;
+                   return _FrequencyBillingFrequencyFK ?? (_FrequencyBillingFrequencyFK = DTO.Frequency_X("  EntryID =" + BillingFrequencyFK.ToString())[0]);
+            }
+        }
+		
+        #endregion
+
+        #region __PK  ALL(Customcolumns)__
+
+         /// <summary>
+         /// Returns a Sql Filter string of parameter delimited by comma: SysDataSP, UserEntryID, SessionID, Search, pageNo, pageSize 
+         /// </summary>
+         /// <returns>string Sql Filter string of parameter delimited by comma</returns>
+         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
+        {
+            return   SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID,"0") +" "+ Utils.GetSessionValue(Sessions.SessionID,"0") +" "+ Utils.valNull(search) +","+ pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) +","+ pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+        }
+        #endregion
+
+        #region __PK  RowFirst__
+        
+        /// <summary>
+        /// Returns a Sql Filter string of parameter delimited by comma: SysDataSP, UserEntryID, SessionID, Search, EntryID 
+        /// </summary>
+        public static string RowFirst(int id, string search = "")
+        {
+            return   SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID,"0") +" "+ Utils.GetSessionValue(Sessions.SessionID,"0") +" "+ Utils.valNull(search) +","+ id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+        }
+        #endregion
+
+        #region __PK  RowLast__
+
+        /// <summary>
+        /// Returns a Sql Filter string of parameter delimited by comma: SysDataSP, UserEntryID, SessionID, Search, EntryID 
+        /// </summary>
+        public static string RowLast(int id, string search = "")
+        {
+            return   SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID,"0") +" "+ Utils.GetSessionValue(Sessions.SessionID,"0") +" "+ Utils.valNull(search) +","+ id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+        }
+        #endregion
+
+        #region __PK  RowPrevious__
+
+        /// <summary>
+        /// Returns a Sql Filter string of parameter delimited by comma: SysDataSP, UserEntryID, SessionID, Search, EntryID 
+        /// </summary>
+        public static string RowPrevious(int id, string search = "")
+        {
+            return   SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID,"0") +" "+ Utils.GetSessionValue(Sessions.SessionID,"0") +" "+ Utils.valNull(search) +","+ id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+        }
+        #endregion
+
+        #region __PK  RowNext__
+         
+        /// <summary>
+        /// Returns a Sql Filter string of parameter delimited by comma: SysDataSP, UserEntryID, SessionID, Search, EntryID 
+        /// </summary>
+        public static string RowNext(int id, string search = "")
+        {
+            return   SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID,"0") +" "+ Utils.GetSessionValue(Sessions.SessionID,"0") +" "+ Utils.valNull(search) +","+ id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+        }
+        #endregion
+    }
+}

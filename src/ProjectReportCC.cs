@@ -1,0 +1,150 @@
+using System;
+using System.Web;
+using System.ComponentModel.DataAnnotations;
+using System.ComponentModel.DataAnnotations.Schema;
+
+
+namespace ErpWeb.Services.Models
+{
+    [Table("tbProjectReportCC", Schema = "dbo")]
+    public  class ProjectReportCC 
+    {
+        public int EntryID { get; set; }
+        public int ProjectFK { get; set; }
+        public int ReportingFrequencyFK { get; set; }
+        public int ReportTo { get; set; }
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
+        public bool IsDeleted { get; set; }
+        public long SysRowVersion { get; set; }
+        public string SysRef { get; set; }
+
+        private static string SysDataSP = "tbProjectReportCC_Search";
+
+        public string _ModelName
+        {
+            get {  return "ProjectReportCC"; }
+        }
+
+        public string _TableName
+        {
+            get { return "tbProjectReportCC"; }
+        }
+
+
+        public string _SelectSQL
+        {
+            get { return "EXEC tbProjectReportCC_Select "; }
+        }
+
+        public override string ToString()
+        {
+            return this.ToStringUrlParameters(false)
+                .Replace("{", "").Replace("}", "")
+                .Replace("\"", "")
+                ;
+        }
+
+        public string ToStringJson(bool withParents = true)
+        {
+            return this.ToStringUrlParameters(withParents)
+                .Replace("{", "").Replace("}", "")
+                .Replace("'", "!!")
+                .Replace(@"\n", "<br />")
+                .Replace(System.Environment.NewLine, "");
+        }
+
+        public string ToStringUrlParameters(bool withParents = false)
+        {
+            return "{"
+                + (EntryID < 1 ? "" : @"""EntryID"":" + this.EntryID +@",")
+                + (ProjectFK < 1 ? "" : 
+                      (withParents ? @"""ProjectProjectFK"":" + this.ProjectProjectFK.ToStringUrlParameters(withParents) + @"," :
+                                     @"""ProjectFK"":" + this.ProjectFK +@",")
+                  )
+                + (ReportingFrequencyFK < 1 ? "" :
+                      (withParents ? @"""FrequencyReportingFrequencyFK"":" + this.FrequencyReportingFrequencyFK.ToStringUrlParameters(withParents) + @"," :
+                                     @"""ReportingFrequencyFK"":" + this.ReportingFrequencyFK +@",")
+                  )
+                + (ReportTo < 1 ? "" : 
+                      (withParents ? @"""NoncorporateReportTo"":" + this.NoncorporateReportTo.ToStringUrlParameters(withParents) + @"," :
+                                     @"""ReportTo"":" + this.ReportTo +@",")
+                  )
+                + ("" + (!CreatedBy.HasValue ? @"""CreatedBy"":null" : @"""CreatedBy"":" + this.CreatedBy + @",")
+                )
+                +("" + (!CreatedOn.HasValue ? @"""CreatedOn"":null" : @"""CreatedOn"":" + this.CreatedOn + @",")
+                )
+                + ("" + (!UpdatedBy.HasValue ? @"""UpdatedBy"":null" : @"""UpdatedBy"":" + this.UpdatedBy + @",")
+                )
+                + ("" + (!UpdatedOn.HasValue ? @"""UpdatedOn"":null" : @"""UpdatedOn"":" + this.UpdatedOn + @",")
+                )
+                + @"""IsDeleted"":" + this.IsDeleted.ToString() + @","
+                + @"""SysRowVersion"":" + this.SysRowVersion.ToString() + @","
+                + (string.IsNullOrEmpty(this.SysRef) ? @"""SysRef"":""""" : @"""SysRef"":""" + this.SysRef + @"""")
+          + "}"
+              ;
+        }
+
+        public string ToStringUrl()
+        {
+            return this.ToStringUrlParameters(false)
+                .Replace("{", "").Replace("}", "")
+                .Replace(",", "");
+        }
+
+        [InverseProperty("ProjectReportCCProjectFKs")]
+        [ForeignKey("ProjectFK")]
+        public virtual Project ProjectProjectFK {
+            get => ProjectFK >= 1  ? _ProjectProjectFK = _ProjectProjectFK ?? DTO.Project_X("EntryID=" + ProjectFK)[0] : null;
+        }
+        private Project _ProjectProjectFK = null;
+                
+        [ForeignKey("ReportingFrequencyFK")]
+        [InverseProperty("ProjectReportCCReportingFrequencyFKs")]
+        public virtual Frequency FrequencyReportingFrequencyFK {
+            get => ReportingFrequencyFK >= 1  ? _FrequencyReportingFrequencyFK = _FrequencyReportingFrequencyFK ?? DTO.Frequency_X("EntryID=" + ReportingFrequencyFK)[0] : null;
+        }
+        private Frequency _FrequencyReportingFrequencyFK = null;
+                
+        [ForeignKey("ReportTo")]
+        [InverseProperty("ProjectReportCCReportTos")]
+        public virtual Noncorporate NoncorporateReportTo {
+            get => ReportTo >= 1  ? _NoncorporateReportTo = _NoncorporateReportTo ?? DTO.Noncorporate_X("EntryID=" + ReportTo)[0] : null;
+        }
+        private Noncorporate _NoncorporateReportTo = null;
+                
+        public static string ALL(string search = "", int pageNo = 1, int pageSize = 25 )
+        {
+                return @"EXEC "+ SysDataSP + @" sp_Search N'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)+@"', N'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + @"'"
+                                + @", N'" + ErpWeb.Services.MyCode.Utils.valNull(search) + @"'"
+                                + @", " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + @""
+                                + @", " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+        }
+        public static string RowFirst(int id, string search = "")
+        {
+            return @"EXEC "+ SysDataSP + @" sp_Search N'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)+@"', N'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + @"'"
+                                + @", N'" + ErpWeb.Services.MyCode.Utils.valNull(search) + @"'"
+                                + @", 1, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+        }
+        public static string RowLast(int id, string search = "")
+        {
+                return @"EXEC "+ SysDataSP + @" sp_Search N'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)+@"', N'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + @"'"
+                                + @", N'" + ErpWeb.Services.MyCode.Utils.valNull(search) + @"'"
+                                + @", 3, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+        }
+        public static string RowPrevious(int id, string search = "")
+        {
+                return @"EXEC "+ SysDataSP + @" sp_Search N'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)+@"', N'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + @"'"
+                                + @", N'" + ErpWeb.Services.MyCode.Utils.valNull(search) + @"'"
+                                + @", 4, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+        }
+        public static string RowNext(int id, string search = "")
+        {
+                return @"EXEC "+ SysDataSP + @" sp_Search N'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)+@"', N'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + @"'"
+                                + @", N'" + ErpWeb.Services.MyCode.Utils.valNull(search) + @"'"
+                                + @", 5, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+        }
+    }
+}

@@ -1,0 +1,165 @@
+namespace ErpWeb.Services.Models {
+    using System;
+    using System.ComponentModel.DataAnnotations;
+    using System.ComponentModel.DataAnnotations.Schema;
+    using static ErpWeb.Services.MyCode.Utils;
+
+    [Table("tbPropertyInsurancePayments", Schema = "dbo")]
+    public class PropertyInsurancePayments {
+        [DatabaseGenerated(DatabaseGeneratedOption.Identity)]
+        [Display(Name = "Id")]
+        [Key()]
+        [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
+        public System.Int32 EntryID { get; set; }
+        [Required()]
+        [Display(Name = "Property Insurance")]
+        [ForeignKey(nameof(PropertyInsurancePropertyInsuranceFK))]
+        [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
+        public System.Int32 PropertyInsuranceFK { get; set; }
+        [Required()]
+        [Display(Name = "Trans Date")]
+        [DataType(DataType.Date)]
+        [DisplayFormat(ApplyFormatInEditMode = true, DataFormatString = "{0:dd-MMM-yyyy}")]
+        public System.DateTime TransDate { get; set; }
+        [Display(Name = "Value Date")]
+        [DataType(DataType.Date)]
+        [DisplayFormat(ApplyFormatInEditMode = true, DataFormatString = "{0:dd-MMM-yyyy}")]
+        public Nullable<System.DateTime> ValueDate { get; set; }
+        [Required()]
+        [Display(Name = "Bank Account")]
+        [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
+        public System.Int32 BankAccountFK { get; set; }
+        [Required()]
+        [Display(Name = "Amount")]
+        [DataType(DataType.Currency)]
+        [DisplayFormat(ApplyFormatInEditMode = true, DataFormatString = "{0:0.00}")]
+        public System.Decimal Amount { get; set; }
+        [Required()]
+        [MaxLength(50)]
+        [Display(Name = "Payment Ref")]
+        public string PaymentRef { get; set; }
+        [Display(Name = "Receipt Ref")]
+        [MaxLength(50)]
+        public string ReceiptRef { get; set; }
+        [Display(Name = "Currency")]
+        [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
+        public Nullable<System.Int32> CurrencyFK { get; set; }
+        [Display(Name = "Paid By")]
+        [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
+        public Nullable<System.Int32> PaidBy { get; set; }
+        [Display(Name = "Created By")]
+        [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
+        public Nullable<System.Int32> CreatedBy { get; set; }
+        [Display(Name = "Created On")]
+        [DataType(DataType.Date)]
+        [DisplayFormat(ApplyFormatInEditMode = true, DataFormatString = "{0:dd-MMM-yyyy}")]
+        public Nullable<System.DateTime> CreatedOn { get; set; }
+        [Display(Name = "Updated By")]
+        [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
+        public Nullable<System.Int32> UpdatedBy { get; set; }
+        [Display(Name = "Updated On")]
+        [DataType(DataType.Date)]
+        [DisplayFormat(ApplyFormatInEditMode = true, DataFormatString = "{0:dd-MMM-yyyy}")]
+        public Nullable<System.DateTime> UpdatedOn { get; set; }
+        [Required()]
+        [Display(Name = "Deleted?")]
+        public System.Boolean IsDeleted { get; set; }
+        [Display(Name = "Sys Row Version")]
+        [System.Web.Mvc.HiddenInput]
+        public System.Int64 SysRowVersion { get; set; }
+        [Display(Name = "Sys Ref")]
+        [MaxLength(150)]
+        public string SysRef { get; set; }
+
+        private static string _SysDataSP = ERPSystemSP_GenerativeData;
+        public static string SysDataSP { private get => _SysDataSP; set => _SysDataSP = value; }
+        private static string SqlText(string value) => $"{valNull(value)}".Replace("'", "''");
+        public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
+            => "exec " + SysDataSP + " "
+                + GetSessionValue(Sessions.UserEntryID, "-1") + ","
+                + GetSessionValue(Sessions.SessionID, "-1") + ","
+                + $"'{nameof(PropertyInsurancePayments)}','',"
+                + $"'{SqlText(search)}',"
+                + $"{pageNo},"
+                + $"{pageSize}";
+        public static string RowFirst(int id, string search = "")
+            => "exec " + SysDataSP + " "
+                + GetSessionValue(Sessions.UserEntryID, "-1") + ","
+                + GetSessionValue(Sessions.SessionID, "-1") + ","
+                + $"'{nameof(PropertyInsurancePayments)}','',"
+                + $"'{SqlText(search)}',"
+                + $"-1,"
+                + $"{id}";
+        public static string RowLast(int id, string search = "")
+            => "exec " + SysDataSP + " "
+                + GetSessionValue(Sessions.UserEntryID, "-1") + ","
+                + GetSessionValue(Sessions.SessionID, "-1") + ","
+                + $"'{nameof(PropertyInsurancePayments)}','',"
+                + $"'{SqlText(search)}',"
+                + $"-2,"
+                + $"{id}";
+        public static string RowPrevious(int id, string search = "")
+            => "exec " + SysDataSP + " "
+                + GetSessionValue(Sessions.UserEntryID, "-1") + ","
+                + GetSessionValue(Sessions.SessionID, "-1") + ","
+                + $"'{nameof(PropertyInsurancePayments)}','',"
+                + $"'{SqlText(search)}',"
+                + $"-3,"
+                + $"{id}";
+        public static string RowNext(int id, string search = "")
+            => "exec " + SysDataSP + " "
+                + GetSessionValue(Sessions.UserEntryID, "-1") + ","
+                + GetSessionValue(Sessions.SessionID, "-1") + ","
+                + $"'{nameof(PropertyInsurancePayments)}','',"
+                + $"'{SqlText(search)}',"
+                + $"-4,"
+                + $"{id}";
+
+        private PropertyInsurance _PropertyInsurancePropertyInsuranceFK;
+        [InverseProperty(nameof(PropertyInsurance.PropertyInsurancePaymentsPropertyInsuranceFKs))]
+        [ForeignKey(nameof(PropertyInsuranceFK))]
+        public virtual PropertyInsurance PropertyInsurancePropertyInsuranceFK {
+            get {
+                if (_PropertyInsurancePropertyInsuranceFK is null)
+                    _PropertyInsurancePropertyInsuranceFK = DTO.PropertyInsurance(ERPSystemSP_GenerativeData + " '-1','-1',-1,EntryID=" + PropertyInsuranceFK).Result[0];
+                return _PropertyInsurancePropertyInsuranceFK;
+            }
+        }
+
+        private BankAccount _BankAccountBankAccountFK;
+        [InverseProperty(nameof(BankAccount.PropertyInsurancePaymentsBankAccountFKs))]
+        [ForeignKey(nameof(BankAccountFK))]
+        public virtual BankAccount BankAccountBankAccountFK {
+            get {
+                if (_BankAccountBankAccountFK is null)
+                    _BankAccountBankAccountFK = DTO.BankAccount(ERPSystemSP_GenerativeData + " '-1','-1',-1,EntryID=" + BankAccountFK).Result[0];
+                return _BankAccountBankAccountFK;
+            }
+        }
+
+        private Currency _CurrencyCurrencyFK;
+        [InverseProperty(nameof(Currency.PropertyInsurancePaymentsCurrencyFKs))]
+        [ForeignKey(nameof(CurrencyFK))]
+        public virtual Currency CurrencyCurrencyFK {
+            get {
+                if (_CurrencyCurrencyFK is null)
+                    _CurrencyCurrencyFK = DTO.Currency(ERPSystemSP_GenerativeData + " '-1','-1',-1,EntryID=" + CurrencyFK).Result[0];
+                return _CurrencyCurrencyFK;
+            }
+        }
+
+        private Customer _CustomerPaidBy;
+        [InverseProperty(nameof(Customer.PropertyInsurancePaymentsPaidBys))]
+        [ForeignKey(nameof(PaidBy))]
+        public virtual Customer CustomerPaidBy {
+            get {
+                if (_CustomerPaidBy is null)
+                    _CustomerPaidBy = DTO.Customer(ERPSystemSP_GenerativeData + " '-1','-1',-1,EntryID=" + PaidBy).Result[0];
+                return _CustomerPaidBy;
+            }
+        }
+
+
+    }
+
+}

@@ -1,0 +1,74 @@
+#pragma warning restore 1591
+
+using System.Collections.Generic;
+using System.ComponentModel.DataAnnotations.Schema;
+using System.Threading.Tasks;
+
+namespace ErpWeb.Services.Models {
+
+	[Table("tbPropertyOwnershipChangeAttachmentType", Schema = "dbo")]
+	public partial class PropertyOwnershipChangeAttachmentType  {
+
+		public PropertyOwnershipChangeAttachmentType() {
+		}
+
+
+
+		public string _ModelName {
+			get { return "PropertyOwnershipChangeAttachmentType"; }
+		}
+
+		public string _TableName {
+			get { return "tbPropertyOwnershipChangeAttachmentType"; }
+		}
+
+		public string _SelectSQL {
+			get { return "SELECT * FROM tbPropertyOwnershipChangeAttachmentType"; }
+		}
+
+
+
+		/*** ToString(0) - JSON Variables ***/
+		public override string ToString() {
+			return ToStringUrlParameters().Replace("'null'","null").Replace("'',", "null,").Replace("&", "");
+		}
+		public string ToStringJson(bool withParents = true) {
+			return ToStringUrlParameters(withParents).Replace("'null'", "null")
+			.Replace("'',", "null,")
+			.Replace("JSON.parse(", "")
+			.Replace(")", ",")
+			.Replace("&", "");
+		}
+		/// <summary>
+		/// Returns Var:Value added with comma at the end
+		/// </summary>
+		public string ToStringUrlParameters(bool withParents = false) {
+			string sURL ="";
+			sURL += "";
+			sURL += EntryID < 1 ? "EntryID:'null', ": "EntryID:'" + EntryID.ToString() + "', ";
+			sURL += string.IsNullOrEmpty(PropertyOwnershipChangeAttachmentTypeName)? "PropertyOwnershipChangeAttachmentTypeName: 'null'," : "PropertyOwnershipChangeAttachmentTypeName: '"+ PropertyOwnershipChangeAttachmentTypeName + "', ";
+			sURL += "IsRequired:'" + IsRequired.ToString() + "', ";
+			sURL += !CreatedBy.HasValue? "CreatedBy: 'null'," : "CreatedBy: '"+ CreatedBy.ToString() + "', ";
+			sURL += !CreatedOn.HasValue? "CreatedOn: 'null'," : "CreatedOn: '"+ CreatedOn.ToString() + "', ";
+			sURL += !UpdatedBy.HasValue? "UpdatedBy: 'null'," : "UpdatedBy: '"+ UpdatedBy.ToString() + "', ";
+			sURL += !UpdatedOn.HasValue? "UpdatedOn: 'null'," : "UpdatedOn: '"+ UpdatedOn.ToString() + "', ";
+			sURL += "IsDeleted:'" + IsDeleted.ToString() + "', ";
+			sURL += "SysRowVersion:'" + SysRowVersion.ToString() + "', ";
+			sURL += "";
+			return sURL;
+		}
+		public string ToStringUrl() {
+			return ToStringUrlParameters().Replace("'", "").Replace("}", "").Replace("&", "");
+		}
+//parents and children
+		public virtual async Task<ICollection<PropertyOwnershipChangeAttachment>> PropertyOwnershipChangeAttachmentAttachmentTypes(string sqlFilter = "") {
+			if (PropertyOwnershipChangeAttachmentAttachmentTypeGP == null || !string.IsNullOrEmpty(sqlFilter)) {
+				await new PropertyOwnershipChangeAttachment().LoadList(sqlFilter + " AttachmentType = " + EntryID.ToString());
+			}
+			return PropertyOwnershipChangeAttachmentAttachmentTypeGP;
+		}
+
+	}
+}
+
+#pragma warning restore 1591

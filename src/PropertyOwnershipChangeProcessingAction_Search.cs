@@ -1,0 +1,139 @@
+using Common;
+using ErpWeb.Services.MyCode;
+using System.ComponentModel.DataAnnotations;
+using System.Data.SqlClient;
+
+namespace ErpWeb.Services.Models
+{
+	#region PropertyOwnershipChangeProcessingAction_Search
+
+	public class PropertyOwnershipChangeProcessingAction_Search
+	{
+
+		#region 4.5.3 Constructor 
+
+		#endregion
+		#region 4.5.7 Search Fields
+
+		private int? _EntryID_1 = null;
+		[RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
+		[Display(Name = "EntryID")]
+		public int? EntryID_1 { get { return _EntryID_1; } set { _EntryID_1 = value; } }
+
+		private int? _ProcessingActionFK_1 = null;
+		[RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
+		[Display(Name = "ProcessingActionFK")]
+		public int? ProcessingActionFK_1 { get { return _ProcessingActionFK_1; } set { _ProcessingActionFK_1 = value; } }
+
+		private int? _ParentFK_1 = null;
+		[RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
+		[Display(Name = "ParentFK")]
+		public int? ParentFK_1 { get { return _ParentFK_1; } set { _ParentFK_1 = value; } }
+
+		private int? _ActionBy_1 = null;
+		[RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
+		[Display(Name = "ActionBy")]
+		public int? ActionBy_1 { get { return _ActionBy_1; } set { _ActionBy_1 = value; } }
+
+
+		private string _ActionRequired_1 = null;
+		[MaxLength(500)]
+		[Display(Name = "ActionRequired")]
+		public string ActionRequired_1 { get { return _ActionRequired_1; } set { _ActionRequired_1 = value; } }
+
+		private int? _ExpectedDuration_1 = null;
+		[RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
+		[Display(Name = "ExpectedDuration")]
+		public int? ExpectedDuration_1 { get { return _ExpectedDuration_1; } set { _ExpectedDuration_1 = value; } }
+
+		private int? _DurationUnit_1 = null;
+		[RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
+		[Display(Name = "DurationUnit")]
+		public int? DurationUnit_1 { get { return _DurationUnit_1; } set { _DurationUnit_1 = value; } }
+
+		private string _SortOrder_1 = null;
+		[MaxLength(10)]
+		[Display(Name = "SortOrder")]
+		public string SortOrder_1 { get { return _SortOrder_1; } set { _SortOrder_1 = value; } }
+
+		private bool? _IsRequired_1 = null;
+		[Display(Name = "IsRequired")]
+		public bool? IsRequired_1 { get { return _IsRequired_1; } set { _IsRequired_1 = value; } }
+
+
+
+		private int? _EntryID_2 = null;
+		[RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
+		[GenericCompare(CompareToPropertyName = "EntryID_1", OperatorName = GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
+		[Display(Name = "EntryID")]
+		public int? EntryID_2 { get { return _EntryID_2; } set { _EntryID_2 = value; } }
+
+		private int? _ProcessingActionFK_2 = null;
+		[RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
+		[GenericCompare(CompareToPropertyName = "ProcessingActionFK_1", OperatorName = GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
+		[Display(Name = "ProcessingActionFK")]
+		public int? ProcessingActionFK_2 { get { return _ProcessingActionFK_2; } set { _ProcessingActionFK_2 = value; } }
+
+		private int? _ParentFK_2 = null;
+		[RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
+		[GenericCompare(CompareToPropertyName = "ParentFK_1", OperatorName = GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
+		[Display(Name = "ParentFK")]
+		public int? ParentFK_2 { get { return _ParentFK_2; } set { _ParentFK_2 = value; } }
+
+		private int? _ActionBy_2 = null;
+		[RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
+		[GenericCompare(CompareToPropertyName = "ActionBy_1", OperatorName = GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
+		[Display(Name = "ActionBy")]
+		public int? ActionBy_2 { get { return _ActionBy_2; } set { _ActionBy_2 = value; } }
+
+
+		private string _ActionRequired_2 = null;
+		[MaxLength(500)]
+		[Display(Name = "ActionRequired")]
+		public string ActionRequired_2 { get { return _ActionRequired_2; } set { _ActionRequired_2 = value; } }
+
+		private int? _ExpectedDuration_2 = null;
+		[RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
+		[GenericCompare(CompareToPropertyName = "ExpectedDuration_1", OperatorName = GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
+		[Display(Name = "ExpectedDuration")]
+		public int? ExpectedDuration_2 { get { return _ExpectedDuration_2; } set { _ExpectedDuration_2 = value; } }
+
+		private int? _DurationUnit_2 = null;
+		[RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
+		[GenericCompare(CompareToPropertyName = "DurationUnit_1", OperatorName = GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
+		[Display(Name = "DurationUnit")]
+		public int? DurationUnit_2 { get { return _DurationUnit_2; } set { _DurationUnit_2 = value; } }
+
+		private string _SortOrder_2 = null;
+		[MaxLength(10)]
+		[Display(Name = "SortOrder")]
+		public string SortOrder_2 { get { return _SortOrder_2; } set { _SortOrder_2 = value; } }
+
+		private bool? _IsRequired_2 = null;
+		[Display(Name = "IsRequired")]
+		public bool? IsRequired_2 { get { return _IsRequired_2; } set { _IsRequired_2 = value; } }
+
+
+		private string _SysDataSP = "sp_PropertyOwnershipChangeProcessingAction_Data";
+		public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
+
+		#endregion
+		public string Search()
+		{
+			return $@"exec {SysDataSP}
+				@UserEntryID={Utils.GetSessionValue(Sessions.UserEntryID)} 
+				,@SessionID={Utils.GetSessionValue(Sessions.SessionID)}
+				{(EntryID_1 == null ? "" : " ,@EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true))}{(EntryID_2 == null ? "" : " ,@EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true))}
+				{(ProcessingActionFK_1 == null ? "" : " ,@ProcessingActionFK_1=" + Utils.valNull(ProcessingActionFK_1.ToString(), true))}{(ProcessingActionFK_2 == null ? "" : " ,@ProcessingActionFK_2=" + Utils.valNull(ProcessingActionFK_2.ToString(), true))}
+				{(ParentFK_1 == null ? "" : " ,@ParentFK_1=" + Utils.valNull(ParentFK_1.ToString(), true))}{(ParentFK_2 == null ? "" : " ,@ParentFK_2=" + Utils.valNull(ParentFK_2.ToString(), true))}
+				{(ActionBy_1 == null ? "" : " ,@ActionBy_1=" + Utils.valNull(ActionBy_1.ToString(), true))}{(ActionBy_2 == null ? "" : " ,@ActionBy_2=" + Utils.valNull(ActionBy_2.ToString(), true))}
+				{(ActionRequired_1 == null ? "" : " ,@ActionRequired_1=" + Utils.valNull(ActionRequired_1,false))}
+				{(ExpectedDuration_1 == null ? "" : " ,@ExpectedDuration_1=" + Utils.valNull(ExpectedDuration_1.ToString(), true))}{(ExpectedDuration_2 == null ? "" : " ,@ExpectedDuration_2=" + Utils.valNull(ExpectedDuration_2.ToString(), true))}
+				{(DurationUnit_1 == null ? "" : " ,@DurationUnit_1=" + Utils.valNull(DurationUnit_1.ToString(), true))}{(DurationUnit_2 == null ? "" : " ,@DurationUnit_2=" + Utils.valNull(DurationUnit_2.ToString(), true))}
+				{(SortOrder_1 == null ? "" : " ,@SortOrder_1=" + Utils.valNull(SortOrder_1,false))}
+				{(IsRequired_1 == null ? "" : " ,@IsRequired_1=" + Utils.valNull(IsRequired_1.ToString(), true))}";
+		}
+	}
+	#endregion
+
+}

@@ -1,0 +1,185 @@
+namespace ErpWeb.Services.Models
+{
+    #region Namespaces
+
+    using MyCode;
+    using ErpWeb.Services.MyCode;
+
+    using System;
+    using System.Web;
+    using System.Diagnostics;
+    using System.Threading.Tasks;
+    using System.Collections.Generic;
+    using ErpWeb.Services.MyCode;
+    using Newtonsoft.Json.Linq;
+    using System.ComponentModel.DataAnnotations;
+    using System.ComponentModel.DataAnnotations.Schema;
+    #endregion
+
+    [Table("tbPropertyUsage", Schema = "dbo")]
+    public partial class PropertyUsage
+    {
+        #region Variables
+
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private int _EntryID = default(int);
+
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private string _PropertyUsageName = default(string);
+
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private decimal? _MillRate = default(decimal?);
+
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private int? _CreatedBy = default(int?);
+
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private DateTime? _CreatedOn = default(DateTime?);
+
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private int? _UpdatedBy = default(int?);
+
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private DateTime? _UpdatedOn = default(DateTime?);
+
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private bool _IsDeleted = default(bool);
+
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private long _SysRowVersion = default(long);
+
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private int? _ParentFK = default(int?);
+
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private string _SysRef = default(string);
+
+        private PropertyUsage _PropertyUsageParentFK;
+
+        #endregion
+
+        #region Properties
+        private static string _sysModelName = "PropertyUsage";
+        public string _ModelName { get { return "PropertyUsage"; } }
+        public string _TableName { get { return "tbPropertyUsage"; } }
+        public string _SelectSQL { get { return dtoPropertyUsage.SelectSQL; } }
+        #endregion
+
+        #region Methods
+
+        public override string ToString()
+        {
+            return ToStringUrlParameters().Replace(_sysModelName + ".", "").Replace(_TableName + ".", "").Replace("&", "");
+        }
+
+        public string ToStringJson(bool withParents = true)
+        {
+            return ToStringUrlParameters(withParents).Replace(_sysModelName + ".", "").Replace(_TableName + ".", "").Replace("=", ":").Replace("&", ",").Replace(",SysRowVersion:", @",""SysRowVersion"":");
+        }
+
+        public string ToStringUrlParameters(bool withParents = false)
+        {
+            return "&" + (EntryID >= 1 ? "PropertyUsage.EntryID=" + EntryID.ToString() + "&" : "PropertyUsage.EntryID=null&")
+                + (string.IsNullOrEmpty(PropertyUsageName) ? "PropertyUsage.PropertyUsageName=null&" : "PropertyUsage.PropertyUsageName=" + PropertyUsageName + "&")
+                + (!MillRate.HasValue ? "PropertyUsage.MillRate=null&" : "PropertyUsage.MillRate=" + MillRate.ToString() + "&")
+                + (!CreatedBy.HasValue ? "PropertyUsage.CreatedBy=null&" : "PropertyUsage.CreatedBy=" + CreatedBy.ToString() + "&")
+                + (!CreatedOn.HasValue ? "PropertyUsage.CreatedOn=null&" : "PropertyUsage.CreatedOn=" + CreatedOn.ToString() + "&")
+                + (!UpdatedBy.HasValue ? "PropertyUsage.UpdatedBy=null&" : "PropertyUsage.UpdatedBy=" + UpdatedBy.ToString() + "&")
+                + (!UpdatedOn.HasValue ? "PropertyUsage.UpdatedOn=null&" : "PropertyUsage.UpdatedOn=" + UpdatedOn.ToString() + "&")
+                + "PropertyUsage.IsDeleted=" + IsDeleted.ToString() + "&"
+                + "PropertyUsage.SysRowVersion=" + SysRowVersion.ToString() + "&"
+                + (!ParentFK.HasValue ? "" :
+                     withParents ? "&ParentFK={" + PropertyUsageParentFK.ToStringUrlParameters(withParents) + "}" : "&PropertyUsage.ParentFK=" + ParentFK.ToString() + "&"
+                  )
+                + (string.IsNullOrEmpty(SysRef) ? "PropertyUsage.SysRef=null&" : "PropertyUsage.SysRef=" + SysRef + "&")
+                + "";
+        }
+
+        public string ToStringUrl()
+        {
+            return ToStringUrlParameters().Replace(_sysModelName + ".", "").Replace(_TableName + ".", "").Replace("&", "");
+        }
+        public virtual async Task<ICollection<AddressLocation>> AddressLocationMainUsages(string sqlFilter = "")
+        {
+            return await dtoAddressLocation.PropertyUsageMainUsageFKs(this, sqlFilter);
+        }
+        public virtual async Task<ICollection<AddressLocationOccupant>> AddressLocationOccupantPropertyUsageFKs(string sqlFilter = "")
+        {
+            return await dtoAddressLocationOccupant.PropertyUsageFKs(this, sqlFilter);
+        }
+        public virtual async Task<ICollection<AddressLocationUsage>> AddressLocationUsagePropertyUsageFKs(string sqlFilter = "")
+        {
+            return await dtoAddressLocationUsage.PropertyUsageFKs(this, sqlFilter);
+        }
+        public virtual async Task<ICollection<BilledPropertyValuation>> BilledPropertyValuationPropertyUsageFKs(string sqlFilter = "")
+        {
+            return await dtoBilledPropertyValuation.PropertyUsageFKs(this, sqlFilter);
+        }
+        public virtual async Task<ICollection<BillHeader>> BillHeaderPropertyUsageFKs(string sqlFilter = "")
+        {
+            return await dtoBillHeader.PropertyUsageFKs(this, sqlFilter);
+        }
+        public virtual async Task<ICollection<LucRate>> LucRatePropertyUsageFKs(string sqlFilter = "")
+        {
+            return await dtoLucRate.PropertyUsageFKs(this, sqlFilter);
+        }
+        public virtual async Task<ICollection<PropertyUsage>> PropertyUsageParentFKs(string sqlFilter = "")
+        {
+            return await dtoPropertyUsage.ParentFKs(this, sqlFilter);
+        }
+        public virtual async Task<ICollection<WasteBillingRate>> WasteBillingRatePropertyUsageFKs(string sqlFilter = "")
+        {
+            return await dtoWasteBillingRate.PropertyUsageFKs(this, sqlFilter);
+        }
+        public virtual async Task<ICollection<WasteCharge>> WasteChargePropertyUsageFKs(string sqlFilter = "")
+        {
+            return await dtoWasteCharge.PropertyUsageFKs(this, sqlFilter);
+        }
+        #endregion
+
+        #region ModelProperties
+        [InverseProperty("PropertyUsageParentFKs")]
+        [ForeignKey("ParentFK")]
+        public virtual PropertyUsage PropertyUsageParentFK
+        {
+            get
+            {
+                return ParentFK.HasValue ? (_PropertyUsageParentFK = _PropertyUsageParentFK ?? DTO.PropertyUsage_X("EntryID=" + ParentFK.ToString())[0]) : null;
+            }
+        }
+
+
+        #endregion
+
+        public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
+        {
+            return "EXEC " + SysDataSP + " 'ALL', " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.GetSessionValue(Sessions.SessionID) + ", null, "
+                + Utils.valNull(search) + ", " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)
+                + "";
+        }
+        public static string RowFirst(int id, string search = "")
+        {
+            return "EXEC " + SysDataSP + " 'ROW_FIRST', " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.GetSessionValue(Sessions.SessionID) + ", null, "
+                + Utils.valNull(search) + ", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
+                + "";
+        }
+        public static string RowLast(int id, string search = "")
+        {
+            return "EXEC " + SysDataSP + " 'ROW_LAST', " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.GetSessionValue(Sessions.SessionID) + ", null, "
+                + Utils.valNull(search) + ", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
+                + "";
+        }
+        public static string RowPrevious(int id, string search = "")
+        {
+            return "EXEC " + SysDataSP + " 'ROW_PREVIOUS', " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.GetSessionValue(Sessions.SessionID) + ", null, "
+                + Utils.valNull(search) + ", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
+                + "";
+        }
+        public static string RowNext(int id, string search = "")
+        {
+            return "EXEC " + SysDataSP + " 'ROW_NEXT', " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.GetSessionValue(Sessions.SessionID) + ", null, "
+                + Utils.valNull(search) + ", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
+                + "";
+        }
+    }
+}

@@ -1,0 +1,56 @@
+namespace ErpWeb.Services.Models
+{
+    #region Namespaces
+
+    using System.Web;
+    using System.Diagnostics;
+    using ErpWeb.Services.MyCode;
+
+    #endregion
+
+    public partial class PropertyUsage_Search
+    {
+        #region Variables
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private int? _EntryID_1;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private int? _EntryID_2;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private string _PropertyUsageName_1;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private string _PropertyUsageName_2;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private decimal? _MillRate_1;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private decimal? _MillRate_2;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private int? _ParentFK_1;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private int? _ParentFK_2;
+        #endregion
+
+        #region Properties
+        private string _sysModelName = "PropertyUsage";
+
+        #endregion
+
+        #region Methods
+        public PropertyUsage_Search()
+        {
+        }
+
+        public string Search()
+        {
+            return "EXEC " + SysDataSP + " 'SEARCH', " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.GetSessionValue(Sessions.SessionID)
+                + (EntryID_1.HasValue ? ", " + Utils.valNull(EntryID_1.ToString(), true) : "")
+                + (EntryID_2.HasValue ? ", " + Utils.valNull(EntryID_2.ToString(), true) : "")
+                + (PropertyUsageName_1 != null ? ", " + Utils.valNull(PropertyUsageName_1) : "")
+                + (MillRate_1.HasValue ? ", " + Utils.valNull(MillRate_1.ToString(), true) : "")
+                + (MillRate_2.HasValue ? ", " + Utils.valNull(MillRate_2.ToString(), true) : "")
+                + (ParentFK_1.HasValue ? ", " + Utils.valNull(ParentFK_1.ToString(), true) : "")
+                + (ParentFK_2.HasValue ? ", " + Utils.valNull(ParentFK_2.ToString(), true) : "")
+                + "";
+        }
+        #endregion
+    }
+}

@@ -1,0 +1,106 @@
+using System;
+using System.Collections.Generic;
+using System.Data.SqlClient;
+using System.Threading.Tasks;
+using System.ComponentModel.DataAnnotations;
+using System.ComponentModel.DataAnnotations.Schema;
+using System.Diagnostics.CodeAnalysis;
+using ErpWeb.Services.MyCode;
+using ErpWeb.Services.Models;
+using Newtonsoft.Json;
+
+namespace ErpWeb.Services.Models
+{
+    [Table("tbQuestionCategory", Schema = "dbo")]
+    public partial class QuestionCategory
+    {
+        public QuestionCategory() { }
+        private static string _SysDataSP = "qtbQuestionCategory_Select"; public static string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
+        public string _ModelName { get { return "QuestionCategory"; } }
+        public string _TableName { get { return "tbQuestionCategory"; } }
+        public string _SelectSQL { get { return "SELECT * FROM \"tbQuestionCategory\""; } }
+
+        public override string ToString()
+        {
+            return ToStringUrlParameters().Replace("\"", "\\\"").Replace("{", "").Replace("&", "");
+        }
+        public string ToStringJson(bool withParents = true)
+        {
+            return ToStringUrlParameters(withParents).Replace("\"", "\\\"").Replace("{", "").Replace("}", "").Replace(",", ",\n").Replace("@", ":");
+        }
+        public string ToStringUrlParameters(bool withParents = false)
+        {
+            return ""
+                + "" + "{"
+                + (EntryID >= 1 ? "" + "&" + "EntryID@" + EntryID.ToString() + "" : "")
+                + (string.IsNullOrEmpty(QuestionCategoryName) ? "" : "" + "&" + "QuestionCategoryName@" + QuestionCategoryName + "")
+                + (!ParentFK.HasValue ? "" : (withParents ? "" + "&" + "QuestionCategoryParentFK@" + QuestionCategoryParentFK.ToStringUrlParameters(withParents) + "" : "" + "&" + "ParentFK@" + ParentFK.ToString() + ""))
+                + (!CreatedBy.HasValue ? "" : "" + "&" + "CreatedBy@" + CreatedBy.ToString() + "")
+                + (!CreatedOn.HasValue ? "" : "" + "&" + "CreatedOn@" + CreatedOn.ToString() + "")
+                + (!UpdatedBy.HasValue ? "" : "" + "&" + "UpdatedBy@" + UpdatedBy.ToString() + "")
+                + (!UpdatedOn.HasValue ? "" : "" + "&" + "UpdatedOn@" + UpdatedOn.ToString() + "")
+                + "" + "&" + "IsDeleted" + "@" + IsDeleted.ToString() + ""
+                + "" + "&" + "SysRowVersion" + "@" + SysRowVersion.ToString() + ""
+                + (string.IsNullOrEmpty(SysRef) ? "" : "" + "&" + "SysRef" + "@" + SysRef + "")
+                + "" + "}";
+        }
+        public string ToStringUrl()
+        {
+            return ToStringUrlParameters().Replace("{", "").Replace("}", "").Replace("&", "");
+        }
+        #region Virtual Properties ToMany
+        public async virtual Task<ICollection<QuestionBank>> QuestionBankQuestionCategoryFKs(string sqlFilter = "") { return await DTO.QuestionBank_X("SELECT * FROM \"tbQuestionBank\" WHERE \"QuestionCategoryFK\" = " + EntryID.ToString() + sqlFilter); }
+        public async virtual Task<ICollection<QuestionCategory>> QuestionCategoryParentFKs(string sqlFilter = "") { return await DTO.QuestionCategory_X("SELECT * FROM \"tbQuestionCategory\" WHERE \"ParentFK\" = " + EntryID.ToString() + sqlFilter); }
+
+        #endregion
+        #region Virtual Properties ToOne
+        private QuestionCategory _QuestionCategoryParentFK;
+        [InverseProperty("QuestionCategoryParentFKs")]
+        [ForeignKey("ParentFK")]
+        public virtual QuestionCategory QuestionCategoryParentFK
+        {
+            get
+            {
+                return ParentFK == null ? null : _QuestionCategoryParentFK ??
+                    (_QuestionCategoryParentFK = DTO.QuestionCategory_X("SELECT * FROM \"tbQuestionCategory\" WHERE \"EntryID\" = " + ParentFK.ToString())[0]);
+            }
+        }
+        #endregion
+
+        #region STATIC
+        public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
+        {
+            return "[" + _SysDataSP + "] '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "', " + MyCode.Utils.valNull(search) + ", " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+        }
+        public static string RowFirst(int id, string search = "")
+        {
+            return "[" + _SysDataSP + "] '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "', " + MyCode.Utils.valNull(search) + ", First, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+        }
+        public static string RowLast(int id, string search = "")
+        {
+            return "[" + _SysDataSP + "] '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "', " + MyCode.Utils.valNull(search) + ", Last, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+        }
+        public static string RowPrevious(int id, string search = "")
+        {
+            return "[" + _SysDataSP + "] '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "', " + MyCode.Utils.valNull(search) + ", Previous, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+        }
+        public static string RowNext(int id, string search = "")
+        {
+            return "[" + _SysDataSP + "] '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "', " + MyCode.Utils.valNull(search) + ", Next, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+        }
+        #endregion
+    }
+    public partial class QuestionCategory_Search
+    {
+        public QuestionCategory_Search() { }
+        private string _SysDataSP = "qtbQuestionCategory_Select"; public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
+
+        public string Search()
+        {
+            return "[" + _SysDataSP + "] '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'"
+                + (EntryID_1 != null ? ", " + MyCode.Utils.valNull(EntryID_1.ToString(), true) : "") + (EntryID_2 != null ? ", " + MyCode.Utils.valNull(EntryID_2.ToString(), true) : "")
+                + (QuestionCategoryName_1 != null ? ", " + MyCode.Utils.valNull(QuestionCategoryName_1.ToString(), false) : "")
+                + (ParentFK_1 != null ? ", " + MyCode.Utils.valNull(ParentFK_1.ToString(), true) : "") + (ParentFK_2 != null ? ", " + MyCode.Utils.valNull(ParentFK_2.ToString(), true) : "");
+        }
+    }
+}

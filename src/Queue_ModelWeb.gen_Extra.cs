@@ -1,0 +1,73 @@
+using System;
+using System.Collections.Generic;
+using System.Web;
+using System.ComponentModel.DataAnnotations;
+using System.ComponentModel.DataAnnotations.Schema;
+using System.Data.SqlClient;
+using System.Threading.Tasks;
+using ErpWeb.Services.MyCode;
+
+namespace ErpWeb.Services.Models
+{
+    public partial class Queue
+    {
+
+        public string _ModelName { get { return "Queue"; } }
+
+        public string _TableName { get { return "tbQueue"; } }
+
+        public string _SelectSQL { get { return "exec dx_v10 'All'"; } }
+
+        public override string ToString()
+        {
+            return ToStringUrlParameters().Replace("'", "\\'").Replace("\"", "\\\"").Replace("&", "/");
+        }
+
+        public string ToStringJson(bool withParents = true)
+        {
+            return ToStringUrlParameters(withParents).Replace("'", "\\'").Replace("\"", "\\\"").Replace("&", "/").Replace("{", "{{").Replace("}", "}}");
+        }
+
+        public string ToStringUrlParameters(bool withParents = false)
+        {
+            return "{" +
+            "&EntryID=" + (EntryID == null|| EntryID < 1 ? "null" : EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture)) + "&" +
+            "&QueueName=" + (string.IsNullOrEmpty(QueueName) ? "null" : "" + QueueName) + "&" +
+            (OwnerFK < 1 ? "" : "&OwnerFK=" + (withParents ? CustomerOwnerFK.ToStringUrlParameters(withParents) : OwnerFK.ToString(System.Globalization.CultureInfo.InvariantCulture)) + "&") +
+            "&SortOrder=" + (string.IsNullOrEmpty(SortOrder) ? "null" : "" + SortOrder) + "&" +
+            "&IsInternal=" + IsInternal + "&" +
+            "&QueueRequirements=" + (string.IsNullOrEmpty(QueueRequirements) ? "null" : "" + QueueRequirements) + "&" +
+            "&CreatedBy=" + (CreatedBy == null ? "null" : CreatedBy.ToString()) + "&" +
+            "&CreatedOn=" + (CreatedOn == null ? "null" : CreatedOn.ToString()) + "&" +
+            "&UpdatedBy=" + (UpdatedBy == null ? "null" : UpdatedBy.ToString()) + "&" +
+            "&UpdatedOn=" + (UpdatedOn == null ? "null" : UpdatedOn.ToString()) + "&" +
+            "&IsDeleted=" + IsDeleted + "&" +
+            "&SysRowVersion=" + SysRowVersion + "&" +
+            "&SysRef=" + (string.IsNullOrEmpty(SysRef) ? "null" : "" + SysRef) + "&" + "}";
+        }
+
+        public string ToStringUrl()
+        {
+            return ToStringUrlParameters().Replace("{", "").Replace("}", "").Replace("&", "");
+        }
+
+        private Customer q_CustomerOwnerFK;
+        [ForeignKey("OwnerFK")]
+        [InverseProperty("QueueOwnerFKs")]
+        public virtual Customer CustomerOwnerFK
+        {
+            get
+            {
+                return OwnerFK == null|| OwnerFK < 1 ? null : q_CustomerOwnerFK ?? (q_CustomerOwnerFK = DTO.Customer_X("EntryID=" + OwnerFK.ToString(System.Globalization.CultureInfo.InvariantCulture))[0]);
+            }
+        }
+
+        public virtual async Task<System.Collections.Generic.ICollection<QueueLocation>> QueueLocationQueueFKs(string sqlFilter = "")
+        {
+            return await DTO.QueueLocation_Search1Async("QueueFK=" + EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture) + (sqlFilter != "" ? " and " + sqlFilter:""));
+        }
+
+    }
+
+
+}

@@ -1,0 +1,183 @@
+using System;
+using System.Collections.Generic;
+using System.Threading.Tasks;
+
+using System.ComponentModel.DataAnnotations.Schema;
+using System.Collections;
+
+using ErpWeb.Services.MyCode;
+
+namespace ErpWeb.Services.Models
+{
+	[Table("tbReportNameUser", Schema = "dbo")]
+	public partial class ReportNameUser
+	{
+		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+		private int _EntryID;
+		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+		private int _ReportNameFK;
+		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+		private int? _Eid;
+		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+		private int? _CreatedBy;
+		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+		private DateTime? _CreatedOn;
+		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+		private int? _UpdatedBy;
+		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+		private DateTime? _UpdatedOn;
+		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+		private bool _IsDeleted;
+		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+		private long _SysRowVersion;
+		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+		private string _SysRef;
+		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+		private int? _DepartmentFK;
+		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+		private string _ReportFullPath;
+		private ReportName _ReportNameReportNameFK;
+		private Department _DepartmentDepartmentFK;
+
+		public ReportNameUser() {
+		}
+
+		public string _ModelName {
+			get {
+				return "ReportNameUser";
+			}
+		}
+		public string _TableName {
+			get {
+				return "tbReportNameUser";
+			}
+		}
+		public string _SelectSQL {
+			get {
+				return "SELECT [EntryID],[ReportNameFK],[Eid],[CreatedBy],[CreatedOn],[UpdatedBy],[UpdatedOn],[IsDeleted],[SysRowVersion],[SysRef],[DepartmentFK],[ReportFullPath] FROM [dbo].[tbReportNameUser]";
+			}
+		}
+
+		public override string ToString() {
+			return ToStringUrlParameters(false).Replace("?", "{").Replace("&", ",").Replace("#", "");
+		}
+		public string ToStringJson(bool withParents = true) {
+			return ToStringUrlParameters(withParents).Replace("?", "{").Replace("&", ",").Replace("=", ":").Replace("#", "\"").Replace("null", "null");
+		}
+
+		public string ToStringUrlParameters(bool withParents = false) {
+			return "" +
+                (EntryID < 1 ? "?EntryID=" : "&EntryID=" + EntryID.ToString() + "#") +
+				(ReportNameFK < 1 ? "" : withParents ? "&ReportNameReportNameFK=" + ReportNameReportNameFK.ToStringUrlParameters(withParents) + "#" : "&ReportNameFK=" + ReportNameFK.ToString() + "#") +
+				(Eid.HasValue ? "&Eid=" + Eid.ToString() + "#" : "&Eid=null") +
+				(CreatedBy.HasValue ? "&CreatedBy=" + CreatedBy.ToString() + "#" : "&CreatedBy=null") +
+				(CreatedOn.HasValue ? "&CreatedOn=" + CreatedOn.ToString() + "#" : "&CreatedOn=null") +
+				(UpdatedBy.HasValue ? "&UpdatedBy=" + UpdatedBy.ToString() + "#" : "&UpdatedBy=null") +
+				(UpdatedOn.HasValue ? "&UpdatedOn=" + UpdatedOn.ToString() + "#" : "&UpdatedOn=null") +
+				"&IsDeleted=" + IsDeleted.ToString() +
+				"&SysRowVersion=" + SysRowVersion.ToString() + "#" +
+				(string.IsNullOrEmpty(SysRef) ? "&SysRef=null" : "&SysRef=" + SysRef + "#") +
+				(DepartmentFK == null ? "" : withParents ? "&DepartmentDepartmentFK=" + DepartmentDepartmentFK.ToStringUrlParameters(withParents) + "#" : "&DepartmentFK=" + DepartmentFK.ToString() + "#") +
+				(string.IsNullOrEmpty(ReportFullPath) ? "&ReportFullPath=null" : "&ReportFullPath=" + ReportFullPath + "#") +
+				"";
+		}
+
+		public string ToStringUrl() {
+			return ToStringUrlParameters(false).Replace("?", "").Replace("#", "");
+		}
+
+
+
+
+		public virtual async Task<ICollection<ReportDownload>> ReportDownloadReportNameUserFKs(String sqlFilter = "") {
+			return await ReportDownload.List_X(" ReportNameUserFK = " + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
+		}
+
+
+
+		[InverseProperty("ReportNameUserReportNameFKs")]
+		[ForeignKey("ReportNameFK")]
+		public virtual ReportName ReportNameReportNameFK {
+			get {
+				return ReportNameFK < 1 ? null : (_ReportNameReportNameFK ?? (_ReportNameReportNameFK = DTO.ReportName_X("EntryID = " + ReportNameFK.ToString())[0]));
+			}
+		}
+
+		[InverseProperty("ReportNameUserDepartmentFKs")]
+		[ForeignKey("DepartmentFK")]
+		public virtual Department DepartmentDepartmentFK {
+			get {
+				return DepartmentFK == null ? null : (_DepartmentDepartmentFK ?? (_DepartmentDepartmentFK = DTO.Department_X("EntryID = " + DepartmentFK.ToString())[0]));
+			}
+		}
+
+		private static string _SysDataSP = "ReportNameUser_X";
+		public static string SysDataSP {
+			private get { return _SysDataSP; }
+			set { _SysDataSP = value; }
+		}
+
+		public static string ALL(String search = "", int pageNo = 1, int pageSize = 25) {
+			return "Exec " + SysDataSP + " -3," + Utils.GetSessionValue(Sessions.UserEntryID, "") + "," + Utils.GetSessionValue(Sessions.SessionID, "") + ",'" + Utils.valNull(search) + "', " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+		}
+		public static string RowFirst(int id, String search = "") {
+			return "Exec " + SysDataSP + " -3," + Utils.GetSessionValue(Sessions.UserEntryID, "") + "," + Utils.GetSessionValue(Sessions.SessionID, "") + ",'" + Utils.valNull(search) + "', 0, 0, 0, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+		}
+		public static string RowLast(int id, String search = "") {
+			return "Exec " + SysDataSP + " -3," + Utils.GetSessionValue(Sessions.UserEntryID, "") + "," + Utils.GetSessionValue(Sessions.SessionID, "") + ",'" + Utils.valNull(search) + "', 0, 0, 1, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+		}
+		public static string RowPrevious(int id, String search = "") {
+			return "Exec " + SysDataSP + " -3," + Utils.GetSessionValue(Sessions.UserEntryID, "") + "," + Utils.GetSessionValue(Sessions.SessionID, "") + ",'" + Utils.valNull(search) + "', 0, 0, 2, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+		}
+		public static string RowNext(int id, String search = "") {
+			return "Exec " + SysDataSP + " -3," + Utils.GetSessionValue(Sessions.UserEntryID, "") + "," + Utils.GetSessionValue(Sessions.SessionID, "") + ",'" + Utils.valNull(search) + "', 0, 0, 3, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+		}
+
+	}
+
+
+	public partial class ReportNameUser_Search
+	{
+		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+		private int? _EntryID_1;
+		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+		private int? _EntryID_2;
+		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+		private int? _ReportNameFK_1;
+		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+		private int? _ReportNameFK_2;
+		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+		private string _ReportName_Name;
+		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+		private int? _Eid_1;
+		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+		private int? _Eid_2;
+		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+		private int? _DepartmentFK_1;
+		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+		private int? _DepartmentFK_2;
+		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+		private string _ReportFullPath_1;
+
+		private string _SysDataSP = "ReportNameUser_X";
+		public string SysDataSP {
+			private get { return _SysDataSP; }
+			set { _SysDataSP = value; }
+		}
+
+		public string Search() {
+			return "Exec " + SysDataSP + " -3," + Utils.GetSessionValue(Sessions.UserEntryID, "") + "," + Utils.GetSessionValue(Sessions.SessionID, "") +
+				(EntryID_1.HasValue ? ",'" + Utils.valNull(EntryID_1.ToString(), allowQuote: true) : "") +
+				(EntryID_2 == null ? "" : ",'" + Utils.valNull(EntryID_2.ToString(), allowQuote: true)) +
+				(ReportNameFK_1 == null ? "" : ",'" + Utils.valNull(ReportNameFK_1.ToString(), allowQuote: true)) +
+				(ReportNameFK_2 == null ? "" : ",'" + Utils.valNull(ReportNameFK_2.ToString(), allowQuote: true)) +
+				(Eid_1 == null ? "" : ",'" + Utils.valNull(Eid_1.ToString(), allowQuote: true)) +
+				(Eid_2 == null ? "" : ",'" + Utils.valNull(Eid_2.ToString(), allowQuote: true)) +
+				(DepartmentFK_1 == null ? "" : ",'" + Utils.valNull(DepartmentFK_1.ToString(), allowQuote: true)) +
+				(DepartmentFK_2 == null ? "" : ",'" + Utils.valNull(DepartmentFK_2.ToString(), allowQuote: true)) +
+				(ReportFullPath_1 == null ? "" : ",'" + Utils.valNull(ReportFullPath_1, allowQuote: false)) +
+				"";
+		}
+	}
+
+}

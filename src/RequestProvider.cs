@@ -1,0 +1,156 @@
+using ErpWeb.Services.MyCode;
+using System;
+using System.ComponentModel.DataAnnotations;
+using System.ComponentModel.DataAnnotations.Schema;
+using System.Data.SqlClient;
+using System.Diagnostics;
+
+namespace ErpWeb.Services.Models
+{
+	[Table("tbRequestProvider", Schema = "dbo")]
+	public partial class RequestProvider {
+		
+public RequestProvider()
+{
+
+}
+
+		 public static string SysDataSP { private get;  set; } = "spRequestProvider_X";
+            public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
+            {
+                return $"EXEC { SysDataSP } '-1', { MyCode.Utils.GetSessionValue(Sessions.UserEntryID) }, { MyCode.Utils.GetSessionValue(Sessions.SessionID) }, '', 0, { MyCode.Utils.valNull(search) }, { pageNo.ToString( global::System.Globalization.CultureInfo.InvariantCulture ) }, { pageSize.ToString( global::System.Globalization.CultureInfo.InvariantCulture) }";
+            }
+            public static string RowFirst(int id, string search = "")
+            {
+                return $"EXEC { SysDataSP } '-1', { MyCode.Utils.GetSessionValue(Sessions.UserEntryID) }, { MyCode.Utils.GetSessionValue(Sessions.SessionID) }, '', { MyCode.Utils.valNull(search) }, 1, { id.ToString(global::System.Globalization.CultureInfo.InvariantCulture) }";
+            }
+            public static string RowLast(int id, string search = "")
+            {
+                return $"EXEC { SysDataSP } '-1', { MyCode.Utils.GetSessionValue(Sessions.UserEntryID) }, { MyCode.Utils.GetSessionValue(Sessions.SessionID) }, '', { MyCode.Utils.valNull(search) }, 2, { id.ToString(global::System.Globalization.CultureInfo.InvariantCulture) }";
+            }
+            public static string RowPrevious(int id, string search = "")
+            {
+                return $"EXEC { SysDataSP } '-1', { MyCode.Utils.GetSessionValue(Sessions.UserEntryID) }, { MyCode.Utils.GetSessionValue(Sessions.SessionID) }, '', { MyCode.Utils.valNull(search) }, 3, { id.ToString(global::System.Globalization.CultureInfo.InvariantCulture) }";
+            }
+            public static string RowNext(int id, string search = "")
+            {
+                return $"EXEC { SysDataSP } '-1', { MyCode.Utils.GetSessionValue(Sessions.UserEntryID) }, { MyCode.Utils.GetSessionValue(Sessions.SessionID) }, '', { MyCode.Utils.valNull(search) }, 4, { id.ToString(global::System.Globalization.CultureInfo.InvariantCulture) }"; 
+            }
+
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private int _EntryID;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private int _RequestTemplateFK;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private int _ProviderFK;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private int? _CreatedBy;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private DateTime? _CreatedOn;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private int? _UpdatedBy;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private DateTime? _UpdatedOn;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private bool _IsDeleted;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private long _SysRowVersion;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private string _SysRef;
+
+		private RequestTemplate _RequestTemplateRequestTemplateFK;
+		private LicensedCustomer _LicensedCustomerProviderFK;
+
+		public string _ModelName => "RequestProvider";
+		public string _TableName { get { return "tbRequestProvider"; } }
+		public string _SelectSQL =>
+		"SELECT * FROM vwRequestProvider";
+
+		        public override string ToString()
+        {
+            return ToStringUrlParameters().Replace("\r\n", "").Replace("    ", "").Replace("\"", "");
+        }
+        public string ToStringJson(bool withParents = true)
+        {
+            return ToStringUrlParameters(withParents).Replace("\r\n", "").Replace("    ", "")
+                .Replace("\"", "'").Replace("'\"'", "'")
+                .Replace("'/Date(",   @"\/Date(").Replace(")/'", @")\/");
+        }
+        public string ToStringUrlParameters(bool withParents = false)
+        {
+            return "" +
+				$"&EntryID={ (EntryID < 1 ? "null" : EntryID.ToString()) }" +
+				$"{ (RequestTemplateFK < 1 ? "" : withParents? $"&RequestTemplateFK={RequestTemplateRequestTemplateFK.ToStringUrlParameters(withParents)}" : $"&RequestTemplateFK={RequestTemplateFK}") }" +
+				$"{ (ProviderFK < 1 ? "" : withParents? $"&ProviderFK={LicensedCustomerProviderFK.ToStringUrlParameters(withParents)}" : $"&ProviderFK={ProviderFK}") }" +
+				$"&CreatedBy={ (!CreatedBy.HasValue ? "null" : CreatedBy.ToString()) }" +
+				$"&CreatedOn={ (!CreatedOn.HasValue ? "null" : CreatedOn.ToString()) }" +
+				$"&UpdatedBy={ (!UpdatedBy.HasValue ? "null" : UpdatedBy.ToString()) }" +
+				$"&UpdatedOn={ (!UpdatedOn.HasValue ? "null" : UpdatedOn.ToString()) }" +
+				$"&IsDeleted={ IsDeleted }" +
+				$"&SysRowVersion={ SysRowVersion }" +
+				$"&SysRef={(string .IsNullOrEmpty(SysRef) ? "null" : SysRef)}" +
+				$""; 
+        }
+        public string ToStringUrl()
+        {
+			return ToStringUrlParameters(false)
+                .Replace("&EntryID={EntryID}", "")
+                .Replace("&SysRef={SysRef}", "")
+				.Replace("\"", "");
+        }
+
+
+		[InverseProperty("RequestProviderRequestTemplateFKs")]
+		[ForeignKey("RequestTemplateFK")]
+		public virtual RequestTemplate RequestTemplateRequestTemplateFK 
+		{
+			get
+			{
+				return RequestTemplateFK < 1 ? null : _RequestTemplateRequestTemplateFK ?? (_RequestTemplateRequestTemplateFK = DTO.RequestTemplate_X($"&EntryID={RequestTemplateFK}")[0]);
+			}
+		}
+
+
+		[InverseProperty("RequestProviderProviderFKs")]
+		[ForeignKey("ProviderFK")]
+		public virtual LicensedCustomer LicensedCustomerProviderFK 
+		{
+			get
+			{
+				return ProviderFK < 1 ? null : _LicensedCustomerProviderFK ?? (_LicensedCustomerProviderFK = DTO.LicensedCustomer_X($"&EntryID={ProviderFK}")[0]);
+			}
+		}
+
+	}
+
+
+    public partial class RequestProvider_Search
+    {
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private int? _EntryID_1;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private int? _EntryID_2;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private int? _RequestTemplateFK_1;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private int? _RequestTemplateFK_2;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private int? _ProviderFK_1;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private int? _ProviderFK_2;
+		public RequestProvider_Search() {}
+
+        public string SysDataSP { private get;  set; } = "spRequestProvider_X";
+        public string Search() { 
+			return $"EXEC { SysDataSP } '-1', { MyCode.Utils.GetSessionValue(Sessions.UserEntryID) }, { MyCode.Utils.GetSessionValue(Sessions.SessionID) }" +
+				$"{(!EntryID_1.HasValue ? "": $", { MyCode.Utils.valNull($"{EntryID_1}", true) }")}" +
+				$"{(!EntryID_2.HasValue ? "": $", { MyCode.Utils.valNull($"{EntryID_2}", true) }")}" +
+				$"{(!RequestTemplateFK_1.HasValue ? "": $", { MyCode.Utils.valNull($"{RequestTemplateFK_1}", true) }")}" +
+				$"{(!RequestTemplateFK_2.HasValue ? "": $", { MyCode.Utils.valNull($"{RequestTemplateFK_2}", true) }")}" +
+				$"{(!ProviderFK_1.HasValue ? "": $", { MyCode.Utils.valNull($"{ProviderFK_1}", true) }")}" +
+				$"{(!ProviderFK_2.HasValue ? "": $", { MyCode.Utils.valNull($"{ProviderFK_2}", true) }")}" +
+				$"";
+        }
+
+    }
+}

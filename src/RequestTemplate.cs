@@ -1,0 +1,177 @@
+using ErpWeb.Services.MyCode;
+using System;
+using System.Collections.Generic;
+using System.ComponentModel.DataAnnotations;
+using System.ComponentModel.DataAnnotations.Schema;
+using System.Data.SqlClient;
+using System.Diagnostics;
+using System.Threading.Tasks;
+
+namespace ErpWeb.Services.Models
+{
+	[Table("tbRequestTemplate", Schema = "dbo")]
+	public partial class RequestTemplate {
+		
+public RequestTemplate()
+{
+
+}
+
+		 public static string SysDataSP { private get;  set; } = "spRequestTemplate_X";
+            public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
+            {
+                return $"EXEC { SysDataSP } '-1', { MyCode.Utils.GetSessionValue(Sessions.UserEntryID) }, { MyCode.Utils.GetSessionValue(Sessions.SessionID) }, '', 0, { MyCode.Utils.valNull(search) }, { pageNo.ToString( global::System.Globalization.CultureInfo.InvariantCulture ) }, { pageSize.ToString( global::System.Globalization.CultureInfo.InvariantCulture) }";
+            }
+            public static string RowFirst(int id, string search = "")
+            {
+                return $"EXEC { SysDataSP } '-1', { MyCode.Utils.GetSessionValue(Sessions.UserEntryID) }, { MyCode.Utils.GetSessionValue(Sessions.SessionID) }, '', { MyCode.Utils.valNull(search) }, 1, { id.ToString(global::System.Globalization.CultureInfo.InvariantCulture) }";
+            }
+            public static string RowLast(int id, string search = "")
+            {
+                return $"EXEC { SysDataSP } '-1', { MyCode.Utils.GetSessionValue(Sessions.UserEntryID) }, { MyCode.Utils.GetSessionValue(Sessions.SessionID) }, '', { MyCode.Utils.valNull(search) }, 2, { id.ToString(global::System.Globalization.CultureInfo.InvariantCulture) }";
+            }
+            public static string RowPrevious(int id, string search = "")
+            {
+                return $"EXEC { SysDataSP } '-1', { MyCode.Utils.GetSessionValue(Sessions.UserEntryID) }, { MyCode.Utils.GetSessionValue(Sessions.SessionID) }, '', { MyCode.Utils.valNull(search) }, 3, { id.ToString(global::System.Globalization.CultureInfo.InvariantCulture) }";
+            }
+            public static string RowNext(int id, string search = "")
+            {
+                return $"EXEC { SysDataSP } '-1', { MyCode.Utils.GetSessionValue(Sessions.UserEntryID) }, { MyCode.Utils.GetSessionValue(Sessions.SessionID) }, '', { MyCode.Utils.valNull(search) }, 4, { id.ToString(global::System.Globalization.CultureInfo.InvariantCulture) }"; 
+            }
+
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private int _EntryID;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private string _Request;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private int _LicensedActivityTypeFK;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private int? _ParentFK;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private int? _CreatedBy;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private DateTime? _CreatedOn;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private int? _UpdatedBy;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private DateTime? _UpdatedOn;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private bool _IsDeleted;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private long _SysRowVersion;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private string _SysRef;
+
+		private LicensedActivityType _LicensedActivityTypeLicensedActivityTypeFK;
+		private RequestTemplate _RequestTemplateParentFK;
+
+		public string _ModelName => "RequestTemplate";
+		public string _TableName { get { return "tbRequestTemplate"; } }
+		public string _SelectSQL =>
+		"SELECT * FROM vwRequestTemplate";
+
+		        public override string ToString()
+        {
+            return ToStringUrlParameters().Replace("\r\n", "").Replace("    ", "").Replace("\"", "");
+        }
+        public string ToStringJson(bool withParents = true)
+        {
+            return ToStringUrlParameters(withParents).Replace("\r\n", "").Replace("    ", "")
+                .Replace("\"", "'").Replace("'\"'", "'")
+                .Replace("'/Date(",   @"\/Date(").Replace(")/'", @")\/");
+        }
+        public string ToStringUrlParameters(bool withParents = false)
+        {
+            return "" +
+				$"&EntryID={ (EntryID < 1 ? "null" : EntryID.ToString()) }" +
+				$"&Request={(string .IsNullOrEmpty(Request) ? "null" : Request)}" +
+				$"{ (LicensedActivityTypeFK < 1 ? "" : withParents? $"&LicensedActivityTypeFK={LicensedActivityTypeLicensedActivityTypeFK.ToStringUrlParameters(withParents)}" : $"&LicensedActivityTypeFK={LicensedActivityTypeFK}") }" +
+				$"{ (!ParentFK.HasValue ? "" : withParents? $"&ParentFK={RequestTemplateParentFK.ToStringUrlParameters(withParents)}" : $"&ParentFK={ParentFK}") }" +
+				$"&CreatedBy={ (!CreatedBy.HasValue ? "null" : CreatedBy.ToString()) }" +
+				$"&CreatedOn={ (!CreatedOn.HasValue ? "null" : CreatedOn.ToString()) }" +
+				$"&UpdatedBy={ (!UpdatedBy.HasValue ? "null" : UpdatedBy.ToString()) }" +
+				$"&UpdatedOn={ (!UpdatedOn.HasValue ? "null" : UpdatedOn.ToString()) }" +
+				$"&IsDeleted={ IsDeleted }" +
+				$"&SysRowVersion={ SysRowVersion }" +
+				$"&SysRef={(string .IsNullOrEmpty(SysRef) ? "null" : SysRef)}" +
+				$""; 
+        }
+        public string ToStringUrl()
+        {
+			return ToStringUrlParameters(false)
+                .Replace("&EntryID={EntryID}", "")
+                .Replace("&SysRef={SysRef}", "")
+				.Replace("\"", "");
+        }
+
+
+
+        public virtual async Task<ICollection<RequestProvider>> RequestProviderRequestTemplateFKs(string sqlFilter = "") {
+            return await DTO.RequestProvider_X($"&RequestTemplateFK={EntryID}{sqlFilter}");
+        }
+        public virtual async Task<ICollection<RequestTemplate>> RequestTemplateParentFKs(string sqlFilter = "") {
+            return await DTO.RequestTemplate_X($"&ParentFK={EntryID}{sqlFilter}");
+        }
+        public virtual async Task<ICollection<RequestTemplateProvider>> RequestTemplateProviderRequestTemplateFKs(string sqlFilter = "") {
+            return await DTO.RequestTemplateProvider_X($"&RequestTemplateFK={EntryID}{sqlFilter}");
+        }
+
+		[InverseProperty("RequestTemplateLicensedActivityTypeFKs")]
+		[ForeignKey("LicensedActivityTypeFK")]
+		public virtual LicensedActivityType LicensedActivityTypeLicensedActivityTypeFK 
+		{
+			get
+			{
+				return LicensedActivityTypeFK < 1 ? null : _LicensedActivityTypeLicensedActivityTypeFK ?? (_LicensedActivityTypeLicensedActivityTypeFK = DTO.LicensedActivityType_X($"&EntryID={LicensedActivityTypeFK}")[0]);
+			}
+		}
+
+
+		[InverseProperty("RequestTemplateParentFKs")]
+		[ForeignKey("ParentFK")]
+		public virtual RequestTemplate RequestTemplateParentFK 
+		{
+			get
+			{
+				return !ParentFK.HasValue ? null : _RequestTemplateParentFK ?? (_RequestTemplateParentFK = DTO.RequestTemplate_X($"&EntryID={ParentFK}")[0]);
+			}
+		}
+
+	}
+
+
+    public partial class RequestTemplate_Search
+    {
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private int? _EntryID_1;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private string _Request_1;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private int? _LicensedActivityTypeFK_1;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private int? _LicensedActivityTypeFK_2;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private int? _ParentFK_1;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private int? _ParentFK_2;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private int? _EntryID_2;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private string _Request_2;
+		public RequestTemplate_Search() {}
+
+        public string SysDataSP { private get;  set; } = "spRequestTemplate_X";
+        public string Search() { 
+			return $"EXEC { SysDataSP } '-1', { MyCode.Utils.GetSessionValue(Sessions.UserEntryID) }, { MyCode.Utils.GetSessionValue(Sessions.SessionID) }" +
+				$"{(!EntryID_1.HasValue ? "": $", { MyCode.Utils.valNull($"{EntryID_1}", true) }")}" +
+				$"{(!EntryID_2.HasValue ? "": $", { MyCode.Utils.valNull($"{EntryID_2}", true) }")}" +
+				$"{(Request_1 == null ? "": $", { MyCode.Utils.valNull($"{Request_1}", false) }")}" +
+				$"{(!LicensedActivityTypeFK_1.HasValue ? "": $", { MyCode.Utils.valNull($"{LicensedActivityTypeFK_1}", true) }")}" +
+				$"{(!LicensedActivityTypeFK_2.HasValue ? "": $", { MyCode.Utils.valNull($"{LicensedActivityTypeFK_2}", true) }")}" +
+				$"{(!ParentFK_1.HasValue ? "": $", { MyCode.Utils.valNull($"{ParentFK_1}", true) }")}" +
+				$"{(!ParentFK_2.HasValue ? "": $", { MyCode.Utils.valNull($"{ParentFK_2}", true) }")}" +
+				$"";
+        }
+
+    }
+}

@@ -1,0 +1,124 @@
+using ErpWeb.Services.MyCode;
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.Threading.Tasks;
+using System.ComponentModel.DataAnnotations.Schema;
+using System.ComponentModel.DataAnnotations;
+using Newtonsoft.Json.Linq;
+
+namespace ErpWeb.Services.Models
+{
+    [Table("tbReversalRequestAttachmentType", Schema = "dbo")]
+    public partial class ReversalRequestAttachmentType
+    {
+        static string _tableName = "ReversalRequestAttachmentType";
+        public string _ModelName
+        {
+            get { return "ReversalRequestAttachmentType"; }
+        }
+        public string _TableName
+        {
+            get { return "ReversalRequestAttachmentType"; }
+        }
+        public string _SelectSQL
+        {
+            get
+            {
+                return
+                    "select tt.EntryID,tt.ReversalRequestAttachmentTypeName,tt.IsRequired,tt.CreatedBy,tt.CreatedOn,tt.UpdatedBy,tt.UpdatedOn" +
+                    ",tt.IsDeleted" +
+                    ",tt.SysRowVersion" +
+                    " from [dbo].[tbReversalRequestAttachmentType] tt";
+            }
+        }
+        public override string ToString()
+        {
+            return
+                ToStringUrlParameters(withParents: false).Replace("&", "⊡⊶⊷⊶").Replace("?", "de-qm").Replace("tbErpWeb.Services.Models.", "");
+        }
+        public string ToStringJson(bool withParents = true)
+        {
+            return
+                ToStringUrlParameters(withParents: withParents).Replace("&", "⊡⊶⊷⊶").Replace("?", "de-qm").Replace("⊡⊶⊷⊶", ",\r\n\"").Replace("=", "\":\"").Replace("\"qvnullqv\"", "null");
+        }
+        public string ToStringUrlParameters(bool withParents = false)
+        {
+            return
+                "{" +
+                (EntryID < 1 ? "_Id=qvnullqv&" : "_Id=" + EntryID + "&") +
+                (string.IsNullOrEmpty(ReversalRequestAttachmentTypeName) ? "ReversalRequestAttachmentTypeName=qvnullqv&" : "ReversalRequestAttachmentTypeName=" + ReversalRequestAttachmentTypeName + "&") +
+                "IsRequired=" + IsRequired + "&" +
+                (!CreatedBy.HasValue ? "CreatedBy=qvnullqv&" : "CreatedBy=" + CreatedBy + "&") +
+                (!CreatedOn.HasValue ? "CreatedOn=qvnullqv&" : "CreatedOn=" + CreatedOn + "&") +
+                (!UpdatedBy.HasValue ? "UpdatedBy=qvnullqv&" : "UpdatedBy=" + UpdatedBy + "&") +
+                (!UpdatedOn.HasValue ? "UpdatedOn=qvnullqv&" : "UpdatedOn=" + UpdatedOn + "&") +
+                "IsDeleted=" + IsDeleted + "&SysRowVersion=" + SysRowVersion + "&}";
+
+        }
+        public string ToStringUrl()
+        {
+            return ToStringUrlParameters(withParents: false).Replace("_Id=", "").Replace("&_Descr", "").Replace("qvnullqv", "");
+        }
+
+        #region Inverse References
+        public virtual async Task<ICollection<ReversalRequestAttachment>> ReversalRequestAttachmentAttachmentTypes(string sqlFilter = "")
+        {
+            return await DTO.ReversalRequestAttachment_X($"{sqlFilter} AttachmentType={EntryID}");
+        }
+        #endregion
+        public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
+        {
+            return "exec " + SysDataSP + _SearchSP +
+                "@SessionUserFK=" + Utils.GetSessionValue(Sessions.UserEntryID, "null") +
+                ",@SessionFK=" + Utils.GetSessionValue(Sessions.SessionID, "null") +
+                $",@_SearchString1={Utils.valNull(search)},@_PageNo={pageNo.ToString(CultureInfo.InvariantCulture)},@_PageSize={pageSize.ToString(CultureInfo.InvariantCulture)}";
+        }
+        public static string RowFirst(int id, string search = "")
+        {
+            return "exec " + SysDataSP + _SearchSP +
+                "@SessionUserFK=" + Utils.GetSessionValue(Sessions.UserEntryID, "null") +
+                ",@SessionFK=" + Utils.GetSessionValue(Sessions.SessionID, "null") +
+                $",@_SearchString1={Utils.valNull(search)},@_Id={id.ToString(CultureInfo.InvariantCulture)}";
+        }
+        public static string RowLast(int id, string search = "")
+        {
+            return "exec " + SysDataSP + _SearchSP +
+                "@SessionUserFK=" + Utils.GetSessionValue(Sessions.UserEntryID, "null") +
+                ",@SessionFK=" + Utils.GetSessionValue(Sessions.SessionID, "null") +
+                $",@_SearchString1={Utils.valNull(search)},@_IdGreaterThan={id.ToString(CultureInfo.InvariantCulture)}";
+        }
+        public static string RowPrevious(int id, string search = "")
+        {
+            return "exec " + SysDataSP + _SearchSP +
+                "@SessionUserFK=" + Utils.GetSessionValue(Sessions.UserEntryID, "null") +
+                ",@SessionFK=" + Utils.GetSessionValue(Sessions.SessionID, "null") +
+                $",@_SearchString1={Utils.valNull(search)},@_IdSmallerThan={id.ToString(CultureInfo.InvariantCulture)}";
+        }
+        public static string RowNext(int id, string search = "")
+        {
+            return "exec " + SysDataSP + _SearchSP +
+                "@SessionUserFK=" + Utils.GetSessionValue(Sessions.UserEntryID, "null") +
+                ",@SessionFK=" + Utils.GetSessionValue(Sessions.SessionID, "null") +
+                $",@_SearchString1={Utils.valNull(search)},@_IdGreaterThan={id.ToString(CultureInfo.InvariantCulture)}";
+        }
+    }
+    public partial class ReversalRequestAttachmentType_Search
+    {
+        string _FilterC64 = "";
+
+        public ReversalRequestAttachmentType_Search() { }
+
+        public string Search()
+        {
+            return
+                "exec " + SysDataSP + _SearchSP +
+                "@SessionUserFK=" + Utils.GetSessionValue(Sessions.UserEntryID, "null") +
+                ",@SessionFK=" + Utils.GetSessionValue(Sessions.SessionID, "null") +
+                (EntryID_1 == null ? "" : ",@EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true)) +
+                (EntryID_2 == null ? "" : ",@EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true)) +
+                (ReversalRequestAttachmentTypeName_1 == null ? "" : ",@ReversalRequestAttachmentTypeName_1=" + Utils.valNull(ReversalRequestAttachmentTypeName_1, false)) +
+                (IsRequired_1 == null ? "" : ",@IsRequired_1=" + Utils.valNull(IsRequired_1.ToString(), true));
+        }
+    }
+}

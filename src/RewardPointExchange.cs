@@ -1,0 +1,182 @@
+using System;
+using System.ComponentModel.DataAnnotations;
+using System.ComponentModel.DataAnnotations.Schema;
+using System.Diagnostics;
+using System.Globalization;
+using System.Linq;
+namespace ErpWeb.Services.Models
+{
+  [Table("tbRewardPointExchange", Schema = "dbo")]
+  public partial class RewardPointExchange
+  {
+
+    #region SqlRepository
+
+    private static string _SysDataSP = "api";
+
+    public string _ModelName => "RewardPointExchange";
+    public string _TableName => "tbRewardPointExchange";
+    public string _SelectSQL => "select * from RewardPointExchange_View ";
+
+    [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+    private int _EntryID;
+
+    [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+    private int _RewardPoints;
+
+    [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+    private decimal _Amount;
+
+    [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+    private int? _CreatedBy;
+
+    [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+    private DateTime? _CreatedOn;
+
+    [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+    private int? _UpdatedBy;
+
+    [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+    private DateTime? _UpdatedOn;
+
+    [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+    private bool _IsDeleted;
+
+    [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+    private long _SysRowVersion;
+
+
+    public override string ToString()
+    {
+      return this.ToStringUrlParameters().Replace("&quot;", "\"").Replace("&lt;", "<").Replace("null", "");
+    }
+
+    public string ToStringJson(bool withParents = true)
+    {
+      return this.ToStringUrlParameters(withParents).Replace("&quot;", "\"").Replace("&lt;", "<").Replace("'", "''").Replace("null,", "").Replace("'null'", "null");
+    }
+
+    public string ToStringUrlParameters(bool withParents = false)
+    {
+      return ""
+        + ""
+        + (this.EntryID < 1 ? "" : "&EntryID=" + this.EntryID + "")
+        + (this.RewardPoints >= 1 ? "&RewardPoints=" + this.RewardPoints + "" : "")
+        + (this.Amount < 1 ? "" : "&Amount=" + this.Amount + "")
+        + (!this.CreatedBy.HasValue ? "" : "&CreatedBy=" + this.CreatedBy + "")
+        + (!this.CreatedOn.HasValue ? "" : "&CreatedOn=" + this.CreatedOn + "")
+        + (!this.UpdatedBy.HasValue ? "" : "&UpdatedBy=" + this.UpdatedBy + "")
+        + (!this.UpdatedOn.HasValue ? "" : "&UpdatedOn=" + this.UpdatedOn + "")
+        + "&IsDeleted=" + this.IsDeleted + ""
+        + "&SysRowVersion=" + this.SysRowVersion + ""
+        + "";
+    }
+
+    public string ToStringUrl()
+    {
+      return this.ToStringUrlParameters(false).Replace("", "").Replace("", "").Replace("null", "");
+    }
+    #endregion
+
+    #region StoreProcedureSyntaxes
+
+    public static string SysDataSP
+    {
+      set { _SysDataSP = value; }
+      private get { return _SysDataSP; }
+    }
+    public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
+    {
+      return "exec " + SysDataSP + " [RewardPointExchange_ALL]"
+      +" @UserEntryID        = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "'"
+      +",@SessionID          = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'"
+      +",@Search             = '" + ErpWeb.Services.MyCode.Utils.valNull(search) + "'"
+      +",@PageNo             = " + pageNo.ToString(CultureInfo.InvariantCulture) + ""
+      +",@PageSize           = " + pageSize.ToString(CultureInfo.InvariantCulture) + "";
+    }
+
+    public static string RowFirst(int id, string search = "")
+    {
+      return "exec " + SysDataSP + " [RewardPointExchange_ALL]"
+      +" @UserEntryID        = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "'"
+      +",@SessionID          = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'"
+      +",@Search             = '" + ErpWeb.Services.MyCode.Utils.valNull(search) + "'"
+      +",@ENTRYID           = " + id.ToString(CultureInfo.InvariantCulture);
+
+    }
+    public static string RowLast(int id, string search = "")
+    {
+      return "exec " + SysDataSP + " [RewardPointExchange_ALL]"
+      +" @UserEntryID        = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "'"
+      +",@SessionID          = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'"
+      +",@Search             = '" + ErpWeb.Services.MyCode.Utils.valNull(search) + "'"
+      +",@ENTRYID            = " + id.ToString(CultureInfo.InvariantCulture);
+    }
+    public static string RowPrevious(int id, string search = "")
+    {
+      return "exec " + SysDataSP + " [RewardPointExchange_ALL]"
+      +" @UserEntryID        = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "'"
+      +",@SessionID          = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'"
+      +",@Search             = '" + ErpWeb.Services.MyCode.Utils.valNull(search) + "'"
+      +",@ENTRYIDPrevious           = " + id.ToString(CultureInfo.InvariantCulture);
+    }
+    public static string RowNext(int id, string search = "")
+    {
+      return "exec " + SysDataSP + " [RewardPointExchange_ALL]"
+      +" @UserEntryID        = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "'"
+      +",@SessionID          = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'"
+      +",@Search             = '" + ErpWeb.Services.MyCode.Utils.valNull(search) + "'"
+      +",@ENTRYIDNext               = " + id.ToString(CultureInfo.InvariantCulture);
+
+    }
+
+    #endregion
+
+  }
+
+  public partial class RewardPointExchange_Search
+  {
+    #region SqlRepository
+
+    [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+    private int? _EntryID_1;
+
+    [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+    private int? _EntryID_2;
+
+    [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+    private int? _RewardPoints_1;
+
+    [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+    private int? _RewardPoints_2;
+
+    [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+    private decimal? _Amount_1;
+
+    [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+    private decimal? _Amount_2;
+    private string _SysDataSP = "api";
+
+    public string SysDataSP
+    {
+      set { _SysDataSP = value; }
+      private get { return _SysDataSP; }
+    }
+    public string Search()
+    {
+      return "exec " + SysDataSP + " [RewardPointExchange_SEARCH]"
+      + " @UserEntryID        = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "'"
+      + ",@SessionID          = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'"
+      + (EntryID_1.HasValue ? ",@ENTRYID_1 = " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true) : "")
+      + (!EntryID_2.HasValue ? "" : ",@ENTRYID_2 = " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true))
+      + (!RewardPoints_1.HasValue ? "" : ",@REWARDPOINTS_1 = " + ErpWeb.Services.MyCode.Utils.valNull(RewardPoints_1.ToString(), true))
+      + (!RewardPoints_2.HasValue ? "" : ",@REWARDPOINTS_2 = " + ErpWeb.Services.MyCode.Utils.valNull(RewardPoints_2.ToString(), true))
+      + (!Amount_1.HasValue ? "" : ",@AMOUNT_1 = " + ErpWeb.Services.MyCode.Utils.valNull(Amount_1.ToString(), true))
+      + (!Amount_2.HasValue ? "" : ",@AMOUNT_2 = " + ErpWeb.Services.MyCode.Utils.valNull(Amount_2.ToString(), true))
+        ;
+    }
+
+    #endregion
+
+  }
+}

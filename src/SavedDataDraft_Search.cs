@@ -1,0 +1,80 @@
+using System.Web;
+using System.Web.Mvc;
+using System.ComponentModel.DataAnnotations;
+using System.ComponentModel.DataAnnotations.Schema;
+using erp_data_api_v1.Models.DataModels;
+using ErpWeb.Services.MyCode;
+using ErpWeb.Services.MyCode.Client;
+using static ErpWeb.Services.ErpWeb.Services;
+using ErpWeb.Services.Customized;
+using ErpWeb.Services.Lib.ServiceContext;
+
+namespace ErpWeb.Services.Models
+        {
+    /// <summary>
+    /// Describes the search criteria for the Saved Data Draft entity.
+    /// </summary>
+    public class SavedDataDraft_Search
+    {
+        [Display(Name = "EntryID")]
+        [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
+        public int? EntryID_1 { get; set; }
+
+        [Display(Name = "NoncorporateFK")]
+        [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
+        public int? NoncorporateFK_1 { get; set; }
+
+        [MaxLength(250)]
+        [Display(Name = "MenuName")]
+        public string MenuName_1 { get; set; }
+
+        [Display(Name = "JsonDataDraft")]
+        public string JsonDataDraft_1 { get; set; }
+
+        [MaxLength(500)]
+        [Display(Name = "Notes")]
+        public string Notes_1 { get; set; }
+
+
+        [Display(Name = "EntryID")]
+        [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
+        [GenericCompare(CompareToPropertyName= "EntryID_1", OperatorName= Common.GenericCompareOperator.GreaterThanOrEqual , ErrorMessage = "End value must be greater than or equal to start value")]
+        public int? EntryID_2 { get; set; }
+
+        [Display(Name = "NoncorporateFK")]
+        [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
+        [GenericCompare(CompareToPropertyName= "NoncorporateFK_1", OperatorName= Common.GenericCompareOperator.GreaterThanOrEqual , ErrorMessage = "End value must be greater than or equal to start value")]
+        public int? NoncorporateFK_2 { get; set; }
+
+        [MaxLength(250)]
+        [Display(Name = "MenuName")]
+        public string MenuName_2 { get; set; }
+
+        [Display(Name = "JsonDataDraft")]
+        public string JsonDataDraft_2 { get; set; }
+
+        [MaxLength(500)]
+        [Display(Name = "Notes")]
+        public string Notes_2 { get; set; }
+
+        private string sSysDataSP = "sysSPData";
+        public string SysDataSP
+        {
+            private get { return sSysDataSP; }
+            set { sSysDataSP = value; }
+        }
+        public string Search()
+        {
+            return $@"{SysDataSP}
+ {"" + Utils.GetSessionValue(Sessions.UserEntryID)}
+ {"" + Utils.GetSessionValue(Sessions.SessionID)}"
+                + (EntryID_1 == null ? "" : "" + Utils.valNull(EntryID_1.ToString(), true))
+                + (EntryID_2 == null ? "" : "" + Utils.valNull(EntryID_2.ToString(), true))
+                + (NoncorporateFK_1 == null ? "" : "" + Utils.valNull(NoncorporateFK_1.ToString(), true))
+                + (NoncorporateFK_2 == null ? "" : "" + Utils.valNull(NoncorporateFK_2.ToString(), true))
+                + (MenuName_1 == null ? "" : "'" + Utils.valNull(MenuName_1, false))
+                + (Notes_1 == null ? "" : "'" + Utils.valNull(Notes_1, false));
+        }
+
+    }
+}

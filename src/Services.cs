@@ -1,0 +1,385 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel.DataAnnotations.Schema;
+using System.Data.SqlClient;
+using System.Threading.Tasks;
+
+namespace ErpWeb.Services.Models
+{
+    using System;
+    using System.Collections.Generic;
+    using System.ComponentModel.DataAnnotations.Schema;
+    using ErpWeb.Services.MyCode;
+
+    [Table(@"tbAddressTypes", Schema = @"dbo")]
+    public partial class AddressTypes
+    {
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        private int _EntryID;
+
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        private string _AddressType;
+
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        private int? _CreatedBy;
+
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        private DateTime? _CreatedOn;
+
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        private int? _UpdatedBy;
+
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        private DateTime? _UpdatedOn;
+
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        private bool _IsDeleted;
+
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        private long _SysRowVersion;
+
+        private static string _SysDataSP = @"EXEC spAddressTypes ";
+
+        public string _ModelName { get { return @"AddressTypes"; } }
+
+        public string _TableName { get { return @"tbAddressTypes"; } }
+
+        public string _SelectSQL { get { return @"SELECT [tbAddressTypes].* FROM [tbAddressTypes] "; } }
+
+        public override string ToString()
+        {
+            return ToStringUrlParameters().Replace("&", ", ").Replace("{EntryID=", "{").Replace(@"""", "");
+        }
+
+        public string ToStringJson(bool withParents = true)
+        {
+            return ToStringUrlParameters(withParents).Replace("&", ", ").Replace("{EntryID=", "{").Replace(@"""", @"\""").Replace("\r", "").Replace("\n", "");
+        }
+
+        public string ToStringUrlParameters(bool withParents = false)
+        {
+            return @"{"
+                 + (EntryID >= 1 ? @"EntryID=""" + EntryID.ToString() + @"""" : @"EntryID=null")
+                 + (string.IsNullOrEmpty(AddressType) ? @"&AddressType=null" : @"&AddressType=""" + AddressType + @"""")
+                 + (!CreatedBy.HasValue ? @"&CreatedBy=null" : @"&CreatedBy=""" + CreatedBy.ToString() + @"""")
+                 + (!CreatedOn.HasValue ? @"&CreatedOn=null" : @"&CreatedOn=""" + CreatedOn.ToString() + @"""")
+                 + (!UpdatedBy.HasValue ? @"&UpdatedBy=null" : @"&UpdatedBy=""" + UpdatedBy.ToString() + @"""")
+                 + (!UpdatedOn.HasValue ? @"&UpdatedOn=null" : @"&UpdatedOn=""" + UpdatedOn.ToString() + @"""")
+                 + @"&IsDeleted=""" + IsDeleted.ToString()
+                 + @"""&SysRowVersion=""" + SysRowVersion.ToString()
+                 + @"""}";
+        }
+
+        public string ToStringUrl()
+        {
+            return ToStringUrlParameters().Replace(@"{", "").Replace(@"}", "").Replace(@"""", "");
+        }
+
+        public virtual async Task<ICollection<AddressBookCustomer>> AddressBookCustomerAddressTypesFKs(string sqlFilter = "")
+        {
+            var AddressBookCustomers = await DTO.AddressBookCustomer_X(@"
+                WHERE [tbAddressBookCustomer].[_AddressTypesFK] = " + EntryID + @" " + sqlFilter);
+
+            return AddressBookCustomers;
+        }
+
+        public virtual async Task<ICollection<AddressBookEmployee>> AddressBookEmployeeAddressTypesFKs(string sqlFilter = "")
+        {
+            var AddressBookEmployees = await DTO.AddressBookEmployee_X(@"
+                WHERE [tbAddressBookEmployee].[_AddressTypesFK] = " + EntryID + @" " + sqlFilter);
+
+            return AddressBookEmployees;
+        }
+
+        public virtual async Task<ICollection<AddressBookUser>> AddressBookUserAddressTypesFKs(string sqlFilter = "")
+        {
+            var AddressBookUsers = await DTO.AddressBookUser_X(@"
+                WHERE [tbAddressBookUser].[_AddressTypesFK] = " + EntryID + @" " + sqlFilter);
+
+            return AddressBookUsers;
+        }
+
+        public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
+        {
+            return @"EXEC " + SysDataSP + @"
+@LoggedUserID = " + Utils.GetSessionValue(Sessions.UserEntryID) + @",
+@Call = " + Utils.GetSessionValue(Sessions.SessionID) + @",
+@SearchTerms = '" + Utils.valNull(search) + @"',
+@RowSerialNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + @",
+@RowsPerPage = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+        }
+
+        public static string RowFirst(int id, string search = "")
+        {
+            return @"EXEC " + SysDataSP + @"
+@LoggedUserID = " + Utils.GetSessionValue(Sessions.UserEntryID) + @",
+@Call = " + Utils.GetSessionValue(Sessions.SessionID) + @",
+@SearchTerms = '" + Utils.valNull(search) + @"',
+@RowFirst = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+        }
+
+        public static string RowLast(int id, string search = "")
+        {
+            return @"EXEC " + SysDataSP + @"
+@LoggedUserID = " + Utils.GetSessionValue(Sessions.UserEntryID) + @",
+@Call = " + Utils.GetSessionValue(Sessions.SessionID) + @",
+@SearchTerms = '" + Utils.valNull(search) + @"',
+@RowLast = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+        }
+
+        public static string RowPrevious(int id, string search = "")
+        {
+            return @"EXEC " + SysDataSP + @"
+@LoggedUserID = " + Utils.GetSessionValue(Sessions.UserEntryID) + @",
+@Call = " + Utils.GetSessionValue(Sessions.SessionID) + @",
+@SearchTerms = '" + Utils.valNull(search) + @"',
+@RowPrevious = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+        }
+
+        public static string RowNext(int id, string search = "")
+        {
+            return @"EXEC " + SysDataSP + @"
+@LoggedUserID = " + Utils.GetSessionValue(Sessions.UserEntryID) + @",
+@Call = " + Utils.GetSessionValue(Sessions.SessionID) + @",
+@SearchTerms = '" + Utils.valNull(search) + @"',
+@RowNext = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+        }
+    }
+
+    public partial class AddressTypes_Search
+    {
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        private int? _EntryID_1;
+
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        private string _AddressType_1;
+
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        private int? _EntryID_2;
+
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        private string _AddressType_2;
+
+        private string _SysDataSP = @"EXEC spAddressTypes ";
+
+        public AddressTypes_Search() { }
+        public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
+
+        public string Search()
+        {
+            return @"EXEC " + SysDataSP + @"
+@LoggedUserID = " + Utils.GetSessionValue(Sessions.UserEntryID) + @",
+@Call = " + Utils.GetSessionValue(Sessions.SessionID)
+                 + (!EntryID_1.HasValue ? "" : @",
+@EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true))
+                 + (!EntryID_2.HasValue ? "" : @",
+@EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true))
+                 + (AddressType_1 == null ? "" : @",
+@AddressType_1 = '" + Utils.valNull(AddressType_1, false));
+        }
+    }
+
+    [Table(@"tbAffidavit", Schema = @"dbo")]
+    public partial class Affidavit
+    {
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        private int _EntryID;
+
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        private int _Declarant;
+
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        private string _Subject;
+
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        private int _CommissionerForOath;
+
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        private DateTime _DateSworn;
+
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        private int _AffidavitTypeFK;
+
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        private int? _BillDetailsFK;
+
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        private string _Notes;
+
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        private int? _CreatedBy;
+
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        private DateTime? _CreatedOn;
+
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        private int? _UpdatedBy;
+
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        private DateTime? _UpdatedOn;
+
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        private bool _IsDeleted;
+
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        private long _SysRowVersion;
+
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        private string _SysRef;
+
+        private Customer _Customer;
+
+        private LicensedCustomer _LicensedCustomer;
+
+        private AffidavitType _AffidavitType;
+
+        private BillDetails _BillDetails;
+
+        private static string _SysDataSP = @"EXEC spAffidavit ";
+
+        public string _ModelName { get { return @"Affidavit"; } }
+
+        public string _TableName { get { return @"tbAffidavit"; } }
+
+        public string _SelectSQL { get { return @"SELECT [tbAffidavit].* FROM [tbAffidavit] "; } }
+
+        public override string ToString()
+        {
+            return ToStringUrlParameters().Replace("&", ", ").Replace("{EntryID=", "{").Replace(@"""", "");
+        }
+
+        public string ToStringJson(bool withParents = true)
+        {
+            return ToStringUrlParameters(withParents).Replace("&", ", ").Replace("{EntryID=", "{").Replace(@"""", @"\""").Replace("\r", "").Replace("\n", "");
+        }
+
+        public string ToStringUrlParameters(bool withParents = false)
+        {
+            return @"{"
+                 + (EntryID >= 1 ? @"EntryID=""" + EntryID.ToString() + @"""" : @"EntryID=null")
+                 + (Declarant < 1 ? "" : withParents ? @"&Declarant={" + CustomerDeclarant.ToStringUrlParameters(withParents) + @"}" : @"&Declarant=""" + Declarant.ToString() + @"""")
+                 + (string.IsNullOrEmpty(Subject) ? @"&Subject=null" : @"&Subject=""" + Subject + @"""")
+                 + (CommissionerForOath < 1 ? "" : withParents ? @"&CommissionerForOath={" + LicensedCustomerCommissionerForOath.ToStringUrlParameters(withParents) + @"}" : @"&CommissionerForOath=""" + CommissionerForOath.ToString() + @"""")
+                 + @"&DateSworn=""" + DateSworn.ToString() + @""""
+                 + (AffidavitTypeFK < 1 ? "" : withParents ? @"&AffidavitTypeFK={" + AffidavitTypeAffidavitTypeFK.ToStringUrlParameters(withParents) + @"}" : @"&AffidavitTypeFK=""" + AffidavitTypeFK.ToString() + @"""")
+                 + (!BillDetailsFK.HasValue ? "" : withParents ? @"&BillDetailsFK={" + BillDetailsBillDetailsFK.ToStringUrlParameters(withParents) + @"}" : @"&BillDetailsFK=""" + BillDetailsFK.ToString() + @"""")
+                 + (string.IsNullOrEmpty(Notes) ? @"&Notes=null" : @"&Notes=""" + Notes + @"""")
+                 + (!CreatedBy.HasValue ? @"&CreatedBy=null" : @"&CreatedBy=""" + CreatedBy.ToString() + @"""")
+                 + (!CreatedOn.HasValue ? @"&CreatedOn=null" : @"&CreatedOn=""" + CreatedOn.ToString() + @"""")
+                 + (!UpdatedBy.HasValue ? @"&UpdatedBy=null" : @"&UpdatedBy=""" + UpdatedBy.ToString() + @"""")
+                 + (!UpdatedOn.HasValue ? @"&UpdatedOn=null" : @"&UpdatedOn=""" + UpdatedOn.ToString() + @"""")
+                 + @"&IsDeleted=""" + IsDeleted.ToString()
+                 + @"""&SysRowVersion=""" + SysRowVersion.ToString()
+                 + @""""
+                 + (string.IsNullOrEmpty(SysRef) ? @"&SysRef=null" : @"&SysRef=""" + SysRef + @"""")
+                 + @"}";
+        }
+
+        public string ToStringUrl()
+        {
+            return ToStringUrlParameters().Replace(@"{", "").Replace(@"}", "").Replace(@"""", "");
+        }
+
+        public virtual async Task<ICollection<AffidavitAttachment>> AffidavitAttachmentAffidavitFKs(string sqlFilter = "")
+        {
+            var AffidavitAttachments = await DTO.AffidavitAttachment_X(@"
+                WHERE [tbAffidavitAttachment].[_AffidavitFK] = " + EntryID + @" " + sqlFilter);
+
+            return AffidavitAttachments;
+        }
+
+        public virtual async Task<ICollection<AffidavitRecipient>> AffidavitRecipientAffidavitFKs(string sqlFilter = "")
+        {
+            var AffidavitRecipients = await DTO.AffidavitRecipient_X(@"
+                WHERE [tbAffidavitRecipient].[_AffidavitFK] = " + EntryID + @" " + sqlFilter);
+
+            return AffidavitRecipients;
+        }
+
+        [ForeignKey("Declarant")]
+        [InverseProperty("AffidavitDeclarants")]
+        public virtual Customer CustomerDeclarant
+        {
+            get
+            {
+                return Declarant >= 1 ? _Customer ?? (_Customer = DTO.Customer_X(@"WHERE [tbCustomer].[EntryID] = " + Declarant)[0]) : null;
+            }
+        }
+
+        [ForeignKey("CommissionerForOath")]
+        [InverseProperty("AffidavitCommissionerForOaths")]
+        public virtual LicensedCustomer LicensedCustomerCommissionerForOath
+        {
+            get
+            {
+                return CommissionerForOath >= 1 ? _LicensedCustomer ?? (_LicensedCustomer = DTO.LicensedCustomer_X(@"WHERE [tbLicensedCustomer].[EntryID] = " + CommissionerForOath)[0]) : null;
+            }
+        }
+
+        [ForeignKey("AffidavitTypeFK")]
+        [InverseProperty("AffidavitAffidavitTypeFKs")]
+        public virtual AffidavitType AffidavitTypeAffidavitTypeFK
+        {
+            get
+            {
+                return AffidavitTypeFK >= 1 ? _AffidavitType ?? (_AffidavitType = DTO.AffidavitType_X(@"WHERE [tbAffidavitType].[EntryID] = " + AffidavitTypeFK)[0]) : null;
+            }
+        }
+
+        [ForeignKey("BillDetailsFK")]
+        [InverseProperty("AffidavitBillDetailsFKs")]
+        public virtual BillDetails BillDetailsBillDetailsFK
+        {
+            get
+            {
+                return BillDetailsFK.HasValue ? _BillDetails ?? (_BillDetails = DTO.BillDetails_X(@"WHERE [tbBillDetails].[EntryID] = " + BillDetailsFK)[0]) : null;
+            }
+        }
+
+        public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
+        {
+            return @"EXEC " + SysDataSP + @"
+@LoggedUserID = " + Utils.GetSessionValue(Sessions.UserEntryID) + @",
+@Call = " + Utils.GetSessionValue(Sessions.SessionID) + @",
+@SearchTerms = '" + Utils.valNull(search) + @"',
+@RowSerialNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + @",
+@RowsPerPage = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+        }
+
+        public static string RowFirst(int id, string search = "")
+        {
+            return @"EXEC " + SysDataSP + @"
+@LoggedUserID = " + Utils.GetSessionValue(Sessions.UserEntryID) + @",
+@Call = " + Utils.GetSessionValue(Sessions.SessionID) + @",
+@SearchTerms = '" + Utils.valNull(search) + @"',
+@RowFirst = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+        }
+
+        public static string RowLast(int id, string search = "")
+        {
+            return @"EXEC " + SysDataSP + @"
+@LoggedUserID = " + Utils.GetSessionValue(Sessions.UserEntryID) + @",
+@Call = " + Utils.GetSessionValue(Sessions.SessionID) + @",
+@SearchTerms = '" + Utils.valNull(search) + @"',
+@RowLast = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+        }
+
+        public static string RowPrevious(int id, string search = "")
+        {
+            return @"EXEC " + SysDataSP + @"
+@LoggedUserID = " + Utils.GetSessionValue(Sessions.UserEntryID) + @",
+@Call = " + Utils.GetSessionValue(Sessions.SessionID) + @",
+@SearchTerms = '" + Utils.valNull(search) + @"',
+@RowPrevious = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+        }
+
+        public static string RowNext(int id, string search = "")
+        {
+            return @"EXEC " + SysDataSP + @"
+@LoggedUserID = " + Utils.GetSessionValue(Sessions.UserEntryID) + @",
+@Call = " + Utils.GetSessionValue(Sessions.SessionID) + @",
+@SearchTerms = '" + Utils.valNull(search) + @"',
+@RowNext = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+        }
+    }
+}

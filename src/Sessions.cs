@@ -1,0 +1,92 @@
+using ErpWeb.Services.Models.Admin;
+using System.Collections.Generic;
+
+namespace ErpWeb.Services.Models
+{
+    public static class GlobalVariables
+    {
+        /// <summary>
+        /// One list for the whole application domain, shared by every session and request.
+        /// List&lt;T&gt; has no locking of its own, so concurrent adds and removes need outside
+        /// synchronization.
+        /// </summary>
+        public static List<attachedFileList> _attachedFileList = new List<attachedFileList>();
+    }
+
+    /// <summary>
+    /// One attached file held in memory. Content is carried as Base64 text, and the size is kept as
+    /// a string rather than a number.
+    /// </summary>
+    public class attachedFileList
+    {
+        public int IndexID { get; set; }
+        public string Filename { get; set; }
+        public string Base64Data { get; set; }
+        public string FileSize { get; set; }
+        public string MimeType { get; set; }
+    }
+
+    /// <summary>
+    /// Mixes string keys with static working fields. Every static field here has one copy per
+    /// application domain, not one per user.
+    /// </summary>
+    public static class Sessions
+    {
+        public static int[] FilteredEmployeeList;
+        #region Model Sessions
+
+        public static GLTrans GlTransModel;
+
+        #endregion Model Sessions
+
+        #region keys
+
+        /// <summary>
+        /// Lookups use the string value, so changing it loses access to anything stored under the
+        /// old text. Renaming the field does not.
+        /// </summary>
+        public static string UserEntryID = "UserEntryID";
+        public static string SessionID = "SessionID";
+        public static string PrevUserEntryID = "PrevUserEntryID";
+        public static string DeviceID = "DeviceID";
+        public static string PrevSessionID = "PrevSessionID";
+        public static string RegisterEmail = "RegisterEmail";
+        public static string StatusMessage = "StatusMessage";
+        public static string LoginStatus = "LoginStatus";
+        public static string PageStatus = "LoginStatus";
+        public static string LoginMode = "";
+        public static string RegisterConfirmEmailTemplate = "RegisterConfirmEmailTemplate";
+        public static string BillProcessTemplate = "BillProcessTemplate";
+        public static string RegistrationCompletedTemplate = "RegistrationCompletedTemplate";
+        public static string ChangeEmailPwdTemplate = "ChangeEmailPwdTemplate";
+        public static string SetEmployeeLoginUserTemplate = "SetEmployeeLoginUserTemplate";
+        public static string DisplayName = "DisplayName";
+        public static string IsAdmin = "IsAdmin";
+        /// <summary>
+        /// Stays 0 until assigned.
+        /// </summary>
+        public static int ACLRoleID;
+        public static string UserDataBase = "UserDataBase";
+        public static string PrevUserDataBase = "PrevUserDataBase";
+        public static string ClientName = "ClientName";
+        public static string PrevClientName = "PrevClientName";
+        public static string ForgotPasswordTemplate = "ForgotPasswordTemplate";
+        public static string ForgotPasswordChangedTemplate = "ForgotPasswordChangedTemplate";
+        public static string BankerCodeVerificationTemplate = "BankerCodeVerificationTemplate";
+        public static string HashCodeTemplate = "GlSortCodeTemplate";
+        public static string DebitModel;
+        public static string CreditModel;
+
+        /// <summary>
+        /// Null until assigned, so check before enumerating or adding.
+        /// </summary>
+        public static List<detail> DynamicDebit = null;
+        public static List<detail> DynamicCredit = null;
+        public static object ModelSession;
+        public static int GLTransID;
+        public static string NewGLTransRef;
+        public static bool IsReadOnlyPwd;
+
+        #endregion keys
+    }
+}

@@ -1,0 +1,29 @@
+namespace ErpWeb.Services.Models
+{
+    using ErpWeb.Services.MyCode;
+
+    public partial class ShareType_Search
+    {
+
+        public ShareType_Search()
+        {
+        }
+
+        #region Properties
+
+        private string _SysDataSP = "<ShareType data function>";
+
+        public string SysDataSP { private get => _SysDataSP; set => _SysDataSP = value; }  
+        #endregion Properties
+
+        #region Generated Methods  
+        public string Search()
+        {
+            return "select * from " + SysDataSP + " ('" + Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + Utils.GetSessionValue(Sessions.SessionID) +
+                ((EntryID_1.HasValue)? "', " + Utils.valNull(EntryID_1.ToString(), true) : "")  +
+                ((EntryID_2.HasValue) ? ", " + Utils.valNull(EntryID_2.ToString(), true) : "") +
+                ((ShareTypeName_1 != null)? ", " + Utils.valNull(ShareTypeName_1, false) : "");
+        }
+        #endregion Generated Methods
+    }
+}

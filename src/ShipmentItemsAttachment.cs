@@ -1,0 +1,95 @@
+using System;
+using System.ComponentModel.DataAnnotations;
+using System.ComponentModel.DataAnnotations.Schema;
+using System.Globalization;
+using System.Linq;
+using System.Web;
+using Newtonsoft.Json;
+using ErpWeb.Services.Models;
+using ErpWeb.Services.MyCode;
+
+namespace ErpWeb.Services.Models
+{ 
+	[Table("tbShipmentItemsAttachment", Schema="dbo")]
+	public partial class ShipmentItemsAttachment 
+	{
+        public int EntryID { get; set; }
+       public int ShipmentItemsFK { get; set; }
+       public string Filename { get; set; }
+       public int? FileSize { get; set; }
+       public string MimeType { get; set; }
+       public string Notes { get; set; }
+       public int? AttachmentType { get; set; }
+       public int? CreatedBy { get; set; }
+       public DateTime? CreatedOn { get; set; }
+       public int? UpdatedBy { get; set; }
+       public DateTime? UpdatedOn { get; set; }
+       public bool IsDeleted { get; set; }
+       public long SysRowVersion { get; set; }
+       public string SysRef { get; set; }
+       public string sys_guid { get; set; }
+       ShipmentItems _shipmentitemsShipmentItemsFK;
+       ShipmentItemsAttachmentType _shipmentitemsattachmenttypeAttachmentType;
+       private static string util = "ShipmentItemsAttachment";
+
+        public string _ModelName { get { return "ShipmentItemsAttachment"; } }
+        public string _TableName { get { return "tbShipmentItemsAttachment"; } }
+        public string _SelectSQL { get { return "select * from dbShipmentItemsAttachment"; } }
+
+        public override string ToString() => ToStringUrlParameters().Replace("ShipmentItemsAttachment?", "").Replace("ShipmentItemsAttachment", "").Replace("&", ",");
+
+        public string ToStringJson(bool withParents = true) => ToStringUrlParameters(withParents).Replace("ShipmentItemsAttachment?", "{").Replace("ShipmentItemsAttachment", "{").Replace("&", ",").Replace("=", ":").Replace("{,", "{");
+
+        public string ToStringUrlParameters(bool withParents = false) =>               
+            "ShipmentItemsAttachment?" +
+            ((EntryID < 1) ? "" : "EntryID=" + EntryID.ToString() + "&") +
+            ((ShipmentItemsFK < 1) ? "" : (withParents) ? "ShipmentItemsShipmentItemsFK=" + ShipmentItemsShipmentItemsFK.ToStringUrlParameters(withParents) + "&": "ShipmentItemsFK=" + ShipmentItemsFK.ToString() + "&") +
+            ((String.IsNullOrEmpty(Filename)) ? "" : "Filename=" + Filename + "&") + 
+            ((FileSize == null) ? "" : "FileSize=" + FileSize.ToString() + "&") + 
+            ((String.IsNullOrEmpty(MimeType)) ? "" : "MimeType=" + MimeType + "&") + 
+            ((String.IsNullOrEmpty(Notes)) ? "" : "Notes=" + Notes + "&") + 
+            ((AttachmentType == null) ? "" : (withParents) ? "ShipmentItemsAttachmentTypeAttachmentType=" + ShipmentItemsAttachmentTypeAttachmentType.ToStringUrlParameters(withParents) + "&": "AttachmentType=" + AttachmentType.ToString() + "&") +             (CreatedBy == null ? "" : "CreatedBy=" + CreatedBy.ToString() + "&") + (CreatedOn == null ? "" : "CreatedOn=" + CreatedOn.ToString() + "&") + (UpdatedBy == null ? "" : "UpdatedBy=" + UpdatedBy.ToString() + "&") + (UpdatedOn == null ? "" : "UpdatedOn=" + UpdatedOn.ToString() + "&") +
+            "IsDeleted=" + IsDeleted.ToString() + "&" +
+            "SysRowVersion=" + SysRowVersion.ToString() + "&" +
+            ((String.IsNullOrEmpty(SysRef)) ? "" : "SysRef=" + SysRef + "&") +
+            "ShipmentItemsAttachment";
+
+        public string ToStringUrl() => ToStringUrlParameters().Replace("ShipmentItemsAttachment?", "").Replace("ShipmentItemsAttachment", "").Replace("&", "");
+
+        #region Child Tables / Lists
+
+        [ForeignKey("ShipmentItemsFK")]
+        [InverseProperty("ShipmentItemsAttachmentShipmentItemsFKs")]
+        public virtual ShipmentItems ShipmentItemsShipmentItemsFK { get { return (ShipmentItemsFK < 1) ? null : _shipmentitemsShipmentItemsFK ?? (_shipmentitemsShipmentItemsFK = DTO.ShipmentItems_X("EntryID=" + ShipmentItemsFK.ToString())[0]); } }
+        [InverseProperty("ShipmentItemsAttachmentAttachmentTypes")]
+        [ForeignKey("AttachmentType")]
+        public virtual ShipmentItemsAttachmentType ShipmentItemsAttachmentTypeAttachmentType { get { return (AttachmentType == null)? null : _shipmentitemsattachmenttypeAttachmentType ?? (_shipmentitemsattachmenttypeAttachmentType = DTO.ShipmentItemsAttachmentType_X("EntryID=" + AttachmentType.ToString())[0]); } }
+
+        #endregion
+
+        public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) => 
+                " exec " + SysDataSP + "," + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + "," + Utils.GetSessionValue(Sessions.SessionID, "-1") + "," +
+                "@_search=" + Utils.valNull(search) +
+                "," + "@_pageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + "," + "@_pageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
+
+        public static string RowFirst(int id, string search = "") => 
+				" exec " + SysDataSP + "," + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + "," + Utils.GetSessionValue(Sessions.SessionID, "-1") + "," + 
+                "@_search=" + Utils.valNull(search) + 
+                "," + "@_EntryID=" + id.ToString(CultureInfo.InvariantCulture);
+
+        public static string RowLast(int id, string search = "") => 
+				" exec " + SysDataSP + "," + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + "," + Utils.GetSessionValue(Sessions.SessionID, "-1") + "," + 
+                "@_search=" + Utils.valNull(search) + 
+                "," + "@_EntryID=" + id.ToString(CultureInfo.InvariantCulture);
+
+        public static string RowPrevious(int id, string search = "") => 
+				" exec " + SysDataSP + "," + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + "," + Utils.GetSessionValue(Sessions.SessionID, "-1") + "," + 
+                "@_search=" + Utils.valNull(search) + 
+                "," + "@_EntryID=" + id.ToString(CultureInfo.InvariantCulture);
+
+        public static string RowNext(int id, string search = "") => 
+				" exec " + SysDataSP + "," + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + "," + Utils.GetSessionValue(Sessions.SessionID, "-1") + "," + 
+                "@_search=" + Utils.valNull(search) + 
+                "," + "@_EntryID=" + id.ToString(CultureInfo.InvariantCulture);
+    }
+}

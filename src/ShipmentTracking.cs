@@ -1,0 +1,133 @@
+using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
+using System;
+using System.ComponentModel.DataAnnotations.Schema;
+using System.Data.Entity;
+using System.Data.SqlClient;
+using System.Globalization;
+using System.Web;
+using System.Web.Mvc;
+using ErpWeb.Services.MyCode;
+
+
+namespace ErpWeb.Services.Models
+{
+    [Table("tbShipmentTracking", Schema = "dbo")]
+    public class ShipmentTracking
+    {
+
+        public int EntryID { get; set; }
+        public int ShipmentFK { get; set; }
+        public int AddressLocationFK { get; set; }
+        public DateTime DateArrived { get; set; }
+        public DateTime? DateLeft { get; set; }
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
+        public bool IsDeleted { get; set; }
+        public long SysRowVersion { get; set; }
+        public string SysRef { get; set; }
+
+        private Shipment _ShipmentShipmentFK;
+        private AddressLocation _AddressLocationAddressLocationFK;
+
+        [InverseProperty("ShipmentTrackingShipmentFKs")]
+        [ForeignKey("ShipmentFK")]
+        public virtual Shipment ShipmentShipmentFK { get { return (ShipmentFK >= 1) ? _ShipmentShipmentFK ?? (_ShipmentShipmentFK = DTO.Shipment_X("tbShipment.EntryID=" + ShipmentFK.ToString())[0]) : null; } }
+
+        [InverseProperty("ShipmentTrackingAddressLocationFKs")]
+        [ForeignKey("AddressLocationFK")]
+        public virtual AddressLocation AddressLocationAddressLocationFK { get { return (AddressLocationFK >= 1) ? _AddressLocationAddressLocationFK ?? (_AddressLocationAddressLocationFK = DTO.AddressLocation_X("tbAddressLocation.EntryID=" + AddressLocationFK.ToString())[0]) : null; } }
+
+        public string _ModelName { get { return "ShipmentTrackPoint"; } }
+        public string _TableName { get { return "tbShipmentTracking"; } }
+        public string _SelectSQL { get { return "SELECT * FROM tbShipmentTracking"; } }
+
+
+        public static string SysDataSP { get; set; } = "tbShipmentTracking";
+
+
+        public override string ToString()
+        {
+            return ToStringUrlParameters().Replace("&", "§").Replace("=", "¶").Replace("?", "");
+        }
+
+        public string ToStringJson(Boolean withParents = true)
+        {
+            return ToStringUrlParameters(withParents).Replace("&", "§").Replace("=", "¶").Replace("%", "_g_").Replace("'", "").Replace("\"", "");
+        }
+
+        public string ToStringUrlParameters(Boolean withParents = false)
+        {
+            return
+                "?" +
+                    ((EntryID < 1) ? "EntryID=-1&" : "EntryID=" + EntryID.ToString() + "&") +
+                    ((ShipmentFK < 1) ? "" : withParents ? "&ShipmentShipmentFK=" + ShipmentShipmentFK.ToStringUrlParameters(withParents) + "&" : "&_ShipmentFK=" + ShipmentFK.ToString() + "&") +
+                    ((AddressLocationFK < 1) ? "" : withParents ? "&AddressLocationAddressLocationFK=" + AddressLocationAddressLocationFK.ToStringUrlParameters(withParents) + "&" : "&_AddressLocationFK=" + AddressLocationFK.ToString() + "&") +
+                    "&DateArrived=" + DateArrived.ToString() + "&" +
+                    ((DateLeft == null) ? "&DateLeft=&" : "&DateLeft=" + DateLeft.ToString() + "&") +
+                    ((CreatedBy == null) ? "&CreatedBy=&" : "&CreatedBy=" + CreatedBy.ToString() + "&") +
+                    ((CreatedOn == null) ? "&CreatedOn=&" : "&CreatedOn=" + CreatedOn.ToString() + "&") +
+                    ((UpdatedBy == null) ? "&UpdatedBy=&" : "&UpdatedBy=" + UpdatedBy.ToString() + "&") +
+                    ((UpdatedOn == null) ? "&UpdatedOn=&" : "&UpdatedOn=" + UpdatedOn.ToString() + "&") +
+                    "&IsDeleted=" + IsDeleted.ToString() +
+                    "&SysVersion=" + SysRowVersion.ToString() + "&" +
+                    ((string.IsNullOrEmpty(SysRef)) ? "&SysRow=&" : "&SysRow=" + SysRef + "&") +
+                    "&";
+        }
+
+
+        public string ToStringUrl()
+        {
+            return ToStringUrlParameters().Replace("?", "").Replace("&", "").Replace("=", "");
+        }
+
+
+
+
+        public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
+        {
+            return "EXEC " + SysDataSP + " @SysMode='Rows'" +
+                          ", @SysUserFK=" + Utils.GetSessionValue(Sessions.UserEntryID) +
+                          ", @SysSessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
+                          ", @SysXtra=" + Utils.valNull(search) +
+                          ", @PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) +
+                          ", @PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
+        }
+        public static string RowFirst(int id, string search = "")
+        {
+            return "EXEC " + SysDataSP + " @SysMode='RowFirst'" +
+                          ", @SysUserFK=" + Utils.GetSessionValue(Sessions.UserEntryID) +
+                          ", @SysSessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
+                          ", @SysXtra=" + Utils.valNull(search) +
+                          ", @SysRowID=" + id.ToString(CultureInfo.InvariantCulture);
+        }
+        public static string RowLast(int id, string search = "")
+        {
+            return "EXEC " + SysDataSP + " @SysMode='RowLast'" +
+                          ", @SysUserFK=" + Utils.GetSessionValue(Sessions.UserEntryID) +
+                          ", @SysSessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
+                          ", @SysXtra=" + Utils.valNull(search) +
+                          ", @SysRowID=" + id.ToString(CultureInfo.InvariantCulture);
+        }
+        public static string RowPrevious(int id, string search = "")
+        {
+            return "EXEC " + SysDataSP + " @SysMode='RowPrevious'" +
+                          ", @SysUserFK=" + Utils.GetSessionValue(Sessions.UserEntryID) +
+                          ", @SysSessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
+                          ", @SysXtra=" + Utils.valNull(search) +
+                          ", @SysRowID=" + id.ToString(CultureInfo.InvariantCulture);
+        }
+        public static string RowNext(int id, string search = "")
+        {
+            return "EXEC " + SysDataSP + " @SysMode='RowNext'" +
+                          ", @SysUserFK=" + Utils.GetSessionValue(Sessions.UserEntryID) +
+                          ", @SysSessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
+                          ", @SysXtra=" + Utils.valNull(search) +
+                          ", @SysRowID=" + id.ToString(CultureInfo.InvariantCulture);
+        }
+
+    }
+
+}

@@ -1,0 +1,121 @@
+using System;
+using System.ComponentModel.DataAnnotations;
+using System.ComponentModel.DataAnnotations.Schema;
+using ErpWeb.Services.MyCode;
+
+namespace ErpWeb.Services.Models
+{
+    /// <summary>
+    /// Model: ShopEmail.
+    /// Table is: [dbo].[tbShopEmail].
+    /// </summary>
+    [Table("tbShopEmail", Schema = "dbo")]
+    public partial class ShopEmail
+    {
+        private ShopLocation ShopLocationShopLocationFK2;
+
+        public ShopEmail()
+        {
+        }
+        public string _ModelName { get { return "ShopEmail"; } }
+
+        public string _TableName { get { return "[dbo].[tbShopEmail]"; } }
+
+        public string _SelectSQL { get { return "SELECT [EntryID],[ShopLocationFK],[EmailAddress],[CreatedBy],[CreatedOn],[UpdatedBy],[UpdatedOn],[IsDeleted],[SysRowVersion],[SysRef] FROM "; } }
+
+        /// <summary>
+        /// Converts Model Row/Instance to 1-to-1 HTML Input Parameters as string.
+        /// Similar to .ToStringJson() which is for Angular2+ applications.
+        /// Also outputs IsDeleted and SysRef model fields. 
+        /// </summary>
+        public override string ToString()
+        {
+            return this.ToStringUrlParameters(false).Replace("bit.true", "1").Replace("bit.false", "0").Replace("&", "");
+        }
+
+        /// <summary>
+        /// Converts Model Row/Instance to 1-to-1 JSON Object as string - for Angular2+ applications.
+        /// </summary>
+        public string ToStringJson(bool withParents = true)
+        {
+            return this.ToStringUrlParameters(withParents).Replace("bit.true", "1").Replace("bit.false", "0").Replace("new Date", "'1970-01-01'").Replace("key:", "Key:").Replace("&", @""",""");
+        }
+
+        /// <summary>
+        /// Converts Model Row/Instance to 1-to-1 URL Parameters, and optionally tacks on any Parent Rows.
+        /// </summary>
+        public string ToStringUrlParameters(bool withParents = false)
+        {
+            return "&"
+            + (EntryID < 1 ? "" : "EntryID=" + this.EntryID.ToString() + "&")
+            + (ShopLocationFK < 1 ? "" : withParents == false ? "ShopLocationFK=" + this.ShopLocationFK.ToString() + "&" : "ShopLocationFK=" + this.ShopLocationShopLocationFK.ToStringUrlParameters(withParents) + "&")
+            + (string.IsNullOrEmpty(this.EmailAddress) ? "EmailAddress=" : "EmailAddress=" + this.EmailAddress + "&")
+            + (CreatedBy == null ? "" : "CreatedBy=" + this.CreatedBy.ToString() + "&")
+            + (CreatedOn == null ? "" : "CreatedOn=" + this.CreatedOn.ToString() + "&")
+            + (UpdatedBy == null ? "" : "UpdatedBy=" + this.UpdatedBy.ToString() + "&")
+            + (UpdatedOn == null ? "" : "UpdatedOn=" + this.UpdatedOn.ToString() + "&")
+            + ("IsDeleted=" + this.IsDeleted.ToString() + "&")
+            + ("SysRowVersion=" + this.SysRowVersion.ToString() + "&")
+            + (string.IsNullOrEmpty(this.SysRef) ? "SysRef=" : "SysRef=" + this.SysRef + "&")
+            + @"";
+        }
+
+        /// <summary>
+        /// Converts Model Row/Instance to 1-to-1 HTML Input Parameters as string.
+        /// Similar to .ToStringJson() which is for Angular2+ applications.
+        /// </summary>
+        public string ToStringUrl()
+        {
+            return this.ToStringUrlParameters(false).Replace("&EntryID=", "EntryID=").Replace("&", "");
+        }
+
+        /// Parents :: M-1
+        [InverseProperty("ShopEmailShopLocationFKs")]
+        [ForeignKey("ShopLocationFK")]
+        public virtual ShopLocation ShopLocationShopLocationFK { get { return this.ShopLocationFK < 1 ? null : ShopLocationShopLocationFK2 ?? (ShopLocationShopLocationFK2 = DTO.ShopLocation_X("EntryID=" + ShopLocationFK.ToString())[0]); } }
+
+
+        public static string SysDataSP { private get; set; } = "spSET_tbShopEmailEXT ";
+
+        public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
+        {
+            return
+            "EXEC [" + SysDataSP
+            + " @id=0, @user=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @session=" + Utils.GetSessionValue(Sessions.SessionID) + ""
+            + ", @search=" + Utils.valNull(search)
+            + ", @pageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @pageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+        }
+
+        /// <summary>
+        /// Get FIRST Row from (ALL) SEARCH Results 
+        /// </summary>
+        public static string RowFirst(int id, string search = "")
+        {
+            return "EXEC [" + ShopEmail.SysDataSP + " @id=0, @user=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @session=" + Utils.GetSessionValue(Sessions.SessionID) + ", @search=" + Utils.valNull(search) + ", @pageNo=-2, @pageSize=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+        }
+
+        /// <summary>
+        /// Get LAST Row from (ALL) SEARCH Results 
+        /// </summary>
+        public static string RowLast(int id, string search = "")
+        {
+            return "EXEC [" + ShopEmail.SysDataSP + " @id=0, @user=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @session=" + Utils.GetSessionValue(Sessions.SessionID) + ", @search=" + Utils.valNull(search) + ", @pageNo=-3, @pageSize=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+        }
+
+        /// <summary>
+        /// Get PREVIOUS Row from (ALL) SEARCH Results 
+        /// </summary>
+        public static string RowPrevious(int id, string search = "")
+        {
+            return "EXEC [" + ShopEmail.SysDataSP + " @id=0, @user=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @session=" + Utils.GetSessionValue(Sessions.SessionID) + ", @search=" + Utils.valNull(search) + ", @pageNo=-4, @pageSize=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+        }
+
+        /// <summary>
+        /// Get NEXT Row from (ALL) SEARCH Results 
+        /// </summary>
+        public static string RowNext(int id, string search = "")
+        {
+            return "EXEC [" + ShopEmail.SysDataSP + " @id=0, @user=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @session=" + Utils.GetSessionValue(Sessions.SessionID) + ", @search=" + Utils.valNull(search) + ", @pageNo=-5, @pageSize=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+        }
+    }
+}

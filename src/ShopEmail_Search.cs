@@ -1,0 +1,24 @@
+namespace ErpWeb.Services.Models
+{
+    #region ShopEmail_Search
+    public partial class ShopEmail_Search
+    {
+        string _SysDataSP = $"[sp_tbShopEmail_Select]";
+        public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
+
+        public string Search()
+        {
+            return
+                $" ; Exec " + SysDataSP +
+                $"  @SessionUserID='" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "'" +
+                $", @SessionID='" + MyCode.Utils.GetSessionValue(Sessions.SessionID) +
+(EntryID_1 == null ? "" : $", @EntryID_1='" + MyCode.Utils.valNull(EntryID_1.ToString(), true)) +
+(EntryID_2 == null ? "" : $", @EntryID_2='" + MyCode.Utils.valNull(EntryID_2.ToString(), true)) +
+(ShopLocationFK_1 == null ? "" : $", @ShopLocationFK_1='" + MyCode.Utils.valNull(ShopLocationFK_1.ToString(), true)) +
+(ShopLocationFK_2 == null ? "" : $", @ShopLocationFK_2='" + MyCode.Utils.valNull(ShopLocationFK_2.ToString(), true)) +
+(EmailAddress_1 == null ? "" : $", @EmailAddress_1='" + MyCode.Utils.valNull(EmailAddress_1)) +
+"";
+        }
+    }
+    #endregion
+}

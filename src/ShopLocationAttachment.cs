@@ -1,0 +1,149 @@
+using ErpWeb.Services.MyCode;
+using System;
+using System.ComponentModel.DataAnnotations.Schema;
+
+namespace ErpWeb.Services.Models
+{
+    [Table("tbShopLocationAttachment", Schema = "dbo")]
+    public partial class ShopLocationAttachment
+    {
+        public ShopLocationAttachment() { }
+        public static string SysDataSP { private get; set; } = "sysData";
+        public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
+        {
+            return $"SELECT * FROM [{ShopLocationAttachment.SysDataSP}]('{Utils.GetSessionValue(Sessions.UserEntryID)}','{Utils.GetSessionValue(Sessions.SessionID)}',{Utils.valNull(search)},{pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)},{pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+        }
+        public static string RowFirst(int id, string search = "")
+        {
+            return $"SELECT * FROM [{ShopLocationAttachment.SysDataSP}]('{Utils.GetSessionValue(Sessions.UserEntryID)}','{Utils.GetSessionValue(Sessions.SessionID)}',{Utils.valNull(search)},'1',{id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+        }
+        public static string RowLast(int id, string search = "")
+        {
+            return $"SELECT * FROM [{ShopLocationAttachment.SysDataSP}]('{Utils.GetSessionValue(Sessions.UserEntryID)}','{Utils.GetSessionValue(Sessions.SessionID)}',{Utils.valNull(search)},'2',{id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+        }
+        public static string RowPrevious(int id, string search = "")
+        {
+            return $"SELECT * FROM [{ShopLocationAttachment.SysDataSP}]('{Utils.GetSessionValue(Sessions.UserEntryID)}','{Utils.GetSessionValue(Sessions.SessionID)}',{Utils.valNull(search)},'3',{id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+        }
+        public static string RowNext(int id, string search = "")
+        {
+            return $"SELECT * FROM [{ShopLocationAttachment.SysDataSP}]('{Utils.GetSessionValue(Sessions.UserEntryID)}','{Utils.GetSessionValue(Sessions.SessionID)}',{Utils.valNull(search)},'4',{id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+        }
+
+
+        public string _ModelName { get { return "ShopLocationAttachment"; } }
+        public string _TableName { get { return "tbShopLocationAttachment"; } }
+        public string _SelectSQL { get { return "SELECT * FROM [tbShopLocationAttachment]"; } }
+        public override string ToString()
+        {
+            return ToStringUrlParameters().Replace("%2525", "%25").Replace("%252f", "?").Replace("&", "");
+        }
+
+        public string ToStringJson(bool withParents = true)
+        {
+            return ToStringUrlParameters(withParents).Replace("%2525", "%25").Replace("%252f", "?").Replace("'", "\\'").Replace("%27", "'").Replace("--", "==");
+        }
+        public string ToStringUrlParameters(bool withParents = false)
+        {
+            return "?" +
+                    "EntryID=" + (EntryID >= 1 ?
+                        EntryID.ToString() + "&" :
+                        "&") +
+                    (ShopLocationFK >= 1 ?
+                        (withParents ?
+                            "ShopLocationFK=" + ShopLocationShopLocationFK.ToStringUrlParameters(withParents) + "%26" :
+                            "ShopLocationFK=" + ShopLocationFK.ToString() + "&") :
+                        "") +
+                    "Filename=" + (string.IsNullOrEmpty(Filename) ?
+                        "&" :
+                        Filename + "&") +
+                    "FileSize=" + (FileSize == null ?
+                        "&" :
+                        FileSize.ToString() + "&") +
+                    "MimeType=" + (string.IsNullOrEmpty(MimeType) ?
+                        "&" :
+                        MimeType + "&") +
+                    "Notes=" + (string.IsNullOrEmpty(Notes) ?
+                        "&" :
+                        Notes + "&") +
+                    (AttachmentType == null ?
+                        "" :
+                        (withParents ?
+                            "AttachmentType=" + ShopLocationAttachmentTypeAttachmentType.ToStringUrlParameters(withParents) + "%26" :
+                            "AttachmentType=" + AttachmentType.ToString() + "&")) +
+                "CreatedBy=" + (CreatedBy == null ?
+                        "&" :
+                        CreatedBy.ToString() + "&") +
+                    "CreatedOn=" + (CreatedOn == null ?
+                        "&" :
+                        CreatedOn.ToString() + "&") +
+                    "UpdatedBy=" + (UpdatedBy == null ?
+                        "&" :
+                        UpdatedBy.ToString() + "&") +
+                    "UpdatedOn=" + (UpdatedOn == null ?
+                        "&" :
+                        UpdatedOn.ToString() + "&") +
+                    "IsDeleted=" + IsDeleted.ToString() + "&" +
+                    "SysRowVersion=" + SysRowVersion.ToString() + "&" +
+                    "SysRef=" + (string.IsNullOrEmpty(SysRef) ?
+                        "" :
+                        SysRef + "&") +
+                    "#end";
+        }
+        public string ToStringUrl()
+        {
+            return ToStringUrlParameters().Replace("?", "").Replace("#end", "").Replace("&", "");
+        }
+
+
+        #region FKs
+        [ForeignKey("ShopLocationFK")]
+        [InverseProperty("ShopLocationAttachmentShopLocationFKs")]
+        public virtual ShopLocation ShopLocationShopLocationFK
+        {
+            get
+            {
+                return ShopLocationFK >= 1 ? _ShopLocationShopLocationFK ?? (_ShopLocationShopLocationFK = Services.DTO.ShopLocation_X("WHERE x.EntryID=" + ShopLocationFK.ToString())[0]) : null;
+            }
+        }
+        ShopLocation _ShopLocationShopLocationFK;
+
+        [ForeignKey("AttachmentType")]
+        [InverseProperty("ShopLocationAttachmentAttachmentTypes")]
+        public virtual ShopLocationAttachmentType ShopLocationAttachmentTypeAttachmentType
+        {
+            get
+            {
+                return AttachmentType.HasValue ? _ShopLocationAttachmentTypeAttachmentType ?? (_ShopLocationAttachmentTypeAttachmentType = Services.DTO.ShopLocationAttachmentType_X("WHERE x.EntryID=" + AttachmentType.ToString())[0]) : null;
+            }
+        }
+        ShopLocationAttachmentType _ShopLocationAttachmentTypeAttachmentType;
+
+        #endregion
+    }
+
+    public partial class ShopLocationAttachment_Search
+    {
+        public ShopLocationAttachment_Search() { }
+        public string SysDataSP { private get; set; } = "sysData";
+        public string Search()
+        {
+            return $"SELECT * FROM [{SysDataSP}]('{Utils.GetSessionValue(Sessions.UserEntryID)}','{Utils.GetSessionValue(Sessions.SessionID)}" +
+                    (EntryID_1.HasValue ? ",'>='," + Utils.valNull(EntryID_1.ToString(), true) : "") +
+                    (EntryID_2.HasValue ? ",'<='," + Utils.valNull(EntryID_2.ToString(), true) : "") +
+                    (ShopLocationFK_1.HasValue ? ",'>='," + Utils.valNull(ShopLocationFK_1.ToString(), true) : "") +
+                    (ShopLocationFK_2.HasValue ? ",'<='," + Utils.valNull(ShopLocationFK_2.ToString(), true) : "") +
+                    (Filename_1 != null ? ",'like'," + Utils.valNull(Filename_1, false) : "") +
+                    (FileSize_1.HasValue ? ",'>='," + Utils.valNull(FileSize_1.ToString(), true) : "") +
+                    (FileSize_2.HasValue ? ",'<='," + Utils.valNull(FileSize_2.ToString(), true) : "") +
+                    (MimeType_1 != null ? ",'like'," + Utils.valNull(MimeType_1, false) : "") +
+                    (Notes_1 != null ? ",'like'," + Utils.valNull(Notes_1, false) : "") +
+                    (AttachmentType_1.HasValue ? ",'>='," + Utils.valNull(AttachmentType_1.ToString(), true) : "") +
+                    (AttachmentType_2.HasValue ? ",'<='," + Utils.valNull(AttachmentType_2.ToString(), true) : "");
+
+        }
+
+
+    }
+
+}

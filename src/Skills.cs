@@ -1,0 +1,182 @@
+using System;
+using System.Diagnostics;
+using System.Collections.Generic;
+using System.Threading.Tasks;
+using System.ComponentModel.DataAnnotations;
+using System.ComponentModel.DataAnnotations.Schema;
+using ErpWeb.Services.MyCode;
+
+namespace ErpWeb.Services.Models
+{
+	/// <summary>
+	/// There are no comments for Skills in the schema.
+	/// </summary>
+	[Table("tbSkills", Schema = "dbo")]
+	public partial class Skills
+	{
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private int _pk; // Primary key
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private string _SkillsName;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private string _Abbrev;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private int? _CreatedBy;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private DateTime? _CreatedOn;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private int? _UpdatedBy;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private DateTime? _UpdatedOn;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private bool _IsDeleted;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private long _SysRowVersion;
+
+		public Skills()
+		{
+		}
+
+		// Columns EntryID, SkillsName, Abbrev, CreatedBy, CreatedOn, UpdatedBy, UpdatedOn, IsDeleted, SysRowVersion 
+		public string _ModelName { get { return "Skills"; } }
+		public string _TableName { get { return "[dbo].[tbSkills]"; } }
+
+		/// <summary>
+		/// The name of the SELECT columns when this class type fetches data.
+		/// </summary>
+		public string _SelectSQL { get { return "tbSkills.EntryID, tbSkills.SkillsName, tbSkills.Abbrev, tbSkills.CreatedBy, tbSkills.CreatedOn, tbSkills.UpdatedBy, tbSkills.UpdatedOn, tbSkills.IsDeleted, tbSkills.SysRowVersion"; } }
+
+		/// <summary>
+		/// Returns the core data that represents class.
+		/// </summary>
+		/// <returns>Returns the core data that represents class.</returns>
+		public override string ToString()
+		{
+			return ToStringUrlParameters().Replace(@"\'", "'").Replace(@"\""", "").Replace("'", "");
+		}
+
+		/// <summary>
+		/// Returns the core data, in the form of a JSON object, that represents the class instance.
+		/// </summary>
+		/// <returns>Returns the core data, in the form of a JSON object, that represents the class instance.</returns>
+		public string ToStringJson(bool withParents = true)
+		{
+			return ToStringUrlParameters(withParents).Replace(@"\'", "'").Replace(@"\""", "").Replace("'", "").Replace(@"\", @"\\").Replace("\"", "'").Replace("\r\n", ""); // All quotations need escaping
+		}
+
+		/// <summary>
+		/// Returns the core data, in the form of a URL, that represents the class instance.
+		/// </summary>
+		/// <returns>Returns the core data, in the form of a URL, that represents the class instance.</returns>
+		public string ToStringUrlParameters(bool withParents = false)
+        {
+            return "" +
+                "&EntryID=" + (EntryID < 1 ? "" : EntryID.ToString()) +
+                (string.IsNullOrEmpty(SkillsName) ? "" : "&SkillsName=" + SkillsName) +
+                (string.IsNullOrEmpty(Abbrev) ? "" : "&Abbrev=" + Abbrev) +
+                (CreatedBy == null ? "" : "&CreatedBy=" + CreatedBy.ToString()) +
+                (CreatedOn == null ? "" : "&CreatedOn=" + CreatedOn.ToString()) +
+                (UpdatedBy == null ? "" : "&UpdatedBy=" + UpdatedBy.ToString()) +
+                (UpdatedOn == null ? "" : "&UpdatedOn=" + UpdatedOn.ToString()) +
+                "&IsDeleted=" + IsDeleted.ToString() +
+                "&SysRowVersion=" + SysRowVersion.ToString() +
+                "";
+        }
+
+		/// <summary>
+		/// Returns the core data, in the form of a URL, that represents the class instance.
+		/// </summary>
+		/// <returns>Returns the core data, in the form of a URL, that represents the class instance.</returns>
+		public string ToStringUrl()
+        {
+            return ToStringUrlParameters(false).Replace("&", "").Replace("=", "").Replace("&", "");
+        }
+		public virtual async Task<ICollection<EmployeeSkills>> EmployeeSkillsSkillsFKs(string sqlFilter = "")
+		{
+			using (var conn = DTO.DbConnection(quoteName: false))
+			using (var strm = await conn.SelectDynamicAsync("[dbo].[tbEmployeeSkills]", sqlFilter).ConfigureAwait(false))
+			{
+				return await strm.ToEmployeeSkillsCollectionAsync().ConfigureAwait(false);
+			}
+		}
+		public static string SysDataSP { private get; set;  } = "ERP.usp_Data_Odata"; // Do not itend or change this line.
+
+		/// <summary>
+		/// All records in tbSkills (Limited to 25 records).
+		/// For particular criteria such as those rows needing to be joined and filters please use Search()
+		/// </summary>
+		/// <returns>An SQL procedure for this row.</returns>
+		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
+		{
+			return $"set context_info {SysDataSP};exec dbo.usp_tbSkills_ROW_Search " + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.GetSessionValue(Sessions.SessionID) + "," + Utils.valNull(search) + ",," + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + "," + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture); 
+		}
+
+		/// <summary>
+		/// tbSkills first record.
+		/// For particular criteria such as those rows needing to be joined and filters please use Search()
+		/// </summary>
+		/// <returns>An SQL procedure for this row.</returns>
+		public static string RowFirst(int id, string search = "")
+		{
+			return $"set context_info {SysDataSP};exec dbo.usp_tbSkills_ROW_Search " + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.GetSessionValue(Sessions.SessionID) + "," + Utils.valNull(search) + ",FIRST," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+		}
+
+		/// <summary>
+		/// tbSkills last record.
+		/// For particular criteria such as those rows needing to be joined and filters please use Search()
+		/// </summary>
+		/// <returns>An SQL procedure for this row.</returns>
+		public static string RowLast(int id, string search = "")
+		{
+			return $"set context_info {SysDataSP};exec dbo.usp_tbSkills_ROW_Search " + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.GetSessionValue(Sessions.SessionID) + "," + Utils.valNull(search) + ",LAST," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+		}
+
+		/// <summary>
+		/// The tbSkills row previous to this row.
+		/// For particular criteria such as those rows needing to be joined and filters please use Search()
+		/// </summary>
+		/// <returns>An SQL procedure for this tbSkills row.</returns>
+		public static string RowPrevious(int id, string search = "")
+		{
+			return $"set context_info {SysDataSP};exec dbo.usp_tbSkills_ROW_Search " + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.GetSessionValue(Sessions.SessionID) + "," + Utils.valNull(search) + ",PREVIOUS," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+		}
+
+		/// <summary>
+		/// The tbSkills row next to this row.
+		/// For particular criteria such as those rows needing to be joined and filters please use Search()
+		/// </summary>
+		/// <returns>An SQL procedure for this tbSkills row.</returns>
+		public static string RowNext(int id, string search = "")
+		{
+			return $"set context_info {SysDataSP};exec dbo.usp_tbSkills_ROW_Search " + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.GetSessionValue(Sessions.SessionID) + "," + Utils.valNull(search) + ",NEXT," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+		}
+	}
+
+
+	public partial class Skills_Search
+	{
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)] private int?   _EntryID_1;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)] private int?   _EntryID_2;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)] private string _SkillsName_1;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)] private string _SkillsName_2;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)] private string _Abbrev_1;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)] private string _Abbrev_2;
+
+		public string SysDataSP { private get; set;  } = "ERP.usp_Data_Odata"; // Do not itend or change this line.
+
+		/// <summary>
+		/// A search stored procedure call.
+		/// </summary>
+		/// <returns>An SQL procedure for a search call of this type.</returns>
+		public string Search()
+		{
+		    return $"set context_info {SysDataSP};exec dbo.usp_tbSkills_ROW_Search " + 
+						Utils.GetSessionValue(Sessions.UserEntryID) + "," + 
+						Utils.GetSessionValue(Sessions.SessionID) + 
+						(EntryID_1   == null ? "" : "EntryID = "   + Utils.valNull(EntryID_1.ToString(), true)) +
+						(EntryID_2   == null ? "" : ","            + Utils.valNull(EntryID_2.ToString(), true)) +
+						(SkillsName_1== null  ? "" : ",LIKE:SkillsName = "+ Utils.valNull(SkillsName_1, false)) +
+                        (Abbrev_1== null  ? "" : ",LIKE:Abbrev = "+ Utils.valNull(Abbrev_1, false));
+		}
+	}
+}

@@ -1,0 +1,235 @@
+using System;
+
+using System.Web;
+using System.ComponentModel.DataAnnotations.Schema;
+using System.Data.SqlClient;
+using System.Web.Configuration;
+using ErpWeb.Services.MyCode;
+using System.Globalization;
+using System.Diagnostics;
+
+
+
+namespace ErpWeb.Services.Models
+{
+    [Table("tbSparepartAttachment", Schema = "dbo")]
+    public class SparepartAttachment
+    {
+        public SparepartAttachment()
+  		{
+		}
+
+        #region Variables
+         
+        int IDField;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        public int EntryID { get { return this.IDField; } set { if ((this.IDField != value)) this.IDField = value; } }
+        
+        int SparepartFKField;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        public int SparepartFK { get { return this.SparepartFKField; } set { if ((this.SparepartFKField != value)) this.SparepartFKField = value; } }
+       
+        string FilenameField;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        public string Filename { get { return this.FilenameField; } set { if ((this.FilenameField != value)) this.FilenameField = value; } }
+        
+        int? FileSizeField;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        public int? FileSize { get { return this.FileSizeField; } set { if ((this.FileSizeField != value)) this.FileSizeField = value; } }
+        
+        string MimeTypeField;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        public string MimeType { get { return this.MimeTypeField; } set { if ((this.MimeTypeField != value)) this.MimeTypeField = value; } }
+        
+        string NotesField;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        public string Notes { get { return this.NotesField; } set { if ((this.NotesField != value)) this.NotesField = value; } }
+        
+        int? AttachmentTypeField;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        public int? AttachmentType { get { return this.AttachmentTypeField; } set { if ((this.AttachmentTypeField != value)) this.AttachmentTypeField = value; } }
+        
+        int? CreatedByField;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        public int? CreatedBy { get { return this.CreatedByField; } set { if ((this.CreatedByField != value)) this.CreatedByField = value; } }
+        
+
+        System.DateTime? CreatedOnField;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        public System.DateTime? CreatedOn { get { return this.CreatedOnField; } set { if ((this.CreatedOnField != value)) this.CreatedOnField = value; } }
+        
+
+        int? UpdatedByField;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        public int? UpdatedBy { get { return this.UpdatedByField; } set { if ((this.UpdatedByField != value)) this.UpdatedByField = value; } }
+        
+
+        System.DateTime? UpdatedOnField;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        public System.DateTime? UpdatedOn { get { return this.UpdatedOnField; } set { if ((this.UpdatedOnField != value)) this.UpdatedOnField = value; } }
+        
+
+        bool IsDeletedField;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        public bool IsDeleted { get { return this.IsDeletedField; } set { if ((this.IsDeletedField != value)) this.IsDeletedField = value; } }
+        
+
+        long VersionField;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        public long SysRowVersion { get { return this.VersionField; } set { if ((this.VersionField != value)) this.VersionField = value; } }
+        
+        string SysRefField;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        public string SysRef { get { return this.SysRefField; } set { if ((this.SysRefField != value)) this.SysRefField = value; } }
+      
+        #endregion
+
+        #region Proxies
+
+        Sparepart SparepartSparepartFKField;
+        #endregion
+
+        public string _ModelName { get { return "SparepartAttachment"; } }
+        public string _TableName { get { return "tbSparepartAttachment"; } }
+        public string _SelectSQL { get { return "SELECT [ID],[SparepartFK],[Filename],[FileSize],[MimeType],[Notes],[AttachmentType],[CreatedBy],[CreatedOn],[UpdatedBy],[UpdatedOn],[IsDeleted],[SysRowVersion],[SysRef] FROM [tbSparepartAttachment]"; } }
+
+        public override string ToString()
+        {
+            return ToStringUrlParameters().Replace("\"", "'")
+            .Replace("?Model=SparepartAttachment&", "")
+            .Replace("%20"," ");
+        }
+
+        public string ToStringJson(bool withParents = true)
+        {
+            return ToStringUrlParameters(withParents).Replace("\"", "'")
+            .Replace("?Model=SparepartAttachment&", "")
+            .Replace("%3D",":")
+            .Replace("%5B","{")
+            .Replace("%5D","}");
+        }
+     
+        public string ToStringUrlParameters(bool withParents=false)
+        {
+            return   "?Model=SparepartAttachment" 
+                + (EntryID<1?"":("&EntryID="+EntryID.ToString()+""))
+                + (SparepartFK<1?"": withParents? ("&SparepartFK="+SparepartSparepartFK.ToStringUrlParameters(withParents) + "&") : ("&SparepartFK="+SparepartFK.ToString()+""))
+                + (string.IsNullOrEmpty(Filename) ? "&Filename=null" : ("&Filename=" + Filename + ""))
+                + (FileSize==null?"&FileSize=null":("&FileSize="+FileSize.ToString()+""))
+                + (string.IsNullOrEmpty(MimeType) ? "&MimeType=null" : ("&MimeType=" + MimeType + ""))
+                + (string.IsNullOrEmpty(Notes) ? "&Notes=null" : ("&Notes=" + Notes + ""))
+                + (AttachmentType==null?"":  withParents? ("&AttachmentType="+SparepartAttachmentTypeAttachmentType.ToStringUrlParameters(withParents) + "&") : ("&AttachmentType="+AttachmentType.ToString()+""))
+                + (CreatedBy==null?"&CreatedBy=null":("&CreatedBy="+CreatedBy.ToString()+""))
+                + (CreatedOn==null?"&CreatedOn=null":("&CreatedOn="+CreatedOn.ToString()+""))
+                + (UpdatedBy==null?"&UpdatedBy=null":("&UpdatedBy="+UpdatedBy.ToString()+""))
+                + (UpdatedOn==null?"&UpdatedOn=null":("&UpdatedOn="+UpdatedOn.ToString()+""))
+                + "&IsDeleted=" + IsDeleted.ToString() 
+                + "&SysRowVersion=" + SysRowVersion.ToString() + ""
+                + (string.IsNullOrEmpty(SysRef) ? "&SysRef=null" : ("&SysRef=" + SysRef + ""))
+                + ""; 
+        }
+
+        public string ToStringUrl()
+        {
+            return ToStringUrlParameters().Replace("?Model=SparepartAttachment", "").Replace("&", "?").Replace("%20", " ");  
+        }
+
+        #region ForeignKeys
+        
+        [InverseProperty("SparepartAttachmentSparepartFKs")]
+        [ForeignKey("SparepartFK")]
+        public virtual Sparepart SparepartSparepartFK { get { return SparepartFK < 1 ? null : (SparepartSparepartFKField == null ? (SparepartSparepartFKField = DTO.Sparepart_X("WHERE [ID]="+SparepartFK.ToString())[0]) : SparepartSparepartFKField); } }
+        
+        SparepartAttachmentType SparepartAttachmentTypeAttachmentTypeField;
+        [InverseProperty("SparepartAttachmentAttachmentTypes")]
+        [ForeignKey("AttachmentType")]
+        public virtual SparepartAttachmentType SparepartAttachmentTypeAttachmentType
+        {
+            get {
+                return AttachmentType == null ? null : ( SparepartAttachmentTypeAttachmentTypeField ?? (SparepartAttachmentTypeAttachmentTypeField = DTO.SparepartAttachmentType_X("WHERE [ID]="+AttachmentType.ToString())[0]));
+            }
+        }
+
+        #endregion
+        
+        #region Static Methods
+        
+        private static string SysDataSPField = "SysData";
+        public static string SysDataSP { private get { return SysDataSPField; } set { SysDataSPField = value;  } }
+
+        
+        public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
+        {
+            return "EXEC "+ SysDataSP +".[SparepartAttachment_ALL] "+Utils.GetSessionValue(Sessions.UserEntryID)+", "+Utils.GetSessionValue(Sessions.SessionID)+", "+Utils.valNull(search)+", " + pageNo.ToString(CultureInfo.InvariantCulture)+", "+pageSize.ToString(CultureInfo.InvariantCulture)+"";
+        }
+
+		public static string RowFirst(int id, string search=""){ return "EXEC "+ SysDataSP +".[SparepartAttachment_RowFirst] "+Utils.GetSessionValue(Sessions.UserEntryID)+", "+Utils.GetSessionValue(Sessions.SessionID)+", "+Utils.valNull(search)+", " + id.ToString(CultureInfo.InvariantCulture); }
+        
+        public static string RowLast(int id, string search=""){ return "EXEC "+ SysDataSP +".[SparepartAttachment_RowLast] "+Utils.GetSessionValue(Sessions.UserEntryID)+", "+Utils.GetSessionValue(Sessions.SessionID)+", "+Utils.valNull(search)+", " + id.ToString(CultureInfo.InvariantCulture); }
+        
+        public static string RowPrevious(int id, string search=""){ return "EXEC "+ SysDataSP +".[SparepartAttachment_RowPrevious] "+Utils.GetSessionValue(Sessions.UserEntryID)+", "+Utils.GetSessionValue(Sessions.SessionID)+", "+Utils.valNull(search)+", " + id.ToString(CultureInfo.InvariantCulture); }
+        
+        public static string RowNext(int id, string search=""){ return "EXEC " + SysDataSP +".[SparepartAttachment_RowNext] "+Utils.GetSessionValue(Sessions.UserEntryID)+", "+Utils.GetSessionValue(Sessions.SessionID)+", "+Utils.valNull(search)+", " + id.ToString(CultureInfo.InvariantCulture); }
+
+    	#endregion Static Methods
+    }
+    
+    public class SparepartAttachment_Search
+	{
+	    public SparepartAttachment_Search() {}
+
+        private string SysDataSPField = "SysData";
+        public string SysDataSP { private get { return SysDataSPField; } set { SysDataSPField = value; } }
+  
+        int? EntryIDField_1;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        public int? EntryID_1 { get { return this.EntryIDField_1; } set { if ((this.EntryIDField_1 != value)) this.EntryIDField_1 = value; } }
+        
+        int? EntryIDField_2;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        public int? EntryID_2 { get { return this.EntryIDField_2; } set { if ((this.EntryIDField_2 != value)) this.EntryIDField_2 = value; } }
+        
+        
+        int? SparepartFKField_1;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        public int? SparepartFK_1 { get { return this.SparepartFKField_1; } set { if ((this.SparepartFKField_1 != value)) this.SparepartFKField_1 = value; } }
+        
+        int? SparepartFKField_2;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        public int? SparepartFK_2 { get { return this.SparepartFKField_2; } set { if ((this.SparepartFKField_2 != value)) this.SparepartFKField_2 = value; } }
+        
+        string FilenameField_1;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        public string Filename_1 { get { return this.FilenameField_1; } set { if ((this.FilenameField_1 != value)) this.FilenameField_1 = value; } }
+        
+        int? FileSizeField_1;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        public int? FileSize_1 { get { return this.FileSizeField_1; } set { if ((this.FileSizeField_1 != value)) this.FileSizeField_1 = value; } }
+        
+        int? FileSizeField_2;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        public int? FileSize_2 { get { return this.FileSizeField_2; } set { if ((this.FileSizeField_2 != value)) this.FileSizeField_2 = value; } }
+        
+        string MimeTypeField_1;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        public string MimeType_1 { get { return this.MimeTypeField_1; } set { if ((this.MimeTypeField_1 != value)) this.MimeTypeField_1 = value; } }
+        
+        string NotesField_1;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        public string Notes_1 { get { return this.NotesField_1; } set { if ((this.NotesField_1 != value)) this.NotesField_1 = value; } }
+        
+        int? AttachmentTypeField_1;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        public int? AttachmentType_1 { get { return this.AttachmentTypeField_1; } set { if ((this.AttachmentTypeField_1 != value)) this.AttachmentTypeField_1 = value; } }
+        
+        int? AttachmentTypeField_2;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        public int? AttachmentType_2 { get { return this.AttachmentTypeField_2; } set { if ((this.AttachmentTypeField_2 != value)) this.AttachmentTypeField_2 = value; } }
+        
+        public string Search()
+        {
+            return "EXEC "+ SysDataSP +".[SparepartAttachment_Search] "+Utils.GetSessionValue(Sessions.UserEntryID)+", "+Utils.GetSessionValue(Sessions.SessionID)+ (EntryID_1==null?"":(", " + Utils.valNull(EntryID_1.ToString(),true)))+ (EntryID_2==null?"":(", " + Utils.valNull(EntryID_2.ToString(),true)))+ (SparepartFK_1==null?"":(", " + Utils.valNull(SparepartFK_1.ToString(),true)))+ (SparepartFK_2==null?"":(", " + Utils.valNull(SparepartFK_2.ToString(),true)))+ (Filename_1==null?"":(", " + Utils.valNull(Filename_1)))+ (FileSize_1==null?"":(", " + Utils.valNull(FileSize_1.ToString(),true)))+ (FileSize_2==null?"":(", " + Utils.valNull(FileSize_2.ToString(),true)))+ (MimeType_1==null?"":(", " + Utils.valNull(MimeType_1)))+ (Notes_1==null?"":(", " + Utils.valNull(Notes_1)))+ (AttachmentType_1==null?"":(", " + Utils.valNull(AttachmentType_1.ToString(),true)))+ (AttachmentType_2==null?"":(", " + Utils.valNull(AttachmentType_2.ToString(),true)))+"";
+        }
+
+    }
+}

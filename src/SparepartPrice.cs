@@ -1,0 +1,98 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel.DataAnnotations.Schema;
+using System.Diagnostics;
+using System.Globalization;
+using System.Threading.Tasks;
+using ErpWeb.Services.MyCode;
+
+namespace ErpWeb.Services.Models {
+	[Table(name: "tbSparepartPrice", Schema = "dbo")]
+	public partial class SparepartPrice {
+		#region Declarations
+		[DebuggerBrowsable(DebuggerBrowsableState.Never) ] private int _EntryID;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never) ] private int _SparepartFK;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never) ] private decimal _Price;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never) ] private DateTime _DateStarted;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never) ] private DateTime? _DateStopped;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never) ] private int? _CreatedBy;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never) ] private DateTime? _CreatedOn;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never) ] private int? _UpdatedBy;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never) ] private DateTime? _UpdatedOn;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never) ] private bool _IsDeleted;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never) ] private long _SysRowVersion;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never) ] private string _SysRef;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never) ] private decimal? _DiscountedPrice;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never) ] private string _PromoCode;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never) ] private int _SellerFK;
+		#endregion
+
+		#region Foreign Keys
+		private Sparepart _SparepartSparepartFK;
+		private ShopLocation _ShopLocationSellerFK;
+		#endregion
+
+
+		public static string SysDataSP { private get; set; } = "sps_Data";
+		public string _ModelName { get=>"SparepartPrice"; }
+		public string _TableName { get=>"tbSparepartPrice"; }
+		public string _SelectSQL { get=>"SELECT tbSparepartPrice.EntryID,tbSparepartPrice.SparepartFK,tbSparepartPrice.Price,tbSparepartPrice.DateStarted,tbSparepartPrice.DateStopped,tbSparepartPrice.CreatedBy,tbSparepartPrice.CreatedOn,tbSparepartPrice.UpdatedBy,tbSparepartPrice.UpdatedOn,tbSparepartPrice.IsDeleted,tbSparepartPrice.SysRowVersion,tbSparepartPrice.SysRef,tbSparepartPrice.DiscountedPrice,tbSparepartPrice.PromoCode,tbSparepartPrice.SellerFK FROM dbo.tbSparepartPrice"; }
+
+		public override string ToString() {
+			return ToStringUrlParameters().Replace("&","|").Replace("?","*").Replace("&","");
+		}
+
+		public string ToStringJson(bool withParents=true) {
+			return ToStringUrlParameters(withParents).Replace("&","|").Replace("?","*").Replace("|","','").Replace(",",":").Replace(@"*",@"}");
+		}
+		public string ToStringUrlParameters(bool withParents=false) {
+			string ss =
+										$"?"+										(EntryID < 1 ? @"" : "EntryID=" + EntryID.ToString() + "&")+										(SparepartFK < 1 ? "" : withParents
+					? nameof(SparepartSparepartFK) + "=" + SparepartSparepartFK.ToStringUrlParameters(withParents) + "&"
+					: nameof(SparepartFK) + "=" + SparepartFK.ToString() + "&")+										(Price < 1m ? @"Price=0&" : @"Price=" + Price.ToString() + "&")+										"DateStarted="+DateStarted.ToString()+"&"+										(!DateStopped.HasValue ? @"DateStopped=null&" : @"DateStopped=" + DateStopped.ToString() + "&")+										(!CreatedBy.HasValue ? @"CreatedBy=null&" : @"CreatedBy=" + CreatedBy.ToString() + "&")+										(!CreatedOn.HasValue ? @"CreatedOn=null&" : @"CreatedOn=" + CreatedOn.ToString() + "&")+										(!UpdatedBy.HasValue ? @"UpdatedBy=null&" : @"UpdatedBy=" + UpdatedBy.ToString() + "&")+										(!UpdatedOn.HasValue ? @"UpdatedOn=null&" : @"UpdatedOn=" + UpdatedOn.ToString() + "&")+										nameof(IsDeleted)+"="+IsDeleted.ToString()+"&"+										nameof(SysRowVersion)+"="+SysRowVersion.ToString()+"&"+										(string.IsNullOrEmpty(SysRef) ? @"SysRef=null&" : @"SysRef=" + SysRef + "&")+										(!DiscountedPrice.HasValue ? @"DiscountedPrice=null&" : @"DiscountedPrice=" + DiscountedPrice.ToString() + "&")+										(string.IsNullOrEmpty(PromoCode) ? @"PromoCode=null&" : @"PromoCode=" + PromoCode + "&")+										(SellerFK < 1 ? "" : withParents
+					? nameof(ShopLocationSellerFK) + "=" + ShopLocationSellerFK.ToStringUrlParameters(withParents) + "&"
+					: nameof(SellerFK) + "=" + SellerFK.ToString() + "&")+										"";
+			return ss;
+		}
+		public string ToStringUrl() {
+			return ToStringUrlParameters().Replace("?","").Replace("&","").Replace("&","");
+		}
+		public virtual async Task<ICollection<SparepartTrans>> SparepartTransSparepartPriceFKs(string sqlFilter="") {
+			return DTO.SparepartTrans_X("SparepartPriceFK="+this.EntryID.ToString()+" AND "+sqlFilter);
+		}
+		#region Foreign_Keys
+		[InverseProperty("SparepartPriceSparepartFKs")]
+		[ForeignKey(nameof(SparepartPrice.SparepartFK))]
+		public virtual Sparepart SparepartSparepartFK {
+			get {
+				if (SparepartFK<1) return null;
+				return _SparepartSparepartFK??(_SparepartSparepartFK = DTO.Sparepart_X($"EntryID={SparepartFK.ToString()}")[0]);
+			}
+		}
+		[ForeignKey(nameof(SparepartPrice.SellerFK))]
+		[InverseProperty("SparepartPriceSellerFKs")]
+		public virtual ShopLocation ShopLocationSellerFK {
+			get {
+				if (SellerFK<1) return null;
+				return _ShopLocationSellerFK??(_ShopLocationSellerFK = DTO.ShopLocation_X($"EntryID={SellerFK.ToString()}")[0]);
+			}
+		}
+		#endregion
+
+		public static string ALL(string search="",int pageNo=1,int pageSize=25) {
+			return $"EXEC "+SysDataSP+$" '{Utils.GetSessionValue(Sessions.UserEntryID)}','{Utils.GetSessionValue(Sessions.SessionID)}','SELECT * FROM [dbo].[vSparepartPrice] WHERE {Utils.valNull(search)}',{pageNo.ToString(CultureInfo.InvariantCulture)},{pageSize.ToString(CultureInfo.InvariantCulture)}";
+		}
+		public static string RowFirst(int id,string search="") {
+			return $"EXEC "+SysDataSP+$" '{Utils.GetSessionValue(Sessions.UserEntryID)}','{Utils.GetSessionValue(Sessions.SessionID)}','SELECT TOP 1 * FROM [dbo].[vSparepartPrice] WHERE {Utils.valNull(search)} AND EntryID>={id.ToString(CultureInfo.InvariantCulture)}";
+		}
+		public static string RowLast(int id,string search="") {
+			return $"EXEC "+SysDataSP+$" '{Utils.GetSessionValue(Sessions.UserEntryID)}','{Utils.GetSessionValue(Sessions.SessionID)}','SELECT TOP 1 * FROM [dbo].[vSparepartPrice] WHERE {Utils.valNull(search)} AND EntryID<={id.ToString(CultureInfo.InvariantCulture)}";
+		}
+		public static string RowPrevious(int id,string search="") {
+			return $"EXEC "+SysDataSP+$" '{Utils.GetSessionValue(Sessions.UserEntryID)}','{Utils.GetSessionValue(Sessions.SessionID)}','SELECT TOP 1 * FROM [dbo].[vSparepartPrice] WHERE {Utils.valNull(search)} AND EntryID< {id.ToString(CultureInfo.InvariantCulture)}";
+		}
+		public static string RowNext(int id,string search="") {
+			return $"EXEC "+SysDataSP+$" '{Utils.GetSessionValue(Sessions.UserEntryID)}','{Utils.GetSessionValue(Sessions.SessionID)}','SELECT TOP 1 * FROM [dbo].[vSparepartPrice] WHERE {Utils.valNull(search)} AND EntryID> {id.ToString(CultureInfo.InvariantCulture)}";
+		}
+	}
+}

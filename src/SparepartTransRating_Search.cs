@@ -1,0 +1,74 @@
+namespace ErpWeb.Services.Models
+{
+	
+	/// <summary>
+	///  
+	///  Entity Class "SparepartTransRating_Search"
+	/// 
+	/// Available Entity.Fields: 
+	/// 
+	///  * EntryID : Filter On int from search box , empty string to ignore , Type =  int
+	///  
+	///  
+	///  * SparepartTransFK : Filter On int from search box , empty string to ignore , Type =  int
+	///  
+	///  
+	///  * SparepartTransRatingItemFK : Filter On int from search box , empty string to ignore , Type =  int
+	///  
+	///  
+	///  * Rating : Filter On int from search box , empty string to ignore , Type =  int
+	///  
+	///  
+	///  * RatedBy : Filter On int from search box , empty string to ignore , Type =  int
+	///  
+	///  
+	/// 
+	/// </summary>
+	///
+	public partial class SparepartTransRating_Search
+	{
+		public SparepartTransRating_Search()
+		{
+		}
+		private string _SysDataSP = 
+			"Sparepart.SparepartTransRating_USP_";
+		
+		public string SysDataSP
+		{
+			private get
+			{
+				return _SysDataSP;
+			}
+			set
+			{
+				_SysDataSP = value;
+			}
+		}
+		
+		
+		public string Search()
+		{
+			return "EXEC " + SysDataSP + "Search_json "
+				      + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
+					  + ", "
+						 + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)
+								+ (  EntryID_1 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(),true)  )  
+								 +   (EntryID_2 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(),true)  )  
+								
+										+ ( SparepartTransFK_1 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(SparepartTransFK_1.ToString(),true)  )  
+										 +   (SparepartTransFK_2 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(SparepartTransFK_2.ToString(),true)  )  
+										
+												+ ( SparepartTransRatingItemFK_1 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(SparepartTransRatingItemFK_1.ToString(),true)  )  
+												 +   (SparepartTransRatingItemFK_2 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(SparepartTransRatingItemFK_2.ToString(),true)  )  
+												
+														+ ( Rating_1 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(Rating_1.ToString(),true)  )  
+														 +   (Rating_2 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(Rating_2.ToString(),true)  )  
+														
+																+ ( RatedBy_1 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(RatedBy_1.ToString(),true)  )  
+																 +   (RatedBy_2 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(RatedBy_2.ToString(),true)  )  
+																
+																	;
+		}
+		
+	}
+}

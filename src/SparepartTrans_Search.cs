@@ -1,0 +1,122 @@
+namespace ErpWeb.Services.Models
+{
+	
+	/// <summary>
+	///  
+	///  Entity Class "SparepartTrans_Search"
+	/// 
+	/// Available Entity.Fields: 
+	/// 
+	///  * EntryID : Filter On int from search box , empty string to ignore , Type =  int
+	///  
+	///  
+	///  * SparepartFK : Filter On int from search box , empty string to ignore , Type =  int
+	///  
+	///  
+	///  * SparepartPriceFK : Filter On int from search box , empty string to ignore , Type =  int
+	///  
+	///  
+	///  * Quantity : Filter On int from search box , empty string to ignore , Type =  int
+	///  
+	///  
+	///  * TransDate : Filter On DateTime? from search box , empty string to ignore , Type =  DateTime?
+	///  
+	///  
+	///  * StartingAddressFK : Filter On int from search box , empty string to ignore , Type =  int
+	///  
+	///  
+	///  * DeliveryAddressFK : Filter On int from search box , empty string to ignore , Type =  int
+	///  
+	///  
+	///  * BatchOrderId : Filter On string from search box , empty string to ignore , Type =  string
+	///  
+	///  
+	///  * IcePaymentFK : Filter On int from search box , empty string to ignore , Type =  int
+	///  
+	///  
+	///  * PromoCode : Filter On string from search box , empty string to ignore , Type =  string
+	///  
+	///  
+	///  * SellerFK : Filter On int from search box , empty string to ignore , Type =  int
+	///  
+	///  
+	///  * BuyerFK : Filter On int from search box , empty string to ignore , Type =  int
+	///  
+	///  
+	///  * TransactionPrice : Filter On decimal? from search box , empty string to ignore , Type =  decimal?
+	///  
+	///  
+	/// 
+	/// </summary>
+	///
+	public partial class SparepartTrans_Search
+	{
+		public SparepartTrans_Search()
+		{
+		}
+		private string _SysDataSP = 
+			"Sparepart.SparepartTrans_USP_";
+		
+		public string SysDataSP
+		{
+			private get
+			{
+				return _SysDataSP;
+			}
+			set
+			{
+				_SysDataSP = value;
+			}
+		}
+		
+		
+		public string Search()
+		{
+			return "EXEC " + SysDataSP + "Search_json "
+				      + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
+					  + ", "
+						 + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)
+								+ (  EntryID_1 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(),true)  )  
+								 +   (EntryID_2 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(),true)  )  
+								
+										+ ( SparepartFK_1 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(SparepartFK_1.ToString(),true)  )  
+										 +   (SparepartFK_2 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(SparepartFK_2.ToString(),true)  )  
+										
+												+ ( SparepartPriceFK_1 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(SparepartPriceFK_1.ToString(),true)  )  
+												 +   (SparepartPriceFK_2 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(SparepartPriceFK_2.ToString(),true)  )  
+												
+														+ ( Quantity_1 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(Quantity_1.ToString(),true)  )  
+														 +   (Quantity_2 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(Quantity_2.ToString(),true)  )  
+														
+																+ ( TransDate_1 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(TransDate_1))  )  
+																 +   (TransDate_2 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(TransDate_2))  )  
+																
+																		+ ( StartingAddressFK_1 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(StartingAddressFK_1.ToString(),true)  )  
+																		 +   (StartingAddressFK_2 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(StartingAddressFK_2.ToString(),true)  )  
+																		
+																				+ ( DeliveryAddressFK_1 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(DeliveryAddressFK_1.ToString(),true)  )  
+																				 +   (DeliveryAddressFK_2 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(DeliveryAddressFK_2.ToString(),true)  )  
+																				
+																						+ ( BatchOrderId_1 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(BatchOrderId_1,false)  )  
+																						 
+																						
+																								+ ( IcePaymentFK_1 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(IcePaymentFK_1.ToString(),true)  )  
+																								 +   (IcePaymentFK_2 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(IcePaymentFK_2.ToString(),true)  )  
+																								
+																										+ ( PromoCode_1 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(PromoCode_1,false)  )  
+																										 
+																										
+																												+ ( SellerFK_1 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(SellerFK_1.ToString(),true)  )  
+																												 +   (SellerFK_2 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(SellerFK_2.ToString(),true)  )  
+																												
+																														+ ( BuyerFK_1 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(BuyerFK_1.ToString(),true)  )  
+																														 +   (BuyerFK_2 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(BuyerFK_2.ToString(),true)  )  
+																														
+																																+ ( TransactionPrice_1 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(TransactionPrice_1.ToString(),true)  )  
+																																 +   (TransactionPrice_2 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(TransactionPrice_2.ToString(),true)  )  
+																																
+																																	;
+		}
+		
+	}
+}

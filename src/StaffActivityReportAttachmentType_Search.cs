@@ -1,0 +1,17 @@
+using ErpWeb.Services.MyCode;using System;
+
+namespace ErpWeb.Services.Models
+{
+    public partial class StaffActivityReportAttachmentType_Search
+    {
+        private string _SelectSQL = global::A.OTWB.B(595094);
+
+        public StaffActivityReportAttachmentType_Search()
+        {
+        }
+        public string Search()
+        {
+            return global::A.OTWB.B(5722) + SysDataSP + global::A.OTWB.B(16373) + Utils.GetSessionValue(Sessions.UserEntryID, global::A.OTWB.B(1525)) + global::A.OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, global::A.OTWB.B(1525)) + (!EntryID_1.HasValue ? "" : global::A.OTWB.B(16669) + Utils.valNull(EntryID_1.ToString(), true)) + (!EntryID_2.HasValue ? "" : global::A.OTWB.B(16700) + Utils.valNull(EntryID_2.ToString(), true)) + (StaffActivityReportAttachmentTypeName_1 == null ? "" : global::A.OTWB.B(595173) + Utils.valNull(StaffActivityReportAttachmentTypeName_1, false)) + (!IsRequired_1.HasValue ? "" : global::A.OTWB.B(25044) + Utils.valNull(IsRequired_1.ToString(), true));
+        }
+    }
+}

@@ -1,0 +1,203 @@
+namespace ErpWeb.Services.Models
+{
+    using System;
+    using System.Collections.Generic;
+    using System.ComponentModel.DataAnnotations;
+    using System.ComponentModel.DataAnnotations.Schema;
+    using System.Diagnostics;
+    using System.Threading.Tasks;
+    using System.Globalization;
+    using ErpWeb.Services.MyCode;
+
+    [Table("tbStaffLoanDetail", Schema = "dbo")]
+    public partial class StaffLoanDetail
+    {
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private int _EntryID;
+
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private int _StaffLoanRequestFK;
+
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private decimal _Amount;
+
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private System.Nullable<int> _CurrencyFK;
+
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private System.Nullable<decimal> _PeriodicRepmtAmount;
+
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private System.Nullable<decimal> _InterestRate;
+
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private int _RepmtFrequencyFK;
+
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private DateTime _LoanStartDate;
+
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private DateTime _RepmtStartDate;
+
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private System.Nullable<int> _PostingChartPrincipalFK;
+
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private System.Nullable<int> _PostingChartInterestFK;
+
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private string _Notes;
+
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private System.Nullable<int> _CreatedBy;
+
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private System.Nullable<System.DateTime> _CreatedOn;
+
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private System.Nullable<int> _UpdatedBy;
+
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private System.Nullable<System.DateTime> _UpdatedOn;
+
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private bool _IsDeleted;
+
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private long _SysRowVersion;
+
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private string _SysRef;
+
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private System.Nullable<int> _LoanTenorMonths;
+
+        private StaffLoanRequest _StaffLoanRequestStaffLoanRequestFK;
+
+        private Currency _CurrencyCurrencyFK;
+
+        private Frequency _FrequencyRepmtFrequencyFK;
+
+        private PostingChart _PostingChartPostingChartPrincipalFK;
+
+        private PostingChart _PostingChartPostingChartInterestFK;
+
+        private static string _SelectSQLText = "SELECT * FROM tbStaffLoanDetail LEFT JOIN tbStaffLoanRequest AS EDITABLE2 ON .. LEFT JOIN tbCurrency AS EDITABLE3 ON .. LEFT JOIN tbFrequency AS EDITABLE4 ON .. LEFT JOIN tbPostingChart AS EDITABLE5 ON .. LEFT JOIN tbPostingChart AS EDITABLE6 ON ..";
+
+        public string _ModelName => "StaffLoanDetail";
+
+        public string _TableName => "tbStaffLoanDetail";
+
+        public string _SelectSQL => 
+
+        "SELECT * FROM tbStaffLoanDetail LEFT JOIN ..";
+
+        public override string ToString() => ToStringUrlParameters().Replace("&", ",").Replace("=", ":").Replace("\"", "");
+
+        public string ToStringJson(bool withParents = true) => ToStringUrlParameters(withParents).Replace("&", ",").Replace("=", ":").Replace("\'", "\"").Replace("True", "true").Replace("False", "false");
+
+        public string ToStringUrlParameters(bool withParents = false) => "" + ((EntryID < 1) ? "" : ("&EntryID=" + EntryID + "")) + "" + ((StaffLoanRequestFK < 1) ? "" : ((!withParents) ? ("&StaffLoanRequestFK=" + StaffLoanRequestFK + "") : ("&StaffLoanRequestStaffLoanRequestFK=" + StaffLoanRequestStaffLoanRequestFK.ToStringUrlParameters(withParents) + ""))) + "" + ((Amount < decimal.One) ? "" : ("&Amount=" + Amount + "")) + "" + ((!CurrencyFK.HasValue) ? "" : (withParents ? ("&CurrencyCurrencyFK=" + CurrencyCurrencyFK.ToStringUrlParameters(withParents) + "") : ("&CurrencyFK=" + CurrencyFK + ""))) + "" + ((!PeriodicRepmtAmount.HasValue) ? "" : ("&PeriodicRepmtAmount=" + PeriodicRepmtAmount + "")) + "" + ((!InterestRate.HasValue) ? "" : ("&InterestRate=" + InterestRate + "")) + "" + ((RepmtFrequencyFK < 1) ? "" : (withParents ? ("&FrequencyRepmtFrequencyFK=" + FrequencyRepmtFrequencyFK.ToStringUrlParameters(withParents) + "") : ("&RepmtFrequencyFK=" + RepmtFrequencyFK + ""))) + "&LoanStartDate=" + LoanStartDate + "&RepmtStartDate=" + RepmtStartDate + "" + ((!PostingChartPrincipalFK.HasValue) ? "" : (withParents ? ("&PostingChartPostingChartPrincipalFK=" + PostingChartPostingChartPrincipalFK.ToStringUrlParameters(withParents) + "") : ("&PostingChartPrincipalFK=" + PostingChartPrincipalFK + ""))) + "" + ((!PostingChartInterestFK.HasValue) ? "" : (withParents ? ("&PostingChartPostingChartInterestFK=" + PostingChartPostingChartInterestFK.ToStringUrlParameters(withParents) + "") : ("&PostingChartInterestFK=" + PostingChartInterestFK + ""))) + "" + ((string.IsNullOrEmpty(Notes)) ? "" : ("&Notes=" + Notes + "")) + "" + ((!CreatedBy.HasValue) ? "" : ("&CreatedBy=" + CreatedBy + "")) + "" + ((!CreatedOn.HasValue) ? "" : ("&CreatedOn=" + CreatedOn + "")) + "" + ((!UpdatedBy.HasValue) ? "" : ("&UpdatedBy=" + UpdatedBy + "")) + "" + ((!UpdatedOn.HasValue) ? "" : ("&UpdatedOn=" + UpdatedOn + "")) + "&IsDeleted=" + IsDeleted + "&SysRowVersion=" + SysRowVersion + "" + ((string.IsNullOrEmpty(SysRef)) ? "" : ("&SysRef=" + SysRef + "")) + "" + ((!LoanTenorMonths.HasValue) ? "" : ("&LoanTenorMonths=" + LoanTenorMonths + "")) + "";
+
+        public string ToStringUrl() => ToStringUrlParameters().Replace("picSrc=&", "").Replace("\"", "");
+
+        public virtual async Task<ICollection<StaffLoanRepmt>> StaffLoanRepmtStaffLoanDetailFKs(string sqlFilter = "")
+        {
+            return await StaffLoanRepmt.StaffLoanRepmtStaffLoanDetailFKs(EntryID, sqlFilter).ConfigureAwait(continueOnCapturedContext: false);
+        }
+
+        [InverseProperty("StaffLoanDetailStaffLoanRequestFKs")]
+        [ForeignKey("StaffLoanRequestFK")]
+        public virtual StaffLoanRequest StaffLoanRequestStaffLoanRequestFK
+        {
+            get
+            {
+                if (StaffLoanRequestFK > 0)
+                {
+                    return _StaffLoanRequestStaffLoanRequestFK ?? (_StaffLoanRequestStaffLoanRequestFK = DTO.StaffLoanRequest_X("EntryID=" + StaffLoanRequestFK + "")[0]);
+                }
+                else
+                {
+                    return null;
+                }
+            }
+        }
+
+        [InverseProperty("StaffLoanDetailCurrencyFKs")]
+        [ForeignKey("CurrencyFK")]
+        public virtual Currency CurrencyCurrencyFK
+        {
+            get
+            {
+                if (CurrencyFK.HasValue)
+                {
+                    return _CurrencyCurrencyFK ?? (_CurrencyCurrencyFK = DTO.Currency_X("EntryID=" + CurrencyFK + "")[0]);
+                }
+                else
+                {
+                    return null;
+                }
+            }
+        }
+
+        [InverseProperty("StaffLoanDetailRepmtFrequencyFKs")]
+        [ForeignKey("RepmtFrequencyFK")]
+        public virtual Frequency FrequencyRepmtFrequencyFK
+        {
+            get
+            {
+                if (RepmtFrequencyFK > 0)
+                {
+                    return _FrequencyRepmtFrequencyFK ?? (_FrequencyRepmtFrequencyFK = DTO.Frequency_X("EntryID=" + RepmtFrequencyFK + "")[0]);
+                }
+                else
+                {
+                    return null;
+                }
+            }
+        }
+
+        [InverseProperty("StaffLoanDetailPostingChartPrincipalFKs")]
+        [ForeignKey("PostingChartPrincipalFK")]
+        public virtual PostingChart PostingChartPostingChartPrincipalFK
+        {
+            get
+            {
+                if (PostingChartPrincipalFK.HasValue)
+                {
+                    return _PostingChartPostingChartPrincipalFK ?? (_PostingChartPostingChartPrincipalFK = DTO.PostingChart_X("EntryID=" + PostingChartPrincipalFK + "")[0]);
+                }
+                else
+                {
+                    return null;
+                }
+            }
+        }
+
+        [InverseProperty("StaffLoanDetailPostingChartInterestFKs")]
+        [ForeignKey("PostingChartInterestFK")]
+        public virtual PostingChart PostingChartPostingChartInterestFK
+        {
+            get
+            {
+                if (PostingChartInterestFK.HasValue)
+                {
+                    return _PostingChartPostingChartInterestFK ?? (_PostingChartPostingChartInterestFK = DTO.PostingChart_X("EntryID=" + PostingChartInterestFK + "")[0]);
+                }
+                else
+                {
+                    return null;
+                }
+            }
+        }
+
+        public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) => " EXEC " + SysDataSP + " '" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "','" + Utils.GetSessionValue(Sessions.SessionID, "0") + "','" + Utils.valNull(search) + "',  @PageNo = " + pageNo.ToString(CultureInfo.InvariantCulture) + ", @PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture) + "";
+
+        public static string RowFirst(int id, string search = "") => " EXEC " + SysDataSP + " '" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "','" + Utils.GetSessionValue(Sessions.SessionID, "0") + "','" + Utils.valNull(search) + "',  @RowFirst = " + id.ToString(CultureInfo.InvariantCulture) + "";
+
+        public static string RowLast(int id, string search = "") => " EXEC " + SysDataSP + " '" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "','" + Utils.GetSessionValue(Sessions.SessionID, "0") + "','" + Utils.valNull(search) + "',  @RowLast = " + id.ToString(CultureInfo.InvariantCulture) + "";
+
+        public static string RowPrevious(int id, string search = "") => " EXEC " + SysDataSP + " '" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "','" + Utils.GetSessionValue(Sessions.SessionID, "0") + "','" + Utils.valNull(search) + "',  @RowPrevious = " + id.ToString(CultureInfo.InvariantCulture) + "";
+
+        public static string RowNext(int id, string search = "") => " EXEC " + SysDataSP + " '" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "','" + Utils.GetSessionValue(Sessions.SessionID, "0") + "','" + Utils.valNull(search) + "',  @RowNext = " + id.ToString(CultureInfo.InvariantCulture) + "";
+    }
+}

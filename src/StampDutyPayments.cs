@@ -1,0 +1,132 @@
+using System;
+using System.ComponentModel.DataAnnotations.Schema;
+
+namespace ErpWeb.Services.Models
+{
+    [Table("tbStampDutyPayments", Schema = "dbo")]
+    public partial class StampDutyPayments
+    {
+        #region Members
+
+        #region Fields
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        private int _EntryID;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        private int _StampDutyFK;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        private DateTime _TransDate;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        private Nullable<DateTime> _ValueDate;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        private int _BankAccountFK;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        private decimal _Amount;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        private string _PaymentRef;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        private string _ReceiptRef;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        private Nullable<Int32> _CurrencyFK;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        private Nullable<Int32> _PaidBy;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        private Nullable<Int32> _PostingChartFK;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        private Nullable<Int32> _CreatedBy;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        private Nullable<DateTime> _CreatedOn;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        private Nullable<Int32> _UpdatedBy;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        private Nullable<DateTime> _UpdatedOn;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        private bool _IsDeleted;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        private long _SysRowVersion;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        private string _SysRef;
+
+        private static string _SysDataSP = "STAMPDUTYPAYMENTS_SYSDATA_SP";
+        #endregion
+
+        #region ModelName & TableName
+        public string _ModelName => "StampDutyPayments";
+        public string _TableName => "tbStampDutyPayments";
+        public string _SelectSQL => "SELECT EntryID, StampDutyFK, TransDate, ValueDate, BankAccountFK, Amount, PaymentRef, ReceiptRef, CurrencyFK, PaidBy, PostingChartFK, CreatedBy, CreatedOn, UpdatedBy, UpdatedOn, IsDeleted, SysRowVersion, SysRef FROM [tbStampDutyPayments]";
+        #endregion
+
+        #region ToString
+        public override string ToString() => this.ToStringUrlParameters().Replace(@"'1753-01-01'", "NULL").Replace(@"'2100-12-01'", "GetDate()").Replace("&#39;", "");
+
+        public string ToStringJson(bool withParents = true) => this.ToStringUrlParameters(withParents).Replace(@"'1753-01-01'", "NULL").Replace(@"'2100-12-01'", "GetDate()").Replace("\\/Date", "").Replace(")\\/", "").Replace("&#39;", "");
+
+        public string ToStringUrlParameters(bool withParents = false) => "" 
+            + (EntryID >= 1 ? "&EntryID=" + EntryID.ToString() + "" : "")
+            + (StampDutyFK < 1 ? "" : withParents ? "&StampDuty=" + StampDutyStampDutyFK.ToStringUrlParameters(withParents) + "" : "&StampDutyFK=" + StampDutyFK.ToString() + "")
+            + "&TransDate=" + TransDate.ToString() + ""
+            + (ValueDate == null ? "&ValueDate=Null" : "&ValueDate=" + ValueDate.ToString() + "")
+            + (BankAccountFK < 1 ? "" : withParents ? "&BankAccount=" + BankAccountBankAccountFK.ToStringUrlParameters(withParents) + "" : "&BankAccountFK=" + BankAccountFK.ToString() + "")
+            + (Amount < 1 ? "&Amount=1" : "&Amount=" + Amount.ToString() + "")
+            + (String.IsNullOrEmpty(PaymentRef) ? "&PaymentRef=NA" : "&PaymentRef=" + PaymentRef + "")
+            + (String.IsNullOrEmpty(ReceiptRef) ? "&ReceiptRef=NA" : "&ReceiptRef=" + ReceiptRef + "")
+            + (CurrencyFK == null ? "" : withParents ? "&Currency=" + CurrencyCurrencyFK.ToStringUrlParameters(withParents) + "" : "&CurrencyFK=" + CurrencyFK.ToString() + "")
+            + (PaidBy == null ? "" : withParents ? "&Customer=" + CustomerPaidBy.ToStringUrlParameters(withParents) + "" : "&PaidBy=" + PaidBy.ToString() + "")
+            + (PostingChartFK == null ? "" : withParents ? "&PostingChart=" + PostingChartPostingChartFK.ToStringUrlParameters(withParents) + "" : "&PostingChartFK=" + PostingChartFK.ToString() + "")
+            + (CreatedBy == null ? "&CreatedBy=0" : "&CreatedBy=" + CreatedBy.ToString() + "")
+            + (CreatedOn == null ? "&CreatedOn='1753-01-01'" : "&CreatedOn=" + CreatedOn.ToString() + "")
+            + (UpdatedBy == null ? "&UpdatedBy=0" : "&UpdatedBy=" + UpdatedBy.ToString() + "")
+            + (UpdatedOn == null ? "&UpdatedOn='1753-01-01'" : "&UpdatedOn=" + UpdatedOn.ToString() + "")
+            + "&IsDeleted=" + IsDeleted.ToString()
+            + "&SysRowVersion=" + SysRowVersion.ToString() + ""
+            + (String.IsNullOrEmpty(SysRef) ? "&SysRef=''" : "&SysRef=" + SysRef + "")
+            + ""
+            ;
+
+        public string ToStringUrl() => this.ToStringUrlParameters().Replace("&", "").Replace("", "").Replace("", "");
+
+        #region Navigation Properties
+
+
+        [InverseProperty("StampDutyPaymentsStampDutyFKs")]
+        [ForeignKey("StampDutyFK")]
+        public virtual StampDuty StampDutyStampDutyFK => StampDutyFK < 1 ? null : _StampDutyStampDutyFK ?? (_StampDutyStampDutyFK = DTO.StampDuty_X("EntryID=" + StampDutyFK.ToString())[0]);
+        private StampDuty _StampDutyStampDutyFK = null;
+
+        [ForeignKey("BankAccountFK")]
+        [InverseProperty("StampDutyPaymentsBankAccountFKs")]
+        public virtual BankAccount BankAccountBankAccountFK => BankAccountFK < 1 ? null : _BankAccountBankAccountFK ?? (_BankAccountBankAccountFK = DTO.BankAccount_X("EntryID=" + BankAccountFK.ToString())[0]);
+        private BankAccount _BankAccountBankAccountFK = null;
+
+        [ForeignKey("CurrencyFK")]
+        [InverseProperty("StampDutyPaymentsCurrencyFKs")]
+        public virtual Currency CurrencyCurrencyFK => CurrencyFK == null ? null : _CurrencyCurrencyFK ?? (_CurrencyCurrencyFK = DTO.Currency_X("EntryID=" + CurrencyFK.ToString())[0]);
+        private Currency _CurrencyCurrencyFK = null;
+
+        [InverseProperty("StampDutyPaymentsPaidBys")]
+        [ForeignKey("PaidBy")]
+        public virtual Customer CustomerPaidBy => PaidBy == null ? null : _CustomerPaidBy ??(_CustomerPaidBy = DTO.Customer_X("EntryID=" + PaidBy.ToString())[0]);
+        private Customer _CustomerPaidBy = null;
+
+        [InverseProperty("StampDutyPaymentsPostingChartFKs")]
+        [ForeignKey("PostingChartFK")]
+        public virtual PostingChart PostingChartPostingChartFK => PostingChartFK == null ? null : _PostingChartPostingChartFK ?? (_PostingChartPostingChartFK = DTO.PostingChart_X("EntryID=" + PostingChartFK.ToString())[0]);
+        private PostingChart _PostingChartPostingChartFK = null;
+
+        #endregion Navigation Properties
+        #endregion ToString
+
+        #region Select and Row View
+        public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) => "EXEC " + SysDataSP + " @UserID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @Search = '" + ErpWeb.Services.MyCode.Utils.valNull(search) + "', @PageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @PageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
+
+        public static string RowFirst(int id, string search = "") => "EXEC " + SysDataSP + " @UserID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @Search = '" + ErpWeb.Services.MyCode.Utils.valNull(search) + "', @id = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+
+        public static string RowLast(int id, string search = "") => "EXEC " + SysDataSP + " @UserID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @Search = '" + ErpWeb.Services.MyCode.Utils.valNull(search) + "', @Last = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+
+        public static string RowPrevious(int id, string search = "") => "EXEC " + SysDataSP + " @UserID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @Search = '" + ErpWeb.Services.MyCode.Utils.valNull(search) + "', @id = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+
+        public static string RowNext(int id, string search = "") => "EXEC " + SysDataSP + " @UserID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @Search = '" + ErpWeb.Services.MyCode.Utils.valNull(search) + "', @First = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+        #endregion
+
+        #endregion
+    }
+}

@@ -1,0 +1,43 @@
+using System;
+using System.ComponentModel.DataAnnotations;
+using ErpWeb.Services.MyCode;
+
+namespace ErpWeb.Services.Models
+{
+    //------------------------------------------------------  
+    //! <summary>
+    //! StockSharesBonus_Search  
+    //! </summary>
+    //--------------------------------------------------
+    public class StockSharesBonus_Search
+    {
+        private string SysDataSP = "dbo.fun_StockSharesBonus_Search";
+
+        /// <summary>
+        /// Builds the search query from the filter values
+        /// </summary>
+        public string Search()
+        {
+            return "SELECT * FROM " + SysDataSP + "(" + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.GetSessionValue(Sessions.SessionID) + (!EntryID_1.HasValue ? "" : ',' + Utils.valNull(EntryID_1.ToString(), true)) +
+                                                                                                          (!EntryID_2.HasValue ? "" : ',' + Utils.valNull(EntryID_2.ToString(), true)) +
+                                                                                                          (!StockSharesFK_1.HasValue ? "" : ',' + Utils.valNull(StockSharesFK_1.ToString(), true)) +
+                                                                                                          (!StockSharesFK_2.HasValue ? "" : ',' + Utils.valNull(StockSharesFK_2.ToString(), true)) +
+                                                                                                          (!BonusFactor_1.HasValue ? "" : ',' + Utils.valNull(BonusFactor_1.ToString(), true)) +
+                                                                                                          (!BonusFactor_2.HasValue ? "" : ',' + Utils.valNull(BonusFactor_2.ToString(), true)) +
+                                                                                                          (!BonusDate_1.HasValue ? "" : ",'" + Utils.valNull(Utils.ToDateString(BonusDate_1))) +
+                                                                                                          (!BonusDate_2.HasValue ? "" : ",'" + Utils.valNull(Utils.ToDateString(BonusDate_2))) +
+                                                                                                          (Notes_1 == null ? "" : ",'" + Utils.valNull(Notes_1, false));
+        } // Search
+
+        public int? EntryID_1 { set; get; }
+        public int? EntryID_2 { set; get; }
+        public int? StockSharesFK_1 { set; get; }
+        public int? StockSharesFK_2 { set; get; }
+        public decimal? BonusFactor_1 { set; get; }
+        public decimal? BonusFactor_2 { set; get; }
+        public DateTime? BonusDate_1 { set; get; }
+        public DateTime? BonusDate_2 { set; get; }
+        public string Notes_1 { set; get; }
+    } // StockSharesBonus_Search
+
+} // ErpWeb.Services.Models

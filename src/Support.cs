@@ -1,0 +1,235 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel.DataAnnotations;
+using System.ComponentModel.DataAnnotations.Schema;
+using System.Threading.Tasks;
+using System.Web;
+using ErpWeb.Services.MyCode;
+
+namespace ErpWeb.Services.Models
+{
+	[Table("tbSupport", Schema="dbo")]
+	public partial class Support
+	{
+		public string _ModelName { get { return "Support"; } }
+		public string _TableName { get { return "tbSupport";} }
+		public string _SelectSQL { get { return "select * from dbo.tbSupport_X(0) "; } }
+		private static string tbliSP = "tbSupport_Y";
+
+		public override string ToString()
+			{ return ToStringUrlParameters().Replace("?","").Replace("&","").Replace("=",""); }
+
+		public string ToStringJson(bool withParents = true)
+			{ return ToStringUrlParameters(withParents).Replace("?","").Replace("&","").Replace("=","").Replace("{","<")
+				.Replace("}",">"); }
+		
+		public string ToStringUrlParameters(bool withParents = false)
+		{
+			return "?"
+				+ (EntryID >= 1 ? "entryID="+ EntryID.ToString() + "&" : "entryID=&")
+				+ (ReportedBy < 1 ? "" : withParents ? "reportedBy=>" +NoncorporateReportedBy.ToStringUrlParameters(withParents) + "<" : "reportedBy="+ ReportedBy.ToString() + "&")
+				+ (!CustomerAffectedFK.HasValue ? "" : withParents ? "customerCustomerAffectedFK=>" +CustomerCustomerAffectedFK.ToStringUrlParameters(withParents) + "<" : "customerAffectedFK="+ CustomerAffectedFK.ToString() + "&")
+				+ (IssueCategoryFK < 1 ? "" : withParents ? "issueCategoryIssueCategoryFK=>" +IssueCategoryIssueCategoryFK.ToStringUrlParameters(withParents) + "<" : "issueCategoryFK="+ IssueCategoryFK.ToString() + "&")
+				+ (string.IsNullOrEmpty(IssueSummary) ? "issueSummary=&" : "issueSummary="+ IssueSummary + "&")
+				+ (string.IsNullOrEmpty(IssueDetails) ? "issueDetails=&" : "issueDetails="+ IssueDetails + "&")
+				+ (!ParentFK.HasValue ? "" : withParents ? "supportParentFK=>" +SupportParentFK.ToStringUrlParameters(withParents) + "<" : "parentFK="+ ParentFK.ToString() + "&")
+				+ (!PriorityFK.HasValue ? "" : withParents ? "priorityPriorityFK=>" +PriorityPriorityFK.ToStringUrlParameters(withParents) + "<" : "priorityFK="+ PriorityFK.ToString() + "&")
+				+ (!ChatGroupFK.HasValue ? "" : withParents ? "chatGroupChatGroupFK=>" +ChatGroupChatGroupFK.ToStringUrlParameters(withParents) + "<" : "chatGroupFK="+ ChatGroupFK.ToString() + "&")
+				+ (!DateResolved.HasValue ? "dateResolved=&" : "dateResolved="+ DateResolved.ToString() + "&")
+				+ (!ReviewedByFK.HasValue ? "" : withParents ? "noncorporateReviewedByFK=>" +NoncorporateReviewedByFK.ToStringUrlParameters(withParents) + "<" : "reviewedByFK="+ ReviewedByFK.ToString() + "&")
+				+ (!DateReviewed.HasValue ? "dateReviewed=&" : "dateReviewed="+ DateReviewed.ToString() + "&")
+				+ (!ConfirmedBy.HasValue ? "" : withParents ? "noncorporateConfirmedBy=>" +NoncorporateConfirmedBy.ToStringUrlParameters(withParents) + "<" : "confirmedBy="+ ConfirmedBy.ToString() + "&")
+				+ (!DateConfirmed.HasValue ? "dateConfirmed=&" : "dateConfirmed="+ DateConfirmed.ToString() + "&")
+				+ (!ProjectFK.HasValue ? "" : withParents ? "projectProjectFK=>" +ProjectProjectFK.ToStringUrlParameters(withParents) + "<" : "projectFK="+ ProjectFK.ToString() + "&")
+				+ (!CreatedBy.HasValue ? "createdBy=&" : "createdBy="+ CreatedBy.ToString() + "&")
+				+ (!CreatedOn.HasValue ? "createdOn=&" : "createdOn="+ CreatedOn.ToString() + "&")
+				+ (!UpdatedBy.HasValue ? "updatedBy=&" : "updatedBy="+ UpdatedBy.ToString() + "&")
+				+ (!UpdatedOn.HasValue ? "updatedOn=&" : "updatedOn="+ UpdatedOn.ToString() + "&")
+				+ "isDeleted="+ IsDeleted + "&"
+				+ "sysRowVersion="+ SysRowVersion + "&"
+				+ (string.IsNullOrEmpty(SysRef) ? "sysRef=&" : "sysRef="+ SysRef + "&")
+				+ (!AddressLocationFK.HasValue ? "" : withParents ? "addressLocationAddressLocationFK=>" +AddressLocationAddressLocationFK.ToStringUrlParameters(withParents) + "<" : "addressLocationFK="+ AddressLocationFK.ToString() + "&")
+				+ (!ClientFK.HasValue ? "" : withParents ? "departmentClientFK=>" +DepartmentClientFK.ToStringUrlParameters(withParents) + "<" : "clientFK="+ ClientFK.ToString() + "&")
+				+ (!BillDetailsFK.HasValue ? "" : withParents ? "billDetailsBillDetailsFK=>" +BillDetailsBillDetailsFK.ToStringUrlParameters(withParents) + "<" : "billDetailsFK="+ BillDetailsFK.ToString() + "&")
+				+ "";
+		}
+		public string ToStringUrl()
+			{ return ToStringUrlParameters().Replace("?","").Replace("&","").Replace("=",""); }
+
+		[InverseProperty("SupportReportedBys")]
+		[ForeignKey("ReportedBy")]
+		public virtual Noncorporate NoncorporateReportedBy
+			{ get { return ReportedBy < 1 ? null : _noncorporateReportedBy ?? (_noncorporateReportedBy=DTO.Noncorporate_X("(entryID="+ReportedBy.ToString())[0]); } } 
+		
+		[ForeignKey("CustomerAffectedFK")]
+		[InverseProperty("SupportCustomerAffectedFKs")]
+		public virtual Customer CustomerCustomerAffectedFK
+			{ get { return !CustomerAffectedFK.HasValue ? null : _customerCustomerAffectedFK ??  
+				(_customerCustomerAffectedFK=DTO.Customer_X("(entryID="+CustomerAffectedFK.ToString())[0]); } } 
+		
+		[InverseProperty("SupportIssueCategoryFKs")]
+		[ForeignKey("IssueCategoryFK")]
+		public virtual IssueCategory IssueCategoryIssueCategoryFK
+			{ get { return IssueCategoryFK < 1 ? null : _issueCategoryIssueCategoryFK ??  
+				(_issueCategoryIssueCategoryFK=DTO.IssueCategory_X("(entryID="+IssueCategoryFK.ToString())[0]); } } 
+		
+		[ForeignKey("ParentFK")]
+		[InverseProperty("SupportParentFKs")]
+		public virtual Support SupportParentFK
+			{ get { return !ParentFK.HasValue ? null : _supportParentFK ??  
+				(_supportParentFK=DTO.Support_X("(entryID="+ParentFK.ToString())[0]); } } 
+		
+		[InverseProperty("SupportPriorityFKs")]
+		[ForeignKey("PriorityFK")]
+		public virtual Priority PriorityPriorityFK
+			{ get { return !PriorityFK.HasValue ? null : _priorityPriorityFK ??  
+				(_priorityPriorityFK=DTO.Priority_X("(entryID="+PriorityFK.ToString())[0]); } } 
+		
+		[ForeignKey("ChatGroupFK")]
+		[InverseProperty("SupportChatGroupFKs")]
+		public virtual ChatGroup ChatGroupChatGroupFK
+			{ get { return !ChatGroupFK.HasValue ? null : _chatGroupChatGroupFK ??  
+				(_chatGroupChatGroupFK=DTO.ChatGroup_X("(entryID="+ChatGroupFK.ToString())[0]); } } 
+		
+		[ForeignKey("ReviewedByFK")]
+		[InverseProperty("SupportReviewedByFKs")]
+		public virtual Noncorporate NoncorporateReviewedByFK
+			{ get { return !ReviewedByFK.HasValue ? null : _noncorporateReviewedByFK ??  
+				(_noncorporateReviewedByFK=DTO.Noncorporate_X("(entryID="+ReviewedByFK.ToString())[0]); } } 
+		
+		[ForeignKey("ConfirmedBy")]
+		[InverseProperty("SupportConfirmedBys")]
+		public virtual Noncorporate NoncorporateConfirmedBy
+			{ get { return !ConfirmedBy.HasValue ? null : _noncorporateConfirmedBy ??  
+				(_noncorporateConfirmedBy=DTO.Noncorporate_X("(entryID="+ConfirmedBy.ToString())[0]); } } 
+		
+		[InverseProperty("SupportProjectFKs")]
+		[ForeignKey("ProjectFK")]
+		public virtual Project ProjectProjectFK
+			{ get { return !ProjectFK.HasValue ? null : _projectProjectFK ??  
+				(_projectProjectFK=DTO.Project_X("(entryID="+ProjectFK.ToString())[0]); } } 
+		
+		[InverseProperty("SupportAddressLocationFKs")]
+		[ForeignKey("AddressLocationFK")]
+		public virtual AddressLocation AddressLocationAddressLocationFK
+			{ get { return !AddressLocationFK.HasValue ? null : _addressLocationAddressLocationFK ??  
+				(_addressLocationAddressLocationFK=DTO.AddressLocation_X("(entryID="+AddressLocationFK.ToString())[0]); } } 
+		
+		[ForeignKey("ClientFK")]
+		[InverseProperty("SupportClientFKs")]
+		public virtual Department DepartmentClientFK
+			{ get { return !ClientFK.HasValue ? null : _departmentClientFK ??  
+				(_departmentClientFK=DTO.Department_X("(entryID="+ClientFK.ToString())[0]); } } 
+		
+		[InverseProperty("SupportBillDetailsFKs")]
+		[ForeignKey("BillDetailsFK")]
+		public virtual BillDetails BillDetailsBillDetailsFK
+			{ get { return !BillDetailsFK.HasValue ? null : _billDetailsBillDetailsFK ??  
+				(_billDetailsBillDetailsFK=DTO.BillDetails_X("(entryID="+BillDetailsFK.ToString())[0]); } } 
+		
+
+		public virtual async Task<ICollection<Support>> SupportParentFKs(string sqlFilter = "")
+			{ return await DTO.Support_X("(parentFK="+EntryID.ToString()+")"+sqlFilter); }
+		
+		public virtual async Task<ICollection<SupportAttachment>> SupportAttachmentSupportFKs(string sqlFilter = "")
+			{ return await DTO.SupportAttachment_X("(supportFK="+EntryID.ToString()+")"+sqlFilter); }
+		
+
+		public static string ALL(
+			string search = "",
+			int pageNo  = 1,
+			int pageSize = 25
+		)
+		{
+			return
+				"exec "+SysDataSP+" "+
+				"'Support',"+
+				"'"+Utils.GetSessionValue(Sessions.UserEntryID)+"',"+
+				"'"+Utils.GetSessionValue(Sessions.SessionID)+"',"+
+				"'',"+
+				"'"+SqlTextLiteral(search)+"',"+
+				"@pageNo = "+pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)+","+
+				"@pageSize = "+pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+		}
+	
+		public static string RowFirst(
+			int id,
+			string search = "")
+			{
+			return
+				"exec "+SysDataSP+" "+
+				"'Support',"+
+				"'"+Utils.GetSessionValue(Sessions.UserEntryID)+"',"+
+				"'"+Utils.GetSessionValue(Sessions.SessionID)+"',"+
+				"'',"+
+				"'"+SqlTextLiteral(search)+"',"+
+				"'first',"+
+				id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			}
+	
+		public static string RowLast(
+			int id,
+			string search = "")
+		{
+			return
+				"exec "+SysDataSP+" "+
+				"'Support',"+
+				"'"+Utils.GetSessionValue(Sessions.UserEntryID)+"',"+
+				"'"+Utils.GetSessionValue(Sessions.SessionID)+"',"+
+				"'',"+
+				"'"+SqlTextLiteral(search)+"',"+
+				"'last',"+
+				id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			}
+	
+		public static string RowPrevious(
+			int id,
+			string search = "")
+		{
+			return
+				"exec "+SysDataSP+" "+
+				"'Support',"+
+				"'"+Utils.GetSessionValue(Sessions.UserEntryID)+"',"+
+				"'"+Utils.GetSessionValue(Sessions.SessionID)+"',"+
+				"'',"+
+				"'"+SqlTextLiteral(search)+"',"+
+				"'previous',"+
+				id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			}
+	
+		public static string RowNext(
+			int id,
+			string search = "")
+			{
+			return
+				"exec "+SysDataSP+" "+
+				"'Support',"+
+				"'"+Utils.GetSessionValue(Sessions.UserEntryID)+"',"+
+				"'"+Utils.GetSessionValue(Sessions.SessionID)+"',"+
+				"'',"+
+				"'"+SqlTextLiteral(search)+"',"+
+				"'next',"+
+				id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			}
+	
+		private static string SqlTextLiteral(string value)
+		{
+			return (Utils.valNull(value) + "").Replace("'", "''");
+		}
+	
+		#region Instance Fields
+		private Noncorporate _noncorporateReportedBy;
+		private Customer _customerCustomerAffectedFK;
+		private IssueCategory _issueCategoryIssueCategoryFK;
+		private Support _supportParentFK;
+		private Priority _priorityPriorityFK;
+		private ChatGroup _chatGroupChatGroupFK;
+		private Noncorporate _noncorporateReviewedByFK;
+		private Noncorporate _noncorporateConfirmedBy;
+		private Project _projectProjectFK;
+		private AddressLocation _addressLocationAddressLocationFK;
+		private Department _departmentClientFK;
+		private BillDetails _billDetailsBillDetailsFK;
+		#endregion
+	}
+}

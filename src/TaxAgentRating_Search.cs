@@ -1,0 +1,80 @@
+using System.Diagnostics;
+
+namespace ErpWeb.Services.Models
+{
+    public partial class TaxAgentRating_Search
+    {
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private int? _entryID_1;
+
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private int? _entryID_2;
+
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private int? _taxAuditTeamAgentFK_1;
+
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private int? _taxAuditTeamAgentFK_2;
+
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private int? _ratedBy_1;
+
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private string _notes_1;
+
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private int? _ratedBy_2;
+
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private int? _criteriaFK_1;
+
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private int? _criteriaFK_2;
+
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private int? _score_1;
+
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private int? _score_2;
+
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private string _sysRef_1;
+
+        private string _Sort = "";
+
+        public TaxAgentRating_Search() { }
+
+        public string Search()
+        {
+            return "" +
+                _ModelSearchInitialize +
+                SysDataSP +
+                _UserEntryID +
+                ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID , _URLParam1) +
+                _SessionID +
+                ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID , _URLParam1) +
+                (EntryID_1 == null ? "" : _EntryID_1 + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(),comma:true))
+                +
+                (EntryID_2 == null ? "" : _EntryID_2 + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(),comma:true))
+                +
+                (TaxAuditTeamAgentFK_1 == null ? "" : _TaxAuditTeamAgentFK_1 + ErpWeb.Services.MyCode.Utils.valNull(TaxAuditTeamAgentFK_1.ToString(),comma:true))
+                +
+                (TaxAuditTeamAgentFK_2 == null ? "" : _TaxAuditTeamAgentFK_2 + ErpWeb.Services.MyCode.Utils.valNull(TaxAuditTeamAgentFK_2.ToString(),comma:true))
+                +
+                (RatedBy_1 == null ? "" : _RatedBy_1 + ErpWeb.Services.MyCode.Utils.valNull(RatedBy_1.ToString(),comma:true))
+                +
+                (RatedBy_2 == null ? "" : _RatedBy_2 + ErpWeb.Services.MyCode.Utils.valNull(RatedBy_2.ToString(),comma:true))
+                +
+                (CriteriaFK_1 == null ? "" : _CriteriaFK_1 + ErpWeb.Services.MyCode.Utils.valNull(CriteriaFK_1.ToString(),comma:true))
+                +
+                (CriteriaFK_2 == null ? "" : _CriteriaFK_2 + ErpWeb.Services.MyCode.Utils.valNull(CriteriaFK_2.ToString(),comma:true))
+                +
+                (Score_1 == null ? "" : _Score_1 + ErpWeb.Services.MyCode.Utils.valNull(Score_1.ToString(),comma:true))
+                +
+                (Score_2 == null ? "" : _Score_2 + ErpWeb.Services.MyCode.Utils.valNull(Score_2.ToString(),comma:true))
+                +
+                (Notes_1 == null ? "" : _Notes_1 + ErpWeb.Services.MyCode.Utils.valNull(Notes_1))
+                ;
+        }
+    }
+}

@@ -1,0 +1,19 @@
+using System;
+using System.ComponentModel.DataAnnotations;
+using System.ComponentModel.DataAnnotations.Schema;
+namespace ErpWeb.Services.Models
+{
+    public partial class TaxAuditComplaintNotesAttachmentType_Search
+    {
+		public string Search()
+		{
+			return "EXEC " + SysDataSP + " @Action='Search', @UserID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") +
+						(this.EntryID_1.HasValue ? " AND [EntryID] >= " + MyCode.Utils.valNull(this.EntryID_1.ToString(), true): "") +
+						(!this.EntryID_2.HasValue ? "" : " AND [EntryID] <= " + MyCode.Utils.valNull(this.EntryID_2.ToString(), true) + "") +
+						(this.TaxAuditComplaintNotesAttachmentTypeName_1 == null ? "" : " AND [TaxAuditComplaintNotesAttachmentTypeName] LIKE " + MyCode.Utils.valNull(this.TaxAuditComplaintNotesAttachmentTypeName_1, false) + "") +
+						(!this.IsRequired_1.HasValue ? "" : " AND [IsRequired] = " + MyCode.Utils.valNull(this.IsRequired_1.ToString(), true) + "");
+		}
+
+    }
+
+}

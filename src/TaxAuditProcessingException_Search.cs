@@ -1,0 +1,115 @@
+using System;
+using System.ComponentModel.DataAnnotations;
+using ErpWeb.Services.MyCode;
+using static ErpWeb.Services.MyCode.Utils;
+namespace ErpWeb.Services.Models
+{
+	public class TaxAuditProcessingException_Search
+	{
+
+        [Display(Name = "EntryID")]
+        [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
+        public int? EntryID_1 { get; set; }
+
+        [Display(Name = "TaxAuditFK")]
+        [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
+        public int? TaxAuditFK_1 { get; set; }
+
+        [Display(Name = "ExceptionTypeFK")]
+        [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
+        public int? ExceptionTypeFK_1 { get; set; }
+
+        [DataType(DataType.Date)]
+        [DisplayFormat(DataFormatString = "{0:dd-MMM-yyyy}", ApplyFormatInEditMode = true)]
+        [Display(Name = "DateRaised")]
+        public DateTime? DateRaised_1 { get; set; }
+
+        [DataType(DataType.Date)]
+        [DisplayFormat(DataFormatString = "{0:dd-MMM-yyyy}", ApplyFormatInEditMode = true)]
+        [Display(Name = "DateResolved")]
+        public DateTime? DateResolved_1 { get; set; }
+
+        [Display(Name = "ExceptionNotes")]
+        [MaxLength(800)]
+        public string ExceptionNotes_1 { get; set; } = null;
+
+        [Display(Name = "ResolutionNotes")]
+        [MaxLength(800)]
+        public string ResolutionNotes_1 { get; set; } = null;
+
+
+        [Display(Name = "EntryID")]
+        [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
+        [Common.GenericCompare(CompareToPropertyName = nameof(EntryID_1), OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
+        public int? EntryID_2 { get; set; }
+
+        [Display(Name = "TaxAuditFK")]
+        [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
+        [Common.GenericCompare(CompareToPropertyName = nameof(TaxAuditFK_1), OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
+        public int? TaxAuditFK_2 { get; set; }
+
+        [Display(Name = "ExceptionTypeFK")]
+        [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
+        [Common.GenericCompare(CompareToPropertyName = nameof(ExceptionTypeFK_1), OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
+        public int? ExceptionTypeFK_2 { get; set; }
+
+        [DataType(DataType.Date)]
+        [DisplayFormat(DataFormatString = "{0:dd-MMM-yyyy}", ApplyFormatInEditMode = true)]
+        [Display(Name = "DateRaised")]
+        [Common.GenericCompare(CompareToPropertyName = nameof(DateRaised_1), OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
+        public DateTime? DateRaised_2 { get; set; }
+
+        [DataType(DataType.Date)]
+        [DisplayFormat(DataFormatString = "{0:dd-MMM-yyyy}", ApplyFormatInEditMode = true)]
+        [Display(Name = "DateResolved")]
+        [Common.GenericCompare(CompareToPropertyName = nameof(DateResolved_1), OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
+        public DateTime? DateResolved_2 { get; set; }
+
+        [Display(Name = "ExceptionNotes")]
+        [MaxLength(800)]
+        public string ExceptionNotes_2 { get; set; } = null;
+
+        [Display(Name = "ResolutionNotes")]
+        [MaxLength(800)]
+        public string ResolutionNotes_2 { get; set; } = null;
+
+
+        // property of stored procedure
+        private string _SysDataSP = "dbo.Search_TaxAuditProcessingException";
+        public string SysDataSP
+        {
+            private get { return _SysDataSP; }
+            set { _SysDataSP = value; }
+        }
+
+        // search sql
+        public string Search()
+		{
+			string sSQL = "Execute " + SysDataSP + " " +
+				Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + 
+				Utils.GetSessionValue(Sessions.SessionID, "0");
+
+
+            sSQL += (EntryID_1 == null) ? "" : ", " + Utils.valNull(EntryID_1.ToString(), true);
+            sSQL += (EntryID_2 == null) ? "" : ", " + Utils.valNull(EntryID_2.ToString(), true);
+
+            sSQL += (TaxAuditFK_1 == null) ? "" : ", " + Utils.valNull(TaxAuditFK_1.ToString(), true);
+            sSQL += (TaxAuditFK_2 == null) ? "" : ", " + Utils.valNull(TaxAuditFK_2.ToString(), true);
+
+            sSQL += (ExceptionTypeFK_1 == null) ? "" : ", " + Utils.valNull(ExceptionTypeFK_1.ToString(), true);
+            sSQL += (ExceptionTypeFK_2 == null) ? "" : ", " + Utils.valNull(ExceptionTypeFK_2.ToString(), true);
+
+            sSQL += (DateRaised_1 == null) ? "" : ", " + Utils.valNull(Utils.ToDateString(DateRaised_1));
+            sSQL += (DateRaised_2 == null) ? "" : ", " + Utils.valNull(Utils.ToDateString(DateRaised_2));
+
+            sSQL += (DateResolved_1 == null) ? "" : ", " + Utils.valNull(Utils.ToDateString(DateResolved_1));
+            sSQL += (DateResolved_2 == null) ? "" : ", " + Utils.valNull(Utils.ToDateString(DateResolved_2));
+
+            sSQL += (ExceptionNotes_1 == null) ? "" : ", " + Utils.valNull(ExceptionNotes_1, false);
+            sSQL += (ResolutionNotes_1 == null) ? "" : ", " + Utils.valNull(ResolutionNotes_1, false);
+
+
+            return sSQL;
+		}
+	}
+}

@@ -1,0 +1,165 @@
+#nullable disable annotations
+
+using ErpWeb.Services.MyCode;
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.Threading.Tasks;
+
+namespace ErpWeb.Services.Models
+{
+	[System.ComponentModel.DataAnnotations.Schema.Table("tbTaxClassification", Schema = "dbo")]
+	public partial class TaxClassification
+	{
+		//Backing Field For Column [tbTaxClassification].[EntryID]
+		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+		private int     _EntryID;
+
+		//Backing Field For Column [tbTaxClassification].[ParentFK]
+		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+		private int?    _ParentFK;
+
+		//Backing Field For Column [tbTaxClassification].[ClassName]
+		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+		private string  _ClassName;
+
+		//Backing Field For Column [tbTaxClassification].[Notes]
+		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+		private string  _Notes;
+
+		//Backing Field For Column [tbTaxClassification].[CreatedBy]
+		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+		private int?    _CreatedBy;
+
+		//Backing Field For Column [tbTaxClassification].[CreatedOn]
+		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+		private DateTime?_CreatedOn;
+
+		//Backing Field For Column [tbTaxClassification].[UpdatedBy]
+		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+		private int?    _UpdatedBy;
+
+		//Backing Field For Column [tbTaxClassification].[UpdatedOn]
+		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+		private DateTime?_UpdatedOn;
+
+		//Backing Field For Column [tbTaxClassification].[IsDeleted]
+		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+		private bool    _IsDeleted;
+
+		//Backing Field For Column [tbTaxClassification].[SysRowVersion]
+		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+		private long   _SysRowVersion;
+
+		//Backing Field For Column [tbTaxClassification].[SysRef]
+		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+		private string  _SysRef;
+
+		private TaxClassification _TaxClassificationParentFK;
+
+		private static string _SysDataSP = "";
+		
+		//.....................INTERNAL....................
+		public string _ModelName
+		{
+		    get { return nameof(TaxClassification);}
+		}
+		public string _TableName
+		{
+		    get { return "tbTaxClassification";} 
+		}
+		public string _SelectSQL
+		{
+		    get { return "SELECT * FROM dbo.tbTaxClassification";} 
+		}
+		
+		public override string ToString()
+		{
+			return this.ToStringUrlParameters(false).Replace("&entryid=", "~").Replace("?entryid=", "").Replace("=", "");
+		}
+		
+		public string ToStringJson(bool withParents = true)
+		{
+			return this.ToStringUrlParameters(withParents).Replace("&entryid=", "~").Replace("?entryid=", "").Replace("\"", @"\""").Replace("&", "\",\"").Replace("?", "{\"");
+		}
+		public string ToStringUrlParameters(bool withParents = false)
+		{
+			return "?"
+			+ (this.EntryID < 1 ? "" : "&entryid=" + EntryID + "")
+			+ (!ParentFK.HasValue ? "" : (withParents ? ("TaxClassificationParentFK:" + this.TaxClassificationParentFK.ToStringUrlParameters(withParents) + ".") : ("&parentfk=" + ParentFK + "")))
+			+ (string.IsNullOrEmpty(this.ClassName) ? "" : "&classname=" + ClassName + "")
+			+ (string.IsNullOrEmpty(this.Notes) ? "" : "&notes=" + Notes + "")
+			+ (!CreatedBy.HasValue ? "" : "&createdby=" + CreatedBy + "")
+			+ (!CreatedOn.HasValue ? "" : "&createdon=" + CreatedOn + "")
+			+ (!UpdatedBy.HasValue ? "" : "&updatedby=" + UpdatedBy + "")
+			+ (!UpdatedOn.HasValue ? "" : "&updatedon=" + UpdatedOn + "")
+			+ ("&isdeleted=" + IsDeleted.ToString() + "")
+			+ ("&sysrowversion=" + SysRowVersion + "")
+			+ (string.IsNullOrEmpty(this.SysRef) ? "" : "&sysref=" + SysRef + "")
+			+ "."
+;
+		}		
+		public string ToStringUrl()
+		{
+			return this.ToStringUrlParameters(false).Replace("?", "").Replace(".", "").Replace("&", "");
+		}
+		
+		[System.Diagnostics.CodeAnalysis.SuppressMessage("Style", "IDE0060:Remove unused parameter", Justification = "<Pending>")]
+		public virtual async Task<ICollection<CorporateTaxClassification>> CorporateTaxClassificationTaxClassificationFKs(string sqlFilter="")
+		{	
+			return null;
+		}
+				
+		[System.Diagnostics.CodeAnalysis.SuppressMessage("Style", "IDE0060:Remove unused parameter", Justification = "<Pending>")]
+		public virtual async Task<ICollection<NoncorporateTaxClassification>> NoncorporateTaxClassificationTaxClassificationFKs(string sqlFilter="")
+		{	
+			return null;
+		}
+				
+		[System.Diagnostics.CodeAnalysis.SuppressMessage("Style", "IDE0060:Remove unused parameter", Justification = "<Pending>")]
+		public virtual async Task<ICollection<TaxClassification>> TaxClassificationParentFKs(string sqlFilter="")
+		{	
+			return null;
+		}
+				
+		
+		//.....................PUBLIC FOREIGN KEYS EXPANDED HEADERS....................
+		[System.ComponentModel.DataAnnotations.Schema.InverseProperty("TaxClassificationParentFKs")][System.ComponentModel.DataAnnotations.Schema.ForeignKey("ParentFK")]
+		public virtual TaxClassification TaxClassificationParentFK
+		{
+			get { return ParentFK.HasValue ? _TaxClassificationParentFK??= DTO.TaxClassification_X("&entryid=" + ParentFK)[0] : null;}
+		}
+		
+		
+		//.....................PUBLIC STATIC METHODS....................
+		// Get Many To Client	
+		public static string ALL(string search="", int pageNo=1, int pageSize=25)
+		{
+			return SysDataSP + "Grid " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.GetSessionValue(Sessions.SessionID) + "," + Utils.valNull(search) + "," + pageNo.ToString(CultureInfo.InvariantCulture) + "," + pageSize.ToString(CultureInfo.InvariantCulture);
+		}
+		
+		// Get To Client	
+		public static string RowFirst(int id, string search="")
+		{
+			return SysDataSP + "Grid " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.GetSessionValue(Sessions.SessionID) + "," + Utils.valNull(search) + ",1," + id.ToString(CultureInfo.InvariantCulture);
+		}
+		
+		// Get To Client	
+		public static string RowLast(int id, string search="")
+		{
+			return SysDataSP + "Grid " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.GetSessionValue(Sessions.SessionID) + ", " + Utils.valNull(search) + ",2," + id.ToString(CultureInfo.InvariantCulture);
+		}	 
+		
+		// Get To Client	
+		public static string RowPrevious(int id, string search="")
+		{
+			return SysDataSP + "Grid " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.GetSessionValue(Sessions.SessionID) + ", " + Utils.valNull(search) + ",3," + id.ToString(CultureInfo.InvariantCulture);
+		}
+		
+		// Get To Client	
+		public static string RowNext(int id, string search="")
+		{
+			return SysDataSP + "Grid " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.GetSessionValue(Sessions.SessionID) + ", " + Utils.valNull(search) + ",4," + id.ToString(CultureInfo.InvariantCulture);
+		}
+	}
+}

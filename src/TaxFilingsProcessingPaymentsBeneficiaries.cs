@@ -1,0 +1,92 @@
+using System.ComponentModel.DataAnnotations;
+using System.ComponentModel.DataAnnotations.Schema;
+using System.Dynamic;
+using System.Globalization;
+using System.Web;
+using ErpWeb.Services.MyCode;
+using ErpWeb.Services.Models;
+
+namespace ErpWeb.Services.Models
+{
+    /// <summary><i>Source: [tbTaxFilingsProcessingPaymentsBeneficiaries] [Table]</i></summary>
+    [Table("tbTaxFilingsProcessingPaymentsBeneficiaries", Schema = "dbo")]
+    public partial class TaxFilingsProcessingPaymentsBeneficiaries
+    {
+        private TaxFilingProcessingPayments _TaxFilingProcessingPaymentsTaxFilingProcessingPaymentsFK;
+        private TaxPayer _TaxPayerBeneficiary;
+        private static string _SysDataSP = "dbo.tbTaxFilingsProcessingPaymentsBeneficiaries";
+
+        /// <summary>Source: tbTaxFilingsProcessingPaymentsBeneficiaries.TaxFilingProcessingPaymentsFK (nullable:False)</summary>
+        [ForeignKey("TaxFilingProcessingPaymentsFK")]
+        [InverseProperty("TaxFilingsProcessingPaymentsBeneficiariesTaxFilingProcessingPaymentsFKs")]
+        public virtual TaxFilingProcessingPayments TaxFilingProcessingPaymentsTaxFilingProcessingPaymentsFK
+        {
+            get
+            {
+                if (_TaxFilingProcessingPaymentsTaxFilingProcessingPaymentsFK == null) { _TaxFilingProcessingPaymentsTaxFilingProcessingPaymentsFK = DTO.TaxFilingProcessingPayments("_EntryID = " + TaxFilingProcessingPaymentsFK.ToString()).Result[0]; }
+                return _TaxFilingProcessingPaymentsTaxFilingProcessingPaymentsFK;
+            }
+        }
+
+        /// <summary>Source: tbTaxFilingsProcessingPaymentsBeneficiaries.Beneficiary (nullable:False)</summary>
+        [ForeignKey("Beneficiary")]
+        [InverseProperty("TaxFilingsProcessingPaymentsBeneficiariesBeneficiarys")]
+        public virtual TaxPayer TaxPayerBeneficiary
+        {
+            get
+            {
+                if (_TaxPayerBeneficiary == null) { _TaxPayerBeneficiary = DTO.TaxPayer("_EntryID = " + Beneficiary.ToString()).Result[0]; }
+                return _TaxPayerBeneficiary;
+            }
+        }
+
+        public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
+        {
+            return "exec " + SysDataSP + " @UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @Search = " + ErpWeb.Services.MyCode.Utils.valNull(search) + ", @PageNo = " + pageNo.ToString(CultureInfo.InvariantCulture) + ", @PageSize = " + pageSize.ToString(CultureInfo.InvariantCulture);
+        }
+
+        public static string RowFirst(int id, string search = "")
+        {
+            return "exec " + SysDataSP + " @UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @Search = " + ErpWeb.Services.MyCode.Utils.valNull(search) + ", @RowFirst = " + id.ToString(CultureInfo.InvariantCulture);
+        }
+
+        public static string RowLast(int id, string search = "")
+        {
+            return "exec " + SysDataSP + " @UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @Search = " + ErpWeb.Services.MyCode.Utils.valNull(search) + ", @RowLast = " + id.ToString(CultureInfo.InvariantCulture);
+        }
+
+        public static string RowPrevious(int id, string search = "")
+        {
+            return "exec " + SysDataSP + " @UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @Search = " + ErpWeb.Services.MyCode.Utils.valNull(search) + ", @RowPrevious = " + id.ToString(CultureInfo.InvariantCulture);
+        }
+
+        public static string RowNext(int id, string search = "")
+        {
+            return "exec " + SysDataSP + " @UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @Search = " + ErpWeb.Services.MyCode.Utils.valNull(search) + ", @RowNext = " + id.ToString(CultureInfo.InvariantCulture);
+        }
+    }
+
+    /// <summary>.Net Class obj for [dbo].[tbTaxFilingsProcessingPaymentsBeneficiaries_Search]</summary>
+    public partial class TaxFilingsProcessingPaymentsBeneficiaries_Search
+    {
+        private string _SysDataSP = "dbo.tbTaxFilingsProcessingPaymentsBeneficiaries";
+
+        public TaxFilingsProcessingPaymentsBeneficiaries_Search()
+        {
+        }
+        public string Search()
+        {
+            return "exec " + SysDataSP + " @UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + 
+                ", @SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + 
+                ", @EntryID_1 = " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true) + 
+                ", @EntryID_2 = " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true) + 
+                ", @TaxFilingProcessingPaymentsFK_1 = " + ErpWeb.Services.MyCode.Utils.valNull(TaxFilingProcessingPaymentsFK_1.ToString(), true) + 
+                ", @TaxFilingProcessingPaymentsFK_2 = " + ErpWeb.Services.MyCode.Utils.valNull(TaxFilingProcessingPaymentsFK_2.ToString(), true) + 
+                ", @Beneficiary_1 = " + ErpWeb.Services.MyCode.Utils.valNull(Beneficiary_1.ToString(), true) + 
+                ", @Beneficiary_2 = " + ErpWeb.Services.MyCode.Utils.valNull(Beneficiary_2.ToString(), true) + 
+                ", @Amount_1 = " + ErpWeb.Services.MyCode.Utils.valNull(Amount_1.ToString(), true) + 
+                ", @Amount_2 = " + ErpWeb.Services.MyCode.Utils.valNull(Amount_2.ToString(), true) + 
+                "";
+        }
+    }
+}

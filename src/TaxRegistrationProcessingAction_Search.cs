@@ -1,0 +1,112 @@
+using System;
+using System.ComponentModel.DataAnnotations;
+using System.Dynamic;
+using System.ComponentModel.DataAnnotations.Schema;
+using Common;
+using System.Security;
+using ErpWeb.Services.MyCode;
+
+
+namespace ErpWeb.Services.Models
+{
+	public class TaxRegistrationProcessingAction_Search
+	{
+		[Display(Name = "EntryID")]
+		[RegularExpression(@"^\d+$",ErrorMessage="Please enter only numbers")]
+		 public Int32?  EntryID_1 {get;set;}
+		[Display(Name = "ProcessingActionFK")]
+		[RegularExpression(@"^\d+$",ErrorMessage="Please enter only numbers")]
+		 public Int32?  ProcessingActionFK_1 {get;set;}
+		[Display(Name = "ParentFK")]
+		[RegularExpression(@"^\d+$",ErrorMessage="Please enter only numbers")]
+		 public Int32?  ParentFK_1 {get;set;}
+		[Display(Name = "ActionBy")]
+		[RegularExpression(@"^\d+$",ErrorMessage="Please enter only numbers")]
+		 public Int32?  ActionBy_1 {get;set;}
+		[Display(Name = "ActionRequired")]
+		[MaxLength(500)]
+		 public String  ActionRequired_1 {get;set;}
+		[Display(Name = "ExpectedDuration")]
+		[RegularExpression(@"^\d+$",ErrorMessage="Please enter only numbers")]
+		 public Int32?  ExpectedDuration_1 {get;set;}
+		[Display(Name = "DurationUnit")]
+		[RegularExpression(@"^\d+$",ErrorMessage="Please enter only numbers")]
+		 public Int32?  DurationUnit_1 {get;set;}
+		[Display(Name = "SortOrder")]
+		[MaxLength(10)]
+		 public String  SortOrder_1 {get;set;}
+		[Display(Name = "IsRequired")]
+		 public Boolean?  IsRequired_1 {get;set;}
+		[Display(Name = "EntryID")]
+		[GenericCompare(CompareToPropertyName = "EntryID_1", OperatorName = GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
+		[RegularExpression(@"^\d+$",ErrorMessage="Please enter only numbers")]
+		 public Int32?  EntryID_2 {get;set;}
+		[Display(Name = "ProcessingActionFK")]
+		[GenericCompare(CompareToPropertyName = "ProcessingActionFK_1", OperatorName = GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
+		[RegularExpression(@"^\d+$",ErrorMessage="Please enter only numbers")]
+		 public Int32?  ProcessingActionFK_2 {get;set;}
+		[Display(Name = "ParentFK")]
+		[GenericCompare(CompareToPropertyName = "ParentFK_1", OperatorName = GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
+		[RegularExpression(@"^\d+$",ErrorMessage="Please enter only numbers")]
+		 public Int32?  ParentFK_2 {get;set;}
+		[Display(Name = "ActionBy")]
+		[GenericCompare(CompareToPropertyName = "ActionBy_1", OperatorName = GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
+		[RegularExpression(@"^\d+$",ErrorMessage="Please enter only numbers")]
+		 public Int32?  ActionBy_2 {get;set;}
+		[Display(Name = "ActionRequired")]
+		[MaxLength(500)]
+		 public String  ActionRequired_2 {get;set;}
+		[Display(Name = "ExpectedDuration")]
+		[GenericCompare(CompareToPropertyName = "ExpectedDuration_1", OperatorName = GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
+		[RegularExpression(@"^\d+$",ErrorMessage="Please enter only numbers")]
+		 public Int32?  ExpectedDuration_2 {get;set;}
+		[Display(Name = "DurationUnit")]
+		[GenericCompare(CompareToPropertyName = "DurationUnit_1", OperatorName = GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
+		[RegularExpression(@"^\d+$",ErrorMessage="Please enter only numbers")]
+		 public Int32?  DurationUnit_2 {get;set;} 
+		[Display(Name = "SortOrder")]
+		[MaxLength(10)]
+		 public String  SortOrder_2 {get;set;}
+		[Display(Name = "IsRequired")]
+		 public Boolean?  IsRequired_2 {get;set;}
+
+		public string SysDataSP {private get;set;} = "B_ELibrary_TaxRegistration_ProcessingActionMap_Search";
+		
+		public String Search() {
+            return $"exec {SysDataSP}" +
+                   $" @@UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID,"-9") +
+                   $",@@sessionId = " + Utils.GetSessionValue(Sessions.SessionID,"-9") +
+                    $"{(EntryID_1 == null? "" : @"
+		 ,@@EntryID_1 = " + Utils.valNull(EntryID_1.ToString(),true)         )}"          + 
+                    $"{(EntryID_2 == null? "" : @"
+		,@@EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true)         )}"          + 
+                    $"{(ProcessingActionFK_1 == null? "" : @"
+		 ,@@ProcessingActionFK_1 = " + Utils.valNull(ProcessingActionFK_1.ToString(),true)         )}"          + 
+                    $"{(ProcessingActionFK_2 == null? "" : @"
+		,@@ProcessingActionFK_2 = " + Utils.valNull(ProcessingActionFK_2.ToString(), true)         )}"          + 
+                    $"{(ParentFK_1 == null? "" : @"
+		 ,@@ParentFK_1 = " + Utils.valNull(ParentFK_1.ToString(),true)         )}"          + 
+                    $"{(ParentFK_2 == null? "" : @"
+		,@@ParentFK_2 = " + Utils.valNull(ParentFK_2.ToString(), true)         )}"          + 
+                    $"{(ActionBy_1 == null? "" : @"
+		 ,@@ActionBy_1 = " + Utils.valNull(ActionBy_1.ToString(),true)         )}"          + 
+                    $"{(ActionBy_2 == null? "" : @"
+		,@@ActionBy_2 = " + Utils.valNull(ActionBy_2.ToString(), true)         )}"          + 
+                    $"{(ActionRequired_1 == null? "" : @"
+		 ,@@ActionRequired_1 = " + Utils.valNull(ActionRequired_1,false)         )}"          + 
+                    $"{(ExpectedDuration_1 == null? "" : @"
+		 ,@@ExpectedDuration_1 = " + Utils.valNull(ExpectedDuration_1.ToString(),true)         )}"          + 
+                    $"{(ExpectedDuration_2 == null? "" : @"
+		,@@ExpectedDuration_2 = " + Utils.valNull(ExpectedDuration_2.ToString(), true)         )}"          + 
+                    $"{(DurationUnit_1 == null? "" : @"
+		 ,@@DurationUnit_1 = " + Utils.valNull(DurationUnit_1.ToString(),true)         )}"          + 
+                    $"{(DurationUnit_2 == null? "" : @"
+		,@@DurationUnit_2 = " + Utils.valNull(DurationUnit_2.ToString(), true)         )}"          + 
+                    $"{(SortOrder_1 == null? "" : @"
+		 ,@@SortOrder_1 = " + Utils.valNull(SortOrder_1,false)         )}"          + 
+                    $"{(IsRequired_1 == null? "" : @"
+		 ,@@IsRequired_1 = " + Utils.valNull(IsRequired_1.ToString(),true)         )}";
+		}
+	
+	}
+}

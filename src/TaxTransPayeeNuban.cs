@@ -1,0 +1,160 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel.DataAnnotations.Schema;
+using System.Threading.Tasks;
+using System.Globalization;
+using System.ComponentModel.DataAnnotations;
+using System.Xml.Serialization;
+using ErpWeb.Services.MyCode;
+
+namespace ErpWeb.Services.Models
+{
+	// ADDITIONAL
+	[Table("tbTaxTransPayeeNuban", Schema = "dbo")]
+	public partial class TaxTransPayeeNuban
+	{
+		public TaxTransPayeeNuban() { } 		// CONSTRUCTOR
+		private static string _SysDataSP = "dbo.spxTaxTransPayeeNuban_X";
+
+		public string _ModelName
+		{
+			get { return "TaxTransPayeeNuban"; }
+		}
+
+		public string _TableName
+		{
+			get { return "tbTaxTransPayeeNuban"; }
+		}
+
+		public string _SelectSQL
+		{
+			get { return "SELECT * FROM tbTaxTransPayeeNuban"; }
+		}
+
+		public override string ToString()
+		{
+			return ToStringUrlParameters().Replace("?", "").Replace("&", ";").Replace(",", "");
+		}
+
+		public string ToStringJson(bool withParents = true)
+		{
+			return ToStringUrlParameters(withParents).Replace("?", "").Replace("&", ";").Replace("\"", "&quot;").Replace("'", "&#39;").Replace("<", "&lt;");
+		}
+
+		public string ToStringUrlParameters(bool withParents=false)
+		{
+			return
+				"?" + 
+				"&EntryID=" + ((EntryID < 1) ? "null" : EntryID.ToString() + ",") + "" + 
+				((TaxTransPayeeFK < 1) ? "" : (!withParents) ? "&TaxTransPayeeFK=" + TaxTransPayeeFK.ToString() + "," : "" + TaxTransPayeeTaxTransPayeeFK.ToStringUrlParameters(withParents) + "") + "" + 
+				((!CbnCode.HasValue) ? "&CbnCode=null" : "&CbnCode=" + CbnCode.ToString() + ",") + 
+				((NUBAN < 1) ? "&NUBAN=null" : "&NUBAN=" + NUBAN.ToString() + ",") + 
+				((string.IsNullOrEmpty(Notes)) ? "&Notes=null" : "&Notes=" + (Notes) + ",") + 
+				((!CreatedBy.HasValue) ? "&CreatedBy=null" : "&CreatedBy=" + CreatedBy.ToString() + ",") + 
+				((!CreatedOn.HasValue) ? "&CreatedOn=null" : "&CreatedOn=" + CreatedOn.ToString() + ",") + 
+				((!UpdatedBy.HasValue) ? "&UpdatedBy=null" : "&UpdatedBy=" + UpdatedBy.ToString() + ",") + 
+				((!UpdatedOn.HasValue) ? "&UpdatedOn=null" : "&UpdatedOn=" + UpdatedOn.ToString() + ",") + 
+				"&IsDeleted=" + IsDeleted.ToString() + 
+				"&SysRowVersion=" + SysRowVersion.ToString() + "," + 
+				((string.IsNullOrEmpty(SysRef)) ? "&SysRef=null" : "&SysRef=" + (SysRef) + ",") + 
+				""
+			;
+		}
+
+		public string ToStringUrl()
+		{
+			return ToStringUrlParameters().Replace("?", "").Replace("&", "").Replace(",", "");
+		}
+
+		// RELATIONSHIPS ============================================================================================
+		public virtual async Task<ICollection<TaxTransDeposit>> TaxTransDepositTaxTransPayeeNubanFKs(string sqlFilter="")
+		{
+			return Task.Run(()=>DTO.TaxTransDeposit_X(" WHERE TaxTransPayeeNubanFK = " + EntryID.ToString() + sqlFilter)).Result;
+		}
+
+		private TaxTransPayee _TaxTransPayeeTaxTransPayeeFK;
+
+		[ForeignKey("TaxTransPayeeFK"), InverseProperty("TaxTransPayeeNubanTaxTransPayeeFKs")]
+		public virtual TaxTransPayee TaxTransPayeeTaxTransPayeeFK 
+		{ 
+			get
+			{
+				return (TaxTransPayeeFK < 1) ? null : (_TaxTransPayeeTaxTransPayeeFK != null) ? _TaxTransPayeeTaxTransPayeeFK : _TaxTransPayeeTaxTransPayeeFK = DTO.TaxTransPayee_X(" WHERE tbTaxTransPayee.EntryID=" + TaxTransPayeeFK.ToString())[0];
+			}
+		}
+
+		// SYSTEM ===================================================================================================
+		public static string SysDataSP
+		{
+			private get { return _SysDataSP; }
+			set { _SysDataSP = value; }
+		}
+		public static string ALL(string search="", int pageNo=1, int pageSize=25)
+		{ 
+			return 
+				"EXECUTE " + TaxTransPayeeNuban.SysDataSP
+				+ " @Action='ALL'"
+				+ ",@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "1")
+				+ ",@UserSessionID=" + Utils.GetSessionValue(Sessions.SessionID, "1")
+				+ ",@CustomerFilter=" + Utils.valNull(search) //search string is directly passed because sql function will parse it
+				+ ",@PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture)
+				+ ",@PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture)
+				+ ""
+			; 
+		}
+
+		public static string RowFirst(int id, string search="")
+		{
+			return
+				"EXECUTE " + TaxTransPayeeNuban.SysDataSP
+				+ " @Action='Row'"
+				+ ",@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "1")
+				+ ",@UserSessionID=" + Utils.GetSessionValue(Sessions.SessionID, "1")
+				+ ",@CustomerFilter=" + Utils.valNull(search) //search string is directly passed because sql function will parse it
+				+ ",@EntryFirstID=" + id.ToString(CultureInfo.InvariantCulture)
+				+ ""
+			;
+		}
+
+		public static string RowLast(int id, string search="")
+		{
+			return
+				"EXECUTE " + TaxTransPayeeNuban.SysDataSP
+				+ " @Action='Row'"
+				+ ",@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "1")
+				+ ",@UserSessionID=" + Utils.GetSessionValue(Sessions.SessionID, "1")
+				+ ",@CustomerFilter=" + Utils.valNull(search) //search string is directly passed because sql function will parse it
+				+ ",@EntryLastID=" + id.ToString(CultureInfo.InvariantCulture)
+				+ ""
+			;
+		}
+
+		public static string RowPrevious(int id, string search="")
+		{
+			return 
+					"EXECUTE " + TaxTransPayeeNuban.SysDataSP
+				+ " @Action='Row'"
+				+ ",@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "1")
+				+ ",@UserSessionID=" + Utils.GetSessionValue(Sessions.SessionID, "1")
+				+ ",@CustomerFilter=" + Utils.valNull(search) //search string is directly passed because sql function will parse it
+				+ ",@EntryPreviousID=" + id.ToString(CultureInfo.InvariantCulture)
+				+ ""
+			;
+		}
+
+		public static string RowNext(int id, string search="")
+		{ 
+			return 
+				"EXECUTE " + TaxTransPayeeNuban.SysDataSP
+				+ " @Action='Row'"
+				+ ",@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "1")
+				+ ",@UserSessionID=" + Utils.GetSessionValue(Sessions.SessionID, "1")
+				+ ",@CustomerFilter=" + Utils.valNull(search) //search string is directly passed because sql function will parse it
+				+ ",@EntryNextID=" + id.ToString(CultureInfo.InvariantCulture)
+				+ ""
+			;
+		}
+
+	}
+
+}

@@ -1,0 +1,24 @@
+using ErpWeb.Services.MyCode;
+using static ErpWeb.Services.MyCode.Utils;
+
+namespace ErpWeb.Services.Models
+{
+    public partial class TaxableItem_Search
+    {
+        private string _Description = "";
+        public TaxableItem_Search()
+        {
+        }
+        public string Search()
+        {
+            return "exec " + SysDataSP 
+				+ " @UserID='" + Utils.GetSessionValue(Sessions.UserEntryID) 
+				+ "', @SessionID='" + Utils.GetSessionValue(Sessions.SessionID) 
+				+ (!(EntryID_1 == null) ? ", @EntryID_1='" + valNull(EntryID_1.ToString(), true) : "") 
+				+ (!(EntryID_2 == null) ? ", @EntryID_2='" + valNull(EntryID_2.ToString(), true) : "") 
+				+ (TaxableItemName_1 == null ? "" : ", @TaxableItemName_1='" + valNull(TaxableItemName_1)) 
+				+ (!(RevenueFK_1 == null) ? ", @RevenueFK_1='" + valNull(RevenueFK_1.ToString(), true) : "") 
+				+ (!(RevenueFK_2 == null) ? ", @RevenueFK_2='" + valNull(RevenueFK_2.ToString(), true) : ""  );
+        }
+    }
+}

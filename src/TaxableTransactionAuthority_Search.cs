@@ -1,0 +1,65 @@
+using System.ComponentModel.DataAnnotations.Schema;
+using System.Diagnostics.CodeAnalysis;
+using System.Diagnostics;
+using System.Security.Policy;
+using ErpWeb.Services.MyCode;
+using Newtonsoft.Json;
+using System.Data.SqlClient;
+
+
+
+namespace ErpWeb.Services.Models
+{
+    public partial class TaxableTransactionAuthority_Search
+    {
+        // ——— Properties Models
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private int?         _EntryID_1;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private int?         _EntryID_2;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private int?         _TaxableTransactionFK_1;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private int?         _TaxableTransactionFK_2;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private int?         _TaxAuthorityFK_1;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private int?         _TaxAuthorityFK_2;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private string       _ReportingFormUrl_1;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private string       _ReportingFormUrl_2;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private string       _Notes_1;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private string       _Notes_2;
+
+        private string _AppName = global::A.OTWB.B(616076);
+
+        public string Search()
+        {
+            return global::A.OTWB.B(5722)
+                      + SysDataSP
+                      + global::A.OTWB.B(16373)
+                      + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, global::A.OTWB.B(1525)) 
+                      + global::A.OTWB.B(16392)
+                      + MyCode.Utils.GetSessionValue(Sessions.SessionID, global::A.OTWB.B(1525))
+                      + (EntryID_1 == null ? "" :
+                        global::A.OTWB.B(16669) + MyCode.Utils.valNull(EntryID_1.ToString(), true))
+                      + (EntryID_2 == null ? "" :
+                        global::A.OTWB.B(16700) + MyCode.Utils.valNull(EntryID_2.ToString(), true))
+                      + (TaxableTransactionFK_1 == null ? "" :
+                        global::A.OTWB.B(616143) + MyCode.Utils.valNull(TaxableTransactionFK_1.ToString(), true))
+                      + (TaxableTransactionFK_2 == null ? "" :
+                        global::A.OTWB.B(616200) + MyCode.Utils.valNull(TaxableTransactionFK_2.ToString(), true))
+                      + (TaxAuthorityFK_1 == null ? "" :
+                        global::A.OTWB.B(237195) + MyCode.Utils.valNull(TaxAuthorityFK_1.ToString(), true))
+                      + (TaxAuthorityFK_2 == null ? "" :
+                        global::A.OTWB.B(237240) + MyCode.Utils.valNull(TaxAuthorityFK_2.ToString(), true))
+                      + (ReportingFormUrl_1 == null ? "" :
+                        global::A.OTWB.B(616257) + MyCode.Utils.valNull(ReportingFormUrl_1, false))
+                      + (Notes_1 == null ? "" :
+                        global::A.OTWB.B(17503) + MyCode.Utils.valNull(Notes_1, false));
+        }
+    }
+}

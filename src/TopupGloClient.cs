@@ -1,0 +1,188 @@
+namespace ErpWeb.Services.Models
+{
+    using ErpWeb.Services.MyCode;
+    using Dapper;
+    using Newtonsoft.Json;
+    using Newtonsoft.Json.Linq;
+    using System;
+    using System.Collections.Generic;
+    using System.ComponentModel.DataAnnotations;
+    using System.ComponentModel.DataAnnotations.Schema;
+    using System.Data.Entity;
+    using System.Threading.Tasks;
+    using System.Diagnostics;
+    using System.Globalization;
+    
+    
+    [Table("tbTopupGloClient", Schema = "dbo")]
+    public partial class TopupGloClient 
+    {
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private int _EntryID;
+        
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private string _ClientId;
+        
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private string _ClientReference;
+        
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private System.Nullable<int> _ClientRequestTimeout;
+        
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private System.Nullable<int> _CreatedBy;
+        
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private System.Nullable<System.DateTime> _CreatedOn;
+        
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private System.Nullable<int> _UpdatedBy;
+        
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private System.Nullable<System.DateTime> _UpdatedOn;
+        
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private bool _IsDeleted;
+        
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private long _SysRowVersion;
+        
+        private static string _SysDataSP = "spSysData";
+
+        public string _ModelName
+        {
+            get
+            {
+                return "TopupGloClient";
+            }
+        }
+
+        public string _TableName
+        {
+            get
+            {
+                return "tbTopupGloClient";
+            }
+        }
+
+        public string _SelectSQL
+        {
+            get
+            {
+                return @"SELECT 
+	EntryID, 
+	IFNULL(ClientId,'') ClientId, 
+	IFNULL(ClientReference,'') ClientReference, 
+	ClientRequestTimeout, 
+	CreatedBy, 
+	CreatedOn, 
+	UpdatedBy, 
+	UpdatedOn, 
+	IsDeleted, 
+	SysRowVersion 
+FROM tbTopupGloClient";
+            }
+        }
+
+        public override string ToString()
+        {
+            return this.ToStringUrlParameters().Replace("?", "").Replace("=", "?").Replace("&", "");
+        }
+
+        public string ToStringJson(bool withParents = true)
+        {
+            return this.ToStringUrlParameters(withParents).Replace("?", "").Replace("=", "?").Replace("=", ":").Replace(",",",").Replace("&", "");
+        }
+
+        public string ToStringUrlParameters(bool withParents = false)
+        {
+            return "?" + ((EntryID < 1) ? "EntryID=0&" : "EntryID="+EntryID.ToString() + "&") + ((!String.IsNullOrEmpty(ClientId)) ? "ClientId="+ClientId + "&" : "ClientId=&") + ((String.IsNullOrEmpty(ClientReference)) ? "ClientReference=&" : "ClientReference="+ClientReference + "&") + ((!ClientRequestTimeout.HasValue) ? "ClientRequestTimeout=0&" : "ClientRequestTimeout="+ClientRequestTimeout.ToString() + "&") + ((!CreatedBy.HasValue) ? "CreatedBy=0&" : "CreatedBy="+CreatedBy.ToString() + "&") + ((!CreatedOn.HasValue) ? "CreatedOn=0&" : "CreatedOn="+CreatedOn.ToString() + "&") + ((!UpdatedBy.HasValue) ? "UpdatedBy=0&" : "UpdatedBy="+UpdatedBy.ToString() + "&") + ((!UpdatedOn.HasValue) ? "UpdatedOn=0&" : "UpdatedOn="+UpdatedOn.ToString() + "&") + "IsDeleted="+IsDeleted.ToString() + "&" + "SysRowVersion=" + SysRowVersion.ToString();
+        }
+
+        public string ToStringUrl()
+        {
+            return this.ToStringUrlParameters().Replace("?", "").Replace("EntryID=0&", "").Replace("&", "");
+        }
+
+        public virtual async Task<ICollection<TopupGloTrans>> TopupGloTransClientFKs(string sqlFilter = "")
+        {
+            using (DapperDB db = new DapperDB())
+            {
+                TopupGloTrans model = new TopupGloTrans();
+                return (await db._Data.QueryAsync<TopupGloTrans>(model._SelectSQL + "WHERE [tbTopupGloTrans].ClientId = " + Utils.valNull(this.ClientId, true) + " " + sqlFilter, null, db._DbTran)).AsList();
+            }
+        }
+
+        public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
+        {
+            return "CALL " + SysDataSP + "('" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', '" + Utils.GetSessionValue(Sessions.SessionID, "0") + "', '" + Utils.valNull(search) + "', " + pageNo.ToString(CultureInfo.InvariantCulture) + ", " + pageSize.ToString(CultureInfo.InvariantCulture);
+        }
+
+        public static string RowFirst(int id, string search = "")
+        {
+            return "CALL " + SysDataSP + "('" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', '" + Utils.GetSessionValue(Sessions.SessionID, "0") + "', '" + Utils.valNull(search) + "', 1, 1, " + id.ToString(CultureInfo.InvariantCulture);
+        }
+
+        public static string RowLast(int id, string search = "")
+        {
+            return "CALL " + SysDataSP + "('" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', '" + Utils.GetSessionValue(Sessions.SessionID, "0") + "', '" + Utils.valNull(search) + "', 99999, 1, " + id.ToString(CultureInfo.InvariantCulture);
+        }
+
+        public static string RowPrevious(int id, string search = "")
+        {
+            return "CALL " + SysDataSP + "('" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', '" + Utils.GetSessionValue(Sessions.SessionID, "0") + "', '" + Utils.valNull(search) + "', -1, 1, " + id.ToString(CultureInfo.InvariantCulture);
+        }
+
+        public static string RowNext(int id, string search = "")
+        {
+            return "CALL " + SysDataSP + "('" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', '" + Utils.GetSessionValue(Sessions.SessionID, "0") + "', '" + Utils.valNull(search) + "', 1, 1, " + id.ToString(CultureInfo.InvariantCulture);
+        }
+    }
+
+    /* This class is used for the search function.*/
+    public partial class TopupGloClient_Search
+    {
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private System.Nullable<int> _EntryID_1;
+
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private string _ClientId_1;
+
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private string _ClientReference_1;
+
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private System.Nullable<int> _ClientRequestTimeout_1;
+
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private System.Nullable<int> _EntryID_2;
+
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private string _ClientId_2;
+
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private string _ClientReference_2;
+
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private System.Nullable<int> _ClientRequestTimeout_2;
+
+        private string _SysDataSP = "spSysData";
+
+        public string SysDataSP
+        {
+            private get
+            {
+                return _SysDataSP;
+            }
+            set
+            {
+                _SysDataSP = value;
+            }
+        }
+
+        public string Search()
+        {
+            return "CALL " + SysDataSP + "('" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', '" + Utils.GetSessionValue(Sessions.SessionID, "0") + ((!EntryID_1.HasValue) ? "" : ", " + Utils.valNull(EntryID_1.ToString(), true)) + ((!EntryID_2.HasValue) ? "" : ", " + Utils.valNull(EntryID_2.ToString(), true)) + ((ClientId_1 == null) ? "" : ", " + Utils.valNull(ClientId_1, false)) + ((ClientReference_1 == null) ? "" : ", " + Utils.valNull(ClientReference_1, false)) + ((!ClientRequestTimeout_1.HasValue) ? "" : ", " + Utils.valNull(ClientRequestTimeout_1.ToString(), true)) + ((!ClientRequestTimeout_2.HasValue) ? "" : ", " + Utils.valNull(ClientRequestTimeout_2.ToString(), true));
+        }
+    }
+}

@@ -1,0 +1,42 @@
+using System.Diagnostics;
+
+using ErpWeb.Services.MyCode;
+
+namespace ErpWeb.Services.Models
+{
+	public partial class TransportMode_Search
+	{
+
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private int? _EntryID_1 = null;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private string _TransportModeName_1 = null;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private int? _EntryID_2 = null;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private string _CACCode_1 = null;
+		
+
+        public TransportMode_Search()
+		{
+
+		}
+
+
+        private string _SysDataSP = "SysData_CRUD " ;
+        public string SysDataSP {
+            private get { return _SysDataSP; }
+            set { _SysDataSP = value; }
+        }
+
+        public string Search()
+        {
+            return "EXEC " + SysDataSP + " EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0")
+                                        + ", SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "0")
+								+ (EntryID_1.HasValue ? ", EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true) : "")
+								+ (EntryID_2.HasValue ? ", EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true) : "")
+								+ (TransportModeName_1 != null ? ", TransportModeName_1 = " + Utils.valNull(TransportModeName_1, false) : "")
+								;
+        }
+	}
+}

@@ -1,0 +1,150 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Web;
+using Newtonsoft.Json;
+using System.Runtime.Serialization.Formatters.Binary;
+using System.ComponentModel.DataAnnotations;
+using System.ComponentModel.DataAnnotations.Schema;
+using ErpWeb.Services.MyCode;
+using System.Threading.Tasks;
+using System.Linq.Expressions;
+namespace ErpWeb.Services.Models
+{
+	// ---------------------------------------
+	// table: tbUserGroup
+	[Table("tbUserGroup", Schema = "dbo")]
+	public partial class UserGroup
+	{
+		public string _ModelName { get { return "UserGroup"; } }
+		public string _TableName { get { return "tbUserGroup"; } }
+		public string _SelectSQL { get { return "SELECT * from UserGroup" ; } }
+
+		public override string ToString(){
+			return ToStringUrlParameters().Replace("&", "&&");
+		}
+		public string ToStringJson(bool withParents = true){
+			return ToStringUrlParameters(withParents).Replace("&", "&&").Replace("=", "\":\"").Replace("?", "{\"").Replace("\"\"", "\"").Replace("[", "\"[").Replace("]", "]\"");
+		}
+		public string ToStringUrlParameters(bool withParents = false)
+		{
+			return 
+				  "?"
+				+ ((EntryID >= 1) ? "EntryID=" + EntryID.ToString() + "&" : "")
+				+ (ParentFK == null ? "" : !withParents ? "ParentFK=" + ParentFK.ToString() + "&" : UserGroupParentFK.ToStringUrlParameters(withParents) + "&")
+				+ (String.IsNullOrEmpty(GroupName) ? "GroupName=&" : "GroupName=" + GroupName + "&")
+				+ (String.IsNullOrEmpty(Email) ? "Email=&" : "Email=" + Email + "&")
+				+ (CreatedBy == null ? "CreatedBy=&" : "CreatedBy=" + CreatedBy.ToString() + "&")
+				+ (CreatedOn == null ? "CreatedOn=&" : "CreatedOn=" + CreatedOn.ToString() + "&")
+				+ (UpdatedBy == null ? "UpdatedBy=&" : "UpdatedBy=" + UpdatedBy.ToString() + "&")
+				+ (UpdatedOn == null ? "UpdatedOn=&" : "UpdatedOn=" + UpdatedOn.ToString() + "&")
+				+ "IsDeleted=" + IsDeleted.ToString() + "&"
+				+ "SysRowVersion=" + SysRowVersion.ToString() + "&"
+				+ (String.IsNullOrEmpty(SysRef) ? "SysRef=" : "SysRef=" + SysRef + "&")
+			;
+		}
+		public string ToStringUrl(){
+			return ToStringUrlParameters().Replace("?", "").Replace("&", "");
+		}
+
+		// Parents:
+		private UserGroup _UserGroupParentFK;
+		[ForeignKey("ParentFK")]
+		[InverseProperty("UserGroupParentFKs")]
+		public virtual UserGroup UserGroupParentFK
+		{
+			get{
+				if (ParentFK != null && _UserGroupParentFK == null){
+					_UserGroupParentFK = ErpWeb.Services.MyCode.DTO.UserGroup_X("WHERE tbUserGroup.EntryID = " + ParentFK.ToString())[0];
+				}
+				return ParentFK == null ? null : _UserGroupParentFK;
+			}
+		}
+
+
+		// Child-table datasets:
+		public virtual async Task<ICollection<BroadcastMessages>> BroadcastMessagesUserGroupFKs(String sqlFilter = ""){
+			return await DTO.BroadcastMessages_X("WHERE Tablefk.UserGroupFK = " + EntryID.ToString() + (String.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
+		}
+		public virtual async Task<ICollection<BroadcastObjects>> BroadcastObjectsUserGroupFKs(String sqlFilter = ""){
+			return await DTO.BroadcastObjects_X("WHERE Tablefk.UserGroupFK = " + EntryID.ToString() + (String.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
+		}
+		public virtual async Task<ICollection<Course>> CourseTargetGroupFKs(String sqlFilter = ""){
+			return await DTO.Course_X("WHERE Tablefk.TargetGroupFK = " + EntryID.ToString() + (String.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
+		}
+		public virtual async Task<ICollection<GroupMembers>> GroupMembersUserGroupFKs(String sqlFilter = ""){
+			return await DTO.GroupMembers_X("WHERE Tablefk.UserGroupFK = " + EntryID.ToString() + (String.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
+		}
+		public virtual async Task<ICollection<ScheduledReport>> ScheduledReportGroupRecipientFKs(String sqlFilter = ""){
+			return await DTO.ScheduledReport_X("WHERE Tablefk.GroupRecipientFK = " + EntryID.ToString() + (String.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
+		}
+		public virtual async Task<ICollection<UserGroup>> UserGroupParentFKs(String sqlFilter = ""){
+			return await DTO.UserGroup_X("WHERE Tablefk.ParentFK = " + EntryID.ToString() + (String.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
+		}
+
+
+		// ---------------------------------
+		// LoadSP showListings:
+
+		public static String ALL(String search = "", int pageNo = 1, int pageSize = 25)
+		{
+			return
+			" exec " + SysDataSP + ".sp_UserGroup_Search "
+				  + " @Option_FK = 0 "
+				  + ",@UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")
+				  + ",@SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")
+				  + ",@Search = " + ErpWeb.Services.MyCode.Utils.valNull(search)
+				  + ",@PageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ""
+				  + ",@PageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + ""
+			;
+		}
+
+		// ---------------------------------
+		// LoadSP rowFind:
+
+		public static String RowFirst(int id, String search = "")
+		{
+			return
+			" exec " + SysDataSP + ".sp_UserGroup_Search "
+				  + " @Option_FK = 0 "
+				  + ",@UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")
+				  + ",@SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")
+				  + ",@Search = " + ErpWeb.Services.MyCode.Utils.valNull(search)
+				  + ",@EntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ""
+			;
+		}
+		public static String RowLast(int id, String search = "")
+		{
+			return
+			" exec " + SysDataSP + ".sp_UserGroup_Search "
+				  + " @Option_FK = 0 "
+				  + ",@UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")
+				  + ",@SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")
+				  + ",@Search = " + ErpWeb.Services.MyCode.Utils.valNull(search)
+				  + ",@EntryID_L = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ""
+			;
+		}
+		public static String RowPrevious(int id, String search = "")
+		{
+			return
+			" exec " + SysDataSP + ".sp_UserGroup_Search "
+				  + " @Option_FK = 0 "
+				  + ",@UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")
+				  + ",@SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")
+				  + ",@Search = " + ErpWeb.Services.MyCode.Utils.valNull(search)
+				  + ",@EntryID_P = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ""
+			;
+		}
+		public static String RowNext(int id, String search = "")
+		{
+			return
+			" exec " + SysDataSP + ".sp_UserGroup_Search "
+				  + " @Option_FK = 0 "
+				  + ",@UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")
+				  + ",@SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")
+				  + ",@Search = " + ErpWeb.Services.MyCode.Utils.valNull(search)
+				  + ",@EntryID_N = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ""
+			;
+		}
+	}
+}

@@ -1,0 +1,44 @@
+using System;
+using System.Diagnostics;
+using ErpWeb.Services.MyCode;
+
+namespace ErpWeb.Services.Models
+{
+    public partial class UserRole_Search
+    {
+        String _TableName = "tbUserRole";
+
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private int? _EntryID_1;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private int? _EntryID_2;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private int? _UserDataFK_1;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private int? _UserDataFK_2;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private int? _ACLRoleFK_1;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private int? _ACLRoleFK_2;
+
+        public UserRole_Search()
+        {
+
+        }
+
+        public String Search()
+        {
+            return "EXEC " + SysDataSP + " @WebMethod=N'ALL', @EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, GlobalConfig.SYS_NEG_ONE)
+                + ", @SessionID=N'" + Utils.GetSessionValue(Sessions.SessionID) + "'"
+                + (!EntryID_1.HasValue ? "" : " AND EntryID >= " + Utils.valNull(EntryID_1.ToString(), true))
+                + (!EntryID_2.HasValue ? "" : " AND EntryID <= " + Utils.valNull(EntryID_2.ToString(), true))
+                + (!UserDataFK_1.HasValue ? "" : " AND UserDataFK >= " + Utils.valNull(UserDataFK_1.ToString(), true))
+                + (!UserDataFK_2.HasValue ? "" : " AND UserDataFK <= " + Utils.valNull(UserDataFK_2.ToString(), true))
+                + (!ACLRoleFK_1.HasValue ? "" : " AND ACLRoleFK >= " + Utils.valNull(ACLRoleFK_1.ToString(), true))
+                + (!ACLRoleFK_2.HasValue ? "" : " AND ACLRoleFK <= " + Utils.valNull(ACLRoleFK_2.ToString(), true))
+                ;
+        }
+
+
+    }
+}

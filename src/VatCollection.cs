@@ -1,0 +1,117 @@
+using System;
+using System.ComponentModel.DataAnnotations;
+using System.ComponentModel.DataAnnotations.Schema;
+using ErpWeb.Services.MyCode;
+
+namespace ErpWeb.Services.Models
+{
+    [Table("tbVatCollection", Schema = "dbo")]
+    public partial class VatCollection
+    {
+        private Customer _customerCollectedBy;
+        private Customer _customerCollectedFrom;
+        private Currency _currencyCurrencyFK;
+        private ExpenditureSource _expenditureSourceTransactionSourceFK;
+        private VatRemittance _vatRemittanceVatRemittanceFK;
+
+        public string _ModelName => "VatCollection";
+        public string _TableName => "tbVatCollection";
+        public string _SelectSQL => "SELECT * FROM fx_VatCollection";
+
+        public override string ToString()
+        {
+            return this.ToStringUrlParameters().Replace("{", "").Replace("}", "").Replace("\"", "");
+        }
+
+        public string ToStringJson(bool withParents = true)
+        {
+            return this.ToStringUrlParameters(withParents).Replace("{", "").Replace("}", "").Replace("\"", "").Replace(":", ": ").Replace(",", ", ");
+        }
+
+        public string ToStringUrlParameters(bool withParents = false)
+        {
+            return
+                "{"
+                    + (this.EntryID < 1 ? "" : "\"EntryID\":" + this.EntryID.ToString() + "\"") +
+                    (this.CollectedBy < 1 ? "" : withParents ? "\"CustomerCollectedBy\":{" + this.CustomerCollectedBy.ToStringUrlParameters(withParents) + "}" : "\"CollectedBy\":" + this.CollectedBy.ToString() + "\"") +
+                    (this.CollectedFrom < 1 ? "" : withParents ? "\"CustomerCollectedFrom\":{" + this.CustomerCollectedFrom.ToStringUrlParameters(withParents) + "}" : "\"CollectedFrom\":" + this.CollectedFrom.ToString() + "\"") +
+                    "\"DateCollected\":\"" + this.DateCollected.ToString() + "\"" +
+                    (!this.TransCount.HasValue ? "" : "\"TransCount\":" + this.TransCount.ToString() + "\"") +
+                    (!this.CurrencyFK.HasValue ? "" : withParents ? "\"CurrencyCurrencyFK\":{" + this.CurrencyCurrencyFK.ToStringUrlParameters(withParents) + "}" : "\"CurrencyFK\":" + this.CurrencyFK.ToString() + "\"") +
+                    (this.VatAmount < 1 ? "" : "\"VatAmount\":" + this.VatAmount.ToString() + "\"") +
+                    (this.PrincipalAmount < 1 ? "" : "\"PrincipalAmount\":" + this.PrincipalAmount.ToString() + "\"") +
+                    (!this.TransactionAmount.HasValue ? "" : "\"TransactionAmount\":" + this.TransactionAmount.ToString() + "\"") +
+                    (this.TransactionSourceFK < 1 ? "" : withParents ? "\"ExpenditureSourceTransactionSourceFK\":{" + this.ExpenditureSourceTransactionSourceFK.ToStringUrlParameters(withParents) + "}" : "\"TransactionSourceFK\":" + this.TransactionSourceFK.ToString() + "\"") +
+                    (!this.VatRemittanceFK.HasValue ? "" : withParents ? "\"VatRemittanceVatRemittanceFK\":{" + this.VatRemittanceVatRemittanceFK.ToStringUrlParameters(withParents) + "}" : "\"VatRemittanceFK\":" + this.VatRemittanceFK.ToString() + "\"") +
+                    (string.IsNullOrEmpty(this.Notes) ? "" : "\"Notes\":\"" + this.Notes + "\"") +
+                    (!this.CreatedBy.HasValue ? "" : "\"CreatedBy\":" + this.CreatedBy.ToString() + "\"") +
+                    (!this.CreatedOn.HasValue ? "" : "\"CreatedOn\":" + this.CreatedOn.ToString() + "\"") +
+                    (!this.UpdatedBy.HasValue ? "" : "\"UpdatedBy\":" + this.UpdatedBy.ToString() + "\"") +
+                    (!this.UpdatedOn.HasValue ? "" : "\"UpdatedOn\":" + this.UpdatedOn.ToString() + "\"") +
+                    "\"IsDeleted\":\"" + this.IsDeleted.ToString() + "\"" +
+                    "\"SysRowVersion\":" + this.SysRowVersion.ToString() + "\"" +
+                    (string.IsNullOrEmpty(this.SysRef) ? "" : "\"SysRef\":\"" + this.SysRef + "\"") +
+                "}";
+        }
+
+        public string ToStringUrl()
+        {
+            return this.ToStringUrlParameters().Replace("{", "").Replace("}", "").Replace("\"", ""); 
+        }
+
+        [InverseProperty("VatCollectionCollectedBys")]
+        [ForeignKey("CollectedBy")]
+        public virtual Customer /* N:1 */ CustomerCollectedBy
+        {
+            get
+            {
+                return this.CollectedBy < 1 ? null :
+                  (_customerCollectedBy == null) ? _customerCollectedBy = DTO.Customer_X("EntryID = " + CollectedBy.ToString())[0] : _customerCollectedBy;
+            }
+        }
+
+        [InverseProperty("VatCollectionCollectedFroms")]
+        [ForeignKey("CollectedFrom")]
+        public virtual Customer /* N:1 */ CustomerCollectedFrom
+        {
+            get
+            {
+                return this.CollectedFrom < 1 ? null :
+                  (_customerCollectedFrom == null) ? _customerCollectedFrom = DTO.Customer_X("EntryID = " + CollectedFrom.ToString())[0] : _customerCollectedFrom;
+            }
+        }
+
+        [InverseProperty("VatCollectionCurrencyFKs")]
+        [ForeignKey("CurrencyFK")]
+        public virtual Currency /* N:1 */ CurrencyCurrencyFK
+        {
+            get
+            {
+                return !this.CurrencyFK.HasValue ? null :
+                  (_currencyCurrencyFK == null) ? _currencyCurrencyFK = DTO.Currency_X("EntryID = " + CurrencyFK.ToString())[0] : _currencyCurrencyFK;
+            }
+        }
+
+        [InverseProperty("VatCollectionTransactionSourceFKs")]
+        [ForeignKey("TransactionSourceFK")]
+        public virtual ExpenditureSource /* N:1 */ ExpenditureSourceTransactionSourceFK
+        {
+            get
+            {
+                return this.TransactionSourceFK < 1 ? null :
+                  (_expenditureSourceTransactionSourceFK == null) ? _expenditureSourceTransactionSourceFK = DTO.ExpenditureSource_X("EntryID = " + TransactionSourceFK.ToString())[0] : _expenditureSourceTransactionSourceFK;
+            }
+        }
+
+        [InverseProperty("VatCollectionVatRemittanceFKs")]
+        [ForeignKey("VatRemittanceFK")]
+        public virtual VatRemittance /* N:1 */ VatRemittanceVatRemittanceFK
+        {
+            get
+            {
+                return !this.VatRemittanceFK.HasValue ? null :
+                  (_vatRemittanceVatRemittanceFK == null) ? _vatRemittanceVatRemittanceFK = DTO.VatRemittance_X("EntryID = " + VatRemittanceFK.ToString())[0] : _vatRemittanceVatRemittanceFK;
+            }
+        }
+    }
+}

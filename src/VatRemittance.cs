@@ -1,0 +1,186 @@
+namespace ErpWeb.Services.Models
+{
+	using System;
+	using System.Collections.Generic;
+	using System.ComponentModel.DataAnnotations;
+	using System.ComponentModel.DataAnnotations.Schema;
+	using System.Diagnostics;
+	using Newtonsoft.Json;
+	using ErpWeb.Services.MyCode;
+	using System.Data.SqlClient;
+	using System.Data.SqlTypes;
+	using System.Threading.Tasks;
+	
+	[Table("tbVatRemittance", Schema="dbo")]
+	public partial class VatRemittance
+	{
+		public VatRemittance()
+		{
+		}
+	
+		public string _ModelName { get { return "VatRemittance"; } }
+		public string _TableName { get { return "tbVatRemittance"; } }
+		public string _SelectSQL { get { return "SELECT [EntryID],[RemittanceRef],[VatAmountRemitted],[DateRemitted],[CurrencyFK],[RemittedToFirsAccountFK],[Notes],[CreatedBy],[CreatedOn],[UpdatedBy],[UpdatedOn],[IsDeleted],[SysRowVersion],[SysRef],[VatFilingFK] FROM [dbo].[tbVatRemittance]"; } }
+	
+		public override string ToString()
+		{
+			return ToStringUrlParameters(false).Replace("&","{a}").Replace("?","{b}").Replace("&","");
+		}
+	
+		public string ToStringJson(bool withParents = true)
+		{
+			return ToStringUrlParameters(withParents).Replace("&","{a}").Replace("?","{b}").Replace("=","[e]").Replace("\"", "\\\"").Replace("{e}","\"");
+		}
+	
+		public string ToStringUrlParameters(bool withParents = false)
+		{
+			return "" + "?" + "EntryID=" + ((this.EntryID < 1) ? "" : this.EntryID.ToString()+"&") + "RemittanceRef=" + ((string.IsNullOrEmpty(this.RemittanceRef))? "null&" : this.RemittanceRef + "&") + "VatAmountRemitted=" + ((this.VatAmountRemitted < 1)? "null&" : this.VatAmountRemitted.ToString()+"&") + "DateRemitted=" + this.DateRemitted + "&" + ((this.CurrencyFK == null)? "" : (withParents)? "{a}CurrencyCurrencyFK=" + this.CurrencyCurrencyFK.ToStringUrlParameters(withParents) + "{a}" :"CurrencyFK=" + this.CurrencyFK.ToString()+"&") + ((this.RemittedToFirsAccountFK < 1)? "" : (withParents)? "{a}CustomerBankAccountRemittedToFirsAccountFK=" + this.CustomerBankAccountRemittedToFirsAccountFK.ToStringUrlParameters(withParents) + "{a}" :"RemittedToFirsAccountFK=" + this.RemittedToFirsAccountFK.ToString()+"&") + "Notes=" + ((string.IsNullOrEmpty(this.Notes))? "null&" : this.Notes + "&") + "CreatedBy=" + ((this.CreatedBy == null)? "null&" : this.CreatedBy.ToString()+"&") + "CreatedOn=" + ((this.CreatedOn == null)? "null&" : this.CreatedOn.ToString()+"&") + "UpdatedBy=" + ((this.UpdatedBy == null)? "null&" : this.UpdatedBy.ToString()+"&") + "UpdatedOn=" + ((this.UpdatedOn == null)? "null&" : this.UpdatedOn.ToString()+"&") + "IsDeleted=" +this.IsDeleted+ "&" + "SysRowVersion=" +this.SysRowVersion+ "&" + "SysRef=" + ((string.IsNullOrEmpty(this.SysRef))? "null&" : this.SysRef + "&") + ((this.VatFilingFK == null)? "" : (withParents)? "{a}VatFilingVatFilingFK=" + this.VatFilingVatFilingFK.ToStringUrlParameters(withParents) + "{a}" :"VatFilingFK=" + this.VatFilingFK.ToString()+"&") + "";
+		}
+	
+		public string ToStringUrl()
+		{
+			return ToStringUrlParameters(false).Replace("?","").Replace("", "").Replace("&","");
+		}
+	
+		public virtual async Task<System.Collections.Generic.ICollection<VatCollection>> VatCollectionVatRemittanceFKs(string sqlFilter = "")
+		{
+			return await DTO.VatCollection_X("WHERE [VatRemittanceFK] = " + this.EntryID.ToString() + ((string.IsNullOrWhiteSpace(sqlFilter)) ? "" : " AND " + sqlFilter));
+		}
+	
+		private Currency _CurrencyCurrencyFK;
+		[ForeignKey("CurrencyFK"), InverseProperty("VatRemittanceCurrencyFKs")]
+		public virtual Currency CurrencyCurrencyFK
+		{
+			get
+			{
+				return (this.CurrencyFK == null) ? null : _CurrencyCurrencyFK ?? (_CurrencyCurrencyFK = DTO.Currency_X("WHERE [EntryID] = " + this.CurrencyFK.ToString())[0]);
+			}
+		}
+		private CustomerBankAccount _CustomerBankAccountRemittedToFirsAccountFK;
+		[ForeignKey("RemittedToFirsAccountFK"), InverseProperty("VatRemittanceRemittedToFirsAccountFKs")]
+		public virtual CustomerBankAccount CustomerBankAccountRemittedToFirsAccountFK
+		{
+			get
+			{
+				return (this.RemittedToFirsAccountFK < 1) ? null : _CustomerBankAccountRemittedToFirsAccountFK ?? (_CustomerBankAccountRemittedToFirsAccountFK = DTO.CustomerBankAccount_X("WHERE [EntryID] = " + this.RemittedToFirsAccountFK.ToString())[0]);
+			}
+		}
+		private VatFiling _VatFilingVatFilingFK;
+		[ForeignKey("VatFilingFK"), InverseProperty("VatRemittanceVatFilingFKs")]
+		public virtual VatFiling VatFilingVatFilingFK
+		{
+			get
+			{
+				return (this.VatFilingFK == null) ? null : _VatFilingVatFilingFK ?? (_VatFilingVatFilingFK = DTO.VatFiling_X("WHERE [EntryID] = " + this.VatFilingFK.ToString())[0]);
+			}
+		}
+	
+		private static string _SysDataSP = "sp_VatRemittance_";
+		public static string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
+		// RECORD LIST BY TEXT SEARCH
+		public static string ALL(string search="", int pageNo=1, int pageSize=25)
+		{
+			return "SELECT * FROM " + SysDataSP + "ALL("
+				+ "" + (ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1"))
+				+ ", " + (ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1"))
+				+ ", " + (ErpWeb.Services.MyCode.Utils.valNull(search))
+				+ ", " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)
+				+ ", " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+		}
+	
+		public static string RowFirst(int id,string search="")
+		{
+			return "SELECT * FROM " + SysDataSP + "ALL("
+				+ "" + (ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1"))
+				+ ", " + (ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1"))
+				+ ", " + (ErpWeb.Services.MyCode.Utils.valNull(search))
+				+ ", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+		}
+	
+		public static string RowLast(int id,string search="")
+		{
+			return "SELECT * FROM " + SysDataSP + "ALL("
+				+ "" + (ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1"))
+				+ ", " + (ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1"))
+				+ ", " + (ErpWeb.Services.MyCode.Utils.valNull(search))
+				+ ", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+		}
+	
+		public static string RowPrevious(int id,string search="")
+		{
+			return "SELECT * FROM " + SysDataSP + "ALL("
+				+ "" + (ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1"))
+				+ ", " + (ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1"))
+				+ ", " + (ErpWeb.Services.MyCode.Utils.valNull(search))
+				+ ", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+		}
+	
+		public static string RowNext(int id,string search="")
+		{
+			return "SELECT * FROM " + SysDataSP + "ALL("
+				+ "" + (ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1"))
+				+ ", " + (ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1"))
+				+ ", " + (ErpWeb.Services.MyCode.Utils.valNull(search))
+				+ ", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+		}
+	
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)] private int _EntryID;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)] private string _RemittanceRef;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)] private decimal _VatAmountRemitted;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)] private System.DateTime _DateRemitted;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)] private int? _CurrencyFK;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)] private int _RemittedToFirsAccountFK;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)] private string _Notes;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)] private int? _CreatedBy;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)] private System.DateTime? _CreatedOn;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)] private int? _UpdatedBy;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)] private System.DateTime? _UpdatedOn;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)] private bool _IsDeleted;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)] private long _SysRowVersion;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)] private string _SysRef;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)] private int? _VatFilingFK;
+	}
+	
+	public partial class VatRemittance_Search
+	{
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)] private int? _EntryID_1;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)] private string _RemittanceRef_1;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)] private decimal? _VatAmountRemitted_1;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)] private System.DateTime? _DateRemitted_1;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)] private int? _CurrencyFK_1;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)] private int? _RemittedToFirsAccountFK_1;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)] private string _Notes_1;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)] private int? _VatFilingFK_1;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)] private int? _EntryID_2;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)] private string _RemittanceRef_2;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)] private decimal? _VatAmountRemitted_2;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)] private System.DateTime? _DateRemitted_2;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)] private int? _CurrencyFK_2;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)] private int? _RemittedToFirsAccountFK_2;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)] private string _Notes_2;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)] private int? _VatFilingFK_2;
+		private string _SysDataSP = "sp_VatRemittance_";
+		public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
+		// RECORD LIST BY TEXT SEARCH
+		public string Search()
+		{
+			return "SELECT * FROM " + SysDataSP + "ALL("
+				+ "" + (ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1"))
+				+ ", " + (ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1"))
+				+ ((this.EntryID_1 == null)? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(),true))
+				+ ((this.EntryID_2 == null)? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(),true))
+				+ ((this.RemittanceRef_1 == null)? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(this.RemittanceRef_1,false))
+				+ ((this.VatAmountRemitted_1 == null)? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(this.VatAmountRemitted_1.ToString(),true))
+				+ ((this.VatAmountRemitted_2 == null)? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(this.VatAmountRemitted_2.ToString(),true))
+				+ ((this.DateRemitted_1 == null)? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(this.DateRemitted_1)))
+				+ ((this.DateRemitted_2 == null)? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(this.DateRemitted_2)))
+				+ ((this.CurrencyFK_1 == null)? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(this.CurrencyFK_1.ToString(),true))
+				+ ((this.CurrencyFK_2 == null)? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(this.CurrencyFK_2.ToString(),true))
+				+ ((this.RemittedToFirsAccountFK_1 == null)? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(this.RemittedToFirsAccountFK_1.ToString(),true))
+				+ ((this.RemittedToFirsAccountFK_2 == null)? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(this.RemittedToFirsAccountFK_2.ToString(),true))
+				+ ((this.Notes_1 == null)? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(this.Notes_1,false))
+				+ ((this.VatFilingFK_1 == null)? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(this.VatFilingFK_1.ToString(),true))
+				+ ((this.VatFilingFK_2 == null)? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(this.VatFilingFK_2.ToString(),true));
+		}
+	}
+}

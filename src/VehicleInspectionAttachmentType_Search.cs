@@ -1,0 +1,17 @@
+using ErpWeb.Services.MyCode;
+
+namespace ErpWeb.Services.Models
+{
+    public partial class VehicleInspectionAttachmentType_Search
+    {
+        private string _searchTag = "SEARCH";
+        public VehicleInspectionAttachmentType_Search()
+        {
+        }
+        public string Search() => "EXEC [dbo].[VehicleInspectionAttachmentType_SELECT] " + SysDataSP + "," + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",'" + (Utils.GetSessionValue(Sessions.SessionID, "0"))
+                        + (!EntryID_1.HasValue ? "" : "," + Utils.valNull(EntryID_1.ToString(), true))
+                        + (!EntryID_2.HasValue ? "" : "," + Utils.valNull(EntryID_2.ToString(), true))
+                        + (VehicleInspectionAttachmentTypeName_1 == null ? "" : "," + Utils.valNull(VehicleInspectionAttachmentTypeName_1))
+                        + (!IsRequired_1.HasValue ? "" : "," + Utils.valNull(IsRequired_1.ToString(), true));
+    }
+}

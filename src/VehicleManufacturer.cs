@@ -1,0 +1,127 @@
+using System;
+using System.Collections.Generic;
+using System.Collections;
+using System.Threading.Tasks;
+
+using System.Diagnostics;
+using System.ComponentModel.DataAnnotations;
+using System.ComponentModel.DataAnnotations.Schema;
+using System.Globalization;
+using ErpWeb.Services.MyCode;
+
+namespace ErpWeb.Services.Models
+{
+	/// <summary>
+	/// tbVehicleManufacturer - Model
+	/// </summary>
+	[Table("tbVehicleManufacturer", Schema = "dbo")]
+	public partial class VehicleManufacturer
+	{
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+private Int32 _EntryID;
+[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+private String _ManufacturerName;
+[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+private Int32? _CreatedBy;
+[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+private DateTime? _CreatedOn;
+[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+private Int32? _UpdatedBy;
+[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+private DateTime? _UpdatedOn;
+[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+private Boolean _IsDeleted;
+[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+private Int64 _SysRowVersion;
+		private static string SysDataSP = "VehicleManufacturer";
+
+		public string _ModelName { get { return "VehicleManufacturer"; } }
+		public string _TableName { get { return @"tbVehicleManufacturer"; } }
+		public string _SelectSQL { get { return @"[dbo].[spSelectVehicleManufacturer]"; } }
+
+		public override string ToString()
+		{
+			return ToStringUrlParameters(false).Replace("_ModelName=VehicleManufacturer","").Replace("&ParentModel=VehicleManufacturer","").Replace("&","");
+		}
+		
+		public string ToStringJson(bool withParents = true)
+		{
+			return ToStringUrlParameters(withParents).Replace("_ModelName=VehicleManufacturer", "").Replace("&ParentModel=VehicleManufacturer", "").Replace("{dt&gt;'/Date(", "new Date(").Replace(")%7d'", ")").Replace("%27","\\\"");
+		}
+
+
+		public string ToStringUrlParameters(bool withParents = false)
+		{
+			return  "&_ModelName=VehicleManufacturer"+ ((EntryID < 1) ? "&id=" : "&EntryID=" + EntryID.ToString() + "&")+ ((string.IsNullOrEmpty(ManufacturerName)) ? "" : "ManufacturerName="+ManufacturerName+"&")+ ((!CreatedBy.HasValue) ? "" : "CreatedBy="+CreatedBy.ToString()+"&")+ ((!CreatedOn.HasValue) ? "" : "CreatedOn="+CreatedOn.ToString()+"&")+ ((!UpdatedBy.HasValue) ? "" : "UpdatedBy="+UpdatedBy.ToString()+"&")+ ((!UpdatedOn.HasValue) ? "" : "UpdatedOn="+UpdatedOn.ToString()+"&")+ "IsDeleted="+IsDeleted.ToString()+"&"+ "SysRowVersion="+SysRowVersion.ToString()+"&";
+		}
+		public string ToStringUrl()
+		{
+			return ToStringUrlParameters(false).Replace("_ModelName=VehicleManufacturer", "").Replace("ParentModel=VehicleManufacturer", "").Replace("&","");
+		}
+		
+
+#region Related With
+
+		public virtual async Task<ICollection<VehicleModel>> VehicleModelVehicleManufacturerFKs(string sqlFilter = "")
+		{
+			return (await DTO.VehicleModel("\"VehicleManufacturerFK.EntryID\" = "+EntryID.ToString()+" "+ ((sqlFilter == "") ? "" : " and ("+ sqlFilter +")") +""));
+		}
+		
+
+#endregion
+
+
+		
+		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
+		{
+			return "{ call " + SysDataSP + "('" + Utils.GetSessionValue(Sessions.UserEntryID,"0") + "','" + Utils.GetSessionValue(Sessions.SessionID,"0") + "','" +Utils.valNull(search) +"'," + pageNo.ToString(CultureInfo.InvariantCulture) + "," + pageSize.ToString(CultureInfo.InvariantCulture);
+		}
+
+		public static string RowFirst(int id, string search = "")
+		{
+			return "{ call " + SysDataSP + "('" + Utils.GetSessionValue(Sessions.UserEntryID,"0") + "','" + Utils.GetSessionValue(Sessions.SessionID, "0") + "','" + Utils.valNull(search) + "'," + id.ToString(CultureInfo.InvariantCulture);
+		}
+
+		public static string RowLast(int id, string search = "")
+		{
+			return "{ call " + SysDataSP + "('" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "','" + Utils.GetSessionValue(Sessions.SessionID, "0") + "','" + Utils.valNull(search) + "'," + id.ToString(CultureInfo.InvariantCulture);
+		}
+
+		public static string RowPrevious(int id, string search = "")
+		{
+			return "{ call " + SysDataSP + "('" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "','" + Utils.GetSessionValue(Sessions.SessionID, "0") + "','" + Utils.valNull(search) + "'," + id.ToString(CultureInfo.InvariantCulture);
+		}
+
+		public static string RowNext(int id, string search = "")
+		{
+			return "{ call " + SysDataSP + "('" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "','" + Utils.GetSessionValue(Sessions.SessionID, "0") + "','" + Utils.valNull(search) + "'," + id.ToString(CultureInfo.InvariantCulture);
+		}
+
+	}
+
+
+	public partial class VehicleManufacturer_Search 
+	{
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+private Int32? _EntryID_1 = null;
+[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+private String _ManufacturerName_1 = null;
+[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+private Int32? _CreatedBy_1 = null;
+[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+private String _CreatedOn_1 = null;
+		private string SysDataSP = "VehicleManufacturer";
+					
+
+		public string Search()
+		{
+			return "{ call " + SysDataSP + "('" + Utils.GetSessionValue(Sessions.UserEntryID,"0") + "','" + Utils.GetSessionValue(Sessions.SessionID,"0")
+				+ ((EntryID_1 == null) ? "" : "', '" + Utils.valNull(EntryID_1.ToString(),true))
+				+ ((EntryID_2 == null) ? "" : "','" + Utils.valNull(EntryID_2.ToString(), true))
+				+ ((ManufacturerName_1 == null) ? "" : ", '" + Utils.valNull(ManufacturerName_1,false));
+		}
+					
+
+	}
+	
+}

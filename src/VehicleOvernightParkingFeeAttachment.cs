@@ -1,0 +1,111 @@
+using ErpWeb.Services.MyCode;
+using System.Globalization;
+using System.Linq;
+using System.Web;
+using System.ComponentModel.DataAnnotations.Schema;
+using Newtonsoft.Json;
+
+namespace ErpWeb.Services.Models
+{
+    [Table("tbVehicleOvernightParkingFeeAttachment", Schema = "dbo")]
+    public partial class VehicleOvernightParkingFeeAttachment
+    {
+        /// <summary>
+        /// Gets the parent table for VehicleOvernightParkingFeeFK.
+        /// </summary>
+        [ForeignKey("VehicleOvernightParkingFeeFK")]
+        [InverseProperty("VehicleOvernightParkingFeeAttachmentVehicleOvernightParkingFeeFKs")]
+        public virtual VehicleOvernightParkingFee VehicleOvernightParkingFeeVehicleOvernightParkingFeeFK
+        {
+            get { return _VehicleOvernightParkingFeeVehicleOvernightParkingFeeFK ?? (_VehicleOvernightParkingFeeVehicleOvernightParkingFeeFK = DTO.VehicleOvernightParkingFee("Select * from VehicleOvernightParkingFee WHERE EntryID = " + this.VehicleOvernightParkingFeeFK.ToString()).Result[0]); }
+        }
+        VehicleOvernightParkingFee _VehicleOvernightParkingFeeVehicleOvernightParkingFeeFK;
+
+        /// <summary>
+        /// Gets the parent table for AttachmentType.
+        /// </summary>
+        [InverseProperty("VehicleOvernightParkingFeeAttachmentAttachmentTypes")]
+        [ForeignKey("AttachmentType")]
+        public virtual VehicleOvernightParkingFeeAAttachmentType VehicleOvernightParkingFeeAAttachmentTypeAttachmentType
+        {
+            get { return _VehicleOvernightParkingFeeAAttachmentTypeAttachmentType ?? (_VehicleOvernightParkingFeeAAttachmentTypeAttachmentType = DTO.VehicleOvernightParkingFeeAAttachmentType("Select * from VehicleOvernightParkingFeeAAttachmentType WHERE EntryID = " + this.AttachmentType.ToString()).Result[0]); }
+        }
+        VehicleOvernightParkingFeeAAttachmentType _VehicleOvernightParkingFeeAAttachmentTypeAttachmentType;
+
+        public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
+        {
+            return "Select * from " + SysDataSP + "VehicleOvernightParkingFeeAttachment_SEL 0, '" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', '" + Utils.GetSessionValue(Sessions.SessionID, "0") + "', '" + Utils.valNull(search) + "', " + pageNo.ToString(CultureInfo.InvariantCulture) + ", " + pageSize.ToString(CultureInfo.InvariantCulture);
+        }
+
+        public static string RowFirst(int id, string search = "")
+        {
+            return "Select * from " + SysDataSP + "VehicleOvernightParkingFeeAttachment_SEL 0, '" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', '" + Utils.GetSessionValue(Sessions.SessionID, "0") + "', '" + Utils.valNull(search) + "', " + id.ToString(CultureInfo.InvariantCulture);
+        }
+
+        public static string RowLast(int id, string search = "")
+        {
+            return "Select * from " + SysDataSP + "VehicleOvernightParkingFeeAttachment_SEL 0, '" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', '" + Utils.GetSessionValue(Sessions.SessionID, "0") + "', '" + Utils.valNull(search) + "', " + id.ToString(CultureInfo.InvariantCulture);
+        }
+
+        public static string RowPrevious(int id, string search = "")
+        {
+            return "Select * from " + SysDataSP + "VehicleOvernightParkingFeeAttachment_SEL 0, '" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', '" + Utils.GetSessionValue(Sessions.SessionID, "0") + "', '" + Utils.valNull(search) + "', " + id.ToString(CultureInfo.InvariantCulture);
+        }
+
+        public static string RowNext(int id, string search = "")
+        {
+            return "Select * from " + SysDataSP + "VehicleOvernightParkingFeeAttachment_SEL 0, '" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', '" + Utils.GetSessionValue(Sessions.SessionID, "0") + "', '" + Utils.valNull(search) + "', " + id.ToString(CultureInfo.InvariantCulture);
+        }
+    }
+
+    public partial class VehicleOvernightParkingFeeAttachment_Search
+    {
+        /// <summary>
+        /// Gets or sets a value for VehicleOvernightParkingFeeAttachment.
+        /// </summary>
+        public int? EntryID_1 { get; set; }
+
+        public int? EntryID_2 { get; set; }
+
+        /// <summary>
+        /// Gets or sets a value for VehicleOvernightParkingFeeAttachment.
+        /// </summary>
+        public int? VehicleOvernightParkingFeeFK_1 { get; set; }
+
+        public int? VehicleOvernightParkingFeeFK_2 { get; set; }
+
+        /// <summary>
+        /// Gets or sets a value for VehicleOvernightParkingFeeAttachment.
+        /// </summary>
+        public string Filename_1 { get; set; }
+        /// <summary>
+        /// Gets or sets a value for VehicleOvernightParkingFeeAttachment.
+        /// </summary>
+        public int? FileSize_1 { get; set; }
+
+        public int? FileSize_2 { get; set; }
+
+        /// <summary>
+        /// Gets or sets a value for VehicleOvernightParkingFeeAttachment.
+        /// </summary>
+        public string MimeType_1 { get; set; }
+        /// <summary>
+        /// Gets or sets a value for VehicleOvernightParkingFeeAttachment.
+        /// </summary>
+        public string Notes_1 { get; set; }
+        /// <summary>
+        /// Gets or sets a value for VehicleOvernightParkingFeeAttachment.
+        /// </summary>
+        public int? AttachmentType_1 { get; set; }
+
+        public int? AttachmentType_2 { get; set; }
+
+        public VehicleOvernightParkingFeeAttachment_Search()
+        {}
+
+        public string Search()
+        {
+            return "Select * from " + SysDataSP + "VehicleOvernightParkingFeeAttachment_SEL 0, '" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', '" + Utils.GetSessionValue(Sessions.SessionID, "0") + "', '" + Utils.valNull(EntryID_1.ToString(),true) + "', '" + Utils.valNull(EntryID_2.ToString(),true) + "', '" + Utils.valNull(VehicleOvernightParkingFeeFK_1.ToString(),true) + "', '" + Utils.valNull(VehicleOvernightParkingFeeFK_2.ToString(),true) + "', '" + Utils.valNull(Filename_1, false) + "', '" + Utils.valNull(FileSize_1.ToString(),true) + "', '" + Utils.valNull(FileSize_2.ToString(),true) + "', '" + Utils.valNull(MimeType_1, false) + "', '" + Utils.valNull(Notes_1, false) + "', '" + Utils.valNull(AttachmentType_1.ToString(),true) + "', '" + Utils.valNull(AttachmentType_2.ToString(),true);
+        }
+    }
+}

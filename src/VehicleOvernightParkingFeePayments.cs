@@ -1,0 +1,82 @@
+using ErpWeb.Services.MyCode;
+using System.Globalization;
+using System.Linq;
+using System.Web;
+using System.ComponentModel.DataAnnotations.Schema;
+using Newtonsoft.Json;
+
+namespace ErpWeb.Services.Models
+{
+    [Table("tbVehicleOvernightParkingFeePayments", Schema = "dbo")]
+    public partial class VehicleOvernightParkingFeePayments
+    {
+        /// <summary>
+        /// Gets the parent table for VehicleOvernightParkingFeeFK.
+        /// </summary>
+        [ForeignKey("VehicleOvernightParkingFeeFK")]
+        [InverseProperty("VehicleOvernightParkingFeePaymentsVehicleOvernightParkingFeeFKs")]
+        public virtual VehicleOvernightParkingFee VehicleOvernightParkingFeeVehicleOvernightParkingFeeFK
+        {
+            get { return _VehicleOvernightParkingFeeVehicleOvernightParkingFeeFK ?? (_VehicleOvernightParkingFeeVehicleOvernightParkingFeeFK = DTO.VehicleOvernightParkingFee("Select * from VehicleOvernightParkingFee WHERE EntryID = " + this.VehicleOvernightParkingFeeFK.ToString()).Result[0]); }
+        }
+        VehicleOvernightParkingFee _VehicleOvernightParkingFeeVehicleOvernightParkingFeeFK;
+
+        /// <summary>
+        /// Gets the parent table for BankAccountFK.
+        /// </summary>
+        [ForeignKey("BankAccountFK")]
+        [InverseProperty("VehicleOvernightParkingFeePaymentsBankAccountFKs")]
+        public virtual BankAccount BankAccountBankAccountFK
+        {
+            get { return _BankAccountBankAccountFK ?? (_BankAccountBankAccountFK = DTO.BankAccount("Select * from BankAccount WHERE EntryID = " + this.BankAccountFK.ToString()).Result[0]); }
+        }
+        BankAccount _BankAccountBankAccountFK;
+
+        /// <summary>
+        /// Gets the parent table for CurrencyFK.
+        /// </summary>
+        [ForeignKey("CurrencyFK")]
+        [InverseProperty("VehicleOvernightParkingFeePaymentsCurrencyFKs")]
+        public virtual Currency CurrencyCurrencyFK
+        {
+            get { return _CurrencyCurrencyFK ?? (_CurrencyCurrencyFK = DTO.Currency("Select * from Currency WHERE EntryID = " + this.CurrencyFK.ToString()).Result[0]); }
+        }
+        Currency _CurrencyCurrencyFK;
+
+        /// <summary>
+        /// Gets the parent table for PaidBy.
+        /// </summary>
+        [InverseProperty("VehicleOvernightParkingFeePaymentsPaidBys")]
+        [ForeignKey("PaidBy")]
+        public virtual Customer CustomerPaidBy
+        {
+            get { return _CustomerPaidBy ?? (_CustomerPaidBy = DTO.Customer("Select * from Customer WHERE EntryID = " + this.PaidBy.ToString()).Result[0]); }
+        }
+        Customer _CustomerPaidBy;
+
+        public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
+        {
+            return "Select * from " + SysDataSP + "VehicleOvernightParkingFeePayments_SEL 0, '" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', '" + Utils.GetSessionValue(Sessions.SessionID, "0") + "', '" + Utils.valNull(search) + "', " + pageNo.ToString(CultureInfo.InvariantCulture) + ", " + pageSize.ToString(CultureInfo.InvariantCulture);
+        }
+
+        public static string RowFirst(int id, string search = "")
+        {
+            return "Select * from " + SysDataSP + "VehicleOvernightParkingFeePayments_SEL 0, '" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', '" + Utils.GetSessionValue(Sessions.SessionID, "0") + "', '" + Utils.valNull(search) + "', " + id.ToString(CultureInfo.InvariantCulture);
+        }
+
+        public static string RowLast(int id, string search = "")
+        {
+            return "Select * from " + SysDataSP + "VehicleOvernightParkingFeePayments_SEL 0, '" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', '" + Utils.GetSessionValue(Sessions.SessionID, "0") + "', '" + Utils.valNull(search) + "', " + id.ToString(CultureInfo.InvariantCulture);
+        }
+
+        public static string RowPrevious(int id, string search = "")
+        {
+            return "Select * from " + SysDataSP + "VehicleOvernightParkingFeePayments_SEL 0, '" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', '" + Utils.GetSessionValue(Sessions.SessionID, "0") + "', '" + Utils.valNull(search) + "', " + id.ToString(CultureInfo.InvariantCulture);
+        }
+
+        public static string RowNext(int id, string search = "")
+        {
+            return "Select * from " + SysDataSP + "VehicleOvernightParkingFeePayments_SEL 0, '" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', '" + Utils.GetSessionValue(Sessions.SessionID, "0") + "', '" + Utils.valNull(search) + "', " + id.ToString(CultureInfo.InvariantCulture);
+        }
+    }
+}

@@ -1,0 +1,139 @@
+using System;
+using System.ComponentModel.DataAnnotations;
+using System.ComponentModel.DataAnnotations.Schema;
+using System.Web.Mvc;
+using ErpWeb.Services.MyCode;
+using ErpWeb.Services.Validation;
+using System.Data;
+using MVCERP.Services;
+namespace  ErpWeb.Services.Models
+{
+	[Table("tbVehicleParkingFee", Schema = "dbo")]
+	public class VehicleParkingFee 
+
+	{
+		private VehicleClass _VehicleClassVehicleClassFK;
+		private ParkingLocation _ParkingLocationParkingLocationFK;
+		private Currency _CurrencyCurrencyFK;
+		private Frequency _FrequencyFeeFrequencyFK;
+		
+		[Key]
+		[RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
+		[Display(Name = "Id")]
+		[DatabaseGeneratedAttribute(DatabaseGeneratedOption.Identity)]
+		public int EntryID { get; set; }
+					
+
+		[Required]
+		[RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
+		[Display(Name = "Vehicle Class")]
+		[ForeignKey("VehicleClassVehicleClassFK")]
+		public int VehicleClassFK { get; set; }		
+
+		[Required]
+		[RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
+		[Display(Name = "Parking Location")]
+		public int ParkingLocationFK { get; set; }		
+
+		[Required]
+		[Display(Name = "Parking Fee")]
+		[DataType(DataType.Currency)]
+		public decimal ParkingFee { get; set; }		
+
+		[RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
+		[Display(Name = "Currency")]
+		public int? CurrencyFK { get; set; }		
+
+		[Required]
+		[RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
+		[Display(Name = "Fee Frequency")]
+		public int FeeFrequencyFK { get; set; }	
+
+		[DataType(DataType.Date)]
+		[DisplayFormat(DataFormatString = "{0:dd-MMM-yyyy}", ApplyFormatInEditMode = true)]
+		[Display(Name = "Effective Date")]
+		public DateTime? EffectiveDate { get; set; }		
+
+		[RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
+		[Display(Name = "Created By")]
+		public int? CreatedBy { get; set; }
+		[DataType(DataType.Date)]
+		[DisplayFormat(DataFormatString = "{0:dd-MMM-yyyy}", ApplyFormatInEditMode = true)]
+		[Display(Name = "Created On")]
+		public DateTime? CreatedOn { get; set; }
+		[RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
+		[Display(Name = "Updated By")]
+		public int? UpdatedBy { get; set; }
+		[DataType(DataType.Date)]
+		[DisplayFormat(DataFormatString = "{0:dd-MMM-yyyy}", ApplyFormatInEditMode = true)]
+		[Display(Name = "Updated On")]
+		public DateTime? UpdatedOn { get; set; }
+		[Required]
+		[Display(Name = "Deleted?")]
+		public bool IsDeleted { get; set; }
+		[HiddenInput]
+		[Display(Name = "Sys Row Version")]
+		public long SysRowVersion { get; set; }
+		[MaxLength(150)]
+		[Display(Name = "Sys Ref")]
+		public string SysRef { get; set; }   
+		
+		private static string _SysDataSP = GeneratedVelnovioDataCommand.CommandVehicleParkingFee_Website.ToString();
+		public static string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
+		
+		public static string ALL(  string search = "", int pageNo = 1, int pageSize = 25 )
+		{
+			return System.Data.CommandType.StoredProcedure + " " + SysDataSP 
+					+ " @EntryIDSession = " +	MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1")+ ",@SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1")
+  					+ ",@Search = " + MyCode.Utils.valNull(search)
+					+ ",@PageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ",@PageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+  
+		}
+		public static string RowFirst( int id, string search = "")
+		{
+			return System.Data.CommandType.StoredProcedure + " " + SysDataSP  
+					+ " @EntryIDSession = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1") +  ",@SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1")
+  					+ ",@Search = " + MyCode.Utils.valNull(search)
+					+ ",@RowFirst = " + (id.ToString(System.Globalization.CultureInfo.InvariantCulture)) ;	
+		}
+		
+		public static string RowLast( int id,string search = "" )
+		{
+			return System.Data.CommandType.StoredProcedure + " " + SysDataSP 
+					+ " @EntryIDSession = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1") +  ",@SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1")
+  					+ ",@Search = " + MyCode.Utils.valNull(search)
+					+ ",@RowLast = " + (id.ToString(System.Globalization.CultureInfo.InvariantCulture)) ;	
+		}
+		public static string RowPrevious( int id, string search = "" )
+		{
+			return System.Data.CommandType.StoredProcedure + " " + SysDataSP  
+					+ " @EntryIDSession = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1") +  ",@SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1")
+  					+ ",@Search = " + MyCode.Utils.valNull(search)
+					+ ",@RowPrevious = " + (id.ToString(System.Globalization.CultureInfo.InvariantCulture)) ;	
+		}
+		
+		public static string RowNext( int id, string search = "")
+		{
+			return System.Data.CommandType.StoredProcedure + " " + SysDataSP + " @EntryIDSession = " 
+					+ MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1") +  ",@SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1")
+  					+ ",@Search = " + MyCode.Utils.valNull(search)
+					+ ",@RowNext = " + (id.ToString(System.Globalization.CultureInfo.InvariantCulture)) ;	
+		}
+		
+		[ForeignKey("VehicleClassFK")]
+		[InverseProperty("VehicleParkingFeeVehicleClassFKs")]
+		public virtual VehicleClass VehicleClassVehicleClassFK { get { return _VehicleClassVehicleClassFK ?? (_VehicleClassVehicleClassFK = DTO.VehicleClass("EntryID-" + VehicleClassFK.ToString()).Result[0]); } }
+
+		[ForeignKey("ParkingLocationFK")]
+		[InverseProperty("VehicleParkingFeeParkingLocationFKs")]
+		public virtual ParkingLocation ParkingLocationParkingLocationFK { get { return _ParkingLocationParkingLocationFK ?? (_ParkingLocationParkingLocationFK = DTO.ParkingLocation("EntryID-" + ParkingLocationFK.ToString()).Result[0]); } }
+
+		[ForeignKey("CurrencyFK")]
+		[InverseProperty("VehicleParkingFeeCurrencyFKs")]
+		public virtual Currency CurrencyCurrencyFK { get { return _CurrencyCurrencyFK ?? (_CurrencyCurrencyFK = DTO.Currency("EntryID-" + CurrencyFK.ToString()).Result[0]); } }
+
+		[ForeignKey("FeeFrequencyFK")]
+		[InverseProperty("VehicleParkingFeeFeeFrequencyFKs")]
+		public virtual Frequency FrequencyFeeFrequencyFK { get { return _FrequencyFeeFrequencyFK ?? (_FrequencyFeeFrequencyFK = DTO.Frequency("EntryID-" + FeeFrequencyFK.ToString()).Result[0]); } }
+	}
+}

@@ -1,0 +1,195 @@
+using ErpWeb.Services.MyCode;
+using Newtonsoft.Json;
+using System;
+using System.Threading.Tasks;
+using System.Collections.Generic;
+using System.ComponentModel.DataAnnotations;
+using System.ComponentModel.DataAnnotations.Schema;
+using System.Globalization;
+using System.Linq;
+using System.Web;
+
+namespace ErpWeb.Services.Models
+{
+    [System.ComponentModel.DataAnnotations.Schema.Table("tbVehiclePlateNumberAppnProcessingAction", Schema = "dbo")]
+    public partial class VehiclePlateNumberAppnProcessingAction 
+    {
+        private ProcessingAction _processingActionProcessingActionFK;
+        private VehiclePlateNumberAppnProcessingAction _vehiclePlateNumberAppnProcessingActionParentFK;
+        private Department _departmentActionBy;
+        private Frequency _frequencyDurationUnit;
+
+        public VehiclePlateNumberAppnProcessingAction()
+        {
+        }
+        private static string sysDataSP = "api_VehiclePlateNumberAppnProcessingAction";
+
+        public static string SysDataSP
+        {
+            private get { return sysDataSP; }
+            set { sysDataSP = value; }
+        }
+
+        public string _ModelName { get { return "VehiclePlateNumberAppnProcessingAction"; } }
+        public string _TableName { get { return "tbVehiclePlateNumberAppnProcessingAction"; } }
+        public string _SelectSQL { get { return "Select * from view_VehiclePlateNumberAppnProcessingAction "; } }
+
+
+        public override string ToString()
+        {
+            return ToStringUrlParameters().Replace("parm=","").Replace("~Parms/","").Replace("//","");
+        }
+
+
+        public string ToStringJson(bool withParents = true)
+        {
+            return ToStringUrlParameters(withParents)
+                .Replace("parm=", "")
+                .Replace("~Parms/", "")
+                .Replace("://", "~~~")
+                .Replace("/", "")
+                .Replace("~~~", "://");
+        }
+
+
+        public string ToStringUrlParameters(bool withParents = false)
+        {
+            return "parm="
+                + "~Parms"
+
+                + "/" + (EntryID < 1 ? "" : EntryID.ToString() + "") + ""
+                + "/" + (ProcessingActionFK < 1 ? "" : (withParents ? "{'ProcessingActionProcessingActionFK':{" + ProcessingActionProcessingActionFK.ToStringUrlParameters(withParents) + "}" : "'ProcessingActionFK':" + ProcessingActionFK.ToString() + "")) + ""
+                + "/" + (!ParentFK.HasValue ? "" : (withParents ? "{'VehiclePlateNumberAppnProcessingActionParentFK':{" + VehiclePlateNumberAppnProcessingActionParentFK.ToStringUrlParameters(withParents) + "}" : "'ParentFK':" + ParentFK.ToString() + "")) + ""
+                + "/" + (ActionBy < 1 ? "" : (withParents ? "{'DepartmentActionBy':{" + DepartmentActionBy.ToStringUrlParameters(withParents) + "}" : "'ActionBy':" + ActionBy.ToString() + "")) + ""
+                + "/" + (string.IsNullOrEmpty(ActionRequired) ? "" : "'ActionRequired':'" + ActionRequired + "'") + ""
+                + "/" + (this.ExpectedDuration < 1 ? "" : "'ExpectedDuration':" + this.ExpectedDuration.ToString() + "") + ""
+                + "/" + (DurationUnit < 1 ? "" : (withParents ? "{'FrequencyDurationUnit':{" + FrequencyDurationUnit.ToStringUrlParameters(withParents) + "}" : "'DurationUnit':" + DurationUnit.ToString() + "")) + ""
+                + "/" + (string.IsNullOrEmpty(SortOrder) ? "" : "'SortOrder':'" + SortOrder + "'") + ""
+                + "/'IsRequired':" + IsRequired + ""
+                + "/" + (!CreatedBy.HasValue ? "" : "'CreatedBy':" + CreatedBy.ToString() + "") + ""
+                + "/" + (!CreatedOn.HasValue ? "" : "'CreatedOn':" + CreatedOn.ToString() + "") + ""
+                + "/" + (!UpdatedBy.HasValue ? "" : "'UpdatedBy':" + UpdatedBy.ToString() + "") + ""
+                + "/" + (!UpdatedOn.HasValue ? "" : "'UpdatedOn':" + UpdatedOn.ToString() + "") + ""
+                + "/'IsDeleted':" + IsDeleted + ""
+                + "/'SysRowVersion':" + SysRowVersion + ""
+                + "/" + (string.IsNullOrEmpty(SysRef) ? "" : "'SysRef':'" + SysRef + "'") + ""
+                + "/~ParmsEnd";
+        }
+
+
+        public string ToStringUrl()
+        {
+            return ToStringUrlParameters().Replace("parm=", "").Replace("~ParmsEnd", "").Replace("~Parms", "");
+        }
+
+
+        [System.ComponentModel.DataAnnotations.Schema.InverseProperty("VehiclePlateNumberAppnProcessingActionProcessingActionFKs")]
+		[System.ComponentModel.DataAnnotations.Schema.ForeignKey("ProcessingActionFK")]
+        public virtual ProcessingAction ProcessingActionProcessingActionFK
+        {
+            get
+            {
+                //lazy load
+                return ProcessingActionFK < 1 ? null : _processingActionProcessingActionFK ?? (_processingActionProcessingActionFK = DTO.ProcessingAction_X("EntryID=" + ProcessingActionFK.ToString())[0]);
+            }
+        }
+
+
+        [System.ComponentModel.DataAnnotations.Schema.InverseProperty("VehiclePlateNumberAppnProcessingActionParentFKs")]
+		[System.ComponentModel.DataAnnotations.Schema.ForeignKey("ParentFK")]
+        public virtual VehiclePlateNumberAppnProcessingAction VehiclePlateNumberAppnProcessingActionParentFK
+        {
+            get
+            {
+                //lazy load
+                return !ParentFK.HasValue ? null : _vehiclePlateNumberAppnProcessingActionParentFK ?? (_vehiclePlateNumberAppnProcessingActionParentFK = DTO.VehiclePlateNumberAppnProcessingAction_X("EntryID=" + ParentFK.ToString())[0]);
+            }
+        }
+
+
+        [System.ComponentModel.DataAnnotations.Schema.InverseProperty("VehiclePlateNumberAppnProcessingActionActionBys")]
+		[System.ComponentModel.DataAnnotations.Schema.ForeignKey("ActionBy")]
+        public virtual Department DepartmentActionBy
+        {
+            get
+            {
+                //lazy load
+                return ActionBy < 1 ? null : _departmentActionBy ?? (_departmentActionBy = DTO.Department_X("EntryID=" + ActionBy.ToString())[0]);
+            }
+        }
+
+
+        [System.ComponentModel.DataAnnotations.Schema.InverseProperty("VehiclePlateNumberAppnProcessingActionDurationUnits")]
+		[System.ComponentModel.DataAnnotations.Schema.ForeignKey("DurationUnit")]
+        public virtual Frequency FrequencyDurationUnit
+        {
+            get
+            {
+                //lazy load
+                return DurationUnit < 1 ? null : _frequencyDurationUnit ?? (_frequencyDurationUnit = DTO.Frequency_X("EntryID=" + DurationUnit.ToString())[0]);
+            }
+        }
+
+        public virtual async Task<System.Collections.Generic.ICollection<VehiclePlateNumberAppnProcessing>> VehiclePlateNumberAppnProcessingVehiclePlateNumberAppnProcessingActionFKs(string sqlFilter = "")
+        {
+            return EntryID <= 0 ? null : await VehiclePlateNumberAppnProcessing.VehiclePlateNumberAppnProcessingAction_VehiclePlateNumberAppnProcessingVehiclePlateNumberAppnProcessingActionFKs(EntryID, sqlFilter);
+        } // one to many
+        
+        public virtual async Task<System.Collections.Generic.ICollection<VehiclePlateNumberAppnProcessingAction>> VehiclePlateNumberAppnProcessingActionParentFKs(string sqlFilter = "")
+        {
+            return EntryID <= 0 ? null : await VehiclePlateNumberAppnProcessingAction.VehiclePlateNumberAppnProcessingAction_VehiclePlateNumberAppnProcessingActionParentFKs(EntryID, sqlFilter);
+        } // one to many
+
+
+        public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
+        {
+            return "EXECUTE " + SysDataSP
+                + " " + Utils.GetSessionValue(Sessions.UserEntryID) //@UserEntryID
+                + ", " + Utils.GetSessionValue(Sessions.SessionID) //@UserSessionID
+                + ", @Search=" + Utils.valNull(search)
+                + ", @PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture)
+                + ", @PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
+        }
+
+
+        public static string RowFirst(int id, string search = "")
+        {
+            return "EXECUTE " + SysDataSP
+                + " " + Utils.GetSessionValue(Sessions.UserEntryID) //@UserEntryID
+                + ", " + Utils.GetSessionValue(Sessions.SessionID) //@UserSessionID
+                + ", @Search=" + Utils.valNull(search)
+                + ", @RowFirst=" + id.ToString(CultureInfo.InvariantCulture);
+        }
+
+
+        public static string RowLast(int id, string search = "")
+        {
+            return "EXECUTE " + SysDataSP
+                + " " + Utils.GetSessionValue(Sessions.UserEntryID) //@UserEntryID
+                + ", " + Utils.GetSessionValue(Sessions.SessionID) //@UserSessionID
+                + ", @Search=" + Utils.valNull(search)
+                + ", @RowLast=" + id.ToString(CultureInfo.InvariantCulture);
+        }
+
+
+        public static string RowPrevious(int id, string search = "")
+        {
+            return "EXECUTE " + SysDataSP
+                + " " + Utils.GetSessionValue(Sessions.UserEntryID) //@UserEntryID
+                + ", " + Utils.GetSessionValue(Sessions.SessionID) //@UserSessionID
+                + ", @Search=" + Utils.valNull(search)
+                + ", @RowPrevious=" + id.ToString(CultureInfo.InvariantCulture);
+        }
+
+
+        public static string RowNext(int id, string search = "")
+        {
+            return "EXECUTE " + SysDataSP
+                + " " + Utils.GetSessionValue(Sessions.UserEntryID) //@UserEntryID
+                + ", " + Utils.GetSessionValue(Sessions.SessionID) //@UserSessionID
+                + ", @Search=" + Utils.valNull(search)
+                + ", @RowNext=" + id.ToString(CultureInfo.InvariantCulture);
+        }
+    }
+
+}

@@ -1,0 +1,237 @@
+using System;
+using System.ComponentModel.DataAnnotations.Schema;
+ 
+namespace ErpWeb.Services.Models {
+   [Table("tbVehiclesInvolvedAttachment", Schema="dbo")]
+   public partial class VehiclesInvolvedAttachment {
+   
+    public string _ModelName      { get { return A.OTWB.B(677549); } }
+
+    public string _TableName      { get { return A.OTWB.B(677602); } }
+
+    public string _SelectSQL      { get { return A.OTWB.B(677659); } }
+
+    private  static	string _RoleTablesList		= A.OTWB.B(678046);
+        
+    #region model
+
+   [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+   int _EntryID;  
+
+   [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+   int _VehiclesInvolvedFK;  
+
+   [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+   string _Filename;  
+
+   [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+   int? _FileSize;  
+
+   [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+   string _MimeType;  
+
+   [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+   string _Notes;  
+
+   [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+   int? _AttachmentType;  
+
+   [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+   int? _CreatedBy;  
+
+   [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+   DateTime? _CreatedOn;  
+
+   [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+   int? _UpdatedBy;  
+
+   [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+   DateTime? _UpdatedOn;  
+
+   [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+   bool _IsDeleted;  
+
+   [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+   long _SysRowVersion;  
+
+   [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+   string _SysRef;  
+
+   [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+   string _FileData;  
+
+        #endregion model
+        
+   VehiclesInvolved _VehiclesInvolvedFKVehiclesInvolved;
+   ///<summary>
+   /// VehiclesInvolved
+   ///</summary>
+   [ForeignKey("VehiclesInvolvedFK")]
+   [InverseProperty("VehiclesInvolvedAttachmentVehiclesInvolvedFKs")]
+   public virtual VehiclesInvolved VehiclesInvolvedVehiclesInvolvedFK {
+     get {
+        if (VehiclesInvolvedFK < 1) return null;
+        
+        if (_VehiclesInvolvedFKVehiclesInvolved==null)
+            _VehiclesInvolvedFKVehiclesInvolved = DTO.VehiclesInvolved_X(A.OTWB.B(677848) + VehiclesInvolvedFK.ToString())[0];
+            
+        return _VehiclesInvolvedFKVehiclesInvolved;
+     }
+   }
+   
+   VehiclesInvolvedAttachmentType _AttachmentTypeVehiclesInvolvedAttachmentType;
+   ///<summary>
+   /// VehiclesInvolvedAttachmentType
+   ///</summary>
+   [ForeignKey("AttachmentType")]
+   [InverseProperty("VehiclesInvolvedAttachmentAttachmentTypes")]
+   public virtual VehiclesInvolvedAttachmentType VehiclesInvolvedAttachmentTypeAttachmentType {
+     get {
+        if (AttachmentType == null) return null;
+        
+        if (_AttachmentTypeVehiclesInvolvedAttachmentType==null)
+            _AttachmentTypeVehiclesInvolvedAttachmentType = DTO.VehiclesInvolvedAttachmentType_X(A.OTWB.B(677959) + AttachmentType.ToString())[0];
+            
+        return _AttachmentTypeVehiclesInvolvedAttachmentType;
+     }
+   }
+   
+
+        #region Methods
+        
+        public override string ToString()
+        {
+            return ToStringUrlParameters(false)
+                .Replace(A.OTWB.B(10112), A.OTWB.B(4394))
+                .Replace(A.OTWB.B(15062), A.OTWB.B(8419))
+                .Replace(A.OTWB.B(6461), A.OTWB.B(4394));
+        }
+
+        public string ToStringJson(bool withParents = true)
+        {
+            return ToStringUrlParameters(withParents)
+                .Replace(A.OTWB.B(10112), A.OTWB.B(4394))
+                .Replace(A.OTWB.B(15062), A.OTWB.B(8419))
+                .Replace(A.OTWB.B(3788), A.OTWB.B(11900))
+                .Replace(A.OTWB.B(15067), A.OTWB.B(3604))
+                .Replace(A.OTWB.B(15074), A.OTWB.B(15079));
+        }
+
+        public string ToStringUrlParameters(bool withParents = false)
+        {
+            return
+                A.OTWB.B(8419) 
+                + (EntryID < 1 ? A.OTWB.B(15109) 
+                 : A.OTWB.B(15084) + EntryID.ToString() + A.OTWB.B(6461)) + 
+                
+                (VehiclesInvolvedFK < 1 ? A.OTWB.B(4394)
+                : withParents ? A.OTWB.B(677801) + VehiclesInvolvedVehiclesInvolvedFK.ToStringUrlParameters(withParents) + A.OTWB.B(3607) 
+                              : A.OTWB.B(677754) + VehiclesInvolvedFK.ToString() + A.OTWB.B(6461)) + 
+                (string.IsNullOrEmpty(Filename) ? A.OTWB.B(23574) : A.OTWB.B(23547) + Filename + A.OTWB.B(6461)) + 
+                (FileSize == null ? A.OTWB.B(23630) : A.OTWB.B(23603)+ FileSize.ToString() + A.OTWB.B(6461)) + 
+                (string.IsNullOrEmpty(MimeType) ? A.OTWB.B(23686) : A.OTWB.B(23659) + MimeType + A.OTWB.B(6461)) + 
+                (string.IsNullOrEmpty(Notes) ? A.OTWB.B(15845) : A.OTWB.B(15824) + Notes + A.OTWB.B(6461)) + 
+                (AttachmentType == null ? A.OTWB.B(4394)
+                : withParents ? A.OTWB.B(23754) + VehiclesInvolvedAttachmentTypeAttachmentType.ToStringUrlParameters(withParents) + A.OTWB.B(3607) 
+                              : A.OTWB.B(23715) + AttachmentType.ToString() + A.OTWB.B(6461)) + 
+                (CreatedBy == null ? A.OTWB.B(15897) : A.OTWB.B(15868)+ CreatedBy.ToString() + A.OTWB.B(6461)) + 
+                (CreatedOn == null ? A.OTWB.B(15957) : A.OTWB.B(15928)+ CreatedOn.ToString() + A.OTWB.B(6461)) + 
+                (UpdatedBy == null ? A.OTWB.B(16017) : A.OTWB.B(15988)+ UpdatedBy.ToString() + A.OTWB.B(6461)) + 
+                (UpdatedOn == null ? A.OTWB.B(16077) : A.OTWB.B(16048)+ UpdatedOn.ToString() + A.OTWB.B(6461)) + A.OTWB.B(16108) +
+                IsDeleted.ToString() + A.OTWB.B(16137) +
+                SysRowVersion.ToString() + A.OTWB.B(6461) + 
+                (string.IsNullOrEmpty(SysRef) ? A.OTWB.B(16199) : A.OTWB.B(16176) + SysRef + A.OTWB.B(6461)) +
+                A.OTWB.B(16224);
+        }
+        
+        public string ToStringUrl()
+        {
+            return ToStringUrlParameters(false).Replace(A.OTWB.B(8419), A.OTWB.B(4394)).Replace(A.OTWB.B(16224), A.OTWB.B(4394)).Replace(A.OTWB.B(6461), A.OTWB.B(4394));
+        }
+
+        #endregion Methods
+
+        #region Static Methods
+
+    public static string ALL(string search="", int pageNo=1, int pageSize=25) {
+        return
+             A.OTWB.B(5722) + SysDataSP
+              + A.OTWB.B(16373)
+              + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, A.OTWB.B(1525))
+              + A.OTWB.B(16392)
+              + MyCode.Utils.GetSessionValue(Sessions.SessionID, A.OTWB.B(1525))
+              + A.OTWB.B(16427)
+              + MyCode.Utils.valNull(search)
+              + A.OTWB.B(16452)
+              + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)
+              + A.OTWB.B(16477)
+              + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)
+        ;
+     }
+
+     public static string RowFirst(int id, string search="") 
+     {
+        return
+            A.OTWB.B(5722) + SysDataSP
+             + A.OTWB.B(16373)
+             + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, A.OTWB.B(1525))
+             + A.OTWB.B(16392)
+             + MyCode.Utils.GetSessionValue(Sessions.SessionID, A.OTWB.B(1525))
+             + A.OTWB.B(16427)
+             + MyCode.Utils.valNull(search)
+             + A.OTWB.B(16506)
+             + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
+        ;
+     }
+
+     public static string RowLast(int id, string search = "")
+     { 
+        return
+            A.OTWB.B(5722)
+            + SysDataSP
+            + A.OTWB.B(16373)
+            + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, A.OTWB.B(1525))
+            + A.OTWB.B(16392)
+            + MyCode.Utils.GetSessionValue(Sessions.SessionID, A.OTWB.B(1525))
+            + A.OTWB.B(16427)
+            + MyCode.Utils.valNull(search)
+            + A.OTWB.B(16535)
+            +id.ToString(System.Globalization.CultureInfo.InvariantCulture)
+        ;
+     }
+
+     public static string RowPrevious(int id, string search = "")
+     {
+        return
+            A.OTWB.B(5722)
+            + SysDataSP
+            + A.OTWB.B(16373)
+            + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, A.OTWB.B(1525))
+            + A.OTWB.B(16392)
+            + MyCode.Utils.GetSessionValue(Sessions.SessionID, A.OTWB.B(1525))
+            + A.OTWB.B(16427)
+            + MyCode.Utils.valNull(search)
+            + A.OTWB.B(16562)
+            +id.ToString(System.Globalization.CultureInfo.InvariantCulture)
+        ;
+     }
+     
+     public static string RowNext(int id, string search = "")
+      {
+          return
+              A.OTWB.B(5722)
+              + SysDataSP
+              + A.OTWB.B(16373)
+              + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, A.OTWB.B(1525))
+              + A.OTWB.B(16392)
+              + MyCode.Utils.GetSessionValue(Sessions.SessionID, A.OTWB.B(1525))
+              + A.OTWB.B(16427)
+              + MyCode.Utils.valNull(search)
+              + A.OTWB.B(16597)
+              + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
+          ;
+      }
+      #endregion Static Methods
+      
+   }
+}

@@ -1,0 +1,138 @@
+using ErpWeb.Services.MyCode;
+using System;
+using System.ComponentModel.DataAnnotations.Schema;
+using System.Data.SqlClient;
+using System.Globalization;
+using System.Net.Http;
+using System.Web;
+
+namespace ErpWeb.Services.Models
+{
+	[Table("tbVendorCard", Schema = "dbo")]
+    public partial class VendorCard
+    {
+		private static string _SysQueryName = "VendorCard";
+
+		public string _ModelName { get { return "VendorCard"; } }
+		public string _TableName { get { return "tbVendorCard"; } }
+		public string _SelectSQL { get { return "SELECT * FROM dbo.tbVendorCard "; } }
+
+		public override string ToString()
+		{
+			return ToStringUrlParameters(false).Replace("?", "").Replace("&", ",").Replace(":", "=");
+		}
+		public string ToStringJson(bool withParents = true)
+		{
+			return ToStringUrlParameters(withParents).Replace("?", "").Replace("&", ",")
+				.Replace("\"", "\\\"").Replace("\r", "\\r").Replace("\n", "\\n");
+		}
+		public string ToStringUrlParameters(bool withParents = false)
+		{
+			return "?" +
+				(EntryID < 1 ? "" : "EntryID:" + EntryID.ToString() + "&") +
+				(NfcCardFK < 1 ? "" : withParents ? "NfcCardFK:" + NfcCardNfcCardFK.ToStringUrlParameters(withParents) + "&" : "NfcCardFK:" + NfcCardFK.ToString() + "&") +
+				(VendorFK < 1 ? "" : withParents ? "VendorFK:" + VendorVendorFK.ToStringUrlParameters(withParents) + "&" : "VendorFK:" + VendorFK.ToString() + "&") +
+				(!TransactionLimitDr.HasValue ? "" : "TransactionLimitDr:" + TransactionLimitDr.ToString() + "&") +
+				(!TransactionLimitCr.HasValue ? "" : "TransactionLimitCr:" + TransactionLimitCr.ToString() + "&") +
+				(!DailyLimitDr.HasValue ? "" : "DailyLimitDr:" + DailyLimitDr.ToString() + "&") +
+				(!DailyLimitCr.HasValue ? "" : "DailyLimitCr:" + DailyLimitCr.ToString() + "&") +
+				(!CreatedBy.HasValue ? "" : "CreatedBy:" + CreatedBy.ToString() + "&") +
+				(!CreatedOn.HasValue ? "" : "CreatedOn:" + CreatedOn.ToString() + "&") +
+				(!UpdatedBy.HasValue ? "" : "UpdatedBy:" + UpdatedBy.ToString() + "&") +
+				(!UpdatedOn.HasValue ? "" : "UpdatedOn:" + UpdatedOn.ToString() + "&") +
+				"IsDeleted:" + IsDeleted.ToString() + "&" +
+				"SysRowVersion:" + SysRowVersion.ToString() + "&" +
+				(string.IsNullOrEmpty(SysRef) ? "SysRef" : "SysRef:" + SysRef + "&") +
+				"";
+		}
+		public string ToStringUrl()
+		{
+			return ToStringUrlParameters(false).Replace("?", "").Replace("&", "").Replace("&", "");
+		}
+
+		#region Reference ForeignKeys
+
+		private NfcCard _NfcCardNfcCardFK;
+		[ForeignKey("NfcCardFK")]
+		[InverseProperty("VendorCardNfcCardFKs")]
+		public virtual NfcCard NfcCardNfcCardFK
+		{
+			get
+			{
+				if (NfcCardFK >= 1 && _NfcCardNfcCardFK == null)
+				{
+					_NfcCardNfcCardFK = Services.MyCode.DTO.NfcCard_X("EntryID:" + NfcCardFK.ToString())[0];
+				}
+				return NfcCardFK >= 1 ? _NfcCardNfcCardFK : null;
+			}
+
+		}
+		private Vendor _VendorVendorFK;
+		[ForeignKey("VendorFK")]
+		[InverseProperty("VendorCardVendorFKs")]
+		public virtual Vendor VendorVendorFK
+		{
+			get
+			{
+				if (VendorFK >= 1 && _VendorVendorFK == null)
+				{
+					_VendorVendorFK = Services.MyCode.DTO.Vendor_X("EntryID:" + VendorFK.ToString())[0];
+				}
+				return VendorFK >= 1 ? _VendorVendorFK : null;
+			}
+
+		}
+
+		#endregion
+
+
+
+		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
+		{
+			return "EXEC " + SysDataSP +
+					" @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +
+					",@SysSessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) +
+					",@search=" + ErpWeb.Services.MyCode.Utils.valNull(search) +
+					",@pageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) +
+					",@pageSize=" + pageSize.ToString(CultureInfo.InvariantCulture)
+				;
+		}
+		public static string RowFirst(int id, string search = "")
+		{
+			return "EXEC " + SysDataSP +
+					" @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +
+					",@SysSessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) +
+					",@search=" + ErpWeb.Services.MyCode.Utils.valNull(search) +
+					",@id_first=" + id.ToString(CultureInfo.InvariantCulture)
+				;
+		}
+		public static string RowLast(int id, string search = "")
+		{
+			return "EXEC " + SysDataSP +
+					" @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +
+					",@SysSessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) +
+					",@search=" + ErpWeb.Services.MyCode.Utils.valNull(search) +
+					",@id_last=" + id.ToString(CultureInfo.InvariantCulture)
+				;
+		}
+		public static string RowPrevious(int id, string search = "")
+		{
+			return "EXEC " + SysDataSP +
+					" @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +
+					",@SysSessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) +
+					",@search=" + ErpWeb.Services.MyCode.Utils.valNull(search) +
+					",@id_previous=" + id.ToString(CultureInfo.InvariantCulture)
+				;
+		}
+		public static string RowNext(int id, string search = "")
+		{
+			return "EXEC " + SysDataSP +
+					" @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +
+					",@SysSessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) +
+					",@search=" + ErpWeb.Services.MyCode.Utils.valNull(search) +
+					",@id_next=" + id.ToString(CultureInfo.InvariantCulture)
+				;
+		}
+
+	}
+}

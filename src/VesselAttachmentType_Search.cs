@@ -1,0 +1,43 @@
+using System;
+using System.ComponentModel.DataAnnotations;
+using System.ComponentModel.DataAnnotations.Schema;
+using System.Diagnostics;
+using System.Dynamic;
+using System.Web;
+using System.Data.Entity;
+using System.Data.Entity.Infrastructure;
+using ErpWeb.Services.MyCode;
+
+namespace ErpWeb.Services.Models
+{
+public partial class VesselAttachmentType_Search
+  {
+    public VesselAttachmentType_Search() { }
+
+    private String _SysDataSP = "dbo.sp_Data";
+    public String SysDataSP { set { _SysDataSP = value; } private get { return _SysDataSP; } }
+
+    [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+    private Int32? _EntryID_1;
+    [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+    private String _VesselAttachmentTypeName_1;
+    [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+    private Boolean? _IsRequired_1;
+    [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+    private Int32? _CreatedBy_1;
+    [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+    private String _CreatedOn_1;
+    [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+    private Boolean? _IsDeleted_1;
+    public string Search()
+    {
+      return "Exec " + SysDataSP + " 'VesselAttachmentType', 'search'"
+      + ", @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "0")
+        + (EntryID_1 != null ? ", @EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true) : "")
+        + (EntryID_2 == null ? "" : ", @EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true))
+      + (VesselAttachmentTypeName_1 == null ? "" : ", @VesselAttachmentTypeName_1 = " + Utils.valNull(VesselAttachmentTypeName_1.ToString(), false))
+        + (IsRequired_1 == null ? "" : ", @IsRequired_1 = " + Utils.valNull(IsRequired_1.ToString(), true))
+        ;
+    }
+  }//End of class VesselAttachmentType_Search
+}//End of namespace ErpWeb.Services.Models

@@ -1,0 +1,58 @@
+using System.Data.SqlClient;
+using System.Diagnostics;
+using Newtonsoft.Json;
+using ErpWeb.Services.MyCode;
+using System.ComponentModel.DataAnnotations;
+using System.ComponentModel.DataAnnotations.Schema;
+
+
+namespace ErpWeb.Services.Models
+{
+    public partial class VesselCrewCertificationAttachmentType_Search
+    {
+
+        public string SysDataSP { private get; set; } = "pgVesselCrewCertificationAttachmentTypeRows";
+
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private int? _EntryID_1;
+
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private int? _EntryID_2;
+
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private string _VesselCrewCertificationAttachmentTypeName_1;
+
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private string _VesselCrewCertificationAttachmentTypeName_2;
+
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private bool? _IsRequired_1;
+
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private bool? _IsRequired_2;
+
+
+
+
+        public VesselCrewCertificationAttachmentType_Search()
+        {
+        }
+
+
+
+
+
+        public string Search()
+        {
+            return "SELECT * " +
+                $"FROM {SysDataSP}(" +
+                $"{MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1")}, " +
+                $"{MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1")}" +
+                $"{(!EntryID_1.HasValue ? "" : $" AND p.EntryID >= " + MyCode.Utils.valNull(EntryID_1.ToString(), true))}" +
+                $"{(!EntryID_2.HasValue ? "" : $" AND p.EntryID <= " + MyCode.Utils.valNull(EntryID_2.ToString(), true))}" +
+                $"{(VesselCrewCertificationAttachmentTypeName_1 == null ? "" : $" AND p.VesselCrewCertificationAttachmentTypeName LIKE " + MyCode.Utils.valNull(VesselCrewCertificationAttachmentTypeName_1, false))}" +
+                $"{(!IsRequired_1.HasValue ? "" : $" AND p.IsRequired = " + MyCode.Utils.valNull(IsRequired_1.ToString(), true))}";
+        }
+
+    }
+}

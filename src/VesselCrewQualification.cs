@@ -1,0 +1,166 @@
+using System;
+
+using System.Collections.Generic;
+using System.ComponentModel.DataAnnotations;
+using System.ComponentModel.DataAnnotations.Schema;
+using System.Data.SqlClient;
+using System.Threading.Tasks;
+
+using ErpWeb.Services.Models;
+using ErpWeb.Services.MyCode;
+
+namespace ErpWeb.Services.Models
+{
+    #region Model
+
+    [Table("tbVesselCrewQualification", Schema = "dbo")]
+    public class VesselCrewQualification 
+    {
+        public VesselCrewQualification()
+        {
+        }
+
+        #region Generated Properties
+
+        public int EntryID { get; set; } // EntryID (Primary key)
+
+        public string VesselCrewQualificationName { get; set; } // VesselCrewQualificationName (length: 150)
+
+        public int? CreatedBy { get; set; } // CreatedBy
+
+        public DateTime? CreatedOn { get; set; } // CreatedOn
+
+        public int? UpdatedBy { get; set; } // UpdatedBy
+
+        public DateTime? UpdatedOn { get; set; } // UpdatedOn
+
+        public bool IsDeleted { get; set; } // IsDeleted
+
+        public long SysRowVersion { get; set; } // SysRowVersion
+
+
+        #endregion
+
+
+        #region Generated Columns
+
+        public string _ModelName
+        {
+            get { return "VesselCrewQualification"; }
+        }
+
+        public string _TableName
+        {
+              get { return "tbVesselCrewQualification"; }
+        }
+
+        public string _SelectSQL
+        {
+              get { 
+
+                  return @"SELECT EntryID, 
+                       VesselCrewQualificationName, 
+                       CreatedBy, 
+                       CreatedOn, 
+                       UpdatedBy, 
+                       UpdatedOn, 
+                       IsDeleted, 
+                       SysRowVersion
+                       FROM tbVesselCrewQualification";
+
+              }
+        }
+
+        #endregion
+
+        #region Methods
+
+        public override string ToString()
+        {
+            return ToStringUrlParameters().Replace("'null'", "null").Replace("'NULL'", "null").Replace("'", "");
+        }
+
+        public string ToStringJson(bool withParents = true)
+        {
+            return ToStringUrlParameters(withParents).Replace("'null'", "null").Replace("'NULL'", "null").Replace("\\", "/").Replace("'", "\"").Replace("''", "'");
+        }
+
+        public string ToStringUrlParameters(bool withParents = false)
+        {
+
+            string parameters = "'";
+
+            parameters += (EntryID < 1) ? "EntryID: null" : "EntryID:" + EntryID.ToString() + "";
+            parameters += (string.IsNullOrEmpty(VesselCrewQualificationName)) ? ",VesselCrewQualificationName: " + "null" : ",VesselCrewQualificationName:" + VesselCrewQualificationName + "";
+            parameters += (!CreatedBy.HasValue) ? ", CreatedBy: " + "null" : ", CreatedBy: " + CreatedBy.ToString() + "";
+            parameters += (!CreatedOn.HasValue) ? ", CreatedOn: " + "null" : ", CreatedOn: " + CreatedOn.ToString() + "";
+            parameters += (!UpdatedBy.HasValue) ? ", UpdatedBy: " + "null" : ", UpdatedBy: " + UpdatedBy.ToString() + "";
+            parameters += (!UpdatedOn.HasValue) ? ", UpdatedOn: " + "null" : ", UpdatedOn: " + UpdatedOn.ToString() + "";
+            parameters += ", IsDeleted: " + IsDeleted.ToString() + "";
+            parameters += ", SysRowVersion: " + SysRowVersion.ToString() + "";
+            return parameters + "'";
+        }
+
+
+        public string ToStringUrl()
+        {
+            return ToStringUrlParameters().Replace("'", "").Replace("null", "").Replace(": ", "");
+        }
+        #endregion
+
+        #region Relationships
+        /// <summary>
+        /// Get VesselCrewCertification via VesselCrewCertification_VesselCrewQualification
+        /// </summary>
+        public virtual async Task<ICollection<VesselCrewCertification>> VesselCrewCertificationVesselCrewQualificationFKs(string sqlFilter = "")
+        {
+            return  await VesselCrewCertification.ModelsByVesselCrewQualificationIDFk(EntryID, sqlFilter);
+        }
+
+        /// <summary>
+        /// Get VesselCrewRoleQualification via VesselCrewRoleQualification_VesselCrewQualification
+        /// </summary>
+        public virtual async Task<ICollection<VesselCrewRoleQualification>> VesselCrewRoleQualificationVesselCrewQualificationFKs(string sqlFilter = "")
+        {
+            return  await VesselCrewRoleQualification.ModelsByVesselCrewQualificationIDFk(EntryID, sqlFilter);
+        }
+
+
+        #endregion
+    
+        #region Utility
+        private static string sysDataSP = "spSysGetDataQuery2";
+        public static string SysDataSP
+        {
+            private get { return sysDataSP; }
+            set { sysDataSP = value; }
+        }
+        public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
+        {
+          string sql = "Exec   " + SysDataSP + "  @TableNames = {'tbVesselCrewQualification':'VesselCrewQualification'}, @UserID = " + Utils.GetSessionValue(Sessions.UserEntryID, "") +  ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "") +  ",  @Action = 'JSONRCount' " +  " , @Select = 'tbVesselCrewQualification.*' " +  " , @Filters = '" + Utils.valNull(search) +  "' " +  " , @PageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) +  ", @PageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return sql;
+        }
+        public static string RowFirst(int id, string search = "")
+        {
+          string sql = "Exec   " + SysDataSP + " @TableNames = {'tbVesselCrewQualification':'VesselCrewQualification'}, @UserID = " + Utils.GetSessionValue(Sessions.UserEntryID, "") +  ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "") +  ",  @Action = 'JSONRFirst' " +  " , @Select = 'tbVesselCrewQualification.*' " +  " , @Filters = '" + Utils.valNull(search) +  "' " +  " , @EntryNo = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+          return sql;
+}
+        public static string RowLast(int id, string search = "")
+        {
+          string sql = "Exec   " + SysDataSP + " @TableNames = {'tbVesselCrewQualification':'VesselCrewQualification'}, @UserID = " + Utils.GetSessionValue(Sessions.UserEntryID, "") +  ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "") + ",  @Action = 'JSONRLast' " +  " , @Select = 'tbVesselCrewQualification.*' " +  " , @Filters = '" + Utils.valNull(search) +  "' " +  " , @EntryNo = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+          return sql;
+        }
+        public static string RowPrevious(int id, string search = "")
+        {
+          string sql = "Exec    " + SysDataSP + " @TableNames = {'tbVesselCrewQualification':'VesselCrewQualification'}, @UserID = " + Utils.GetSessionValue(Sessions.UserEntryID, "") +  ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "") +  ",  @Action = 'JSONRPrevious' " +  " , @Select = 'tbVesselCrewQualification.*' " +  " , @Filters = '" + Utils.valNull(search) +  "' " +  " , @EntryNo = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+          return sql;
+        }
+        public static string RowNext(int id, string search = "")
+        {
+          string sql = "Exec   " + SysDataSP + " @TableNames = {'tbVesselCrewQualification':'VesselCrewQualification'}, @UserID = " + Utils.GetSessionValue(Sessions.UserEntryID, "") +  ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "") +  ",  @Action = 'JSONRNext' " +  " , @Select = 'tbVesselCrewQualification.*' " +  " , @Filters = '" + Utils.valNull(search) +  "' " +  " , @EntryNo = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+          return sql;
+        }
+        #endregion
+    }
+    #endregion
+}

@@ -1,0 +1,44 @@
+using System.ComponentModel.DataAnnotations;
+using System.ComponentModel.DataAnnotations.Schema;
+using System.Data.SqlClient;
+
+using ErpWeb.Services.Models;
+using ErpWeb.Services.MyCode;
+
+namespace ErpWeb.Services.Models
+{
+    #region Model VesselCrewRole Search
+
+    public class VesselCrewRole_Search 
+    {
+        public VesselCrewRole_Search()
+        {
+        }
+
+        #region Generated Properties
+        public int? EntryID_1 { get; set; } // EntryID (Primary key)
+        public string EntryID_Op { get; set; }
+        public int? EntryID_2 { get; set; } // EntryID (Primary key)
+        public string CrewRoleName_1 { get; set; } // CrewRoleName (length: 150)
+
+    
+        #endregion
+
+
+
+        #region Utility
+        private string sysDataSP = "spSysGetDataQuery2";
+        public string SysDataSP
+        {
+            private get { return sysDataSP; }
+            set { sysDataSP = value; }
+        }
+        public string Search()
+        {
+            string sql = "Exec  " + SysDataSP + " @TableNames = {'tbVesselCrewRole':'VesselCrewRole'}, @UserID = " + Utils.GetSessionValue(Sessions.UserEntryID, "") +  ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "") + (!EntryID_1.HasValue ? "" : ", @EntryID=" + Utils.valNull(EntryID_1.ToString(), true)) + (!EntryID_2.HasValue ? "" : "," + Utils.valNull(EntryID_2.ToString(), true)) + (CrewRoleName_1==null ? "" : ",'CrewRoleName:" + Utils.valNull(CrewRoleName_1, false));
+        return sql;
+        }
+        #endregion
+    }
+    #endregion
+}

@@ -1,0 +1,72 @@
+namespace ErpWeb.Services.Models
+{
+    using ErpWeb.Services.MyCode;
+    using System;
+    using System.ComponentModel.DataAnnotations;
+    using System.ComponentModel.DataAnnotations.Schema;
+
+    public class VesselOwnershipAppnProcessing_Search
+    {
+        private string sysDataSP = "SysDataSP";
+
+        public VesselOwnershipAppnProcessing_Search()
+        {
+        }
+
+        public int? EntryID_1 { get; set; }
+
+        public int? VesselOwnershipAppnFK_1 { get; set; }
+
+        public int? VesselOwnershipAppnProcessingActionFK_1 { get; set; }
+
+        public int? ActionBy_1 { get; set; }
+
+        public DateTime? DateStarted_1 { get; set; }
+
+        public DateTime? DateCompleted_1 { get; set; }
+
+        public string Notes_1 { get; set; }
+
+        public int? EntryID_2 { get; set; }
+
+        public int? VesselOwnershipAppnFK_2 { get; set; }
+
+        public int? VesselOwnershipAppnProcessingActionFK_2 { get; set; }
+
+        public int? ActionBy_2 { get; set; }
+
+        public DateTime? DateStarted_2 { get; set; }
+
+        public DateTime? DateCompleted_2 { get; set; }
+
+        public string Notes_2 { get; set; }
+
+        public string SysDataSP
+        {
+            private get => 
+                this.sysDataSP;
+            set => 
+                this.sysDataSP = value;
+        }
+
+        public string Search()
+        {
+            string[] parts = new string[] { $"EXEC {this.SysDataSP} N`VesselOwnershipAppnProcessing`,`{Utils.GetSessionValue(Sessions.UserEntryID, "1")}`,`{Utils.GetSessionValue(Sessions.SessionID, "1")}",
+                !this.EntryID_1.HasValue ? "" : "+N`" + Utils.valNull(this.EntryID_1.ToString(), true),
+                !this.EntryID_2.HasValue ? "" : "`" + Utils.valNull(this.EntryID_2.ToString(), true),
+                !this.VesselOwnershipAppnFK_1.HasValue ? "" : "+N`" + Utils.valNull(this.VesselOwnershipAppnFK_1.ToString(), true),
+                !this.VesselOwnershipAppnFK_2.HasValue ? "" : "`" + Utils.valNull(this.VesselOwnershipAppnFK_2.ToString(), true),
+                !this.VesselOwnershipAppnProcessingActionFK_1.HasValue ? "" : "+N`" + Utils.valNull(this.VesselOwnershipAppnProcessingActionFK_1.ToString(), true),
+                !this.VesselOwnershipAppnProcessingActionFK_2.HasValue ? "" : "`" + Utils.valNull(this.VesselOwnershipAppnProcessingActionFK_2.ToString(), true),
+                !this.ActionBy_1.HasValue ? "" : "+N`" + Utils.valNull(this.ActionBy_1.ToString(), true),
+                !this.ActionBy_2.HasValue ? "" : "`" + Utils.valNull(this.ActionBy_2.ToString(), true),
+                !this.DateStarted_1.HasValue ? "" : "+N`" + Utils.valNull(Utils.ToDateString(this.DateStarted_1)),
+                !this.DateStarted_2.HasValue ? "" : "`" + Utils.valNull(Utils.ToDateString(this.DateStarted_2)),
+                !this.DateCompleted_1.HasValue ? "" : "+N`" + Utils.valNull(Utils.ToDateString(this.DateCompleted_1)),
+                !this.DateCompleted_2.HasValue ? "" : "`" + Utils.valNull(Utils.ToDateString(this.DateCompleted_2)),
+                this.Notes_1 == null ? "" : "+N`" + Utils.valNull(this.Notes_1, false)
+             };
+            return string.Concat(parts);
+        }
+    }
+}

@@ -1,0 +1,47 @@
+using System.ComponentModel.DataAnnotations;
+using System.ComponentModel.DataAnnotations.Schema;
+using System.Diagnostics;
+using Microsoft.CSharp;
+using System.Net.Http;
+using System.Web;
+using ErpWeb.Services.MyCode;
+namespace ErpWeb.Services.Models
+{
+	public partial class VesselRegistry_Search
+    {
+				[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+				private int? _EntryID_1;
+				[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+				private string _VesselRegistryName_1;
+				[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+				private int? _EntryID_2;
+				[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+				private string _VesselRegistryName_2;
+				private string _SysDataSP = "spVesselRegistrySearch";
+				public VesselRegistry_Search()
+				{
+				}
+				public string SysDataSP
+				{
+				    private get
+				    {
+				        return _SysDataSP;
+				    }
+				    set
+				    {
+				        _SysDataSP = value;
+				    }
+				}
+
+    
+			    public string Search()
+			    {
+			        return
+			            "exec " + SysDataSP + " @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) 
+							+ (this.EntryID_1 == null ? "" : ", @EntryID_1=" + ErpWeb.Services.MyCode.Utils.valNull(this.EntryID_1.ToString(), true))
+				            + (this.EntryID_2 == null ? "" : ", @EntryID_2=" + ErpWeb.Services.MyCode.Utils.valNull(this.EntryID_2.ToString(), true))
+				            + (this.VesselRegistryName_1 == null ? "" : ", @VesselRegistryName_1=N" + ErpWeb.Services.MyCode.Utils.valNull(this.VesselRegistryName_1, false))
+			                ;
+			    }
+    }
+}

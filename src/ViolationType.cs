@@ -1,0 +1,182 @@
+using System;
+using System.Collections.Generic;
+using System.Data.SqlClient;
+using System.Diagnostics.CodeAnalysis;
+using System.Threading.Tasks;
+using System.Web;
+using System.Web.Mvc;
+using System.ComponentModel.DataAnnotations;
+using System.ComponentModel.DataAnnotations.Schema;
+using ErpWeb.Services.MyCode;
+using ErpWeb.Services.Models;
+
+namespace ErpWeb.Services.Models
+{
+    [Table("tbViolationType", Schema = "dbo")]
+    public partial class ViolationType
+    {
+        public string _ModelName => "ViolationType";
+        public string _TableName => "tbViolationType";
+        public string _SelectSQL => "SELECT tbViolationType.* "
+                +", UpdatedByUser_tbUser.FullName as 'UpdatedByUser'" // [UpdatedBy]; tbUser_UpdatedBy (tbUser)^p   
+                +", CreatedByUser_tbUser.FullName as 'CreatedByUser'" // [CreatedBy]; tbUser_CreatedBy (tbUser)^p   
+                +" FROM [tbViolationType]" 
+                +" LEFT OUTER JOIN tbUser as UpdatedByUser_tbUser on UpdatedByUser_tbUser.[EntryID] = tbViolationType.[UpdatedBy]" 
+                +" LEFT OUTER JOIN tbUser as CreatedByUser_tbUser on CreatedByUser_tbUser.[EntryID] = tbViolationType.[CreatedBy]" 
+                +" WHERE (tbViolationType.IsDeleted=0) ";
+
+        #region Properties
+        [AllowHtml]
+		[Key]
+		[Editable(true)]
+		public int EntryID { get; set; }
+
+
+		[AllowHtml]
+		public string ViolationTypeName { get; set; }
+
+
+		[AllowHtml]
+		public Nullable<int> CreatedBy { get; set; }
+
+
+		[AllowHtml]
+		public Nullable<DateTime> CreatedOn { get; set; }
+
+
+		[AllowHtml]
+		public Nullable<int> UpdatedBy { get; set; }
+
+
+		[AllowHtml]
+		public Nullable<DateTime> UpdatedOn { get; set; }
+
+
+		[AllowHtml]
+		public bool IsDeleted { get; set; }
+
+
+		[AllowHtml]
+		public long SysRowVersion { get; set; }
+
+
+		#endregion  Properties
+
+		#region Encodes
+
+        public override string ToString()
+        {
+			return ToStringUrlParameters().Replace("\"", "&quot;").Replace("&", "&amp;").Replace("=null", "");
+        }
+
+        public string ToStringJson(bool withParents = true)
+        {
+            return ToStringUrlParameters(withParents).Replace("\"", "&quot;").Replace("&", "&amp;")
+                .Replace("'","&#39;").Replace("<","&#60;").Replace(">","&#62;");
+        }
+
+		public string ToStringUrlParameters(bool withParents = false)
+		{
+			return "?EntryID=" + ((EntryID >= 1)?"" + EntryID + "":"auto")
+				+ "&ViolationTypeName=" + ((string.IsNullOrEmpty(ViolationTypeName))?"null":"" + ViolationTypeName + "")
+				+ "&CreatedBy=" + ((CreatedBy==null)?"null":"" + CreatedBy + "")
+				+ "&CreatedOn=" + ((CreatedOn==null)?"null":"" + CreatedOn + "")
+				+ "&UpdatedBy=" + ((UpdatedBy==null)?"null":"" + UpdatedBy + "")
+				+ "&UpdatedOn=" + ((UpdatedOn==null)?"null":"" + UpdatedOn + "")
+				+ "&IsDeleted=" + IsDeleted 
+				+ "&SysRowVersion=" + SysRowVersion 
+			;
+		}
+
+        public string ToStringUrl()
+        {
+			return ToStringUrlParameters().Replace("?", "").Replace("auto", "")
+				.Replace("null", "");
+        }
+
+		#endregion Encodes
+
+		#region AsyncChilds
+
+        public virtual async Task<ICollection<TrafficViolation>> TrafficViolationViolationTypeFKs(string sqlFilter="")
+        {
+            var crudStrings = cSql.CRUD_Strings(sqlFilter.ToString(), this, "ViolationTypeFK", true);
+            return await DTO.TrafficViolation_POST_Async(DL.Mode.COMPLEX, SysDataSP, crudStrings);
+        }
+
+
+		public static string ALL(string search="", int pageNo=1, int pageSize=25){
+            var y = "EXEC dbo.ViolationType_Json @DataSP=" + SysDataSP
+                + ", @UserEntryID=" + Utils.GetSessionValue(Utils.Sessions.UserEntryID)
+                + ", @SessionID=" + Utils.GetSessionValue(Utils.Sessions.SessionID)
+                + ", @Search=" + Utils.valNull(search)
+                + ", @Page=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)
+                + ", @PageSz=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return y;
+        }
+
+        public static string RowFirst(int id, string search="")
+		{
+            return "EXEC dbo.ViolationType_FirstRow @DataSP=" + SysDataSP
+                + ", @UserEntryID=" + Utils.GetSessionValue(Utils.Sessions.UserEntryID)
+                + ", @SessionID=" + Utils.GetSessionValue(Utils.Sessions.SessionID)
+                + ", @Search=" + Utils.valNull(search)
+                + ", @EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+        }
+
+        public static string RowLast(int id, string search="")
+		{
+            return "EXEC dbo.ViolationType_FirstRow @DataSP=" + SysDataSP
+                + ", @UserEntryID=" + Utils.GetSessionValue(Utils.Sessions.UserEntryID)
+                + ", @SessionID=" + Utils.GetSessionValue(Utils.Sessions.SessionID)
+                + ", @Search=" + Utils.valNull(search)
+                + ", @EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+        }
+
+        public static string RowPrevious(int id, string search = "")
+        {
+            return "EXEC dbo.ViolationType_FirstRow @DataSP=" + SysDataSP
+                + ", @UserEntryID=" + Utils.GetSessionValue(Utils.Sessions.UserEntryID)
+                + ", @SessionID=" + Utils.GetSessionValue(Utils.Sessions.SessionID)
+                + ", @Search=" + Utils.valNull(search)
+                + ", @EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+        }
+
+        public static string RowNext(int id, string search = "")
+        {
+            return "EXEC dbo.ViolationType_FirstRow @DataSP=" + SysDataSP
+                + ", @UserEntryID=" + Utils.GetSessionValue(Utils.Sessions.UserEntryID)
+                + ", @SessionID=" + Utils.GetSessionValue(Utils.Sessions.SessionID)
+                + ", @Search=" + Utils.valNull(search)
+                + ", @EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+        }
+
+		#endregion AsyncChilds
+    }
+
+    public partial class ViolationType_Search
+    {
+        #region Properties
+		
+		
+		public int? EntryID_1 { get; set; } 
+		public int? EntryID_2 { get; set; } 
+		public string ViolationTypeName_1 { get; set; } 
+		#endregion Properties
+		
+		public ViolationType_Search()
+		{
+		}
+		
+		public string Search()
+        {
+            return "EXEC dbo.ViolationType_Json @DataSP=" + SysDataSP
+                + ", @UserEntryID=" + Utils.GetSessionValue(Utils.Sessions.UserEntryID)
+                + ", @SessionID=" + Utils.GetSessionValue(Utils.Sessions.SessionID)
+				+ ((EntryID_1.HasValue)?", @EntryID_1=" + Utils.valNull(EntryID_1.ToString(),true):"")
+				+ ((EntryID_2.HasValue)?", @EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true):"")
+				+ ((ViolationTypeName_1 == null)?"":", @ViolationTypeName_1=" + Utils.valNull(ViolationTypeName_1))
+			;
+		}
+    }
+}

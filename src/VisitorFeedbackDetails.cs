@@ -1,0 +1,193 @@
+using System;
+using System.ComponentModel.DataAnnotations.Schema;
+using System.ComponentModel.DataAnnotations;
+using static ErpWeb.Services.MyCode.Utils;
+using ErpWeb.Services.MyCode;
+using System.Diagnostics;
+using System.Globalization;
+
+namespace ErpWeb.Services.Models
+{
+    [Table("tbVisitorFeedbackDetails", Schema = "dbo")]
+    public partial class VisitorFeedbackDetails
+    {
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private int _EntryID;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private int _VisitorFeedbackFK;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private int _FeedbackItemFK;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private int _Rating;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private string _Notes;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private int? _CreatedBy;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private DateTime? _CreatedOn;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private int? _UpdatedBy;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private DateTime? _UpdatedOn;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private bool _IsDeleted;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private Int64 _SysRowVersion;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private string _SysRef;
+        private VisitorFeedback _VisitorFeedbackVisitorFeedbackFK;
+        private FeedbackItem _FeedbackItemFeedbackItemFK;
+
+        public VisitorFeedbackDetails()
+        {
+        }
+
+        public string _ModelName { get { return "VisitorFeedbackDetails"; } }
+        public string _TableName { get { return "tbVisitorFeedbackDetails"; } }
+        public string _SelectSQL { get { return @"
+      SELECT a.EntryID,a.VisitorFeedbackFK,a.FeedbackItemFK,a.Rating,a.Notes,a.CreatedBy,a.CreatedOn,a.UpdatedBy,a.UpdatedOn,a.IsDeleted,a.SysRowVersion,a.SysRef
+      FROM tbVisitorFeedbackDetails a WITH (NOLOCK) "; } }
+
+        public override string ToString()
+        {
+            return ToStringUrlParameters()
+                .Replace("null", DBNull.Value.ToString())
+                .Replace("false", ((int)DBBool.no).ToString())
+                .Replace("true", ((int)DBBool.yes).ToString())
+                .Replace("?", "");
+        }
+
+        public string ToStringJson(bool withParents = true)
+        {
+            return ToStringUrlParameters(withParents)
+                .Replace("null", DBNull.Value.ToString())
+                .Replace("false", ((int)DBBool.no).ToString())
+                .Replace("true", ((int)DBBool.yes).ToString())
+                .Replace("'", "''")
+                .Replace("&#39;", "''")
+                .Replace("\t", "\\t");
+        }
+
+        public string ToStringUrlParameters(bool withParents = false)
+        {
+            return "?" +
+                (this.EntryID < 1 ? "" : $"&EntryID={EntryID.ToString()}") +
+                (this.VisitorFeedbackFK < 1 ? "" : withParents ? $"&VisitorFeedbackVisitorFeedbackFK={VisitorFeedbackVisitorFeedbackFK.ToStringUrlParameters(withParents)}" : $"&VisitorFeedbackFK={VisitorFeedbackFK.ToString()}") +
+                (this.FeedbackItemFK < 1 ? "" : withParents ? $"&FeedbackItemFeedbackItemFK={FeedbackItemFeedbackItemFK.ToStringUrlParameters(withParents)}" : $"&FeedbackItemFK={FeedbackItemFK.ToString()}") +
+                (this.Rating < 1 ? "" : $"&Rating={Rating.ToString()}") +
+                (string.IsNullOrEmpty(this.Notes) ? "" : $"&Notes={Notes}") +
+                (this.CreatedBy == null ? "" : $"&CreatedBy={CreatedBy.ToString()}") +
+                (this.CreatedOn == null ? "" : $"&CreatedOn={CreatedOn.ToString()}") +
+                (this.UpdatedBy == null ? "" : $"&UpdatedBy={UpdatedBy.ToString()}") +
+                (this.UpdatedOn == null ? "" : $"&UpdatedOn={UpdatedOn.ToString()}") +
+                $"&IsDeleted={IsDeleted}" +
+                $"&SysRowVersion={SysRowVersion.ToString()}" +
+                (string.IsNullOrEmpty(this.SysRef) ? "" : $"&SysRef={SysRef}") +
+                ""
+                ;
+        }
+
+        public string ToStringUrl()
+        {
+            return ToStringUrlParameters()
+                .Replace("?", "")
+                .Replace("&", "")
+                .Replace("=", "");
+        }
+
+        [ForeignKey("VisitorFeedbackFK")]
+        [InverseProperty("VisitorFeedbackDetailsVisitorFeedbackFKs")]
+        public virtual VisitorFeedback VisitorFeedbackVisitorFeedbackFK
+        {
+            get
+            {
+                return VisitorFeedbackFK >= 1 ? _VisitorFeedbackVisitorFeedbackFK ?? (_VisitorFeedbackVisitorFeedbackFK = DTO.VisitorFeedback_X("EntryID=" + VisitorFeedbackFK.ToString())[0]) : null;
+            }
+        }
+
+        [ForeignKey("FeedbackItemFK")]
+        [InverseProperty("VisitorFeedbackDetailsFeedbackItemFKs")]
+        public virtual FeedbackItem FeedbackItemFeedbackItemFK
+        {
+
+            get
+            {
+                return FeedbackItemFK >= 1 ? _FeedbackItemFeedbackItemFK ?? (_FeedbackItemFeedbackItemFK = DTO.FeedbackItem_X("EntryID=" + FeedbackItemFK.ToString())[0]) : null;
+            }
+        }
+
+        static string _SysDataSP = sys._SysDataSP;
+        public static string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
+
+        public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
+        {
+            return $"EXEC {SysDataSP} @SYS_SP='{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}',@SYS_MODEL_TABLE='{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)}',@Search= {valNull(search)},@PageNo= {pageNo.ToString(CultureInfo.InvariantCulture)},@PageSize= {pageSize.ToString(CultureInfo.InvariantCulture)}";
+        }
+
+        public static string RowFirst(int id, string search = "")
+        {
+            return $"EXEC {SysDataSP} @SYS_SP='{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}',@SYS_MODEL_TABLE='{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)}',@Search= {valNull(search)},@FirstID= {id.ToString(CultureInfo.InvariantCulture)}";
+        }
+
+        public static string RowLast(int id, string search = "")
+        {
+            return $"EXEC {SysDataSP} @SYS_SP='{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}',@SYS_MODEL_TABLE='{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)}',@Search= {valNull(search)},@LastID= {id.ToString(CultureInfo.InvariantCulture)}";
+        }
+
+        public static string RowPrevious(int id, string search = "")
+        {
+            return $"EXEC {SysDataSP} @SYS_SP='{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}',@SYS_MODEL_TABLE='{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)}',@Search= {valNull(search)},@PreviousID= {id.ToString(CultureInfo.InvariantCulture)}";
+        }
+
+        public static string RowNext(int id, string search = "")
+        {
+            return $"EXEC {SysDataSP} @SYS_SP='{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}',@SYS_MODEL_TABLE='{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)}',@Search= {valNull(search)},@NextID= {id.ToString(CultureInfo.InvariantCulture)}";
+        }
+    }
+
+    public partial class VisitorFeedbackDetails_Search
+    {
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private int? _EntryID_1;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private int? _EntryID_2;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private int? _VisitorFeedbackFK_1;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private int? _VisitorFeedbackFK_2;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private string _Notes_1;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private int? _FeedbackItemFK_1;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private int? _FeedbackItemFK_2;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private int? _Rating_1;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private int? _Rating_2;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private string _Search;
+
+        public VisitorFeedbackDetails_Search()
+        {
+        }
+
+        string _SysDataSP = sys._SysDataSP;
+        public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
+
+        public string Search()
+        {
+            return $"EXEC {SysDataSP} @SYS_SP='{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}',@SYS_MODEL_TABLE='{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)}'" +
+                (this.EntryID_1 == null ? "" : $",@EntryID_1= {valNull(EntryID_1.ToString(), true)}") +
+                (this.EntryID_2 == null ? "" : $",@EntryID_2= {valNull(EntryID_2.ToString(), true)}") +
+                (this.VisitorFeedbackFK_1 == null ? "" : $",@VisitorFeedbackFK_1= {valNull(VisitorFeedbackFK_1.ToString(), true)}") +
+                (this.VisitorFeedbackFK_2 == null ? "" : $",@VisitorFeedbackFK_2= {valNull(VisitorFeedbackFK_2.ToString(), true)}") +
+                (this.FeedbackItemFK_1 == null ? "" : $",@FeedbackItemFK_1= {valNull(FeedbackItemFK_1.ToString(), true)}") +
+                (this.FeedbackItemFK_2 == null ? "" : $",@FeedbackItemFK_2= {valNull(FeedbackItemFK_2.ToString(), true)}") +
+                (this.Rating_1 == null ? "" : $",@Rating_1= {valNull(Rating_1.ToString(), true)}") +
+                (this.Rating_2 == null ? "" : $",@Rating_2= {valNull(Rating_2.ToString(), true)}") +
+                (this.Notes_1 == null ? "" : $",@Notes_1= {valNull(Notes_1, false)}") +
+                "";
+        }
+    }
+}

@@ -1,0 +1,66 @@
+using System;
+using System.ComponentModel.DataAnnotations;
+using System.ComponentModel.DataAnnotations.Schema;
+using ErpWeb.Services.MyCode;
+using Newtonsoft.Json;
+using System.Web;
+using System.Globalization;
+
+namespace ErpWeb.Services.Models
+{
+	/// <summary>
+	/// Table tbWasteBilling PK is EntryID.
+	/// </summary>
+	[Table("tbWasteBilling", Schema = "dbo")]
+	public partial class WasteBilling
+	{	
+		//Declare data variables
+		private int _EntryID;
+		private int _WasteChargeFK;
+		private decimal _AmountDue;
+		private DateTime _DueDate;
+		private string _WebGUID;
+		private bool _IsFullyPaid;
+		private int? _CreatedBy;
+		private DateTime? _CreatedOn;
+		private int? _UpdatedBy;
+		private DateTime? _UpdatedOn;
+		private bool _IsDeleted;
+		private long _SysRowVersion;
+		private string _JsonResult;
+		private static string _ModelName = AC.Q(681488);
+
+		/// <summary>
+		/// Foreign keys where this table is the parent.
+		/// </summary>
+		private WasteCharge _WasteChargeWasteChargeFK;
+		[System.ComponentModel.DataAnnotations.Schema.ForeignKey("WasteChargeFK")]
+		[System.ComponentModel.DataAnnotations.Schema.InverseProperty("WasteBillingWasteChargeFKs")]
+		public virtual WasteCharge WasteChargeWasteChargeFK
+		{
+			get
+			{ return _WasteChargeWasteChargeFK ?? (_WasteChargeWasteChargeFK = DTO.WasteCharge(AC.Q(681387) + WasteChargeFK).Result[0]); }
+		}
+
+		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
+        {
+            return AC.Q(5722) + SysDataSP + AC.Q(16373) + Utils.GetSessionValue(Sessions.UserEntryID) + AC.Q(16392) + Utils.GetSessionValue(Sessions.SessionID) + AC.Q(16427) + Utils.valNull(search) + AC.Q(16452) + pageNo.ToString(CultureInfo.InvariantCulture) + AC.Q(16477) + pageSize.ToString(CultureInfo.InvariantCulture);
+        }
+        public static string RowFirst(int id, string search = "")
+        {
+            return AC.Q(5722) + SysDataSP + AC.Q(16373) + Utils.GetSessionValue(Sessions.UserEntryID) + AC.Q(16392) + Utils.GetSessionValue(Sessions.SessionID) + AC.Q(16427) + Utils.valNull(search) + AC.Q(16506) + id.ToString(CultureInfo.InvariantCulture);            
+        }
+        public static string RowLast(int id, string search = "")
+        {
+            return AC.Q(5722) + SysDataSP + AC.Q(16373) + Utils.GetSessionValue(Sessions.UserEntryID) + AC.Q(16392) + Utils.GetSessionValue(Sessions.SessionID) + AC.Q(16427) + Utils.valNull(search) + AC.Q(16535) + id.ToString(CultureInfo.InvariantCulture);            
+        }
+        public static string RowPrevious(int id, string search = "")
+        {
+            return AC.Q(5722) + SysDataSP + AC.Q(16373) + Utils.GetSessionValue(Sessions.UserEntryID) + AC.Q(16392) + Utils.GetSessionValue(Sessions.SessionID) + AC.Q(16427) + Utils.valNull(search) + AC.Q(16562) + id.ToString(CultureInfo.InvariantCulture);            
+        }
+        public static string RowNext(int id, string search = "")
+        {
+            return AC.Q(5722) + SysDataSP + AC.Q(16373) + Utils.GetSessionValue(Sessions.UserEntryID) + AC.Q(16392) + Utils.GetSessionValue(Sessions.SessionID) + AC.Q(16427) + Utils.valNull(search) + AC.Q(16597) + id.ToString(CultureInfo.InvariantCulture);            
+        }
+	} 
+}

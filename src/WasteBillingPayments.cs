@@ -1,0 +1,214 @@
+namespace ErpWeb.Services.Models
+{
+    using System;
+    using System.ComponentModel.DataAnnotations;
+    using System.ComponentModel.DataAnnotations.Schema;
+    using System.Globalization;
+    using System.Web.Mvc;
+    using ErpWeb.Services.MyCode;
+
+    [Table("tbWasteBillingPayments", Schema = "dbo")]
+    public class WasteBillingPayments
+    {
+        #region "Properties"
+
+        public static string SysDataSP { private get; set; } = "sp_GT_WasteBillingPayments";
+
+        [Key]
+        [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
+        [DatabaseGenerated(DatabaseGeneratedOption.Identity)]
+        [Display(Name = "Id")]
+        public int EntryID { get; set; }
+
+        [Required]
+        [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
+        [Display(Name = "Waste Billing")]
+        [ForeignKey("WasteBillingWasteBillingFK")]
+        public int WasteBillingFK { get; set; }
+
+        [Required]
+        [DataType(DataType.Date)]
+        [DisplayFormat(DataFormatString = "{0:dd-MMM-yyyy}", ApplyFormatInEditMode = true)]
+        [Display(Name = "Trans Date")]
+        public DateTime TransDate { get; set; }
+
+        [DataType(DataType.Date)]
+        [Display(Name = "Value Date")]
+        [DisplayFormat(DataFormatString = "{0:dd-MMM-yyyy}", ApplyFormatInEditMode = true)]
+        public DateTime? ValueDate { get; set; }
+
+        [Required]
+        [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
+        [Display(Name = "Bank Account")]
+        public int BankAccountFK { get; set; }
+
+        [Required]
+        [DataType(DataType.Currency)]
+        [Display(Name = "Amount")]
+        public decimal Amount { get; set; }
+
+        [Required]
+        [MaxLength(50)]
+        [Display(Name = "Payment Ref")]
+        public string PaymentRef { get; set; }
+
+        [MaxLength(50)]
+        [Display(Name = "Receipt Ref")]
+        public string ReceiptRef { get; set; }
+
+        [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
+        [Display(Name = "Currency")]
+        public int? CurrencyFK { get; set; }
+
+        [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
+        [Display(Name = "Paid By")]
+        public int? PaidBy { get; set; }
+
+        [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
+        [Display(Name = "Created By")]
+        public int? CreatedBy { get; set; }
+
+        [DataType(DataType.Date)]
+        [DisplayFormat(DataFormatString = "{0:dd-MMM-yyyy}", ApplyFormatInEditMode = true)]
+        [Display(Name = "Created On")]
+        public DateTime? CreatedOn { get; set; }
+
+        [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
+        [Display(Name = "Updated By")]
+        public int? UpdatedBy { get; set; }
+
+        [DataType(DataType.Date)]
+        [DisplayFormat(DataFormatString = "{0:dd-MMM-yyyy}", ApplyFormatInEditMode = true)]
+        [Display(Name = "Updated On")]
+        public DateTime? UpdatedOn { get; set; }
+
+        [Required]
+        [Display(Name = "Deleted?")]
+        public bool IsDeleted { get; set; }
+
+        [HiddenInput]
+        [Display(Name = "Sys Row Version")]
+        public long SysRowVersion { get; set; }
+
+        [MaxLength(150)]
+        [Display(Name = "Sys Ref")]
+        public string SysRef { get; set; }
+
+        #endregion "Properties"
+
+        #region "Relations"
+
+        [InverseProperty("WasteBillingPaymentsWasteBillingFKs")]
+        [ForeignKey("WasteBillingFK")]
+        public virtual WasteBilling WasteBillingWasteBillingFK
+        {
+            get
+            {
+                if (_WasteBillingWasteBillingFK == null)
+                    _WasteBillingWasteBillingFK = DTO.WasteBilling("EntryID = " + WasteBillingFK.ToString()).Result[0];
+                return _WasteBillingWasteBillingFK;
+            }
+        }
+
+        private WasteBilling _WasteBillingWasteBillingFK;
+
+        [InverseProperty("WasteBillingPaymentsBankAccountFKs")]
+        [ForeignKey("BankAccountFK")]
+        public virtual BankAccount BankAccountBankAccountFK
+        {
+            get
+            {
+                if (_BankAccountBankAccountFK == null)
+                    _BankAccountBankAccountFK = DTO.BankAccount("EntryID = " + BankAccountFK.ToString()).Result[0];
+                return _BankAccountBankAccountFK;
+            }
+        }
+
+        private BankAccount _BankAccountBankAccountFK;
+
+        [InverseProperty("WasteBillingPaymentsCurrencyFKs")]
+        [ForeignKey("CurrencyFK")]
+        public virtual Currency CurrencyCurrencyFK
+        {
+            get
+            {
+                if (_CurrencyCurrencyFK == null)
+                    _CurrencyCurrencyFK = DTO.Currency("EntryID = " + CurrencyFK.ToString()).Result[0];
+                return _CurrencyCurrencyFK;
+            }
+        }
+
+        private Currency _CurrencyCurrencyFK;
+
+        [InverseProperty("WasteBillingPaymentsPaidBys")]
+        [ForeignKey("PaidBy")]
+        public virtual Customer CustomerPaidBy
+        {
+            get
+            {
+                if (_CustomerPaidBy == null)
+                    _CustomerPaidBy = DTO.Customer("EntryID = " + PaidBy.ToString()).Result[0];
+                return _CustomerPaidBy;
+            }
+        }
+
+        private Customer _CustomerPaidBy;
+
+        #endregion "Relations"
+
+        #region "Json Read Data"
+
+        public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
+        {
+            return
+                "EXEC " + SysDataSP
+                + " @UserId = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")
+                + ", @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")
+                + ", @Search = " + MyCode.Utils.valNull(search)
+                + ", @PageNo = " + pageNo.ToString(CultureInfo.InvariantCulture)
+                + ", @PageSize = " + pageSize.ToString(CultureInfo.InvariantCulture);
+        }
+
+        public static string RowFirst(int id, string search = "")
+        {
+            return
+                "EXEC " + SysDataSP
+                + " @UserId = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")
+                + ", @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")
+                + ", @Search = " + MyCode.Utils.valNull(search)
+                + ", @Id = " + id.ToString(CultureInfo.InvariantCulture);
+        }
+
+        public static string RowLast(int id, string search = "")
+        {
+            return
+                "EXEC " + SysDataSP
+                + " @UserId = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")
+                + ", @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")
+                + ", @Search = " + MyCode.Utils.valNull(search)
+                + ", @LastId = " + id.ToString(CultureInfo.InvariantCulture);
+        }
+
+        public static string RowPrevious(int id, string search = "")
+        {
+            return
+                "EXEC " + SysDataSP
+                + " @UserId = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")
+                + ", @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")
+                + ", @Search = " + MyCode.Utils.valNull(search)
+                + ", @PreviousId = " + id.ToString(CultureInfo.InvariantCulture);
+        }
+
+        public static string RowNext(int id, string search = "")
+        {
+            return
+                "EXEC " + SysDataSP
+                + " @UserId = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")
+                + ", @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")
+                + ", @Search = " + MyCode.Utils.valNull(search)
+                + ", @NextId = " + id.ToString(CultureInfo.InvariantCulture);
+        }
+
+        #endregion "Json Read Data"
+    }
+}

@@ -1,0 +1,38 @@
+using System.Data.SqlClient;
+using ErpWeb.Services.MyCode;
+using System.ComponentModel.DataAnnotations.Schema;
+using System.ComponentModel.DataAnnotations;
+using System.Diagnostics;
+using ErpWeb.Services.Models;
+namespace ErpWeb.Services.Models
+{
+	public partial class WasteWaterCriteria_Search
+	{
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		int? _EntryID_1 ;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		int? _EntryID_2 ;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		string _WasteWaterCriteriaName_1 ;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		string _WasteWaterCriteriaName_2 ;
+		string _tableName = "tbWasteWaterCriteria" ;
+		
+		public WasteWaterCriteria_Search()
+		{
+		}
+		
+	
+				
+		public string Search()
+		{
+			return "exec pr_WasteWaterCriteriaListSearch "+SysDataSP+",@UserId=" 
+			+ ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "Missing Key")+",@SessionID=" 
+			+ ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "Missing Key")
+			+ (!EntryID_1.HasValue ? "" : ",@EntryID_1=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true))
+			+ (!EntryID_2.HasValue ? "" : ",@EntryID_2=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true))
+			+ (WasteWaterCriteriaName_1 == null ? "" : ",@WasteWaterCriteriaName_1=" + ErpWeb.Services.MyCode.Utils.valNull(WasteWaterCriteriaName_1));
+		}		
+	} // class
+
+} // namespace

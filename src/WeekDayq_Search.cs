@@ -1,0 +1,21 @@
+using ErpWeb.Services.MyCode;
+
+namespace ErpWeb.Services.Models
+{
+    public partial class WeekDayq_Search
+    {
+        private string _SysDataSP = "mt.tbWebWeekDayqRows";
+
+        public string SysDataSP
+        {
+            private get { return _SysDataSP; }
+            set { _SysDataSP = value; }
+        }
+
+        public string Search()
+        {
+            return $"exec {SysDataSP} @iUserEntryID = {Utils.GetSessionValue(Sessions.UserEntryID)}, @iSessionID = {Utils.GetSessionValue(Sessions.SessionID)}{((this.EntryID_1.HasValue) ? "," + Utils.valNull(EntryID_1.ToString(), true) : "")}{((this.EntryID_2.HasValue) ? "," + Utils.valNull(EntryID_2.ToString(), true) : "")}{((this.WeekDayName_1 !=null) ? "," + Utils.valNull(this.WeekDayName_1) : "")}";
+        }
+
+    }
+}

@@ -1,0 +1,178 @@
+using ErpWeb.Services.MyCode;
+using System;
+using System.ComponentModel.DataAnnotations.Schema;
+using System.ComponentModel.DataAnnotations;
+using static ErpWeb.Services.MyCode.SysData;
+using System.Globalization;
+using System.Net.Http;
+using System.Globalization;
+using System.Web.UI;
+
+namespace ErpWeb.Services.Models
+{
+	[System.ComponentModel.DataAnnotations.Schema.Table("tbWhtOnContractRemittance", Schema = "dbo")]
+	public partial class WhtOnContractRemittance
+	{
+
+		#region Fields
+
+
+
+		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+		private Int32 _EntryID;
+
+		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+		private Int32 _WhtOnContractFK;
+
+		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+		private Decimal _AmountPaid;
+
+		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+		private Int32? _CurrencyFK;
+
+		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+		private System.DateTime _TransDate;
+
+		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+		private System.DateTime? _ValueDate;
+
+		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+		private Int32 _BankAccountFK;
+
+		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+		private String _PaymentRef;
+
+		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+		private String _ReceiptRef;
+
+		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+		private Int32? _PaidBy;
+
+		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+		private Int32? _CreatedBy;
+
+		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+		private System.DateTime? _CreatedOn;
+
+		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+		private Int32? _UpdatedBy;
+
+		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+		private System.DateTime? _UpdatedOn;
+
+		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+		private Boolean _IsDeleted;
+
+		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+		private Int64 _SysRowVersion;
+
+		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+		private String _SysRef;
+
+
+
+		private WhtOnContract _WhtOnContractWhtOnContractFK;
+
+		private Currency _CurrencyCurrencyFK;
+
+		private BankAccount _BankAccountBankAccountFK;
+
+		private Customer _CustomerPaidBy;
+
+		private static string SelectStatement = $@"Tr.*, 
+				_WhtOnContractFK.LookupDescription As WhtOnContractFKSch, _CurrencyFK.LookupDescription As CurrencyFKSch, _BankAccountFK.LookupDescription As BankAccountFKSch, _PaidBy.LookupDescription As PaidBySch FROM tbWhtOnContractRemittance Tr"; // --Don't miss any space before table name
+
+		#endregion
+
+		#region Parents
+
+		[ForeignKey("WhtOnContractFK")]
+		[InverseProperty("WhtOnContractRemittanceWhtOnContractFKs")]
+		public virtual WhtOnContract WhtOnContractWhtOnContractFK
+		{
+			get
+			{
+				if (_WhtOnContractWhtOnContractFK == null)
+				{
+					_WhtOnContractWhtOnContractFK = SysData.DTO.WhtOnContract($@"WhtOnContract_X {WhtOnContractFK}").Result[0];
+				}
+
+				return _WhtOnContractWhtOnContractFK;
+			}
+		}
+
+		[InverseProperty("WhtOnContractRemittanceCurrencyFKs")]
+		[ForeignKey("CurrencyFK")]
+		public virtual Currency CurrencyCurrencyFK
+		{
+			get
+			{
+				if (_CurrencyCurrencyFK == null)
+				{
+					_CurrencyCurrencyFK = SysData.DTO.Currency($@"Currency_X {CurrencyFK}").Result[0];
+				}
+
+				return _CurrencyCurrencyFK;
+			}
+		}
+
+		[ForeignKey("BankAccountFK")]
+		[InverseProperty("WhtOnContractRemittanceBankAccountFKs")]
+		public virtual BankAccount BankAccountBankAccountFK
+		{
+			get
+			{
+				if (_BankAccountBankAccountFK == null)
+				{
+					_BankAccountBankAccountFK = SysData.DTO.BankAccount($@"BankAccount_X {BankAccountFK}").Result[0];
+				}
+
+				return _BankAccountBankAccountFK;
+			}
+		}
+
+		[InverseProperty("WhtOnContractRemittancePaidBys")]
+		[ForeignKey("PaidBy")]
+		public virtual Customer CustomerPaidBy
+		{
+			get
+			{
+				if (_CustomerPaidBy == null)
+				{
+					_CustomerPaidBy = SysData.DTO.Customer($@"Customer_X {PaidBy}").Result[0];
+				}
+
+				return _CustomerPaidBy;
+			}
+		}
+		#endregion
+
+
+		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
+		{
+			return $@"exec {SysDataSP} {Utils.GetSessionValue(Sessions.UserEntryID, "1")}, {Utils.GetSessionValue(Sessions.SessionID, "1")}, 'WhtOnContractRemittance_BrowseSearch {Utils.valNull(search)}, @PageNo={pageNo.ToString(CultureInfo.InvariantCulture)}, @PageSize={pageSize.ToString(CultureInfo.InvariantCulture)}";
+		}
+
+		public static string RowFirst(int id, string search = "")
+		{
+			return $@"exec {SysDataSP} {Utils.GetSessionValue(Sessions.UserEntryID, "1")}, {Utils.GetSessionValue(Sessions.SessionID, "1")}, 'WhtOnContractRemittance_BrowseSearch {Utils.valNull(search)}, @ToFirst={id.ToString(CultureInfo.InvariantCulture)}";
+
+		}
+		public static string RowLast(int id, string search = "")
+		{
+			return $@"exec {SysDataSP} {Utils.GetSessionValue(Sessions.UserEntryID, "1")}, {Utils.GetSessionValue(Sessions.SessionID, "1")}, 'WhtOnContractRemittance_BrowseSearch {Utils.valNull(search)}, @ToLast={id.ToString(CultureInfo.InvariantCulture)}";
+
+		}
+
+		public static string RowPrevious(int id, string search = "")
+		{
+			return $@"exec {SysDataSP} {Utils.GetSessionValue(Sessions.UserEntryID, "1")}, {Utils.GetSessionValue(Sessions.SessionID, "1")}, 'WhtOnContractRemittance_BrowseSearch {Utils.valNull(search)}, @ToPrevious={id.ToString(CultureInfo.InvariantCulture)}";
+
+		}
+		public static string RowNext(int id, string search = "")
+		{
+			return $@"exec {SysDataSP} {Utils.GetSessionValue(Sessions.UserEntryID, "1")}, {Utils.GetSessionValue(Sessions.SessionID, "1")}, 'WhtOnContractRemittance_BrowseSearch {Utils.valNull(search)}, @ToNext={id.ToString(CultureInfo.InvariantCulture)}";
+		}
+
+	}
+}

@@ -1,0 +1,219 @@
+using ErpWeb.Services.MyCode;
+using System;
+using System.ComponentModel.DataAnnotations.Schema;
+using System.ComponentModel.DataAnnotations;
+using static ErpWeb.Services.MyCode.SysData;
+using System.Globalization;
+using System.Net.Http;
+using System.Globalization;
+using System.Web.UI;
+
+namespace ErpWeb.Services.Models
+{
+	[System.ComponentModel.DataAnnotations.Schema.Table("tbWhtOnDividend", Schema = "dbo")]
+	public partial class WhtOnDividend
+	{
+
+		#region Fields
+
+
+
+		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+		private Int32 _EntryID;
+
+		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+		private Int32 _WhtDeductionFK;
+
+		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+		private Int32 _DividendDeclaredBy;
+
+		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+		private Int32? _Shareholding;
+
+		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+		private System.DateTime _StartPeriod;
+
+		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+		private System.DateTime _EndPeriod;
+
+		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+		private Decimal _DividendAmount;
+
+		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+		private System.DateTime _DividendPaymentDate;
+
+		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+		private Int32? _Registrar;
+
+		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+		private Decimal _WhtDeducted;
+
+		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+		private Int32? _CreatedBy;
+
+		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+		private System.DateTime? _CreatedOn;
+
+		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+		private Int32? _UpdatedBy;
+
+		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+		private System.DateTime? _UpdatedOn;
+
+		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+		private Boolean _IsDeleted;
+
+		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+		private Int64 _SysRowVersion;
+
+		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+		private String _SysRef;
+
+
+
+		private WhtDeduction _WhtDeductionWhtDeductionFK;
+
+		private Corporate _CorporateDividendDeclaredBy;
+
+		private Corporate _CorporateRegistrar;
+
+		private static string SelectStatement = @"Tr.*, 
+				_WhtDeductionFK.LookupDescription As WhtDeductionFKSch, _DividendDeclaredBy.LookupDescription As DividendDeclaredBySch, _Registrar.LookupDescription As RegistrarSch FROM tbWhtOnDividend Tr"; // --Don't miss any space before table name
+
+		#endregion
+		#region Performance
+
+		public string _ModelName => "WhtOnDividend";
+
+		public string _TableName => "tbWhtOnDividend";
+
+		public string _SelectSQL => @"Tr.*, 
+				_WhtDeductionFK.LookupDescription As WhtDeductionFKSch, _DividendDeclaredBy.LookupDescription As DividendDeclaredBySch, _Registrar.LookupDescription As RegistrarSch FROM tbWhtOnDividend Tr"; // --Don't miss any space before table name
+
+
+		public override string ToString()
+		{
+			// this method is used to list all properties in a single string separated by commas to act as parameters for list of objects
+			return this.ToStringUrlParameters().Replace("{", "").Replace("}", "").Replace(";", "");
+		}
+
+		public string ToStringJson(bool withParents = true)
+		{
+
+			return this.ToStringUrlParameters(withParents).Replace("{", "").Replace("}", "").Replace("=", "\":\"").Replace(", ", "\", \"").Replace("; ", "\",");
+		}
+
+		public string ToStringUrlParameters(bool withParents = false)
+		{
+			// this method is used to list all properties in a single string separated by & to act as parameters in a url
+
+			return $"&EntryID={(EntryID < 1 ? "" : EntryID.ToString())};" 
+				+ $"{(WhtDeductionFK < 1 ? "" : withParents ? "&WhtDeductionFKModel=" + WhtDeductionWhtDeductionFK.ToStringUrlParameters(withParents) + ";" : "&WhtDeductionFK=" + WhtDeductionFK.ToString() + ";")}" 
+				+ $"{(DividendDeclaredBy < 1 ? "" : withParents ? "&DividendDeclaredByModel=" + CorporateDividendDeclaredBy.ToStringUrlParameters(withParents) + ";" : "&DividendDeclaredBy=" + DividendDeclaredBy.ToString() + ";")}" 
+				+ $"{(Shareholding == null ? "&Shareholding;" : "&Shareholding=" + Shareholding.ToString() + ";")}" 
+				+ $"&StartPeriod={StartPeriod.ToString()};" 
+				+ $"&EndPeriod={EndPeriod.ToString()};" 
+				+ $"{(DividendAmount < 1 ? "&DividendAmount=0;" : "&DividendAmount=" + DividendAmount.ToString() + ";")}" 
+				+ $"&DividendPaymentDate={DividendPaymentDate.ToString()};" 
+				+ $"{(Registrar == null ? "" : withParents ? "&RegistrarModel=" + CorporateRegistrar.ToStringUrlParameters(withParents) + ";" : "&Registrar=" + Registrar.ToString() + ";")}" 
+				+ $"{(WhtDeducted < 1 ? "&WhtDeducted=0;" : "&WhtDeducted=" + WhtDeducted.ToString() + ";")}" 
+				+ $"{(CreatedBy == null ? "&CreatedBy;" : "&CreatedBy=" + CreatedBy.ToString() + ";")}" 
+				+ $"{(CreatedOn == null ? "&CreatedOn;" : "&CreatedOn=" + CreatedOn.ToString() + ";")}" 
+				+ $"{(UpdatedBy == null ? "&UpdatedBy;" : "&UpdatedBy=" + UpdatedBy.ToString() + ";")}" 
+				+ $"{(UpdatedOn == null ? "&UpdatedOn;" : "&UpdatedOn=" + UpdatedOn.ToString() + ";")}" 
+				+ $"&IsDeleted={IsDeleted.ToString()};" 
+				+ $"&SysRowVersion={SysRowVersion.ToString()};" 
+				+ $"{(string.IsNullOrEmpty(SysRef) ? "&SysRef;" : "&SysRef=" + SysRef + ";")}" 
+				+ "&SelectSQLList;";
+		}
+
+		public string ToStringUrl()
+		{
+			// this method is used to list only value properties in a single string separated by & to act as parameters in a url
+			return this.ToStringUrlParameters().Replace("&", "").Replace("SelectSQLList", "").Replace(";", "");
+		}
+		#endregion
+
+		#region Parents
+
+		[InverseProperty("WhtOnDividendWhtDeductionFKs")]
+		[ForeignKey("WhtDeductionFK")]
+		public virtual WhtDeduction WhtDeductionWhtDeductionFK
+		{
+			get
+			{
+				if (WhtDeductionFK < 1) { return null; }
+
+				if (_WhtDeductionWhtDeductionFK == null)
+				{
+					_WhtDeductionWhtDeductionFK = SysData.DTO.WhtDeduction_X($@"WhtDeduction_X {WhtDeductionFK}")[0];
+				}
+
+				return _WhtDeductionWhtDeductionFK;
+			}
+		}
+
+		[ForeignKey("DividendDeclaredBy")]
+		[InverseProperty("WhtOnDividendDividendDeclaredBys")]
+		public virtual Corporate CorporateDividendDeclaredBy
+		{
+			get
+			{
+				if (DividendDeclaredBy < 1) { return null; }
+
+				if (_CorporateDividendDeclaredBy == null)
+				{
+					_CorporateDividendDeclaredBy = SysData.DTO.Corporate_X($@"Corporate_X {DividendDeclaredBy}")[0];
+				}
+
+				return _CorporateDividendDeclaredBy;
+			}
+		}
+
+		[ForeignKey("Registrar")]
+		[InverseProperty("WhtOnDividendRegistrars")]
+		public virtual Corporate CorporateRegistrar
+		{
+			get
+			{
+				if (Registrar == null) { return null; }
+
+				if (_CorporateRegistrar == null)
+				{
+					_CorporateRegistrar = SysData.DTO.Corporate_X($@"Corporate_X {Registrar}")[0];
+				}
+
+				return _CorporateRegistrar;
+			}
+		}
+		#endregion
+
+
+		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
+		{
+			return $@"exec {SysDataSP} {Utils.GetSessionValue(Sessions.UserEntryID, "1")}, {Utils.GetSessionValue(Sessions.SessionID, "1")}, 'WhtOnDividend_BrowseSearch {Utils.valNull(search)}, @PageNo={pageNo.ToString(CultureInfo.InvariantCulture)}, @PageSize={pageSize.ToString(CultureInfo.InvariantCulture)}";
+		}
+
+		public static string RowFirst(int id, string search = "")
+		{
+			return $@"exec {SysDataSP} {Utils.GetSessionValue(Sessions.UserEntryID, "1")}, {Utils.GetSessionValue(Sessions.SessionID, "1")}, 'WhtOnDividend_BrowseSearch {Utils.valNull(search)}, @ToFirst={id.ToString(CultureInfo.InvariantCulture)}";
+
+		}
+		public static string RowLast(int id, string search = "")
+		{
+			return $@"exec {SysDataSP} {Utils.GetSessionValue(Sessions.UserEntryID, "1")}, {Utils.GetSessionValue(Sessions.SessionID, "1")}, 'WhtOnDividend_BrowseSearch {Utils.valNull(search)}, @ToLast={id.ToString(CultureInfo.InvariantCulture)}";
+
+		}
+
+		public static string RowPrevious(int id, string search = "")
+		{
+			return $@"exec {SysDataSP} {Utils.GetSessionValue(Sessions.UserEntryID, "1")}, {Utils.GetSessionValue(Sessions.SessionID, "1")}, 'WhtOnDividend_BrowseSearch {Utils.valNull(search)}, @ToPrevious={id.ToString(CultureInfo.InvariantCulture)}";
+
+		}
+		public static string RowNext(int id, string search = "")
+		{
+			return $@"exec {SysDataSP} {Utils.GetSessionValue(Sessions.UserEntryID, "1")}, {Utils.GetSessionValue(Sessions.SessionID, "1")}, 'WhtOnDividend_BrowseSearch {Utils.valNull(search)}, @ToNext={id.ToString(CultureInfo.InvariantCulture)}";
+		}
+
+	}
+}

@@ -1,0 +1,209 @@
+using System;
+using System.ComponentModel.DataAnnotations.Schema;
+using System.Web;
+using System.Web.UI;
+using System.Globalization;
+
+using ErpWeb.Services.MyCode;
+using ErpWeb.Services.Code;
+
+
+namespace ErpWeb.Services.Models
+{
+	[Table("tbWhtRate", Schema = "dbo")]
+	public class WhtRate
+	{
+		public WhtRate()
+		{
+		}
+
+		public int EntryID { get; set; }
+		public int WhtTypeFK { get; set; }
+		public decimal AppliedRate { get; set; }
+		public DateTime StartDate { get; set; }
+		public DateTime? EndDate { get; set; }
+		public int? CreatedBy { get; set; }
+		public DateTime? CreatedOn { get; set; }
+		public int? UpdatedBy { get; set; }
+		public DateTime? UpdatedOn { get; set; }
+		public bool IsDeleted { get; set; }
+		public long SysRowVersion { get; set; }
+		public string SysRef { get; set; }
+		public bool IsCorporate { get; set; }
+
+		private WhtType _WhtTypeWhtTypeFK;
+
+		public string _ModelName
+		{
+			get { return "WhtRate"; }
+		}
+
+		public string _TableName
+		{
+			get { return "tbWhtRate"; }
+		}
+
+		public string _SelectSQL
+		{
+			get { return "sp_EntryWhtRate"; }
+		}
+
+		public override string ToString()
+		{
+			return ToStringUrlParameters().Replace("&", ", ").Replace("=",": ").Replace("/", "");
+		}
+
+		public string ToStringJson(bool withParents = true)
+		{
+			return this.ToStringUrlParameters(withParents).Replace("&", ", ").Replace("=",": ").Replace("true", "True").Replace("false", "False").Replace("\\", "");
+		}
+
+		public string ToStringUrlParameters(bool withParents = false)
+		{
+			return "/"
+			+ (EntryID < 1 ? "" : "EntryID=" + EntryID + "&") 
+			+ (this.WhtTypeFK < 1 ? "" : withParents ? "WhtTypeWhtTypeFK=(" + WhtTypeWhtTypeFK.ToStringUrlParameters(withParents) + ")&" : "WhtTypeFK=" + WhtTypeFK + "&")
+			+ (this.AppliedRate < 1 ? "" : "AppliedRate=" + AppliedRate + "&")
+			+ "StartDate=" +  StartDate + "&"
+			+ (EndDate == null ? "" : "EndDate=" + EndDate + "&")
+			+ (CreatedBy == null ? "" : "CreatedBy=" + CreatedBy + "&")
+			+ (CreatedOn == null ? "" : "CreatedOn=" + CreatedOn + "&")
+			+ (UpdatedBy == null ? "" : "UpdatedBy=" + UpdatedBy + "&")
+			+ (UpdatedOn == null ? "" : "UpdatedOn=" + UpdatedOn + "&")
+			+ "IsDeleted=" + IsDeleted + "&"
+			+ "SysRowVersion=" + SysRowVersion + "&"
+			+ (string.IsNullOrEmpty(SysRef) ? "" : "SysRef=" + SysRef + "&")
+			+ "IsCorporate=" + IsCorporate
+			+ "/";
+		}
+
+		public string ToStringUrl()
+		{
+			return this.ToStringUrlParameters(false).Replace("/","").Replace("IsCorporate=true" ,"").Replace("&", "");
+		}
+
+		
+		
+		[InverseProperty("WhtRateWhtTypeFKs")]
+		[ForeignKey("WhtTypeFK")]
+		public virtual WhtType WhtTypeWhtTypeFK
+		{
+			get
+			{
+				if(this.WhtTypeFK < 1)
+				{
+					return null;
+				}
+				else
+				{
+					_WhtTypeWhtTypeFK = _WhtTypeWhtTypeFK ?? DTO.WhtType_X("EntryID=" + this.WhtTypeFK)[0];
+					return _WhtTypeWhtTypeFK;
+				}
+			}
+		}
+
+		#region sysdata
+		
+		static string spName = "sp_EntryWhtRate";
+
+		public static string SysDataSP
+		{
+			private get { return spName; }
+			set { spName = value; }
+		}
+
+		public static string ALL(string search = "", int pageNo =1, int pageSize = 25)
+		{
+			var q = "EXEC " + SysDataSP + " " +
+				Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", " +
+				Utils.GetSessionValue(Sessions.SessionID, "1") +", " +
+			Utils.valNull(search) +", " +
+			pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " +
+			pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return q;
+		}
+
+		public static string RowFirst(int id, string search = "")
+		{
+			var q = "EXEC " + SysDataSP + " " +
+				Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", " +
+				Utils.GetSessionValue(Sessions.SessionID, "1") +", " +
+			Utils.valNull(search) +", 0, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return q;
+		}
+
+		public static string RowLast(int id, string search = "")
+		{
+			var q = "EXEC " + SysDataSP + " " +
+				Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", " +
+				Utils.GetSessionValue(Sessions.SessionID, "1") +", " +
+			Utils.valNull(search) +", 1, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return q;
+		}
+
+		public static string RowPrevious(int id, string search = "")
+		{
+			var q = "EXEC " + SysDataSP + " " +
+				Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", " +
+				Utils.GetSessionValue(Sessions.SessionID, "1") +", " +
+			Utils.valNull(search) +", 2, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return q;
+		}
+
+		public static string RowNext(int id, string search = "")
+		{
+			var q = "EXEC " + SysDataSP + " " +
+				Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", " +
+				Utils.GetSessionValue(Sessions.SessionID, "1") +", " +
+			Utils.valNull(search) +", 3, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return q;
+		}
+
+		#endregion sysdata
+	}
+
+	public class WhtRate_Search
+	{
+		public int? EntryID_1 { get; set; }
+		public int? WhtTypeFK_1 { get; set; }
+		public decimal? AppliedRate_1 { get; set; }
+		public DateTime? StartDate_1 { get; set; }
+		public DateTime? EndDate_1 { get; set; }
+		public bool? IsCorporate_1 { get; set; }
+		public int? EntryID_2 { get; set; }
+		public int? WhtTypeFK_2 { get; set; }
+		public decimal? AppliedRate_2 { get; set; }
+		public DateTime? StartDate_2 { get; set; }
+		public DateTime? EndDate_2 { get; set; }
+		public bool? IsCorporate_2 { get; set; }
+
+		public WhtRate_Search(){}
+
+		private string spName = "sp_EntryWhtRate";
+
+		public string SysDataSP
+		{
+			private get { return spName; }
+			set { spName = value; }
+		}
+
+		public string Search()
+		{
+			var q = "EXEC " + SysDataSP + " " +
+				Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", " +
+				Utils.GetSessionValue(Sessions.SessionID, "1") +
+			(EntryID_1 != null ? ", " + Utils.valNull(EntryID_1.ToString(), true) : "") +
+			(EntryID_2 == null ? "" : ", " + Utils.valNull(EntryID_2.ToString(), true)) +
+			(WhtTypeFK_1 == null ? "" : ", " + Utils.valNull(WhtTypeFK_1.ToString(), true)) +
+			(WhtTypeFK_2 == null ? "" : ", " + Utils.valNull(WhtTypeFK_2.ToString(), true)) +
+			(AppliedRate_1 == null ? "" : ", " + Utils.valNull(AppliedRate_1.ToString(), true)) +
+			(AppliedRate_2 == null ? "" : ", " + Utils.valNull(AppliedRate_2.ToString(), true)) +
+			(StartDate_1 == null ? "" : ", " + Utils.valNull(Utils.ToDateString(StartDate_1))) +
+			(StartDate_2 == null ? "" : ", " + Utils.valNull(Utils.ToDateString(StartDate_2))) +
+			(EndDate_1 == null ? "" : ", " + Utils.valNull(Utils.ToDateString(EndDate_1))) +
+			(EndDate_2 == null ? "" : ", " + Utils.valNull(Utils.ToDateString(EndDate_2))) +
+			(IsCorporate_1 == null ? "" : ", " + Utils.valNull(IsCorporate_1.ToString(), true));
+			return q;
+		}
+	}
+}

@@ -1,0 +1,144 @@
+using System;
+using System.Linq;
+using System.Data.SqlClient;
+using System.Collections.Generic;
+using System.ComponentModel.DataAnnotations;
+using System.ComponentModel.DataAnnotations.Schema;
+using System.Dynamic;
+using System.Threading.Tasks;
+using Newtonsoft.Json.Linq;
+using ErpWeb.Services.MyCode;
+
+namespace ErpWeb.Services.Models
+{
+    [Table("tbWorkItem", Schema = "dbo")]
+    public partial class WorkItem
+    {
+        public static string SysDataSP { private get; set; } = "sp_Sys_Read_Data";
+        public WorkItem()
+        { }
+
+        public string _ModelName
+        {
+            get { return "WorkItem"; }
+        }
+
+        public string _TableName
+        {
+            get { return "tbWorkItem"; }
+        }
+
+        public string _SelectSQL
+        {
+            get { return "select * from dbo.tbWorkItem"; }
+        }
+
+        public override string ToString()
+        {
+            return ToStringUrlParameters(false)
+                .Replace("&", ", ")
+                .Replace(":{", "&")
+                .Replace("&", "");
+        }
+
+        public string ToStringJson(bool withParents = true)
+        {
+            return ToStringUrlParameters(withParents)
+                .Replace("&", ", ")
+                .Replace(":{", "&")
+                .Replace("=", "': '")
+                .Replace("&, ", "': {'")
+                .Replace(", ", "', '");
+        }
+
+        public string ToStringUrlParameters(bool withParents = false)
+        {
+            return "&"
+                + ((EntryID >= 1) ? "eId1=" + EntryID + "&" : "")
+                + ((string.IsNullOrEmpty(WorkItemName)) ? "" : "WorkItemName=" + WorkItemName + "&")
+
+                + ((ParentFK == null) ? "" 
+                    : (!withParents) ? "ParentFK1:" + ParentFK + "&" 
+                        : "ParentFK:{" + WorkItemParentFK.ToStringUrlParameters(withParents) + "}&")
+
+                + ((BelongsTo == null) ? "" 
+                    : (!withParents) ? "BelongsTo1:" + BelongsTo + "&" 
+                        : "BelongsTo:{" + CustomerBelongsTo.ToStringUrlParameters(withParents) + "}&")
+
+                + ((CreatedBy == null) ? "" : "CreatedBy=" + CreatedBy + "&")
+                + ((CreatedOn == null) ? "" : "CreatedOn=" + CreatedOn + "&")
+                + ((UpdatedBy == null) ? "" : "UpdatedBy=" + UpdatedBy + "&")
+                + ((UpdatedOn == null) ? "" : "UpdatedOn=" + UpdatedOn + "&")
+                + "IsDeleted=" + IsDeleted.ToString() + "&"
+                + "SysRowVersion=" + SysRowVersion + "&"
+                + ((string.IsNullOrEmpty(SysRef)) ? "" : "SysRef=" + SysRef + "&")
+                + "";
+        }
+
+        public string ToStringUrl()
+        {
+            var x = ToStringUrlParameters(false).Replace("&", "");
+            return x;
+        }
+
+        
+        
+        public virtual async Task<ICollection<OnlineJobItem>> OnlineJobItemWorkItemFKs(string sqlFilter="")
+        {
+            return await OnlineJobItem.Get(sqlFilter + " and WorkItemFK = " + this.ID.ToString());
+        }
+        public virtual async Task<ICollection<WorkItem>> WorkItemParentFKs(string sqlFilter="")
+        {
+            return await WorkItem.Get(sqlFilter + " and ParentFK = " + this.ID.ToString());
+        }
+
+        [InverseProperty("WorkItemParentFKs")]
+        [ForeignKey("ParentFK")]
+        public virtual WorkItem WorkItemParentFK
+        {
+            get
+            {
+                if (ParentFK == null) return null;
+                return _WorkItemParentFK ?? (_WorkItemParentFK = DTO.WorkItem_X("eId1=" + ParentFK.ToString())[0]);
+            }
+        }
+        private WorkItem _WorkItemParentFK;
+        [ForeignKey("BelongsTo")]
+        [InverseProperty("WorkItemBelongsTos")]
+        public virtual Customer CustomerBelongsTo
+        {
+            get
+            {
+                if (BelongsTo == null) return null;
+                return _CustomerBelongsTo ?? (_CustomerBelongsTo = DTO.Customer_X("eId1=" + BelongsTo.ToString())[0]);
+            }
+        }
+        private Customer _CustomerBelongsTo;
+        
+        public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
+        {
+            return "$exec " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", " + Utils.GetSessionValue(Sessions.SessionID, "1") + ", '" + Utils.valNull(search) + "', '" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + "', '" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+        }
+        
+        public static string RowFirst(int id, string search = "")
+        {
+            return "$exec " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", " + Utils.GetSessionValue(Sessions.SessionID, "1") + ", '" + Utils.valNull(search) + "', 'first', '" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+        }
+        
+        public static string RowLast(int id, string search = "")
+        {
+            return "$exec " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", " + Utils.GetSessionValue(Sessions.SessionID, "1") + ", '" + Utils.valNull(search) + "', 'last', '" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+        }
+        
+        public static string RowPrevious(int id, string search = "")
+        {
+            return "$exec " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", " + Utils.GetSessionValue(Sessions.SessionID, "1") + ", '" + Utils.valNull(search) + "', 'previous', '" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+        }
+        
+        public static string RowNext(int id, string search = "")
+        {
+            return "$exec " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", " + Utils.GetSessionValue(Sessions.SessionID, "1") + ", '" + Utils.valNull(search) + "', 'next', '" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+        }
+
+    }
+}

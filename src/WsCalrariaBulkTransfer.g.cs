@@ -1,0 +1,238 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel.DataAnnotations.Schema;
+using System.Diagnostics;
+using System.Linq;
+using System.Threading.Tasks;
+using ErpWeb.Services.MyCode;
+
+namespace ErpWeb.Services.Models
+{
+	/// <summary>
+	/// All CALRARIA direct debit requests from IPP
+	/// </summary>
+	[Table("tbWsCalrariaBulkTransfer", Schema = "dbo")]
+	public partial class WsCalrariaBulkTransfer
+	{
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private int _EntryID;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private int _WsCalrariaApiFK;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private string _ScheduleReference;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private string _ScheduleDescription;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private DateTime _EffectiveDate;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private string _DebitAccountNumber;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private string _Username;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private string _Password;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private int _SenderFK;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private string _BulkPaymentDebitType;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private string _MatrixId;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private string _ResponseCode;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private string _ResponseMessage;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private bool _IsSuccessful;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private int? _CreatedBy;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private DateTime? _CreatedOn;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private int? _UpdatedBy;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private DateTime? _UpdatedOn;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private bool _IsDeleted;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private long _SysRowVersion;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private string _SysRef;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private int? _IcePaymentFK;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private DateTime? _DateConfirmed;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private int? _CustomerMandateFK;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private int? _IppFundingAccountFK;
+		private WsCalrariaApi _WsCalrariaApiWsCalrariaApiFK;
+		private CustomerBankAccount _CustomerBankAccountSenderFK;
+		private IcePayment _IcePaymentIcePaymentFK;
+		private CustomerMandate _CustomerMandateCustomerMandateFK;
+		private IppFundingAccount _IppFundingAccountIppFundingAccountFK;
+
+		public WsCalrariaBulkTransfer() {}
+		private static string _SysDataSP = "";
+		public string _ModelName {
+			get {
+				return "WsCalrariaBulkTransfer";
+			}
+		}
+		public string _TableName {
+			get {
+				return "tbWsCalrariaBulkTransfer";
+			}
+		}
+		public string _SelectSQL {
+			get {
+				return "dbo.WsCalrariaBulkTransfer_X";
+			}
+		}
+		public override string ToString() {
+			return ToStringUrlParameters(false).Replace("?", ",").Replace("&", ",").Replace("&", "");
+		}
+
+		/// <summary>
+		/// Same as ToString but with parent tables and in JSON format
+		/// </summary>
+		public string ToStringJson(bool withParents = true) {
+			return ToStringUrlParameters(withParents).Replace("?", ",").Replace("&", ",").Replace("'", @"""").Replace(",", ",\n  ").Replace("{", "{\n  ");
+		}
+
+		public string ToStringUrlParameters(bool withParents = false) {
+			return "?" + 
+				((EntryID >= 1) ? $"EntryID={EntryID}&" : "") +
+				((WsCalrariaApiFK >= 1) ? ( withParents ? ("WsCalrariaApiWsCalrariaApiFK="+WsCalrariaApiWsCalrariaApiFK.ToStringUrlParameters(withParents)+"&") : "WsCalrariaApiFK="+WsCalrariaApiFK+"&") : "") +
+				( string.IsNullOrEmpty(ScheduleReference) ? $"ScheduleReference=&" : $"ScheduleReference={ScheduleReference}&" ) +
+				( string.IsNullOrEmpty(ScheduleDescription) ? $"ScheduleDescription=&" : $"ScheduleDescription={ScheduleDescription}&" ) +
+				$"EffectiveDate={EffectiveDate}&" +
+				( string.IsNullOrEmpty(DebitAccountNumber) ? $"DebitAccountNumber=&" : $"DebitAccountNumber={DebitAccountNumber}&" ) +
+				( string.IsNullOrEmpty(Username) ? $"Username=&" : $"Username={Username}&" ) +
+				( string.IsNullOrEmpty(Password) ? $"Password=&" : $"Password={Password}&" ) +
+				((SenderFK >= 1) ? ( withParents ? ("CustomerBankAccountSenderFK="+CustomerBankAccountSenderFK.ToStringUrlParameters(withParents)+"&") : "SenderFK="+SenderFK+"&") : "") +
+				( string.IsNullOrEmpty(BulkPaymentDebitType) ? $"BulkPaymentDebitType=&" : $"BulkPaymentDebitType={BulkPaymentDebitType}&" ) +
+				( string.IsNullOrEmpty(MatrixId) ? $"MatrixId=&" : $"MatrixId={MatrixId}&" ) +
+				( string.IsNullOrEmpty(ResponseCode) ? $"ResponseCode=&" : $"ResponseCode={ResponseCode}&" ) +
+				( string.IsNullOrEmpty(ResponseMessage) ? $"ResponseMessage=&" : $"ResponseMessage={ResponseMessage}&" ) +
+				$"IsSuccessful={IsSuccessful}&" +
+				( (CreatedBy == null) ? $"CreatedBy=&" : $"CreatedBy={CreatedBy}&" ) +
+				( (CreatedOn == null) ? $"CreatedOn=&" : $"CreatedOn={CreatedOn}&" ) +
+				( (UpdatedBy == null) ? $"UpdatedBy=&" : $"UpdatedBy={UpdatedBy}&" ) +
+				( (UpdatedOn == null) ? $"UpdatedOn=&" : $"UpdatedOn={UpdatedOn}&" ) +
+				$"IsDeleted={IsDeleted}&" +
+				$"SysRowVersion={SysRowVersion}&" +
+				( string.IsNullOrEmpty(SysRef) ? $"SysRef=&" : $"SysRef={SysRef}&" ) +
+				(!IcePaymentFK.HasValue ? "" : withParents ? ("IcePaymentIcePaymentFK="+IcePaymentIcePaymentFK.ToStringUrlParameters(withParents)+"&") : "IcePaymentFK="+IcePaymentFK+"&") +
+				( (DateConfirmed == null) ? $"DateConfirmed=&" : $"DateConfirmed={DateConfirmed}&" ) +
+				(!CustomerMandateFK.HasValue ? "" : withParents ? ("CustomerMandateCustomerMandateFK="+CustomerMandateCustomerMandateFK.ToStringUrlParameters(withParents)+"&") : "CustomerMandateFK="+CustomerMandateFK+"&") +
+				(!IppFundingAccountFK.HasValue ? "" : withParents ? ("IppFundingAccountIppFundingAccountFK="+IppFundingAccountIppFundingAccountFK.ToStringUrlParameters(withParents)+"&") : "IppFundingAccountFK="+IppFundingAccountFK+"&") +
+				"";
+		}
+
+		public string ToStringUrl() {
+			return ToStringUrlParameters(false).Replace("?","").Replace("&","").Replace("=","");
+		}
+
+		[InverseProperty("WsCalrariaBulkTransferWsCalrariaApiFKs")]
+		[ForeignKey("WsCalrariaApiFK")]
+		public virtual WsCalrariaApi WsCalrariaApiWsCalrariaApiFK {
+			get {
+				if(WsCalrariaApiFK >= 1) {
+					if (_WsCalrariaApiWsCalrariaApiFK == null) {
+						_WsCalrariaApiWsCalrariaApiFK = DTO.WsCalrariaApi_X("ID=" + WsCalrariaApiFK)[0];
+					}
+				}
+				else return null;
+				return _WsCalrariaApiWsCalrariaApiFK;
+			}
+		}
+
+		[InverseProperty("WsCalrariaBulkTransferSenderFKs")]
+		[ForeignKey("SenderFK")]
+		public virtual CustomerBankAccount CustomerBankAccountSenderFK {
+			get {
+				if(SenderFK >= 1) {
+					if (_CustomerBankAccountSenderFK == null) {
+						_CustomerBankAccountSenderFK = DTO.CustomerBankAccount_X("ID=" + SenderFK)[0];
+					}
+				}
+				else return null;
+				return _CustomerBankAccountSenderFK;
+			}
+		}
+
+	    [ForeignKey("IcePaymentFK")]
+	    [InverseProperty("WsCalrariaBulkTransferIcePaymentFKs")]
+		public virtual IcePayment IcePaymentIcePaymentFK {
+			get {
+				if(IcePaymentFK.HasValue) {
+					if (_IcePaymentIcePaymentFK == null) {
+						_IcePaymentIcePaymentFK = DTO.IcePayment_X("ID=" + IcePaymentFK)[0];
+					}
+				}
+				else return null;
+				return _IcePaymentIcePaymentFK;
+			}
+		}
+
+	    [ForeignKey("CustomerMandateFK")]
+	    [InverseProperty("WsCalrariaBulkTransferCustomerMandateFKs")]
+		public virtual CustomerMandate CustomerMandateCustomerMandateFK {
+			get {
+				if(CustomerMandateFK.HasValue) {
+					if (_CustomerMandateCustomerMandateFK == null) {
+					_CustomerMandateCustomerMandateFK = DTO.CustomerMandate_X("ID=" + CustomerMandateFK)[0];
+					}
+				}
+				else return null;
+				return _CustomerMandateCustomerMandateFK;
+			}
+		}
+
+	    [ForeignKey("IppFundingAccountFK")]
+	    [InverseProperty("WsCalrariaBulkTransferIppFundingAccountFKs")]
+		public virtual IppFundingAccount IppFundingAccountIppFundingAccountFK {
+			get {
+				if(IppFundingAccountFK.HasValue) {
+					if (_IppFundingAccountIppFundingAccountFK == null) {
+					_IppFundingAccountIppFundingAccountFK = DTO.IppFundingAccount_X("ID=" + IppFundingAccountFK)[0];
+					}
+				}
+				else return null;
+				return _IppFundingAccountIppFundingAccountFK;
+			}
+		}
+
+		/// <summary>
+		/// Get master rows using this Model. Child-Masters = all, otherwise to show parents on pages
+		/// </summary>
+		public virtual async Task<ICollection<CustomerMandateApproval>> CustomerMandateApprovalWsCalrariaBulkTransferFKs(string sqlFilter = "") {
+			var items = DTO.CustomerMandateApproval_X("", "WsCalrariaBulkTransferFK=" + EntryID);
+			return await Task.FromResult(items);
+		}
+
+		/// <summary>
+		/// Get masters using this Model. Child-Masters = all, otherwise to show parents on pages
+		/// </summary>
+		public virtual async Task<ICollection<WsCalrariaBulkTransferTrans>> WsCalrariaBulkTransferTransWsCalrariaBulkTransferFKs(string sqlFilter = "") {
+			var items = DTO.WsCalrariaBulkTransferTrans_X("", "WsCalrariaBulkTransferFK=" + EntryID);
+			return await Task.FromResult(items);
+		}
+
+		public static string SysDataSP { private get { return _SysDataSP;} set { _SysDataSP = value; } }
+		public static string ALL(string search = "", int pageNo=1, int pageSize=25) {
+			return $"EXEC dbo.{SysDataSP}_X @UserEntryID={Utils.GetSessionValue(Sessions.UserEntryID)}, @SessionID={Utils.GetSessionValue(Sessions.SessionID)}, @sqlWhere={Utils.valNull(search)}, @PageNo={pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)}, @PageSize={pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+		}
+		public static string RowFirst(int id, string search = "") {
+			return $"EXEC dbo.{SysDataSP}_X @UserEntryID={Utils.GetSessionValue(Sessions.UserEntryID)}, @SessionID={Utils.GetSessionValue(Sessions.SessionID)}, @sqlWhere={Utils.valNull(search)}, @FirstRecordBeforeThisID={id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+		}
+		public static string RowLast(int id, string search = "") {
+			return $"EXEC dbo.{SysDataSP}_X @UserEntryID={Utils.GetSessionValue(Sessions.UserEntryID)}, @SessionID={Utils.GetSessionValue(Sessions.SessionID)}, @sqlWhere={Utils.valNull(search)}, @LastRecordAfterThisID={id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+		}
+		public static string RowPrevious(int id, string search = "") {
+			return $"EXEC dbo.{SysDataSP}_X @UserEntryID={Utils.GetSessionValue(Sessions.UserEntryID)}, @SessionID={Utils.GetSessionValue(Sessions.SessionID)}, @sqlWhere={Utils.valNull(search)}, @GoToPreviousIDfrom={id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+		}
+		public static string RowNext(int id, string search = "") {
+			return $"EXEC dbo.{SysDataSP}_X @UserEntryID={Utils.GetSessionValue(Sessions.UserEntryID)}, @SessionID={Utils.GetSessionValue(Sessions.SessionID)}, @sqlWhere={Utils.valNull(search)}, @GoToNextIDfrom={id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+		}
+	}
+}

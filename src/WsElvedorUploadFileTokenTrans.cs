@@ -1,0 +1,151 @@
+using ErpWeb.Services.MyCode;
+using static ErpWeb.Services.MyCode.Utils;
+using ErpWeb.Services.MyCode.ProxyClasses;
+using System;
+using System.Collections.Generic;
+using System.ComponentModel.DataAnnotations;
+using System.ComponentModel.DataAnnotations.Schema;
+using System.Threading.Tasks;
+using System.Diagnostics;
+using System.Globalization;
+
+namespace ErpWeb.Services.Models
+{
+    [Table("tbWsElvedorUploadFileTokenTrans", Schema = "dbo")]
+    public partial class WsElvedorUploadFileTokenTrans
+    {
+        public WsElvedorUploadFileTokenTrans() { }
+
+        public string _ModelName { get { return "WsElvedorUploadFileTokenTrans"; } }
+        public string _TableName { get { return "tbWsElvedorUploadFileTokenTrans"; } }
+        public string _SelectSQL { get { return "SELECT\t0 _RowNo, tbWsElvedorUploadFileTokenTrans.* FROM tbWsElvedorUploadFileTokenTrans"; } }
+
+
+        #region " + "NOTE_Members" + @"
+
+
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)] private int _EntryID;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)] private int _WsElvedorUploadFileTokenFK;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)] private decimal _Amount;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)] private DateTime _Paymentdate;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)] private string _Reference;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)] private string _Remarks;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)] private string _Vendorcode;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)] private string _Vendorname;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)] private string _Vendoracctnumber;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)] private string _Vendorbankcode;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)] private string _Hash;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)] private int _VendorFK;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)] private int? _CreatedBy;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)] private DateTime? _CreatedOn;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)] private int? _UpdatedBy;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)] private DateTime? _UpdatedOn;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)] private bool _IsDeleted;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)] private long _SysRowVersion;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)] private string _SysRef;
+
+        WsElvedorUploadFileToken _WsElvedorUploadFileTokenWsElvedorUploadFileTokenFK;
+        CustomerBankAccount _CustomerBankAccountVendorFK;
+        #endregion
+
+        public override string ToString()
+        {
+            return this.ToStringUrlParameters().Replace("window.parent.", "").Replace("Program.aspx?_p=", "").Replace("&", "");
+        }
+        public string ToStringJson(bool withParents = true)
+        {
+            return this.ToStringUrlParameters(withParents).
+                Replace("window.parent.", "").
+                Replace("Program.aspx?_p=", "").
+                Replace("&entryPage=0", "").
+                Replace("&", ",").
+                Replace("=", ":");
+        }
+        public string ToStringUrlParameters(bool withParents = false)
+        {
+            return ""
+                + "&EntryID=" + (EntryID >= 1 ? EntryID.ToString() + "&" : "")
+                + (WsElvedorUploadFileTokenFK < 1 ? "" : withParents ? "" + WsElvedorUploadFileTokenWsElvedorUploadFileTokenFK.ToStringUrlParameters(withParents) + "" : "&WsElvedorUploadFileTokenFK=" + WsElvedorUploadFileTokenFK.ToString() + "&")
+                + (Amount < 1 ? "" : "&Amount=" + Amount.ToString() + "&")
+                + "&Paymentdate=" + Paymentdate.ToString() + "&"
+                + (string.IsNullOrEmpty(Reference) ? "" : "&Reference=" + Reference + "&")
+                + (string.IsNullOrEmpty(Remarks) ? "" : "&Remarks=" + Remarks + "&")
+                + (string.IsNullOrEmpty(Vendorcode) ? "" : "&Vendorcode=" + Vendorcode + "&")
+                + (string.IsNullOrEmpty(Vendorname) ? "" : "&Vendorname=" + Vendorname + "&")
+                + (string.IsNullOrEmpty(Vendoracctnumber) ? "" : "&Vendoracctnumber=" + Vendoracctnumber + "&")
+                + (string.IsNullOrEmpty(Vendorbankcode) ? "" : "&Vendorbankcode=" + Vendorbankcode + "&")
+                + (string.IsNullOrEmpty(Hash) ? "" : "&Hash=" + Hash + "&")
+                + (VendorFK < 1 ? "" : withParents ? "" + CustomerBankAccountVendorFK.ToStringUrlParameters(withParents) + "" : "&VendorFK=" + VendorFK.ToString() + "&")
+                + (CreatedBy == null ? "" : "&CreatedBy=" + CreatedBy.ToString() + "&")
+                + (CreatedOn == null ? "" : "&CreatedOn=" + CreatedOn.ToString() + "&")
+                + (UpdatedBy == null ? "" : "&UpdatedBy=" + UpdatedBy.ToString() + "&")
+                + (UpdatedOn == null ? "" : "&UpdatedOn=" + UpdatedOn.ToString() + "&")
+                + "&IsDeleted=" + IsDeleted.ToString() + "&"
+                + "&" + "SysRowVersion=" + SysRowVersion.ToString() + "&"
+                + (string.IsNullOrEmpty(SysRef) ? "" : "&SysRef=" + SysRef + "&")
+                + "&entryPage=0";
+        }
+        public string ToStringUrl()
+        {
+            return this.ToStringUrlParameters().Replace("&", "").Replace("&entryPage=0", "").Replace("&", "");
+        }
+
+
+        #region "NOTE_Dependants"
+
+
+        public virtual async Task<ICollection<WsElvedorTransactionRequery>> WsElvedorTransactionRequeryWsElvedorUploadFileTokenTransFKs(string sqlFilter = "")
+        {
+            return await DTO.WsElvedorTransactionRequery_X((string.IsNullOrEmpty(sqlFilter) ? "" : sqlFilter + " AND ") + " x.WsElvedorUploadFileTokenTransFK = " + this.EntryID.ToString());
+        }
+
+
+        #endregion NOTE_Dependants
+
+        #region NOTE_ForeignKeys
+
+        [InverseProperty("WsElvedorUploadFileTokenTransWsElvedorUploadFileTokenFKs")]
+        [ForeignKey("WsElvedorUploadFileTokenFK")]
+        public virtual WsElvedorUploadFileToken WsElvedorUploadFileTokenWsElvedorUploadFileTokenFK
+        {
+            get
+            {
+                return WsElvedorUploadFileTokenFK < 1 ? null :
+                    _WsElvedorUploadFileTokenWsElvedorUploadFileTokenFK ?? (_WsElvedorUploadFileTokenWsElvedorUploadFileTokenFK = DTO.WsElvedorUploadFileToken_X("x.EntryID = " + WsElvedorUploadFileTokenFK.ToString())[0]);
+            }
+        }
+
+
+        [InverseProperty("WsElvedorUploadFileTokenTransVendorFKs")]
+        [ForeignKey("VendorFK")]
+        public virtual CustomerBankAccount CustomerBankAccountVendorFK
+        {
+            get
+            {
+                return VendorFK < 1 ? null :
+                    _CustomerBankAccountVendorFK ?? (_CustomerBankAccountVendorFK = DTO.CustomerBankAccount_X("x.EntryID = " + VendorFK.ToString())[0]);
+            }
+        }
+
+        #endregion NOTE_ForeignKeys
+
+        #region NOTE_StaticFunctions
+
+        static string _SysDataSP { get; set; } = "spWsElvedorUploadFileTokenTrans_Get";
+        public static string SysDataSP { 
+            private get { return _SysDataSP; }
+            set { _SysDataSP = value; }
+        }
+        public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) { return "exec " + SysDataSP + " '" + Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + Utils.GetSessionValue(Sessions.SessionID) + "', '" + Utils.valNull(search) + "'"
+                + ", " + pageNo.ToString(CultureInfo.InvariantCulture) + ", " + pageSize.ToString(CultureInfo.InvariantCulture);
+        }
+
+
+        public static string RowFirst(int id, string search = "") { return "exec " + SysDataSP + " '" + Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + Utils.GetSessionValue(Sessions.SessionID) + "', '" + Utils.valNull(search) + "', -1, " + id.ToString(CultureInfo.InvariantCulture); }
+        public static string RowLast(int id, string search = "") { return "exec " + SysDataSP + " '" + Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + Utils.GetSessionValue(Sessions.SessionID) + "', '" + Utils.valNull(search) + "', 1, " + id.ToString(CultureInfo.InvariantCulture); }
+        public static string RowPrevious(int id, string search = "") { return "exec " + SysDataSP + " '" + Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + Utils.GetSessionValue(Sessions.SessionID) + "', '" + Utils.valNull(search) + "', -2, " + id.ToString(CultureInfo.InvariantCulture); }
+        public static string RowNext(int id, string search = "") { return "exec " + SysDataSP + " '" + Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + Utils.GetSessionValue(Sessions.SessionID) + "', '" + Utils.valNull(search) + "', 2, " + id.ToString(CultureInfo.InvariantCulture); }
+
+        #endregion NOTE_StaticFunctions
+    }
+}

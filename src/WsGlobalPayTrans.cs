@@ -1,0 +1,230 @@
+using ErpWeb.Services.MyCode;
+using System;
+using System.ComponentModel.DataAnnotations.Schema;
+
+namespace ErpWeb.Services.Models
+{
+    [Table("tbWsGlobalPayTrans", Schema = "dbo")]
+
+    public partial class WsGlobalPayTrans
+    {
+
+        public WsGlobalPayTrans() { }
+
+        //#########################
+        public static string SysDataSP { private get; set; } = "spToDataSetWsGlobalPayTrans";
+
+        public string _ModelName
+        {
+            get
+            {
+                return "WsGlobalPayTrans";
+            }
+        }
+
+        public string _TableName
+        {
+            get
+            {
+                return "tbWsGlobalPayTrans";
+            }
+        }
+
+        public string _SelectSQL
+        {
+            get
+            {
+                return "SELECT * FROM dbo.tbWsGlobalPayTrans";
+            }
+        }
+
+        //#########################
+        public override string ToString()
+        {
+
+            return ToStringUrlParameters(false).Replace("EntryID=", "EntryId=").Replace("SsProcRef=", "&").Replace("&", "");
+            
+               
+        }
+        //#########################
+        public string ToStringJson(bool withParents = true)
+        {
+            
+
+            return ToStringUrlParameters(withParents)
+                .Replace("EntryID=", "EntryId=")
+                .Replace("SsProcRef=", "&")
+                .Replace(", ", "&")
+                .Replace("', \"", "': \"")
+                .Replace("}", "\"}");
+        
+        }
+
+
+        //#########################
+        public string ToStringUrlParameters(bool withParents = false)
+        {
+
+            return
+"&" +
+(EntryID < 1 ? "" : "EntryID=" + EntryID.ToString() + "&") +
+(WsGlobalPayMerchantFK < 1 ? "" : withParents ? "WsGlobalPayMerchant=" + WsGlobalPayMerchantWsGlobalPayMerchantFK.ToStringUrlParameters(withParents) + "&" : "WsGlobalPayMerchantFK=" + WsGlobalPayMerchantFK.ToString() + "&") +
+(PayingCustomerFK < 1 ? "" : withParents ? "CustomerBankAccount=" + CustomerBankAccountPayingCustomerFK.ToStringUrlParameters(withParents) + "&" : "PayingCustomerFK=" + PayingCustomerFK.ToString() + "&") +
+(string.IsNullOrEmpty(TransRef) ? "" : "TransRef=" + TransRef + "&") +
+(TransAmount < 1M ? "" : "TransAmount=" + TransAmount.ToString() + "&") +
+(CurrencyFK < 1 ? "" : withParents ? "Currency=" + CurrencyCurrencyFK.ToStringUrlParameters(withParents) + "&" : "CurrencyFK=" + CurrencyFK.ToString() + "&") +
+"TransDate=" + TransDate.ToString() + "&" +
+(!PaymentMethodFK.HasValue ? "" : withParents ? "PaymentMethod=" + PaymentMethodPaymentMethodFK.ToStringUrlParameters(withParents) + "&" : "PaymentMethodFK=" + PaymentMethodFK.ToString() + "&") +
+(string.IsNullOrEmpty(PaymentStatus) ? "" : "PaymentStatus=" + PaymentStatus + "&") +
+(!LastStatusCheckDate.HasValue ? "" : "LastStatusCheckDate=" + LastStatusCheckDate.ToString() + "&") +
+(!CreatedBy.HasValue ? "" : "CreatedBy=" + CreatedBy.ToString() + "&") +
+(!CreatedOn.HasValue ? "" : "CreatedOn=" + CreatedOn.ToString() + "&") +
+(!UpdatedBy.HasValue ? "" : "UpdatedBy=" + UpdatedBy.ToString() + "&") +
+(!UpdatedOn.HasValue ? "" : "UpdatedOn=" + UpdatedOn.ToString() + "&") +
+"IsDeleted=" + IsDeleted.ToString() + "&" +
+"SysRowVersion=" + SysRowVersion.ToString() + "&" +
+(string.IsNullOrEmpty(SysRef) ? "" : "SysRef=" + SysRef + "&") +
+(string.IsNullOrEmpty(Narration) ? "" : "Narration=" + Narration + "&") +
+(string.IsNullOrEmpty(PaymentStatusRef) ? "" : "PaymentStatusRef=" + PaymentStatusRef + "&") +
+"";
+
+        }
+
+        //#########################
+        public string ToStringUrl()
+        {
+
+            return ToStringUrlParameters(false)
+                .Replace("&", "")
+                .Replace("", "")
+                .Replace("&", "");
+
+        }
+
+        //#########################
+        [ForeignKey("WsGlobalPayMerchantFK")]
+        [InverseProperty("WsGlobalPayTransWsGlobalPayMerchantFKs")]
+        public virtual WsGlobalPayMerchant WsGlobalPayMerchantWsGlobalPayMerchantFK
+        {
+            get
+            {
+
+                return WsGlobalPayMerchantFK < 1 ? null : _WsGlobalPayMerchantWsGlobalPayMerchantFK ?? (_WsGlobalPayMerchantWsGlobalPayMerchantFK = DTO.WsGlobalPayMerchant_X("EntryId=" + WsGlobalPayMerchantFK.ToString())[0]);
+                
+            }
+        }
+        WsGlobalPayMerchant _WsGlobalPayMerchantWsGlobalPayMerchantFK;
+
+        //#########################
+        [ForeignKey("PayingCustomerFK")]
+        [InverseProperty("WsGlobalPayTransPayingCustomerFKs")]
+        public virtual CustomerBankAccount CustomerBankAccountPayingCustomerFK
+        {
+            get
+            {
+
+                return PayingCustomerFK < 1 ? null : _CustomerBankAccountPayingCustomerFK ?? (_CustomerBankAccountPayingCustomerFK = DTO.CustomerBankAccount_X("EntryId=" + PayingCustomerFK.ToString())[0]);
+                
+            }
+        }
+        CustomerBankAccount _CustomerBankAccountPayingCustomerFK;
+
+        //#########################
+        [ForeignKey("CurrencyFK")]
+        [InverseProperty("WsGlobalPayTransCurrencyFKs")]
+        public virtual Currency CurrencyCurrencyFK
+        {
+            get
+            {
+
+                return CurrencyFK < 1 ? null : _CurrencyCurrencyFK ?? (_CurrencyCurrencyFK = DTO.Currency_X("EntryId=" + CurrencyFK.ToString())[0]);
+                
+            }
+        }
+        Currency _CurrencyCurrencyFK;
+
+        //#########################
+        [ForeignKey("PaymentMethodFK")]
+        [InverseProperty("WsGlobalPayTransPaymentMethodFKs")]
+        public virtual PaymentMethod PaymentMethodPaymentMethodFK
+        {
+            get
+            {
+
+                return !PaymentMethodFK.HasValue ? null : _PaymentMethodPaymentMethodFK ?? (_PaymentMethodPaymentMethodFK = DTO.PaymentMethod_X("EntryId=" + PaymentMethodFK.ToString())[0]);
+                
+            }
+        }
+        PaymentMethod _PaymentMethodPaymentMethodFK;
+
+        //#########################
+        public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
+        {
+
+            return "EXEC [" + SysDataSP + "]" +
+            " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) +
+            ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) +
+            ", @Search = " + Utils.valNull(search) +
+            ", @PageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) +
+            ", @PageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) +
+            "";
+
+        }
+
+        //#########################
+        public static string RowFirst(int id, string search = "")
+        {
+
+            return "EXEC [" + SysDataSP + "]" +
+            " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) +
+            ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) +
+            ", @Search = " + Utils.valNull(search) +
+            ", @RecordId = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) +
+            ", @Action = 'First'" +
+            "";
+
+        }
+
+        //#########################
+        public static string RowLast(int id, string search = "")
+        {
+
+            return "EXEC [" + SysDataSP + "]" +
+            " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) +
+            ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) +
+            ", @Search = " + Utils.valNull(search) +
+            ", @RecordId = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) +
+            ", @Action = 'Last'" +
+            "";
+
+        }
+
+        //#########################
+        public static string RowPrevious(int id, string search = "")
+        {
+
+            return "EXEC [" + SysDataSP + "]" +
+            " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) +
+            ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) +
+            ", @Search = " + Utils.valNull(search) +
+            ", @RecordId = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) +
+            ", @Action = 'Previous'" +
+            "";
+
+        }
+
+        //#########################
+        public static string RowNext(int id, string search = "")
+        {
+
+            return "EXEC [" + SysDataSP + "]" +
+            " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) +
+            ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) +
+            ", @Search = " + Utils.valNull(search) +
+            ", @RecordId = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) +
+            ", @Action = 'Next'" +
+            "";
+
+        }
+    }
+}

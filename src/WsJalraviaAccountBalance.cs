@@ -1,0 +1,161 @@
+using ErpWeb.Services.MyCode;
+using Newtonsoft.Json;
+using System;
+using System.ComponentModel.DataAnnotations;
+using System.ComponentModel.DataAnnotations.Schema;
+
+
+namespace ErpWeb.Services.Models
+{
+	[Table("tbWsJalraviaAccountBalance", Schema = "dbo")]
+	public partial class WsJalraviaAccountBalance
+	{
+		private WsJalraviaApi _wsJalraviaApi;
+		private CustomerBankAccount _customerBankAccount;
+		private CustomerMandate _customerMandate;
+		private IppFundingAccount _ippFundingAccount;
+
+		public WsJalraviaAccountBalance()
+		{
+		}
+
+
+
+		public string _ModelName { get { return "WsJalraviaAccountBalance"; } }
+
+		public string _TableName { get { return "tbWsJalraviaAccountBalance"; } }
+
+		public string _SelectSQL { get { return "SELECT * FROM [dbo].[vwWsJalraviaAccountBalances]"; } }
+
+
+		public override string ToString()
+		{ return ToStringUrlParameters(false).Replace(@"\", @"\\").Replace(@"""", @"\""").Replace("'", ""); }
+
+		public string ToStringJson(bool withParents = true)
+		{ return ToStringUrlParameters(withParents).Replace(@"\", @"\\").Replace(@"""", @"\""").Replace(@"\\""", @"\\\""").Replace(@"/", @"\/").Replace("'", ""); }
+
+
+		public string ToStringUrlParameters(bool withParents = false)
+		{
+			return
+			"{"
+			+ ""
+			+ (EntryID < 1 ? "" : @"""EntryID"":" + EntryID.ToString() + ",")
+			+ (WsJalraviaApiFK < 1 ? "" : withParents ? @"""WsJalraviaApiWsJalraviaApiFK"":" + WsJalraviaApiWsJalraviaApiFK.ToStringUrlParameters(withParents) + "," : @"""WsJalraviaApiFK"":" + WsJalraviaApiFK.ToString() + ",")
+			+ (CustomerBankAccountFK < 1 ? "" : withParents ? @"""CustomerBankAccountCustomerBankAccountFK"":" + CustomerBankAccountCustomerBankAccountFK.ToStringUrlParameters(withParents) + "," : @"""CustomerBankAccountFK"":" + CustomerBankAccountFK.ToString() + ",")
+			+ (string.IsNullOrEmpty(AccountNumber) ? @"""AccountNumber"":null" : @"""AccountNumber"":""" + AccountNumber + @""",")
+			+ @"""RequestDate"":""" + RequestDate.ToString() + @""","
+			+ (string.IsNullOrEmpty(ResponseCode) ? @"""ResponseCode"":null" : @"""ResponseCode"":""" + ResponseCode + @""",")
+			+ (!DrBalance.HasValue ? @"""DrBalance"":null" : @"""DrBalance"":" + DrBalance.ToString() + ",")
+			+ (!CrBalance.HasValue ? @"""CrBalance"":null" : @"""CrBalance"":" + CrBalance.ToString() + ",")
+			+ (string.IsNullOrEmpty(this.Currency) ? @"""Currency"":null" : @"""Currency"":""" + this.Currency + @""",")
+			+ (!DrBookBalance.HasValue ? @"""DrBookBalance"":null" : @"""DrBookBalance"":" + DrBookBalance.ToString() + ",")
+			+ (!CrBookBalance.HasValue ? @"""CrBookBalance"":null" : @"""CrBookBalance"":" + CrBookBalance.ToString() + ",")
+			+ (!DrAvailableBalance.HasValue ? @"""DrAvailableBalance"":null" : @"""DrAvailableBalance"":" + DrAvailableBalance.ToString() + ",")
+			+ (!CrAvailableBalance.HasValue ? @"""CrAvailableBalance"":null" : @"""CrAvailableBalance"":" + CrAvailableBalance.ToString() + ",")
+			+ @"""ResponseDate"":""" + ResponseDate.ToString() + @""","
+			+ (!CreatedBy.HasValue ? @"""CreatedBy"":null" : @"""CreatedBy"":" + CreatedBy.ToString() + ",")
+			+ (!CreatedOn.HasValue ? @"""CreatedOn"":null" : @"""CreatedOn"":" + CreatedOn.ToString() + ",")
+			+ (!UpdatedBy.HasValue ? @"""UpdatedBy"":null" : @"""UpdatedBy"":" + UpdatedBy.ToString() + ",")
+			+ (!UpdatedOn.HasValue ? @"""UpdatedOn"":null" : @"""UpdatedOn"":" + UpdatedOn.ToString() + ",")
+			+ @"""IsDeleted"":""" + IsDeleted.ToString() + @""","
+			+ @"""SysRowVersion"":" + SysRowVersion.ToString() + ","
+			+ (string.IsNullOrEmpty(SysRef) ? @"""SysRef"":null" : @"""SysRef"":""" + SysRef + @""",")
+			+ (!DateConfirmed.HasValue ? @"""DateConfirmed"":null" : @"""DateConfirmed"":""" + DateConfirmed.ToString() + @""",")
+			+ (!CustomerMandateFK.HasValue ? "" : withParents ? @"""CustomerMandateCustomerMandateFK"":" + CustomerMandateCustomerMandateFK.ToStringUrlParameters(withParents) + "," : @"""CustomerMandateFK"":" + CustomerMandateFK.ToString() + ",")
+			+ (!IppFundingAccountFK.HasValue ? "" : withParents ? @"""IppFundingAccountIppFundingAccountFK"":" + IppFundingAccountIppFundingAccountFK.ToStringUrlParameters(withParents) + "," : @"""IppFundingAccountFK"":" + IppFundingAccountFK.ToString() + ",")
+			+ @""""
+			+ "}";
+		}
+
+
+		public string ToStringUrl()
+		{
+			return ToStringUrlParameters(false).Replace(@"{", "").Replace(@"""", "").Replace(@"}", "");
+		}
+
+		[InverseProperty("WsJalraviaAccountBalanceWsJalraviaApiFKs")]
+		[ForeignKey("WsJalraviaApiFK")]
+		public virtual WsJalraviaApi WsJalraviaApiWsJalraviaApiFK
+		{
+			get { return WsJalraviaApiFK < 1 ? null : (_wsJalraviaApi == null) ? (_wsJalraviaApi = DTO.WsJalraviaApi_X("EntryID_=" + WsJalraviaApiFK.ToString())[0]) : _wsJalraviaApi; }
+		}
+
+		[InverseProperty("WsJalraviaAccountBalanceCustomerBankAccountFKs")]
+		[ForeignKey("CustomerBankAccountFK")]
+		public virtual CustomerBankAccount CustomerBankAccountCustomerBankAccountFK
+		{
+			get { return CustomerBankAccountFK < 1 ? null : (_customerBankAccount == null) ? (_customerBankAccount = DTO.CustomerBankAccount_X("EntryID_=" + CustomerBankAccountFK.ToString())[0]) : _customerBankAccount; }
+		}
+
+		[InverseProperty("WsJalraviaAccountBalanceCustomerMandateFKs")]
+		[ForeignKey("CustomerMandateFK")]
+		public virtual CustomerMandate CustomerMandateCustomerMandateFK
+		{
+			get { return !CustomerMandateFK.HasValue ? null : (_customerMandate == null) ? (_customerMandate = DTO.CustomerMandate_X("EntryID_=" + CustomerMandateFK.ToString())[0]) : _customerMandate; }
+		}
+
+		[InverseProperty("WsJalraviaAccountBalanceIppFundingAccountFKs")]
+		[ForeignKey("IppFundingAccountFK")]
+		public virtual IppFundingAccount IppFundingAccountIppFundingAccountFK
+		{
+			get { return !IppFundingAccountFK.HasValue ? null : (_ippFundingAccount == null) ? (_ippFundingAccount = DTO.IppFundingAccount_X("EntryID_=" + IppFundingAccountFK.ToString())[0]) : _ippFundingAccount; }
+		}
+
+
+
+		public static string SysDataSP { private get; set; } = "Sp_SysData";
+
+		private static string SqlText(string value)
+		{
+			return value == null ? null : value.Replace("'", "''");
+		}
+
+		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
+		{
+			return "EXEC " + SysDataSP + @" 'UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + @"',"
+			+ @"'SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+			+ @"-- Filter_RowsSearch=" + SqlText(Utils.valNull(search)) + @"',"
+			+ @"'-- Pages_PageNumber=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + @"',"
+			+ @"'-- Pages_PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+		}
+
+		public static string RowFirst(int id, string search = "")
+		{
+			return "EXEC " + SysDataSP + @" 'UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + @"',"
+			+ @"'SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+			+ @"-- Filter_RowsSearch=" + SqlText(Utils.valNull(search)) + @"',"
+			+ @"-- Filter_EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+		}
+
+		public static string RowLast(int id, string search = "")
+		{
+			return "EXEC " + SysDataSP + @" 'UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + @"',"
+			+ @"'SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+			+ @"-- Filter_RowsSearch=" + SqlText(Utils.valNull(search)) + @"',"
+			+ @"'-- Last=TRUE',"
+			+ @"-- Filter_EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+		}
+
+		public static string RowPrevious(int id, string search = "")
+		{
+			return "EXEC " + SysDataSP + @" 'UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + @"',"
+			+ @"'SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+			+ @"-- Filter_RowsSearch=" + SqlText(Utils.valNull(search)) + @"',"
+			+ @"'-- Previous=TRUE',"
+			+ @"-- Filter_EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+		}
+
+		public static string RowNext(int id, string search = "")
+		{
+			return "EXEC " + SysDataSP + @" 'UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + @"',"
+			+ @"'SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+			+ @"-- Filter_RowsSearch=" + SqlText(Utils.valNull(search)) + @"',"
+			+ @"'-- Next=TRUE',"
+			+ @"-- Filter_EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+		}
+
+
+	}
+
+}

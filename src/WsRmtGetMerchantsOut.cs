@@ -1,0 +1,164 @@
+using ErpWeb.Services.MyCode;
+using System;
+using System.ComponentModel.DataAnnotations;
+using System.ComponentModel.DataAnnotations.Schema;
+using System.Diagnostics;
+using System.Web;
+
+namespace ErpWeb.Services.Models
+{
+  [Table("tbWsRmtGetMerchantsOut", Schema = "dbo")]
+  public partial class WsRmtGetMerchantsOut
+  {
+    // WsRmtGetMerchantsOut: WsRmtGetMerchantsOut
+    [DebuggerBrowsable(DebuggerBrowsableState.Never)] private int _EntryID;
+    [DebuggerBrowsable(DebuggerBrowsableState.Never)] private int _WsRmtGetMerchantsHdrFK;
+    [DebuggerBrowsable(DebuggerBrowsableState.Never)] private string _merchantId;
+    [DebuggerBrowsable(DebuggerBrowsableState.Never)] private string _merchantStatus;
+    [DebuggerBrowsable(DebuggerBrowsableState.Never)] private string _merchantName;
+    [DebuggerBrowsable(DebuggerBrowsableState.Never)] private string _merchantCat;
+    [DebuggerBrowsable(DebuggerBrowsableState.Never)] private DateTime _dateAdded;
+    [DebuggerBrowsable(DebuggerBrowsableState.Never)] private string _responseId;
+    [DebuggerBrowsable(DebuggerBrowsableState.Never)] private string _responseCode;
+    [DebuggerBrowsable(DebuggerBrowsableState.Never)] private string _status;
+    [DebuggerBrowsable(DebuggerBrowsableState.Never)] private string _responseDescription;
+    [DebuggerBrowsable(DebuggerBrowsableState.Never)] private int? _CreatedBy;
+    [DebuggerBrowsable(DebuggerBrowsableState.Never)] private DateTime? _CreatedOn;
+    [DebuggerBrowsable(DebuggerBrowsableState.Never)] private int? _UpdatedBy;
+    [DebuggerBrowsable(DebuggerBrowsableState.Never)] private DateTime? _UpdatedOn;
+    [DebuggerBrowsable(DebuggerBrowsableState.Never)] private bool _IsDeleted;
+    [DebuggerBrowsable(DebuggerBrowsableState.Never)] private long _SysRowVersion;
+    [DebuggerBrowsable(DebuggerBrowsableState.Never)] private string _SysRef;
+    private WsRmtGetMerchantsHdr _WsRmtGetMerchantsHdrWsRmtGetMerchantsHdrFK;
+    /// <summary>
+    /// parametrless constructor 
+    /// </summary>
+    public WsRmtGetMerchantsOut() { }
+    /// <summary>
+    /// _ModelName: WsRmtGetMerchantsOut
+    /// </summary>
+    public string _ModelName { get { return "WsRmtGetMerchantsOut"; } }
+    /// <summary>
+    /// _TableName: tbWsRmtGetMerchantsOut
+    /// </summary>
+    public string _TableName { get { return "tbWsRmtGetMerchantsOut"; } }
+    /// <summary>
+    /// _SelectSQL:
+    /// </summary>
+    public string _SelectSQL { get { return @""; } }
+
+    public override string ToString()
+    {
+      return ToStringUrlParameters().Replace("\"", "'")
+                                    .Replace("&", "~")
+                                    .Replace(": null", "")
+            ;
+    }
+
+    public string ToStringJson(bool withParents = true)
+    {
+      return ToStringUrlParameters(withParents).Replace("\"", "'")
+                                               .Replace("&", "~")
+                                               .Replace(": null", ": ''")
+                                               .Replace("},}}", "}}}")
+                                               .Replace(",}", "}");
+    }
+
+    public string ToStringUrlParameters(bool withParents = false)
+    {
+      return "&" + "EntryID=" + (EntryID >= 1 ? EntryID.ToString() + "&" : "-1&")
+           + (WsRmtGetMerchantsHdrFK < 1 ? ""
+                : withParents ? "\"WsRmtGetMerchantsHdrWsRmtGetMerchantsHdrFK\":{"
+                              + WsRmtGetMerchantsHdrWsRmtGetMerchantsHdrFK.ToStringUrlParameters(withParents) + "}"
+                              : "WsRmtGetMerchantsHdrFK=" + WsRmtGetMerchantsHdrFK.ToString() + "&")
+           + "merchantId=" + (string.IsNullOrEmpty(merchantId) ? "null&" : merchantId + "&")
+           + "merchantStatus=" + (string.IsNullOrEmpty(merchantStatus) ? "null&" : merchantStatus + "&")
+           + "merchantName=" + (string.IsNullOrEmpty(merchantName) ? "null&" : merchantName + "&")
+           + "merchantCat=" + (string.IsNullOrEmpty(merchantCat) ? "null&" : merchantCat + "&")
+           + "dateAdded=" + dateAdded.ToString() + "&"
+           + "responseId=" + (string.IsNullOrEmpty(responseId) ? "null&" : responseId + "&")
+           + "responseCode=" + (string.IsNullOrEmpty(responseCode) ? "null&" : responseCode + "&")
+           + "status=" + (string.IsNullOrEmpty(status) ? "null&" : status + "&")
+           + "responseDescription=" + (string.IsNullOrEmpty(responseDescription) ? "null&" : responseDescription + "&")
+           + "CreatedBy=" + (!CreatedBy.HasValue ? "null&" : CreatedBy.ToString() + "&")
+           + "CreatedOn=" + (!CreatedOn.HasValue ? "null&" : CreatedOn.ToString() + "&")
+           + "UpdatedBy=" + (!UpdatedBy.HasValue ? "null&" : UpdatedBy.ToString() + "&")
+           + "UpdatedOn=" + (!UpdatedOn.HasValue ? "null&" : UpdatedOn.ToString() + "&")
+           + "IsDeleted=" + IsDeleted.ToString() + "&"
+           + "SysRowVersion=" + SysRowVersion.ToString() + "&"
+           + "SysRef=" + (string.IsNullOrEmpty(SysRef) ? "''" : SysRef + "&")
+           + "";
+    }
+
+    public string ToStringUrl()
+    {
+      return ToStringUrlParameters().Replace("&", "").Replace("~", "").Replace("null", "");
+    }
+
+    // foreign keys expansion: 
+    [ForeignKey("WsRmtGetMerchantsHdrFK")]
+    [InverseProperty("WsRmtGetMerchantsOutWsRmtGetMerchantsHdrFKs")]
+    public virtual WsRmtGetMerchantsHdr WsRmtGetMerchantsHdrWsRmtGetMerchantsHdrFK
+    { get {
+        return _WsRmtGetMerchantsHdrFK < 1 ? null
+            : _WsRmtGetMerchantsHdrWsRmtGetMerchantsHdrFK ??
+              (_WsRmtGetMerchantsHdrWsRmtGetMerchantsHdrFK = DTO.WsRmtGetMerchantsHdr_X("&EntryID=" + _WsRmtGetMerchantsHdrFK.ToString())[0]);
+      }
+    }
+
+    //extra: Queries for sys.sp_WsRmtGetMerchantsOut_ALL
+    private static string _SysDataSP = "sys.sp_WsRmtGetMerchantsOut_ALL";
+    public static string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
+
+    public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
+    {
+      return "exec " + SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1")
+                       + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "-1")
+                       + ",@Search=" + Utils.valNull(search)
+                       + ",@Flag=" + "-1"
+                       + ",@PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)
+                       + ",@PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)
+                       ;
+    }
+    public static string RowFirst(int id, string search = "")
+    {
+      return "exec " + SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1")
+                       + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "-1")
+                       + ",@Search=" + Utils.valNull(search)
+                       + ",@Flag=" + "1"
+                       + ",@PageNo=" + ""
+                       + ",@PageSize=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
+                       ;
+    }
+    public static string RowLast(int id, string search = "")
+    {
+      return "exec " + SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1")
+                       + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "-1")
+                       + ",@Search=" + Utils.valNull(search)
+                       + ",@Flag=" + "2"
+                       + ",@PageNo=" + ""
+                       + ",@PageSize=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
+                       ;
+    }
+    public static string RowPrevious(int id, string search = "")
+    {
+      return "exec " + SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1")
+                       + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "-1")
+                       + ",@Search=" + Utils.valNull(search)
+                       + ",@Flag=" + "4"
+                       + ",@PageNo=" + ""
+                       + ",@PageSize=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
+                       ;
+    }
+    public static string RowNext(int id, string search = "")
+    {
+      return "exec " + SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1")
+                       + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "-1")
+                       + ",@Search=" + Utils.valNull(search)
+                       + ",@Flag=" + "3"
+                       + ",@PageNo=" + ""
+                       + ",@PageSize=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
+                       ;
+    }
+  }
+}

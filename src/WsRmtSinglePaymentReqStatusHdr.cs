@@ -1,0 +1,166 @@
+using System;
+using System.Collections.Generic;
+using ErpWeb.Services.MyCode;
+using System.Threading.Tasks;
+using System.Diagnostics;
+using System.ComponentModel.DataAnnotations;
+using System.ComponentModel.DataAnnotations.Schema;
+using Newtonsoft.Json;
+
+namespace ErpWeb.Services.Models
+{
+    [Table("tbWsRmtSinglePaymentReqStatusHdr", Schema="dbo")] 
+    public partial class WsRmtSinglePaymentReqStatusHdr
+    {
+        public WsRmtSinglePaymentReqStatusHdr() 
+        {
+        }
+
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private int _EntryID;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private int _WsRmtGatewayFunctionsFK;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private string _REQUEST_ID;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private string _MERCHANT_ID;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private string _REQUEST_TS;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private string _REQUEST_HASH;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private string _SenderName;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private string _SenderId;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private int _SenderFK;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private int? _CreatedBy;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private DateTime? _CreatedOn;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private int? _UpdatedBy;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private DateTime? _UpdatedOn;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private bool _IsDeleted;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private long _SysRowVersion;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private string _SysRef;
+
+        private WsRmtGatewayFunctions _WsRmtSinglePaymentReqStatusHdr_WsRmtGatewayFunctionsFK;
+        private CustomerBankAccount _WsRmtSinglePaymentReqStatusHdr_SenderFK;
+
+        public string _ModelName => "WsRmtSinglePaymentReqStatusHdr";
+        public string _TableName => "tbWsRmtSinglePaymentReqStatusHdr";
+        public string _SelectSQL =>"dbo.spWsRmtSinglePaymentReqStatusHdr_Select";
+       
+        public override string ToString() {
+            return ToStringUrlParameters().Replace("&", "\",\"").Replace("=", "\":\"").Replace("?", "");
+        }
+
+        public string ToStringJson(bool withParents=true) {
+            return ToStringUrlParameters(withParents).Replace("&", "\",\"").Replace("=", "\":\"").Replace("?", "").Replace("{", "[{").Replace("}", "}]").Replace("\"SysRef\":\"\",", "");
+        }
+        
+        public string ToStringUrlParameters(bool withParents = false){
+            return "?" + (EntryID >= 1 ? "EntryID=" + EntryID.ToString() + "&" : "") + 
+                     (WsRmtGatewayFunctionsFK < 1 ? "" : 
+                          (withParents 
+                          ? "WsRmtGatewayFunctions=" + WsRmtGatewayFunctionsWsRmtGatewayFunctionsFK.ToStringUrlParameters(withParents) + "&" 
+                          : "WsRmtGatewayFunctionsFK=" + WsRmtGatewayFunctionsFK.ToString() + "&")) + 
+                     (string.IsNullOrEmpty(REQUEST_ID) ? "" : "REQUEST_ID=" + REQUEST_ID + "&") + 
+                     (string.IsNullOrEmpty(MERCHANT_ID) ? "" : "MERCHANT_ID=" + MERCHANT_ID + "&") + 
+                     (string.IsNullOrEmpty(REQUEST_TS) ? "" : "REQUEST_TS=" + REQUEST_TS + "&") + 
+                     (string.IsNullOrEmpty(REQUEST_HASH) ? "" : "REQUEST_HASH=" + REQUEST_HASH + "&") + 
+                     (string.IsNullOrEmpty(SenderName) ? "" : "SenderName=" + SenderName + "&") + 
+                     (string.IsNullOrEmpty(SenderId) ? "" : "SenderId=" + SenderId + "&") + 
+                     (SenderFK < 1 ? "" : 
+                          (withParents 
+                          ? "CustomerBankAccount_SenderFK=" + CustomerBankAccountSenderFK.ToStringUrlParameters(withParents) + "&" 
+                          : "SenderFK=" + SenderFK.ToString() + "&")) + 
+                     (CreatedBy == null ? "" : "CreatedBy=" + CreatedBy.ToString() + "&") + 
+                     (CreatedOn == null ? "" : "CreatedOn=" + CreatedOn.ToString() + "&") + 
+                     (UpdatedBy == null ? "" : "UpdatedBy=" + UpdatedBy.ToString() + "&") + 
+                     (UpdatedOn == null ? "" : "UpdatedOn=" + UpdatedOn.ToString() + "&") + 
+                     "IsDeleted=" + IsDeleted.ToString() + "&" + 
+                     "SysRowVersion=" + SysRowVersion.ToString() + "&" + 
+                     (string.IsNullOrEmpty(SysRef) ? "" : "SysRef=" + SysRef + "&") + ")";
+        }
+        
+        public string ToStringUrl(){
+            return ToStringUrlParameters()
+                .Replace("?", "")
+                .Replace(")", "")
+                .Replace("&", "");
+        }
+        
+        public virtual async Task<ICollection<WsRmtSinglePaymentReqStatusIn>> WsRmtSinglePaymentReqStatusInWsRmtSinglePaymentReqStatusHdrFKs(string sqlFilter="") 
+        { 
+            return await DTO.WsRmtSinglePaymentReqStatusIn_XWithFK("WsRmtSinglePaymentReqStatusHdr", EntryID.ToString(), sqlFilter);
+        }
+        
+        public virtual async Task<ICollection<WsRmtSinglePaymentReqStatusOut>> WsRmtSinglePaymentReqStatusOutWsRmtSinglePaymentReqStatusHdrFKs(string sqlFilter="") 
+        { 
+            return await DTO.WsRmtSinglePaymentReqStatusOut_XWithFK("WsRmtSinglePaymentReqStatusHdr", EntryID.ToString(), sqlFilter);
+        }
+        
+        [InverseProperty("WsRmtSinglePaymentReqStatusHdrWsRmtGatewayFunctionsFKs")]
+        [ForeignKey("WsRmtGatewayFunctionsFK")]
+        public virtual WsRmtGatewayFunctions WsRmtGatewayFunctionsWsRmtGatewayFunctionsFK
+        {
+            get
+            {
+                return WsRmtGatewayFunctionsFK < 1
+                    ? null
+ 	                : _WsRmtSinglePaymentReqStatusHdr_WsRmtGatewayFunctionsFK ?? (_WsRmtSinglePaymentReqStatusHdr_WsRmtGatewayFunctionsFK = DTO.WsRmtGatewayFunctions_X("cboWsRmtGatewayFunctions_EntryID_" + WsRmtGatewayFunctionsFK.ToString())[0]);
+            }
+        }
+        
+        [ForeignKey("SenderFK")]
+        [InverseProperty("WsRmtSinglePaymentReqStatusHdrSenderFKs")]
+        public virtual CustomerBankAccount CustomerBankAccountSenderFK
+        {
+            get
+            {
+                return SenderFK < 1
+                    ? null
+ 	                : _WsRmtSinglePaymentReqStatusHdr_SenderFK ?? (_WsRmtSinglePaymentReqStatusHdr_SenderFK = DTO.CustomerBankAccount_X("cboCustomerBankAccount_EntryID_" + SenderFK.ToString())[0]);
+            }
+        }
+
+
+		private static string _SysDataSP = "dbo.spWsRmtSinglePaymentReqStatusHdr_Select";
+		public static string SysDataSP
+		{
+			private get { return _SysDataSP; }
+			set { _SysDataSP = value; }
+		}
+
+		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
+		{
+			return "EXEC " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.GetSessionValue(Sessions.SessionID) + ", '" + Utils.valNull(search) + "', " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+		}
+
+		public static string RowFirst(int id, string search = "")
+		{
+			return "EXEC " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.GetSessionValue(Sessions.SessionID) + ", '" + Utils.valNull(search) + "', 0, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+		}
+
+		public static string RowLast(int id, string search = "")
+		{
+			return "EXEC " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.GetSessionValue(Sessions.SessionID) + ", '" + Utils.valNull(search) + "', 0, -" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+		}
+
+		public static string RowPrevious(int id, string search = "")
+		{
+			return "EXEC " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.GetSessionValue(Sessions.SessionID) + ", '" + Utils.valNull(search) + "', 0, -" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+		}
+
+		public static string RowNext(int id, string search = "")
+		{
+			return "EXEC " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.GetSessionValue(Sessions.SessionID) + ", '" + Utils.valNull(search) + "', 0, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+		}		
+	}
+}

@@ -1,0 +1,161 @@
+using System;
+using System.ComponentModel.DataAnnotations.Schema;
+using System.Globalization;
+using ErpWeb.Services.MyCode;
+using System.Data.SqlClient;
+using Newtonsoft.Json;
+namespace ErpWeb.Services.Models
+{
+    [Table("tbWsSynenexUploadDocumentIn", Schema = "dbo")]
+    public partial class WsSynenexUploadDocumentIn
+    {
+        private WsSynenexUploadDocumentHdr _WsSynenexUploadDocumentHdrWsSynenexUploadDocumentHdrFK;
+        private CustomerBankAccount _CustomerBankAccountVendorFK;
+        public WsSynenexUploadDocumentIn()
+        {
+        }
+        #region 
+
+        private static string _SysDataSP = "";
+        public static string SysDataSP {
+            private get { return _SysDataSP; }
+            set { _SysDataSP = value; }
+        }
+
+        #endregion
+
+        /// <summary>
+        /// Name of Class
+        /// </summary>
+        public string _ModelName
+        {
+            get {
+                return "WsSynenexUploadDocumentIn";
+            }
+        }
+        public string _TableName
+        {
+            get {
+                return "tbWsSynenexUploadDocumentIn";
+            }
+        }
+
+        #region 
+        public string _SelectSQL {
+            get
+            {
+                string _sql = "SELECT  [EntryID]  ,[WsSynenexUploadDocumentHdrFK]  ,[DocNumber]  ,[URL]  ,[Description]  ,[Narration]  ,[VendorName]  ,[InvoiceDate]  ,[AmountPayable]  ,[Status]  ,[ErrorReason]  ,[TransactionId]  ,[VendorFK]  ,[CreatedBy]  ,[CreatedOn]  ,[UpdatedBy]  ,[UpdatedOn]  ,[IsDeleted]  ,[SysRowVersion]  ,[SysRef]  FROM  [dbo].[tbWsSynenexUploadDocumentIn]";
+                return _sql;
+            }
+        }
+        #endregion
+
+        public override string ToString()
+        {
+            return ToStringUrlParameters().Replace("{", "").Replace("}", "").Replace(";", "");
+        }
+
+        public string ToStringJson(bool withParents = true)
+        {
+	        return ToStringUrlParameters(withParents).Replace("{", "").Replace("}", "").Replace(";", "").Replace("=", ":").Replace("\"", "\\\"");
+        }
+
+        public string ToStringUrlParameters(bool withParents = false)
+        {
+	        return "{" +
+                (EntryID < 1 ? "" : "EntryID=" + EntryID.ToString() +";") +
+                (WsSynenexUploadDocumentHdrFK < 1 ? "" : (withParents? "WsSynenexUploadDocumentHdrWsSynenexUploadDocumentHdrFK=" + WsSynenexUploadDocumentHdrWsSynenexUploadDocumentHdrFK.ToStringUrlParameters(withParents) + ";" : "WsSynenexUploadDocumentHdrFK=" + WsSynenexUploadDocumentHdrFK.ToString() +";")) + 
+                (string.IsNullOrEmpty(DocumentNumber) ? "" : "DocNumber=" + DocumentNumber +";") +
+                (string.IsNullOrEmpty(URL) ? "" : "URL=" + URL +";") +
+                (string.IsNullOrEmpty(Description) ? "" : "Description=" + Description +";") +
+                (string.IsNullOrEmpty(Narration) ? "" : "Narration=" + Narration +";") +
+                (string.IsNullOrEmpty(VendorName) ? "" : "VendorName=" + VendorName +";") +
+                (!InvoiceDate.HasValue ? "" : "InvoiceDate=" + InvoiceDate.ToString() +";") +
+                (AmountPayable < 1 ? "" : "AmountPayable=" + AmountPayable.ToString() +";") +
+                (string.IsNullOrEmpty(Status) ? "" : "Status=" + Status +";") +
+                (string.IsNullOrEmpty(ErrorReason) ? "" : "ErrorReason=" + ErrorReason +";") +
+                (string.IsNullOrEmpty(TransactionId) ? "" : "TransactionId=" + TransactionId +";") +
+                (VendorFK < 1 ? "" : (withParents? "CustomerBankAccountVendorFK=" + CustomerBankAccountVendorFK.ToStringUrlParameters(withParents) + ";" : "VendorFK=" + VendorFK.ToString() +";")) + 
+                (!CreatedBy.HasValue ? "" : "CreatedBy=" + CreatedBy.ToString() +";") +
+                (!CreatedOn.HasValue ? "" : "CreatedOn=" + CreatedOn.ToString() +";") +
+                (!UpdatedBy.HasValue ? "" : "UpdatedBy=" + UpdatedBy.ToString() +";") +
+                (!UpdatedOn.HasValue ? "" : "UpdatedOn=" + UpdatedOn.ToString() +";") +
+                "IsDeleted=" + IsDeleted.ToString() +";" +
+                "SysRowVersion=" + SysRowVersion.ToString() +";" +
+                (string.IsNullOrEmpty(SysRef) ? "" : "SysRef=" + SysRef +";") +
+
+                "}";
+        }
+
+        public string ToStringUrl()
+        {
+	        return ToStringUrlParameters().Replace("{", "").Replace("}", "").Replace(";", "");
+        }
+
+        #region 
+
+        /// <summary>
+        /// Object associated to WsSynenexUploadDocumentHdrFK
+        /// </summary>
+        [ForeignKey("WsSynenexUploadDocumentHdrFK")]
+        [InverseProperty("WsSynenexUploadDocumentInWsSynenexUploadDocumentHdrFKs")]
+        public virtual WsSynenexUploadDocumentHdr WsSynenexUploadDocumentHdrWsSynenexUploadDocumentHdrFK {
+            get {
+                if (WsSynenexUploadDocumentHdrFK < 1) {
+                    return null;
+                } else if (_WsSynenexUploadDocumentHdrWsSynenexUploadDocumentHdrFK == null) {
+                    _WsSynenexUploadDocumentHdrWsSynenexUploadDocumentHdrFK = DTO.WsSynenexUploadDocumentHdr_X("EntryID=" + WsSynenexUploadDocumentHdrFK.ToString())[0];
+                }
+                return _WsSynenexUploadDocumentHdrWsSynenexUploadDocumentHdrFK;
+            }
+        }
+
+        /// <summary>
+        /// Object associated to VendorFK
+        /// </summary>
+        [ForeignKey("VendorFK")]
+        [InverseProperty("WsSynenexUploadDocumentInVendorFKs")]
+        public virtual CustomerBankAccount CustomerBankAccountVendorFK {
+            get {
+                if (VendorFK < 1) {
+                    return null;
+                } else if (_CustomerBankAccountVendorFK == null) {
+                    _CustomerBankAccountVendorFK = DTO.CustomerBankAccount_X("EntryID=" + VendorFK.ToString())[0];
+                }
+                return _CustomerBankAccountVendorFK;
+            }
+        }
+
+        #endregion
+
+        #region DTO Manager
+
+        public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
+        {
+            return "EXEC " +SysDataSP + "WsSynenexUploadDocumentIn_ALL " + Utils.GetSessionValue(Sessions.UserEntryID,"NULL") + ",'" + Utils.GetSessionValue(Sessions.SessionID,"NULL") + "','" + Utils.valNull(search) + "'," 
+                + pageNo.ToString(CultureInfo.InvariantCulture) + "," + pageSize.ToString(CultureInfo.InvariantCulture);
+        }
+
+        public static string RowFirst(int id, string search = "")
+        {
+            return "EXEC " +SysDataSP + "WsSynenexUploadDocumentIn_X " + Utils.GetSessionValue(Sessions.UserEntryID,"NULL") + ",'" + Utils.GetSessionValue(Sessions.SessionID,"NULL") + "','" + Utils.valNull(search) + "'," + id.ToString(CultureInfo.InvariantCulture);
+        }
+
+        public static string RowLast(int id, string search = "")
+        {
+            return "EXEC " +SysDataSP + "WsSynenexUploadDocumentIn_X " + Utils.GetSessionValue(Sessions.UserEntryID,"NULL") + ",'" + Utils.GetSessionValue(Sessions.SessionID,"NULL") + "','" + Utils.valNull(search) + "'," + id.ToString(CultureInfo.InvariantCulture);
+        }
+
+        public static string RowPrevious(int id, string search = "")
+        {
+            return "EXEC " +SysDataSP + "WsSynenexUploadDocumentIn_X " + Utils.GetSessionValue(Sessions.UserEntryID,"NULL") + ",'" + Utils.GetSessionValue(Sessions.SessionID,"NULL") + "','" + Utils.valNull(search) + "'," + id.ToString(CultureInfo.InvariantCulture);
+        }
+
+        public static string RowNext(int id, string search = "")
+        {
+            return "EXEC " +SysDataSP + "WsSynenexUploadDocumentIn_X " + Utils.GetSessionValue(Sessions.UserEntryID,"NULL") + ",'" + Utils.GetSessionValue(Sessions.SessionID,"NULL") + "','" + Utils.valNull(search) + "'," + id.ToString(CultureInfo.InvariantCulture);
+        }
+
+        #endregion
+    }
+}

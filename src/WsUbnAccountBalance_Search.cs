@@ -1,0 +1,170 @@
+using ErpWeb.Services.MyCode;
+using System;
+using System.Web;
+namespace ErpWeb.Services.Models
+
+{
+    public class WsUbnAccountBalance_Search {
+        public string SysDataSP{ private get; set;} = "exec sp_11003684 0,0,0,0,0";
+        public int? EntryID_1{ get; set;}
+        public int? EntryID_2{ get; set;}
+        public int? WsUbnAuthorizationTokenFK_1{ get; set;}
+        public int? WsUbnAuthorizationTokenFK_2{ get; set;}
+        public int? CustomerBankAccountFK_1{ get; set;}
+        public int? CustomerBankAccountFK_2{ get; set;}
+        public DateTime? RequestDate_1{ get; set;}
+        public DateTime? RequestDate_2{ get; set;}
+        public DateTime? ResponseDate_1{ get; set;}
+        public DateTime? ResponseDate_2{ get; set;}
+        public string AccountCurrency_1{ get; set;}
+
+        public string AccountName_1{ get; set;}
+
+        public string AccountNo_1{ get; set;}
+
+        public string AccountProduct_1{ get; set;}
+
+        public string AccountStatus_1{ get; set;}
+
+        public decimal? AmountHold_1{ get; set;}
+
+        public decimal? AmountHold_2{ get; set;}
+
+        public decimal? AvailableBalanceToWithdraw_1{ get; set;}
+
+        public decimal? AvailableBalanceToWithdraw_2{ get; set;}
+
+        public decimal? DrClearedBalance_1{ get; set;}
+
+        public decimal? DrClearedBalance_2{ get; set;}
+
+        public decimal? CrClearedBalance_1{ get; set;}
+
+        public decimal? CrClearedBalance_2{ get; set;}
+
+        public string dAUE_1{ get; set;}
+
+        public bool? FlagStaff_1{ get; set;}
+
+        public bool? FlgEmployeeAccount_1{ get; set;}
+
+        public bool? HasCot_1{ get; set;}
+
+        public bool? HasImage_1{ get; set;}
+
+        public decimal? Lodgements_1{ get; set;}
+
+        public decimal? Lodgements_2{ get; set;}
+
+        public decimal? NetBalance_1{ get; set;}
+
+        public decimal? NetBalance_2{ get; set;}
+
+        public int? NoOfLodgements_1{ get; set;}
+
+        public int? NoOfLodgements_2{ get; set;}
+
+        public int? NoOfWithdrawals_1{ get; set;}
+
+        public int? NoOfWithdrawals_2{ get; set;}
+
+        public decimal? OdLimit_1{ get; set;}
+
+        public decimal? OdLimit_2{ get; set;}
+
+        public decimal? TotalBalance_1{ get; set;}
+
+        public decimal? TotalBalance_2{ get; set;}
+
+        public decimal? UnclearedBalance_1{ get; set;}
+
+        public decimal? UnclearedBalance_2{ get; set;}
+
+        public decimal? Withdrawals_1{ get; set;}
+
+        public decimal? Withdrawals_2{ get; set;}
+
+        public string ResponseCode_1{ get; set;}
+
+        public string ErrorMessage_1{ get; set;}
+
+        public decimal? DrClosingBalance_1{ get; set;}
+
+        public decimal? DrClosingBalance_2{ get; set;}
+
+        public decimal? CrClosingBalance_1{ get; set;}
+
+        public decimal? CrClosingBalance_2{ get; set;}
+
+        public decimal? DrOpeningBalance_1{ get; set;}
+
+        public decimal? DrOpeningBalance_2{ get; set;}
+
+        public decimal? CrOpeningBalance_1{ get; set;}
+
+        public decimal? CrOpeningBalance_2{ get; set;}
+
+        public string Search()
+        {
+            return SysDataSP
+                + " " + Utils.GetSessionValue(Sessions.UserEntryID) 
+                + ", " + Utils.GetSessionValue(Sessions.SessionID) 
+                + "" + (EntryID_1 == null? "" : ", " + Utils.valNull(EntryID_1.ToString(), true))
+                + "" + (EntryID_2 == null? "" : ", " + Utils.valNull(EntryID_2.ToString(), true))
+                + "" + (WsUbnAuthorizationTokenFK_1 == null? "" : ", " + Utils.valNull(WsUbnAuthorizationTokenFK_1.ToString(), true))
+                + "" + (WsUbnAuthorizationTokenFK_2 == null? "" : ", " + Utils.valNull(WsUbnAuthorizationTokenFK_2.ToString(), true))
+                + "" + (CustomerBankAccountFK_1 == null? "" : ", " + Utils.valNull(CustomerBankAccountFK_1.ToString(), true))
+                + "" + (CustomerBankAccountFK_2 == null? "" : ", " + Utils.valNull(CustomerBankAccountFK_2.ToString(), true))
+                + "" + (RequestDate_1 == null? "" : ", " + Utils.valNull(Utils.ToDateString(RequestDate_1)))
+                + "" + (RequestDate_2 == null? "" : ", " + Utils.valNull(Utils.ToDateString(RequestDate_2)))
+                + "" + (ResponseDate_1 == null? "" : ", " + Utils.valNull(Utils.ToDateString(ResponseDate_1)))
+                + "" + (ResponseDate_2 == null? "" : ", " + Utils.valNull(Utils.ToDateString(ResponseDate_2)))
+                + "" + (AccountCurrency_1 == null? "" : ", " + Utils.valNull(AccountCurrency_1))
+                + "" + (AccountName_1 == null? "" : ", " + Utils.valNull(AccountName_1))
+                + "" + (AccountNo_1 == null? "" : ", " + Utils.valNull(AccountNo_1))
+                + "" + (AccountProduct_1 == null? "" : ", " + Utils.valNull(AccountProduct_1))
+                + "" + (AccountStatus_1 == null? "" : ", " + Utils.valNull(AccountStatus_1))
+                + "" + (AmountHold_1 == null? "" : ", " + Utils.valNull(AmountHold_1.ToString(), true))
+                + "" + (AmountHold_2 == null? "" : ", " + Utils.valNull(AmountHold_2.ToString(), true))
+                + "" + (AvailableBalanceToWithdraw_1 == null? "" : ", " + Utils.valNull(AvailableBalanceToWithdraw_1.ToString(), true))
+                + "" + (AvailableBalanceToWithdraw_2 == null? "" : ", " + Utils.valNull(AvailableBalanceToWithdraw_2.ToString(), true))
+                + "" + (DrClearedBalance_1 == null? "" : ", " + Utils.valNull(DrClearedBalance_1.ToString(), true))
+                + "" + (DrClearedBalance_2 == null? "" : ", " + Utils.valNull(DrClearedBalance_2.ToString(), true))
+                + "" + (CrClearedBalance_1 == null? "" : ", " + Utils.valNull(CrClearedBalance_1.ToString(), true))
+                + "" + (CrClearedBalance_2 == null? "" : ", " + Utils.valNull(CrClearedBalance_2.ToString(), true))
+                + "" + (dAUE_1 == null? "" : ", " + Utils.valNull(dAUE_1))
+                + "" + (FlagStaff_1 == null? "" : ", " + Utils.valNull(FlagStaff_1.ToString(), true))
+                + "" + (FlgEmployeeAccount_1 == null? "" : ", " + Utils.valNull(FlgEmployeeAccount_1.ToString(), true))
+                + "" + (HasCot_1 == null? "" : ", " + Utils.valNull(HasCot_1.ToString(), true))
+                + "" + (HasImage_1 == null? "" : ", " + Utils.valNull(HasImage_1.ToString(), true))
+                + "" + (Lodgements_1 == null? "" : ", " + Utils.valNull(Lodgements_1.ToString(), true))
+                + "" + (Lodgements_2 == null? "" : ", " + Utils.valNull(Lodgements_2.ToString(), true))
+                + "" + (NetBalance_1 == null? "" : ", " + Utils.valNull(NetBalance_1.ToString(), true))
+                + "" + (NetBalance_2 == null? "" : ", " + Utils.valNull(NetBalance_2.ToString(), true))
+                + "" + (NoOfLodgements_1 == null? "" : ", " + Utils.valNull(NoOfLodgements_1.ToString(), true))
+                + "" + (NoOfLodgements_2 == null? "" : ", " + Utils.valNull(NoOfLodgements_2.ToString(), true))
+                + "" + (NoOfWithdrawals_1 == null? "" : ", " + Utils.valNull(NoOfWithdrawals_1.ToString(), true))
+                + "" + (NoOfWithdrawals_2 == null? "" : ", " + Utils.valNull(NoOfWithdrawals_2.ToString(), true))
+                + "" + (OdLimit_1 == null? "" : ", " + Utils.valNull(OdLimit_1.ToString(), true))
+                + "" + (OdLimit_2 == null? "" : ", " + Utils.valNull(OdLimit_2.ToString(), true))
+                + "" + (TotalBalance_1 == null? "" : ", " + Utils.valNull(TotalBalance_1.ToString(), true))
+                + "" + (TotalBalance_2 == null? "" : ", " + Utils.valNull(TotalBalance_2.ToString(), true))
+                + "" + (UnclearedBalance_1 == null? "" : ", " + Utils.valNull(UnclearedBalance_1.ToString(), true))
+                + "" + (UnclearedBalance_2 == null? "" : ", " + Utils.valNull(UnclearedBalance_2.ToString(), true))
+                + "" + (Withdrawals_1 == null? "" : ", " + Utils.valNull(Withdrawals_1.ToString(), true))
+                + "" + (Withdrawals_2 == null? "" : ", " + Utils.valNull(Withdrawals_2.ToString(), true))
+                + "" + (ResponseCode_1 == null? "" : ", " + Utils.valNull(ResponseCode_1))
+                + "" + (ErrorMessage_1 == null? "" : ", " + Utils.valNull(ErrorMessage_1))
+                + "" + (DrClosingBalance_1 == null? "" : ", " + Utils.valNull(DrClosingBalance_1.ToString(), true))
+                + "" + (DrClosingBalance_2 == null? "" : ", " + Utils.valNull(DrClosingBalance_2.ToString(), true))
+                + "" + (CrClosingBalance_1 == null? "" : ", " + Utils.valNull(CrClosingBalance_1.ToString(), true))
+                + "" + (CrClosingBalance_2 == null? "" : ", " + Utils.valNull(CrClosingBalance_2.ToString(), true))
+                + "" + (DrOpeningBalance_1 == null? "" : ", " + Utils.valNull(DrOpeningBalance_1.ToString(), true))
+                + "" + (DrOpeningBalance_2 == null? "" : ", " + Utils.valNull(DrOpeningBalance_2.ToString(), true))
+                + "" + (CrOpeningBalance_1 == null? "" : ", " + Utils.valNull(CrOpeningBalance_1.ToString(), true))
+                + "" + (CrOpeningBalance_2 == null? "" : ", " + Utils.valNull(CrOpeningBalance_2.ToString(), true))
+                
+                ;
+        }
+    }
+}

@@ -1,0 +1,290 @@
+using System;
+using System.ComponentModel.DataAnnotations.Schema;
+using System.ComponentModel.DataAnnotations;
+using System.Diagnostics;
+using ErpWeb.Services.MyCode;
+using ErpWeb.Services.Models;
+using static ErpWeb.Services.MyCode.Utils;
+using System.Globalization;
+
+namespace  ErpWeb.Services.Models {
+    [Table("tbWsUnityAccountBalance", Schema = "dbo")]
+    public partial class WsUnityAccountBalance    {
+	
+        #region  Properties of {WsUnityAccountBalance.cs}
+        
+
+		
+		[DebuggerBrowsable( DebuggerBrowsableState.Never)]
+		private int _EntryID;
+		
+		
+		[DebuggerBrowsable( DebuggerBrowsableState.Never)]
+		private int _WsUnityApiFK;
+		
+		
+		[DebuggerBrowsable( DebuggerBrowsableState.Never)]
+		private int _CustomerBankAccountFK;
+		
+		
+		[DebuggerBrowsable( DebuggerBrowsableState.Never)]
+		private string _AccountNumber;
+		
+		
+		[DebuggerBrowsable( DebuggerBrowsableState.Never)]
+		private DateTime _RequestDate;
+		
+		
+		[DebuggerBrowsable( DebuggerBrowsableState.Never)]
+		private string _ResponseCode;
+		
+		
+		[DebuggerBrowsable( DebuggerBrowsableState.Never)]
+		private decimal? _DrBalance;
+		
+		
+		[DebuggerBrowsable( DebuggerBrowsableState.Never)]
+		private string _Currency;
+		
+		
+		[DebuggerBrowsable( DebuggerBrowsableState.Never)]
+		private decimal? _DrBookBalance;
+		
+		
+		[DebuggerBrowsable( DebuggerBrowsableState.Never)]
+		private DateTime _ResponseDate;
+		
+		
+		[DebuggerBrowsable( DebuggerBrowsableState.Never)]
+		private int? _CreatedBy;
+		
+		
+		[DebuggerBrowsable( DebuggerBrowsableState.Never)]
+		private DateTime? _CreatedOn;
+		
+		
+		[DebuggerBrowsable( DebuggerBrowsableState.Never)]
+		private int? _UpdatedBy;
+		
+		
+		[DebuggerBrowsable( DebuggerBrowsableState.Never)]
+		private DateTime? _UpdatedOn;
+		
+		
+		[DebuggerBrowsable( DebuggerBrowsableState.Never)]
+		private bool _IsDeleted;
+		
+		
+		[DebuggerBrowsable( DebuggerBrowsableState.Never)]
+		private long _SysRowVersion;
+		
+		
+		[DebuggerBrowsable( DebuggerBrowsableState.Never)]
+		private string _SysRef;
+		
+		
+		[DebuggerBrowsable( DebuggerBrowsableState.Never)]
+		private decimal? _CrBalance;
+		
+		
+		[DebuggerBrowsable( DebuggerBrowsableState.Never)]
+		private decimal? _CrBookBalance;
+		
+		
+		[DebuggerBrowsable( DebuggerBrowsableState.Never)]
+		private decimal? _DrAvailableBalance;
+		
+		
+		[DebuggerBrowsable( DebuggerBrowsableState.Never)]
+		private decimal? _CrAvailableBalance;
+    #endregion
+
+        public  WsUnityAccountBalance() {}
+		static string _SysDataSP = "Sys_Data";
+		public string _ModelName {
+get { return "WsUnityAccountBalance" ;}
+		}
+		public string _TableName {
+get { return "tbWsUnityAccountBalance";}
+		}
+		public string _SelectSQL {
+get { return "SELECT *, {BeforeUpdate: AC_Click|AddOns/mdlGlWsUnityAccountBalance.|TO__FLD|tbWsUnityAccountBalance/WsUnityAccountBalance}";}
+		}
+		public override string ToString() {
+			return ToStringUrlParameters().Replace("=true", "=1").Replace("=false", "=0").Replace("&", "");
+		}
+		public string ToStringJson(bool withParents = true) {
+			return ToStringUrlParameters(withParents).Replace("=true", "=1").Replace("=false", "=0").Replace("&", ", ").Replace("=", ": ").Replace("?", "{`");
+		}
+		public string ToStringUrlParameters(bool withParents = false) {
+			return "?EntryID" + (EntryID < 1 ? "" : "="+ EntryID.ToString()) + "&" +
+( WsUnityApiFK < 1 ? "" : withParents ? "WsUnityApiFK=" + WsUnityApiWsUnityApiFK.ToStringUrlParameters(withParents) +"&" : 
+"WsUnityApiFK="+ WsUnityApiFK.ToString() + "&") +
+( CustomerBankAccountFK < 1 ? "" : withParents ? "CustomerBankAccountFK=" + CustomerBankAccountCustomerBankAccountFK.ToStringUrlParameters(withParents) +"&" : 
+"CustomerBankAccountFK="+ CustomerBankAccountFK.ToString() + "&") +
+ (string.IsNullOrEmpty(AccountNumber) ? "" : "AccountNumber="+ AccountNumber + "&") +
+ "RequestDate="+ RequestDate.ToString() + "&" +
+ (string.IsNullOrEmpty(ResponseCode) ? "" : "ResponseCode="+ ResponseCode + "&") +
+ (!DrBalance.HasValue ? "" : "DrBalance="+ DrBalance.ToString() + "&") +
+ (string.IsNullOrEmpty(Currency) ? "" : "Currency="+ Currency + "&") +
+ (!DrBookBalance.HasValue ? "" : "DrBookBalance="+ DrBookBalance.ToString() + "&") +
+ "ResponseDate="+ ResponseDate.ToString() + "&" +
+ (!CreatedBy.HasValue ? "" : "CreatedBy="+ CreatedBy.ToString() + "&") +
+ (!CreatedOn.HasValue ? "" : "CreatedOn="+ CreatedOn.ToString() + "&") +
+ (!UpdatedBy.HasValue ? "" : "UpdatedBy="+ UpdatedBy.ToString() + "&") +
+ (!UpdatedOn.HasValue ? "" : "UpdatedOn="+ UpdatedOn.ToString() + "&") +
+"IsDeleted="+ IsDeleted.ToString() + "&" +
+"SysRowVersion="+ SysRowVersion.ToString() + "&" +
+ (string.IsNullOrEmpty(SysRef) ? "" : "SysRef="+ SysRef + "&") +
+ (!CrBalance.HasValue ? "" : "CrBalance="+ CrBalance.ToString() + "&") +
+ (!CrBookBalance.HasValue ? "" : "CrBookBalance="+ CrBookBalance.ToString() + "&") +
+ (!DrAvailableBalance.HasValue ? "" : "DrAvailableBalance="+ DrAvailableBalance.ToString() + "&") +
+ (!CrAvailableBalance.HasValue ? "" : "CrAvailableBalance="+ CrAvailableBalance.ToString() + "&") +
+"?";
+		}
+		public string ToStringUrl() {
+			return ToStringUrlParameters().Replace("?EntryID", "").Replace("?", "").Replace("&", "");
+		}
+
+		
+		[ForeignKey("WsUnityApiFK")]
+		[InverseProperty("WsUnityAccountBalanceWsUnityApiFKs")]
+		public virtual WsUnityApi WsUnityApiWsUnityApiFK { get { 
+			if (WsUnityApiFK >= 1) {
+				return _WsUnityApiWsUnityApiFK ?? (_WsUnityApiWsUnityApiFK = DTO.WsUnityApi_X("EntryID=" + WsUnityApiFK.ToString())[0]); 
+			} else return null; 
+		} }
+		
+		WsUnityApi _WsUnityApiWsUnityApiFK;
+		
+		
+		[ForeignKey("CustomerBankAccountFK")]
+		[InverseProperty("WsUnityAccountBalanceCustomerBankAccountFKs")]
+		public virtual CustomerBankAccount CustomerBankAccountCustomerBankAccountFK { get { 
+			if (CustomerBankAccountFK >= 1) {
+				return _CustomerBankAccountCustomerBankAccountFK ?? (_CustomerBankAccountCustomerBankAccountFK = DTO.CustomerBankAccount_X("EntryID=" + CustomerBankAccountFK.ToString())[0]); 
+			} else return null; 
+		} }
+		
+		CustomerBankAccount _CustomerBankAccountCustomerBankAccountFK;
+		
+		
+		public static string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
+
+		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) {
+			return "Exec " + SysDataSP + ".WsUnityAccountBalance_All @EntryID= " + GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID=" + GetSessionValue(Sessions.SessionID, "0") + ", @Search=" + valNull(search) + ", @pageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + ", @pageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
+ 		}
+		public static string RowFirst(int id, string search = "") {
+			return "Exec " + SysDataSP + ".WsUnityAccountBalance_All @EntryID= " + GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID=" + GetSessionValue(Sessions.SessionID, "0") + ", @Search=" + valNull(search) + ", @id=" + id.ToString(CultureInfo.InvariantCulture) ;
+		}
+		public static string RowLast(int id, string search = "") {
+			return "Exec " + SysDataSP + ".WsUnityAccountBalance_All @EntryID= " + GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID=" + GetSessionValue(Sessions.SessionID, "0") + ", @Search=" + valNull(search) + ", @rowLast=" + id.ToString(CultureInfo.InvariantCulture) ;
+		}
+		public static string RowPrevious(int id, string search = "") {
+			return "Exec " + SysDataSP + ".WsUnityAccountBalance_All @EntryID= " + GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID=" + GetSessionValue(Sessions.SessionID, "0") + ", @Search=" + valNull(search) + ", @rowPrevious=" + id.ToString(CultureInfo.InvariantCulture) ;
+		}
+		public static string RowNext(int id, string search = "") {
+			return "Exec " + SysDataSP + ".WsUnityAccountBalance_All @EntryID= " + GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID=" + GetSessionValue(Sessions.SessionID, "0") + ", @Search=" + valNull(search) + ", @rowNext=" + id.ToString(CultureInfo.InvariantCulture) ;
+		}
+	}
+	
+	public partial class WsUnityAccountBalance_Search {
+
+
+        #region  Properties of {WsUnityAccountBalance_Search.cs}
+
+        
+		[DebuggerBrowsable( DebuggerBrowsableState.Never)]
+		private int? _EntryID_1;
+		[DebuggerBrowsable( DebuggerBrowsableState.Never)]
+		private int? _EntryID_2;
+		
+		
+		[DebuggerBrowsable( DebuggerBrowsableState.Never)]
+		private int? _WsUnityApiFK_1;
+		[DebuggerBrowsable( DebuggerBrowsableState.Never)]
+		private int? _WsUnityApiFK_2;
+		
+		
+		[DebuggerBrowsable( DebuggerBrowsableState.Never)]
+		private int? _CustomerBankAccountFK_1;
+		[DebuggerBrowsable( DebuggerBrowsableState.Never)]
+		private int? _CustomerBankAccountFK_2;
+		
+		
+		[DebuggerBrowsable( DebuggerBrowsableState.Never)]
+		private string _AccountNumber_1;
+		[DebuggerBrowsable( DebuggerBrowsableState.Never)]
+		private string _AccountNumber_2;
+		
+		
+		[DebuggerBrowsable( DebuggerBrowsableState.Never)]
+		private DateTime? _RequestDate_1;
+		[DebuggerBrowsable( DebuggerBrowsableState.Never)]
+		private DateTime? _RequestDate_2;
+		
+		
+		[DebuggerBrowsable( DebuggerBrowsableState.Never)]
+		private string _ResponseCode_1;
+		[DebuggerBrowsable( DebuggerBrowsableState.Never)]
+		private string _ResponseCode_2;
+		
+		
+		[DebuggerBrowsable( DebuggerBrowsableState.Never)]
+		private decimal? _DrBalance_1;
+		[DebuggerBrowsable( DebuggerBrowsableState.Never)]
+		private decimal? _DrBalance_2;
+		
+		
+		[DebuggerBrowsable( DebuggerBrowsableState.Never)]
+		private string _Currency_1;
+		[DebuggerBrowsable( DebuggerBrowsableState.Never)]
+		private string _Currency_2;
+		
+		
+		[DebuggerBrowsable( DebuggerBrowsableState.Never)]
+		private decimal? _DrBookBalance_1;
+		[DebuggerBrowsable( DebuggerBrowsableState.Never)]
+		private decimal? _DrBookBalance_2;
+		
+		
+		[DebuggerBrowsable( DebuggerBrowsableState.Never)]
+		private DateTime? _ResponseDate_1;
+		[DebuggerBrowsable( DebuggerBrowsableState.Never)]
+		private DateTime? _ResponseDate_2;
+		
+		
+		[DebuggerBrowsable( DebuggerBrowsableState.Never)]
+		private decimal? _CrBalance_1;
+		[DebuggerBrowsable( DebuggerBrowsableState.Never)]
+		private decimal? _CrBalance_2;
+		
+		
+		[DebuggerBrowsable( DebuggerBrowsableState.Never)]
+		private decimal? _CrBookBalance_1;
+		[DebuggerBrowsable( DebuggerBrowsableState.Never)]
+		private decimal? _CrBookBalance_2;
+		
+		
+		[DebuggerBrowsable( DebuggerBrowsableState.Never)]
+		private decimal? _DrAvailableBalance_1;
+		[DebuggerBrowsable( DebuggerBrowsableState.Never)]
+		private decimal? _DrAvailableBalance_2;
+		
+		
+		[DebuggerBrowsable( DebuggerBrowsableState.Never)]
+		private decimal? _CrAvailableBalance_1;
+		[DebuggerBrowsable( DebuggerBrowsableState.Never)]
+		private decimal? _CrAvailableBalance_2;
+    #endregion
+
+		private string _SysDataSP = "Sys_Data";
+
+		public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
+
+
+		public string Search() {
+			return "Exec " + SysDataSP + ".WsUnityAccountBalance_Search @EntryID= " + GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID=" + GetSessionValue(Sessions.SessionID, "0") +(!EntryID_1.HasValue ? "": ", @EntryID_1=" + valNull(EntryID_1.ToString(), true)) +(!EntryID_2.HasValue ? "": ", @EntryID_2=" + valNull(EntryID_2.ToString(), true)) +(!WsUnityApiFK_1.HasValue ? "": ", @WsUnityApiFK_1=" + valNull(WsUnityApiFK_1.ToString(), true)) +(!WsUnityApiFK_2.HasValue ? "": ", @WsUnityApiFK_2=" + valNull(WsUnityApiFK_2.ToString(), true)) +(!CustomerBankAccountFK_1.HasValue ? "": ", @CustomerBankAccountFK_1=" + valNull(CustomerBankAccountFK_1.ToString(), true)) +(!CustomerBankAccountFK_2.HasValue ? "": ", @CustomerBankAccountFK_2=" + valNull(CustomerBankAccountFK_2.ToString(), true)) +(AccountNumber_1==null ? "": ", @AccountNumber_1=" + valNull(AccountNumber_1)) +(!RequestDate_1.HasValue ? "": ", @RequestDate_1=" + valNull(Utils.ToDateString(RequestDate_1))) +(!RequestDate_2.HasValue ? "": ", @RequestDate_2=" + valNull(Utils.ToDateString(RequestDate_2))) +(ResponseCode_1==null ? "": ", @ResponseCode_1=" + valNull(ResponseCode_1)) +(!DrBalance_1.HasValue ? "": ", @DrBalance_1=" + valNull(DrBalance_1.ToString(), true)) +(!DrBalance_2.HasValue ? "": ", @DrBalance_2=" + valNull(DrBalance_2.ToString(), true)) +(Currency_1==null ? "": ", @Currency_1=" + valNull(Currency_1)) +(!DrBookBalance_1.HasValue ? "": ", @DrBookBalance_1=" + valNull(DrBookBalance_1.ToString(), true)) +(!DrBookBalance_2.HasValue ? "": ", @DrBookBalance_2=" + valNull(DrBookBalance_2.ToString(), true)) +(!ResponseDate_1.HasValue ? "": ", @ResponseDate_1=" + valNull(Utils.ToDateString(ResponseDate_1))) +(!ResponseDate_2.HasValue ? "": ", @ResponseDate_2=" + valNull(Utils.ToDateString(ResponseDate_2))) +(!CrBalance_1.HasValue ? "": ", @CrBalance_1=" + valNull(CrBalance_1.ToString(), true)) +(!CrBalance_2.HasValue ? "": ", @CrBalance_2=" + valNull(CrBalance_2.ToString(), true)) +(!CrBookBalance_1.HasValue ? "": ", @CrBookBalance_1=" + valNull(CrBookBalance_1.ToString(), true)) +(!CrBookBalance_2.HasValue ? "": ", @CrBookBalance_2=" + valNull(CrBookBalance_2.ToString(), true)) +(!DrAvailableBalance_1.HasValue ? "": ", @DrAvailableBalance_1=" + valNull(DrAvailableBalance_1.ToString(), true)) +(!DrAvailableBalance_2.HasValue ? "": ", @DrAvailableBalance_2=" + valNull(DrAvailableBalance_2.ToString(), true)) +(!CrAvailableBalance_1.HasValue ? "": ", @CrAvailableBalance_1=" + valNull(CrAvailableBalance_1.ToString(), true)) +(!CrAvailableBalance_2.HasValue ? "": ", @CrAvailableBalance_2=" + valNull(CrAvailableBalance_2.ToString(), true));
+		}
+	}
+} // NameSpace

@@ -1,0 +1,42 @@
+using Microsoft.Win32;
+using System;
+using System.Collections.Generic;
+using System.Data.SqlClient;
+using System.Globalization;
+using System.Text.RegularExpressions;
+using System.Threading.Tasks;
+using System.Web;
+using ErpWeb.Services.MyCode;
+using ErpWeb.Services.Models;
+using static ErpWeb.Services.MyCode.Utils;
+using static ErpWeb.Services.Models.CRUD;
+using ErpWeb.Services;
+using Newtonsoft.Json;
+
+namespace ErpWeb.Services.Models
+{
+    public partial class CRUD
+    {
+        public static async Task<List<Course>> Page(string filter, int page, int itemsPerPage)
+        {
+            var x = DTO.Course(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.Course.ALL(filter, page, itemsPerPage)));
+            return x;
+        }
+
+        public static async Task<List<Course>> Page(string filter, string orderBy, int orderIndex, int page, int itemsPerPage)
+        {
+            if (!Regex.IsMatch(orderBy ?? "", @"^[A-Za-z0-9_\.\[\] ,]*$"))
+                throw new ArgumentException("Invalid sort column.", nameof(orderBy));
+
+            var x = DTO.Course(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.Course.ALL(filter, page, itemsPerPage) + " ORDER BY " + orderBy + ", " + orderIndex.ToString(CultureInfo.InvariantCulture)));
+            return x;
+        }
+
+        public static async Task<List<Course>> Page(string filter, int page, int itemsPerPage, string condition)
+        {
+            var x = DTO.Course(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.Course.ALL(filter, page, itemsPerPage) + condition));
+            return x;
+        }
+
+    }
+}

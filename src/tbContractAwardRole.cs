@@ -1,0 +1,172 @@
+ using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.Linq;
+using ErpWeb.Services.MyCode;
+using System.Diagnostics;
+using System.ComponentModel.DataAnnotations.Schema;
+using System.Data.SqlClient;
+
+namespace ErpWeb.Services.Models   
+{
+    [Table("tbContractAwardRole", Schema = "dbo")]
+    public partial class ContractAwardRole
+    {
+        #region Inner Variables
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private int entryID;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private string contractAwardRoleName;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private int? createdBy;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private DateTime? createdOn;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private int? updatedBy;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private DateTime? updatedOn;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private bool isDeleted;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private long sysRowVersion;
+        #endregion
+        private static string _sysDataSP = "sp_ContractAwardRole_RW";
+
+        #region Constructors
+
+        public ContractAwardRole()   { }
+
+        #endregion Constructors
+
+        #region Custom Properties
+
+        public string _ModelName { get => "ContractAwardRole"; }
+
+        public string _TableName { get => "tbContractAwardRole"; }
+
+        
+        public string _SelectSQL { get => "select * from tbContractAwardRole " ; }
+
+        #endregion Custom Properties
+
+        //Public methods
+
+        #region ToString Methods
+
+        public override string ToString()
+        {
+
+            return ToStringUrlParameters().Replace("entryID=", "id=").Replace("contractAwardRoleName=", "name=").Replace("&", "");
+
+        }
+
+        public string ToStringJson(bool withParents = true)
+        {
+
+            return ToStringUrlParameters(withParents).Replace("entryID=", "id=").Replace("contractAwardRoleName=", "name=").Replace("&", "&;").Replace("=", ":").Replace("isDeleted:", "isDeleted:null,");
+
+        }
+
+        public string ToStringUrlParameters(bool withParents = false)
+        {
+
+            return "?" + (this.EntryID < 1 ? "" : "entryID=" + this.EntryID.ToString() +"&") + (string.IsNullOrEmpty(this.ContractAwardRoleName) ? "" :   "contractAwardRoleName=" + this.ContractAwardRoleName +"&") + (!this.CreatedBy.HasValue ? "" :   "createdBy=" + this.CreatedBy.ToString() +"&") + (!this.CreatedOn.HasValue ? "" :   "createdOn=" + this.CreatedOn.ToString() +"&") + (!this.UpdatedBy.HasValue ? "" :   "updatedBy=" + this.UpdatedBy.ToString() +"&") + (!this.UpdatedOn.HasValue ? "" :   "updatedOn=" + this.UpdatedOn.ToString() +"&") + "isDeleted=" + this.IsDeleted.ToString() + "&" + "sysRowVersion=" + this.SysRowVersion.ToString() + "";
+
+        }
+
+        public string ToStringUrl()
+        {
+
+            return ToStringUrlParameters().Replace("?", "").Replace("&;", "; ").Replace("&", "");
+
+        }
+        #endregion ToString Methods
+
+        #region Navigation Methods
+
+        public virtual async System.Threading.Tasks.Task<ICollection<ContractAwardee>> ContractAwardeeContractAwardRoleFKs(string sqlFilter = "")
+                    {
+
+                            var _db = new ErpWeb.Data.dbEduERPEntities(DBConnections.CreateEntityConnectionString());
+                            List<ContractAwardee> _result = await _db.ContractAwardee.SqlQuery(ContractAwardee.SysDataSP + ".[DataAction_Read] " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + Utils.GetSessionValue(Sessions.SessionID, "0") + ",  @sqlFilter , " + EntryID.ToString(), new SqlParameter("@sqlFilter", sqlFilter)).ToListAsync();
+                            _db.Database.Connection.Close();
+                            return _result;
+
+                    }
+        #endregion Navigation Methods
+
+        #region Static Methods
+
+        public static string SysDataSP { private get => _sysDataSP; set => _sysDataSP = value; }
+
+        public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
+        {
+
+            return "EXEC dbo." + SysDataSP + " [DataAction_ReadAll], " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + Utils.GetSessionValue(Sessions.SessionID, "0") + "  , " + Utils.valNull(search) + ", " + pageNo.ToString(CultureInfo.InvariantCulture) + ", " + pageSize.ToString(CultureInfo.InvariantCulture);
+
+        }
+
+        public static string RowFirst(int id, string search = "") { return "EXEC dbo." + SysDataSP + " [DataAction_RowFirst], " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + Utils.GetSessionValue(Sessions.SessionID, "0") + "  , " + Utils.valNull(search) + ", " + id.ToString(CultureInfo.InvariantCulture); }
+
+        public static string RowLast(int id, string search = "") { return "EXEC dbo." + SysDataSP + " [DataAction_RowLast], " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + Utils.GetSessionValue(Sessions.SessionID, "0") + "  , " + Utils.valNull(search) + ", " + id.ToString(CultureInfo.InvariantCulture); }
+
+        public static string RowPrevious(int id, string search = "") { return "EXEC dbo." + SysDataSP + " [DataAction_RowPrevious], " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + Utils.GetSessionValue(Sessions.SessionID, "0") + "  , " + Utils.valNull(search) + ", " + id.ToString(CultureInfo.InvariantCulture); }
+
+        public static string RowNext(int id, string search = "") { return "EXEC dbo." + SysDataSP + " [DataAction_RowNext], " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + Utils.GetSessionValue(Sessions.SessionID, "0") + "  , " + Utils.valNull(search) + ", " + id.ToString(CultureInfo.InvariantCulture); }
+
+        #endregion Static Methods
+
+
+
+    }
+
+    
+
+    public partial class ContractAwardRole_Search
+    {
+        #region Inner Variables
+
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private int? entryID_1;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private string contractAwardRoleName_1;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private int? entryID_2;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private string createdOn_1;
+
+        #endregion
+
+        private string _sysDataSP = "sp_ContractAwardRole_RW";
+
+
+        #region Constructor
+
+        public ContractAwardRole_Search() { }
+
+        #endregion Constructor
+
+
+        #region Custom Properties
+
+
+        public string SysDataSP { private get => _sysDataSP; set => _sysDataSP = value; }
+
+        #endregion Custom Properties
+
+        #region Search Methods
+
+
+        public string Search() {
+
+            return "EXEC dbo." + SysDataSP + " [DataAction_Search], " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + Utils.GetSessionValue(Sessions.SessionID, "0") + (this.EntryID_1 == null ? "" : ", default " + Utils.valNull(this.EntryID_1.ToString(),true)) + (this.EntryID_2 == null ? "" : ", default " + Utils.valNull(this.EntryID_2.ToString(),true)) + (this.ContractAwardRoleName_1 == null ? "" : ", default " + Utils.valNull(this.ContractAwardRoleName_1,false)) + "";
+
+        }
+
+
+        #endregion Search Methods
+
+
+
+    }
+}

@@ -1,0 +1,133 @@
+using System;
+using System.ComponentModel.DataAnnotations.Schema;
+
+namespace ErpWeb.Services.Models
+{
+	#region xValidation
+
+	[System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Maintainability", "CA1506:AvoidExcessiveClassCoupling", Justification = "Admin Generated Code.")]
+	[Table("tbxValidation", Schema="dbo")]
+	public partial class XValidation
+	{
+		static string exParam = "EntryID,TableName,ChkSQL,ErrorMsg,IsDelete,IsInsert,IsUpdate,CreatedBy,CreatedOn,UpdatedBy,UpdatedOn,IsDeleted,SysRowVersion,ShouldExist";
+
+		public override string ToString()
+		{
+			var str = this.ToStringUrlParameters();
+
+			// filter Param
+			str = str.Replace("<EntryID>", "runParam1").Replace("&McOssP=", "&runParam1=").Replace("&", "");
+			return str;
+		}
+
+		public string ToStringJson(bool withParents=true)
+		{
+			var str = this.ToStringUrlParameters(withParents);
+
+			// filter Param
+			str = str.Replace("<EntryID>", "runParam1").Replace("&McOssP=", "&runParam1=").Replace("=", "\":\"").Replace("&", "\",\"").Replace("runParam1", "EntryID");
+			return str;
+		}
+
+		public string ToStringUrlParameters(bool withParents=false)
+		{
+			var str = "&" + 
+				((EntryID >= 1) ? ("EntryID=" + EntryID.ToString() + "&") : "<EntryID>") + 
+				((String.IsNullOrEmpty(TableName)) ? "" : ("TableName=" + TableName + "&")) + 
+				((String.IsNullOrEmpty(ChkSQL)) ? "" : ("ChkSQL=" + ChkSQL + "&")) + 
+				((String.IsNullOrEmpty(ErrorMsg)) ? "" : ("ErrorMsg=" + ErrorMsg + "&")) + 
+				("IsDelete=" + IsDelete.ToString() + "&") + 
+				("IsInsert=" + IsInsert.ToString() + "&") + 
+				("IsUpdate=" + IsUpdate.ToString() + "&") + 
+				((!CreatedBy.HasValue) ? "" : ("CreatedBy=" + CreatedBy.ToString() + "&")) + 
+				((!CreatedOn.HasValue) ? "" : ("CreatedOn=" + CreatedOn.ToString() + "&")) + 
+				((!UpdatedBy.HasValue) ? "" : ("UpdatedBy=" + UpdatedBy.ToString() + "&")) + 
+				((!UpdatedOn.HasValue) ? "" : ("UpdatedOn=" + UpdatedOn.ToString() + "&")) + 
+				("IsDeleted=" + IsDeleted.ToString() + "&") + 
+				("SysRowVersion=" + SysRowVersion.ToString() + "&") + 
+				("ShouldExist=" + ShouldExist.ToString() + "&");
+
+
+			return str;
+		}
+
+		public string ToStringUrl()
+		{
+			var str = this.ToStringUrlParameters().Replace("&McOssP=", "").Replace("&ExtendedParams=", "").Replace("&", "");
+
+			return str;
+		}
+
+		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
+		{
+			return "Select * FROM " + SysDataSP + " WHERE SqlID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + " And UserID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + " &McOssP=" + MyCode.Utils.valNull(search) + "&runParam2=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + "&runParam3=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+		}
+
+		public static string RowFirst(int id, string search = "")
+		{
+			return "Select * FROM " + SysDataSP + " WHERE SqlID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + " And UserID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + " &McOssP=" + MyCode.Utils.valNull(search) + "&runParam3=" + "First" + "&runParam1=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+		}
+
+		public static string RowLast(int id, string search = "")
+		{
+			return "Select * FROM " + SysDataSP + " WHERE SqlID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + " And UserID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + " &McOssP=" + MyCode.Utils.valNull(search) + "&runParam3=" + "Last" + "&runParam1=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+		}
+
+		public static string RowPrevious(int id, string search = "")
+		{
+			return "Select * FROM " + SysDataSP + " WHERE SqlID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + " And UserID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + " &McOssP=" + MyCode.Utils.valNull(search) + "&runParam3=" + "Previous" + "&runParam1=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+		}
+
+		public static string RowNext(int id, string search = "")
+		{
+			return "Select * FROM " + SysDataSP + " WHERE SqlID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + " And UserID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + " &McOssP=" + MyCode.Utils.valNull(search) + "&runParam3=" + "Next" + "&runParam1=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+		}
+
+		public string _ModelName
+		{
+			get
+			{
+				return "xValidation";
+			}
+		}
+
+		public string _TableName
+		{
+			get
+			{
+				return "xValidation";
+			}
+		}
+
+		public string _SelectSQL
+		{
+			get {
+				return "SELECT * FROM tsql_xValidation";
+			}
+		}
+	}
+	#endregion
+
+
+	#region xValidation_Search
+
+	[System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Maintainability", "CA1506:AvoidExcessiveClassCoupling", Justification = "Admin Generated Code.")]
+	public partial class XValidation_Search
+	{
+		string exParam = "EntryID,TableName,ChkSQL,ErrorMsg,IsDelete,IsInsert,IsUpdate,CreatedBy,CreatedOn,UpdatedBy,UpdatedOn,IsDeleted,SysRowVersion,ShouldExist";
+
+		public string Search()
+		{
+			return "Select * FROM " + SysDataSP + " WHERE SqlID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + " And UserID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + 
+				((EntryID_1.HasValue) ? ("EntryID_1=" + MyCode.Utils.valNull(EntryID_1.ToString())) : "") + 
+				((!EntryID_2.HasValue) ? "" : ("EntryID_2=" + MyCode.Utils.valNull(EntryID_2.ToString()))) + 
+				((TableName_1 == null) ? "" : ("TableName_1=" + MyCode.Utils.valNull(TableName_1, false))) + 
+				((ErrorMsg_1 == null) ? "" : ("ErrorMsg_1=" + MyCode.Utils.valNull(ErrorMsg_1, false))) + 
+				((!IsDelete_1.HasValue) ? "" : ("IsDelete_1=" + MyCode.Utils.valNull(IsDelete_1.ToString()))) + 
+				((!IsInsert_1.HasValue) ? "" : ("IsInsert_1=" + MyCode.Utils.valNull(IsInsert_1.ToString()))) + 
+				((!IsUpdate_1.HasValue) ? "" : ("IsUpdate_1=" + MyCode.Utils.valNull(IsUpdate_1.ToString()))) + 
+				((!ShouldExist_1.HasValue) ? "" : ("ShouldExist_1=" + MyCode.Utils.valNull(ShouldExist_1.ToString())));
+		}
+	}
+	#endregion
+}
