@@ -1,6 +1,7 @@
 using System;
 using System.Web;
 using System.Web.Mvc;
+using ErpWeb.Services.Models;
 
 namespace ErpWeb.Services.Controllers {
 	public class ConfigController : Controller {
