@@ -8,7 +8,7 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-    public class BusinessLogic
+    public partial class BusinessLogic
     {
         /// <summary>
         /// Builds a plain field listing for a payment record and sends it by e-mail and SMS.

@@ -19,7 +19,9 @@ namespace ErpWeb.Services.Models
         public async static Task ValidateBeforePost(SearchWarrant cc, CrudAction action)
         {
         }
+        #if REPEAT // built in BusinessLogic.533.cs
         public async static Task NotifyAfterPost(SearchWarrant cc, CrudAction action, string newUrlPath, bool isPopup)
         { }
+        #endif
     }
 }

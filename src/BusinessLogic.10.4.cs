@@ -45,6 +45,7 @@ namespace ErpWeb.Services.Models
         /// Runs after a name change has been saved. It reads the current request context, so it
         /// must run during a web request.
         /// </summary>
+        #if REPEAT // built in BusinessLogic.619.cs
         public async static Task NotifyAfterPost(ChangeOfName cc, CrudAction action, string newUrlPath, bool isPopup)
         {
             var context = HttpContext.Current;
@@ -55,6 +56,7 @@ namespace ErpWeb.Services.Models
                
             }
         }
+        #endif
         #endregion
     }
 }

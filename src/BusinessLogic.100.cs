@@ -12,7 +12,7 @@ namespace ErpWeb.Services.Models
     /// pattern: look up recipients, then send an optional email with the details, then an optional
     /// short SMS.
     /// </summary>
-    public class BusinessLogic
+    public partial class BusinessLogic
     {
         /// <summary>
         /// Notifies recipients that a bank statement line was created, edited or deleted. The

@@ -13,7 +13,7 @@ using A;
 
 namespace ErpWeb.Services.Models
 {
-    public class BusinessLogic
+    public partial class BusinessLogic
     {
         #region Email/SMS Notificationa
 

@@ -10,7 +10,7 @@ namespace ErpWeb.Services.Models
     /// values to the address found for the table and entry, copies the current user, then texts a
     /// short notice to the SMS address.
     /// </summary>
-    public class BusinessLogic
+    public partial class BusinessLogic
     {
         /// <summary>
         /// Alert for a bill processing fee row. Email goes first and SMS second, each only when its

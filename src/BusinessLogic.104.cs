@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models {
     /// body, one row per field, from the record as passed in, so the values are the ones at the
     /// time of the call, not a fresh read.
     /// </summary>
-    public class BusinessLogic
+    public partial class BusinessLogic
     {
 
         /// <summary>
@@ -627,10 +627,12 @@ namespace ErpWeb.Services.Models {
         /// string through Convert.ToString, so the encoder always gets a string and the row shows
         /// an empty value rather than failing.
         /// </summary>
+        #if REPEAT // built in BusinessLogic.404.cs
         private static string HtmlText(object value)
         {
             return WebUtility.HtmlEncode(Convert.ToString(value));
         }
+        #endif
 
     }
 

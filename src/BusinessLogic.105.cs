@@ -9,7 +9,7 @@ using Newtonsoft.Json;
 
 namespace ErpWeb.Services.Models
 {
-    public class BusinessLogic
+    public partial class BusinessLogic
     {
         public async static Task NotifyWsTsaRcNotifications(WsTsaRcNotifications Record, Utils.CrudAction action)
         {

@@ -12,7 +12,7 @@ namespace ErpWeb.Services.Models
     /// Builds an HTML summary of a saved record and sends it by email and text message, with one
     /// SendAlert overload per record type.
     /// </summary>
-    public class BusinessLogic
+    public partial class BusinessLogic
     {
         #region Formq Duty Assessment
 

@@ -30,6 +30,7 @@ namespace ErpWeb.Services.Models
         /// Runs after a name change attachment has been saved. The action argument tells whether it
         /// was created, updated or deleted.
         /// </summary>
+        #if REPEAT // built in BusinessLogic.619.cs
         public async static Task NotifyAfterPost(ChangeOfNameAttachment cc, CrudAction action, string newUrlPath, bool isPopup)
         {
            
@@ -40,6 +41,7 @@ namespace ErpWeb.Services.Models
                
             }
         }
+        #endif
         #endregion
     }
 }

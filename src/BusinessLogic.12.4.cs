@@ -31,6 +31,7 @@ namespace ErpWeb.Services.Models
         /// Runs after a name change attachment type has been saved. Unlike the other hooks, it
         /// reads no connection string.
         /// </summary>
+        #if REPEAT // built in BusinessLogic.619.cs
         public async static Task NotifyAfterPost(ChangeOfNameAttachmentType cc, CrudAction action, string newUrlPath, bool isPopup)
         {
             
@@ -39,6 +40,7 @@ namespace ErpWeb.Services.Models
                 
             }
         }
+        #endif
         #endregion
     }
 }

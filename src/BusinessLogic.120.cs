@@ -16,7 +16,7 @@ namespace ErpWeb.Services.Models
     /// Builds and sends the debugging alerts for each audited table. Each method writes an HTML
     /// body (fields joined by &lt;br/&gt;) for the e-mail and a short fixed text for the SMS.
     /// </summary>
-    public class BusinessLogic
+    public partial class BusinessLogic
     {
         /// <summary>
         /// Alert for a RestrictedIp record. Action picks which audit line is shown. Optional fields

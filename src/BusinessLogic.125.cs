@@ -13,10 +13,12 @@ namespace ErpWeb.Services.Models
         /// and &amp; in record data show as text and do not become markup. A null value gives an
         /// empty string, so the label still appears with an empty bold part.
         /// </summary>
+        #if REPEAT // built in BusinessLogic.404.cs
         private static string HtmlText(object value)
         {
             return WebUtility.HtmlEncode(Convert.ToString(value));
         }
+        #endif
 
         #region Meeting
         /// <summary>

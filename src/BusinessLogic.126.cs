@@ -4,7 +4,7 @@ namespace ErpWeb.Services.Models
     using MyErpWS.Shared; using ErpWeb.Controllers;
     using System.Text; using System.Text.RegularExpressions;
 
-    public class BusinessLogic
+    public partial class BusinessLogic
     {
         /// <summary>
         /// Builds one attribute string for an accountant/auditor entry, mails it to the configured

@@ -23,7 +23,7 @@ namespace ErpWeb.Services.Models
     /// Builds and sends the alerts for job cost entries. Each method writes an HTML body with one
     /// "&lt;br&gt;"-separated line per field, then e-mails it and, on its own, sends a short SMS.
     /// </summary>
-    public class BusinessLogic
+    public partial class BusinessLogic
     {
         /// <summary>
         /// Sends the alert for a job allowance entry. The e-mail goes out only when typename is

@@ -23,7 +23,7 @@ namespace ErpWeb.Services.Models
     /// addresses configured for the record's table and entry, then emails an HTML summary and sends
     /// an SMS.
     /// </summary>
-    public class BusinessLogic
+    public partial class BusinessLogic
     {
         // Methods
 

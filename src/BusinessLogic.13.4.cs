@@ -45,6 +45,7 @@ namespace ErpWeb.Services.Models
         /// Runs after a corporate name change has been saved. It needs the current request context,
         /// which is present only during a web request.
         /// </summary>
+        #if REPEAT // built in BusinessLogic.619.cs
         public async static Task NotifyAfterPost(ChangeOfNameCorporate cc, CrudAction action, string newUrlPath, bool isPopup)
         {
             var context = HttpContext.Current;
@@ -56,6 +57,7 @@ namespace ErpWeb.Services.Models
                 
             }
         }
+        #endif
         #endregion
     }
 }

@@ -10,7 +10,7 @@ namespace ErpWeb.Services.Models
     /// deleted. Each method reads the recipients for the record first, then sends the email and the
     /// SMS independently of each other.
     /// </summary>
-    public class BusinessLogic
+    public partial class BusinessLogic
     {
         /// <summary>
         /// Every free-text field goes through this before being placed in the HTML body, so markup

@@ -20,7 +20,7 @@ namespace ErpWeb.Services.Models
     /// and all four follow the same order: client name, recipient lookup, HTML body, email, then
     /// SMS.
     /// </summary>
-    public class BusinessLogic
+    public partial class BusinessLogic
     {
         #region Create and send Email to client
         /// <summary>

@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models
     /// one "&lt;br&gt;"-ended line per field, then sends a short text message that names only the
     /// record type and the client.
     /// </summary>
-    public class BusinessLogic
+    public partial class BusinessLogic
     {
 
         /// <summary>

@@ -30,6 +30,7 @@ namespace ErpWeb.Services.Models
         /// Runs after a corporate name change attachment has been saved. The caller passes the new
         /// URL path and the popup flag.
         /// </summary>
+        #if REPEAT // built in BusinessLogic.620.cs
         public async static Task NotifyAfterPost(ChangeOfNameCorporateAttachment cc, CrudAction action, string newUrlPath, bool isPopup)
         {
            
@@ -40,6 +41,7 @@ namespace ErpWeb.Services.Models
               
             }
         }
+        #endif
         #endregion
     }
 }

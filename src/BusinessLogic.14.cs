@@ -190,10 +190,12 @@ namespace ErpWeb.Services.Models
         {
             return;
         }
+        #if REPEAT // built in BusinessLogic.389.cs
         public static async Task NotifyAfterPost(HotelAttachmentType cc, CrudAction action, string newUrlPath, bool isPopup)
         {
             return;
         }
+        #endif
         #endregion
 
         #region HotelRoomCategoryAttachment hooks
@@ -201,10 +203,12 @@ namespace ErpWeb.Services.Models
         {
             return;
         }
+        #if REPEAT // built in BusinessLogic.389.cs
         public static async Task NotifyAfterPost(HotelRoomCategoryAttachment cc, CrudAction action, string newUrlPath, bool isPopup)
         {
             return;
         }
+        #endif
         #endregion
 
         #region HotelRoomCategoryAttachmentType hooks
@@ -212,10 +216,12 @@ namespace ErpWeb.Services.Models
         {
             return;
         }
+        #if REPEAT // built in BusinessLogic.389.cs
         public static async Task NotifyAfterPost(HotelRoomCategoryAttachmentType cc, CrudAction action, string newUrlPath, bool isPopup)
         {
             return;
         }
+        #endif
         #endregion
 
         #region SchoolFeesAcademicPeriod hooks
@@ -223,10 +229,12 @@ namespace ErpWeb.Services.Models
         {
             return;
         }
+        #if REPEAT // built in BusinessLogic.389.cs
         public static async Task NotifyAfterPost(SchoolFeesAcademicPeriod cc, CrudAction action, string newUrlPath, bool isPopup)
         {
             return;
         }
+        #endif
         #endregion
 
         #region SchoolFeesClass hooks
@@ -234,10 +242,12 @@ namespace ErpWeb.Services.Models
         {
             return;
         }
+        #if REPEAT // built in BusinessLogic.389.cs
         public static async Task NotifyAfterPost(SchoolFeesClass cc, CrudAction action, string newUrlPath, bool isPopup)
         {
             return;
         }
+        #endif
         #endregion
 
         #region SchoolFeesCourse hooks

@@ -15,7 +15,7 @@ using ErpWeb.Services.Models.ViewModels.AjaxJsonResult;
 
 namespace ErpWeb.Services.Models
 {
-    public class BusinessLogic
+    public partial class BusinessLogic
     {
         /// <summary>
         /// <para>Method to Update IceCheck Notify Approval Emp</para> 

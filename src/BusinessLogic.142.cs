@@ -12,7 +12,7 @@ using ErpWeb.Services;
 
 namespace ErpWeb.Services.Models
 {
-    public class BusinessLogic
+    public partial class BusinessLogic
     {
         public async static Task CacReservationAppnEvents(CacNameReservationAppn o, Utils.CrudAction CrudAction, string WsFullUrl, bool SendMailSMS)
         {

@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models
     /// method follows the same layout: a header with the type name and action, then one "Name:
     /// value" row per field, each ending in &lt;br&gt;.
     /// </summary>
-    public class BusinessLogic
+    public partial class BusinessLogic
     {
 
         /// <summary>

@@ -18,7 +18,7 @@ namespace ErpWeb.Services.Models
     /// Each method builds an HTML email body for one record type and sends it to the user who
     /// originated the request, then sends a short SMS if a mobile number is present.
     /// </summary>
-    public class BusinessLogic
+    public partial class BusinessLogic
     {
         //Send email and sms to the originator of a PayItem Deduction Beneficiary request
         public static async Task SendEmailToDeductionBeneficiaryGroup(PayItemDeductionBeneficiary value, MyCode. Utils.CrudAction Action)

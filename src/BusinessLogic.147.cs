@@ -9,7 +9,7 @@ using System.Web.Security;
 
 namespace ErpWeb.Services.Models
 {
-    public class BusinessLogic
+    public partial class BusinessLogic
     {
 
 

@@ -31,6 +31,7 @@ namespace ErpWeb.Services.Models
         /// Runs after a corporate name change attachment type has been saved. No connection string
         /// is read in this hook.
         /// </summary>
+        #if REPEAT // built in BusinessLogic.620.cs
         public async static Task NotifyAfterPost(ChangeOfNameCorporateAttachmentType cc, CrudAction action, string newUrlPath, bool isPopup)
         {
             
@@ -38,6 +39,7 @@ namespace ErpWeb.Services.Models
                
             }
         }
+        #endif
         #endregion
     }
 }

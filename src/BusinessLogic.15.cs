@@ -157,6 +157,7 @@ namespace ErpWeb.Services.Models
         {
         }
 
+        #if REPEAT // built in BusinessLogic.392.cs
         public static async Task NotifyAfterPost(ClassAssignmentSubmitted cc, CrudAction action, string newUrlPath, bool isPopup)
         {
 			if (!isPopup) { return; }
@@ -178,6 +179,7 @@ namespace ErpWeb.Services.Models
 			await ClassAssignmentSubmitted.NotifyColumn("Score", item, null, null, AppUser);
 			await ClassAssignmentSubmitted.NotifyColumn("ScoreText", item, null, null, AppUser);
         }
+        #endif
 		
 		public static async Task ValidateBeforePost(ClassAssignmentSubmittedAttachment cc, CrudAction action)
         {
@@ -281,6 +283,7 @@ namespace ErpWeb.Services.Models
         {
         }
 
+        #if REPEAT // built in BusinessLogic.CourseAssignmentSubmitted.cs
         public static async Task NotifyAfterPost(CourseAssignmentSubmitted cc, CrudAction action, string newUrlPath, bool isPopup)
         {
 			if (!isPopup) { return; }
@@ -298,11 +301,13 @@ namespace ErpWeb.Services.Models
             await CourseAssignmentSubmitted.NotifyColumn("Score", item, null, null, AppUser);
             await CourseAssignmentSubmitted.NotifyColumn("ScoreText", item, null, null, AppUser);
         }
+        #endif
 		
 		public static async Task ValidateBeforePost(CourseAssignmentSubmittedAttachment cc, CrudAction action)
         {
         }
 
+        #if REPEAT // built in BusinessLogic.CourseAssignmentSubmittedAttachment.cs
         public static async Task NotifyAfterPost(CourseAssignmentSubmittedAttachment cc, CrudAction action, string newUrlPath, bool isPopup)
         {
 			if (!isPopup) { return; }
@@ -317,11 +322,13 @@ namespace ErpWeb.Services.Models
 			await CourseAssignmentSubmittedAttachment.NotifyColumn("Heading", item, null, null, AppUser);
 			await CourseAssignmentSubmittedAttachment.NotifyColumn("Description", item, null, null, AppUser);
         }
+        #endif
 		
 		public static async Task ValidateBeforePost(CourseAssignmentSubmittedAttachmentType cc, CrudAction action)
         {
         }
 
+        #if REPEAT // built in BusinessLogic.CourseAssignmentSubmittedAttachmentType.cs
         public static async Task NotifyAfterPost(CourseAssignmentSubmittedAttachmentType cc, CrudAction action, string newUrlPath, bool isPopup)
         {
 			if (!isPopup) { return; }
@@ -338,11 +345,13 @@ namespace ErpWeb.Services.Models
 			await CourseAssignmentSubmittedAttachmentType.NotifyColumn("SortOrder", item, null, null, AppUser);
 			await CourseAssignmentSubmittedAttachmentType.NotifyColumn("IsActive", item, null, null, AppUser);
         }
+        #endif
 		
 		public static async Task ValidateBeforePost(QuestionBank cc, CrudAction action)
         {
         }
 
+        #if REPEAT // built in BusinessLogic.394.cs
         public static async Task NotifyAfterPost(QuestionBank cc, CrudAction action, string newUrlPath, bool isPopup)
         {
 			if (!isPopup) { return; }
@@ -359,6 +368,7 @@ namespace ErpWeb.Services.Models
 			await QuestionBank.NotifyColumn("IsSuspended", item, null, null, AppUser);
 			await QuestionBank.NotifyColumn("StatusId", item, null, null, AppUser);
         }
+        #endif
 		
 		public static async Task ValidateBeforePost(QuestionBankAttachment cc, CrudAction action)
         {

@@ -26,7 +26,7 @@ using Newtonsoft.Json.Serialization;
 
 namespace ErpWeb.Services.Models
 {
-    public class BusinessLogic
+    public partial class BusinessLogic
     {
 
         /// <summary>

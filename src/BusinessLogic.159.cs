@@ -12,10 +12,12 @@ namespace ErpWeb.Services.Models
         /// Encodes free text so characters such as &lt; or &amp; show as text in the HTML mail
         /// body. A null value comes back as null, and concatenation turns that into an empty cell.
         /// </summary>
+        #if REPEAT // built in BusinessLogic.404.cs
         private static string HtmlText(object value)
         {
             return WebUtility.HtmlEncode(value?.ToString());
         }
+        #endif
 
         public async static Task WsElvedorUploadFileXmlTransEmail(WsElvedorUploadFileXmlTrans ObjIn, ErpWeb.Services.MyCode.Utils.CrudAction Action)
         {

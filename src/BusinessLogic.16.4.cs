@@ -29,6 +29,7 @@ namespace ErpWeb.Services.Models
         /// Runs after a charge type has been saved. The action argument tells which operation has
         /// just finished.
         /// </summary>
+        #if REPEAT // built in BusinessLogic.620.cs
         public async static Task NotifyAfterPost(ChargeType cc, CrudAction action, string newUrlPath, bool isPopup)
         {
           
@@ -39,6 +40,7 @@ namespace ErpWeb.Services.Models
              
             }
         }
+        #endif
         #endregion
     }
 }

@@ -21,7 +21,7 @@ namespace ErpWeb.Services.Models
     /// notice addresses for the record's table and entry, then sends an HTML e-mail and,
     /// separately, a text message.
     /// </summary>
-    public class BusinessLogic
+    public partial class BusinessLogic
     {
         /// <summary>
         /// Sends the notice for a payroll service payment instruction. Nullable fields are listed

@@ -16,7 +16,7 @@ using System.Web.Mvc;
 
 namespace ErpWeb.Services.Models
 {
-    public class BusinessLogic
+    public partial class BusinessLogic
     {
         public async static Task SendNotificationEmailAddressLocationAmenity(AddressLocationAmenity L, Utils.CrudAction action)
         {

@@ -17,7 +17,7 @@ namespace ErpWeb.Services.Models
     /// Builds and sends notification e-mails and SMS alerts for permit and plate number records
     /// after a create, edit or delete.
     /// </summary>
-    public class BusinessLogic
+    public partial class BusinessLogic
     {
         /// <summary>
         /// Sends the processing summary and status tables for one permit processing entry to the

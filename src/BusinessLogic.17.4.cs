@@ -44,6 +44,7 @@ namespace ErpWeb.Services.Models
         /// Runs after a class awarded record has been saved. It reads the current request context,
         /// so it must run during a web request.
         /// </summary>
+        #if REPEAT // built in BusinessLogic.621.cs
         public async static Task NotifyAfterPost(ClassAwarded cc, CrudAction action, string newUrlPath, bool isPopup)
         {
           
@@ -55,6 +56,7 @@ namespace ErpWeb.Services.Models
                
             }
         }
+        #endif
         #endregion
     }
 }

@@ -24,7 +24,7 @@ namespace ErpWeb.Services.Models
     /// look up where to send, e-mails the address if there is one, and texts the phone if there is
     /// one.
     /// </summary>
-    public class BusinessLogic
+    public partial class BusinessLogic
     {
         //-----SUBSCRIPTIONS SECTION------
         public async Task EmailHasManyBills(SubscriptionPayment sp, MyCode.Utils.CrudAction action)

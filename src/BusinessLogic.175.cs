@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models
     /// the recipients, build an HTML body of label and value rows, send the email, then send the
     /// SMS.
     /// </summary>
-    public class BusinessLogic
+    public partial class BusinessLogic
     {
         /// <summary>
         /// Every free-text field passes through here before going into the body, because the mail

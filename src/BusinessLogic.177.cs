@@ -7,7 +7,7 @@ using System.Web;
 
 namespace ErpWeb.Services.Models
 {
-    public class BusinessLogic
+    public partial class BusinessLogic
     {
         #region EmailSMS
         /// <summary>

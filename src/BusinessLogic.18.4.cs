@@ -31,6 +31,7 @@ namespace ErpWeb.Services.Models
         /// Runs after a communication type has been saved. The popup flag shows whether the form
         /// was opened as a popup.
         /// </summary>
+        #if REPEAT // built in BusinessLogic.621.cs
         public async static Task NotifyAfterPost(CommunicationType cc, CrudAction action, string newUrlPath, bool isPopup)
         {
          
@@ -42,6 +43,7 @@ namespace ErpWeb.Services.Models
 
             }
         }
+        #endif
         #endregion
     }
 }

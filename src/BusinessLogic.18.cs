@@ -165,33 +165,41 @@ namespace ErpWeb.Services.Models
 		{
 		}
 
+		#if REPEAT // built in BusinessLogic.401.cs
 		public static async Task NotifyAfterPost(SocialMedia cc, CrudAction action, string newUrlPath, bool isPopup)
 		{
 		}
+		#endif
 
 		public static async Task ValidateBeforePost(SocialMediaAccount cc, CrudAction action)
 		{
 		}
 
+		#if REPEAT // built in BusinessLogic.401.cs
 		public static async Task NotifyAfterPost(SocialMediaAccount cc, CrudAction action, string newUrlPath, bool isPopup)
 		{
 		}
+		#endif
 
 		public static async Task ValidateBeforePost(SocialMediaTalneViotachment cc, CrudAction action)
 		{
 		}
 
+		#if REPEAT // built in BusinessLogic.401.cs
 		public static async Task NotifyAfterPost(SocialMediaTalneViotachment cc, CrudAction action, string newUrlPath, bool isPopup)
 		{
 		}
+		#endif
 
 		public static async Task ValidateBeforePost(SocialMediaTalneViotachmentType cc, CrudAction action)
 		{
 		}
 
+		#if REPEAT // built in BusinessLogic.401.cs
 		public static async Task NotifyAfterPost(SocialMediaTalneViotachmentType cc, CrudAction action, string newUrlPath, bool isPopup)
 		{
 		}
+		#endif
 
 		public static async Task ValidateBeforePost(SocialPreference cc, CrudAction action)
 		{

@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models
     /// the record's fields for e-mail and sends a fixed short text by SMS. The e-mail and the SMS
     /// are sent independently of each other.
     /// </summary>
-    public class BusinessLogic
+    public partial class BusinessLogic
     {
 
         #region WsSynenexUploadPmtSchIn

@@ -9,7 +9,7 @@ using System.IO;
 
 namespace ErpWeb.Services.Models
 {
-    public class BusinessLogic
+    public partial class BusinessLogic
     {
         /// <summary>
         /// Notifies the team by e-mail, and by SMS if a mobile number is set, about a created,

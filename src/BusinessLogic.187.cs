@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models
     /// Static helpers that turn a changed record into an HTML mail body and an SMS text, then hand
     /// them to the shared send routines.
     /// </summary>
-    public class BusinessLogic
+    public partial class BusinessLogic
     {
         /// <summary>
         /// Builds and sends the notices for one processing step of a vessel register application.

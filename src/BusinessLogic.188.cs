@@ -18,7 +18,7 @@ using System.ComponentModel.DataAnnotations;
 
 namespace ErpWeb.Services.Models
 {
-    public class BusinessLogic
+    public partial class BusinessLogic
     {
 
         #region WsRmtBulkSendPaymentReqIn

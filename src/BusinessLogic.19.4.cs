@@ -44,6 +44,7 @@ namespace ErpWeb.Services.Models
         /// Runs after a confidential report has been saved. It reads the current request context,
         /// so it must run during a web request.
         /// </summary>
+        #if REPEAT // built in BusinessLogic.621.cs
         public async static Task NotifyAfterPost(ConfidentialReport cc, CrudAction action, string newUrlPath, bool isPopup)
         {
             var context = HttpContext.Current;
@@ -55,6 +56,7 @@ namespace ErpWeb.Services.Models
                
             }
         }
+        #endif
         #endregion
     }
 }

@@ -265,6 +265,7 @@ namespace ErpWeb.Services.Models
         /// Same steps for a meeting agenda. The mail is sent only after the audit-trail write
         /// returns.
         /// </summary>
+        #if REPEAT // built in BusinessLogic.404.cs
         public static async Task NotifyAfterPost(MeetingAgenda cc, CrudAction action, string newUrlPath, bool isPopup)
         {
             var data = await new MeetingAgendaLogic().GetModelInclude(cc.Iid);
@@ -278,6 +279,7 @@ namespace ErpWeb.Services.Models
             model.MailerBaseUrl = WebConfigurationManager.AppSettings["MailerBaseUrl"];
             await model.SendApproveMail();
         }
+        #endif
 
         public static async Task ValidateBeforePost(MeetingAttachment cc, CrudAction action)
         {
@@ -286,6 +288,7 @@ namespace ErpWeb.Services.Models
         /// Same steps for a meeting attachment. Mail fields are set on the returned model, not on
         /// cc.
         /// </summary>
+        #if REPEAT // built in BusinessLogic.404.cs
         public static async Task NotifyAfterPost(MeetingAttachment cc, CrudAction action, string newUrlPath, bool isPopup)
         {
             var data = await new MeetingAttachmentLogic().GetModelInclude(cc.Iid);
@@ -299,6 +302,7 @@ namespace ErpWeb.Services.Models
             model.MailerBaseUrl = WebConfigurationManager.AppSettings["MailerBaseUrl"];
             await model.SendApproveMail();
         }
+        #endif
 
         public static async Task ValidateBeforePost(MeetingAttachmentType cc, CrudAction action)
         {
@@ -306,6 +310,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Same steps for a meeting attachment type. The check uses the record reloaded by Iid.
         /// </summary>
+        #if REPEAT // built in BusinessLogic.404.cs
         public static async Task NotifyAfterPost(MeetingAttachmentType cc, CrudAction action, string newUrlPath, bool isPopup)
         {
             var data = await new MeetingAttachmentTypeLogic().GetModelInclude(cc.Iid);
@@ -319,6 +324,7 @@ namespace ErpWeb.Services.Models
             model.MailerBaseUrl = WebConfigurationManager.AppSettings["MailerBaseUrl"];
             await model.SendApproveMail();
         }
+        #endif
 
         public static async Task ValidateBeforePost(MeetingParticipant cc, CrudAction action)
         {

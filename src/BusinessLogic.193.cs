@@ -8,7 +8,7 @@ using Newtonsoft.Json;
 
 namespace ErpWeb.Services.Models
 {
-    public class BusinessLogic
+    public partial class BusinessLogic
     {
         public static async Task InformUsersOnCreateEditDeleteBankCustomer(CsvBankCustomer _ref, Utils.CrudAction CrudAction)
         {

@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models
     /// Static helpers that alert IT staff by e-mail and SMS when a tax record is created, edited or
     /// deleted. There is one overload per record type.
     /// </summary>
-    public class BusinessLogic
+    public partial class BusinessLogic
     {
         /// <summary>
         /// Builds the whole body from the VatCollection and sends it. There is no mailBody

@@ -15,7 +15,7 @@ namespace ErpWeb.Services.Models
     /// for that record and copies the current user, then sends a text message if a mobile number
     /// was found.
     /// </summary>
-    public class BusinessLogic
+    public partial class BusinessLogic
     {
         /// <summary>
         /// Builds and sends the notice for a withholding-tax remittance. Only Create, Edit and

@@ -18,7 +18,7 @@ using System.Web.Util;
 
 namespace ErpWeb.Services.Models
 {
-    public class BusinessLogic
+    public partial class BusinessLogic
     {
         public async Task OnNoncorporatePassportCrud(NoncorporatePassport p, Utils.CrudAction Action)
         {

@@ -19,7 +19,7 @@ namespace ErpWeb.Services.Models
     /// Every method follows the same order: look up the addresses, build the e-mail body, send the
     /// e-mail, then send the SMS. A change to one method usually belongs in all four.
     /// </summary>
-    public class BusinessLogic
+    public partial class BusinessLogic
     {
         public async Task AssignCustomerGroup(CustomerGroup a, Utils.CrudAction action)
         {

@@ -16,7 +16,7 @@ using Newtonsoft.Json;
 
 namespace ErpWeb.Services.Models
 {
-    public class BusinessLogic
+    public partial class BusinessLogic
     {
         public static async Task SendOwnerTalviniaApplicationProcessingNotificationAsync(TalviniaApplication oIa, Utils.CrudAction Action)
         {

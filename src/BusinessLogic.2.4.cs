@@ -44,6 +44,7 @@ namespace ErpWeb.Services.Models
         /// Runs after a building is saved. It reads the current request context, which is only
         /// there while a web request is being handled.
         /// </summary>
+        #if REPEAT // built in BusinessLogic.617.cs
         public async static Task NotifyAfterPost(Building cc, CrudAction action, string newUrlPath, bool isPopup)
         {
           
@@ -55,6 +56,7 @@ namespace ErpWeb.Services.Models
                
             }
         }
+        #endif
         #endregion
     }
 }

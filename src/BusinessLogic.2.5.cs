@@ -16,11 +16,13 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// BusinessLogic NotifyAfterPost: BusinessLogic event running after the LucBuildingAttachment records has been added, delete or modified.
         /// </summary>
+        #if REPEAT // built in BusinessLogic.690.cs
         public static async Task NotifyAfterPost(LucBuildingAttachment cc
             , CrudAction action
             , string newUrlPath
             , bool isPopup
         ){ }
+        #endif
 
     }
 }

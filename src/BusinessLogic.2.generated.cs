@@ -43,6 +43,7 @@ namespace ErpWeb.Services.Models
         /// network error, reaches the catch. The action, newUrlPath and isPopup arguments are
         /// accepted but not sent.
         /// </summary>
+        #if REPEAT // built in BusinessLogic.ContainerType.cs
         public static async Task NotifyAfterPost(ContainerType cc, CrudAction action, string newUrlPath, bool isPopup)
         {
             try
@@ -62,6 +63,7 @@ namespace ErpWeb.Services.Models
             }
 
         }
+        #endif
         /// <summary>
         /// Same validation as for ContainerType, posted to the ContainerTypeAttachment route; the
         /// route suffix must match the backend handler for this type.
@@ -87,6 +89,7 @@ namespace ErpWeb.Services.Models
         /// Notification for ContainerTypeAttachment; the response status is not checked, so only
         /// transport failures throw.
         /// </summary>
+        #if REPEAT // built in BusinessLogic.ContainerTypeAttachment.cs
         public static async Task NotifyAfterPost(ContainerTypeAttachment cc, CrudAction action, string newUrlPath, bool isPopup)
         {
             try
@@ -102,6 +105,7 @@ namespace ErpWeb.Services.Models
             }
 
         }
+        #endif
         /// <summary>
         /// Validation for ContainerTypeAttachmentType; any non-success reply throws and the save
         /// must not proceed.
@@ -126,6 +130,7 @@ namespace ErpWeb.Services.Models
         /// Notification for ContainerTypeAttachmentType; an error status from the backend is
         /// ignored.
         /// </summary>
+        #if REPEAT // built in BusinessLogic.ContainerTypeAttachmentType.cs
         public static async Task NotifyAfterPost(ContainerTypeAttachmentType cc, CrudAction action, string newUrlPath, bool isPopup)
         {
             try
@@ -141,6 +146,7 @@ namespace ErpWeb.Services.Models
             }
 
         }
+        #endif
         /// <summary>
         /// Validation for ContentType; the action argument is not passed on, so the backend cannot
         /// distinguish a delete from an update.
@@ -164,6 +170,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Notification for ContentType; the response is discarded and its status is not checked.
         /// </summary>
+        #if REPEAT // built in BusinessLogic.ContentType.cs
         public static async Task NotifyAfterPost(ContentType cc, CrudAction action, string newUrlPath, bool isPopup)
         {
             try
@@ -179,6 +186,7 @@ namespace ErpWeb.Services.Models
             }
 
         }
+        #endif
         /// <summary>
         /// Validation for Contract; a non-success status throws an Exception carrying only the
         /// message.
@@ -203,6 +211,7 @@ namespace ErpWeb.Services.Models
         /// Notification for Contract after the save; only failures to reach the backend throw, not
         /// error replies.
         /// </summary>
+        #if REPEAT // built in BusinessLogic.Contract.cs
         public static async Task NotifyAfterPost(Contract cc, CrudAction action, string newUrlPath, bool isPopup)
         {
             try
@@ -218,6 +227,7 @@ namespace ErpWeb.Services.Models
             }
 
         }
+        #endif
         /// <summary>
         /// Validation for ContractAttachment; the route suffix is the type name and must match the
         /// backend.
@@ -241,6 +251,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Notification for ContractAttachment; the response status is not checked.
         /// </summary>
+        #if REPEAT // built in BusinessLogic.623.cs
         public static async Task NotifyAfterPost(ContractAttachment cc, CrudAction action, string newUrlPath, bool isPopup)
         {
             try
@@ -256,6 +267,7 @@ namespace ErpWeb.Services.Models
             }
 
         }
+        #endif
         /// <summary>
         /// Validation for ContractAttachmentType; non-success replies throw.
         /// </summary>
@@ -278,6 +290,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Notification for ContractAttachmentType; error replies from the backend do not throw.
         /// </summary>
+        #if REPEAT // built in BusinessLogic.623.cs
         public static async Task NotifyAfterPost(ContractAttachmentType cc, CrudAction action, string newUrlPath, bool isPopup)
         {
             try
@@ -293,6 +306,7 @@ namespace ErpWeb.Services.Models
             }
 
         }
+        #endif
         /// <summary>
         /// Validation for ContractParty; non-success replies throw and must block the save.
         /// </summary>
@@ -426,6 +440,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Notification for CorporateAttachment; error replies do not throw.
         /// </summary>
+        #if REPEAT // built in BusinessLogic.625.cs
         public static async Task NotifyAfterPost(CorporateAttachment cc, CrudAction action, string newUrlPath, bool isPopup)
         {
             try
@@ -441,6 +456,7 @@ namespace ErpWeb.Services.Models
             }
 
         }
+        #endif
         /// <summary>
         /// Validation for CorporateAttachmentType; non-success replies throw.
         /// </summary>
@@ -463,6 +479,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Notification for CorporateAttachmentType; the response is discarded.
         /// </summary>
+        #if REPEAT // built in BusinessLogic.625.cs
         public static async Task NotifyAfterPost(CorporateAttachmentType cc, CrudAction action, string newUrlPath, bool isPopup)
         {
             try
@@ -478,6 +495,7 @@ namespace ErpWeb.Services.Models
             }
 
         }
+        #endif
         /// <summary>
         /// Validation for CorporateFinancial; non-success replies throw.
         /// </summary>
@@ -500,6 +518,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Notification for CorporateFinancial; the response status is not checked.
         /// </summary>
+        #if REPEAT // built in BusinessLogic.625.cs
         public static async Task NotifyAfterPost(CorporateFinancial cc, CrudAction action, string newUrlPath, bool isPopup)
         {
             try
@@ -515,6 +534,7 @@ namespace ErpWeb.Services.Models
             }
 
         }
+        #endif
         /// <summary>
         /// Validation for CorporateFinancialDetails; non-success replies throw.
         /// </summary>
@@ -537,6 +557,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Notification for CorporateFinancialDetails; error replies do not throw.
         /// </summary>
+        #if REPEAT // built in BusinessLogic.625.cs
         public static async Task NotifyAfterPost(CorporateFinancialDetails cc, CrudAction action, string newUrlPath, bool isPopup)
         {
             try
@@ -552,6 +573,7 @@ namespace ErpWeb.Services.Models
             }
 
         }
+        #endif
         /// <summary>
         /// Validation for CorporateIdentification; non-success replies throw.
         /// </summary>
@@ -574,6 +596,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Notification for CorporateIdentification; the response is discarded.
         /// </summary>
+        #if REPEAT // built in BusinessLogic.626.cs
         public static async Task NotifyAfterPost(CorporateIdentification cc, CrudAction action, string newUrlPath, bool isPopup)
         {
             try
@@ -589,6 +612,7 @@ namespace ErpWeb.Services.Models
             }
 
         }
+        #endif
         /// <summary>
         /// Validation for CorporateIdentificationAttachment; non-success replies throw.
         /// </summary>

@@ -30,6 +30,7 @@ namespace ErpWeb.Services.Models
         /// Runs after a confidential report attachment has been saved. The action argument tells
         /// which operation has just finished.
         /// </summary>
+        #if REPEAT // built in BusinessLogic.621.cs
         public async static Task NotifyAfterPost(ConfidentialReportAttachment cc, CrudAction action, string newUrlPath, bool isPopup)
         {
           
@@ -40,6 +41,7 @@ namespace ErpWeb.Services.Models
                 
             }
         }
+        #endif
         #endregion
     }
 }

@@ -7,7 +7,7 @@ using System.Web;
 
 namespace ErpWeb.Services.Models
 {
-    public class BusinessLogic
+    public partial class BusinessLogic
     {
         /// <summary>
         /// Builds and sends the customs duty notice. The email goes only when an approver address

@@ -11,7 +11,7 @@ using static ErpWeb.Services.MyCode.Utils;
 
 namespace ErpWeb.Services.Models
 {
-    public class BusinessLogic
+    public partial class BusinessLogic
     {
         public async Task TaxClearanceProcessingPostChanges(TaxClearanceProcessing oTaxClearanceProcessing, CrudAction pAction)
         {

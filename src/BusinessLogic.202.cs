@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models
     /// sends a short text message. Mail and text are sent independently, so either one can go out
     /// without the other.
     /// </summary>
-    public class BusinessLogic
+    public partial class BusinessLogic
     {
         /// <summary>
         /// Sends the notice for a prepaid parking record. This is the only notifier that adds

@@ -12,7 +12,7 @@ using System.Web.Configuration;
 
 namespace ErpWeb.Services.Models
 {
-    public class BusinessLogic
+    public partial class BusinessLogic
     {
         #region MODULE BLOCK CODE
 

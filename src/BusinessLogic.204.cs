@@ -12,7 +12,7 @@ namespace ErpWeb.Services.Models
     /// Builds and sends the change notifications for billing and banking records. Each method
     /// assembles an HTML field list, e-mails it, then sends a short SMS.
     /// </summary>
-    public class BusinessLogic
+    public partial class BusinessLogic
     {
 
         /// <summary>

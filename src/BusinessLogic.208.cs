@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models
     /// Builds HTML notices for court-case records and sends them by mail and SMS to the addresses
     /// configured for the record's table and entry.
     /// </summary>
-    public class BusinessLogic
+    public partial class BusinessLogic
     {
         /// <summary>
         /// Sends the bail request processing notice. The main mail goes to the configured list with

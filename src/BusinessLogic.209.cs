@@ -20,7 +20,7 @@ using ErpWeb.Services.MyCode.Login.Models.DgLogins;
 
 namespace ErpWeb.Services.Models
 {
-    public class BusinessLogic
+    public partial class BusinessLogic
     {
         /// <summary>
         /// Builds an e-mail notice for one detained-suspect record and an SMS notice, each only

@@ -100,9 +100,11 @@ namespace ErpWeb.Services.Models
         {
         }
 
+        #if REPEAT // built in BusinessLogic.409.cs
         public static async Task NotifyAfterPost(SentChatAttachment cc, CrudAction action, string newUrlPath, bool isPopup)
         {
         }
+        #endif
 
         #endregion Sarf SentChatAttachment
 
@@ -112,9 +114,11 @@ namespace ErpWeb.Services.Models
         {
         }
 
+        #if REPEAT // built in BusinessLogic.409.cs
         public static async Task NotifyAfterPost(SentChatAttachmentType cc, CrudAction action, string newUrlPath, bool isPopup)
         {
         }
+        #endif
 
         #endregion Sarf SentChatAttachmentType
 
@@ -124,9 +128,11 @@ namespace ErpWeb.Services.Models
         {
         }
 
+        #if REPEAT // built in BusinessLogic.409.cs
         public static async Task NotifyAfterPost(ChatUser cc, CrudAction action, string newUrlPath, bool isPopup)
         {
         }
+        #endif
 
         #endregion Sarf ChatUser
 
@@ -136,9 +142,11 @@ namespace ErpWeb.Services.Models
         {
         }
 
+        #if REPEAT // built in BusinessLogic.409.cs
         public static async Task NotifyAfterPost(ChatLogin cc, CrudAction action, string newUrlPath, bool isPopup)
         {
         }
+        #endif
 
         #endregion Sarf ChatLogin
 

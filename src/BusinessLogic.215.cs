@@ -23,7 +23,7 @@ namespace ErpWeb.Services.Models
     /// Builds and sends e-mail and SMS notices after records are created, edited or deleted. Every
     /// method here reads HttpContext.Current, so it must run inside a web request.
     /// </summary>
-    public class BusinessLogic
+    public partial class BusinessLogic
     {
 #region HotelAmenity
 

@@ -12,7 +12,7 @@ namespace ErpWeb.Services.Models
     /// The three methods follow the same steps: look up recipients, list the record's fields, link
     /// its stored documents, then send.
     /// </summary>
-    public class BusinessLogic
+    public partial class BusinessLogic
     {
         /// <summary>
         /// Notifies the configured recipients about a create, edit or delete of a mast record. The

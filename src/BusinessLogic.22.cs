@@ -44,9 +44,11 @@ namespace ErpWeb.Services.Models
         /// This type has an after-post hook here but no before-post hook, so nothing in this class
         /// runs before it is posted.
         /// </summary>
+        #if REPEAT // built in BusinessLogic.414.cs
         public static async Task NotifyAfterPost(IcePaymentEscrowAttachment cc, CrudAction action, string newUrlPath, bool isPopup)
         {
         }
+        #endif
 
 
         /// <summary>
@@ -57,9 +59,11 @@ namespace ErpWeb.Services.Models
         {
         }
 
+        #if REPEAT // built in BusinessLogic.414.cs
         public static async Task NotifyAfterPost(IcePaymentEscrowAttachmentType cc, CrudAction action, string newUrlPath, bool isPopup)
         {
         }
+        #endif
 
         /// <summary>
         /// cc is never read, so a null record passes this hook without error. Any check added here
@@ -69,9 +73,11 @@ namespace ErpWeb.Services.Models
         {
         }
 
+        #if REPEAT // built in BusinessLogic.414.cs
         public static async Task NotifyAfterPost(IcePayment cc, CrudAction action, string newUrlPath, bool isPopup)
         {
         }
+        #endif
 
 
         /// <summary>
@@ -213,26 +219,32 @@ namespace ErpWeb.Services.Models
         {
         }
 
+        #if REPEAT // built in BusinessLogic.418.cs
         public static async Task NotifyAfterPost(ShopLocation cc, CrudAction action, string newUrlPath, bool isPopup)
         {
         }
+        #endif
 
         public static async Task ValidateBeforePost(ShopLocationAttachment cc, CrudAction action)
         {
         }
 
+        #if REPEAT // built in BusinessLogic.418.cs
         public static async Task NotifyAfterPost(ShopLocationAttachment cc, CrudAction action, string newUrlPath, bool isPopup)
         {
         }
+        #endif
 
 
         public static async Task ValidateBeforePost(ShopLocationAttachmentType cc, CrudAction action)
         {
         }
 
+        #if REPEAT // built in BusinessLogic.418.cs
         public static async Task NotifyAfterPost(ShopLocationAttachmentType cc, CrudAction action, string newUrlPath, bool isPopup)
         {
         }
+        #endif
 
         /// <summary>
         /// This type has a before-post hook here but no after-post hook.

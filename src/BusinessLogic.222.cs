@@ -15,7 +15,7 @@ using static ErpWeb.Services.MyCode.Utils.CrudAction;
 
 namespace ErpWeb.Services.Models
 {
-    public class BusinessLogic
+    public partial class BusinessLogic
     {
         #region Patient_Treatment
         /// <summary>

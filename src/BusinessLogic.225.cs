@@ -8,7 +8,7 @@ using Newtonsoft.Json;
 
 namespace ErpWeb.Services.Models
 {
-    public class BusinessLogic
+    public partial class BusinessLogic
     {
         public async Task BiometricIrisProcessingAction(BiometricIrisProcessing _Bal, Utils.CrudAction _CrudAction)
         {

@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models
     /// Builds change notifications for business records, one method per record type. Each method
     /// emails an HTML summary and sends a text message.
     /// </summary>
-    public class BusinessLogic
+    public partial class BusinessLogic
     {
         /// <summary>
         /// Emails a summary of a bank reconciling item and its stored attachments, then texts the

@@ -24,7 +24,7 @@ namespace ErpWeb.Services.Models
     /// makes an HTML summary of one record type and sends it to the recipients looked up for that
     /// record's table and entry.
     /// </summary>
-    public class BusinessLogic
+    public partial class BusinessLogic
     {
         #region New Entry Notifications for Workflow
 

@@ -18,7 +18,7 @@ namespace ErpWeb.Services.Models
     /// Holds the notification senders, one SendNotification overload per entity type; the overload
     /// is picked by the entity's static type.
     /// </summary>
-    public class BusinessLogic
+    public partial class BusinessLogic
     {
         #region Generic area
 

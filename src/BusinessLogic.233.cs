@@ -16,7 +16,7 @@ namespace ErpWeb.Services.Models
     /// record type, one email to the looked-up recipients copying the current user, and one short
     /// text message.
     /// </summary>
-    public class BusinessLogic
+    public partial class BusinessLogic
     {
         #region AddressBookUser
         /// <summary>

@@ -13,7 +13,7 @@ using static ErpWeb.Services.MyCode.Utils;
 
 namespace ErpWeb.Services.Models
 {
-    public class BusinessLogic
+    public partial class BusinessLogic
     {
         /// <summary>
         /// Builds an HTML notification for an affidavit recipient record and e-mails it, then sends

@@ -18,7 +18,7 @@ namespace ErpWeb.Services.Models
     /// and billboard bookings. Each method sends one HTML e-mail and one SMS, and each is sent only
     /// when its address came back non-empty.
     /// </summary>
-    public class BusinessLogic
+    public partial class BusinessLogic
     {
         public async static Task BankPaymentCreateEditDeleteNotificationAsync(BankPayment _BankPayment, ErpWeb.Services.MyCode.Utils.CrudAction _CrudAction)
         {

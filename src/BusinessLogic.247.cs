@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models
     /// send a short SMS. There is one UpdateRecord overload per entity type. The email and the SMS
     /// are each guarded only by their own address check, so either can go out without the other.
     /// </summary>
-    public class BusinessLogic
+    public partial class BusinessLogic
     {
         /// <summary>
         /// Overload for billed-property records. The body lists every scalar field; attachments are

@@ -319,6 +319,7 @@ namespace ErpWeb.Services.Models
 
         #region CacCompanyLien
 
+        #if REPEAT // built in BusinessLogic.425.cs
         public static async Task NotifyAfterPost(Models.CacCompanyLien cc, MyCode.Utils.CrudAction action,
             string newUrlPath, bool isPopup)
         {
@@ -332,6 +333,7 @@ namespace ErpWeb.Services.Models
                     break;
             }
         }
+        #endif
 
 
         /// <summary>
@@ -355,6 +357,7 @@ namespace ErpWeb.Services.Models
 
         #region CacCompanyLienAttachment
 
+        #if REPEAT // built in BusinessLogic.425.cs
         public static async Task NotifyAfterPost(Models.CacCompanyLienAttachment cc,
             MyCode.Utils.CrudAction action, string newUrlPath, bool isPopup)
         {
@@ -368,6 +371,7 @@ namespace ErpWeb.Services.Models
                     break;
             }
         }
+        #endif
 
 
         public static async Task ValidateBeforePost(Models.CacCompanyLienAttachment cc, MyCode.Utils.CrudAction action)
@@ -387,6 +391,7 @@ namespace ErpWeb.Services.Models
 
         #region CacCompanyLienAttachmentType
 
+        #if REPEAT // built in BusinessLogic.425.cs
         public static async Task NotifyAfterPost(Models.CacCompanyLienAttachmentType cc,
             MyCode.Utils.CrudAction action, string newUrlPath, bool isPopup)
         {
@@ -400,6 +405,7 @@ namespace ErpWeb.Services.Models
                     break;
             }
         }
+        #endif
 
 
         public static async Task ValidateBeforePost(Models.CacCompanyLienAttachmentType cc,
@@ -520,6 +526,7 @@ namespace ErpWeb.Services.Models
 
         #region CacShareholdersMeeting
 
+        #if REPEAT // built in BusinessLogic.426.cs
         public static async Task NotifyAfterPost(Models.CacShareholdersMeeting cc, MyCode.Utils.CrudAction action,
             string newUrlPath, bool isPopup)
         {
@@ -533,6 +540,7 @@ namespace ErpWeb.Services.Models
                     break;
             }
         }
+        #endif
 
 
         public static async Task ValidateBeforePost(Models.CacShareholdersMeeting cc, MyCode.Utils.CrudAction action)
@@ -552,6 +560,7 @@ namespace ErpWeb.Services.Models
 
         #region CacShareholdersMeetingAttachment
 
+        #if REPEAT // built in BusinessLogic.426.cs
         public static async Task NotifyAfterPost(Models.CacShareholdersMeetingAttachment cc,
             MyCode.Utils.CrudAction action, string newUrlPath, bool isPopup)
         {
@@ -565,6 +574,7 @@ namespace ErpWeb.Services.Models
                     break;
             }
         }
+        #endif
 
 
         public static async Task ValidateBeforePost(Models.CacShareholdersMeetingAttachment cc,
@@ -585,6 +595,7 @@ namespace ErpWeb.Services.Models
 
         #region CacShareholdersMeetingAttachmentType
 
+        #if REPEAT // built in BusinessLogic.426.cs
         public static async Task NotifyAfterPost(Models.CacShareholdersMeetingAttachmentType cc,
             MyCode.Utils.CrudAction action, string newUrlPath, bool isPopup)
         {
@@ -598,6 +609,7 @@ namespace ErpWeb.Services.Models
                     break;
             }
         }
+        #endif
 
 
         public static async Task ValidateBeforePost(Models.CacShareholdersMeetingAttachmentType cc,

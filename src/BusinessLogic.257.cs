@@ -12,7 +12,7 @@ namespace ErpWeb.Services.Models
     /// Each NotifyAdmin overload builds an HTML table of one record's fields and e-mails it, then
     /// sends a fixed-text SMS. The e-mail and SMS each go out only when their address is non-empty.
     /// </summary>
-    public class BusinessLogic
+    public partial class BusinessLogic
     {
         /// <summary>
         /// Sends the deaths notice. Attachment links are resolved through the current HttpContext,

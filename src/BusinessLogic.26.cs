@@ -203,17 +203,21 @@ namespace ErpWeb.Services.Models
         {
         }
 
+        #if REPEAT // built in BusinessLogic.BD.cs
         public static async Task NotifyAfterPost(TitleDocValidationAppn cc, CrudAction action, string newUrlPath, bool isPopup)
         {
         }
+        #endif
 
         public static async Task ValidateBeforePost(TitleDocValidationAppnAttachment cc, CrudAction action)
         {
         }
 
+        #if REPEAT // built in BusinessLogic.BD.cs
         public static async Task NotifyAfterPost(TitleDocValidationAppnAttachment cc, CrudAction action, string newUrlPath, bool isPopup)
         {
         }
+        #endif
 
         /// <summary>
         /// Attachment type records are accepted for every action before saving.

@@ -15,7 +15,7 @@ namespace ErpWeb.Services.Models
     /// After-save hooks, one overload per record type. Each builds an HTML summary mail and an SMS
     /// notice for a record that was just created, edited or deleted.
     /// </summary>
-    public class BusinessLogic
+    public partial class BusinessLogic
     {
 
         /// <summary>

@@ -18,7 +18,7 @@ using ERPP.Services.Models;
 
 namespace ErpWeb.Services.Models
 {
-    public class BusinessLogic
+    public partial class BusinessLogic
     {
         public async static Task EmailSent(EmailSent EmailSent, MyCode.Utils.CrudAction Action)
         {

@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models
     /// Static helpers that build one HTML e-mail and one short SMS for each kind of record change.
     /// Each method sends its e-mail and SMS independently of the other.
     /// </summary>
-    public class BusinessLogic
+    public partial class BusinessLogic
     {
         /// <summary>
         /// Adds the "created by" line for Create and the "updated by" line for Edit or Delete, and

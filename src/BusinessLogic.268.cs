@@ -19,7 +19,7 @@ namespace ErpWeb.Services.Models
     /// Builds and sends notification e-mails and SMS for create, edit and delete actions on ledger
     /// entries, goods received notes and hospital visits.
     /// </summary>
-    public class BusinessLogic
+    public partial class BusinessLogic
     {
         /// <summary>
         /// Ledger entry notice. Optional fields (currency, job, quantity, unit, reversal, SysRef)

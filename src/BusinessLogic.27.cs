@@ -10,12 +10,14 @@ namespace ErpWeb.Services.Models
         /// type of the first argument, so a caller holding the record as a base type or object will
         /// not bind to these.
         /// </summary>
+        #if REPEAT // built in BusinessLogic.BD.cs
         public static Task NotifyAfterPost(TitleDocValidationAppnAttachmentType cc, MyCode.Utils.CrudAction action, string newUrlPath, bool isPopup)
         {
             // This returns the cached completed task rather than marking the method async. No
             // state machine is built, and awaiting it continues synchronously.
             return Task.CompletedTask;
         }
+        #endif
 
 
         /// <summary>
@@ -32,10 +34,12 @@ namespace ErpWeb.Services.Models
         /// The newUrlPath and isPopup arguments are accepted but unused. Any value, including null
         /// or an empty path, has no effect here.
         /// </summary>
+        #if REPEAT // built in BusinessLogic.BD.cs
         public static Task NotifyAfterPost(TitleDocValidationAppnProcessing cc, MyCode.Utils.CrudAction action, string newUrlPath, bool isPopup)
         {
             return Task.CompletedTask;
         }
+        #endif
 
 
         public static Task ValidateBeforePost(TitleDocValidationAppnProcessingAction cc, MyCode.Utils.CrudAction action)
@@ -193,10 +197,12 @@ namespace ErpWeb.Services.Models
         }
 
 
+        #if REPEAT // built in BusinessLogic.437.cs
         public static Task NotifyAfterPost(EmployeeVerificationAttachment cc, MyCode.Utils.CrudAction action, string newUrlPath, bool isPopup)
         {
             return Task.CompletedTask;
         }
+        #endif
 
 
         public static Task ValidateBeforePost(EmployeeVerificationAttachmentType cc, MyCode.Utils.CrudAction action)
@@ -205,10 +211,12 @@ namespace ErpWeb.Services.Models
         }
 
 
+        #if REPEAT // built in BusinessLogic.437.cs
         public static Task NotifyAfterPost(EmployeeVerificationAttachmentType cc, MyCode.Utils.CrudAction action, string newUrlPath, bool isPopup)
         {
             return Task.CompletedTask;
         }
+        #endif
 
 
         public static Task ValidateBeforePost(VerificationMode cc, MyCode.Utils.CrudAction action)
@@ -217,10 +225,12 @@ namespace ErpWeb.Services.Models
         }
 
 
+        #if REPEAT // built in BusinessLogic.437.cs
         public static Task NotifyAfterPost(VerificationMode cc, MyCode.Utils.CrudAction action, string newUrlPath, bool isPopup)
         {
             return Task.CompletedTask;
         }
+        #endif
 
 
         public static Task ValidateBeforePost(PaymentMethod cc, MyCode.Utils.CrudAction action)
@@ -229,10 +239,12 @@ namespace ErpWeb.Services.Models
         }
 
 
+        #if REPEAT // built in BusinessLogic.437.cs
         public static Task NotifyAfterPost(PaymentMethod cc, MyCode.Utils.CrudAction action, string newUrlPath, bool isPopup)
         {
             return Task.CompletedTask;
         }
+        #endif
 
 
         /// <summary>
@@ -245,10 +257,12 @@ namespace ErpWeb.Services.Models
         }
 
 
+        #if REPEAT // built in BusinessLogic.437.cs
         public static Task NotifyAfterPost(WsGlobalPayApi cc, MyCode.Utils.CrudAction action, string newUrlPath, bool isPopup)
         {
             return Task.CompletedTask;
         }
+        #endif
 
 
         public static Task ValidateBeforePost(WsGlobalPayMerchant cc, MyCode.Utils.CrudAction action)

@@ -19,7 +19,7 @@ namespace ErpWeb.Services.Models
     /// Builds and sends the e-mail and SMS notices raised when invoice requests, request actions
     /// and invoice processing steps are created, edited or deleted.
     /// </summary>
-    public class BusinessLogic
+    public partial class BusinessLogic
     {
         #region  Actions
 

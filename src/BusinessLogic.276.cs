@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models
     /// Builds and sends the CRUD notices for quote requests, their line items and invoice
     /// settlements. Every method is static and reads its lookups straight from the database.
     /// </summary>
-    public class BusinessLogic
+    public partial class BusinessLogic
     {
         /// <summary>
         /// Notifies on a processing step of a quote request. Up to three messages can go out. A

@@ -12,17 +12,19 @@ namespace ErpWeb.Services.Models
     /// Builds and sends the e-mail and text notifications for a business record after it is
     /// created, changed or deleted.
     /// </summary>
-    public class BusinessLogic
+    public partial class BusinessLogic
     {
         /// <summary>
         /// Encodes a value for the HTML e-mail body, so that free text such as notes or names
         /// cannot add markup to the message. A null value becomes an empty string, because
         /// Convert.ToString turns null into an empty string.
         /// </summary>
+        #if REPEAT // built in BusinessLogic.404.cs
         private static string HtmlText(object value)
         {
             return WebUtility.HtmlEncode(Convert.ToString(value));
         }
+        #endif
         //This code will perform the following:
         //1. Send Email to the address held for the record
         //2. Send SMS to the telephone held for the record

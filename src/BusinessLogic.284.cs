@@ -16,7 +16,7 @@ namespace ErpWeb.Services.Models
     /// e-mail body, sends it to the looked-up e-mail address, then sends a short SMS that only
     /// points the reader to the e-mail.
     /// </summary>
-    public class BusinessLogic
+    public partial class BusinessLogic
     {
         /// <summary>
         /// Alert for a membership category record. The body lists the record number, the acting

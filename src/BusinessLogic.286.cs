@@ -12,7 +12,7 @@ namespace ErpWeb.Services.Models
     /// Builds HTML e-mail and text-message notices for tap cards, card payments and individual
     /// customers after a create, edit or delete.
     /// </summary>
-    public class BusinessLogic
+    public partial class BusinessLogic
     {
         /// <summary>
         /// Sends a card notice. The e-mail goes only when messageWebhook is non-empty after the

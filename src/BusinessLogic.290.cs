@@ -11,7 +11,7 @@ namespace ErpWeb.Services.Models
 	/// Builds and sends the notice e-mail and SMS for a record after a create, edit or delete. Each
 	/// body is assembled as HTML text, one labelled line per field.
 	/// </summary>
-	public class BusinessLogic
+	public partial class BusinessLogic
 	{
 		/// <summary>
 		/// Nullable and reference fields are written only when they hold a value. Plain bool fields

@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models
     /// the record's key fields and sends a short SMS, and either channel is skipped when its
     /// recipient string is empty.
     /// </summary>
-    public class BusinessLogic
+    public partial class BusinessLogic
     {
         public async Task PayGradeAction(PayGrade payGrade, Utils.CrudAction action)
         {

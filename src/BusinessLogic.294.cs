@@ -9,7 +9,7 @@ using Newtonsoft.Json;
 
 namespace ErpWeb.Services.Models
 {
-    public class BusinessLogic
+    public partial class BusinessLogic
     {
         /// <summary>
         /// Mails and texts the alert for a pay item schedule. The mail goes only when the address

@@ -21,7 +21,7 @@ namespace ErpWeb.Services.Models
     /// Builds change notices for pensioner, verification and plot records, and sends them by e-mail
     /// and, for pensioner types, by SMS.
     /// </summary>
-    public class BusinessLogic
+    public partial class BusinessLogic
     {   
         /// <summary>
         /// Sends a notice for a create, edit or delete of a pensioner record. The e-mail and the

@@ -12,7 +12,7 @@ using Newtonsoft.Json;
 
 namespace ErpWeb.Services.Models
 {
-  public class BusinessLogic
+  public partial class BusinessLogic
   {
     private async Task SendPlotNotification(Plot plot, ErpWeb.Services.MyCode.Utils.CrudAction action)
     {

@@ -30,6 +30,7 @@ namespace ErpWeb.Services.Models
         /// Runs after a building attachment has been saved. The popup flag and new URL path come
         /// from the caller.
         /// </summary>
+        #if REPEAT // built in BusinessLogic.617.cs
         public async static Task NotifyAfterPost(BuildingAttachment cc, CrudAction action, string newUrlPath, bool isPopup)
         {
           
@@ -40,6 +41,7 @@ namespace ErpWeb.Services.Models
               
             }
         }
+        #endif
         #endregion
     }
 }

@@ -223,10 +223,12 @@ namespace ErpWeb.Services.Models
 			 await TagBusinessLogic.ValidateBeforePost(cc, action);
 		}
 
+		#if REPEAT // built in BusinessLogic.328.cs
 		public static async Task NotifyAfterPost(Tag cc, CrudAction action, string newUrlPath, bool isPopup)
         {
 			await TagBusinessLogic.NotifyAfterPost(cc, action, newUrlPath, isPopup);
 		}
+		#endif
 	}
 
 	/// <summary>
@@ -242,10 +244,12 @@ namespace ErpWeb.Services.Models
 			 await TodoBusinessLogic.ValidateBeforePost(cc, action);
 		}
 
+		#if REPEAT // built in BusinessLogic.328.cs
 		public static async Task NotifyAfterPost(Todo cc, CrudAction action, string newUrlPath, bool isPopup)
         {
 			await TodoBusinessLogic.NotifyAfterPost(cc, action, newUrlPath, isPopup);
 		}
+		#endif
 	}
 
 	/// <summary>
@@ -261,10 +265,12 @@ namespace ErpWeb.Services.Models
 			 await TodoChatBusinessLogic.ValidateBeforePost(cc, action);
 		}
 
+		#if REPEAT // built in BusinessLogic.328.cs
 		public static async Task NotifyAfterPost(TodoChat cc, CrudAction action, string newUrlPath, bool isPopup)
         {
 			await TodoChatBusinessLogic.NotifyAfterPost(cc, action, newUrlPath, isPopup);
 		}
+		#endif
 	}
 
 	/// <summary>
@@ -280,10 +286,12 @@ namespace ErpWeb.Services.Models
 			 await TodoChatAttachmentBusinessLogic.ValidateBeforePost(cc, action);
 		}
 
+		#if REPEAT // built in BusinessLogic.328.cs
 		public static async Task NotifyAfterPost(TodoChatAttachment cc, CrudAction action, string newUrlPath, bool isPopup)
         {
 			await TodoChatAttachmentBusinessLogic.NotifyAfterPost(cc, action, newUrlPath, isPopup);
 		}
+		#endif
 	}
 
 	/// <summary>

@@ -24,7 +24,7 @@ using System.Data.Entity.Core.Objects;
 
 namespace ErpWeb.Services.Models
 {
-    public class BusinessLogic
+    public partial class BusinessLogic
     {
         public async Task SendMail4ProjectPostUpdate(Project p, CrudAction act, string custName, bool notify)
         {

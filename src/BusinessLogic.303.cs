@@ -12,7 +12,7 @@ namespace ErpWeb.Services.Models
     /// Builds and sends email and SMS notices for scheduled tasks, school admissions, issued
     /// certificates and shipments after a create, edit or delete.
     /// </summary>
-    public class BusinessLogic
+    public partial class BusinessLogic
     {
         /// <summary>
         /// The email lists the record's fields and who created or changed it. The SMS is a short

@@ -18,7 +18,7 @@ namespace ErpWeb.Services.Models
     /// Builds and sends the admin e-mail and SMS notices for staff loan records. Each overload
     /// handles one record type.
     /// </summary>
-    public class BusinessLogic
+    public partial class BusinessLogic
     {
 
         /// <summary>

@@ -234,6 +234,7 @@ namespace ErpWeb.Services.Models
             return;
         }
         //After posting run one of these functions
+        #if REPEAT // built in BusinessLogic.459.cs
         public static async Task NotifyAfterPost(DataChangeRequest cc, CrudAction action, string newUrlPath, bool isPopup)
         {
             if (isPopup)
@@ -242,6 +243,7 @@ namespace ErpWeb.Services.Models
             await BiCommon.Utils.UpdateRelatedData(cc);
             await BiCommon.Utils.WebQueryString(action, newUrlPath);
         }
+        #endif
 
         /// <summary>
         /// Returns at once, so every DataChangeRequestAttachment record passes the check.
@@ -251,6 +253,7 @@ namespace ErpWeb.Services.Models
             return;
         }
         //After posting run one of these functions
+        #if REPEAT // built in BusinessLogic.459.cs
         public static async Task NotifyAfterPost(DataChangeRequestAttachment cc, CrudAction action, string newUrlPath, bool isPopup)
         {
             if (isPopup)
@@ -259,6 +262,7 @@ namespace ErpWeb.Services.Models
             await BiCommon.Utils.UpdateRelatedData(cc);
             await BiCommon.Utils.WebQueryString(action, newUrlPath);
         }
+        #endif
 
         /// <summary>
         /// Returns at once, so every DataChangeRequestAttachmentType record passes the check.
@@ -268,6 +272,7 @@ namespace ErpWeb.Services.Models
             return;
         }
         //After posting run one of these functions
+        #if REPEAT // built in BusinessLogic.459.cs
         public static async Task NotifyAfterPost(DataChangeRequestAttachmentType cc, CrudAction action, string newUrlPath, bool isPopup)
         {
             if (isPopup)
@@ -276,6 +281,7 @@ namespace ErpWeb.Services.Models
             await BiCommon.Utils.UpdateRelatedData(cc);
             await BiCommon.Utils.WebQueryString(action, newUrlPath);
         }
+        #endif
 
         /// <summary>
         /// Returns at once, so every DataChangeRequestProcessing record passes the check.

@@ -15,7 +15,7 @@ namespace ErpWeb.Services.Models
     /// the subscriber addresses once, mails when there is an e-mail list and texts when there is an
     /// SMS list, independently of each other.
     /// </summary>
-    public class BusinessLogic
+    public partial class BusinessLogic
     {
 
         /// <summary>

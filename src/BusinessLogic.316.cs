@@ -9,7 +9,7 @@ namespace ErpWeb.Services.Models
     /// Builds and sends the HR admin notification for one UserSession change, plus a text message
     /// to the user.
     /// </summary>
-    public class BusinessLogic
+    public partial class BusinessLogic
     {
         public async Task SendApplicationSubmittedSMSEmail(UserSession n, CrudAction crudAction)
         {

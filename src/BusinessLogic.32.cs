@@ -105,6 +105,7 @@ namespace ErpWeb.Services.Models
         /// processing, action and exception records below. A rule added here runs only when a
         /// PropertyOwnershipChange itself is posted, never for its related records.
         /// </summary>
+        #if REPEAT // built in BusinessLogic.463.cs
         public async static System.Threading.Tasks.Task ValidateBeforePost(PropertyOwnershipChange cc, CrudAction action)
         {
             switch (action)
@@ -117,6 +118,7 @@ namespace ErpWeb.Services.Models
             {
             }
         }
+        #endif
         #endregion PropertyOwnershipChange
 
         #region PropertyOwnershipChangeAttachment
@@ -130,12 +132,14 @@ namespace ErpWeb.Services.Models
             {
             }
         }
+        #if REPEAT // built in BusinessLogic.463.cs
         public async static System.Threading.Tasks.Task NotifyAfterPost(PropertyOwnershipChangeAttachment cc, CrudAction action, String newUrlPath, Boolean isPopup)
         {
             switch (action)
             {
             }
         }
+        #endif
         #endregion PropertyOwnershipChangeAttachment
 
         #region PropertyOwnershipChangeAttachmentType
@@ -145,12 +149,14 @@ namespace ErpWeb.Services.Models
             {
             }
         }
+        #if REPEAT // built in BusinessLogic.463.cs
         public async static System.Threading.Tasks.Task NotifyAfterPost(PropertyOwnershipChangeAttachmentType cc, CrudAction action, String newUrlPath, Boolean isPopup)
         {
             switch (action)
             {
             }
         }
+        #endif
         #endregion PropertyOwnershipChangeAttachmentType
 
         #region PropertyOwnershipChangeProcessing

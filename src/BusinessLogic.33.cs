@@ -211,27 +211,33 @@ public partial class BusinessLogic
 			await Task.FromResult("");
 		}
 
+		#if REPEAT // built in BusinessLogicGate2A_Attachment.cs
 		public static async Task NotifyAfterPost(VisitorFeedbackAttachment cc, CrudAction action, string newUrlPath, bool isPopup)
 		{
 		}
+		#endif
 
 		public static async Task ValidateBeforePost(VisitorFeedbackAttachmentType cc, CrudAction action)
 		{
 			await Task.FromResult("");
 		}
 
+		#if REPEAT // built in BusinessLogicGate3A.cs
 		public static async Task NotifyAfterPost(VisitorFeedbackAttachmentType cc, CrudAction action, string newUrlPath, bool isPopup)
 		{
 		}
+		#endif
 
 		public static async Task ValidateBeforePost(VisitorFeedbackDetails cc, CrudAction action)
 		{
 			await Task.FromResult("");
 		}
 
+		#if REPEAT // built in BusinessLogicGate3A_Attachment.cs
 		public static async Task NotifyAfterPost(VisitorFeedbackDetails cc, CrudAction action, string newUrlPath, bool isPopup)
 		{
 		}
+		#endif
 
 		public static async Task ValidateBeforePost(WsNibssppApi cc, CrudAction action)
 		{

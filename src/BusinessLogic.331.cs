@@ -15,7 +15,7 @@ namespace ErpWeb.Services.Models
     /// builds a details link for the record and mails it to the looked-up address, copying the
     /// current user's e-mail.
     /// </summary>
-    public class BusinessLogic
+    public partial class BusinessLogic
     {
         #region TopupGlo
 

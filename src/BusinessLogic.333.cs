@@ -17,7 +17,7 @@ namespace ErpWeb.Services.Models
     /// four methods follow the same steps: look up recipients, build the body, send mail, then send
     /// the SMS.
     /// </summary>
-    public class BusinessLogic
+    public partial class BusinessLogic
     {
         public async Task sendMailOfBankPaymentBatchClass(BankPaymentBatch sysTable, CrudAction crudAction)
         {
@@ -223,11 +223,13 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Turns any field value into HTML-safe text for the mail body.
         /// </summary>
+        #if REPEAT // built in BusinessLogic.404.cs
         private static string HtmlText(object value)
         {
             // Convert.ToString returns an empty string for null, so a missing CreatedBy or
             // UpdatedBy prints as an empty label instead of throwing.
             return WebUtility.HtmlEncode(Convert.ToString(value));
         }
+        #endif
     }
 }

@@ -13,17 +13,19 @@ namespace ErpWeb.Services.Models
     /// delete, and each NotifyChange method builds an e-mail summary of the changed record plus a
     /// short SMS.
     /// </summary>
-    public class BusinessLogic
+    public partial class BusinessLogic
     {
         /// <summary>
         /// Free text is HTML-encoded so markup characters show as text in the message body, e.g.
         /// "a&lt;b &amp; c" becomes "a&amp;lt;b &amp;amp; c". Convert.ToString turns a null value
         /// into an empty string, so a null field still adds its label, just with a blank value.
         /// </summary>
+        #if REPEAT // built in BusinessLogic.404.cs
         private static string HtmlText(object value)
         {
             return System.Net.WebUtility.HtmlEncode(System.Convert.ToString(value));
         }
+        #endif
       
 
         #region CourierCustomerLogin BusinessLogic

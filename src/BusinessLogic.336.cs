@@ -17,17 +17,19 @@ using static ErpWeb.Services.MyCode.Utils;
 
 namespace ErpWeb.Services.Models
 {
-    public class BusinessLogic
+    public partial class BusinessLogic
     {
         /// <summary>
         /// Wraps free-text fields before they enter the HTML body so markup in user data is shown
         /// as text. Convert.ToString turns null into an empty string, so a null field prints an
         /// empty value after its label.
         /// </summary>
+        #if REPEAT // built in BusinessLogic.404.cs
         private static string HtmlText(object value)
         {
             return System.Net.WebUtility.HtmlEncode(Convert.ToString(value));
         }
+        #endif
         /// <summary>
         /// Builds an HTML summary of a changed courier street and sends it to the e-mail and SMS
         /// addresses stored for this table and entry.

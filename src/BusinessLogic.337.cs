@@ -12,7 +12,7 @@ namespace ErpWeb.Services.Models
     /// Per-entity notification hooks, called around posting a record; each looks up addresses for
     /// the record's table and entry and mails and texts independently.
     /// </summary>
-    public class BusinessLogic
+    public partial class BusinessLogic
     {
         /// <summary>
         /// Builds an HTML e-mail describing the progress record and any stored attachment files;

@@ -17,7 +17,7 @@ namespace ErpWeb.Services.Models
     /// Post-save notification hooks for pickup entries; each AfterPost overload e-mails and texts
     /// the address and number looked up for the saved row.
     /// </summary>
-    public class BusinessLogic
+    public partial class BusinessLogic
     {
 	
 		        /// <summary>

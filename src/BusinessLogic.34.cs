@@ -55,10 +55,12 @@ namespace ErpWeb.Services.Models
         public static async Task ValidateBeforePost(StaffIssueProgress cc, CrudAction action)
         { }
 
+        #if REPEAT // built in BusinessLogic.468.cs
         public static async Task NotifyAfterPost(StaffIssueProgress cc, CrudAction action, string newUrlPath, bool isPopup)
         {
 
         }
+        #endif
         #endregion 
 
         #region StaffIssueProgressAttachment
@@ -70,10 +72,12 @@ namespace ErpWeb.Services.Models
         public static async Task ValidateBeforePost(StaffIssueProgressAttachment cc, CrudAction action)
         { }
 
+        #if REPEAT // built in BusinessLogic.2.12.cs
         public static async Task NotifyAfterPost(StaffIssueProgressAttachment cc, CrudAction action, string newUrlPath, bool isPopup)
         {
 
         }
+        #endif
         #endregion 
 
         #region StaffIssueProgressAttachmentType
@@ -81,10 +85,12 @@ namespace ErpWeb.Services.Models
         public static async Task ValidateBeforePost(StaffIssueProgressAttachmentType cc, CrudAction action)
         { }
 
+        #if REPEAT // built in BusinessLogic.4.8.cs
         public static async Task NotifyAfterPost(StaffIssueProgressAttachmentType cc, CrudAction action, string newUrlPath, bool isPopup)
         {
 
         }
+        #endif
         #endregion 
 
         #region StaffReportIssuesAttachment
@@ -92,10 +98,12 @@ namespace ErpWeb.Services.Models
         public static async Task ValidateBeforePost(StaffReportIssuesAttachment cc, CrudAction action)
         { }
 
+        #if REPEAT // built in BusinessLogic.3.11.cs
         public static async Task NotifyAfterPost(StaffReportIssuesAttachment cc, CrudAction action, string newUrlPath, bool isPopup)
         {
 
         }
+        #endif
         #endregion 
 
         #region StaffReportIssuesAttachmentType
@@ -103,10 +111,12 @@ namespace ErpWeb.Services.Models
         public static async Task ValidateBeforePost(StaffReportIssuesAttachmentType cc, CrudAction action)
         { }
 
+        #if REPEAT // built in BusinessLogic.5.7.cs
         public static async Task NotifyAfterPost(StaffReportIssuesAttachmentType cc, CrudAction action, string newUrlPath, bool isPopup)
         {
 
         }
+        #endif
         #endregion 
 
         #region EngineType
@@ -214,10 +224,12 @@ namespace ErpWeb.Services.Models
         public static async Task ValidateBeforePost(VesselCrewCertification cc, CrudAction action)
         { }
 
+        #if REPEAT // built in BusinessLogic.471.cs
         public static async Task NotifyAfterPost(VesselCrewCertification cc, CrudAction action, string newUrlPath, bool isPopup)
         {
 
         }
+        #endif
         #endregion 
 
         #region VesselCrewCertificationAttachment
@@ -225,10 +237,12 @@ namespace ErpWeb.Services.Models
         public static async Task ValidateBeforePost(VesselCrewCertificationAttachment cc, CrudAction action)
         { }
 
+        #if REPEAT // built in BusinessLogic.471.cs
         public static async Task NotifyAfterPost(VesselCrewCertificationAttachment cc, CrudAction action, string newUrlPath, bool isPopup)
         {
 
         }
+        #endif
         #endregion 
 
         #region VesselCrewCertificationAttachmentType
@@ -236,10 +250,12 @@ namespace ErpWeb.Services.Models
         public static async Task ValidateBeforePost(VesselCrewCertificationAttachmentType cc, CrudAction action)
         { }
 
+        #if REPEAT // built in BusinessLogic.471.cs
         public static async Task NotifyAfterPost(VesselCrewCertificationAttachmentType cc, CrudAction action, string newUrlPath, bool isPopup)
         {
 
         }
+        #endif
         #endregion 
 
         #region VesselCrewQualification
@@ -247,10 +263,12 @@ namespace ErpWeb.Services.Models
         public static async Task ValidateBeforePost(VesselCrewQualification cc, CrudAction action)
         { }
 
+        #if REPEAT // built in BusinessLogic.471.cs
         public static async Task NotifyAfterPost(VesselCrewQualification cc, CrudAction action, string newUrlPath, bool isPopup)
         {
 
         }
+        #endif
         #endregion 
 
         #region VesselCrewRole
@@ -258,10 +276,12 @@ namespace ErpWeb.Services.Models
         public static async Task ValidateBeforePost(VesselCrewRole cc, CrudAction action)
         { }
 
+        #if REPEAT // built in BusinessLogic.471.cs
         public static async Task NotifyAfterPost(VesselCrewRole cc, CrudAction action, string newUrlPath, bool isPopup)
         {
 
         }
+        #endif
         #endregion 
 
         #region VesselCrewRoleQualification

@@ -15,7 +15,7 @@ namespace ErpWeb.Services.Models
     /// Builds e-mail and SMS notices for pickup records. Free-text values are HTML-encoded before
     /// they go into the HTML body, while keys, flags and dates are written as formatted values.
     /// </summary>
-    public class BusinessLogic
+    public partial class BusinessLogic
     {
         // PICKUP
         async Task UpdateGrantKeys(PickupDetailsExtra Obj, Utils.CrudAction Action)

@@ -10,7 +10,7 @@ namespace ErpWeb.Services.Models
     /// Sends change alerts for warehouse records. Each method handles one record type: it mails a
     /// semicolon-separated summary of the record and then sends a short SMS.
     /// </summary>
-    public class BusinessLogic
+    public partial class BusinessLogic
     {
 
         /// <summary>

@@ -9,7 +9,7 @@ namespace ErpWeb.Services.Models
     /// schedules and driver pickup records. Each After hook builds an HTML summary of the saved
     /// record for e-mail and a short fixed SMS text. The Before hooks leave the record unchanged.
     /// </summary>
-    public class BusinessLogic
+    public partial class BusinessLogic
     {
         /// <summary>
         /// Runs before a chatbot session is saved. It returns at once and changes nothing.

@@ -9,10 +9,12 @@ namespace ErpWeb.Services.Models
 		/// base type or object will not reach the matching hook. Keep each signature distinct by
 		/// record type.
 		/// </summary>
+		#if REPEAT // built in BusinessLogic.473.cs
 		public async static Task NotifyAfterPost(VesselFlag cc, MyCode.Utils.CrudAction action, string newUrlPath,
 			bool isPopup)
 		{
 		}
+		#endif
 
 		/// <summary>
 		/// With an empty body this check throws nothing, so every create, update or delete of this
@@ -27,19 +29,23 @@ namespace ErpWeb.Services.Models
 		/// The body has no await, so the returned task is already complete when the call returns.
 		/// An awaiting caller continues without yielding.
 		/// </summary>
+		#if REPEAT // built in BusinessLogic.473.cs
 		public async static Task NotifyAfterPost(VesselFlagAttachment cc, MyCode.Utils.CrudAction action, string newUrlPath,
 			bool isPopup)
 		{
 		}
+		#endif
 
 		public async static Task ValidateBeforePost(VesselFlagAttachmentType cc, MyCode.Utils.CrudAction action)
 		{
 		}
 
+		#if REPEAT // built in BusinessLogic.473.cs
 		public async static Task NotifyAfterPost(VesselFlagAttachmentType cc, MyCode.Utils.CrudAction action,
 			string newUrlPath, bool isPopup)
 		{
 		}
+		#endif
 
 		public async static Task ValidateBeforePost(VesselOperation cc, MyCode.Utils.CrudAction action)
 		{

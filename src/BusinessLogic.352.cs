@@ -13,16 +13,18 @@ namespace ErpWeb.Services.Models
     /// Builds and sends the change alerts for spare parts, spare-part prices and spare-part
     /// refunds. Each alert is an HTML email plus a short text message.
     /// </summary>
-    public class BusinessLogic
+    public partial class BusinessLogic
     {
         /// <summary>
         /// Every free-text field goes through this before it is put into the HTML body, so markup
         /// characters in user data are shown as text. A null value becomes an empty string.
         /// </summary>
+        #if REPEAT // built in BusinessLogic.404.cs
         private static string HtmlText(object value)
         {
             return WebUtility.HtmlEncode(Convert.ToString(value));
         }
+        #endif
 
 
 

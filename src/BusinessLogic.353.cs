@@ -12,7 +12,7 @@ namespace ErpWeb.Services.Models
     /// is posted and NotifyAfterPost after it. An empty NotifyBeforePost does nothing for that
     /// type.
     /// </summary>
-    public class BusinessLogic
+    public partial class BusinessLogic
     {
         //=============== VehicleHackneyFee ====================
         public static async Task NotifyBeforePost(VehicleHackneyFee JunkModel, Utils.CrudAction Action)

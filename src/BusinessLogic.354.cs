@@ -17,7 +17,7 @@ namespace ErpWeb.Services.Models
     /// and Utils.SendSMS. The email subject joins a shared prefix, the upper-cased client name and
     /// a suffix specific to the record type.
     /// </summary>
-    public class BusinessLogic
+    public partial class BusinessLogic
     {
         // Notify the configured recipients of a vehicle image change
         private async Task NotifyVehicleImageChange(VehicleImage vehicleImage, Utils.CrudAction action = Utils.CrudAction.Create)

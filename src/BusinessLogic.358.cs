@@ -9,7 +9,7 @@ namespace ErpWeb.Services.Models
     /// Hooks for payment-gateway records. Each type gets an after-edit hook and a before-write hook
     /// that can send an email summary and an SMS notice.
     /// </summary>
-    public class BusinessLogic
+    public partial class BusinessLogic
     {
         public async Task EditAfterAsync(PgActions item, Utils.CrudAction action)
         {

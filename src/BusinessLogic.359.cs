@@ -8,17 +8,19 @@ using static ErpWeb.Services.MyCode.Utils;
 
 namespace ErpWeb.Services.Models
 {
-    public class BusinessLogic
+    public partial class BusinessLogic
     {
         /// <summary>
         /// Convert.ToString turns a null value into an empty string, so a null field prints as an
         /// empty label here. Encoding keeps markup in stored text from altering the HTML body,
         /// which is joined with &lt;br&gt;.
         /// </summary>
+        #if REPEAT // built in BusinessLogic.404.cs
         private static string HtmlText(object value)
         {
             return WebUtility.HtmlEncode(Convert.ToString(value));
         }
+        #endif
 
         #region ProcessingLogic
         /// <summary>

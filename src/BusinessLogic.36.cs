@@ -110,9 +110,11 @@ namespace ErpWeb.Services.Models
             else if (action == CrudAction.Update)
                 cc.UpdatedByName = ViewHelpers.GetUserName();
         }
+        #if REPEAT // built in BusinessLogic.479.cs
         public static async Task NotifyAfterPost(VesselRegisterAttachment cc, CrudAction action, string newUrlPath, bool isPopup)
         {
         }
+        #endif
         /// <summary>
         /// Same stamping rule; the returned task is already complete on return.
         /// </summary>
@@ -124,9 +126,11 @@ namespace ErpWeb.Services.Models
             else if (action == CrudAction.Update)
                 cc.UpdatedByName = ViewHelpers.GetUserName();
         }
+        #if REPEAT // built in BusinessLogic.479.cs
         public static async Task NotifyAfterPost(VesselRegisterAttachmentType cc, CrudAction action, string newUrlPath, bool isPopup)
         {
         }
+        #endif
         /// <summary>
         /// Same stamping rule: creator on Create, updater on Update, nothing otherwise.
         /// </summary>
@@ -138,9 +142,11 @@ namespace ErpWeb.Services.Models
             else if (action == CrudAction.Update)
                 cc.UpdatedByName = ViewHelpers.GetUserName();
         }
+        #if REPEAT // built in BusinessLogic.479.cs
         public static async Task NotifyAfterPost(VesselRegistry cc, CrudAction action, string newUrlPath, bool isPopup)
         {
         }
+        #endif
         /// <summary>
         /// Same stamping rule; CreatedByName is never overwritten on Update.
         /// </summary>
@@ -152,9 +158,11 @@ namespace ErpWeb.Services.Models
             else if (action == CrudAction.Update)
                 cc.UpdatedByName = ViewHelpers.GetUserName();
         }
+        #if REPEAT // built in BusinessLogic.479.cs
         public static async Task NotifyAfterPost(VesselType cc, CrudAction action, string newUrlPath, bool isPopup)
         {
         }
+        #endif
         /// <summary>
         /// Stamps the user on the enquiry header: creator on Create, updater on Update.
         /// </summary>
@@ -166,9 +174,11 @@ namespace ErpWeb.Services.Models
             else if (action == CrudAction.Update)
                 cc.UpdatedByName = ViewHelpers.GetUserName();
         }
+        #if REPEAT // built in BusinessLogic.479.cs
         public static async Task NotifyAfterPost(WsRmtAccountEnquiryHdr cc, CrudAction action, string newUrlPath, bool isPopup)
         {
         }
+        #endif
         /// <summary>
         /// Same stamping rule for the inbound enquiry record.
         /// </summary>

@@ -211,10 +211,12 @@ namespace ErpWeb.Services.Models
         /// HtmlEncode then escapes &amp;, &lt;, &gt; and quotes, e.g. "A&amp;B" becomes
         /// "A&amp;amp;B".
         /// </summary>
+        #if REPEAT // built in BusinessLogic.404.cs
         private static string HtmlText(object value)
         {
             return WebUtility.HtmlEncode(Convert.ToString(value));
         }
+        #endif
 
 
 		#endregion

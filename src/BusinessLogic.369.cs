@@ -5,7 +5,7 @@ using System.Web;
 
 namespace ErpWeb.Services.Models
 {
-    public class BusinessLogic
+    public partial class BusinessLogic
     {
         public async static Task WsUniversalAPI(WsUniversalAPI _WsUniversalAPI, ErpWeb.Services.MyCode.Utils.CrudAction _CrudAction)
         {

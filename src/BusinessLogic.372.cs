@@ -12,7 +12,7 @@ namespace ErpWeb.Services.Models
     /// record's table and id, e-mail an HTML summary with a copy to the current user, then send a
     /// short text message. A change to one overload usually belongs in all four.
     /// </summary>
-    public class BusinessLogic
+    public partial class BusinessLogic
     {
         /// <summary>
         /// Used for create, edit and delete alike. The action only changes which user line goes

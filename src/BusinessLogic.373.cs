@@ -13,10 +13,12 @@ namespace ErpWeb.Services.Models
         /// &amp; in record data show as text in the HTML mail body. A null value becomes an empty
         /// string.
         /// </summary>
+        #if REPEAT // built in BusinessLogic.175.cs
         private static string EncodeHtml(object value)
         {
             return WebUtility.HtmlEncode(Convert.ToString(value));
         }
+        #endif
 
         /// <summary>
         /// Sends notices for a top-up request. Email and SMS are gated separately, each by its own

@@ -18,7 +18,7 @@ namespace ErpWeb.Services.Models {
     /// <summary>
     /// Server-side business logic methods.
     /// </summary>
-    public class BusinessLogic {
+    public partial class BusinessLogic {
         /// <summary>
         /// Email and SMS a raw notification of a [RequestTemplateProvider] transaction.
         /// </summary>

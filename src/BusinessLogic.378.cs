@@ -10,7 +10,7 @@ namespace ErpWeb.Services.Models
     /// Each overload builds a notice for one record type from that record's fields and sends it by
     /// email and SMS to the addresses looked up for its table.
     /// </summary>
-    public class BusinessLogic
+    public partial class BusinessLogic
     {
         ///<summary>
         /// This function sends "New Item Added" message to Group members.

@@ -12,7 +12,7 @@ namespace ErpWeb.Services.Models
     /// Builds a text summary of an agent-banking record after a create, edit or delete, then sends
     /// it by e-mail and a short notice by SMS.
     /// </summary>
-    public class BusinessLogic
+    public partial class BusinessLogic
     {
 
         /// <summary>

@@ -16,7 +16,7 @@ using Check = ErpWeb.Services.MyCode.Check;
 
 namespace ErpWeb.Services.Models
 {
-    public class BusinessLogic
+    public partial class BusinessLogic
     {
         #region Duty Assessment Emails
 

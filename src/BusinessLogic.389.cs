@@ -15,7 +15,7 @@ namespace ErpWeb.Services.Models
     /// Notices sent after a record is created, edited or deleted, with one overload per record
     /// type.
     /// </summary>
-    public class BusinessLogic
+    public partial class BusinessLogic
     {
 		#region HotelAttachmentType
 

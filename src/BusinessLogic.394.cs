@@ -19,7 +19,7 @@ namespace ErpWeb.Services.Models
     /// Save hooks for question bank records; each AfterPost builds an HTML summary for e-mail and
     /// sends a short SMS text.
     /// </summary>
-    public class BusinessLogic
+    public partial class BusinessLogic
     {
 		/// <summary>
 		/// Builds the question summary e-mail with links to stored attachments; the attachment

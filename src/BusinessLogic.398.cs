@@ -11,7 +11,7 @@ namespace ErpWeb.Services.Models
     /// Builds a summary of a record after it is created, edited or deleted, and sends it to the
     /// addresses found for that record. It also validates issued QR records before they are saved.
     /// </summary>
-    public class BusinessLogic
+    public partial class BusinessLogic
     {
         /// <summary>
         /// Sends the summary for a bank requery record. Create names CreatedBy; Edit and Delete

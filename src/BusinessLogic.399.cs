@@ -18,17 +18,19 @@ namespace ErpWeb.Services.Models
     /// looks up the contact, builds an HTML mail body, then sends an SMS. Record values are
     /// HTML-encoded before they go into the body.
     /// </summary>
-    public class BusinessLogic
+    public partial class BusinessLogic
     {
         /// <summary>
         /// HtmlEncode escapes characters such as &lt; and &amp;, so stored text cannot add markup
         /// to the mail body. A null value becomes an empty string, so HtmlText(null) gives "" and
         /// HtmlText("A&amp;B") gives "A&amp;amp;B".
         /// </summary>
+        #if REPEAT // built in BusinessLogic.404.cs
         private static string HtmlText(object value)
         {
             return WebUtility.HtmlEncode(value?.ToString() ?? "");
         }
+        #endif
 
         #region ===================================================================================
         /// <summary>

@@ -30,6 +30,7 @@ namespace ErpWeb.Services.Models
         /// Runs after a building attachment type has been saved. The action argument tells which
         /// operation has just finished.
         /// </summary>
+        #if REPEAT // built in BusinessLogic.617.cs
         public async static Task NotifyAfterPost(BuildingAttachmentType cc, CrudAction action, string newUrlPath, bool isPopup)
         {
           
@@ -39,6 +40,7 @@ namespace ErpWeb.Services.Models
                
             }
         }
+        #endif
         #endregion
     }
 }

@@ -26,7 +26,7 @@ namespace ErpWeb.Services.Models
     /// overload, and the overload is chosen by the record's static type. A record type with no
     /// overload here will not bind to these hooks.
     /// </summary>
-    public class BusinessLogic
+    public partial class BusinessLogic
     {
         /// <summary>
         /// The CrudAction argument is not read, so the same check applies to every action kind. The
@@ -53,6 +53,7 @@ namespace ErpWeb.Services.Models
         /// When the save came from a popup, the method returns straight away. Otherwise it also
         /// ends here, so the task completes with no further work.
         /// </summary>
+        #if REPEAT // built in BusinessLogic.337.cs
         public static async Task NotifyAfterPost(DeliveryProgressAttachmentType cc, CrudAction action, string newUrlPath, bool isPopup)
         {
             // For popup saves this early return is the only path taken.
@@ -61,6 +62,7 @@ namespace ErpWeb.Services.Models
                 return;
             }
         }
+        #endif
         /// <summary>
         /// Same rule as the other ValidateBeforePost overloads. Only the exact, case-sensitive name
         /// "TEST" is rejected.
@@ -74,6 +76,7 @@ namespace ErpWeb.Services.Models
                 }
             }
         }
+        #if REPEAT // built in BusinessLogic.337.cs
         public static async Task NotifyAfterPost(PackageType cc, CrudAction action, string newUrlPath, bool isPopup)
         {
             if (isPopup)
@@ -81,6 +84,7 @@ namespace ErpWeb.Services.Models
                 return;
             }
         }
+        #endif
         /// <summary>
         /// For pickup actions the only check is the exact name "TEST". The action kind is not
         /// consulted.
@@ -402,6 +406,7 @@ namespace ErpWeb.Services.Models
                 }
             }
         }
+        #if REPEAT // built in BusinessLogic.343.cs
         public static async Task NotifyAfterPost(Pdf cc, CrudAction action, string newUrlPath, bool isPopup)
         {
             if (isPopup)
@@ -409,6 +414,7 @@ namespace ErpWeb.Services.Models
                 return;
             }
         }
+        #endif
         public static async Task ValidateBeforePost(PdfFields cc, CrudAction action)
         {
             {
@@ -418,6 +424,7 @@ namespace ErpWeb.Services.Models
                 }
             }
         }
+        #if REPEAT // built in BusinessLogic.343.cs
         public static async Task NotifyAfterPost(PdfFields cc, CrudAction action, string newUrlPath, bool isPopup)
         {
             if (isPopup)
@@ -425,6 +432,7 @@ namespace ErpWeb.Services.Models
                 return;
             }
         }
+        #endif
         /// <summary>
         /// Compliance report attachments and their types are checked separately, in the same way as
         /// the pickup attachments.
@@ -438,6 +446,7 @@ namespace ErpWeb.Services.Models
                 }
             }
         }
+        #if REPEAT // built in BusinessLogic.343.cs
         public static async Task NotifyAfterPost(ComplianceReportAttachment cc, CrudAction action, string newUrlPath, bool isPopup)
         {
             if (isPopup)
@@ -445,6 +454,7 @@ namespace ErpWeb.Services.Models
                 return;
             }
         }
+        #endif
         public static async Task ValidateBeforePost(ComplianceReportAttachmentType cc, CrudAction action)
         {
             {
@@ -454,6 +464,7 @@ namespace ErpWeb.Services.Models
                 }
             }
         }
+        #if REPEAT // built in BusinessLogic.343.cs
         public static async Task NotifyAfterPost(ComplianceReportAttachmentType cc, CrudAction action, string newUrlPath, bool isPopup)
         {
             if (isPopup)
@@ -461,5 +472,6 @@ namespace ErpWeb.Services.Models
                 return;
             }
         }
+        #endif
     }
 }

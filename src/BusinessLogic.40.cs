@@ -114,10 +114,12 @@ namespace ErpWeb.Services.Models
         /// Runs after a WhtDeductionAttachment record is saved. It completes at once, for every
         /// CrudAction.
         /// </summary>
+        #if REPEAT // built in BusinessLogic.496.cs
         public static async Task NotifyAfterPost(WhtDeductionAttachment cc, CrudAction action, string newUrlPath, bool isPopup)
         {
 
         }
+        #endif
         //END--WhtDeductionAttachment
 
         //START--WhtDeductionAttachmentType
@@ -129,10 +131,12 @@ namespace ErpWeb.Services.Models
         /// Runs after a WhtDeductionAttachmentType record is saved. Both hooks for this type are
         /// empty, so every save passes and completes at once.
         /// </summary>
+        #if REPEAT // built in BusinessLogic.496.cs
         public static async Task NotifyAfterPost(WhtDeductionAttachmentType cc, CrudAction action, string newUrlPath, bool isPopup)
         {
 
         }
+        #endif
         //END--WhtDeductionAttachmentType
 
         //START--WhtRate
@@ -144,10 +148,12 @@ namespace ErpWeb.Services.Models
         /// Runs after a WhtRate record is saved. It completes at once, and the validation hook
         /// above accepts every record.
         /// </summary>
+        #if REPEAT // built in BusinessLogic.496.cs
         public static async Task NotifyAfterPost(WhtRate cc, CrudAction action, string newUrlPath, bool isPopup)
         {
 
         }
+        #endif
         //END--WhtRate
 
         //START--WhtType
@@ -158,10 +164,12 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Runs after a WhtType record is saved. It completes at once.
         /// </summary>
+        #if REPEAT // built in BusinessLogic.496.cs
         public static async Task NotifyAfterPost(WhtType cc, CrudAction action, string newUrlPath, bool isPopup)
         {
 
         }
+        #endif
         //END--WhtType
 
         //START--WhtCollection
@@ -172,10 +180,12 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Runs after a WhtCollection record is saved. It completes at once.
         /// </summary>
+        #if REPEAT // built in BusinessLogic.496.cs
         public static async Task NotifyAfterPost(WhtCollection cc, CrudAction action, string newUrlPath, bool isPopup)
         {
 
         }
+        #endif
         //END--WhtCollection
 
         //START--WhtRemittance
@@ -229,10 +239,12 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Runs after a ChatAttachment record is saved. It completes at once.
         /// </summary>
+        #if REPEAT // built in BusinessLogic.497.cs
         public static async Task NotifyAfterPost(ChatAttachment cc, CrudAction action, string newUrlPath, bool isPopup)
         {
 
         }
+        #endif
         //END--ChatAttachment
 
         //START--ChatAttachmentType
@@ -243,10 +255,12 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Runs after a ChatAttachmentType record is saved. It completes at once.
         /// </summary>
+        #if REPEAT // built in BusinessLogic.497.cs
         public static async Task NotifyAfterPost(ChatAttachmentType cc, CrudAction action, string newUrlPath, bool isPopup)
         {
 
         }
+        #endif
         //END--ChatAttachmentType
 
         //START--ChatGroup
@@ -257,10 +271,12 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Runs after a ChatGroup record is saved. It completes at once.
         /// </summary>
+        #if REPEAT // built in BusinessLogic.497.cs
         public static async Task NotifyAfterPost(ChatGroup cc, CrudAction action, string newUrlPath, bool isPopup)
         {
 
         }
+        #endif
         //END--ChatGroup
 
         //START--ChatParticipant
@@ -271,10 +287,12 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Runs after a ChatParticipant record is saved. It completes at once.
         /// </summary>
+        #if REPEAT // built in BusinessLogic.497.cs
         public static async Task NotifyAfterPost(ChatParticipant cc, CrudAction action, string newUrlPath, bool isPopup)
         {
 
         }
+        #endif
         //END--ChatParticipant
 
         //START--NoncorporateDuplicateFirstLastName
@@ -327,10 +345,12 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Runs after a NoncorporateDrivingLicense record is saved. It completes at once.
         /// </summary>
+        #if REPEAT // built in BusinessLogic.499.cs
         public static async Task NotifyAfterPost(NoncorporateDrivingLicense cc, CrudAction action, string newUrlPath, bool isPopup)
         {
 
         }
+        #endif
         //END--NoncorporateDrivingLicense
 
         //START--NoncorporateDrivingLicenseAttachment
@@ -341,10 +361,12 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Runs after a NoncorporateDrivingLicenseAttachment record is saved. It completes at once.
         /// </summary>
+        #if REPEAT // built in BusinessLogic.499.cs
         public static async Task NotifyAfterPost(NoncorporateDrivingLicenseAttachment cc, CrudAction action, string newUrlPath, bool isPopup)
         {
 
         }
+        #endif
         //END--NoncorporateDrivingLicenseAttachment
 
     }

@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models
     /// Each record type has its own ValidateBusinessRules and SendProcesMailAndSMS overload, and
     /// the compile-time type of the first argument picks which one runs.
     /// </summary>
-    public class BusinessLogic
+    public partial class BusinessLogic
     {
 
         public async static Task ValidateBusinessRules(SocialPreference _SocialPreference_, Utils.CrudAction _CrudAction_)

@@ -17,10 +17,12 @@ namespace ErpWeb.Services.Models
         /// turns a null object into an empty string, so a null field adds an empty value rather
         /// than throwing.
         /// </summary>
+        #if REPEAT // built in BusinessLogic.404.cs
         private static string HtmlText(object value)
         {
             return WebUtility.HtmlEncode(Convert.ToString(value));
         }
+        #endif
 
         /// <summary>
         /// Runs after an advert category is created, edited or deleted. It builds the mail body,

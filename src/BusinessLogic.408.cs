@@ -5,7 +5,7 @@ using System.Web;
 
 namespace ErpWeb.Services.Models
 {
-    public class BusinessLogic
+    public partial class BusinessLogic
     {
         public static async Task Api_NotifyUser(WsAccessApi wsaccess, ErpWeb.Services.MyCode.Utils.CrudAction crudaction, string remarks, bool flag)
         {

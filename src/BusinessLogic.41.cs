@@ -20,10 +20,12 @@ namespace ErpWeb.Services.Models
         /// The URL path and the popup flag are not read, so no notification depends on them for
         /// this type.
         /// </summary>
+        #if REPEAT // built in BusinessLogic.499.cs
         public static async Task NotifyAfterPost(NoncorporateDrivingLicenseAttachmentType cc, CrudAction action, string newUrlPath, bool isPopup)
         {
 
         }
+        #endif
 
         /// <summary>
         /// BusinessLogic is partial, so an overload with this same signature in another file of the
@@ -219,20 +221,24 @@ namespace ErpWeb.Services.Models
 
         }
 
+        #if REPEAT // built in BusinessLogic.504.cs
         public static async Task NotifyAfterPost(AuditPlanWork cc, CrudAction action, string newUrlPath, bool isPopup)
         {
 
         }
+        #endif
 
         public static async Task ValidateBeforePost(AuditPlanWorkAttachment cc, CrudAction action)
         {
 
         }
 
+        #if REPEAT // built in BusinessLogic.504.cs
         public static async Task NotifyAfterPost(AuditPlanWorkAttachment cc, CrudAction action, string newUrlPath, bool isPopup)
         {
 
         }
+        #endif
 
         /// <summary>
         /// This is the only overload in this file without a matching NotifyAfterPost. A caller that

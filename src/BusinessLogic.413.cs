@@ -20,7 +20,7 @@ namespace ErpWeb.Services.Models
     /// Builds and sends alerts for assessment types, ice checks, check mandates and payment
     /// escrows, and validates ice checks before they are saved.
     /// </summary>
-    public class BusinessLogic
+    public partial class BusinessLogic
     {
         /// <summary>
         /// Mails and texts the addresses found for this record's table and entry. The mail is HTML

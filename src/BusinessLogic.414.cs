@@ -11,7 +11,7 @@ namespace ErpWeb.Services.Models
     /// Notification and validation hooks for IcePayment and its escrow records, attachments and
     /// attachment types. The overloads are chosen by entry type.
     /// </summary>
-    public class BusinessLogic
+    public partial class BusinessLogic
     {
         /// <summary>
         /// Builds an HTML summary of the escrow entry and mails it to vEmail, copying the current

@@ -15,7 +15,7 @@ namespace ErpWeb.Services.Models
     /// method follows one pattern: look up targets for the record's table and EntryID, email a
     /// field listing with the current user copied, then text a short title.
     /// </summary>
-    public class BusinessLogic
+    public partial class BusinessLogic
     {
         #region CacCapitalAllotmentCallUp Emailing
         /// <summary>

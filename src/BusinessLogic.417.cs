@@ -11,7 +11,7 @@ namespace ErpWeb.Services.Models
     /// Builds and sends change notifications for back-office records. Each method sends an HTML
     /// e-mail and a short SMS independently, each gated on its own non-empty address.
     /// </summary>
-    public class BusinessLogic
+    public partial class BusinessLogic
     {
         /// <summary>
         /// The e-mail body always starts with the entry ID and one "by" line chosen by the action.

@@ -14,18 +14,22 @@ namespace ErpWeb.Services.Models
         /// the static type of cc. Empty bodies like this one complete at once and have no effect on
         /// the save.
         /// </summary>
+        #if REPEAT // built in BusinessLogic.504.cs
         public async static Task NotifyAfterPost(AuditPlanWorkAttachmentType cc, CrudAction action, string newUrlPath, bool isPopup)
         {
         }
+        #endif
 
         
         /// <summary>
         /// An empty validation hook accepts every TalviniaApplication for every CrudAction. Rules added
         /// here apply to create, edit and delete alike unless they branch on action.
         /// </summary>
+        #if REPEAT // built in BusinessLogic.504.cs
         public async static Task ValidateBeforePost(TalviniaApplication cc, CrudAction action)
         {
         }
+        #endif
 
         
         /// <summary>
@@ -209,9 +213,11 @@ namespace ErpWeb.Services.Models
         }
 
         
+        #if REPEAT // built in BusinessLogic.508.cs
         public async static Task NotifyAfterPost(TaxClearanceAttachment cc, CrudAction action, string newUrlPath, bool isPopup)
         {
         }
+        #endif
 
         
         public async static Task ValidateBeforePost(TaxClearanceAttachmentType cc, CrudAction action)
@@ -219,9 +225,11 @@ namespace ErpWeb.Services.Models
         }
 
         
+        #if REPEAT // built in BusinessLogic.508.cs
         public async static Task NotifyAfterPost(TaxClearanceAttachmentType cc, CrudAction action, string newUrlPath, bool isPopup)
         {
         }
+        #endif
 
         
         public async static Task ValidateBeforePost(TaxClearanceProcessing cc, CrudAction action)
@@ -229,9 +237,11 @@ namespace ErpWeb.Services.Models
         }
 
         
+        #if REPEAT // built in BusinessLogic.508.cs
         public async static Task NotifyAfterPost(TaxClearanceProcessing cc, CrudAction action, string newUrlPath, bool isPopup)
         {
         }
+        #endif
 
         
         public async static Task ValidateBeforePost(TaxClearanceProcessingAction cc, CrudAction action)
@@ -239,9 +249,11 @@ namespace ErpWeb.Services.Models
         }
 
         
+        #if REPEAT // built in BusinessLogic.508.cs
         public async static Task NotifyAfterPost(TaxClearanceProcessingAction cc, CrudAction action, string newUrlPath, bool isPopup)
         {
         }
+        #endif
 
         
         public async static Task ValidateBeforePost(TaxClearanceProcessingException cc, CrudAction action)

@@ -11,7 +11,7 @@ namespace ErpWeb.Services.Models
     /// Sends e-mail and SMS notices about changes to company-registration records. Each Log method
     /// builds an HTML body listing the record's key fields and the user behind the change.
     /// </summary>
-    public class BusinessLogic
+    public partial class BusinessLogic
     {
 #pragma warning disable format
 

@@ -11,7 +11,7 @@ namespace ErpWeb.Services.Models
     /// record type has its own method, and all of them follow the same steps: look up the
     /// recipients, build an HTML body, then send the e-mail and the text message.
     /// </summary>
-    public class BusinessLogic
+    public partial class BusinessLogic
     {
         /// <summary>
         /// Notice for one account statement transaction. The body lists the transaction's

@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models
     /// Holds one notification method and one validation method per tracked record type. Each pair
     /// is called with the record and the create, edit or delete action that was applied to it.
     /// </summary>
-    public class BusinessLogic
+    public partial class BusinessLogic
     {
         #region "CacBodMeetingAttachmentType"
 

@@ -12,10 +12,12 @@ namespace ErpWeb.Services.Models
         /// of being read as markup. Convert.ToString turns null into an empty string, so a null
         /// field prints as an empty value rather than throwing.
         /// </summary>
+        #if REPEAT // built in BusinessLogic.404.cs
         private static string HtmlText(object value)
         {
             return WebUtility.HtmlEncode(Convert.ToString(value));
         }
+        #endif
 
         // ── Bank_Group Logic ────────────────────────────────────────────────────────
 

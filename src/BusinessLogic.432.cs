@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models
     /// table and EntryID, e-mails an HTML table of the record's fields with a copy to the current
     /// user, then sends a short SMS.
     /// </summary>
-    public class BusinessLogic
+    public partial class BusinessLogic
     {
         /*-----------------------------------------------------------*/
         #region  "--------- Staff Issue Appraisals ---------"

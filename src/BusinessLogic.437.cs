@@ -11,7 +11,7 @@ namespace ErpWeb.Services.Models
     /// record's contact address and texts its SMS number, sending neither when the address is
     /// empty.
     /// </summary>
-    public class BusinessLogic
+    public partial class BusinessLogic
     {
         /// <summary>
         /// An attachment change is passed on to the parent pass's own notice instead of mailing its

@@ -81,6 +81,7 @@ namespace ErpWeb.Services.Models // Services.Models
             
         }
 
+        #if REPEAT // built in BusinessLogic.515.cs
         public static async Task NotifyAfterPost(GoodsReceivedNotesAttachment cc, ErpWeb.Services.MyCode.Utils.CrudAction action, string newUrlPath = null, bool isPopup = false)
         {
             try
@@ -91,6 +92,7 @@ namespace ErpWeb.Services.Models // Services.Models
             {
             }
         }
+        #endif
         #endregion
 
         #region GoodsReceivedNotesAttachmentType
@@ -99,6 +101,7 @@ namespace ErpWeb.Services.Models // Services.Models
             
         }
 
+        #if REPEAT // built in BusinessLogic.515.cs
         public static async Task NotifyAfterPost(GoodsReceivedNotesAttachmentType cc, ErpWeb.Services.MyCode.Utils.CrudAction action, string newUrlPath = null, bool isPopup = false)
         {
             try
@@ -109,6 +112,7 @@ namespace ErpWeb.Services.Models // Services.Models
             {
             }
         }
+        #endif
         #endregion
 
         #region Mru
@@ -120,6 +124,7 @@ namespace ErpWeb.Services.Models // Services.Models
             
         }
 
+        #if REPEAT // built in BusinessLogic.515.cs
         public static async Task NotifyAfterPost(Mru cc, ErpWeb.Services.MyCode.Utils.CrudAction action, string newUrlPath = null, bool isPopup = false)
         {
             try
@@ -130,6 +135,7 @@ namespace ErpWeb.Services.Models // Services.Models
             {
             }
         }
+        #endif
         #endregion
 
         #region PhysicalVerification
@@ -340,6 +346,7 @@ namespace ErpWeb.Services.Models // Services.Models
             
         }
 
+        #if REPEAT // built in BusinessLogic.518.cs
         public static async Task NotifyAfterPost(BilledMeterCustomer cc, ErpWeb.Services.MyCode.Utils.CrudAction action, string newUrlPath = null, bool isPopup = false)
         {
             try
@@ -350,6 +357,7 @@ namespace ErpWeb.Services.Models // Services.Models
             {
             }
         }
+        #endif
         #endregion
 
         #region BilledVehicle
@@ -362,6 +370,7 @@ namespace ErpWeb.Services.Models // Services.Models
             
         }
 
+        #if REPEAT // built in BusinessLogic.518.cs
         public static async Task NotifyAfterPost(BilledVehicle cc, ErpWeb.Services.MyCode.Utils.CrudAction action, string newUrlPath = null, bool isPopup = false)
         {
             try
@@ -372,6 +381,7 @@ namespace ErpWeb.Services.Models // Services.Models
             {
             }
         }
+        #endif
         #endregion
 
         #region BilledVehicleAttachment

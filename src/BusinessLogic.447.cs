@@ -15,7 +15,7 @@ namespace ErpWeb.Services.Models
     /// emails the record's fields and sends a short text, plus a DefaultBusinessLogic hook with an
     /// empty body.
     /// </summary>
-    public class BusinessLogic
+    public partial class BusinessLogic
     {
         #region "GENERIC"
 

@@ -16,7 +16,7 @@ namespace ErpWeb.Services.Models
     /// Builds and sends the change notices for probate asset records. Each record type gets a mail
     /// body listing its fields and a one-line SMS.
     /// </summary>
-    public class BusinessLogic
+    public partial class BusinessLogic
     {
 		#region ProbateAssetsLandDistribution
 

@@ -236,20 +236,24 @@ namespace ErpWeb.Services.Models
 
         }
 
+        #if REPEAT // built in BusinessLogic.525.cs
         public static async Task NotifyAfterPost(AdmissionApplicationAttachment cc, MyCode.Utils.CrudAction action, string newUrlPath, bool isPopup)
         {
 
         }
+        #endif
 
         public static async Task ValidateBeforePost(AdmissionApplicationAttachmentType cc, MyCode.Utils.CrudAction action)
         {
 
         }
 
+        #if REPEAT // built in BusinessLogic.525.cs
         public static async Task NotifyAfterPost(AdmissionApplicationAttachmentType cc, MyCode.Utils.CrudAction action, string newUrlPath, bool isPopup)
         {
 
         }
+        #endif
 
         /// <summary>
         /// A processing row is validated on its own, with no reference to the parent application's
@@ -260,20 +264,24 @@ namespace ErpWeb.Services.Models
 
         }
 
+        #if REPEAT // built in BusinessLogic.525.cs
         public static async Task NotifyAfterPost(AdmissionApplicationProcessing cc, MyCode.Utils.CrudAction action, string newUrlPath, bool isPopup)
         {
 
         }
+        #endif
 
         public static async Task ValidateBeforePost(AdmissionApplicationProcessingAction cc, MyCode.Utils.CrudAction action)
         {
 
         }
 
+        #if REPEAT // built in BusinessLogic.525.cs
         public static async Task NotifyAfterPost(AdmissionApplicationProcessingAction cc, MyCode.Utils.CrudAction action, string newUrlPath, bool isPopup)
         {
 
         }
+        #endif
 
         /// <summary>
         /// Processing exceptions also pass validation for every action and input.

@@ -15,7 +15,7 @@ namespace ErpWeb.Services.Models
     /// Static notice senders, one per estate record type. Each builds an HTML e-mail body and a
     /// short SMS for a created, edited or deleted record.
     /// </summary>
-    public class BusinessLogic
+    public partial class BusinessLogic
     {
    
 	#region Request For Quote	

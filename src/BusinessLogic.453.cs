@@ -10,7 +10,7 @@ namespace ErpWeb.Services.Models
     /// from the record, mails it, then sends a short SMS. Each channel is skipped when its address
     /// is empty.
     /// </summary>
-    public class BusinessLogic
+    public partial class BusinessLogic
     {
         
         // Fire email messages for Public Event Permit Processing Exception

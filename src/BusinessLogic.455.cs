@@ -8,17 +8,19 @@ namespace ErpWeb.Services.Models
     /// validation hooks. Each Log/Audit method follows the same shape: look up the addresses, build
     /// an HTML body from the record, then send mail and SMS independently.
     /// </summary>
-    public class BusinessLogic
+    public partial class BusinessLogic
     {
         /// <summary>
         /// Encodes text fields so that markup typed into a record shows as text rather than being
         /// rendered in the HTML mail. Convert.ToString turns null into an empty string, so a null
         /// value gives an empty field instead of throwing.
         /// </summary>
+        #if REPEAT // built in BusinessLogic.404.cs
         private static string HtmlText(object value)
         {
             return System.Net.WebUtility.HtmlEncode(Convert.ToString(value));
         }
+        #endif
 
         #region VEHICLE PLATE NUMBER APPN. PROCESSING ACTION
 

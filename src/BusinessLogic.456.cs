@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models
     /// Sends change notices for content records. Each method builds an HTML mail body of the
     /// record's fields, sends it, then sends a short SMS pointing to that mail.
     /// </summary>
-    public class BusinessLogic
+    public partial class BusinessLogic
     {
 		#region General
 

@@ -259,33 +259,39 @@ namespace ErpWeb.Services.Models
             await Task.Delay(1);
         }
 
+        #if REPEAT // built in BusinessLogic.531.cs
         public static async Task NotifyAfterPost(DetainedSuspect cc
             , CrudAction action, string newUrlPath, bool isPopup)
         {
             await Task.Delay(1);
         }
+        #endif
 
         public static async Task ValidateBeforePost(DetainedSuspectAttachment cc, CrudAction action)
         {
             await Task.Delay(1);
         }
 
+        #if REPEAT // built in BusinessLogic.531.cs
         public static async Task NotifyAfterPost(DetainedSuspectAttachment cc
             , CrudAction action, string newUrlPath, bool isPopup)
         {
             await Task.Delay(1);
         }
+        #endif
 
         public static async Task ValidateBeforePost(DetainedSuspectAttachmentType cc, CrudAction action)
         {
             await Task.Delay(1);
         }
 
+        #if REPEAT // built in BusinessLogic.531.cs
         public static async Task NotifyAfterPost(DetainedSuspectAttachmentType cc
             , CrudAction action, string newUrlPath, bool isPopup)
         {
             await Task.Delay(1);
         }
+        #endif
 
         /// <summary>
         /// Only the before-save hook exists for DetentionRequest in this file. A call to

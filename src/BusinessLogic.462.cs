@@ -16,7 +16,7 @@ namespace ErpWeb.Services.Models
     /// Builds and sends the per-table change notices. Each method sends an HTML e-mail when an
     /// e-mail address is set and a fixed-text SMS when a phone number is set.
     /// </summary>
-    public class BusinessLogic
+    public partial class BusinessLogic
     {
         #region Code for JobProfessionalFees
 

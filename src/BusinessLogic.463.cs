@@ -10,7 +10,7 @@ namespace ErpWeb.Services.Models
     /// These are per-entity hooks. ValidateBeforePost runs before a record is saved and
     /// NotifyAfterPost runs after. Each overload is chosen by the entity type passed in.
     /// </summary>
-    public class BusinessLogic
+    public partial class BusinessLogic
     { 
         public static async Task ValidateBeforePost(PropertyOwnershipChange PropertyOwnershipChange, ErpWeb.Services.MyCode.Utils.CrudAction DoAction)
         {
@@ -150,10 +150,12 @@ namespace ErpWeb.Services.Models
             mobileNumber = null;
 
         }
+        #if REPEAT // built in BusinessLogic.32.cs
         public static async Task ValidateBeforePost(PropertyOwnershipChangeAttachment PropertyOwnershipChangeAttachment, ErpWeb.Services.MyCode.Utils.CrudAction DoAction)
         {
 
         }
+        #endif
         public static async Task NotifyAfterPost(PropertyOwnershipChangeAttachment PropertyOwnershipChangeAttachment, ErpWeb.Services.MyCode.Utils.CrudAction DoAction,
        string CustomerEmail, bool CustomerSMS)
         {
@@ -187,10 +189,12 @@ namespace ErpWeb.Services.Models
                 mobileNumber = null;
 
         }
+        #if REPEAT // built in BusinessLogic.32.cs
         public static async Task ValidateBeforePost(PropertyOwnershipChangeAttachmentType PropertyOwnershipChangeAttachmentType, ErpWeb.Services.MyCode.Utils.CrudAction DoAction)
         {
 
         }
+        #endif
         public static async Task NotifyAfterPost(PropertyOwnershipChangeAttachmentType PropertyOwnershipChangeAttachmentType, ErpWeb.Services.MyCode.Utils.CrudAction DoAction,
        string CustomerEmail, bool CustomerSMS)
         {
@@ -234,9 +238,11 @@ namespace ErpWeb.Services.Models
             mobileNumber = null;
 
         }
+        #if REPEAT // built in BusinessLogic.32.cs
         public static async Task ValidateBeforePost(PropertyOwnershipChangeProcessing PropertyOwnershipChangeProcessing, ErpWeb.Services.MyCode.Utils.CrudAction DoAction)
         {
 
         }
+        #endif
     }
 }

@@ -11,7 +11,7 @@ namespace ErpWeb.Services.Models
     /// Groups the per-entity notice senders and validators. Every member is private and static, so
     /// the class keeps no state between calls.
     /// </summary>
-    public class BusinessLogic
+    public partial class BusinessLogic
     {
         #region Userdeviceapp Business logic
 

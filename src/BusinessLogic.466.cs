@@ -15,7 +15,7 @@ namespace ErpWeb.Services.Models
     /// Builds one notification per record type. It sends an HTML e-mail summarising the record and
     /// a short text message, each guarded by whether its address is non-empty.
     /// </summary>
-    public class BusinessLogic
+    public partial class BusinessLogic
     {
 
         /// <summary>

@@ -15,7 +15,9 @@ namespace ErpWeb.Services.Models
         /// Post-save hook for a detention request; the body is empty, so saving a request triggers
         /// no follow-up work here.
         /// </summary>
+        #if REPEAT // built in BusinessLogic.531.cs
         public async static Task NotifyAfterPost(DetentionRequest cc, CrudAction action, string newUrlPath, bool isPopup)
         { }
+        #endif
     }
 }

@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models
     /// crew certification records. Each notification method checks email and SMS separately, so
     /// either can go out without the other.
     /// </summary>
-    public class BusinessLogic
+    public partial class BusinessLogic
     {
         #region Vessel
         public async Task VesselClassNotification(VesselClass item, CrudAction action)

@@ -83,10 +83,12 @@ namespace ErpWeb.Services.Models
         /// label instead of throwing. HtmlEncode then escapes markup characters, so record text
         /// cannot change the HTML layout of the mail; for example "A&amp;B" becomes "A&amp;amp;B".
         /// </summary>
+        #if REPEAT // built in BusinessLogic.404.cs
         private static string HtmlText(object value)
         {
             return WebUtility.HtmlEncode(Convert.ToString(value));
         }
+        #endif
 
         /// <summary>
         /// Performs no checks, so saving a vessel material is never blocked here.

@@ -19,7 +19,7 @@ namespace ErpWeb.Services.Models
     /// their exceptions. Each sender builds one text and sends it by email and, separately, sends a
     /// fixed SMS.
     /// </summary>
-    public class BusinessLogic
+    public partial class BusinessLogic
     {
         #region Email and / or SMS notices
 

@@ -17,7 +17,7 @@ namespace ErpWeb.Services.Models
 	/// exceptions and attachments. There is one EmailToAdmin overload per record type, chosen by
 	/// the type of the record argument.
 	/// </summary>
-	public class BusinessLogic
+	public partial class BusinessLogic
 	{
 
 		public async Task UpdatesProcessingBusinesss(VesselRegisterAppnProcessing record, CrudAction action)
@@ -30,10 +30,12 @@ namespace ErpWeb.Services.Models
 		/// Every free-text field goes through here before it is placed in HTML. A null value gives
 		/// null, which string concatenation treats as empty, so a missing field prints as blank.
 		/// </summary>
+		#if REPEAT // built in BusinessLogic.404.cs
 		private static string HtmlText(object value)
 		{
 			return WebUtility.HtmlEncode(value?.ToString());
 		}
+		#endif
 
 
 		private async Task EmailToAdmin(Utils.CrudAction action, VesselRegisterAppnProcessing record)

@@ -12,7 +12,7 @@ namespace ErpWeb.Services.Models
     /// Each AfterPost method mails an HTML summary when an e-mail recipient is set and, separately,
     /// sends a fixed SMS when an SMS recipient is set.
     /// </summary>
-    public class BusinessLogic
+    public partial class BusinessLogic
     {
         public static async Task NotifyAfterPost(VesselRegisterAttachment item, MyCode.CrudAction action, string remarks, bool silent)
         {

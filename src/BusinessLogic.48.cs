@@ -125,10 +125,12 @@ namespace ErpWeb.Services.Models
             return;
         }
 
+        #if REPEAT // built in BusinessLogic.538.cs
         public static async Task NotifyAfterPost(PatientProfileAttachment cc, CrudAction action, string newUrlPath, bool isPopup)
         {
             return;
         }
+        #endif
         #endregion
         #region PatientProfileAttachmentType
 
@@ -137,10 +139,12 @@ namespace ErpWeb.Services.Models
             return;
         }
 
+        #if REPEAT // built in BusinessLogic.538.cs
         public static async Task NotifyAfterPost(PatientProfileAttachmentType cc, CrudAction action, string newUrlPath, bool isPopup)
         {
             return;
         }
+        #endif
         #endregion
 
         #region AcademicPeriod
@@ -154,10 +158,12 @@ namespace ErpWeb.Services.Models
             return;
         }
 
+        #if REPEAT // built in BusinessLogic.538.cs
         public static async Task NotifyAfterPost(AcademicPeriod cc, CrudAction action, string newUrlPath, bool isPopup)
         {
             return;
         }
+        #endif
         #endregion
 
         #region AdmissionStopReason
@@ -167,10 +173,12 @@ namespace ErpWeb.Services.Models
             return;
         }
 
+        #if REPEAT // built in BusinessLogic.538.cs
         public static async Task NotifyAfterPost(AdmissionStopReason cc, CrudAction action, string newUrlPath, bool isPopup)
         {
             return;
         }
+        #endif
         #endregion
         #region Amenity
 

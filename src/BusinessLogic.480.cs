@@ -12,7 +12,7 @@ namespace ErpWeb.Services.Models
     /// looks up the record's e-mail and SMS addresses, mails an HTML summary when an e-mail address
     /// is set, and sends a fixed SMS alert when a phone number is set.
     /// </summary>
-    public class BusinessLogic
+    public partial class BusinessLogic
     { 
         /// <summary>
         /// Notification for a gateway-functions (merchant setup) record. The body lists

@@ -20,7 +20,7 @@ namespace ErpWeb.Services.Models
     /// builds one HTML e-mail and one SMS per change, and each On method is an empty per-record
     /// hook.
     /// </summary>
-    public class BusinessLogic
+    public partial class BusinessLogic
 	{
 		/// <summary>
 		/// Notifies on a change to an unlink account output record. Each field row is a label

@@ -12,7 +12,7 @@ namespace ErpWeb.Services.Models
     /// e-mail and SMS targets by the record's table name and entry ID, then sends an HTML summary
     /// and a short alert.
     /// </summary>
-    public class BusinessLogic
+    public partial class BusinessLogic
     {
         /// <summary>
         /// Sends the notification for a CsvCacAffiliates record. The body holds the entry ID, the

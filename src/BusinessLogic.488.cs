@@ -12,7 +12,7 @@ using static System.Net.Mime.MediaTypeNames;
 
 namespace ErpWeb.Services.Models
 {
-    public class BusinessLogic
+    public partial class BusinessLogic
     {
         public async Task NotifyOnCUD(AllatiaBank bankAccount, Utils.CrudAction action, string to, bool sendSMS)
         {

@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models
     /// and SMS notices, and an "App" handler. Both take the record and the create, edit or delete
     /// action.
     /// </summary>
-    public class BusinessLogic
+    public partial class BusinessLogic
     {
         #region "ACCOUNTING"       
 

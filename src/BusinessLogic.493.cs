@@ -25,7 +25,7 @@ namespace ErpWeb.Services.Models
     /// Per-record hooks for tax setup changes, each given the record and the CrudAction that
     /// changed it.
     /// </summary>
-    public class BusinessLogic
+    public partial class BusinessLogic
     {
         public async Task TaxTransDetailsHistory(TaxTransDetails entity, Services.MyCode.Utils.CrudAction CrudType)
         {

@@ -16,7 +16,7 @@ namespace ErpWeb.Services.Models
     /// the two-argument one, so the mail and SMS overload runs only when a third argument is
     /// passed.
     /// </summary>
-    public class BusinessLogic
+    public partial class BusinessLogic
     {
         #region WhtDeductionAttachment
 

@@ -30,6 +30,7 @@ namespace ErpWeb.Services.Models
         /// Runs after building units have been saved. It receives the same arguments as every other
         /// after-save hook in this class.
         /// </summary>
+        #if REPEAT // built in BusinessLogic.617.cs
         public async static Task NotifyAfterPost(BuildingUnits cc, CrudAction action, string newUrlPath, bool isPopup)
         {
             string conString = ConnectionString.getConnectionStringLive();
@@ -38,6 +39,7 @@ namespace ErpWeb.Services.Models
               
             }
         }
+        #endif
         #endregion
     }
 }

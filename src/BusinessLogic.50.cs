@@ -35,23 +35,31 @@ namespace ErpWeb.Services.Models {
         public async static Task ValidateBeforePost(ParkingLocationAttachmentType cc, CrudAction action) {
         }
 
+        #if REPEAT // built in BusinessLogic.548.cs
         public async static Task NotifyAfterPost(ParkingLocationAttachmentType cc, CrudAction action, string newUrlPath, bool isPopup) {
         }
+        #endif
         public async static Task ValidateBeforePost(TelecomMast cc, CrudAction action) {
         }
 
+        #if REPEAT // built in BusinessLogic.548.cs
         public async static Task NotifyAfterPost(TelecomMast cc, CrudAction action, string newUrlPath, bool isPopup) {
         }
+        #endif
         public async static Task ValidateBeforePost(TelecomMastAttachment cc, CrudAction action) {
         }
 
+        #if REPEAT // built in BusinessLogic.548.cs
         public async static Task NotifyAfterPost(TelecomMastAttachment cc, CrudAction action, string newUrlPath, bool isPopup) {
         }
+        #endif
         public async static Task ValidateBeforePost(TelecomMastAttachmentType cc, CrudAction action) {
         }
 
+        #if REPEAT // built in BusinessLogic.548.cs
         public async static Task NotifyAfterPost(TelecomMastAttachmentType cc, CrudAction action, string newUrlPath, bool isPopup) {
         }
+        #endif
         /// <summary>
         /// With no checks in this body, a bank account record is saved whatever its content. Any
         /// rule added here runs before the post and can stop it by throwing.
@@ -138,12 +146,16 @@ namespace ErpWeb.Services.Models {
         public async static Task ValidateBeforePost(CaseFiling cc, CrudAction action) {
         }
 
+        #if REPEAT // built in BusinessLogic.553.cs
         public async static Task NotifyAfterPost(CaseFiling cc, CrudAction action, string newUrlPath, bool isPopup) {
         }
+        #endif
         public async static Task ValidateBeforePost(CaseFilingAttachment cc, CrudAction action) {
         }
 
+        #if REPEAT // built in BusinessLogic.553.cs
         public async static Task NotifyAfterPost(CaseFilingAttachment cc, CrudAction action, string newUrlPath, bool isPopup) {
         }
+        #endif
     }
 }

@@ -15,7 +15,7 @@ namespace ErpWeb.Services.Models
     /// Builds the change notices and runs the pre-save checks for customer groups, group members
     /// and corporate group memberships. Each notice goes out by mail first, then by SMS.
     /// </summary>
-    public class BusinessLogic
+    public partial class BusinessLogic
     {
         #region CustomerGroupMembersManagement
 

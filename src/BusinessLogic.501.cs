@@ -23,7 +23,7 @@ namespace ErpWeb.Services.Models
     /// Builds the HTML e-mail body and the SMS text sent when a customer-group or employee-group
     /// record is created, edited or deleted.
     /// </summary>
-    public class BusinessLogic
+    public partial class BusinessLogic
     {
         public static async Task RMV_CMPedir(CustomerGroupMembers _DTable, Utils.CrudAction _Action)
         {

@@ -86,9 +86,11 @@ namespace ErpWeb.Services.Models
             }
         }
 
+        #if REPEAT // built in BusinessLogic.41.cs
         public static async Task ValidateBeforePost(AuditPlanWorkAttachment entity, Utils.CrudAction crudAction)
         {
         }
+        #endif
 
         public static async Task NotifyAfterPost(AuditPlanWorkAttachment entity, Utils.CrudAction crudAction, string Platform = "W", bool restrictRecipient = true)
         {
@@ -111,9 +113,11 @@ namespace ErpWeb.Services.Models
             }
         }
 
+        #if REPEAT // built in BusinessLogic.41.cs
         public static async Task ValidateBeforePost(AuditPlanWorkAttachmentType entity, Utils.CrudAction crudAction)
         {
         }
+        #endif
 
         public static async Task NotifyAfterPost(AuditPlanWorkAttachmentType entity, Utils.CrudAction crudAction, string Platform = "W", bool restrictRecipient = true)
         {

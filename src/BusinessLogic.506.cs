@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models
     /// method per type, each with the same shape: look up recipients for the table and entry, then
     /// send e-mail, then SMS.
     /// </summary>
-    public class BusinessLogic
+    public partial class BusinessLogic
     {
         /// <summary>
         /// Only this method stamps dates on the record, and only when there are e-mail recipients.

@@ -18,7 +18,7 @@ namespace ErpWeb.Services.Models
     /// authorisations and verification logs are created, edited or deleted. Each Notify method
     /// builds an HTML summary of the record and then sends an email and an SMS.
     /// </summary>
-    public class BusinessLogic
+    public partial class BusinessLogic
     {
         #region TaxClearanceProcessing
         /// <summary>

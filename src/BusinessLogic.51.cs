@@ -139,10 +139,12 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// العمليات التي تريد القيام بها بعد حفظ البيانات
         /// </summary>
+        #if REPEAT // built in BusinessLogic.560.cs
         public async static Task NotifyAfterPost(PatientAccommodation cc, MyCode.Utils.CrudAction action, string newUrlPath, bool isPopup)
         {
 
         }
+        #endif
 
         /// <summary>
         /// العمليات التي تريد القيام بها قبل حفظ البيانات
@@ -154,10 +156,12 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// العمليات التي تريد القيام بها بعد حفظ البيانات
         /// </summary>
+        #if REPEAT // built in BusinessLogic.560.cs
         public async static Task NotifyAfterPost(PatientCare cc, MyCode.Utils.CrudAction action, string newUrlPath, bool isPopup)
         {
 
         }
+        #endif
 
         /// <summary>
         /// العمليات التي تريد القيام بها قبل حفظ البيانات
@@ -169,10 +173,12 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// العمليات التي تريد القيام بها بعد حفظ البيانات
         /// </summary>
+        #if REPEAT // built in BusinessLogic.560.cs
         public async static Task NotifyAfterPost(PatientCareAttachment cc, MyCode.Utils.CrudAction action, string newUrlPath, bool isPopup)
         {
 
         }
+        #endif
 
         /// <summary>
         /// العمليات التي تريد القيام بها قبل حفظ البيانات
@@ -184,10 +190,12 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// العمليات التي تريد القيام بها بعد حفظ البيانات
         /// </summary>
+        #if REPEAT // built in BusinessLogic.560.cs
         public async static Task NotifyAfterPost(PatientCareAttachmentType cc, MyCode.Utils.CrudAction action, string newUrlPath, bool isPopup)
         {
 
         }
+        #endif
 
         /// <summary>
         /// العمليات التي تريد القيام بها قبل حفظ البيانات

@@ -9,16 +9,18 @@ namespace ErpWeb.Services.Models
     /// Static hooks called per entity on create, edit or delete. On...Crud methods run checks;
     /// Send...Notification methods build an HTML e-mail and an SMS for the record.
     /// </summary>
-    public class BusinessLogic
+    public partial class BusinessLogic
     {
         /// <summary>
         /// Encodes user-entered text so it shows as literal text in the HTML body rather than as
         /// markup. A null value becomes an empty string, so optional text never prints "null".
         /// </summary>
+        #if REPEAT // built in BusinessLogic.404.cs
         private static string HtmlText(object value)
         {
             return System.Net.WebUtility.HtmlEncode(Convert.ToString(value));
         }
+        #endif
         /// <summary>
         /// The customer check is awaited before the action branches, and only when
         /// PreferredMaintenanceProvider has a value. With no provider, nothing is validated.

@@ -20,7 +20,7 @@ namespace ErpWeb.Services.Models
     /// Builds change notifications for five record types. Each handler emails a plain-text summary
     /// of the entity and sends a short SMS, each step independent of the other.
     /// </summary>
-    public class BusinessLogic
+    public partial class BusinessLogic
     {
         /// <summary>
         /// Notifies about a prepaid parking zone change. The email and SMS blocks are guarded

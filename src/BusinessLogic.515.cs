@@ -22,7 +22,7 @@ namespace ErpWeb.Services.Models
     /// Builds the post-save e-mail and SMS notices for several record types and checks the people
     /// recorded on a physical verification.
     /// </summary>
-    public class BusinessLogic
+    public partial class BusinessLogic
     {
         /// ////////////////////////////////// 
 

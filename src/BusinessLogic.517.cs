@@ -11,7 +11,7 @@ using System.Threading.Tasks;
 
 namespace ErpWeb.Services.Models
 {
-    public class BusinessLogic
+    public partial class BusinessLogic
     {
 
         /// <summary>
@@ -19,10 +19,12 @@ namespace ErpWeb.Services.Models
         /// shows as "&amp;lt;b&amp;gt;" and adds no markup. A null value becomes an empty string,
         /// not an exception.
         /// </summary>
+        #if REPEAT // built in BusinessLogic.404.cs
         private static string HtmlText(object value)
         {
             return WebUtility.HtmlEncode(Convert.ToString(value));
         }
+        #endif
 
         #region Software
 

@@ -11,7 +11,7 @@ namespace ErpWeb.Services.Models
     /// Every body is empty, so each call returns an already-completed Task and the save goes on
     /// unchanged.
     /// </summary>
-    public class BusinessLogic
+    public partial class BusinessLogic
     {
 
         ////////////////////////////////tbl_STAFF_ACTIVITY_TYPE
@@ -128,10 +128,12 @@ namespace ErpWeb.Services.Models
         /// Biometric face hooks follow the same pattern as the other types and currently have no
         /// effect.
         /// </summary>
+        #if REPEAT // built in BusinessLogic.566.cs
         public static async Task NotifyAfterPost(BiometricFace cc, CrudAction action, string newUrlPath, bool isPopup)
         {
 
         }
+        #endif
         ////////////////////////////////tbl_BIOMETRIC_FACE_ATTACHMENT
         public static async Task ValidateBeforePost(BiometricFaceAttachment cc, CrudAction action)
         {
@@ -141,10 +143,12 @@ namespace ErpWeb.Services.Models
         /// An exception thrown here would fault the returned Task and reach the caller only when it
         /// awaits.
         /// </summary>
+        #if REPEAT // built in BusinessLogic.566.cs
         public static async Task NotifyAfterPost(BiometricFaceAttachment cc, CrudAction action, string newUrlPath, bool isPopup)
         {
 
         }
+        #endif
         ////////////////////////////////tbl_BIOMETRIC_FACE_ATTACHMENT_TYPE
         public static async Task ValidateBeforePost(BiometricFaceAttachmentType cc, CrudAction action)
         {
@@ -154,10 +158,12 @@ namespace ErpWeb.Services.Models
         /// A completed Task is returned at once, so awaiting this hook adds no delay after the
         /// save.
         /// </summary>
+        #if REPEAT // built in BusinessLogic.566.cs
         public static async Task NotifyAfterPost(BiometricFaceAttachmentType cc, CrudAction action, string newUrlPath, bool isPopup)
         {
 
         }
+        #endif
         ////////////////////////////////tbl_BIOMETRIC_FACE_PROCESSING
         public static async Task ValidateBeforePost(BiometricFaceProcessing cc, CrudAction action)
         {

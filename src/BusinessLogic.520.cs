@@ -247,10 +247,12 @@ namespace ErpWeb.Services.Models
         /// value instead of throwing. HtmlEncode escapes characters such as &lt; and &amp;, so
         /// field text cannot add markup to the mail body.
         /// </summary>
+        #if REPEAT // built in BusinessLogic.404.cs
         private static string HtmlText(object value)
         {
             return WebUtility.HtmlEncode(Convert.ToString(value));
         }
+        #endif
 
 
 

@@ -23,7 +23,7 @@ namespace ErpWeb.Services.Models
 	/// steps: look up the addresses for the record's table and EntryID, build an email body with
 	/// one line per field, send the email, then send a text message.
 	/// </summary>
-	public class BusinessLogic
+	public partial class BusinessLogic
 	{
 		/// <summary>
 		/// Make notice: the record ID, who made the change and the make name.

@@ -16,7 +16,7 @@ namespace ErpWeb.Services.Models
     /// Static hooks per entity. Validate methods check the linked customer before a save. Notify
     /// methods mail and text a summary after a create, edit or delete.
     /// </summary>
-    public class BusinessLogic
+    public partial class BusinessLogic
     {
         #region Global Notification
 

@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models
     /// Holds the before/after hooks for each record type; each after-hook builds an HTML summary of
     /// the record and notifies the contacts found for that table and entry.
     /// </summary>
-    public class BusinessLogic 
+    public partial class BusinessLogic 
     {
 		
 

@@ -305,8 +305,10 @@ namespace ErpWeb.Services.Models {
 		}
 
 		// Notify External Systems after create
+		#if REPEAT // built in BusinessLogic_LocationServiceProvider.cs
 		public static async Task NotifyAfterPost(LocationServiceProvider cc, CrudAction action, string newUrlPath, bool isPopup) {
 		}
+		#endif
 		//  location_service_providers **********************
 
 		//  noncorporate_location_attachments **********************
@@ -339,8 +341,10 @@ namespace ErpWeb.Services.Models {
 		}
 
 		// Notify External Systems after create
+		#if REPEAT // built in BusinessLogic_NoncorporateLocationAttachment.cs
 		public static async Task NotifyAfterPost(NoncorporateLocationAttachment cc, CrudAction action, string newUrlPath, bool isPopup) {
 		}
+		#endif
 		//  noncorporate_location_attachments **********************
 
 		//  noncorporate_location_attachment_types **********************
@@ -365,8 +369,10 @@ namespace ErpWeb.Services.Models {
 		}
 
 		// Notify External Systems after create
+		#if REPEAT // built in BusinessLogic_NoncorporateLocationAttachmentType.cs
 		public static async Task NotifyAfterPost(NoncorporateLocationAttachmentType cc, CrudAction action, string newUrlPath, bool isPopup) {
 		}
+		#endif
 		//  noncorporate_location_attachment_types **********************
 
 		//  service_provider_billings **********************
@@ -433,8 +439,10 @@ namespace ErpWeb.Services.Models {
 		}
 
 		// Notify External Systems after create
+		#if REPEAT // built in BusinessLogic_NotifyAfterPost.cs
 		public static async Task NotifyAfterPost(ServiceProviderBilling cc, CrudAction action, string newUrlPath, bool isPopup) {
 		}
+		#endif
 		//  service_provider_billings **********************
 
 		// view_customer_alert_types **********************
@@ -447,8 +455,10 @@ namespace ErpWeb.Services.Models {
 		}
 
 		// Notify External Systems after create
+		#if REPEAT // built in BusinessLogic_AlertType.cs
 		public static async Task NotifyAfterPost(AlertType cc, CrudAction action, string newUrlPath, bool isPopup) {
 		}
+		#endif
 		// view_customer_alert_types **********************
 
 		// bank_account_balance_attachments **********************

@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models
     /// Builds each notification e-mail as an HTML table of one record's fields and sends it, plus a
     /// short SMS, to the addresses found for that record's table and entry.
     /// </summary>
-    public class BusinessLogic
+    public partial class BusinessLogic
     {
         // detained suspect
         public static async Task NotifyAfterPost(DetainedSuspect detainedSuspect, Utils.CrudAction crudAction, string emailAddress, bool isDetainedSuspect)

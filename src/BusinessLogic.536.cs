@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models
     /// memberships; the three SendChangeNotification overloads share the same email-then-SMS
     /// layout.
     /// </summary>
-    public class BusinessLogic
+    public partial class BusinessLogic
     {
         // send emails and sms about important information changes
         public async Task SendChangeNotification(XSysClientCategory item, CrudAction action)

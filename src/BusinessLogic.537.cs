@@ -16,10 +16,12 @@ namespace ErpWeb.Services.Models
         /// Field values therefore cannot break the "&lt;br&gt;"-separated HTML body, and a null
         /// field still prints its label.
         /// </summary>
+        #if REPEAT // built in BusinessLogic.404.cs
         private static string HtmlText(object value)
         {
             return WebUtility.HtmlEncode(Convert.ToString(value));
         }
+        #endif
 
         //##############################################################################################################################
         //                                                        Send User Notifications              

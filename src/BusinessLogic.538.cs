@@ -11,7 +11,7 @@ namespace ErpWeb.Services.Models
     /// Static notifiers with one overload per record type. Each looks up the contacts for the row's
     /// table and entry id, then sends an HTML email and an SMS.
     /// </summary>
-    public class BusinessLogic
+    public partial class BusinessLogic
     {
         /// <summary>
         /// Notifies about a medical specialist row after a create, edit or delete. The email and

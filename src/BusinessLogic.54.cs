@@ -796,6 +796,7 @@ namespace ErpWeb.Services.Models
         {
         }
 
+        #if REPEAT // built in BusinessLogic.584.cs
         public static async Task NotifyAfterPost(AssessmentBasis cc, CrudAction action, string newUrlPath, bool isPopup)
         {
             // Only the Post action stores the model in the session, for the next assessment edit
@@ -805,6 +806,7 @@ namespace ErpWeb.Services.Models
                 HttpContext.Current.Session["_LastAssessmentEditMdl"] = cc;
             }
         }
+        #endif
 
         public static async Task ValidateBeforePost(ExpertiseAssessment cc, CrudAction action)
         {
@@ -887,6 +889,7 @@ namespace ErpWeb.Services.Models
             }
         }
 
+        #if REPEAT // built in BusinessLogic.584.cs
         public static async Task NotifyAfterPost(ExpertiseAssessment cc, CrudAction action, string newUrlPath, bool isPopup)
         {
             var mdl = cc;
@@ -898,6 +901,7 @@ namespace ErpWeb.Services.Models
             }
 
         }
+        #endif
 
         public static async Task ValidateBeforePost(VacancyAttachment cc, CrudAction action)
         {
@@ -913,6 +917,7 @@ namespace ErpWeb.Services.Models
             }
         }
 
+        #if REPEAT // built in BusinessLogic.584.cs
         public static async Task NotifyAfterPost(VacancyAttachment cc, CrudAction action, string newUrlPath, bool isPopup)
         {
             if (action == CrudAction.Post)
@@ -931,6 +936,7 @@ namespace ErpWeb.Services.Models
 
             }
         }
+        #endif
 
         public static async Task ValidateBeforePost(VacancyAttachmentType cc, CrudAction action)
         {
@@ -1002,9 +1008,11 @@ namespace ErpWeb.Services.Models
 
         }
 
+        #if REPEAT // built in BusinessLogic.584.cs
         public static async Task NotifyAfterPost(VacancyAttachmentType cc, CrudAction action, string newUrlPath, bool isPopup)
         {
         }
+        #endif
 
         public static async Task ValidateBeforePost(VacancyExpertise cc, CrudAction action)
         {
@@ -1372,9 +1380,11 @@ namespace ErpWeb.Services.Models
             }
         }
 
+        #if REPEAT // built in BusinessLogic.587.cs
         public static async Task NotifyAfterPost(PaymentChannel cc, CrudAction action, string newUrlPath, bool isPopup)
         {
         }
+        #endif
 
         public static async Task ValidateBeforePost(ReversalRequest cc, CrudAction action)
         {
@@ -1401,9 +1411,11 @@ namespace ErpWeb.Services.Models
             }
         }
 
+        #if REPEAT // built in BusinessLogic.587.cs
         public static async Task NotifyAfterPost(ReversalRequest cc, CrudAction action, string newUrlPath, bool isPopup)
         {
         }
+        #endif
 
         public static async Task ValidateBeforePost(ReversalRequestAttachment cc, CrudAction action)
         {
@@ -1425,9 +1437,11 @@ namespace ErpWeb.Services.Models
             }
         }
 
+        #if REPEAT // built in BusinessLogic.587.cs
         public static async Task NotifyAfterPost(ReversalRequestAttachment cc, CrudAction action, string newUrlPath, bool isPopup)
         {
         }
+        #endif
 
     }
 }

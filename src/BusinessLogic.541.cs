@@ -27,7 +27,7 @@ namespace ErpWeb.Services.Models
     /// when eml is non-empty, then sends a fixed SMS text when sms is non-empty. The two branches
     /// are independent, so either, both or neither may run.
     /// </summary>
-    public class BusinessLogic
+    public partial class BusinessLogic
     {
         public static async Task SentLNB(CourseTimetable _Entry, CrudAction _FormAction)
         {

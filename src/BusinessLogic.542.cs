@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models
     /// Each method mails an HTML summary of one record and texts a short alert. The e-mail and the
     /// SMS are checked separately, so either can go out without the other.
     /// </summary>
-    public class BusinessLogic
+    public partial class BusinessLogic
 	{
 		/// <summary>
 		/// The return value always has ErrorFound = false on every path that completes.

@@ -11,7 +11,7 @@ namespace ErpWeb.Services.Models
     /// Builds and sends add/edit/delete notifications for several record types, as an HTML e-mail
     /// and a short SMS.
     /// </summary>
-    public class BusinessLogic
+    public partial class BusinessLogic
     {
 
         /// <summary>

@@ -12,7 +12,7 @@ namespace ErpWeb.Services.Models
     /// Each Process2 method reads the record's contact details, mails an HTML summary built from
     /// the entity's fields, and sends a short text naming the client.
     /// </summary>
-    public class BusinessLogic
+    public partial class BusinessLogic
     {
         /// <summary>
         /// handle room category activities

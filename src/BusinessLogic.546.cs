@@ -10,7 +10,7 @@ namespace ErpWeb.Services.Models
     /// Builds and sends change notifications for school-administration records, with one e-mail and
     /// SMS sender per record type and a matching custom-action hook.
     /// </summary>
-    public class BusinessLogic
+    public partial class BusinessLogic
     {
         /// <summary>
         /// Looks up recipients for this record, then e-mails an HTML field summary and sends an

@@ -18,7 +18,7 @@ namespace ErpWeb.Services.Models
     /// Holds one NotifyAfterPost overload per record type. The compile-time type of the argument
     /// picks the overload, so each record type gets its own e-mail wording and fields.
     /// </summary>
-    public class BusinessLogic
+    public partial class BusinessLogic
     {
         // PARKING LOCATION ATTACHMENT TYPES
         #region ParkingLocationAttachmentTypes

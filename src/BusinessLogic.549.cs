@@ -12,7 +12,7 @@ namespace ErpWeb.Services.Models
 /// One pair of methods per record type. The Notify methods build an e-mail summary and an SMS alert
 /// for a changed row, and the Process methods branch on the CRUD action.
 /// </summary>
-public class BusinessLogic
+public partial class BusinessLogic
 {
     #region Account Chart Bank Accounts
     /// <summary>

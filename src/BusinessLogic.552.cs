@@ -10,7 +10,7 @@ namespace ErpWeb.Services.Models
     /// Builds and sends change alerts for case records, with one overload of
     /// KasoNewPersonNotification per record type so callers pick the alert by the entity they pass.
     /// </summary>
-    public class BusinessLogic
+    public partial class BusinessLogic
     {
         /// <summary>
         /// Mails a listing of the counsel assignment to the configured recipients, with the current

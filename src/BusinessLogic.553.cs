@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models
     /// the record's table and EntryID, builds an HTML body, then sends mail and SMS. The two
     /// channels are checked separately, so either can go out without the other.
     /// </summary>
-    public class BusinessLogic
+    public partial class BusinessLogic
     { 
         #region Sheriffs
         /// <summary>

@@ -18,7 +18,7 @@ namespace ErpWeb.Services.Models
     /// One NotifyAfterPost overload per court record type. Each looks up where to send alerts for
     /// the record, then sends an HTML e-mail and a text message independently of each other.
     /// </summary>
-    public class BusinessLogic
+    public partial class BusinessLogic
     {
         public static async Task NotifyAfterPost(CaseRegistrar entry, Utils.CrudAction crudAction, string remarks, bool isBatch)
         {

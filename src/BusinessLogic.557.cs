@@ -10,7 +10,7 @@ namespace ErpWeb.Services.Models
     /// Builds and sends change alerts for four record types; each type has an Action method and a
     /// Notification method taking the same arguments.
     /// </summary>
-    public class BusinessLogic
+    public partial class BusinessLogic
     {
         #region DefendantCounsel (cases)
         #region DefendantCounsel Action

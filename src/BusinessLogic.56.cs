@@ -60,6 +60,7 @@ namespace ErpWeb.Services.Models
 		 public static async Task ValidateBeforePost(AppointmentRequestAttachment cc, CrudAction action) {
            
 		}
+		#if REPEAT // built in BusinessLogic.604.cs
 		public static async Task NotifyAfterPost(AppointmentRequestAttachment cc, CrudAction action, string newUrlPath, bool isPopup) {
             
         }		
@@ -81,6 +82,7 @@ namespace ErpWeb.Services.Models
 		public static async Task NotifyAfterPost(Appraisal cc, CrudAction action, string newUrlPath, bool isPopup) {
             
         }		
+		#endif
 		 public static async Task ValidateBeforePost(AppraisalCriteria cc, CrudAction action) {
            
 		}

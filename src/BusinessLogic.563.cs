@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models
     /// for most record types, by SMS. Each record type has its own pair of overloads, and only the
     /// overloads with the two extra parameters build a message, except for patient registration.
     /// </summary>
-    public class BusinessLogic
+    public partial class BusinessLogic
     {
         /// <summary>
         /// Sends the patient registration notice. The e-mail goes only when the e-mail address is

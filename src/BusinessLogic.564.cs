@@ -11,17 +11,19 @@ namespace ErpWeb.Services.Models
     /// notification methods send mail, and for some entities an SMS, to the contacts found for the
     /// entry.
     /// </summary>
-    public class BusinessLogic
+    public partial class BusinessLogic
     {
         /// <summary>
         /// The mail bodies are HTML built with br and table tags, so every free-text value goes
         /// through here to encode markup characters. A null value becomes an empty string rather
         /// than throwing.
         /// </summary>
+        #if REPEAT // built in BusinessLogic.404.cs
         private static string HtmlText(object value)
         {
             return WebUtility.HtmlEncode(Convert.ToString(value));
         }
+        #endif
 
         /// <summary>
         /// Performs no checks and completes at once; it keeps the same awaitable shape as the hooks

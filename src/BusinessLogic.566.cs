@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models
     /// each looks up recipients for the record's table and entry, then builds an HTML e-mail and a
     /// short text message independently of each other.
     /// </summary>
-    public class BusinessLogic
+    public partial class BusinessLogic
     {
         /// <summary>
         /// Notify After Post

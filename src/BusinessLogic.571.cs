@@ -12,7 +12,7 @@ namespace ErpWeb.Services.Models
     /// <summary>
     /// Holds the save-time rules for iris processing steps and the notices sent after a change.
     /// </summary>
-    public class BusinessLogic
+    public partial class BusinessLogic
     {
         /// <summary>
         /// Throws on the first rule that fails, with a message meant for the user. The checks run

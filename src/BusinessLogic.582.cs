@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models
     /// Each record type has a Validate hook, which blocks the change by throwing, and a SendMail
     /// hook, which sends an HTML email and a short SMS about the change.
     /// </summary>
-    public class BusinessLogic
+    public partial class BusinessLogic
     {
         #region TaxAuditProcessingException
 

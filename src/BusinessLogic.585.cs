@@ -23,7 +23,7 @@ namespace ErpWeb.Services.Models
     /// steps: look up the addresses for the record's table and entry, build an HTML field list,
     /// then e-mail it and send any error text by SMS.
     /// </summary>
-    public class BusinessLogic
+    public partial class BusinessLogic
     {
         #region  Audit Logs for Vacancy
 

@@ -77,10 +77,12 @@ namespace ErpWeb.Services.Models
         {
 
         }
+        #if REPEAT // built in BusinessLogic.629.cs
         public static async Task NotifyAfterPost(CorrespondenceAttachment cc, CrudAction action, string newUrlPath, bool isPopup)
         {
 
         }
+        #endif
         #endregion
 
         #region CorrespondenceAttachmentType
@@ -125,10 +127,12 @@ namespace ErpWeb.Services.Models
         /// An exception thrown from an after-post hook reaches the caller through the awaited task,
         /// which is after the save step this hook follows.
         /// </summary>
+        #if REPEAT // built in BusinessLogic.630.cs
         public static async Task NotifyAfterPost(Course cc, CrudAction action, string newUrlPath, bool isPopup)
         {
 
         }
+        #endif
         #endregion
 
         #region CourseAttachment
@@ -136,10 +140,12 @@ namespace ErpWeb.Services.Models
         {
 
         }
+        #if REPEAT // built in BusinessLogic.630.cs
         public static async Task NotifyAfterPost(CourseAttachment cc, CrudAction action, string newUrlPath, bool isPopup)
         {
 
         }
+        #endif
         #endregion
 
         #region CourseAttachmentType
@@ -147,10 +153,12 @@ namespace ErpWeb.Services.Models
         {
 
         }
+        #if REPEAT // built in BusinessLogic.630.cs
         public static async Task NotifyAfterPost(CourseAttachmentType cc, CrudAction action, string newUrlPath, bool isPopup)
         {
 
         }
+        #endif
         #endregion
 
         #region CourseAttendanceAttachment
@@ -158,10 +166,12 @@ namespace ErpWeb.Services.Models
         {
 
         }
+        #if REPEAT // built in BusinessLogic.630.cs
         public static async Task NotifyAfterPost(CourseAttendanceAttachment cc, CrudAction action, string newUrlPath, bool isPopup)
         {
 
         }
+        #endif
         #endregion
 
         #region CourseAttendanceAttachmentType
@@ -272,10 +282,12 @@ namespace ErpWeb.Services.Models
         {
 
         }
+        #if REPEAT // built in BusinessLogic.634.cs
         public static async Task NotifyAfterPost(CourtFilingAttachment cc, CrudAction action, string newUrlPath, bool isPopup)
         {
 
         }
+        #endif
         #endregion
 
         #region CourtFilingAttachmentType
@@ -283,10 +295,12 @@ namespace ErpWeb.Services.Models
         {
 
         }
+        #if REPEAT // built in BusinessLogic.634.cs
         public static async Task NotifyAfterPost(CourtFilingAttachmentType cc, CrudAction action, string newUrlPath, bool isPopup)
         {
 
         }
+        #endif
         #endregion
     }
 }

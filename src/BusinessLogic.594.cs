@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models
     /// meeting to-do, vehicle driver or vehicle parking rate is created, edited or deleted. Each
     /// body is HTML, so free text goes through Encode while numeric keys are appended as they are.
     /// </summary>
-    public class BusinessLogic
+    public partial class BusinessLogic
     {
         /// <summary>
         /// Free-text fields must pass through here because the body is sent as HTML and a name

@@ -29,6 +29,7 @@ namespace ErpWeb.Services.Models
         /// Runs after a carriage mode record has been saved. The popup flag shows whether the form
         /// was opened as a popup.
         /// </summary>
+        #if REPEAT // built in BusinessLogic.617.cs
         public async static Task NotifyAfterPost(CarriageMode cc, CrudAction action, string newUrlPath, bool isPopup)
         {
             string conString = ConnectionString.getConnectionStringLive();
@@ -38,6 +39,7 @@ namespace ErpWeb.Services.Models
                 
             }
         }
+        #endif
         #endregion
     }
 }

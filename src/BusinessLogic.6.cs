@@ -213,50 +213,60 @@ namespace ErpWeb.Services.Models
             await Task.CompletedTask;
         }
 
+        #if REPEAT // built in BusinessLogic.351.cs
         public static async Task NotifyAfterPost(SparePartCategoryAttachment cc, CrudAction action, string newUrlPath, bool isPopup)
         {
             await Task.CompletedTask;
         }
+        #endif
 
         public static async Task ValidateBeforePost(SparePartCategoryAttachmentType cc, CrudAction action)
         {
             await Task.CompletedTask;
         }
 
+        #if REPEAT // built in BusinessLogic.351.cs
         public static async Task NotifyAfterPost(SparePartCategoryAttachmentType cc, CrudAction action, string newUrlPath, bool isPopup)
         {
             await Task.CompletedTask;
         }
+        #endif
 
         public static async Task ValidateBeforePost(SparePartCategory cc, CrudAction action)
         {
             await Task.CompletedTask;
         }
 
+        #if REPEAT // built in BusinessLogic.351.cs
         public static async Task NotifyAfterPost(SparePartCategory cc, CrudAction action, string newUrlPath, bool isPopup)
         {
             await Task.CompletedTask;
         }
+        #endif
 
         public static async Task ValidateBeforePost(SparePartCategoryList cc, CrudAction action)
         {
             await Task.CompletedTask;
         }
 
+        #if REPEAT // built in BusinessLogic.351.cs
         public static async Task NotifyAfterPost(SparePartCategoryList cc, CrudAction action, string newUrlPath, bool isPopup)
         {
             await Task.CompletedTask;
         }
+        #endif
 
         public static async Task ValidateBeforePost(SparepartModel cc, CrudAction action)
         {
             await Task.CompletedTask;
         }
 
+        #if REPEAT // built in BusinessLogic.351.cs
         public static async Task NotifyAfterPost(SparepartModel cc, CrudAction action, string newUrlPath, bool isPopup)
         {
             await Task.CompletedTask;
         }
+        #endif
 
         /// <summary>
         /// Prices are validated one by one. A check that spans several prices, such as overlapping

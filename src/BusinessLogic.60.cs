@@ -117,17 +117,21 @@ namespace ErpWeb.Services.Models
         {
         }
 
+        #if REPEAT // built in BusinessLogic.Engineering.cs
         public static async Task NotifyAfterPost(DivorceAttachment cc, CrudAction action, string newUrlPath, bool isPopup)
         {
         }
+        #endif
 
         public static async Task ValidateBeforePost(DivorceAttachmentType cc, CrudAction action)
         {
         }
 
+        #if REPEAT // built in BusinessLogic.Engineering.cs
         public static async Task NotifyAfterPost(DivorceAttachmentType cc, CrudAction action, string newUrlPath, bool isPopup)
         {
         }
+        #endif
 
         /// <summary>
         /// Download folders and their attachments each have their own pair of hooks. A rule added
@@ -137,33 +141,43 @@ namespace ErpWeb.Services.Models
         {
         }
 
+        #if REPEAT // built in BusinessLogic.639.cs
         public static async Task NotifyAfterPost(DownloadFolder cc, CrudAction action, string newUrlPath, bool isPopup)
         {
         }
+        #endif
 
         public static async Task ValidateBeforePost(DownloadFolderAttachment cc, CrudAction action)
         {
         }
 
+        #if REPEAT // built in BusinessLogic.639.cs
         public static async Task NotifyAfterPost(DownloadFolderAttachment cc, CrudAction action, string newUrlPath, bool isPopup)
         {
         }
+        #endif
 
         public static async Task ValidateBeforePost(DownloadFolderAttachmentType cc, CrudAction action)
         {
         }
 
+        #if REPEAT // built in BusinessLogic.639.cs
         public static async Task NotifyAfterPost(DownloadFolderAttachmentType cc, CrudAction action, string newUrlPath, bool isPopup)
         {
         }
+        #endif
 
+        #if REPEAT // built in BusinessLogic.639.cs
         public static async Task ValidateBeforePost(DrivingLicense cc, CrudAction action)
         {
         }
+        #endif
 
+        #if REPEAT // built in BusinessLogic.640.cs
         public static async Task NotifyAfterPost(DrivingLicense cc, CrudAction action, string newUrlPath, bool isPopup)
         {
         }
+        #endif
 
         public static async Task ValidateBeforePost(DrivingLicenseAttachment cc, CrudAction action)
         {
@@ -221,9 +235,11 @@ namespace ErpWeb.Services.Models
         {
         }
 
+        #if REPEAT // built in BusinessLogic.642.cs
         public static async Task NotifyAfterPost(EmailReceived cc, CrudAction action, string newUrlPath, bool isPopup)
         {
         }
+        #endif
 
         /// <summary>
         /// The received e-mail attachment hook is independent of the hook for the received e-mail
@@ -233,8 +249,10 @@ namespace ErpWeb.Services.Models
         {
         }
 
+        #if REPEAT // built in BusinessLogic.642.cs
         public static async Task NotifyAfterPost(EmailReceivedAttachment cc, CrudAction action, string newUrlPath, bool isPopup)
         {
         }
+        #endif
     }
 }

@@ -15,7 +15,7 @@ namespace ErpWeb.Services.Models
     /// Save-time checks and after-save notifications for affidavits, their attachments, attachment
     /// types and recipients.
     /// </summary>
-    public class BusinessLogic
+    public partial class BusinessLogic
     {
         #region Notify after post
 

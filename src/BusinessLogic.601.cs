@@ -17,7 +17,7 @@ namespace ErpWeb.Services.Models
     /// Builds and sends the notice mail and text for each record type, and holds the checks run
     /// before a record is saved.
     /// </summary>
-    public class BusinessLogic
+    public partial class BusinessLogic
     {
         /// <summary>
         /// Mail and text are sent independently: each goes out only when its address is a non-empty

@@ -7,17 +7,19 @@ using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
 {
     #region BusinessLogic
-    public class BusinessLogic
+    public partial class BusinessLogic
     {
         /// <summary>
         /// Encodes free text before it goes into the HTML mail body, so characters such as &lt; and
         /// &amp; typed by users show as text and not as markup. A null value becomes an empty
         /// string, because Convert.ToString returns empty for null.
         /// </summary>
+        #if REPEAT // built in BusinessLogic.404.cs
         private static string HtmlText(object value)
         {
             return WebUtility.HtmlEncode(Convert.ToString(value));
         }
+        #endif
 
         /// <summary>
         /// Builds one HTML mail and one SMS for a change to an appraisal. The two channels are

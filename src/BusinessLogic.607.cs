@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models
     /// Hooks run around CRUD changes to banking records. Validate*Hook methods run checks before a
     /// change, and Process*Hook methods send the email and SMS notices after it.
     /// </summary>
-    public class BusinessLogic
+    public partial class BusinessLogic
     {
 
         /// <summary>

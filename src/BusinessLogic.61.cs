@@ -37,9 +37,11 @@ namespace ErpWeb.Services.Models
         /// record in the current Edit form</param>
         /// <param name="isPopup">If Insert operation was called in popup form, isPopup will be true to indicate to redirect client back to
         /// popup form</param>
+        #if REPEAT // built in BusinessLogic.642.cs
         public static async Task NotifyAfterPost(EmailReceivedAttachmentType cc,  ErpWeb.Services.MyCode.Utils.CrudAction action, string newUrlPath, bool isPopup)
         {
         }
+        #endif
 
         /// <summary>
         /// This event is called during Add, Update, Delete operations, before transaction is created. If function throws an exception
@@ -82,9 +84,11 @@ namespace ErpWeb.Services.Models
         /// record in the current Edit form</param>
         /// <param name="isPopup">If Insert operation was called in popup form, isPopup will be true to indicate to redirect client back to
         /// popup form</param>
+        #if REPEAT // built in BusinessLogic.642.cs
         public static async Task NotifyAfterPost(CourierTeam cc,  ErpWeb.Services.MyCode.Utils.CrudAction action, string newUrlPath, bool isPopup)
         {
         }
+        #endif
 
         /// <summary>
         /// This event is called during Add, Update, Delete operations, before transaction is created. If function throws an exception
@@ -317,16 +321,20 @@ namespace ErpWeb.Services.Models
         public static async Task ValidateBeforePost(EmployeeAttachment cc, ErpWeb.Services.MyCode.Utils.CrudAction action)
         {
         }
+        #if REPEAT // built in BusinessLogic.645.cs
         public static async Task NotifyAfterPost(EmployeeAttachment cc, ErpWeb.Services.MyCode.Utils.CrudAction action, string newUrlPath, bool isPopup)
         {
         }
+        #endif
 
         public static async Task ValidateBeforePost(EmployeeAttachmentType cc, ErpWeb.Services.MyCode.Utils.CrudAction action)
         {
         }
+        #if REPEAT // built in BusinessLogic.645.cs
         public static async Task NotifyAfterPost(EmployeeAttachmentType cc, ErpWeb.Services.MyCode.Utils.CrudAction action, string newUrlPath, bool isPopup)
         {
         }
+        #endif
 
         /// <summary>
         /// This event is called during Add, Update, Delete operations, before transaction is created. If function throws an exception
@@ -356,9 +364,11 @@ namespace ErpWeb.Services.Models
         /// record in the current Edit form</param>
         /// <param name="isPopup">If Insert operation was called in popup form, isPopup will be true to indicate to redirect client back to
         /// popup form</param>
+        #if REPEAT // built in BusinessLogic.645.cs
         public static async Task NotifyAfterPost(EmployeeBankAccount cc, ErpWeb.Services.MyCode.Utils.CrudAction action, string newUrlPath, bool isPopup)
         {
         }
+        #endif
 
         /// <summary>
         /// This event is called during Add, Update, Delete operations, before transaction is created. If function throws an exception
@@ -388,23 +398,29 @@ namespace ErpWeb.Services.Models
         /// record in the current Edit form</param>
         /// <param name="isPopup">If Insert operation was called in popup form, isPopup will be true to indicate to redirect client back to
         /// popup form</param>
+        #if REPEAT // built in BusinessLogic.646.cs
         public static async Task NotifyAfterPost(EmployeeCv cc, ErpWeb.Services.MyCode.Utils.CrudAction action, string newUrlPath, bool isPopup)
         {
         }
+        #endif
 
         public static async Task ValidateBeforePost(EmployeeCvAttachment cc, ErpWeb.Services.MyCode.Utils.CrudAction action)
         {
         }
+        #if REPEAT // built in BusinessLogic.646.cs
         public static async Task NotifyAfterPost(EmployeeCvAttachment cc, ErpWeb.Services.MyCode.Utils.CrudAction action, string newUrlPath, bool isPopup)
         {
         }
+        #endif
 
         public static async Task ValidateBeforePost(EmployeeCvAttachmentType cc, ErpWeb.Services.MyCode.Utils.CrudAction action)
         {
         }
+        #if REPEAT // built in BusinessLogic.646.cs
         public static async Task NotifyAfterPost(EmployeeCvAttachmentType cc, ErpWeb.Services.MyCode.Utils.CrudAction action, string newUrlPath, bool isPopup)
         {
         }
+        #endif
 
         /// <summary>
         /// This event is called during Add, Update, Delete operations, before transaction is created. If function throws an exception
@@ -434,23 +450,29 @@ namespace ErpWeb.Services.Models
         /// record in the current Edit form</param>
         /// <param name="isPopup">If Insert operation was called in popup form, isPopup will be true to indicate to redirect client back to
         /// popup form</param>
+        #if REPEAT // built in BusinessLogic.647.cs
         public static async Task NotifyAfterPost(EmployeeGuarantor cc, ErpWeb.Services.MyCode.Utils.CrudAction action, string newUrlPath, bool isPopup)
         {
         }
+        #endif
 
         public static async Task ValidateBeforePost(EmployeeGuarantorAttachment cc, ErpWeb.Services.MyCode.Utils.CrudAction action)
         {
         }
+        #if REPEAT // built in BusinessLogic.647.cs
         public static async Task NotifyAfterPost(EmployeeGuarantorAttachment cc, ErpWeb.Services.MyCode.Utils.CrudAction action, string newUrlPath, bool isPopup)
         {
         }
+        #endif
 
         public static async Task ValidateBeforePost(EmployeeGuarantorAttachmentType cc, ErpWeb.Services.MyCode.Utils.CrudAction action)
         {
         }
+        #if REPEAT // built in BusinessLogic.647.cs
         public static async Task NotifyAfterPost(EmployeeGuarantorAttachmentType cc, ErpWeb.Services.MyCode.Utils.CrudAction action, string newUrlPath, bool isPopup)
         {
         }
+        #endif
 
         /// <summary>
         /// This event is called during Add, Update, Delete operations, before transaction is created. If function throws an exception
@@ -480,9 +502,11 @@ namespace ErpWeb.Services.Models
         /// record in the current Edit form</param>
         /// <param name="isPopup">If Insert operation was called in popup form, isPopup will be true to indicate to redirect client back to
         /// popup form</param>
+        #if REPEAT // built in BusinessLogic.647.cs
         public static async Task NotifyAfterPost(EmployeePencom cc, ErpWeb.Services.MyCode.Utils.CrudAction action, string newUrlPath, bool isPopup)
         {
         }
+        #endif
 
         /// <summary>
         /// This event is called during Add, Update, Delete operations, before transaction is created. If function throws an exception

@@ -16,7 +16,7 @@ namespace ErpWeb.Services.Models
     /// before the record is created, edited or deleted, BeforePost runs before the save, and
     /// AfterPost sends the notices after it.
     /// </summary>
-    public class BusinessLogic
+    public partial class BusinessLogic
     {
 
         ////=================================== DataChecker (BillBoardSizeAttachmentType) START ==========================================

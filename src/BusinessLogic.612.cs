@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models
     /// This class holds static hooks run on create, edit and delete of billing records. They build
     /// HTML mail bodies from the record's fields and also send an SMS.
     /// </summary>
-    public class BusinessLogic
+    public partial class BusinessLogic
     {
 
         /// <summary>

@@ -17,7 +17,7 @@ namespace ErpWeb.Services.Models
     /// Holds one NotifyAfterPost overload per record type. Each one builds an HTML e-mail of the
     /// record's fields and sends an SMS, and the two channels are checked separately.
     /// </summary>
-    public class BusinessLogic
+    public partial class BusinessLogic
     {
         /// <summary>
 		/// Run some code after an insert, update, or delete on Building

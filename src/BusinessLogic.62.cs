@@ -10,9 +10,11 @@ namespace ErpWeb.Services.Models
         /// at once with no side effects. If you add awaited work here, every save of this type
         /// waits for it before the caller moves on.
         /// </summary>
+        #if REPEAT // built in BusinessLogic.648.cs
         public async static System.Threading.Tasks.Task NotifyAfterPost(EmployeePreviousWorkHistory cc, ErpWeb.Services.MyCode.Utils.CrudAction action, string newUrlPath, bool isPopup)
         {
         }
+        #endif
 
 
         /// <summary>
@@ -30,10 +32,12 @@ namespace ErpWeb.Services.Models
         /// Runs after the attachment is saved. newUrlPath and isPopup are passed in but never read
         /// here.
         /// </summary>
+        #if REPEAT // built in BusinessLogic.648.cs
         public async static System.Threading.Tasks.Task NotifyAfterPost(EmployeePreviousWorkHistoryAttachment cc, ErpWeb.Services.MyCode.Utils.CrudAction action, string newUrlPath, bool isPopup)
         {
             
         }
+        #endif
 
 
         /// <summary>
@@ -46,10 +50,12 @@ namespace ErpWeb.Services.Models
             
         }
 
+        #if REPEAT // built in BusinessLogic.648.cs
         public async static System.Threading.Tasks.Task NotifyAfterPost(EmployeePreviousWorkHistoryAttachmentType cc, ErpWeb.Services.MyCode.Utils.CrudAction action, string newUrlPath, bool isPopup)
         {
             
         }
+        #endif
         
 
         /// <summary>
@@ -172,10 +178,12 @@ namespace ErpWeb.Services.Models
             
         }
 
+        #if REPEAT // built in BusinessLogic.EmploymentApplicationAttachment.cs
         public async static System.Threading.Tasks.Task NotifyAfterPost(EmploymentApplicationAttachment cc, ErpWeb.Services.MyCode.Utils.CrudAction action, string newUrlPath, bool isPopup)
         {
             
         }
+        #endif
 
 
         public async static System.Threading.Tasks.Task ValidateBeforePost(EmploymentApplicationAttachmentType cc, ErpWeb.Services.MyCode.Utils.CrudAction action)
@@ -183,10 +191,12 @@ namespace ErpWeb.Services.Models
             
         }
 
+        #if REPEAT // built in BusinessLogic.EmploymentApplicationAttachmentType.cs
         public async static System.Threading.Tasks.Task NotifyAfterPost(EmploymentApplicationAttachmentType cc, ErpWeb.Services.MyCode.Utils.CrudAction action, string newUrlPath, bool isPopup)
         {
            
         }
+        #endif
 
 
         /// <summary>
@@ -198,10 +208,12 @@ namespace ErpWeb.Services.Models
            
         }
 
+        #if REPEAT // built in BusinessLogic.EmploymentApp.cs
         public async static System.Threading.Tasks.Task NotifyAfterPost(EmploymentApplication cc, ErpWeb.Services.MyCode.Utils.CrudAction action, string newUrlPath, bool isPopup)
         {
             
         }
+        #endif
 
 
         public async static System.Threading.Tasks.Task ValidateBeforePost(EnvironmentalNuisanceComplaint cc, ErpWeb.Services.MyCode.Utils.CrudAction action)
@@ -209,10 +221,12 @@ namespace ErpWeb.Services.Models
             
         }
 
+        #if REPEAT // built in BusinessLogic.EnvironmentalNuisanceComplaint.cs
         public async static System.Threading.Tasks.Task NotifyAfterPost(EnvironmentalNuisanceComplaint cc, ErpWeb.Services.MyCode.Utils.CrudAction action, string newUrlPath, bool isPopup)
         {
             
         }
+        #endif
 
 
         public async static System.Threading.Tasks.Task ValidateBeforePost(EnvironmentalNuisanceComplaintAttachment cc, ErpWeb.Services.MyCode.Utils.CrudAction action)
@@ -220,20 +234,24 @@ namespace ErpWeb.Services.Models
             
         }
 
+        #if REPEAT // built in BusinessLogic.EnvironmentalNuisanceComplaint.cs
         public async static System.Threading.Tasks.Task NotifyAfterPost(EnvironmentalNuisanceComplaintAttachment cc, ErpWeb.Services.MyCode.Utils.CrudAction action, string newUrlPath, bool isPopup)
         {
            
         }
+        #endif
 
         public async static System.Threading.Tasks.Task ValidateBeforePost(EnvironmentalNuisanceComplaintAttachmentType cc, ErpWeb.Services.MyCode.Utils.CrudAction action)
         {
             
         }
 
+        #if REPEAT // built in BusinessLogic.EnvironmentalNuisanceComplaint.cs
         public async static System.Threading.Tasks.Task NotifyAfterPost(EnvironmentalNuisanceComplaintAttachmentType cc, ErpWeb.Services.MyCode.Utils.CrudAction action, string newUrlPath, bool isPopup)
         {
             
         }
+        #endif
         
 
         /// <summary>
@@ -245,10 +263,12 @@ namespace ErpWeb.Services.Models
             
         }
 
+        #if REPEAT // built in BusinessLogic.EnvironmentalNuisanceComplaint.cs
         public async static System.Threading.Tasks.Task NotifyAfterPost(WebServiceLogging cc, ErpWeb.Services.MyCode.Utils.CrudAction action, string newUrlPath, bool isPopup)
         {
             
         }
+        #endif
 
 
         /// <summary>

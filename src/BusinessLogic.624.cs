@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models
     /// Builds HTML email and SMS notifications for changes to Corporate, ContractType and
     /// ContractParty records, and validates records before saving.
     /// </summary>
-    public class BusinessLogic
+    public partial class BusinessLogic
     {
         #region Email notif
 

@@ -10,7 +10,7 @@ namespace ErpWeb.Services.Models
     /// Static per-entity hooks for course tables: the Validate and Check methods inspect an entry,
     /// and the Notify methods build alerts from its fields.
     /// </summary>
-    public class BusinessLogic
+    public partial class BusinessLogic
     {
         // **************************************************************
         //  CourseRegistration logic

@@ -18,7 +18,7 @@ namespace ErpWeb.Services.Models
     /// Post-save hooks for crime case records. Each NotifyAfterPost overload builds an HTML e-mail
     /// and an SMS text for one record type.
     /// </summary>
-    public class BusinessLogic
+    public partial class BusinessLogic
     {
 		
 		async public static Task CrimeReportingAttachmentTypePost(CrimeReportingAttachmentType _Record, CrudAction _Action, string _Comment, bool ModifiedFromWebsite)

@@ -19,7 +19,7 @@ using System.Net.Http;
 using ErpWeb.Services.MyCode.Dto;
 
 namespace ErpWeb.Services.Models {
-	public class BusinessLogic {		
+	public partial class BusinessLogic {		
 		#region Customers
 		public static async Task BeforePostCustomer(Customer entityData, ErpWeb.Services.MyCode.Utils.CrudAction action) {
 			// A new customer always starts with no UserDataFK, whatever value the caller supplied.

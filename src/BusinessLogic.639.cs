@@ -20,7 +20,7 @@ namespace ErpWeb.Services.Models
     /// after a create, edit or delete and sends a mail and a text to the addresses found for that
     /// table and entry.
     /// </summary>
-    public class BusinessLogic
+    public partial class BusinessLogic
     {
         /// <summary>
         /// Send notification to Admin after post
@@ -101,9 +101,11 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Validate record before post
         /// </summary>
+        #if REPEAT // built in BusinessLogic.60.cs
         public async static Task ValidateBeforePost(DownloadFolderAttachment DownloadFolderAttachment, Utils.CrudAction DownloadFolderAttachmentAction)
         {
         }
+        #endif
 
         /// <summary>
         /// Send notification to Admin after post
@@ -133,9 +135,11 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Validate record before post
         /// </summary>
+        #if REPEAT // built in BusinessLogic.60.cs
         public async static Task ValidateBeforePost(DownloadFolderAttachmentType DownloadFolderAttachmentType, Utils.CrudAction DownloadFolderAttachmentTypeAction)
         {
         }
+        #endif
 
         /// <summary>
         /// Send notification to Admin after post
@@ -185,6 +189,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Send notification to Admin after post
         /// </summary>
+        #if REPEAT // built in BusinessLogic.640.cs
         public async static Task NotifyAfterPost(DrivingLicense DrivingLicense, Utils.CrudAction DrivingLicenseAction, string SMSString, bool IsMailAttachment)
         {
             string ClientName = Utils.GetClientName();
@@ -238,5 +243,6 @@ namespace ErpWeb.Services.Models
                 await Utils.SendSMS(SMSToString, global::A.OTWB.B(43582768) + ClientName + global::A.OTWB.B(2951288), "", global::A.OTWB.B(9421), "", "");
             }
         }
+        #endif
     }
 }

@@ -184,9 +184,11 @@ namespace ErpWeb.Services.Models
         {
         }
 
+        #if REPEAT // built in BusinessLogic.663.cs
         public static async Task NotifyAfterPost(HospitalVisits cc, MyCode.Utils.CrudAction action, string newUrlPath, bool isPopup)
         {
         }
+        #endif
 
         /// <summary>
         /// Attachments have their own hook, separate from HospitalVisits. Saving an attachment does
@@ -196,17 +198,21 @@ namespace ErpWeb.Services.Models
         {
         }
 
+        #if REPEAT // built in BusinessLogic.663.cs
         public static async Task NotifyAfterPost(HospitalVisitsAttachment cc, MyCode.Utils.CrudAction action, string newUrlPath, bool isPopup)
         {
         }
+        #endif
 
         public static async Task ValidateBeforePost(HospitalVisitsAttachmentType cc, MyCode.Utils.CrudAction action)
         {
         }
 
+        #if REPEAT // built in BusinessLogic.663.cs
         public static async Task NotifyAfterPost(HospitalVisitsAttachmentType cc, MyCode.Utils.CrudAction action, string newUrlPath, bool isPopup)
         {
         }
+        #endif
 
         public static async Task ValidateBeforePost(HotelExpense cc, MyCode.Utils.CrudAction action)
         {
@@ -220,8 +226,10 @@ namespace ErpWeb.Services.Models
         {
         }
 
+        #if REPEAT // built in BusinessLogic.664.cs
         public static async Task NotifyAfterPost(HotelStays cc, MyCode.Utils.CrudAction action, string newUrlPath, bool isPopup)
         {
         }
+        #endif
     }
 }

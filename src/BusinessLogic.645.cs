@@ -122,6 +122,7 @@ namespace ErpWeb.Services.Models
             }
         }
 
+        #if REPEAT // built in BusinessLogic.646.cs
         public static async Task NotifyAfterPost(EmployeeCv p, Utils.CrudAction _CrudAction, string _Url, bool _IsPosted)
         {
             string ClientName = Utils.GetClientName();
@@ -136,6 +137,7 @@ namespace ErpWeb.Services.Models
                 await Utils.SendSMS(SmsAddress, "[System Alert] EmployeeCv posted @ " + ClientName + ".", "", "alert", "", "");
             }
         }
+        #endif
     }
 
 }

@@ -226,6 +226,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Notify user after create/edit/delete EmployeeGuarantor
         /// </summary>
+        #if REPEAT // built in BusinessLogic.647.cs
         public static async Task NotifyAfterPost(EmployeeGuarantor EmployeeGuarantor, Utils.CrudAction crudAction, string changedProperties = null, bool isPriorityUrgent = false)
         {
             string clientName = Utils.GetClientName();
@@ -301,6 +302,7 @@ namespace ErpWeb.Services.Models
                 await Utils.SendSMS(toPhone, "تم " + crudAction.Value() + " ضامن موظف " + clientName, "", "98", "", "");
             }
         }
+        #endif
 
         #endregion
 

@@ -12,7 +12,7 @@ namespace ErpWeb.Services.Models
 	/// These are per-record hooks. BeforePost checks a record and can throw to stop the post.
 	/// NotifyAfterPost sends e-mail and SMS notices.
 	/// </summary>
-	public class BusinessLogic
+	public partial class BusinessLogic
 	{
 		public static async Task NotifyAfterPost(EmployeeGuarantor e, Utils.CrudAction crudAction, string AuthUserID = "", bool IsAuto = false)
 		{

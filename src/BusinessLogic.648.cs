@@ -11,7 +11,7 @@ namespace ErpWeb.Services.Models
     /// sends an HTML e-mail summary and/or an SMS after a save. ValidateCustomBusiness runs before
     /// a save.
     /// </summary>
-    public class BusinessLogic
+    public partial class BusinessLogic
     {
         /// <summary>
         /// Builds an HTML summary of a pension-manager record. Replies go to the current user's

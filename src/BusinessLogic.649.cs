@@ -10,7 +10,7 @@ namespace ErpWeb.Services.Models
     /// Each method takes the record and the CRUD action it went through; the Validations methods
     /// check the record and the WorkflowValidations methods notify people about it.
     /// </summary>
-    public class BusinessLogic
+    public partial class BusinessLogic
     {
         /// <summary>
         /// On any action, e-mails a summary of the attachment type and sends an SMS, each only when

@@ -71,6 +71,7 @@ namespace ErpWeb.Services.Models
         /// Same order as the attachment hook but with no file step: the central send, then the
         /// warehouse post only on success, then the redirect.
         /// </summary>
+        #if REPEAT // built in BusinessLogic.664.cs
         public async static Task NotifyAfterPost(HotelStaysAttachmentType cc, CrudAction action, string newUrlPath, bool isPopup)
         {
             var payload = JsonUtility.GetAddUpdatePayload(cc);
@@ -85,6 +86,7 @@ namespace ErpWeb.Services.Models
             if (newUrlPath != null)
                 cc.SetRedirectUrl(newUrlPath, isPopup);
         }
+        #endif
         public async static Task ValidateBeforePost(IdentificationType cc, CrudAction action)
         {
             if (action.IsDelete)
@@ -450,6 +452,7 @@ namespace ErpWeb.Services.Models
         /// Same after-save steps as the HotelStaysAttachmentType hook, sent under the table name
         /// "InsuranceCompanyAttachmentType".
         /// </summary>
+        #if REPEAT // built in BusinessLogic.669.cs
         public async static Task NotifyAfterPost(InsuranceCompanyAttachmentType cc, CrudAction action, string newUrlPath, bool isPopup)
         {
             var payload = JsonUtility.GetAddUpdatePayload(cc);
@@ -461,6 +464,7 @@ namespace ErpWeb.Services.Models
             if (newUrlPath != null)
                 cc.SetRedirectUrl(newUrlPath, isPopup);
         }
+        #endif
         public async static Task ValidateBeforePost(InsuranceCompanyManager cc, CrudAction action)
         {
             if (action.IsDelete)
@@ -471,6 +475,7 @@ namespace ErpWeb.Services.Models
         /// Same after-save steps as the HotelStaysAttachmentType hook, sent under the table name
         /// "InsuranceCompanyManager".
         /// </summary>
+        #if REPEAT // built in BusinessLogic.669.cs
         public async static Task NotifyAfterPost(InsuranceCompanyManager cc, CrudAction action, string newUrlPath, bool isPopup)
         {
             var payload = JsonUtility.GetAddUpdatePayload(cc);
@@ -482,6 +487,7 @@ namespace ErpWeb.Services.Models
             if (newUrlPath != null)
                 cc.SetRedirectUrl(newUrlPath, isPopup);
         }
+        #endif
         public async static Task ValidateBeforePost(InsuranceCompanyRating cc, CrudAction action)
         {
             if (action.IsDelete)

@@ -10,7 +10,7 @@ namespace ErpWeb.Services.Models
     /// and exchange rates. Each entity has an e-mail/SMS method plus a before hook and an after
     /// hook, all taking the record and the CRUD action.
     /// </summary>
-    public class BusinessLogic
+    public partial class BusinessLogic
     {
         #region EventsFare, Regular Fare
 

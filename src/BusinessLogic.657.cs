@@ -18,7 +18,7 @@ namespace ErpWeb.Services.Models
     /// Hooks for fuel voucher and fuel ledger records. Pre_ methods run checks and throw to stop a
     /// save. Post_ methods send e-mail and SMS notices about the saved entry.
     /// </summary>
-    public class BusinessLogic
+    public partial class BusinessLogic
     {
         // *************
         // FuelVoucherPrepayment

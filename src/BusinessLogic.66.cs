@@ -215,18 +215,22 @@ namespace ErpWeb.Services.Models
         public static async Task ValidateBeforePost(InvoiceRequest cc, CrudAction action)
         {
         }
+        #if REPEAT // built in 9.7.0-BusinessLogic.cs
         public static async Task NotifyAfterPost(InvoiceRequest cc, CrudAction action, string newUrlPath, bool isPopup)
         {
         }
+        #endif
         #endregion InvoiceRequest
 
         #region InvoiceRequestAttachment
         public static async Task ValidateBeforePost(InvoiceRequestAttachment cc, CrudAction action)
         {
         }
+        #if REPEAT // built in 9.7.0-BusinessLogic.cs
         public static async Task NotifyAfterPost(InvoiceRequestAttachment cc, CrudAction action, string newUrlPath, bool isPopup)
         {
         }
+        #endif
         #endregion InvoiceRequestAttachment
 
         #region InvoiceRequestAttachmentType

@@ -118,6 +118,7 @@ namespace ErpWeb.Services.Models
             if (oCrudAction == CrudAction.Delete) { };
         }
 
+        #if REPEAT // built in BusinessLogic.65.cs
         public static async Task NotifyAfterPost(HotelStaysAttachment oHotelStaysAttachment, CrudAction oCrudAction, string returnMessage, bool skipSMS = false)
         {
             var clientName = Utils.GetClientName();
@@ -144,6 +145,7 @@ namespace ErpWeb.Services.Models
                 await Utils.SendSMS(smsNumber, Tag.B(3619326) + clientName + Tag.B(2951288), "", Tag.B(9421), "", "");
             }
         }
+        #endif
 
         public static async Task AfterSave(HotelStaysAttachmentType oHotelStaysAttachmentType, CrudAction oCrudAction)
         {

@@ -14,7 +14,7 @@ using System.Web;
 
 namespace ErpWeb.Services.Models
 {
-    public class BusinessLogic
+    public partial class BusinessLogic
     {
         public async Task NotifyInsuranceBrokerage(InsuranceBrokerage s1, ErpWeb.Services.MyCode.Utils.CrudAction a1)
         {

@@ -138,17 +138,21 @@ namespace ErpWeb.Services.Models
         {
         }
 
+        #if REPEAT // built in BusinessLogic.677.cs
         public static async Task NotifyAfterPost(Models.JobApplicantAttachment cc, CrudAction action, string newUrlPath, bool isPopup)
         {
         }
+        #endif
 
         public static async Task ValidateBeforePost(Models.JobApplicantAttachmentType cc, CrudAction action)
         {
         }
 
+        #if REPEAT // built in BusinessLogic.677.cs
         public static async Task NotifyAfterPost(Models.JobApplicantAttachmentType cc, CrudAction action, string newUrlPath, bool isPopup)
         {
         }
+        #endif
 
         /// <summary>
         /// Expertise, its areas and its levels are separate types, and each has its own pair of
@@ -158,25 +162,31 @@ namespace ErpWeb.Services.Models
         {
         }
 
+        #if REPEAT // built in BusinessLogic.677.cs
         public static async Task NotifyAfterPost(Models.Expertise cc, CrudAction action, string newUrlPath, bool isPopup)
         {
         }
+        #endif
 
         public static async Task ValidateBeforePost(Models.ExpertiseArea cc, CrudAction action)
         {
         }
 
+        #if REPEAT // built in BusinessLogic.677.cs
         public static async Task NotifyAfterPost(Models.ExpertiseArea cc, CrudAction action, string newUrlPath, bool isPopup)
         {
         }
+        #endif
 
         public static async Task ValidateBeforePost(Models.ExpertiseLevel cc, CrudAction action)
         {
         }
 
+        #if REPEAT // built in BusinessLogic.677.cs
         public static async Task NotifyAfterPost(Models.ExpertiseLevel cc, CrudAction action, string newUrlPath, bool isPopup)
         {
         }
+        #endif
 
         public static async Task ValidateBeforePost(Models.JobApplicantEmail cc, CrudAction action)
         {

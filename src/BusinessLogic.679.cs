@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models
     /// Alert hooks run after performance indicators, land fee bills, bill lines and land layouts
     /// are created, edited or removed, plus checks run before land fee bills are saved.
     /// </summary>
-    public class BusinessLogic
+    public partial class BusinessLogic
     {
         /// <summary>
         /// Builds an HTML table of the indicator for e-mail and sends a short SMS. Only one of the

@@ -141,36 +141,44 @@ namespace ErpWeb.Services.Models
 		public static async Task ValidateBeforePost(LegalProceeding cc, CrudAction action)
         {
         }
+        #if REPEAT // built in ErpWeb.Services_Models_BusinessLogic.cs
         public static async Task NotifyAfterPost(LegalProceeding cc, CrudAction action, string newUrlPath, bool isPopup)
         {
         }
+        #endif
         #endregion
 
         #region LegalProceedingAttachment
 		public static async Task ValidateBeforePost(LegalProceedingAttachment cc, CrudAction action)
         {
         }
+        #if REPEAT // built in ErpWeb.Services_Models_BusinessLogic.cs
         public static async Task NotifyAfterPost(LegalProceedingAttachment cc, CrudAction action, string newUrlPath, bool isPopup)
         {
         }
+        #endif
         #endregion
 
         #region LegalProceedingAttachmentType
 		public static async Task ValidateBeforePost(LegalProceedingAttachmentType cc, CrudAction action)
         {
         }
+        #if REPEAT // built in ErpWeb.Services_Models_BusinessLogic.cs
         public static async Task NotifyAfterPost(LegalProceedingAttachmentType cc, CrudAction action, string newUrlPath, bool isPopup)
         {
         }
+        #endif
         #endregion
 
         #region LegalProceedingDetails
 		public static async Task ValidateBeforePost(LegalProceedingDetails cc, CrudAction action)
         {
         }
+        #if REPEAT // built in ErpWeb.Services_Models_BusinessLogic.cs
         public static async Task NotifyAfterPost(LegalProceedingDetails cc, CrudAction action, string newUrlPath, bool isPopup)
         {
         }
+        #endif
         #endregion
 
         #region LegalProceedingParty

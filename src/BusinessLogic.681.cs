@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models
     /// Static rules for leave processing records: checks that run before a step is saved, and
     /// notices sent after leave records change.
     /// </summary>
-    public class BusinessLogic
+    public partial class BusinessLogic
     {
         /// <summary>
         /// Runs the checks in a fixed order and throws on the first rule that fails, so the message

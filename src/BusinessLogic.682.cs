@@ -18,7 +18,7 @@ namespace ErpWeb.Services.Models
     /// Exception whose message says why. Notify methods build an e-mail body, and an SMS text, from
     /// the record.
     /// </summary>
-    public  class BusinessLogic
+    public  partial class BusinessLogic
     {
         async static Task ValidateLeaveType(MyCode.Utils.CrudAction action)
         {

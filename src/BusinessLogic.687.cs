@@ -19,7 +19,7 @@ namespace ErpWeb.Services.Models
     /// Each method builds a notification for one record type after a create, edit or delete,
     /// listing the record's fields and who made the change.
     /// </summary>
-    public class BusinessLogic
+    public partial class BusinessLogic
     {
         #region LicensedActivityTypeBusinessLogic
 

@@ -200,6 +200,7 @@ namespace ErpWeb.Services.Models
             if (phone != "") await MyCode.Utils.SendSMS(phone, "Item " + cname + " Updated", "", "0713244399", "", "");
         }
 
+        #if REPEAT // built in BusinessLogic.404.cs
         private static string HtmlText(object value)
         {
             // Values are HTML-encoded because the mail body is built as HTML with <br/>
@@ -207,5 +208,6 @@ namespace ErpWeb.Services.Models
             // nothing.
             return WebUtility.HtmlEncode(value?.ToString());
         }
+        #endif
     }
 }

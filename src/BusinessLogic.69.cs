@@ -101,9 +101,11 @@ namespace ErpWeb.Services.Models
         /// </summary>
         /// <param name="newUrlPath">the url path for each item must be return to redirect but it's so important in pop up case</param>
         /// <param name="isPopup">this parameter is very important</param>
+        #if REPEAT // built in BusinessLogic.3.15.cs
         public static async Task NotifyAfterPost(LicenseFeePayments cc, CrudAction action, string newUrlPath, bool isPopup)
         {
         }
+        #endif
     }
     #endregion
 
@@ -123,9 +125,11 @@ namespace ErpWeb.Services.Models
         /// </summary>
         /// <param name="newUrlPath">the url path for each item must be return to redirect but it's so important in pop up case</param>
         /// <param name="isPopup">this parameter is very important</param>
+        #if REPEAT // built in BusinessLogic.2.19.cs
         public static async Task NotifyAfterPost(LicenseRevocation cc, CrudAction action,string newUrlPath,bool isPopup)
         {           
         }
+        #endif
 
         }
     #endregion
@@ -146,9 +150,11 @@ namespace ErpWeb.Services.Models
         /// </summary>
         /// <param name="newUrlPath">the url path for each item must be return to redirect but it's so important in pop up case</param>
         /// <param name="isPopup">this parameter is very important</param>
+        #if REPEAT // built in BusinessLogic.4.11.cs
         public static async Task NotifyAfterPost(LicensedActivityAttachment cc, CrudAction action,string newUrlPath,bool isPopup)
         {           
         }
+        #endif
 
         }
     #endregion
@@ -169,9 +175,11 @@ namespace ErpWeb.Services.Models
         /// </summary>
         /// <param name="newUrlPath">the url path for each item must be return to redirect but it's so important in pop up case</param>
         /// <param name="isPopup">this parameter is very important</param>
+        #if REPEAT // built in BusinessLogic.5.8.cs
         public static async Task NotifyAfterPost(LicensedActivityAttachmentType cc, CrudAction action,string newUrlPath,bool isPopup)
         {           
         }
+        #endif
 
         }
     #endregion
@@ -192,9 +200,11 @@ namespace ErpWeb.Services.Models
         /// </summary>
         /// <param name="newUrlPath">the url path for each item must be return to redirect but it's so important in pop up case</param>
         /// <param name="isPopup">this parameter is very important</param>
+        #if REPEAT // built in BusinessLogic.686.cs
         public static async Task NotifyAfterPost(LicensedActivity cc, CrudAction action,string newUrlPath,bool isPopup)
         {           
         }
+        #endif
 
         }
     #endregion
@@ -275,18 +285,22 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Validations before add,Edit Or Delete
         /// </summary>
+        #if REPEAT // built in BusinessLogic.688.cs
         public static async Task ValidateBeforePost(LicensedCustomer cc, CrudAction action)
         {          
         }
+        #endif
         //--------NotifyAfterPost-----------
         /// <summary>
         /// Notify after a LicensedCustomer added,Edited Or Delete
         /// </summary>
         /// <param name="newUrlPath">the url path for each item must be return to redirect but it's so important in pop up case</param>
         /// <param name="isPopup">this parameter is very important</param>
+        #if REPEAT // built in BusinessLogic.688.cs
         public static async Task NotifyAfterPost(LicensedCustomer cc, CrudAction action,string newUrlPath,bool isPopup)
         {           
         }
+        #endif
 
         }
     #endregion
@@ -298,18 +312,22 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Validations before add,Edit Or Delete
         /// </summary>
+        #if REPEAT // built in BusinessLogic.688.cs
         public static async Task ValidateBeforePost(LicensedCustomerAttachment cc, CrudAction action)
         {          
         }
+        #endif
         //--------NotifyAfterPost-----------
         /// <summary>
         /// Notify after a LicensedCustomerAttachment added,Edited Or Delete
         /// </summary>
         /// <param name="newUrlPath">the url path for each item must be return to redirect but it's so important in pop up case</param>
         /// <param name="isPopup">this parameter is very important</param>
+        #if REPEAT // built in BusinessLogic.688.cs
         public static async Task NotifyAfterPost(LicensedCustomerAttachment cc, CrudAction action,string newUrlPath,bool isPopup)
         {           
         }
+        #endif
 
         }
     #endregion
@@ -321,18 +339,22 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Validations before add,Edit Or Delete
         /// </summary>
+        #if REPEAT // built in BusinessLogic.688.cs
         public static async Task ValidateBeforePost(LicensedCustomerAttachmentType cc, CrudAction action)
         {          
         }
+        #endif
         //--------NotifyAfterPost-----------
         /// <summary>
         /// Notify after a LicensedCustomerAttachmentType added,Edited Or Delete
         /// </summary>
         /// <param name="newUrlPath">the url path for each item must be return to redirect but it's so important in pop up case</param>
         /// <param name="isPopup">this parameter is very important</param>
+        #if REPEAT // built in BusinessLogic.688.cs
         public static async Task NotifyAfterPost(LicensedCustomerAttachmentType cc, CrudAction action,string newUrlPath,bool isPopup)
         {           
         }
+        #endif
 
     }
     #endregion
@@ -344,9 +366,11 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Validations before add,Edit Or Delete
         /// </summary>
+        #if REPEAT // built in BusinessLogic.688.cs
         public static async Task ValidateBeforePost(LinkBook cc, CrudAction action)
         {
         }
+        #endif
         //--------NotifyAfterPost-----------
         /// <summary>
         /// Notify after a LinkBook added,Edited Or Delete
@@ -490,9 +514,11 @@ namespace ErpWeb.Services.Models
         /// </summary>
         /// <param name="newUrlPath">the url path for each item must be return to redirect but it's so important in pop up case</param>
         /// <param name="isPopup">this parameter is very important</param>
+        #if REPEAT // built in BusinessLogic.690.cs
         public static async Task NotifyAfterPost(LocationType cc, CrudAction action,string newUrlPath,bool isPopup)
         {           
         }
+        #endif
 
         }
     #endregion
@@ -513,9 +539,11 @@ namespace ErpWeb.Services.Models
         /// </summary>
         /// <param name="newUrlPath">the url path for each item must be return to redirect but it's so important in pop up case</param>
         /// <param name="isPopup">this parameter is very important</param>
+        #if REPEAT // built in BusinessLogic.690.cs
         public static async Task NotifyAfterPost(LucBilling cc, CrudAction action,string newUrlPath,bool isPopup)
         {           
         }
+        #endif
 
         }
     #endregion
@@ -527,9 +555,11 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Validations before add,Edit Or Delete
         /// </summary>
+        #if REPEAT // built in BusinessLogic.690.cs
         public static async Task ValidateBeforePost(LucBuilding cc, CrudAction action)
         {          
         }
+        #endif
     }
     #endregion
 }

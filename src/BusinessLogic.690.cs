@@ -12,7 +12,7 @@ namespace ErpWeb.Services.Models
     /// Static per-record-type hooks: the NotifyAfterPost overloads run after a record is saved, and
     /// the ValidateBeforePost overloads run before it. Overloads are picked by the record's type.
     /// </summary>
-    public class BusinessLogic
+    public partial class BusinessLogic
     {
         #region Notifications
 
@@ -99,9 +99,11 @@ namespace ErpWeb.Services.Models
             await Utils.SendMail("billing@municipality.example", fromUserEmail, "Billing Notification", "", mailBody, mailSubject);
         }
 
+        #if REPEAT // built in BusinessLogic.69.cs
         public async static Task ValidateBeforePost(LucBilling item, MyCode.Utils.CrudAction crudAction)
         {
         }
+        #endif
 
         #endregion LucBillings
 
@@ -228,9 +230,11 @@ namespace ErpWeb.Services.Models
             }
         }
 
+        #if REPEAT // built in BusinessLogic.2.5.cs
         public static async Task ValidateBeforePost(LucBuildingAttachment item, MyCode.Utils.CrudAction crudAction)
         {
         }
+        #endif
 
         public static async Task NotifyAfterPost(LucBuildingAttachmentType item, MyCode.Utils.CrudAction crudAction, string remarks = "", bool isBulk = false)
         {
@@ -273,9 +277,11 @@ namespace ErpWeb.Services.Models
             }
         }
 
+        #if REPEAT // built in BusinessLogic.3.5.cs
         public static async Task ValidateBeforePost(LucBuildingAttachmentType item, MyCode.Utils.CrudAction crudAction)
         {
         }
+        #endif
 
         #endregion LucBuildingAttachments
 

@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models
     /// menu records. Each audit method reports the creator for Create and the updater for both Edit
     /// and Delete.
     /// </summary>
-    public class BusinessLogic
+    public partial class BusinessLogic
     {
         /// <summary>
         /// Sends the audit email and the SMS separately. Either one, both or neither may go out,

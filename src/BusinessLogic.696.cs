@@ -12,7 +12,7 @@ namespace ErpWeb.Services.Models
     /// Sends the notices that follow a create, edit or delete of each record type, and validates
     /// the customer named on a missing item report.
     /// </summary>
-    public class BusinessLogic
+    public partial class BusinessLogic
     {
         /// <summary>
         /// Always sends mail, to the current user's address from a fixed sender; it does not look

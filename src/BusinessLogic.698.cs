@@ -17,7 +17,7 @@ namespace ErpWeb.Services.Models
     /// Notification hooks for fleet records: NotifyBeforePost runs checks before a save, and
     /// NotifyAfterPost sends e-mail and SMS after it.
     /// </summary>
-    public class BusinessLogic
+    public partial class BusinessLogic
     {
         #region Missing Vehicle Report
         /// <summary>

@@ -12,10 +12,12 @@ namespace ErpWeb.Services.Models
         /// Convert.ToString turns a null value into an empty string, and HtmlEncode escapes markup
         /// characters, so free-text fields cannot inject tags into the HTML mail body.
         /// </summary>
+        #if REPEAT // built in BusinessLogic.404.cs
         private static string HtmlText(object value)
         {
             return WebUtility.HtmlEncode(Convert.ToString(value));
         }
+        #endif
 
         /// <summary>
         /// Builds an HTML summary of a news comment and mails it when a mail address was found; an

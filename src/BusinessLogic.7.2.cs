@@ -45,7 +45,9 @@ namespace ErpWeb.Services.Models
                 ctx.TrackException(cc.Errors);
             };
         }
+        #if REPEAT // built in BusinessLogic.533.cs
         public async static Task NotifyAfterPost(NoncorporateWorkHistory cc, CrudAction action, string newUrlPath, bool isPopup)
         { }
+        #endif
     }
 }

@@ -161,10 +161,12 @@ namespace  ErpWeb.Services.Models
         {
 
         }
+        #if REPEAT // built in BusinessLogic.353.cs
         public static async Task NotifyAfterPost(VehicleHackneyAttachment cc, CrudAction action, string newUrlPath, bool isPopup)
         {
 
         }
+        #endif
         #endregion
 
         #region Vehicle Hackney Attachment Type
@@ -173,10 +175,12 @@ namespace  ErpWeb.Services.Models
         {
 
         }
+        #if REPEAT // built in BusinessLogic.353.cs
         public static async Task NotifyAfterPost(VehicleHackneyAttachmentType cc, CrudAction action, string newUrlPath, bool isPopup)
         {
 
         }
+        #endif
         #endregion
 
         #region Vehicle Hackney Fee
@@ -185,10 +189,12 @@ namespace  ErpWeb.Services.Models
         {
 
         }
+        #if REPEAT // built in BusinessLogic.353.cs
         public static async Task NotifyAfterPost(VehicleHackneyFee cc, CrudAction action, string newUrlPath, bool isPopup)
         {
 
         }
+        #endif
         #endregion
 
         #region Vehicle Plate License Rate
@@ -197,10 +203,12 @@ namespace  ErpWeb.Services.Models
         {
 
         }
+        #if REPEAT // built in BusinessLogic.353.cs
         public static async Task NotifyAfterPost(VehiclePlateLicenseRate cc, CrudAction action, string newUrlPath, bool isPopup)
         {
 
         }
+        #endif
         #endregion
 
         #region Vehicle Image
@@ -209,10 +217,12 @@ namespace  ErpWeb.Services.Models
         {
 
         }
+        #if REPEAT // built in BusinessLogic.353.cs
         public static async Task NotifyAfterPost(VehicleImage cc, CrudAction action, string newUrlPath, bool isPopup)
         {
 
         }
+        #endif
         #endregion
 
         #region Trip Rating

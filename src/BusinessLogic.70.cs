@@ -9,10 +9,12 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// BusinessLogic NotifyAfterPost: BusinessLogic event running after the LucBuilding records has been added, delete or modified.
         /// </summary>
+        #if REPEAT // built in BusinessLogic.690.cs
         public static async Task NotifyAfterPost(LucBuilding cc
             , CrudAction action
             , string newUrlPath
             , bool isPopup
         ) { }
+        #endif
     }
 }

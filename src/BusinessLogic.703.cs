@@ -11,7 +11,7 @@ namespace ErpWeb.Services.Models
     /// short SMS. The mail is awaited before the SMS starts, so an exception from the mail call
     /// means the SMS is never sent.
     /// </summary>
-    public class BusinessLogic
+    public partial class BusinessLogic
     {
         public static Task SendNotification(Notification obj, Utils.CrudAction crudAction)
         {

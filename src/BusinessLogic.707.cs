@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models
     /// Business rules for payroll and pension records, with one Validate and one SendEmailSMS
     /// overload per record type, all static.
     /// </summary>
-    public class BusinessLogic
+    public partial class BusinessLogic
     {
         //Email SMS
         public static async Task SendEmailSMS(PayrollItem obj, Utils.CrudAction action)

@@ -18,7 +18,7 @@ namespace ErpWeb.Services.Models
     /// Static handlers grouped by entity: each XxxPost method runs validation for a save, and each
     /// NotifyXxx method e-mails and texts a summary of the saved row.
     /// </summary>
-    public class BusinessLogic
+    public partial class BusinessLogic
     {
         //BusinessLogic is for logic/actions happening in the service layer for the different UI Controllers
         //that work with database. For logic that is not service related but may be used by controllers,

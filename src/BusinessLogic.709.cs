@@ -11,7 +11,7 @@ namespace ErpWeb.Services.Models
     /// Each sends an e-mail only when the e-mail address is non-empty and an SMS only when the SMS
     /// address is non-empty.
     /// </summary>
-    public class BusinessLogic
+    public partial class BusinessLogic
     {
         #region Pensioner Verification
         /// <summary>

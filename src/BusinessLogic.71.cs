@@ -86,18 +86,22 @@ namespace ErpWeb.Services.Models
 
         }
 
+        #if REPEAT // built in BusinessLogic.697.cs
         public static async Task NotifyAfterPost(MissingPersonReport cc, CrudAction action, string newUrlPath, bool isPopup)
         {
         }
+        #endif
 
         public static async Task ValidateBeforePost(MissingPersonReportAttachment cc, CrudAction action)
         {
 
         }
 
+        #if REPEAT // built in BusinessLogic.2.20.cs
         public static async Task NotifyAfterPost(MissingPersonReportAttachment cc, CrudAction action, string newUrlPath, bool isPopup)
         {
         }
+        #endif
 
         /// <summary>
         /// Description must be unique within MissingPersonReportAttachmentTypes; the check ignores
@@ -113,27 +117,33 @@ namespace ErpWeb.Services.Models
             }
         }
 
+        #if REPEAT // built in BusinessLogic.3.16.cs
         public static async Task NotifyAfterPost(MissingPersonReportAttachmentType cc, CrudAction action, string newUrlPath, bool isPopup)
         {
         }
+        #endif
 
         public static async Task ValidateBeforePost(MissingVehicleReport cc, CrudAction action)
         {
 
         }
 
+        #if REPEAT // built in BusinessLogic.698.cs
         public static async Task NotifyAfterPost(MissingVehicleReport cc, CrudAction action, string newUrlPath, bool isPopup)
         {
         }
+        #endif
 
         public static async Task ValidateBeforePost(MissingVehicleReportAttachment cc, CrudAction action)
         {
 
         }
 
+        #if REPEAT // built in BusinessLogic.698.cs
         public static async Task NotifyAfterPost(MissingVehicleReportAttachment cc, CrudAction action, string newUrlPath, bool isPopup)
         {
         }
+        #endif
 
         /// <summary>
         /// Description must be unique within MissingVehicleReportAttachmentTypes; the check ignores
@@ -149,18 +159,22 @@ namespace ErpWeb.Services.Models
             }
         }
 
+        #if REPEAT // built in BusinessLogic.698.cs
         public static async Task NotifyAfterPost(MissingVehicleReportAttachmentType cc, CrudAction action, string newUrlPath, bool isPopup)
         {
         }
+        #endif
 
         public static async Task ValidateBeforePost(News cc, CrudAction action)
         {
 
         }
 
+        #if REPEAT // built in BusinessLogic.698.cs
         public static async Task NotifyAfterPost(News cc, CrudAction action, string newUrlPath, bool isPopup)
         {
         }
+        #endif
 
         public static async Task ValidateBeforePost(NewsAttachment cc, CrudAction action)
         {
@@ -283,9 +297,11 @@ namespace ErpWeb.Services.Models
 
         }
 
+        #if REPEAT // built in BusinessLogic.700.cs
         public static async Task NotifyAfterPost(NoncorporateAttachment cc, CrudAction action, string newUrlPath, bool isPopup)
         {
         }
+        #endif
 
         /// <summary>
         /// Description must be unique within NoncorporateAttachmentTypes; the check ignores the row
@@ -301,18 +317,22 @@ namespace ErpWeb.Services.Models
             }
         }
 
+        #if REPEAT // built in BusinessLogic.700.cs
         public static async Task NotifyAfterPost(NoncorporateAttachmentType cc, CrudAction action, string newUrlPath, bool isPopup)
         {
         }
+        #endif
 
         public static async Task ValidateBeforePost(NoncorporateIdentification cc, CrudAction action)
         {
 
         }
 
+        #if REPEAT // built in BusinessLogic.700.cs
         public static async Task NotifyAfterPost(NoncorporateIdentification cc, CrudAction action, string newUrlPath, bool isPopup)
         {
         }
+        #endif
 
 
     }

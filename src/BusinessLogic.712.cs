@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models
     /// SendNotification methods e-mail and text the recipients configured for the record's table
     /// and entry.
     /// </summary>
-    public class BusinessLogic
+    public partial class BusinessLogic
     {
 
 

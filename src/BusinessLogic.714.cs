@@ -17,7 +17,7 @@ namespace ErpWeb.Services.Models
     /// Builds and sends the notices for probate records. Each entity has a NotifyAfterPost
     /// overload, and the e-mail branch and the SMS branch run independently of each other.
     /// </summary>
-    public class BusinessLogic
+    public partial class BusinessLogic
     {
   #region "For Project ProbateApplicant"
     /// <summary>

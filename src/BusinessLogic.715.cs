@@ -10,7 +10,7 @@ namespace ErpWeb.Services.Models
     /// Builds notification mails and SMS texts for saved records; overloads taking only the record
     /// and action run checks before a save, those with remarks send the notices.
     /// </summary>
-    public class BusinessLogic
+    public partial class BusinessLogic
     {
         public async Task CU(ProcessingAction ProcessingAction, CrudAction action)
         {

@@ -85,9 +85,11 @@ namespace ErpWeb.Services.Models
             }
         }
 
+        #if REPEAT // built in BusinessLogic.74.cs
         public static async Task ValidateBeforePost(ProjectReportingAttachment ProjectReportingAttachment, Utils.CrudAction action)
         {
         }
+        #endif
 
         public static async Task NotifyAfterPost(ProjectReportingAttachment ProjectReportingAttachment, Utils.CrudAction action, string comment, bool includePermitDesigners)
         {
@@ -113,9 +115,11 @@ namespace ErpWeb.Services.Models
             }
         }
 
+        #if REPEAT // built in BusinessLogic.74.cs
         public static async Task ValidateBeforePost(ProjectReportingAttachmentType ProjectReportingAttachmentType, Utils.CrudAction action)
         {
         }
+        #endif
 
         public static async Task NotifyAfterPost(ProjectReportingAttachmentType ProjectReportingAttachmentType, Utils.CrudAction action, string comment, bool includePermitDesigners)
         {

@@ -7,12 +7,14 @@ using System.Net.Http;
 
 namespace ErpWeb.Services.Models
 {
-    public static class BusinessLogic
+    public static partial class BusinessLogic
     {
 
+        #if REPEAT // built in BusinessLogic.44.cs
         public static async Task ValidateBeforePost(BilledVehicle BilledVehicle, CrudAction crudAction)
         {
         }
+        #endif
 
 
     }

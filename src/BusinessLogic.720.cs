@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models
     /// Per-entity hooks that run around create, edit and delete. The Post methods alert the
     /// addresses registered for the record's table and key.
     /// </summary>
-    public class BusinessLogic
+    public partial class BusinessLogic
     {
         /// <summary>
         /// Builds a plain-text e-mail of the revenue's key fields, then sends an SMS. Each channel

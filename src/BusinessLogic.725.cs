@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models
     /// the Validated hooks build an HTML message about the saved record, then e-mail it and/or send
     /// a text.
     /// </summary>
-    public class BusinessLogic
+    public partial class BusinessLogic
     {
         /// <summary>
         /// Add the below lines in the event handler of your Master Table in the event : Post-Handler/Validated

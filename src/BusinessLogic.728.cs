@@ -13,7 +13,7 @@ using System.Web.Mvc;
 
 namespace ErpWeb.Services.Models
 {
-    public class BusinessLogic
+    public partial class BusinessLogic
     {
         public async Task EmailCreateOrEditOrDelete(StaffActivityReport o, MyCode.Utils.CrudAction ca)
         {

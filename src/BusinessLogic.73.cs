@@ -78,26 +78,32 @@ namespace ErpWeb.Services.Models
         {
             await Task.CompletedTask;
         }
+        #if REPEAT // built in BusinessLogic.711.cs
         public static async Task NotifyAfterPost(PlotOwnerShipProcessingAction cc, CrudAction action, string newUrlPath, bool isPopup)
         {
             await Task.CompletedTask;
         }
+        #endif
         public static async Task ValidateBeforePost(PlotSurvey cc, CrudAction action)
         {
             await Task.CompletedTask;
         }
+        #if REPEAT // built in BusinessLogic.711.cs
         public static async Task NotifyAfterPost(PlotSurvey cc, CrudAction action, string newUrlPath, bool isPopup)
         {
             await Task.CompletedTask;
         }
+        #endif
         public static async Task ValidateBeforePost(PlotSurveyAttachment cc, CrudAction action)
         {
             await Task.CompletedTask;
         }
+        #if REPEAT // built in BusinessLogic.711.cs
         public static async Task NotifyAfterPost(PlotSurveyAttachment cc, CrudAction action, string newUrlPath, bool isPopup)
         {
             await Task.CompletedTask;
         }
+        #endif
         public static async Task ValidateBeforePost(PlotSurveyAttachmentType cc, CrudAction action)
         {
             await Task.CompletedTask;
@@ -207,26 +213,32 @@ namespace ErpWeb.Services.Models
         {
             await Task.CompletedTask;
         }
+        #if REPEAT // built in BusinessLogic.714.cs
         public static async Task NotifyAfterPost(ProbateAttachment cc, CrudAction action, string newUrlPath, bool isPopup)
         {
             await Task.CompletedTask;
         }
+        #endif
         public static async Task ValidateBeforePost(ProbateAttachmentType cc, CrudAction action)
         {
             await Task.CompletedTask;
         }
+        #if REPEAT // built in BusinessLogic.714.cs
         public static async Task NotifyAfterPost(ProbateAttachmentType cc, CrudAction action, string newUrlPath, bool isPopup)
         {
             await Task.CompletedTask;
         }
+        #endif
         public static async Task ValidateBeforePost(ProceedingType cc, CrudAction action)
         {
             await Task.CompletedTask;
         }
+        #if REPEAT // built in BusinessLogic.714.cs
         public static async Task NotifyAfterPost(ProceedingType cc, CrudAction action, string newUrlPath, bool isPopup)
         {
             await Task.CompletedTask;
         }
+        #endif
         /// <summary>
         /// The general ProcessingAction is a different type from the plot-specific action types
         /// above, and each keeps its own overload pair.
@@ -235,9 +247,11 @@ namespace ErpWeb.Services.Models
         {
             await Task.CompletedTask;
         }
+        #if REPEAT // built in BusinessLogic.714.cs
         public static async Task NotifyAfterPost(ProcessingAction cc, CrudAction action, string newUrlPath, bool isPopup)
         {
             await Task.CompletedTask;
         }
+        #endif
     }
 }

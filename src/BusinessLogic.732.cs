@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models
     /// Save hooks for staff loan and staff issue entities. Each receives the entity and the CRUD
     /// action that triggered it, and throwing an exception stops the transaction.
     /// </summary>
-    public class BusinessLogic
+    public partial class BusinessLogic
     {
 
         #region StaffLoanRequestProcessing

@@ -17,9 +17,11 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Nothing is checked before a SupportKb is saved.
         /// </summary>
+        #if REPEAT // built in BusinessLogicLegalAction.cs
         public static async Task ValidateBeforePost(SupportKb item, CrudAction actionValue)
         {
         }
+        #endif
 
         public static async Task NotifyAfterPost(SupportKb item, CrudAction actionValue, string tempId = "", bool sendMails = true)
         {
@@ -97,9 +99,11 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Nothing is checked before a SupportKbAttachment is saved.
         /// </summary>
+        #if REPEAT // built in BusinessLogicLegalAction.cs
         public static async Task ValidateBeforePost(SupportKbAttachment item, CrudAction actionValue)
         {
         }
+        #endif
 
         public static async Task NotifyAfterPost(SupportKbAttachment item, CrudAction actionValue, string tempId = "", bool sendMails = true)
         {
@@ -130,9 +134,11 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Nothing is checked before a SupportKbAttachmentType is saved.
         /// </summary>
+        #if REPEAT // built in BusinessLogicLegalAction.cs
         public static async Task ValidateBeforePost(SupportKbAttachmentType item, CrudAction actionValue)
         {
         }
+        #endif
 
         public static async Task NotifyAfterPost(SupportKbAttachmentType item, CrudAction actionValue, string tempId = "", bool sendMails = true)
         {

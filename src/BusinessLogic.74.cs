@@ -115,6 +115,7 @@ namespace ErpWeb.Services.Models
         /// Post-save hook for ProjectReporting. It runs after the save and gets the same newUrlPath
         /// and isPopup arguments as every other notify overload.
         /// </summary>
+        #if REPEAT // built in BusinessLogic.716.cs
         public static async System.Threading.Tasks.Task NotifyAfterPost(ProjectReporting cc, CrudAction action, string newUrlPath, bool isPopup)
         {
             if (action == CrudAction.CreateNew)
@@ -127,6 +128,7 @@ namespace ErpWeb.Services.Models
             {
             }
         }
+        #endif
 
         #endregion
 
@@ -152,6 +154,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Post-save hook for ProjectReportingAttachment.
         /// </summary>
+        #if REPEAT // built in BusinessLogic.716.cs
         public static async System.Threading.Tasks.Task NotifyAfterPost(ProjectReportingAttachment cc, CrudAction action, string newUrlPath, bool isPopup)
         {
             if (action == CrudAction.CreateNew)
@@ -164,6 +167,7 @@ namespace ErpWeb.Services.Models
             {
             }
         }
+        #endif
 
         #endregion
 
@@ -189,6 +193,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Post-save hook for ProjectReportingAttachmentType.
         /// </summary>
+        #if REPEAT // built in BusinessLogic.716.cs
         public static async System.Threading.Tasks.Task NotifyAfterPost(ProjectReportingAttachmentType cc, CrudAction action, string newUrlPath, bool isPopup)
         {
             if (action == CrudAction.CreateNew)
@@ -201,6 +206,7 @@ namespace ErpWeb.Services.Models
             {
             }
         }
+        #endif
 
         #endregion
 
@@ -209,6 +215,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Pre-save hook for ProjectStaffing. Only the branch that matches the action runs.
         /// </summary>
+        #if REPEAT // built in BusinessLogic.716.cs
         public static async System.Threading.Tasks.Task ValidateBeforePost(ProjectStaffing cc, CrudAction action)
         {
             if (action == CrudAction.CreateNew)
@@ -221,6 +228,7 @@ namespace ErpWeb.Services.Models
             {
             }
         }
+        #endif
 
         /// <summary>
         /// Post-save hook for ProjectStaffing.
@@ -443,6 +451,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Post-save hook for QualificationAttachment.
         /// </summary>
+        #if REPEAT // built in BusinessLogic.718.cs
         public static async System.Threading.Tasks.Task NotifyAfterPost(QualificationAttachment cc, CrudAction action, string newUrlPath, bool isPopup)
         {
             if (action == CrudAction.CreateNew)
@@ -455,6 +464,7 @@ namespace ErpWeb.Services.Models
             {
             }
         }
+        #endif
 
         #endregion
 
@@ -479,6 +489,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Post-save hook for QualificationAttachmentType.
         /// </summary>
+        #if REPEAT // built in BusinessLogic.718.cs
         public static async System.Threading.Tasks.Task NotifyAfterPost(QualificationAttachmentType cc, CrudAction action, string newUrlPath, bool isPopup)
         {
             if (action == CrudAction.CreateNew)
@@ -491,6 +502,7 @@ namespace ErpWeb.Services.Models
             {
             }
         }
+        #endif
 
         #endregion
 
@@ -515,6 +527,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Post-save hook for QualificationType.
         /// </summary>
+        #if REPEAT // built in BusinessLogic.718.cs
         public static async System.Threading.Tasks.Task NotifyAfterPost(QualificationType cc, CrudAction action, string newUrlPath, bool isPopup)
         {
             if (action == CrudAction.CreateNew)
@@ -527,6 +540,7 @@ namespace ErpWeb.Services.Models
             {
             }
         }
+        #endif
 
         #endregion
 
@@ -552,6 +566,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Post-save hook for QualificationVerification.
         /// </summary>
+        #if REPEAT // built in BusinessLogic.718.cs
         public static async System.Threading.Tasks.Task NotifyAfterPost(QualificationVerification cc, CrudAction action, string newUrlPath, bool isPopup)
         {
             if (action == CrudAction.CreateNew)
@@ -564,6 +579,7 @@ namespace ErpWeb.Services.Models
             {
             }
         }
+        #endif
 
         #endregion
 
@@ -588,6 +604,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Post-save hook for QualificationVerificationAttachment.
         /// </summary>
+        #if REPEAT // built in BusinessLogic.719.cs
         public static async System.Threading.Tasks.Task NotifyAfterPost(QualificationVerificationAttachment cc, CrudAction action, string newUrlPath, bool isPopup)
         {
             if (action == CrudAction.CreateNew)
@@ -600,6 +617,7 @@ namespace ErpWeb.Services.Models
             {
             }
         }
+        #endif
 
         #endregion
 
@@ -624,6 +642,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Post-save hook for QualificationVerificationAttachmentType.
         /// </summary>
+        #if REPEAT // built in BusinessLogic.719.cs
         public static async System.Threading.Tasks.Task NotifyAfterPost(QualificationVerificationAttachmentType cc, CrudAction action, string newUrlPath, bool isPopup)
         {
             if (action == CrudAction.CreateNew)
@@ -636,6 +655,7 @@ namespace ErpWeb.Services.Models
             {
             }
         }
+        #endif
 
         #endregion
 
@@ -660,6 +680,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Post-save hook for Rank.
         /// </summary>
+        #if REPEAT // built in BusinessLogic.719.cs
         public static async System.Threading.Tasks.Task NotifyAfterPost(Rank cc, CrudAction action, string newUrlPath, bool isPopup)
         {
             if (action == CrudAction.CreateNew)
@@ -672,6 +693,7 @@ namespace ErpWeb.Services.Models
             {
             }
         }
+        #endif
 
         #endregion
 
@@ -696,6 +718,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Post-save hook for RelationType.
         /// </summary>
+        #if REPEAT // built in BusinessLogic.719.cs
         public static async System.Threading.Tasks.Task NotifyAfterPost(RelationType cc, CrudAction action, string newUrlPath, bool isPopup)
         {
             if (action == CrudAction.CreateNew)
@@ -708,6 +731,7 @@ namespace ErpWeb.Services.Models
             {
             }
         }
+        #endif
 
         #endregion
 
@@ -732,6 +756,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Post-save hook for Revenue. It runs after the save, so it cannot reject the change.
         /// </summary>
+        #if REPEAT // built in BusinessLogic.719.cs
         public static async System.Threading.Tasks.Task NotifyAfterPost(Revenue cc, CrudAction action, string newUrlPath, bool isPopup)
         {
             if (action == CrudAction.CreateNew)
@@ -744,6 +769,7 @@ namespace ErpWeb.Services.Models
             {
             }
         }
+        #endif
 
         #endregion
 

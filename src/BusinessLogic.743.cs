@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models
     /// Business rules for tax filing payments, payment details and processing steps: validation
     /// hooks per CRUD action and email or SMS notices after a change.
     /// </summary>
-    public  class BusinessLogic
+    public  partial class BusinessLogic
     {
         public static async Task ValidateCustomer(TaxFilingPaymentsDetails entity, CrudAction action)
         {

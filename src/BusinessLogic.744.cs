@@ -12,7 +12,7 @@ namespace ErpWeb.Services.Models
     /// Rules per record type: Validate runs before a save, and NotifyAfterPost runs after it.
     /// NotifyAfterPost sends e-mail first, then SMS.
     /// </summary>
-    public class BusinessLogic
+    public partial class BusinessLogic
     {
         #region ValidateTaxNotice
         /// <summary>

@@ -17,7 +17,7 @@ namespace ErpWeb.Services.Models
         /// Builds a plain summary of a tax record and sends it to the record's registered contacts
         /// by e-mail and SMS, once for each create, edit or delete.
         /// </summary>
-        public class BusinessLogic
+        public partial class BusinessLogic
         {
         #region TaxRate    
         /// <summary>

@@ -11,7 +11,7 @@ namespace ErpWeb.Services.Models
     /// with only two arguments binds to the two-argument overload, because C# prefers the candidate
     /// that needs no omitted optional parameters.
     /// </summary>
-    public class BusinessLogic
+    public partial class BusinessLogic
     {
         public static async Task EntityQueueBL(TaxableItemRate _tblItemRates, Utils.CrudAction _action)
         {

@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models
     /// Static hooks, one Notify overload per entity type and a Validate overload for most of them.
     /// The overload is chosen at compile time from the argument's declared type.
     /// </summary>
-    public class BusinessLogic
+    public partial class BusinessLogic
     {
         /// <summary>
         /// Builds an HTML body of label/value pairs, each ended by &lt;br&gt;, e-mails it to the

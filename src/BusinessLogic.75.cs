@@ -72,21 +72,27 @@ namespace ErpWeb.Services.Models{
 		public static async Task ValidateBeforePost(SchoolAdmissions cc,CrudAction action){
 
 		}
+		#if REPEAT // built in BusinessLogic.722.cs
 		public static async Task NotifyAfterPost(SchoolAdmissions cc,CrudAction action, string newUrlPath,bool isPopup){
 
 		}
+		#endif
 		public static async Task ValidateBeforePost(SchoolAdmissionsAttachment cc,CrudAction action){
 
 		}
+		#if REPEAT // built in BusinessLogic.722.cs
 		public static async Task NotifyAfterPost(SchoolAdmissionsAttachment cc,CrudAction action, string newUrlPath,bool isPopup){
 
 		}
+		#endif
 		public static async Task ValidateBeforePost(SchoolAdmissionsAttachmentType cc,CrudAction action){
 
 		}
+		#if REPEAT // built in BusinessLogic.722.cs
 		public static async Task NotifyAfterPost(SchoolAdmissionsAttachmentType cc,CrudAction action, string newUrlPath,bool isPopup){
 
 		}
+		#endif
 		public static async Task ValidateBeforePost(SchoolCertificateIssued cc,CrudAction action){
 
 		}
@@ -154,15 +160,19 @@ namespace ErpWeb.Services.Models{
 		public static async Task ValidateBeforePost(ShipmentItems cc,CrudAction action){
 
 		}
+		#if REPEAT // built in BusinessLogic.725.cs
 		public static async Task NotifyAfterPost(ShipmentItems cc,CrudAction action, string newUrlPath,bool isPopup){
 
 		}
+		#endif
 		public static async Task ValidateBeforePost(ShipmentItemsAttachment cc,CrudAction action){
 
 		}
+		#if REPEAT // built in BusinessLogic.725.cs
 		public static async Task NotifyAfterPost(ShipmentItemsAttachment cc,CrudAction action, string newUrlPath,bool isPopup){
 
 		}
+		#endif
 		/// <summary>
 		/// Like every hook above, this accepts any action, including a null record.
 		/// </summary>

@@ -13,17 +13,19 @@ namespace ErpWeb.Services.Models
     /// Per-entity hooks for create, edit and delete. Validate methods throw to reject a record.
     /// Notify methods send an HTML mail and an SMS notice about the record.
     /// </summary>
-    public class BusinessLogic
+    public partial class BusinessLogic
     {
         /// <summary>
         /// Record values go into an HTML mail body. Encoding turns &lt;, &gt;, &amp; and quotes
         /// into entities so stored text shows as text and not markup. A null value becomes empty
         /// text.
         /// </summary>
+        #if REPEAT // built in BusinessLogic.404.cs
         private static string HtmlText(object value)
         {
             return WebUtility.HtmlEncode(Convert.ToString(value));
         }
+        #endif
 
         /// <summary>
         /// Mails a field list for a truck routing record. Optional fields are added only when they

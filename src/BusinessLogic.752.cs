@@ -14,7 +14,7 @@ using static ErpWeb.Services.MyCode.Utils;
 
 namespace ErpWeb.Services.Models
 {
-    public class BusinessLogic
+    public partial class BusinessLogic
     {
         public static async Task NotifyAfterPost(UserData T, CrudAction Action, string message, bool SendMessageToChat)
         {

@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Per-entity hooks for tax records: validation before a save and notifications after it.
         /// </summary>
-        public class BusinessLogic
+        public partial class BusinessLogic
         {
                 /// <summary>
                 /// Sends an HTML summary of a VAT filing, with links to its stored attachment

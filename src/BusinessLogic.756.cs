@@ -20,7 +20,7 @@ namespace ErpWeb.Services.Models
     /// record and notify email recipients first, then SMS recipients. The check methods run before
     /// saving.
     /// </summary>
-    public class BusinessLogic
+    public partial class BusinessLogic
     {
         /// <summary>
         /// Will perform sending email notification based on the company setting

@@ -13,6 +13,7 @@ namespace ErpWeb.Services.Models
         /// a base type or object will not reach this hook. None of the parameters are read here, so
         /// a null cc, any action, and an empty or null newUrlPath all complete the same way.
         /// </summary>
+        #if REPEAT // built in BusinessLogic.725.cs
         public static async Task NotifyAfterPost(ShipmentItemsAttachmentType cc, CrudAction action, string newUrlPath, bool isPopup)
         {
             // Task.Delay with zero returns an already completed task, so this await continues at
@@ -20,6 +21,7 @@ namespace ErpWeb.Services.Models
             // the async method an await.
             await Task.Delay(0L);
         }
+        #endif
 
         /// <summary>
         /// Nothing is checked here, so every ShipmentItemsCharges record passes for any CrudAction.
@@ -104,60 +106,72 @@ namespace ErpWeb.Services.Models
             await Task.Delay(0L);
         }
 
+        #if REPEAT // built in BusinessLogic.729.cs
         public static async Task NotifyAfterPost(StaffActivityReport cc, CrudAction action, string newUrlPath, bool isPopup)
         {
             await Task.Delay(0L);
         }
+        #endif
 
         public static async Task ValidateBeforePost(StaffActivityReportAttachment cc, CrudAction action)
         {
             await Task.Delay(0L);
         }
 
+        #if REPEAT // built in BusinessLogic.729.cs
         public static async Task NotifyAfterPost(StaffActivityReportAttachment cc, CrudAction action, string newUrlPath, bool isPopup)
         {
             await Task.Delay(0L);
         }
+        #endif
 
         public static async Task ValidateBeforePost(StaffActivityReportAttachmentType cc, CrudAction action)
         {
             await Task.Delay(0L);
         }
 
+        #if REPEAT // built in BusinessLogic.730.cs
         public static async Task NotifyAfterPost(StaffActivityReportAttachmentType cc, CrudAction action, string newUrlPath, bool isPopup)
         {
             await Task.Delay(0L);
         }
+        #endif
 
         public static async Task ValidateBeforePost(StaffAttendance cc, CrudAction action)
         {
             await Task.Delay(0L);
         }
 
+        #if REPEAT // built in BusinessLogic.730.cs
         public static async Task NotifyAfterPost(StaffAttendance cc, CrudAction action, string newUrlPath, bool isPopup)
         {
             await Task.Delay(0L);
         }
+        #endif
 
         public static async Task ValidateBeforePost(StaffAttendanceAttachment cc, CrudAction action)
         {
             await Task.Delay(0L);
         }
 
+        #if REPEAT // built in BusinessLogic.730.cs
         public static async Task NotifyAfterPost(StaffAttendanceAttachment cc, CrudAction action, string newUrlPath, bool isPopup)
         {
             await Task.Delay(0L);
         }
+        #endif
 
         public static async Task ValidateBeforePost(StaffAttendanceAttachmentType cc, CrudAction action)
         {
             await Task.Delay(0L);
         }
 
+        #if REPEAT // built in BusinessLogic.730.cs
         public static async Task NotifyAfterPost(StaffAttendanceAttachmentType cc, CrudAction action, string newUrlPath, bool isPopup)
         {
             await Task.Delay(0L);
         }
+        #endif
 
         public static async Task ValidateBeforePost(StaffIssuesMonitoring cc, CrudAction action)
         {

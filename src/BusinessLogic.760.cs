@@ -19,7 +19,7 @@ namespace ErpWeb.Services.Models {
 	/// "&lt;br /&gt;" line breaks, so free-text fields are passed through HttpUtility.HtmlEncode to
 	/// keep them from being read as markup.
 	/// </summary>
-	public class BusinessLogic {
+	public partial class BusinessLogic {
 
         #region Vehicle Manufacturer
         /// <summary>

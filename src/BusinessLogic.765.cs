@@ -213,6 +213,7 @@ namespace ErpWeb.Services.Models
 			if (crudAction == Utils.CrudAction.Edit) emailAddress = "";
 			if (crudAction == Utils.CrudAction.Delete) emailAddress = "";
 		}
+		#if REPEAT // built in BusinessLogic.766.cs
 		async static Task NotifyAfterPost(VehiclesInvolved vehiclesInvolved, Utils.CrudAction crudAction, string domainURL, bool testWasPassed)
 		{
 
@@ -246,5 +247,6 @@ namespace ErpWeb.Services.Models
 			#endregion setSendEmailAddress
 
 		}
+		#endif
 	}
 }

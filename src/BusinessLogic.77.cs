@@ -12,9 +12,11 @@ namespace ErpWeb.Services.Models
         /// awaits runs after the record is already posted. The parameters newUrlPath and isPopup
         /// are accepted but not read yet.
         /// </summary>
+        #if REPEAT // built in BusinessLogic.737.cs
         public static async Task NotifyAfterPost(TaxAuditComplaintNotes cc, CrudAction action, string newUrlPath, bool isPopup)
         {
         }
+        #endif
 
         /// <summary>
         /// The overload is chosen by the compile-time type of cc, so a record held through a base
@@ -25,17 +27,21 @@ namespace ErpWeb.Services.Models
         {
         }
 
+        #if REPEAT // built in BusinessLogic.737.cs
         public static async Task NotifyAfterPost(TaxAuditComplaintNotesAttachment cc, CrudAction action, string newUrlPath, bool isPopup)
         {
         }
+        #endif
 
         public static async Task ValidateBeforePost(TaxAuditComplaintNotesAttachmentType cc, CrudAction action)
         {
         }
 
+        #if REPEAT // built in BusinessLogic.737.cs
         public static async Task NotifyAfterPost(TaxAuditComplaintNotesAttachmentType cc, CrudAction action, string newUrlPath, bool isPopup)
         {
         }
+        #endif
 
         public static async Task ValidateBeforePost(TaxAuditComplaintType cc, CrudAction action)
         {
@@ -193,32 +199,40 @@ namespace ErpWeb.Services.Models
         {
         }
 
+        #if REPEAT // built in BusinessLogic.742.cs
         public static async Task NotifyAfterPost(TaxFilingAttachment cc, CrudAction action, string newUrlPath, bool isPopup)
         {
         }
+        #endif
 
         public static async Task ValidateBeforePost(TaxFilingAttachmentType cc, CrudAction action)
         {
         }
 
+        #if REPEAT // built in BusinessLogic.742.cs
         public static async Task NotifyAfterPost(TaxFilingAttachmentType cc, CrudAction action, string newUrlPath, bool isPopup)
         {
         }
+        #endif
 
         public static async Task ValidateBeforePost(TaxFilingDetails cc, CrudAction action)
         {
         }
 
+        #if REPEAT // built in BusinessLogic.742.cs
         public static async Task NotifyAfterPost(TaxFilingDetails cc, CrudAction action, string newUrlPath, bool isPopup)
         {
         }
+        #endif
 
         public static async Task ValidateBeforePost(TaxFilingParties cc, CrudAction action)
         {
         }
 
+        #if REPEAT // built in BusinessLogic.742.cs
         public static async Task NotifyAfterPost(TaxFilingParties cc, CrudAction action, string newUrlPath, bool isPopup)
         {
         }
+        #endif
     }
 }

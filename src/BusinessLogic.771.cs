@@ -21,7 +21,7 @@ namespace ErpWeb.Services.Models
     /// line breaks for e-mail and a short text for SMS. Each Validate method checks the customers
     /// linked to the record.
     /// </summary>
-    public class BusinessLogic
+    public partial class BusinessLogic
     {
         #region WhtOnBankInterest
         public async Task NotifyWhtOnBankInterest(WhtOnBankInterest record, MyCode.Utils.CrudAction action)

@@ -15,7 +15,7 @@ namespace ErpWeb.Services.Models
     /// SendMail method builds its body by appending one labelled field at a time, in a fixed order,
     /// and ends every field with OTWB.B(1490130).
     /// </summary>
-    public class BusinessLogic
+    public partial class BusinessLogic
     {
         #region RegistrationFee
         public async Task CrudRegistrationFee(RegistrationType RegistrationType, Utils.CrudAction CrudAction)

@@ -84,28 +84,34 @@ namespace ErpWeb.Services.Models
 
         }
 
+        #if REPEAT // built in BusinessLogic.749.cs
         public async static Task NotifyAfterPost(TrafficViolationAttachment cc, CrudAction action, string newUrlPath, bool isPopup)
         {
 
         }
+        #endif
         public async static Task ValidateBeforePost(TrafficViolationAttachmentType cc, CrudAction action)
         {
 
         }
 
+        #if REPEAT // built in BusinessLogic.749.cs
         public async static Task NotifyAfterPost(TrafficViolationAttachmentType cc, CrudAction action, string newUrlPath, bool isPopup)
         {
 
         }
+        #endif
         public async static Task ValidateBeforePost(TrafficViolationPayments cc, CrudAction action)
         {
 
         }
 
+        #if REPEAT // built in BusinessLogic.749.cs
         public async static Task NotifyAfterPost(TrafficViolationPayments cc, CrudAction action, string newUrlPath, bool isPopup)
         {
 
         }
+        #endif
         public async static Task ValidateBeforePost(TransType cc, CrudAction action)
         {
 
@@ -210,37 +216,45 @@ namespace ErpWeb.Services.Models
 
         }
 
+        #if REPEAT // built in BusinessLogic.752.cs
         public async static Task NotifyAfterPost(UserData cc, CrudAction action, string newUrlPath, bool isPopup)
         {
 
         }
+        #endif
         public async static Task ValidateBeforePost(UserDataAttachment cc, CrudAction action)
         {
 
         }
 
+        #if REPEAT // built in BusinessLogic.752.cs
         public async static Task NotifyAfterPost(UserDataAttachment cc, CrudAction action, string newUrlPath, bool isPopup)
         {
 
         }
+        #endif
         public async static Task ValidateBeforePost(UserDataAttachmentType cc, CrudAction action)
         {
 
         }
 
+        #if REPEAT // built in BusinessLogic.752.cs
         public async static Task NotifyAfterPost(UserDataAttachmentType cc, CrudAction action, string newUrlPath, bool isPopup)
         {
 
         }
+        #endif
         public async static Task ValidateBeforePost(UserDevice cc, CrudAction action)
         {
 
         }
 
+        #if REPEAT // built in BusinessLogic.752.cs
         public async static Task NotifyAfterPost(UserDevice cc, CrudAction action, string newUrlPath, bool isPopup)
         {
 
         }
+        #endif
         public async static Task ValidateBeforePost(UserGroup cc, CrudAction action)
         {
 

@@ -81,28 +81,34 @@ namespace ErpWeb.Services.Models
         {
         }
 
+        #if REPEAT // built in BusinessLogic.755.cs
         public static async Task NotifyAfterPost(VatFiling cc, CrudAction action, string newUrlPath, bool isPopup)
         {
              
         }
+        #endif
 
         public static async Task ValidateBeforePost(VatFilingAttachment cc, CrudAction action)
         {
         }
 
+        #if REPEAT // built in BusinessLogic.755.cs
         public static async Task NotifyAfterPost(VatFilingAttachment cc, CrudAction action, string newUrlPath, bool isPopup)
         {
              
         }
+        #endif
 
         public static async Task ValidateBeforePost(VatFilingAttachmentType cc, CrudAction action)
         {
         }
 
+        #if REPEAT // built in BusinessLogic.755.cs
         public static async Task NotifyAfterPost(VatFilingAttachmentType cc, CrudAction action, string newUrlPath, bool isPopup)
         {
             
         }
+        #endif
 
         public static async Task ValidateBeforePost(VatIn cc, CrudAction action)
         {
@@ -189,35 +195,43 @@ namespace ErpWeb.Services.Models
         {
         }
 
+        #if REPEAT // built in BusinessLogic.757.cs
         public static async Task NotifyAfterPost(VehicleAllocation cc, CrudAction action, string newUrlPath, bool isPopup)
         {
              
         }
+        #endif
 
         public static async Task ValidateBeforePost(VehicleAttachment cc, CrudAction action)
         {
         }
 
+        #if REPEAT // built in BusinessLogic.757.cs
         public static async Task NotifyAfterPost(VehicleAttachment cc, CrudAction action, string newUrlPath, bool isPopup)
         {
         }
+        #endif
 
         public static async Task ValidateBeforePost(VehicleAttachmentType cc, CrudAction action)
         {
         }
 
+        #if REPEAT // built in BusinessLogic.757.cs
         public static async Task NotifyAfterPost(VehicleAttachmentType cc, CrudAction action, string newUrlPath, bool isPopup)
         {
              
         }
+        #endif
 
         public static async Task ValidateBeforePost(VehicleClass cc, CrudAction action)
         {
         }
 
+        #if REPEAT // built in BusinessLogic.757.cs
         public static async Task NotifyAfterPost(VehicleClass cc, CrudAction action, string newUrlPath, bool isPopup)
         {
         }
+        #endif
 
         #endregion
     }

@@ -133,6 +133,7 @@ namespace ErpWeb.Services.Models
 			}
 		}
 
+		#if REPEAT // built in BusinessLogic.357.cs
 		public async static System.Threading.Tasks.Task NotifyAfterPost(CustomerqAttachment cc, CrudAction action, string newUrlPath, bool isPopup)
 		{
 			if (action == CrudAction.new__record)
@@ -145,6 +146,7 @@ namespace ErpWeb.Services.Models
 			{
 			}
 		}
+		#endif
 
 		#endregion
 		#region for CustomerqAttachmentType
@@ -161,6 +163,7 @@ namespace ErpWeb.Services.Models
 			}
 		}
 
+		#if REPEAT // built in BusinessLogic.357.cs
 		public async static System.Threading.Tasks.Task NotifyAfterPost(CustomerqAttachmentType cc, CrudAction action, string newUrlPath, bool isPopup)
 		{
 			if (action == CrudAction.new__record)
@@ -173,6 +176,7 @@ namespace ErpWeb.Services.Models
 			{
 			}
 		}
+		#endif
 
 		#endregion
 		#region for DateRequestq
@@ -189,6 +193,7 @@ namespace ErpWeb.Services.Models
 			}
 		}
 
+		#if REPEAT // built in BusinessLogic.357.cs
 		public async static System.Threading.Tasks.Task NotifyAfterPost(DateRequestq cc, CrudAction action, string newUrlPath, bool isPopup)
 		{
 			if (action == CrudAction.new__record)
@@ -201,6 +206,7 @@ namespace ErpWeb.Services.Models
 			{
 			}
 		}
+		#endif
 
 		#endregion
 		#region for PgActions

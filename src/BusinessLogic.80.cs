@@ -24,10 +24,12 @@ namespace ErpWeb.Services.Models
         /// matching ValidateBeforePost. Like that method, it returns an already completed task, and
         /// any exception added here reaches the caller only when the task is awaited.
         /// </summary>
+        #if REPEAT // built in BusinessLogic.757.cs
         public static async Task NotifyAfterPost(VehicleInspection cc, CrudAction action, string newUrlPath, bool isPopup)
         {
 
         }
+        #endif
 
 
 
@@ -232,10 +234,12 @@ namespace ErpWeb.Services.Models
 
         }
 
+        #if REPEAT // built in BusinessLogic.761.cs
         public static async Task NotifyAfterPost(VehicleOvernightParkingFee cc, CrudAction action, string newUrlPath, bool isPopup)
         {
 
         }
+        #endif
 
 
 
@@ -245,10 +249,12 @@ namespace ErpWeb.Services.Models
 
         }
 
+        #if REPEAT // built in BusinessLogic.761.cs
         public static async Task NotifyAfterPost(VehicleOvernightParkingFeeAAttachmentType cc, CrudAction action, string newUrlPath, bool isPopup)
         {
 
         }
+        #endif
 
 
 
@@ -258,10 +264,12 @@ namespace ErpWeb.Services.Models
 
         }
 
+        #if REPEAT // built in BusinessLogic.761.cs
         public static async Task NotifyAfterPost(VehicleOvernightParkingFeeAttachment cc, CrudAction action, string newUrlPath, bool isPopup)
         {
 
         }
+        #endif
 
 
 
@@ -271,10 +279,12 @@ namespace ErpWeb.Services.Models
 
         }
 
+        #if REPEAT // built in BusinessLogic.761.cs
         public static async Task NotifyAfterPost(VehicleOvernightParkingFeePayments cc, CrudAction action, string newUrlPath, bool isPopup)
         {
 
         }
+        #endif
 
 
 

@@ -194,11 +194,13 @@ public static async Task ValidateBeforePost(VehicleTestAttachment cc, MyCode.Uti
 
 
 } //End Validate   
+#if REPEAT // built in BusinessLogic.765.cs
 public static async Task NotifyAfterPost(VehicleTestAttachment cc, MyCode.Utils.CrudAction action, string newUrlPath, bool isPopup)
 { 
 
 
 } //End Notify 
+#endif
 
 // ********** VehicleTestFee Event Handlers ********** 
 public static async Task ValidateBeforePost(VehicleTestFee cc, MyCode.Utils.CrudAction action)
@@ -206,11 +208,13 @@ public static async Task ValidateBeforePost(VehicleTestFee cc, MyCode.Utils.Crud
 
 
 } //End Validate   
+#if REPEAT // built in BusinessLogic.765.cs
 public static async Task NotifyAfterPost(VehicleTestFee cc, MyCode.Utils.CrudAction action, string newUrlPath, bool isPopup)
 { 
 
 
 } //End Notify 
+#endif
 
 // ********** VehicleTag Event Handlers ********** 
 public static async Task ValidateBeforePost(VehicleTag cc, MyCode.Utils.CrudAction action)
@@ -221,11 +225,13 @@ public static async Task ValidateBeforePost(VehicleTag cc, MyCode.Utils.CrudActi
 /// <summary>
 /// Tags are not checked for duplicates before saving.
 /// </summary>
+#if REPEAT // built in BusinessLogic.765.cs
 public static async Task NotifyAfterPost(VehicleTag cc, MyCode.Utils.CrudAction action, string newUrlPath, bool isPopup)
 { 
 
 
 } //End Notify 
+#endif
 
 // ********** VehicleType Event Handlers ********** 
 public static async Task ValidateBeforePost(VehicleType cc, MyCode.Utils.CrudAction action)
@@ -233,11 +239,13 @@ public static async Task ValidateBeforePost(VehicleType cc, MyCode.Utils.CrudAct
 
 
 } //End Validate   
+#if REPEAT // built in BusinessLogic.765.cs
 public static async Task NotifyAfterPost(VehicleType cc, MyCode.Utils.CrudAction action, string newUrlPath, bool isPopup)
 { 
 
 
 } //End Notify 
+#endif
 
 // ********** VehiclesInvolved Event Handlers ********** 
 public static async Task ValidateBeforePost(VehiclesInvolved cc, MyCode.Utils.CrudAction action)
@@ -245,11 +253,13 @@ public static async Task ValidateBeforePost(VehiclesInvolved cc, MyCode.Utils.Cr
 
 
 } //End Validate   
+#if REPEAT // built in BusinessLogic.766.cs
 public static async Task NotifyAfterPost(VehiclesInvolved cc, MyCode.Utils.CrudAction action, string newUrlPath, bool isPopup)
 { 
 
 
 } //End Notify 
+#endif
 
 // ********** VehiclesInvolvedAttachment Event Handlers ********** 
 public static async Task ValidateBeforePost(VehiclesInvolvedAttachment cc, MyCode.Utils.CrudAction action)
@@ -257,11 +267,13 @@ public static async Task ValidateBeforePost(VehiclesInvolvedAttachment cc, MyCod
 
 
 } //End Validate   
+#if REPEAT // built in BusinessLogic.766.cs
 public static async Task NotifyAfterPost(VehiclesInvolvedAttachment cc, MyCode.Utils.CrudAction action, string newUrlPath, bool isPopup)
 { 
 
 
 } //End Notify 
+#endif
 
 // ********** VehiclesInvolvedAttachmentType Event Handlers ********** 
 public static async Task ValidateBeforePost(VehiclesInvolvedAttachmentType cc, MyCode.Utils.CrudAction action)
@@ -269,11 +281,13 @@ public static async Task ValidateBeforePost(VehiclesInvolvedAttachmentType cc, M
 
 
 } //End Validate   
+#if REPEAT // built in BusinessLogic.766.cs
 public static async Task NotifyAfterPost(VehiclesInvolvedAttachmentType cc, MyCode.Utils.CrudAction action, string newUrlPath, bool isPopup)
 { 
 
 
 } //End Notify 
+#endif
 
 // ********** Vendor Event Handlers ********** 
 public static async Task ValidateBeforePost(Vendor cc, MyCode.Utils.CrudAction action)
@@ -285,11 +299,13 @@ public static async Task ValidateBeforePost(Vendor cc, MyCode.Utils.CrudAction a
 /// Vendor data is neither validated nor announced after posting. A missing or blank field does not
 /// stop the save here.
 /// </summary>
+#if REPEAT // built in BusinessLogic.766.cs
 public static async Task NotifyAfterPost(Vendor cc, MyCode.Utils.CrudAction action, string newUrlPath, bool isPopup)
 { 
 
 
 } //End Notify 
+#endif
 
 // ********** VendorCard Event Handlers ********** 
 public static async Task ValidateBeforePost(VendorCard cc, MyCode.Utils.CrudAction action)

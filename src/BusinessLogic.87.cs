@@ -6,7 +6,7 @@ using System.Threading.Tasks;
 using static ErpWeb.Services.MyCode.Utils;
 namespace ErpWeb.Services.Models
 {
-    public class BusinessLogic
+    public partial class BusinessLogic
     {
         /// <summary>
         /// Sends notifications for one CashFlowBalance record. The e-mail is built and sent only
@@ -219,10 +219,12 @@ namespace ErpWeb.Services.Models
         /// "a&lt;b" becomes "a&amp;lt;b". A null value becomes an empty string through
         /// Convert.ToString, so callers can pass nullable or missing fields without a check.
         /// </summary>
+        #if REPEAT // built in BusinessLogic.404.cs
         private static string HtmlText(object value)
         {
             return WebUtility.HtmlEncode(Convert.ToString(value));
         }
+        #endif
 
     }
 }

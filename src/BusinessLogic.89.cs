@@ -19,7 +19,7 @@ namespace ErpWeb.Services.Models
     /// Builds and sends the HTML email and the SMS notices for courier customer, delivery progress
     /// and pickup records after a create, edit or delete.
     /// </summary>
-    public class BusinessLogic
+    public partial class BusinessLogic
     {
         /// <summary>
         /// Mails the customer's details, who acted and linked images, then sends a short SMS. Each

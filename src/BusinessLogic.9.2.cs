@@ -18,7 +18,9 @@ namespace ErpWeb.Services.Models
         public async static Task ValidateBeforePost(NoncorporateWorkHistoryAttachmentType cc, CrudAction action)
         {
         }
+        #if REPEAT // built in BusinessLogic.533.cs
         public async static Task NotifyAfterPost(NoncorporateWorkHistoryAttachmentType cc, CrudAction action, string newUrlPath, bool isPopup)
         { }
+        #endif
     }
 }

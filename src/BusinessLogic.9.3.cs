@@ -29,10 +29,12 @@ return;
         /// Runs after an Affidavit is saved. It completes at once and sends nothing; newUrlPath and
         /// isPopup are not read.
         /// </summary>
+        #if REPEAT // built in BusinessLogic.600.cs
         public static async Task NotifyAfterPost(Affidavit cc, CrudAction action, string newUrlPath, bool isPopup)
         {
 return;
         }
+        #endif
 
     }
 }

@@ -43,9 +43,11 @@ namespace ErpWeb.Services.Models
         /// caller that holds the record as object or as a base type will not reach this BillTracker
         /// version.
         /// </summary>
+        #if REPEAT // built in BusinessLogic.363.cs
         public async static System.Threading.Tasks.Task NotifyAfterPost(BillTracker cc, CrudAction action, string newUrlPath, bool isPopup)
         {
         }
+        #endif
 
 
         /************************/
@@ -58,9 +60,11 @@ namespace ErpWeb.Services.Models
         /// The body is empty, so the returned task completes when the call returns. Awaiting it
         /// adds no delay after a BillTrackerAttachment is saved.
         /// </summary>
+        #if REPEAT // built in BusinessLogic.363.cs
         public async static System.Threading.Tasks.Task NotifyAfterPost(BillTrackerAttachment cc, CrudAction action, string newUrlPath, bool isPopup)
         {
         }
+        #endif
 
 
         /************************/
@@ -73,9 +77,11 @@ namespace ErpWeb.Services.Models
         /// newUrlPath and isPopup are not read here. Any value, including null or an empty path,
         /// leaves the result unchanged.
         /// </summary>
+        #if REPEAT // built in BusinessLogic.363.cs
         public async static System.Threading.Tasks.Task NotifyAfterPost(BillTrackerAttachmentType cc, CrudAction action, string newUrlPath, bool isPopup)
         {
         }
+        #endif
 
 
         /************************/
@@ -88,9 +94,11 @@ namespace ErpWeb.Services.Models
         /// Passing a bare null literal as cc matches every overload equally and does not compile. A
         /// null Maintenance variable is accepted, and nothing here dereferences it.
         /// </summary>
+        #if REPEAT // built in BusinessLogic.363.cs
         public async static System.Threading.Tasks.Task NotifyAfterPost(Maintenance cc, CrudAction action, string newUrlPath, bool isPopup)
         {
         }
+        #endif
 
 
         /************************/

@@ -8,7 +8,7 @@ using static ErpWeb.Services.MyCode.Utils;
 
 namespace ErpWeb.Services.Models
 {
-    public class BusinessLogic
+    public partial class BusinessLogic
     {
         public async Task SendEmail_WsPmt(WsPmtGateWayRequest _WsPmtGateWayRequest, CrudAction crudAction)
         {
@@ -959,9 +959,11 @@ namespace ErpWeb.Services.Models
             }
         }
 
+        #if REPEAT // built in BusinessLogic.175.cs
         private static string EncodeHtml(object value)
         {
             return WebUtility.HtmlEncode(Convert.ToString(value));
         }
+        #endif
     }
 }

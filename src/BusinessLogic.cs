@@ -17,7 +17,7 @@
                 /// the action and one that also takes a link and a mobile flag. The email branch
                 /// and the SMS branch are guarded separately, so either can run without the other.
                 /// </summary>
-                public class BusinessLogic
+                public partial class BusinessLogic
                 {
                     /// <summary>
                     /// Address notice. The mail goes to the customer, with the current user's email

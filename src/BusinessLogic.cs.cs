@@ -15,7 +15,7 @@ namespace ErpWeb.Services.Models
     /// current user, and texts the contact's mobile number. Each Validate method runs before the
     /// change is saved.
     /// </summary>
-    public class BusinessLogic
+    public partial class BusinessLogic
     {
 
         /// <summary>

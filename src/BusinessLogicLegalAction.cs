@@ -156,10 +156,12 @@ namespace ErpWeb.Services.Models
 		}
  
 
+        #if REPEAT // built in BusinessLogic.735.cs
         public static async Task NotifyAfterPost(ErpWeb.Services.Models.SupportKb cc, ErpWeb.Services.MyCode.Utils.CrudAction action, string newUrlPath, bool isPopup)
 		{			
 			await Task.CompletedTask;
 		}
+        #endif
  
 
         public static async Task ValidateBeforePost(ErpWeb.Services.Models.SupportKbAttachment cc, ErpWeb.Services.MyCode.Utils.CrudAction action)
@@ -168,10 +170,12 @@ namespace ErpWeb.Services.Models
 		}
  
 
+        #if REPEAT // built in BusinessLogic.735.cs
         public static async Task NotifyAfterPost(ErpWeb.Services.Models.SupportKbAttachment cc, ErpWeb.Services.MyCode.Utils.CrudAction action, string newUrlPath, bool isPopup)
 		{			
 			await Task.CompletedTask;
 		}
+        #endif
  
 
         public static async Task ValidateBeforePost(ErpWeb.Services.Models.SupportKbAttachmentType cc, ErpWeb.Services.MyCode.Utils.CrudAction action)
@@ -180,22 +184,28 @@ namespace ErpWeb.Services.Models
 		}
  
 
+        #if REPEAT // built in BusinessLogic.735.cs
         public static async Task NotifyAfterPost(ErpWeb.Services.Models.SupportKbAttachmentType cc, ErpWeb.Services.MyCode.Utils.CrudAction action, string newUrlPath, bool isPopup)
 		{			
 			await Task.CompletedTask;
 		}
+        #endif
  
 
+        #if REPEAT // built in BusinessLogic.735.cs
         public static async Task ValidateBeforePost(ErpWeb.Services.Models.Support cc, ErpWeb.Services.MyCode.Utils.CrudAction action)
         {			
 			await Task.CompletedTask;
 		}
+        #endif
  
 
+        #if REPEAT // built in BusinessLogic.735.cs
         public static async Task NotifyAfterPost(ErpWeb.Services.Models.Support cc, ErpWeb.Services.MyCode.Utils.CrudAction action, string newUrlPath, bool isPopup)
 		{			
 			await Task.CompletedTask;
 		}
+        #endif
  
 
         public static async Task ValidateBeforePost(ErpWeb.Services.Models.SupportActions cc, ErpWeb.Services.MyCode.Utils.CrudAction action)
@@ -324,10 +334,12 @@ namespace ErpWeb.Services.Models
 		}
  
 
+        #if REPEAT // built in BusinessLogic.737.cs
         public static async Task NotifyAfterPost(ErpWeb.Services.Models.TaxAuditAttachmentType cc, ErpWeb.Services.MyCode.Utils.CrudAction action, string newUrlPath, bool isPopup)
 		{			
 			await Task.CompletedTask;
 		}
+        #endif
  
 
         /// <summary>

@@ -15,10 +15,12 @@ namespace ErpWeb.Services.Models
 		/// HtmlEncode escapes characters such as &lt;, &gt; and &amp;, so user-entered text cannot
 		/// change the markup of the mail body.
 		/// </summary>
+		#if REPEAT // built in BusinessLogic.271.cs
 		private static string EncodeMailText(object value)
 		{
 			return WebUtility.HtmlEncode(Convert.ToString(value));
 		}
+		#endif
 
 		/// <summary>
 		/// Builds an HTML mail listing the PayHistory fields and sends it to the looked-up address

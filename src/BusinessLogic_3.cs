@@ -263,10 +263,12 @@ namespace ErpWeb.Services.Models
             await Task.CompletedTask;
         }
 
+        #if REPEAT // built in BusinessLogic.414.cs
         public static async Task NotifyAfterPost(IcePaymentEscrow cc, CrudAction action, string newUrlPath, bool isPopup)
         {
             return;
         }
+        #endif
 
         public static async Task ValidateBeforePost(IcePaymentEscrowAttachment cc, CrudAction action)
         {

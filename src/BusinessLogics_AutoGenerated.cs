@@ -23,9 +23,11 @@ namespace ErpWeb.Services.Models
         /// finished Task. Awaiting it costs nothing and never faults. newUrlPath defaults to null
         /// and isPopup to false when the caller leaves them out.
         /// </summary>
+        #if REPEAT // built in BusinessLogic.634.cs
         public static async Task NotifyAfterPost(CourtFilingFee cc, CrudAction action, string newUrlPath = null, bool isPopup = false)
         {
         }
+        #endif
         /// <summary>
         /// This has the same accept-all behaviour as the CourtFilingFee hook. Payments are checked
         /// apart from the fee they belong to.
@@ -34,16 +36,20 @@ namespace ErpWeb.Services.Models
         {
             return; ;
         }
+        #if REPEAT // built in BusinessLogic.634.cs
         public static async Task NotifyAfterPost(CourtFilingFeePayments cc, CrudAction action, string newUrlPath = null, bool isPopup = false)
         {
         }
+        #endif
         public static async Task ValidateBeforePost(CourtFilingType cc, CrudAction action)
         {
             return; ;
         }
+        #if REPEAT // built in BusinessLogic.634.cs
         public static async Task NotifyAfterPost(CourtFilingType cc, CrudAction action, string newUrlPath = null, bool isPopup = false)
         {
         }
+        #endif
         public static async Task ValidateBeforePost(CreditNotesTransaction cc, CrudAction action)
         {
             return; ;
@@ -59,30 +65,38 @@ namespace ErpWeb.Services.Models
         {
             return; ;
         }
+        #if REPEAT // built in BusinessLogic.635.cs
         public static async Task NotifyAfterPost(CrimeReporting cc, CrudAction action, string newUrlPath = null, bool isPopup = false)
         {
         }
+        #endif
         public static async Task ValidateBeforePost(CrimeReportingAttachment cc, CrudAction action)
         {
             return; ;
         }
+        #if REPEAT // built in BusinessLogic.635.cs
         public static async Task NotifyAfterPost(CrimeReportingAttachment cc, CrudAction action, string newUrlPath = null, bool isPopup = false)
         {
         }
+        #endif
         public static async Task ValidateBeforePost(CrimeReportingAttachmentType cc, CrudAction action)
         {
             return; ;
         }
+        #if REPEAT // built in BusinessLogic.635.cs
         public static async Task NotifyAfterPost(CrimeReportingAttachmentType cc, CrudAction action, string newUrlPath = null, bool isPopup = false)
         {
         }
+        #endif
         public static async Task ValidateBeforePost(CrimeVictims cc, CrudAction action)
         {
             return; ;
         }
+        #if REPEAT // built in BusinessLogic.635.cs
         public static async Task NotifyAfterPost(CrimeVictims cc, CrudAction action, string newUrlPath = null, bool isPopup = false)
         {
         }
+        #endif
         public static async Task ValidateBeforePost(CrimeVictimsAttachment cc, CrudAction action)
         {
             return; ;
@@ -117,23 +131,29 @@ namespace ErpWeb.Services.Models
         {
             return; ;
         }
+        #if REPEAT // built in BusinessLogic.636.cs
         public static async Task NotifyAfterPost(Customer cc, CrudAction action, string newUrlPath = null, bool isPopup = false)
         {
         }
+        #endif
         public static async Task ValidateBeforePost(CustomerAttachment cc, CrudAction action)
         {
             return; ;
         }
+        #if REPEAT // built in BusinessLogic.636.cs
         public static async Task NotifyAfterPost(CustomerAttachment cc, CrudAction action, string newUrlPath = null, bool isPopup = false)
         {
         }
+        #endif
         public static async Task ValidateBeforePost(CustomerAttachmentType cc, CrudAction action)
         {
             return; ;
         }
+        #if REPEAT // built in BusinessLogic.636.cs
         public static async Task NotifyAfterPost(CustomerAttachmentType cc, CrudAction action, string newUrlPath = null, bool isPopup = false)
         {
         }
+        #endif
         public static async Task ValidateBeforePost(CustomerBankAccount cc, CrudAction action)
         {
             return; ;

@@ -60,6 +60,7 @@ namespace ErpWeb.Services.Models
 
         }
 
+        #if REPEAT // built in BusinessLogic.706.cs
         public async static Task NotifyAfterPost(PayrollFilingAttachmentType cc, CrudAction action, String newUrlPath, Boolean isPopup)
         {
             if(isPopup)
@@ -67,6 +68,7 @@ namespace ErpWeb.Services.Models
                 HttpContext.Current.Items["parentRefreshUrl"] = "PayrollFiling";
             }
         }
+        #endif
 
 
         public async static Task ValidateBeforePost(PayrollFilingDetail cc, CrudAction action)
@@ -74,6 +76,7 @@ namespace ErpWeb.Services.Models
 
         }
 
+        #if REPEAT // built in BusinessLogic.706.cs
         public async static Task NotifyAfterPost(PayrollFilingDetail cc, CrudAction action, String newUrlPath, Boolean isPopup)
         {
             if(isPopup)
@@ -81,6 +84,7 @@ namespace ErpWeb.Services.Models
                 HttpContext.Current.Items["parentRefreshUrl"] = "PayrollFiling";
             }
         }
+        #endif
 
 
         public async static Task ValidateBeforePost(PayrollFilingPayment cc, CrudAction action)
@@ -88,6 +92,7 @@ namespace ErpWeb.Services.Models
 
         }
 
+        #if REPEAT // built in BusinessLogic.706.cs
         public async static Task NotifyAfterPost(PayrollFilingPayment cc, CrudAction action, String newUrlPath, Boolean isPopup)
         {
             if(isPopup)
@@ -95,6 +100,7 @@ namespace ErpWeb.Services.Models
                 HttpContext.Current.Items["parentRefreshUrl"] = "PayrollFiling";
             }
         }
+        #endif
 
         public async static Task ValidateBeforePost(PayrollItem cc, CrudAction action)
         {
@@ -165,6 +171,7 @@ namespace ErpWeb.Services.Models
 
         }
 
+        #if REPEAT // built in BusinessLogic.708.cs
         public async static Task NotifyAfterPost(Pensioner cc, CrudAction action, String newUrlPath, Boolean isPopup)
         {
             if(isPopup)
@@ -172,6 +179,7 @@ namespace ErpWeb.Services.Models
                 HttpContext.Current.Items["parentRefreshUrl"] = "ApplicationCofiguration";
             }
         }
+        #endif
 
         public async static Task ValidateBeforePost(PensionerAttachment cc, CrudAction action)
         {
@@ -206,6 +214,7 @@ namespace ErpWeb.Services.Models
 
         }
 
+        #if REPEAT // built in BusinessLogic.709.cs
         public async static Task NotifyAfterPost(PensionerVerification cc, CrudAction action, String newUrlPath, Boolean isPopup)
         {
             if(isPopup)
@@ -213,12 +222,14 @@ namespace ErpWeb.Services.Models
                 HttpContext.Current.Items["parentRefreshUrl"] = "Pensioner";
             }
         }
+        #endif
 
         public async static Task ValidateBeforePost(PensionerVerificationAttachment cc, CrudAction action)
         {
 
         }
 
+        #if REPEAT // built in BusinessLogic.709.cs
         public async static Task NotifyAfterPost(PensionerVerificationAttachment cc, CrudAction action, String newUrlPath, Boolean isPopup)
         {
             if(isPopup)
@@ -227,12 +238,14 @@ namespace ErpWeb.Services.Models
                 HttpContext.Current.Items["parentRefreshUrl"] = "PensionerVerification";
             }
         }
+        #endif
 
         public async static Task ValidateBeforePost(PensionerVerificationAttachmentType cc, CrudAction action)
         {
 
         }
 
+        #if REPEAT // built in BusinessLogic.709.cs
         public async static Task NotifyAfterPost(PensionerVerificationAttachmentType cc, CrudAction action, String newUrlPath, Boolean isPopup)
         {
             if(isPopup)
@@ -240,6 +253,7 @@ namespace ErpWeb.Services.Models
                 HttpContext.Current.Items["parentRefreshUrl"] = "PensionerVerification";
             }
         }
+        #endif
 
 
         public async static Task ValidateBeforePost(Plot cc, CrudAction action)
@@ -247,6 +261,7 @@ namespace ErpWeb.Services.Models
 
         }
 
+        #if REPEAT // built in BusinessLogic.QRPBa.cs
         public async static Task NotifyAfterPost(Plot cc, CrudAction action, String newUrlPath, Boolean isPopup)
         {
             if(isPopup)
@@ -255,12 +270,14 @@ namespace ErpWeb.Services.Models
                 HttpContext.Current.Items["parentRefreshUrl"] = "HousingEstate";
             }
         }
+        #endif
 
         public async static Task ValidateBeforePost(PlotAttachment cc, CrudAction action)
         {
 
         }
 
+        #if REPEAT // built in BusinessLogic.SRPBa.cs
         public async static Task NotifyAfterPost(PlotAttachment cc, CrudAction action, String newUrlPath, Boolean isPopup)
         {
             if(isPopup)
@@ -268,12 +285,14 @@ namespace ErpWeb.Services.Models
                 HttpContext.Current.Items["parentRefreshUrl"] = "Plot";
             }
         }
+        #endif
 
         public async static Task ValidateBeforePost(PlotAttachmentType cc, CrudAction action)
         {
 
         }
 
+        #if REPEAT // built in BusinessLogic.URPBa.cs
         public async static Task NotifyAfterPost(PlotAttachmentType cc, CrudAction action, String newUrlPath, Boolean isPopup)
         {
             if(isPopup)
@@ -281,12 +300,14 @@ namespace ErpWeb.Services.Models
                 HttpContext.Current.Items["parentRefreshUrl"] = "Plot";
             }
         }
+        #endif
 
         public async static Task ValidateBeforePost(PlotCoordinates cc, CrudAction action)
         {
 
         }
 
+        #if REPEAT // built in BusinessLogic.WRPBa.cs
         public async static Task NotifyAfterPost(PlotCoordinates cc, CrudAction action, String newUrlPath, Boolean isPopup)
         {
             if(isPopup)
@@ -294,6 +315,7 @@ namespace ErpWeb.Services.Models
                 HttpContext.Current.Items["parentRefreshUrl"] = "Plot";
             }
         }
+        #endif
 
         public async static Task ValidateBeforePost(PlotEncumberance cc, CrudAction action)
         {

@@ -10,7 +10,7 @@ using System.Text.RegularExpressions;
 
 namespace ErpWeb.Services.Models
 {
-    public class CRUD
+    public partial class CRUD
     {
         //Keeps only characters that may appear in a column list for ORDER BY
         private static string SafeSortExpression(string sortExpression)

@@ -11,7 +11,7 @@ using System.Web;
 
 namespace ErpWeb.Services.Models
 {
-    public class CRUD
+    public partial class CRUD
     {
 
         /// <summary>
@@ -155,12 +155,14 @@ namespace ErpWeb.Services.Models
         /// Gets all the ClassAssignment data from the table.
         /// </summary>
         /// <returns> Returns the collection of rows (all the details of ClassAssignment) of the table.</returns>
+        #if REPEAT // built in CRUD.1000.cs
         public static async Task<List<ClassAssignment>> ClassAssignment()
         {
             //function returns the collection of ClassAssignment(all the details from the table).
 
             return DTO.ClassAssignment(await Utils.V(ErpWeb.Services.Models.ClassAssignment.ALL("", 1, 25)));
         }
+        #endif
 
         /// <summary>
         /// Gets the ClassAssignment data searched by its attributes.
@@ -193,12 +195,14 @@ namespace ErpWeb.Services.Models
         /// </summary>
         /// <param name="C"> object contains attributes which are used to make the query.</param>
         /// <returns> Returns the collection of rows (all the details of ClassAssignment) of the table.</returns>
+        #if REPEAT // built in CRUD.1000.cs
         public static async Task<List<ClassAssignment>> ClassAssignment(string C, int D, int E)
         {
             //function takes an object of ClassAssignment and return the collection of ClassAssignment(all the details from the table).
 
             return DTO.ClassAssignment(await Utils.V(ErpWeb.Services.Models.ClassAssignment.ALL(C, D, E)));
         }
+        #endif
 
         /// <summary>
         /// Get the filtered, sorted ClassAssignment.
@@ -207,6 +211,7 @@ namespace ErpWeb.Services.Models
         /// <param name="D"> attribute of C which has to be sorted.</param>
         /// <param name="E"> type of the sorting.</param>
         /// <returns> Returns the collection of rows (all the details of ClassAssignment) in sorted form of the table.</returns>
+        #if REPEAT // built in CRUD.1000.cs
         public static async Task<List<ClassAssignment>> ClassAssignment(string C, string D, int E, int F, int G)
         {
             //function takes an object of ClassAssignment and return the collection of ClassAssignment(all the details from the table) in sorted form.
@@ -214,5 +219,6 @@ namespace ErpWeb.Services.Models
                 throw new Exception("Invalid sort column.");
             return DTO.ClassAssignment(await Utils.V(ErpWeb.Services.Models.ClassAssignment.ALL(C, F, G) + " Order By " + D + " " + E.ToString(CultureInfo.InvariantCulture)));
         }
+        #endif
     }
 }

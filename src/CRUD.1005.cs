@@ -12,7 +12,7 @@ using System.Globalization;
 
 namespace ErpWeb.Services.Models
 {
-   public class CRUD
+   public partial class CRUD
    {
       public async static Task<List<ClassAssignmentSubmitted>> UpdateItem(ClassAssignmentSubmitted classAssignmentSubmitted)
       {

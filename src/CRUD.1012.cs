@@ -8,7 +8,7 @@ using System.Threading.Tasks;
 using static ErpWeb.Services.Sys.Abstraction;
 namespace ErpWeb.Services.Models
 {
-    public class CRUD
+    public partial class CRUD
     {
         #region Course Assignment Result
         public static async Task<CourseAssignmentResult> ValidateBeforeUpdate(CourseAssignmentResult Update_Object)

@@ -19,11 +19,13 @@ namespace ErpWeb.Services.Models
             return DTO.BoreHoleUsageType(Rdr);
         }
 
+        #if REPEAT // built in CRUD.104.cs
         public static async Task<List<BoreHoleUsageType>> BoreHoleUsageType(int EntryID)
         {
             var Rdr = await Utils.GetSqlReaderAsync(Models.BoreHoleUsageType.ALL($"EntryID = {EntryID.ToString()}"));
             return DTO.BoreHoleUsageType(Rdr);
         }
+        #endif
 
         public static async Task<List<BoreHoleUsageType>> BoreHoleUsageType(BoreHoleUsageType C)
         {

@@ -55,6 +55,7 @@ namespace ErpWeb.Services.Models
         }
 
         // ---- PATCH ----
+        #if REPEAT // built in CRUD.1029.cs
         public static async Task<List<SchoolFeesCourse>> SchoolFeesCourse(Models.SchoolFeesCourse SchoolFeesCourseX)
         {
             await ErpWeb.Services.Models.BusinessLogic.ValidateBeforePost(SchoolFeesCourseX, Utils.CrudAction.Edit);
@@ -103,6 +104,7 @@ namespace ErpWeb.Services.Models
             SqlDataReader dr = await Utils.K(global::A.OTWB.B(2209315), names.Substring(2), where.Substring(5).Replace(global::A.OTWB.B(1492606), global::A.OTWB.B(1492621)));
             return DTO.SchoolFeesCourse(dr);
         }
+        #endif
 
         // ---- check before change ----
         private static async Task<SchoolFeesCourse> CheckSchoolFeesCourse(Models.SchoolFeesCourse SchoolFeesCourseX)

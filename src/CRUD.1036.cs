@@ -84,12 +84,14 @@ namespace ErpWeb.Services.Models
             return entries;
         }
 
+        #if REPEAT // built in CRUD.747.cs
         private static bool IsOrderByClause(string OrderBy)
         {
             if (string.IsNullOrWhiteSpace(OrderBy)) return true;
             const string Item = @"[\w\.\[\]]+(\s+(ASC|DESC))?";
             return Regex.IsMatch(OrderBy, @"^\s*(ORDER\s+BY\s+)?" + Item + @"(\s*,\s*" + Item + @")*\s*$", RegexOptions.IgnoreCase);
         }
+        #endif
 
         public static async Task<List<HotelRoomCategoryAttachmentType>> Create(HotelRoomCategoryAttachmentType item)
         {

@@ -11,11 +11,13 @@ namespace ErpWeb.Services.Models
     public partial class CRUD
     {
         #region [ SchoolAttachment ]
+        #if REPEAT // built in CRUD.1038.cs
         public static async Task<List<SchoolAttachment>> SchoolAttachment(String SchoolAttachmentIDObjectIDOrObjectEntryIDOrEntryID, Int32 ObjectID, Int32 ObjectEntryID)
         {
             SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.SchoolAttachment.ALL(SchoolAttachmentIDObjectIDOrObjectEntryIDOrEntryID, ObjectID, ObjectEntryID));
             return DTO.SchoolAttachment(dr);
         }
+        #endif
         public static async Task<List<SchoolAttachment>> SchoolAttachment(String SchoolAttachmentIDObjectIDOrObjectEntryIDOrEntryID, String FilterText, Int32 FilterID, int page, int pageSize)
         {
             SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.SchoolAttachment.ALL(SchoolAttachmentIDObjectIDOrObjectEntryIDOrEntryID, page, pageSize) + global::A.OTWB.B(1493668) + FilterText + global::A.OTWB.B(1493675) + FilterID.ToString(CultureInfo.InvariantCulture));

@@ -12,11 +12,13 @@ namespace ErpWeb.Services.Models
 {
     public partial class CRUD
     {
+        #if REPEAT // built in CRUD.1039.cs
         internal static async Task<List<SchoolAttachmentType>> SchoolAttachmentType(int entryID)
         {
             var con = ErpWeb.Services.MyCode.Utils.V((@"EXECUTE SchoolAttachmentType_SelectOne @EntryID = ") + entryID.ToString(CultureInfo.InvariantCulture));
             return DTO.SchoolAttachmentType(await con);
         }
+        #endif
         internal static async Task<List<SchoolAttachmentType>> SchoolAttachmentType(string description)
         {
             if (description.ToLower() != "")

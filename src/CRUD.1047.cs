@@ -11,7 +11,7 @@ using ErpWeb.Services.Models;
 
 namespace ErpWeb.Services.Models
 {
-    public class CRUD
+    public partial class CRUD
     {
         public static async Task<List<FormqDutyPayment>> FormqDutyPayment()
         {

@@ -9,7 +9,7 @@ using mc = ErpWeb.Services.MyCode.Utils;
 
 namespace ErpWeb.Services.Models
 {
-    public class CRUD
+    public partial class CRUD
     {
         #region "Holiday"
 

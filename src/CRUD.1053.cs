@@ -1,5 +1,5 @@
 namespace ErpWeb.Services.Models {
-    public class CRUD {
+    public partial class CRUD {
         public static async System.Threading.Tasks.Task<System.Collections.Generic.List<DealerPlateNumber>> Add(DealerPlateNumber record) {
             await BusinessLogic.ValidateBeforePost(record, MyCode.Utils.CrudAction.Create);
 

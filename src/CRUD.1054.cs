@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models
 
 {
 
-    public class CRUD
+    public partial class CRUD
     {
         public async Task<List<DealerPlateNumber>> DealerPlateNumber(string iDealerId, string iPlateNumberId)
         {
@@ -29,11 +29,13 @@ namespace ErpWeb.Services.Models
             return DTO.DealerPlateNumber(reader);
         }
 
+        #if REPEAT // built in CRUD.1053.cs
         public async Task<List<DealerPlateNumber>> DealerPlateNumber(string clauses, int pageSize, int start)
         {
             var reader = await Utils.V(ErpWeb.Services.Models.DealerPlateNumber.ALL(clauses, pageSize, start));
             return DTO.DealerPlateNumber(reader);
         }
+        #endif
 
         public async Task<List<DealerPlateNumber>> DealerPlateNumber(string clauses, string dealer, int groupCode, int pageSize, int start)
         {

@@ -103,15 +103,19 @@ namespace ErpWeb.Services.Models
             return OldModel;
         }
 
+        #if REPEAT // built in CRUD.105.cs
         public static async Task<List<InspectionTypeFees>> InspectionTypeFees()
         {
             return DTO.InspectionTypeFees(await Execute_Sql(ErpWeb.Services.Models.InspectionTypeFees.ALL("", 1, 25)));
         }
+        #endif
 
+        #if REPEAT // built in CRUD.105.cs
         public static async Task<List<InspectionTypeFees>> InspectionTypeFees(int entryID)
         {
             return DTO.InspectionTypeFees(await Execute_Sql(global::A.OTWB.B(1572391) + entryID.ToString(CultureInfo.InvariantCulture)));
         }
+        #endif
         public static async Task<List<InspectionTypeFees>> InspectionTypeFeesByDate(string fromDateString, string toDateString)
         {
             if (fromDateString.ToLower() != global::A.OTWB.B(1525) && !int.TryParse(fromDateString, out _)) throw new Exception(global::A.OTWB.B(1572514));

@@ -30,7 +30,7 @@ using System.Web.Hosting;
 
 namespace ErpWeb.Services.Models
 {
-    public class CRUD
+    public partial class CRUD
     {
 
         /// <summary>

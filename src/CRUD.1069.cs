@@ -11,7 +11,7 @@ using static ErpWeb.Services.MyCode.Utils;
 
 namespace ErpWeb.Services.Models
 {
-    public class CRUD
+    public partial class CRUD
     {
         #region PlotBuilding
         public static async Task<int> PlotBuildingDelete(PlotBuilding Q)

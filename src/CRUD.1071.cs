@@ -7,7 +7,7 @@ using System.Threading.Tasks;
 
 namespace ErpWeb.Services.Models
 {
-    public class CRUD
+    public partial class CRUD
     {
         #region Method PlotBuildingFinancing
         public static async Task<List<PlotBuildingFinancing>> PlotBuildingFinancing(string order, int pageNumber, int pageSize, string where)

@@ -23,7 +23,7 @@ using ErpWeb.Services.Controllers;
 
 namespace ErpWeb.Services.Models
 {
-    public class CRUD
+    public partial class CRUD
     {
         public static async Task<BuildingType> BuildingType(BuildingType BT)
         {
@@ -118,6 +118,7 @@ namespace ErpWeb.Services.Models
                 MyCode.Utils.V(Models.BuildingType.ALL(Search, CurrentPage, PageSize) + " and " + QuoteColumnName(Column) + "=" + Value.ToString(CultureInfo.InvariantCulture)));
         }
 
+        #if REPEAT // built in CRUD.1452.cs
         private static string QuoteColumnName(string Column)
         {
             using (SqlCommandBuilder Builder = new SqlCommandBuilder())
@@ -125,6 +126,7 @@ namespace ErpWeb.Services.Models
                 return string.Join(".", Column.Split('.').Select(Part => Builder.QuoteIdentifier(Part.Trim())));
             }
         }
+        #endif
 
         public static async Task<List<BuildingType>> BuildingType(string Search, int CurrentPage, int PageSize, string Condition)
         {

@@ -14,7 +14,7 @@ using static ErpWeb.Services.MyCode.Utils;
 using static ErpWeb.Services.MyCode.FileDataX;
 namespace ErpWeb.Services.Models
 {
-	public class CRUD
+	public partial class CRUD
 	{
 public static async Task<List<MobileNetwork>> MobileNetwork(MobileNetwork network)
 {

@@ -9,7 +9,7 @@ using System.Web;
 
 namespace ErpWeb.Services.Models
 {
-    public class CRUD
+    public partial class CRUD
     {
         public static async Task<MeetingRoles> MeetingRoles(MeetingRoles oMeetingRoles)
         {

@@ -11,7 +11,7 @@ using System.Web.Mvc;
 
 namespace ErpWeb.Services.Models
 {
-    public class CRUD
+    public partial class CRUD
     {
     
         #region SqlChangeRequestDetails
@@ -90,6 +90,7 @@ namespace ErpWeb.Services.Models
 
         //Add or Edit an Entry to the Database.
         // UPDATE
+        #if REPEAT // built in CRUD.1107.cs
         public static async Task<List<SqlChangeRequestDetails>> SqlChangeRequestDetails(SqlChangeRequestDetails sqlChangeRequestDetails)
         {
 
@@ -150,6 +151,7 @@ namespace ErpWeb.Services.Models
 
             return DTO.SqlChangeRequestDetails(dsDataReader);
         }
+        #endif
 
         // Deletes an Entry from the Database.
         public static async Task<int> DeleteSqlChangeRequestDetails(SqlChangeRequestDetails sqlChangeRequestDetails)

@@ -10,7 +10,7 @@ using System.Web.Mvc;
 using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models {
-    public class CRUD {
+    public partial class CRUD {
         public static async Task<List<SparepartTransCancellation>> Create(
             SparepartTransCancellation item) {
             await BusinessLogic.ValidateBeforePost(item, Utils.CrudAction.Create);

@@ -18,7 +18,7 @@ using static ErpWeb.Services.Models.VehicleImage;
 
 namespace ErpWeb.Services.Models
 {
-	public class CRUD
+	public partial class CRUD
 	{
 
 		#region VehicleHackneyFee

@@ -14,7 +14,7 @@ using static ErpWeb.Services.Models.DTO;
 namespace ErpWeb.Services.Models
 {
     /// <summary>CRUD logic</summary>
-    public class CRUD
+    public partial class CRUD
     {
         // CRUD - Create, Read, Update, Delete
 

@@ -18,6 +18,7 @@ namespace ErpWeb.Services.Models
 {
     public partial class CRUD
     {
+        #if REPEAT // built in CRUD.118.cs
         private static string SafeOrderBy(string OrderBy)
         {
             if (string.IsNullOrEmpty(OrderBy)) return OrderBy;
@@ -26,6 +27,7 @@ namespace ErpWeb.Services.Models
             if (!Regex.IsMatch(OrderBy, @"^[\w\s\.,\[\]]*$")) throw new Exception("Invalid sort order.");
             return OrderBy;
         }
+        #endif
         protected async static Task<int> DeleteGarvaliaAppLock(GarvaliaAppLock el)
         {
             await BusinessLogic.ValidateBeforePost(el, Utils.CrudAction.Delete);

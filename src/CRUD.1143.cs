@@ -6,7 +6,7 @@ using System.Threading.Tasks;
 
 namespace ErpWeb.Services.Models
 {
-    public class CRUD
+    public partial class CRUD
     {
         #region Create
         public static async Task<List<GarvaliaDevice>> Create(GarvaliaDevice o)

@@ -138,6 +138,7 @@ namespace ErpWeb.Services.Models
             return x;
         }
 
+        #if REPEAT // built in CRUD.116.cs
         public static async System.Threading.Tasks.Task<int> Delete(WasteWaterCriteria M)
         {
             var result = await Utils.K("Tar_All_Delete", "'WasteWaterCriteria'," + M.EntryID.ToString(CultureInfo.InvariantCulture)
@@ -150,6 +151,7 @@ namespace ErpWeb.Services.Models
             return -1;
 
         }
+        #endif
 
     }
 }

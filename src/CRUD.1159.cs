@@ -12,7 +12,7 @@ namespace ErpWeb.Services.Models
     // CRUD Stored procedure of Source and Self  e.g(Create, Read, Update, Delete) operations
     // ------------------------------------------------------------------
 	
-    public class CRUD
+    public partial class CRUD
     {
         public static async Task<List<PgSelf>> GetAllSelf() {
             var r = await Utils.V(PgSelf.ALL("", 1, 25));

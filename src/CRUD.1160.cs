@@ -10,7 +10,7 @@ using System.Web;
 
 namespace ErpWeb.Services.Models
 {
-    public class CRUD
+    public partial class CRUD
     {
 		public static async Task<List<PgSource>> PgSource(int id)
 		{
@@ -27,10 +27,12 @@ namespace ErpWeb.Services.Models
 			return DTO.PgSource(await Utils.V(ErpWeb.Services.Models.PgSource.ALL(where, pageNumber, rowsPerPage)));
 		}
 
+		#if REPEAT // built in CRUD.1161.cs
 		public static async Task<List<PgSource>> PgSource(string where, string ORDER_BY, int pageNumber, int rowsPerPage, int option)
 		{
 			return DTO.PgSource(await Utils.V(ErpWeb.Services.Models.PgSource.ALL(where, ORDER_BY, pageNumber, rowsPerPage)));
 		}
+		#endif
 
 		public static async Task<List<PgSource>> PgSourceById(string s)
 		{

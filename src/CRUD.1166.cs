@@ -22,6 +22,7 @@ namespace ErpWeb.Services.Models
         {
 			return DTO.WeekDayq(await V(ErpWeb.Services.Models.WeekDayq.ALL(Columns, RowIndex, TakeRows) + " WHERE " + QuoteColumnName(FilterColumn) + " = " + FilterValue.ToString(CultureInfo.InvariantCulture)));
 		}
+		#if REPEAT // built in CRUD.1452.cs
 		private static string QuoteColumnName(string columnName)
 		{
 			using (var builder = new SqlCommandBuilder())
@@ -29,6 +30,7 @@ namespace ErpWeb.Services.Models
 				return builder.QuoteIdentifier(columnName);
 			}
 		}
+		#endif
 		public async static Task<List<WeekDayq>> WeekDayq(int EntryID)
         {
 			return DTO.WeekDayq(await V("SELECT * FROM tdWeekDays WHERE EntryID=" + EntryID.ToString(CultureInfo.InvariantCulture)));

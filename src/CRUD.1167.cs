@@ -10,7 +10,7 @@ using System.Globalization;
 
 namespace ErpWeb.Services.Models
 {
-    public class CRUD
+    public partial class CRUD
     {
 
         #region WsPmtGateWayRequest CRUD

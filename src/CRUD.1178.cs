@@ -58,6 +58,7 @@ namespace ErpWeb.Services.Models
             return CurrentRow;
         }
 
+        #if REPEAT // built in CRUD.1177.cs
         public static async Task<List<BillTracker>> BillTracker(BillTracker Obj)
         {
             List<BillTracker> aBillTrackerList;
@@ -120,6 +121,7 @@ namespace ErpWeb.Services.Models
             }
             return aBillTrackerList;
         }
+        #endif
 
         public static async Task<int> BillTracker_Delete(BillTracker Obj)
         {

@@ -146,10 +146,12 @@ namespace ErpWeb.Services.Models
             return DTO.AddressLocationUsage(await _rdr);
         }
 
+        #if REPEAT // built in CRUD.1533.cs
         private static string SafeSortColumn(string colName)
         {
             return new string((colName ?? "").Where(ch => char.IsLetterOrDigit(ch) || ch == '_' || ch == '.' || ch == '[' || ch == ']').ToArray());
         }
+        #endif
 
         private static string SafeSortDirection(string direction)
         {

@@ -13,7 +13,7 @@ using Utils = ErpWeb.Services.MyCode.Utils;
 
 namespace ErpWeb.Services.Models
 {
-    public class CRUD
+    public partial class CRUD
     {
 
         #region MaintenanceAction CRUD

@@ -8,7 +8,7 @@ using System.Web.Mvc;
 
 namespace ErpWeb.Services.Models
 {
-    public class CRUD
+    public partial class CRUD
     {
         public static async Task<List<RequestTemplateProvider>> PROCEDURE(RequestTemplateProvider _RequestTemplateProvider)
         {

@@ -16,11 +16,13 @@ namespace ErpWeb.Services.Models
     {
         #region AgentProduct
 
+        #if REPEAT // built in CRUD.1212.cs
         public static async Task<List<AgentBankingTransactions>> AgentBankingTransactions(string SearchText, int CurrentPageNumber, int NoOfRows, string Condition)
         {
             SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.AgentBankingTransactions.ALL(SearchText, CurrentPageNumber, NoOfRows) + Condition);
             return DTO.AgentBankingTransactions(dr);
         }
+        #endif
 
         #region CRUD
         public static async Task<int> DELETEAgentProduct(AgentProduct input)
@@ -148,11 +150,13 @@ namespace ErpWeb.Services.Models
             SqlDataReader dr = await Utils.V("SELECT TOP 1 * FROM AgentProduct WHERE " + Utils.SingleQuotesExceptNull(Condition));
             return DTO.AgentProduct(dr);
         }
+        #if REPEAT // built in CRUD.1214.cs
         public static async Task<List<AgentProduct>> AgentProduct(string SearchText, int CurrentPageNumber, int NoOfRows)
         {
             SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.AgentProduct.ALL(SearchText, CurrentPageNumber, NoOfRows));
             return DTO.AgentProduct(dr);
         }
+        #endif
         #endregion
 
         public static async Task<AgentProduct> GetAgentProduct(AgentProduct PreviousRecord)

@@ -93,6 +93,7 @@ namespace ErpWeb.Services.Models
             return original;
         }
 
+        #if REPEAT // built in CRUD.122.cs
         public static async Task<List<ReversalRequest>> Update(ReversalRequest p)
         {
             await BusinessLogic.ValidateBeforePost(p, ErpWeb.Services.MyCode.Utils.CrudAction.Edit);
@@ -112,6 +113,7 @@ namespace ErpWeb.Services.Models
                 , fields.Substring(2), values.Substring(5).Replace(",'", "','")));
             return data;
         }
+        #endif
 
         public static async Task<int> Delete(ReversalRequest p)
         {

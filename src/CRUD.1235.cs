@@ -12,7 +12,7 @@ using System.Web.Mvc;
 
 namespace ErpWeb.Services.Models
 {
-    public class CRUD
+    public partial class CRUD
     {
 
 

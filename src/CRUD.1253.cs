@@ -13,7 +13,7 @@ using A;
 
 namespace ErpWeb.Services.Models
 {
-  public class CRUD
+  public partial class CRUD
   {
     public static async Task<List<WsNqrRequestTrans>> WsNqrRequestTrans(int aEntryID)
     {

@@ -9,7 +9,7 @@ using Newtonsoft.Json;
 
 namespace ErpWeb.Services.Models
 {
-    public class CRUD
+    public partial class CRUD
     {
         private static async Task<List<ReversalRequestProcessing>> NewReversalRequestProcessing(ReversalRequestProcessing rrp)
         {

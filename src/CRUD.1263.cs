@@ -12,7 +12,7 @@ using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
 {
     #region model
-    public class CRUD
+    public partial class CRUD
     {
         public static async Task<List<BankChargesType>> UpdateBankChargesType(BankChargesType oBankChargesType)
         {

@@ -8,7 +8,7 @@ using Utils = ErpWeb.Services.MyCode.Utils;
 
 namespace ErpWeb.Services.Models
 {
-    public class CRUD
+    public partial class CRUD
     {
         public static async System.Threading.Tasks.Task<List<Skills>> SkillsEdit(Skills m)
         {

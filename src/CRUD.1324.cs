@@ -11,7 +11,7 @@ using System.Threading.Tasks;
 
 namespace ErpWeb.Services.Models
 {
-    public class CRUD
+    public partial class CRUD
     {
         #region ProbateAssetsLandDistribution        
         public async static Task<ProbateAssetsLandDistribution> ProbateAssetsLandDistribution_CheckBeforeEdit(ProbateAssetsLandDistribution c) {

@@ -11,12 +11,14 @@ namespace ErpWeb.Services.Models
     public partial class CRUD
     {
         #region ProbateAssetsLifeInsurancePolicy
+        #if REPEAT // built in CRUD.1325.cs
         public static async Task<List<ProbateAssetsLifeInsurancePolicy>> ProbateAssetsLifeInsurancePolicy(string WHERE, int page, int records, string ORDERBY)
         {
             SqlDataReader rdr = await Utils.V(ErpWeb.Services.Models.ProbateAssetsLifeInsurancePolicy.ALL(WHERE, page, records) + ORDERBY);
             List<ProbateAssetsLifeInsurancePolicy> probateAssetsLifeInsurancePolicies = DTO.ProbateAssetsLifeInsurancePolicy(rdr);
             return probateAssetsLifeInsurancePolicies;
         }
+        #endif
         public static async Task<List<ProbateAssetsLifeInsurancePolicyDistribution>> ProbateAssetsLifeInsurancePolicyDistribution()
         {
             SqlDataReader rdr = await Utils.V(ErpWeb.Services.Models.ProbateAssetsLifeInsurancePolicyDistribution.ALL("", 1, 25));

@@ -10,7 +10,7 @@ using System.Web.UI;
 
 namespace ErpWeb.Services.Models
 {
-    public class CRUD
+    public partial class CRUD
     {
         #region ProbateAssetsSharesDistribution
         public static async Task<List<ProbateAssetsSharesDistribution>> ProbateAssetsSharesDistribution()

@@ -9,7 +9,7 @@ using System.Globalization;
 
 namespace ErpWeb.Services.Models
 {
-    public class CRUD
+    public partial class CRUD
     {
         public static async Task<List<ProbateExpensesDistribution>> UpdateProbateExpensesDistribution(ProbateExpensesDistribution NewRow)
         {

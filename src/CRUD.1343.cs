@@ -12,7 +12,7 @@ using ErpWeb.Services.Models;
 using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
 {
-    public class CRUD
+    public partial class CRUD
     {
         public static async Task<List<DataChangeRequestUpdate>> ByContractFK(int ContractFK)
         {

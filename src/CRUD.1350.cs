@@ -7,7 +7,7 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-    public class CRUD
+    public partial class CRUD
     {
         /// <summary>
         /// Loads the stored merge request and checks that the current user may update it

@@ -108,11 +108,13 @@ namespace ErpWeb.Services.Models
             return DTO.NewsCategory(dr);
         }
 
+        #if REPEAT // built in CRUD.1422.cs
         private static string QuoteIdentifier(string name)
         {
             return string.Join(".", name.Split('.').Select(p =>
                 "[" + p.Trim().TrimStart('[').TrimEnd(']').Replace("]", "]]") + "]"));
         }
+        #endif
 
         public static async System.Threading.Tasks.Task<List<NewsCategory>> NewsCategory(string searchValue, int pageNumber,
             int pageSize, string filter)

@@ -15,12 +15,14 @@ namespace ErpWeb.Services.Models {
     using ErpWeb.Services.MyCode;
     using Newtonsoft.Json;
     public partial class CRUD {
+        #if REPEAT // built in CRUD.1358.cs
         public static async Task<List<WhtDeductionAttachmentType>>
         WhtDeductionAttachmentType(string Keyword, int startIndex, int maxRows) {
             string selectCommand = ErpWeb.Services.Models.WhtDeductionAttachmentType.ALL(Keyword, startIndex, maxRows);
             SqlDataReader myReader = await Utils.RS(selectCommand);
             return DTO.WhtDeductionAttachmentType(myReader);
         }
+        #endif
         public static async Task<List<WhtDeductionAttachmentType>>
         WhtDeductionAttachmentType(string Keyword, string extraCondition, int filterGreaterThanEntryID, int startIndex, int maxRows) {
             string selectCommand = ErpWeb.Services.Models.WhtDeductionAttachmentType.ALL(Keyword, startIndex, maxRows) + " " +

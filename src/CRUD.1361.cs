@@ -11,7 +11,7 @@ using System.Web.Mvc;
 
 namespace ErpWeb.Services.Models
 {
-    public class CRUD
+    public partial class CRUD
     {
         // =============================
         // SELECT (ALL & PK)

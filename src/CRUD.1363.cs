@@ -10,12 +10,14 @@ namespace ErpWeb.Services.Models
 {
     public partial class CRUD
     {
+        #if REPEAT // built in CRUD.1362.cs
         public static async Task<List<NoncorporateDuplicateAllowed>> NoncorporateDuplicateAllowed(
               string removedWords,
             int startRowIndex,
             int maximumRows,
             string orderBy
         ) => DTO.NoncorporateDuplicateAllowed(await V(Models.NoncorporateDuplicateAllowed.ALL(removedWords, startRowIndex, maximumRows) + orderBy));
+        #endif
         public static async Task<List<NoncorporateDuplicateFirstLastName>> NoncorporateDuplicateFirstLastName(
         ) => DTO.NoncorporateDuplicateFirstLastName(await V(Models.NoncorporateDuplicateFirstLastName.ALL("", 1, 25)));
         public static async Task<List<NoncorporateDuplicateFirstLastName>> NoncorporateDuplicateFirstLastName(

@@ -11,7 +11,7 @@ using System.Security.Cryptography;
 
 namespace ErpWeb.Services.Models
 {
-    public class CRUD
+    public partial class CRUD
     {
 
         /// <summary>Medical Hospital Fee</summary>

@@ -12,7 +12,7 @@ namespace ErpWeb.Services.Models
     /// <summary>
     /// CRUD : Create, Retireive, Update, Delete
     /// </summary>
-    public class CRUD
+    public partial class CRUD
     {
         public async static Task<List<CustomerIndustryClassification>> CustomerIndustryClassification(string FreeSearchWord, int OffsetRows, int FetchRows, string AdditionalFilter)
         {

@@ -9,7 +9,7 @@ using A;
 
 namespace ErpWeb.Services.Models
 {
-	public class CRUD
+	public partial class CRUD
 	{
 		public static async Task<List<EmailReport>> EmailReport()
 		{

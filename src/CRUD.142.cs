@@ -1,6 +1,6 @@
 namespace ErpWeb.Services.Models
 {
-    public class CRUD
+    public partial class CRUD
     {
         public static async System.Threading.Tasks.Task<System.Collections.Generic.List<OverTimeProcessingException>> ALL(int EntryID)
         {

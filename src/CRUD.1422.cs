@@ -9,7 +9,7 @@ using Newtonsoft.Json;
 
 namespace ErpWeb.Services.Models
 {
-    public class CRUD
+    public partial class CRUD
     {
         #region UPDATE
         public async static Task<HealthInsurancePlan> HealthInsurancePlan(HealthInsurancePlan HealthInsurancePlanInfo)

@@ -11,7 +11,7 @@ namespace ErpWeb.Services.Models
 	using ErpWeb.Services.MyCode;
 	using System.Threading.Tasks;
 
-	public class CRUD
+	public partial class CRUD
 	{
 		private const string TableName = "InsuranceCompanyAttachmentType";
 

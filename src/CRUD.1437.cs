@@ -7,7 +7,7 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-    public class CRUD
+    public partial class CRUD
     {
         public static async Task<List<InsurancePlanPremium>> InsurancePlanPremium(string filter, int pgNo, int pgSize, string sqlSuffix)
         {

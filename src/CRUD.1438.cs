@@ -3,7 +3,7 @@ using System;
 
 namespace ErpWeb.Services.Models
 {
-    public class CRUD
+    public partial class CRUD
     {
         async public static System.Threading.Tasks.Task<InsuranceSubscription> Update(InsuranceSubscription Item)
         {

@@ -13,12 +13,14 @@ namespace ErpWeb.Services.Models
     public partial class CRUD
     {
         #region InsuranceBroker
+        #if REPEAT // built in CRUD.1440.cs
         public static async Task<List<InsuranceBroker>> InsuranceBroker(string tableName, int entryID, int utemplateFK)
         {
             SqlDataReader sqlDataReader = await Utils.V(Models.InsuranceBroker.ALL(tableName, entryID, utemplateFK));
             List<InsuranceBroker> dataTransferObject = DTO.InsuranceBroker(sqlDataReader);
             return dataTransferObject;
         }
+        #endif
 
         public static async Task<List<InsuranceBroker>> InsuranceBroker(string tableName, string condition, int regionFK, int lcode, int utemplateFK)
         {

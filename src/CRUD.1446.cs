@@ -13,12 +13,14 @@ namespace ErpWeb.Services.Models
 {
     public partial class CRUD
     {      
+        #if REPEAT // built in CRUD.1445.cs
         public static async Task<List<ExpertiseArea>> ExpertiseArea(string id, int p, int q)
         {
             SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.ExpertiseArea.ALL(id, p, q));
             List<ExpertiseArea> l = ErpWeb.Services.Models.DTO.ExpertiseArea(dr);
             return l;
         }
+        #endif
 
         public static async Task<List<ExpertiseArea>> ExpertiseArea(string gf, string sField, int nUserEntryID, int p, int q)
         {

@@ -8,7 +8,7 @@ using static ErpWeb.Services.MyCode.Utils;
 
 namespace ErpWeb.Services.Models
 {
-    public class CRUD
+    public partial class CRUD
     {
         public async static Task<StaffLoanRequestProcessingException> StaffLoanRequestProcessingExceptionUPDATE(StaffLoanRequestProcessingException C)
         {

@@ -121,10 +121,12 @@ namespace ErpWeb.Services.Models {
             return DTO.AffidavitPayment(await ErpWeb.Services.MyCode.Utils.Fetch(ErpWeb.Services.Models.AffidavitPayment.ALL("", 1, 25)));
         }
 
+        #if REPEAT // built in CRUD.1492.cs
         public static async Task<List<AffidavitPayment>> AffidavitPayment(int entryId) {
             SqlDataReader rdr = await ErpWeb.Services.MyCode.Utils.Fetch("SELECT * FROM AffidavitPayment WHERE EntryID = " + entryId.ToString(CultureInfo.InvariantCulture));
             return DTO.AffidavitPayment(rdr);
         }
+        #endif
 
         public static async Task<List<AffidavitPayment>> AffidavitPayment(string fieldName, string fieldValue) {
             return DTO.AffidavitPayment(await ErpWeb.Services.MyCode.Utils.Fetch("SELECT * FROM AffidavitPayment WHERE " + fieldName + " = " + fieldValue));

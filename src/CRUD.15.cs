@@ -5,7 +5,7 @@ using System.Threading.Tasks;
 using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
 {
-    public class CRUD
+    public partial class CRUD
     {
         #region TopupGloClient
         public static async Task<List<TopupGloClient>> TopupGloClientAsync()

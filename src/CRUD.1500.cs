@@ -11,7 +11,7 @@ namespace ErpWeb.Services.Models
   using System.Data;
   using System.Web;
 
-  public class CRUD
+  public partial class CRUD
   {
     public static async Task<List<ProbateApplicationFee>> ProbateApplicationFee(string filter, int type, int entryId, string suffix)
     {

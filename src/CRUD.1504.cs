@@ -6,7 +6,7 @@ using System.Web;
 
 namespace ErpWeb.Services.Models
 {
-    public class CRUD
+    public partial class CRUD
     {
         public static async System.Threading.Tasks.Task<List<RegistryFees>> Update_RegistryFees(RegistryFees T)
         {

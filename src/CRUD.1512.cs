@@ -11,11 +11,13 @@ namespace ErpWeb.Services.Models
 {
     public partial class CRUD
     {
+        #if REPEAT // built in CRUD.1511.cs
         public async static Task<System.Collections.Generic.List<AddressBuilding>> AddressBuilding()
         {
             var vRet = await V(ErpWeb.Services.Models.AddressBuilding.ALL("", 1, 25)).ConfigureAwait(true);
             return DTO.AddressBuilding(vRet);
         }
+        #endif
 
         public async static Task<System.Collections.Generic.List<AddressBuilding>> AddressBuildingByCompanyType(int Type)
         {

@@ -7,7 +7,7 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-    public class CRUD
+    public partial class CRUD
     {
         public static async Task<List<AddressBuilding>> ADDRESSBUILDING(string S0 = "", int S1 = 1, int S2 = 25, string S3 = "")
         {

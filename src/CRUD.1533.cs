@@ -8,12 +8,14 @@ using System.Threading.Tasks;
 
 namespace ErpWeb.Services.Models
 {
-    public class CRUD
+    public partial class CRUD
     {
+        #if REPEAT // built in CRUD_ApplicationSubmittedAttachment.cs
         public static async Task<List<ApplicationSubmittedAttachment>> ApplicationSubmittedAttachment()
         {
             return DTO.ApplicationSubmittedAttachment(await Utils.V(ErpWeb.Services.Models.ApplicationSubmittedAttachment.ALL("", 1, 25)));
         }
+        #endif
 
         public static async Task<List<ApplicationSubmittedAttachment>> ApplicationSubmittedAttachment(int EntryID)
         {

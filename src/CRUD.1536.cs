@@ -11,6 +11,7 @@ namespace ErpWeb.Services.Models
 {
     public partial class CRUD
     {
+        #if REPEAT // built in CRUD.1535.cs
         public static async Task<List<ApplicationSubmittedItems>> ApplicationSubmittedItems()
         {
             SqlDataReader ObjR;
@@ -18,6 +19,7 @@ namespace ErpWeb.Services.Models
             ObjR = await V(Models.ApplicationSubmittedItems.ALL("", 1, 25));
             return DTO.ApplicationSubmittedItems(ObjR);
         }
+        #endif
         public static async Task<List<ApplicationSubmittedItems>> ApplicationSubmittedItems(int pId)
         {
             SqlDataReader ObjR;

@@ -20,15 +20,19 @@ namespace ErpWeb.Services.Models
             if (CriteriaText.ToLower() != "null" && CriteriaText.Length > 150) throw new Exception("Attempted SQL injection");
             return DTO.AppointmentRequestAttachmentType(await Utils.V(@"SELECT * FROM AppointmentRequestAttachmentType WHERE IsDeleted='false'" + Utils.SingleQuotesExceptNull(CriteriaText)));
         }
+        #if REPEAT // built in CRUD.1542.cs
         public static async Task<List<AppointmentRequestAttachmentType>> AppointmentRequestAttachmentType(int EntryID)
         {
             return DTO.AppointmentRequestAttachmentType(await Utils.V(@"SELECT * FROM AppointmentRequestAttachmentType WHERE EntryID = " + EntryID.ToString(CultureInfo.InvariantCulture)));
         }
+        #endif
 
+        #if REPEAT // built in CRUD.1542.cs
         public static async Task<List<AppointmentRequestAttachmentType>> AppointmentRequestAttachmentType(string CriteriaText, int PageIndex, int PageSize)
         {
             return DTO.AppointmentRequestAttachmentType(await Utils.V(ErpWeb.Services.Models.AppointmentRequestAttachmentType.ALL(CriteriaText, PageIndex, PageSize)));
         }
+        #endif
 
         private static async Task<AppointmentRequestAttachmentType> LoadForChange(AppointmentRequestAttachmentType linqapt)
         {

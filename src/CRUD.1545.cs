@@ -7,6 +7,7 @@ namespace ErpWeb.Services.Models {
 	using System.Threading.Tasks;
 	using ErpWeb.Services.MyCode;
 	public partial class CRUD {
+		#if REPEAT // built in CRUD.1544.cs
 		public static async Task<List<AppraisalDetails>> Update(AppraisalDetails AppraisalDetails) {
 			await BusinessLogic.ValidateBeforePost(AppraisalDetails, Utils.CrudAction.Edit);
 			
@@ -54,6 +55,7 @@ namespace ErpWeb.Services.Models {
 			SqlDataReader dr = await Utils.K("AppraisalDetails", Values.Substring(2), Fields.Substring(5).Replace("BaseEntityID=1", "BaseEntityID=@BaseEntityID"));
 			return DTO.AppraisalDetails(dr);
 		}
+		#endif
 
 
 		public static async Task<int> Delete(AppraisalDetails AppraisalDetails) {

@@ -4,7 +4,7 @@ using System.Threading.Tasks;
 
 namespace ErpWeb.Services.Models
 {
-    public class CRUD
+    public partial class CRUD
     {
         async public static Task<List<AssetType>> Create(AssetType oToBeSaved)
         {

@@ -7,7 +7,7 @@ using static ErpWeb.Services.MyCode.Utils;
 
 namespace ErpWeb.Services.Models
 {
-    public class CRUD
+    public partial class CRUD
     {
         // BankAccountBalance : BankAccount
             public async static Task<List<BankAccountBalance>> BankAccountBalances(BankAccountBalance X)

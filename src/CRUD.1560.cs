@@ -7,7 +7,7 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-    public class CRUD
+    public partial class CRUD
     {
 
         public static async Task<BankName> BankName(BankName BankName2)
@@ -75,10 +75,12 @@ namespace ErpWeb.Services.Models
             return DTO.BankName(await Utils.V(Models.BankName.ALL(Order, Reverse, Search) + " ORDER BY A." + QuoteIdentifier(Column) + " DESC OFFSET " + Skip.ToString(CultureInfo.InvariantCulture)));
         }
 
+        #if REPEAT // built in CRUD.1422.cs
         private static string QuoteIdentifier(string name)
         {
             return "[" + name.Replace("]", "]]") + "]";
         }
+        #endif
 
         public static async Task<List<BankName>> BankName(string Order, int Reverse, int Search, string Forward)
         {

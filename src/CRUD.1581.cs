@@ -9,7 +9,7 @@ using System.Data.SqlClient;
 using System.Globalization;
 namespace ErpWeb.Services.Models
 {
-    public class CRUD
+    public partial class CRUD
     {
         #region   Select
         public static async Task<List<BillItem>> BillItem(string BillItemNameORIndicatorCodeORIndicatorTableNumber, int pageNumber, int pageSize)

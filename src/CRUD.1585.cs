@@ -12,7 +12,7 @@ using System.Web;
 
 namespace ErpWeb.Services.Models
 {
-    public class CRUD
+    public partial class CRUD
     {
         /// <summary>
         /// This method will delete a record from the BillType table in the database.

@@ -13,7 +13,7 @@ using ErpWeb.Services.Models;
 namespace ErpWeb.Services.Models
 {
 
-	public class CRUD
+	public partial class CRUD
 	{
 		public async static Task<List<BilledCustomer>> BilledCustomer(string _SearchString_, int _PageNo_, int _PageSize_, string _SortBy_)
 		{

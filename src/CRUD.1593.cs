@@ -204,6 +204,7 @@ namespace ErpWeb.Services.Models
         #endregion
 
         #region "Edit"
+        #if REPEAT // built in CRUD.1594.cs
         public static async Task<List<BilledPropertyItemSchedule>> Edit(BilledPropertyItemSchedule c)
         {
             await BusinessLogic.ValidateBeforePost(c, MyCode.Utils.CrudAction.Update);
@@ -218,6 +219,7 @@ namespace ErpWeb.Services.Models
 
             return DTO.BilledPropertyItemSchedule(sqldr);
         }
+        #endif
         #endregion
 
         #endregion

@@ -7,7 +7,7 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-    public class CRUD
+    public partial class CRUD
     {
         #region " ==== C.R.U.D === "
         public static async Task<List<Building>> Create(Building Building)

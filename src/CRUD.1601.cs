@@ -11,7 +11,7 @@ using System.Web;
 
 namespace ErpWeb.Services.Models
 {
-    public class CRUD
+    public partial class CRUD
     {
         #region BuildingAttachment
         public static async Task<List<BuildingAttachment>> BuildingAttachment()
@@ -229,6 +229,7 @@ namespace ErpWeb.Services.Models
         #endregion BuildingAttachment
 
         #region Building
+        #if REPEAT // built in CRUD.1600.cs
         public static async Task<List<Building>> Building(int PageNum)
         {
             SqlDataReader rdr = await Utils.GetDataReader(Models.Building.ALL(Constants.VariableNull, PageNum, Constants.PageSize));
@@ -239,6 +240,7 @@ namespace ErpWeb.Services.Models
             SqlDataReader rdr = await Utils.GetDataReader(Models.Building.ALL(SearchString, PageNum, PageSize));
             return DTO.Building(rdr);
         }
+        #endif
         public static async Task<List<Building>> Building(string SearchString, string ParamName, int ParamValue, int PageNum, int PageSize)
         {
             SqlDataReader rdr = await Utils.GetDataReader(Models.Building.ALL(SearchString, PageNum, PageSize) + ", @" + ParamName + " = " + ParamValue.ToString(CultureInfo.InvariantCulture));

@@ -10,10 +10,12 @@ namespace ErpWeb.Services.Models
 {
    public partial class CRUD
     {
+            #if REPEAT // built in CRUD_Category.cs
             public static async Task<List<Category>> Category(string Condition, int offset, int NoOfRows)
             {
                 return DTO.Category(await Utils.V(ErpWeb.Services.Models.Category.ALL(Condition, offset, NoOfRows)));
             }
+            #endif
             public static async Task<List<Category>> Category(string Condition, string ColumnName, int ColumnValue, int offset, int NoOfRows)
             {
                 return DTO.Category(await Utils.V(ErpWeb.Services.Models.Category.ALL(Condition, offset, NoOfRows) + " AND " + ColumnName + "=" + ColumnValue.ToString(CultureInfo.InvariantCulture)));

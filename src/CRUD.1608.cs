@@ -5,7 +5,7 @@ using System.Threading.Tasks;
 using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models {
-	public class CRUD {
+	public partial class CRUD {
 		public async static Task<CertificateType> UpdateCertificateType(CertificateType CertificateType) {
 			var Existing = await CRUD.CertificateType(CertificateType.EntryID);
 			if (Existing == null || Existing.Count != 1)

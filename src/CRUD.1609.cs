@@ -7,7 +7,7 @@ using System.Globalization;
 
 namespace ErpWeb.Services.Models
 {
-	public class CRUD
+	public partial class CRUD
 	{
 		#region R
 		public static async System.Threading.Tasks.Task<List<ChangeOfName>> ChangeOfName()

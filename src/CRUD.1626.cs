@@ -10,11 +10,13 @@ namespace ErpWeb.Services.Models
 {
     public partial class CRUD
     {
+        #if REPEAT // built in CRUD.1625.cs
         public async static Task<List<ContactUs>> ContactUs(string Status, int SearchFild, int SearchValue)
         {
             using (SqlDataReader dr = await MyCode.Utils.V(Models.ContactUs.ALL(Status, SearchFild, SearchValue)))
                 return DTO.ContactUs(dr);
         }
+        #endif
         public async static Task<List<ContactUs>> ContactUs(string Status, string parms, int ParmValue, int SearchFild, int SearchValue)
         {
             using (SqlDataReader dr = await MyCode.Utils.V(Models.ContactUs.ALL(Status, SearchFild, SearchValue) +

@@ -9,7 +9,7 @@ using System.Text.RegularExpressions;
 
 namespace ErpWeb.Services.Models
 {
-	public class CRUD
+	public partial class CRUD
 	{
 		public static async Task<List<CorporateIdentification>> View()
 		{

@@ -75,10 +75,12 @@ namespace ErpWeb.Services.Models
             return DTO.CorporateIdentificationAttachmentType(sdr);
         }
 
+        #if REPEAT // built in CRUD.1452.cs
         private static string QuoteColumnName(string columnName)
         {
             return "[" + (columnName ?? "").Replace("]", "]]") + "]";
         }
+        #endif
           
         public static async Task<List<CorporateIndustryClassification>> ValidateBeforePost(CorporateIndustryClassification obj)
         {

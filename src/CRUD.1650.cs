@@ -16,7 +16,7 @@ namespace ErpWeb.Services.Models
     #endregion
     
     
-    public class CRUD {
+    public partial class CRUD {
         public static async Task<List<CorporateTaxClassification>> post(CorporateTaxClassification CorporateTaxClassification) {
             #region BusinessLogic
             await BusinessLogic.ValidateBeforePost(CorporateTaxClassification, Utils.CrudAction.Create);

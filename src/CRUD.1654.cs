@@ -11,11 +11,13 @@ namespace ErpWeb.Services.Models
 {
     public partial class CRUD
     {
+        #if REPEAT // built in CRUD.1655.cs
         public static async Task<List<CorrespondenceContacts>> CorrespondenceContacts(int entryID)
         {
             SqlDataReader sqlDataReader = await Utils.I(OTWB.B(2611537) + entryID.ToString(CultureInfo.InvariantCulture) + OTWB.B(1479788));
             return DTO.CorrespondenceContacts(sqlDataReader);
         }
+        #endif
 
         public static async Task<List<CorrespondenceContacts>> CorrespondenceContacts()
         {

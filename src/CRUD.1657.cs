@@ -8,7 +8,7 @@ using System.Globalization;
 
 namespace ErpWeb.Services.Models
 {
-    public class CRUD
+    public partial class CRUD
     {
         public static async System.Threading.Tasks.Task<List<CourseAttachment>> SelectCriteria(string EntryID, string Notes)
         {

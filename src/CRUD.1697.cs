@@ -9,7 +9,7 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-    public class CRUD
+    public partial class CRUD
     {
         public static async Task<List<DrivingLicense>> DrivingLicense()
         {
@@ -160,6 +160,7 @@ namespace ErpWeb.Services.Models
             return await Utils.M(Common.AU, paramStr.Substring(5).Replace(Common.AV, Common.AW));
         }
 
+        #if REPEAT // built in CRUD.101.cs
         private static bool IsColumnName(string name)
         {
             if (string.IsNullOrEmpty(name)) return false;
@@ -169,5 +170,6 @@ namespace ErpWeb.Services.Models
             }
             return true;
         }
+        #endif
     }
 }

@@ -26,11 +26,13 @@ namespace ErpWeb.Services.Models
 			return DTO.EmployeeVehicle(dr);
 		}
 
+		#if REPEAT // built in CRUD.1422.cs
 		private static string QuoteIdentifier(string name)
 		{
 			if (string.IsNullOrEmpty(name)) throw new ArgumentException("Field name is required.", nameof(name));
 			return "[" + name.Replace("]", "]]") + "]";
 		}
+		#endif
 
 		public static async Task<List<EmployeeVehicle>> EmployeeVehicle(string Page_CssClass, int employeeFK, int IsActive, string WhereClause)
 		{

@@ -10,7 +10,7 @@ using System.Web.Mvc;
 
 namespace ErpWeb.Services.Models
 {
-    public class CRUD
+    public partial class CRUD
     {
         public static async Task<List<EnvironmentalNuisanceComplaintAttachmentType>> UpdateEnvironmentalNuisanceComplaintAttachmentType(EnvironmentalNuisanceComplaintAttachmentType environmentalNuisanceComplaintAttachmentType)
         {

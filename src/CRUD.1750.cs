@@ -11,7 +11,7 @@ using OTWB = global::A.OTWB;
 
 namespace ErpWeb.Services.Models
 {
-    public class CRUD
+    public partial class CRUD
     {
         public static async Task<List<FAQ>> Create(FAQ A)
         {

@@ -89,6 +89,7 @@ namespace ErpWeb.Services.Models
             return DTO.FilingType(SqlDataReader);
         }
 
+        #if REPEAT // built in CRUD.1217.cs
         private static string ToIdList(string ids)
         {
             if (ids == null) { throw new Exception("Invalid Values"); }
@@ -103,6 +104,7 @@ namespace ErpWeb.Services.Models
 
             return string.Join(",", parsed);
         }
+        #endif
 
         public static async Task<List<FinancialItem>> CreateAsync(FinancialItem FinancialItem)
         {

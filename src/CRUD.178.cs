@@ -12,6 +12,7 @@ namespace ErpWeb.Services.Models
 {
     public partial class CRUD
     {
+        #if REPEAT // built in CRUD.177.cs
         public static async Task<int> Delete(BiometricFaceProcessingException C)
         {
             await BusinessLogic.ValidateBeforePost(C, Utils.CrudAction.Delete);
@@ -26,6 +27,7 @@ namespace ErpWeb.Services.Models
 
             return await Utils.M(global::A.OTWB.B(1619980), R.Substring(5).Replace(global::A.OTWB.B(1492606), global::A.OTWB.B(1492621)));
         }
+        #endif
 
 
         public static async Task<BiometricFaceProcessingException> Put(BiometricFaceProcessingException C)

@@ -2,7 +2,7 @@ using System;
 
 namespace ErpWeb.Services.Models
 {
-	public class CRUD
+	public partial class CRUD
 	{
 		public static async System.Threading.Tasks.Task<System.Collections.Generic.List<IncorporationType>> Select()
 		{

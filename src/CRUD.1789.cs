@@ -12,7 +12,7 @@ using ErpWeb.Services.MyCode.Mails;
 
 namespace ErpWeb.Services.Models
 {
-    public class CRUD
+    public partial class CRUD
     {
         public static async Task<List<InspectionType>> InspectionType()
         {

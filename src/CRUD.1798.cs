@@ -16,11 +16,13 @@ namespace ErpWeb.Services.Models
 {
     public partial class CRUD
     {
+        #if REPEAT // built in CRUD.1797.cs
         public async static Task<List<InvoiceAdvancePaymentSettlement>> InvoiceAdvancePaymentSettlement(int orderByColumn)
         {
             SqlDataReader sqlDataReader = await MyCode.Utils.V("SELECT * FROM InvoiceAdvancePaymentSettlements iaps ORDER BY " + orderByColumn.ToString(CultureInfo.InvariantCulture));
             return DTO.InvoiceAdvancePaymentSettlement(sqlDataReader);
         }
+        #endif
 
         public async static Task<List<InvoiceAdvancePaymentSettlement>> InvoiceAdvancePaymentSettlement(string columnName, string value)
         {

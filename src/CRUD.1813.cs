@@ -6,7 +6,7 @@ using System.Web.Mvc;
 
 namespace ErpWeb.Services.Models
 {
-    public class CRUD
+    public partial class CRUD
     {
         public static async Task<int> Delete(InvoiceRequestQuotesProcessingAction item)
         {

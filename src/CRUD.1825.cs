@@ -9,8 +9,9 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-    public class CRUD
+    public partial class CRUD
     {
+        #if REPEAT // built in CRUD.1824.cs
         public static async Task<List<LandFeeDetails>> Edit(LandFeeDetails obj)
         {
             await BusinessLogic.ValidateBeforePost(obj, Utils.CrudAction.Edit);
@@ -58,6 +59,7 @@ namespace ErpWeb.Services.Models
                 sqlCommand.Substring(5).Replace(@"XXX", @"WHERE"));
             return DTO.LandFeeDetails(oReader);
         }
+        #endif
 
         public static async Task<int> Delete(LandFeeDetails obj)
         {

@@ -63,6 +63,7 @@ namespace ErpWeb.Services.Models
                 );
         }
 
+        #if REPEAT // built in CRUD.1452.cs
         private static string QuoteColumnName(string ColumnName)
         {
             var Name = (ColumnName ?? "").Trim();
@@ -72,6 +73,7 @@ namespace ErpWeb.Services.Models
             }
             return "[" + Name.Replace("]", "]]") + "]";
         }
+        #endif
 
         private async static Task<BiometricFingerProcessingException> CheckRecordBeforePost(BiometricFingerProcessingException BiometricFingerProcessingException)
         {

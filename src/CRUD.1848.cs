@@ -10,7 +10,7 @@ using static ErpWeb.Services.MyCode.Config;
 
 namespace ErpWeb.Services.Models
 {
-    public class CRUD
+    public partial class CRUD
     {
         #region Create
         public static async Task<List<LicenseApplicationAddress>> Create(LicenseApplicationAddress q)

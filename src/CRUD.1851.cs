@@ -7,7 +7,7 @@ namespace ErpWeb.Services.Models
     using System.Data;
     using System.Threading.Tasks;
 
-    public class CRUD
+    public partial class CRUD
     {
         public static async Task<int> Delete(LicenseApplicationAttachmentType model)
         {

@@ -8,7 +8,7 @@ using System.Threading.Tasks;
 
 namespace ErpWeb.Services.Models
 {
-  public class CRUD
+  public partial class CRUD
   {           
     /// <summary>
     /// This function creates a record in the Activity Type table.

@@ -16,7 +16,7 @@ namespace ErpWeb.Services.Models
 
 
 
-	public class CRUD
+	public partial class CRUD
 	{
 
 

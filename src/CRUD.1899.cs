@@ -18,7 +18,7 @@ namespace ErpWeb.Services.Models
     /// CRUD class encapsulates all data logic necessary to add, 
     /// query, delete, and save records.
     /// </summary>
-    public class CRUD
+    public partial class CRUD
     {
         #region News
         internal static async Task<List<News>> NewsByField(

@@ -8,7 +8,7 @@ using System.Globalization;
 
 namespace ErpWeb.Services.Models
 {
-    public class CRUD
+    public partial class CRUD
     {
         public async static Task<List<NewsComment>> NewsComment(NewsComment C)
         {

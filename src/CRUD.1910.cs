@@ -7,7 +7,7 @@ using ERP = ErpWeb.Services.MyCode.Utils;
 
 namespace ErpWeb.Services.Models
 {
-    public class CRUD
+    public partial class CRUD
     {
         public static async Task<List<NoncorporateAttachment>> All()
         {

@@ -76,11 +76,13 @@ namespace ErpWeb.Services.Models
             }
             return dbObj;
         }
+        #if REPEAT // built in CRUD.1914.cs
         public static async Task<List<NoncorporateIdentificationAttachment>> NoncorporateIdentificationAttachment(string filters, int startRowIndex, int maximumRows, string orderby)
         {
             SqlDataReader readerDS = await ErpWeb.Services.MyCode.Utils.V(Models.NoncorporateIdentificationAttachment.ALL("", startRowIndex, maximumRows, filters, orderby));
             return DTO.NoncorporateIdentificationAttachment(readerDS);
         }
+        #endif
         public static async Task<List<NoncorporateIdentificationAttachment>> UpdateNoncorporateIdentificationAttachment(NoncorporateIdentificationAttachment obj)
         {
             await BusinessLogic.ValidateBeforePost(obj, ErpWeb.Services.MyCode.Utils.CrudAction.Edit);

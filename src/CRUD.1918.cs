@@ -83,6 +83,7 @@ namespace ErpWeb.Services.Models
             }
             return current;
         }
+        #if REPEAT // built in CRUD.1917.cs
         public static async Task<List<NoncorporateRelatives>> Update(NoncorporateRelatives item)
         {
             await BusinessLogic.ValidateBeforePost(item, CrudAction.Edit);
@@ -125,6 +126,7 @@ namespace ErpWeb.Services.Models
             var result = DTO.NoncorporateRelatives(reader);
             return result;
         }
+        #endif
         public static async Task<int> Delete(NoncorporateRelatives item)
         {
             await BusinessLogic.ValidateBeforePost(item, CrudAction.Delete);

@@ -11,7 +11,7 @@ using System.Globalization;
 
 namespace ErpWeb.Services.Models
 {
-    public class CRUD
+    public partial class CRUD
     {
         public static async Task<List<Notification>> ALL()
         {

@@ -14,7 +14,7 @@ using T = System.Threading.Tasks;
 
 namespace ErpWeb.Services.Models
 {
-    public class CRUD
+    public partial class CRUD
     {
         public static async T.Task<List<NoncorporateLocationAttachment>> CreateNoncorporateLocationAttachment(NoncorporateLocationAttachment C)
         {

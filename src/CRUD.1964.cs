@@ -12,7 +12,7 @@ using Static = ErpWeb.Services.MyCode.Utils;
 
 namespace ErpWeb.Services.Models
 {
-    public class CRUD
+    public partial class CRUD
     {
         internal static async Task<List<PlotEncumberanceAttachment>> PlotEncumberanceAttachment()
         {

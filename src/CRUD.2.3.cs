@@ -14,6 +14,7 @@ namespace ErpWeb.Services.Models
 	/// </summary>
 	public partial class CRUD
 	{
+		#if REPEAT // built in CRUD__BoreHoleAttachment.cs
 		public async static Task<List<BoreHoleAttachment>> BoreHoleAttachment(BoreHoleAttachment B)
 		{
 			await BusinessLogic.ValidateBeforePost(B, ErpWeb.Services.MyCode.Utils.CrudAction.Create);
@@ -71,5 +72,6 @@ namespace ErpWeb.Services.Models
 			SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.I(OTWB.B(1567352), xi2.Substring(2), xi3.Substring(2), xi4.Substring(2), xi1.Substring(5).Replace(OTWB.B(1492606), OTWB.B(1492621)));
 			return DTO.BoreHoleAttachment(dr);
 		}
+		#endif
 	}
 }

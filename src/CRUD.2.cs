@@ -10,7 +10,7 @@ using System.Web; using System.Web.Mvc; using System.IO; using System.Net;
 using System.Net.Http;
 using A;namespace ErpWeb.Services.Models
 {
-    public class CRUD
+    public partial class CRUD
     {
         #region JobVehicleFuels
 
@@ -128,6 +128,7 @@ using A;namespace ErpWeb.Services.Models
             return vehiclefuelToUpdate;
         }
 
+        #if REPEAT // built in CRUD.118.cs
         private static string SafeOrderBy(string orderBy)
         {
             if (!string.IsNullOrEmpty(orderBy) && !Regex.IsMatch(orderBy, @"^[\w\s,\.\[\]]*$"))
@@ -136,6 +137,7 @@ using A;namespace ErpWeb.Services.Models
             }
             return orderBy;
         }
+        #endif
         #endregion JobVehicleFuels
 
         #region JobVehicleMtces

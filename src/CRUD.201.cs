@@ -10,7 +10,7 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-    public class CRUD
+    public partial class CRUD
     {
         //منطق ذخیره اصلاحات
         public static async Task<List<TaxPaymentTrendMonthly>> Edit(TaxPaymentTrendMonthly TaxPaymentTrendMonthly)

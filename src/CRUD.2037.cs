@@ -9,7 +9,7 @@ using System.Threading.Tasks;
 using System.Web;
 namespace ErpWeb.Services.Models
 {
-    public class CRUD
+    public partial class CRUD
     {
         public static async Task<SkypeParticipants> Retrieve(SkypeParticipants entity) {
             List<SkypeParticipants> lj;

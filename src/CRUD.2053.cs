@@ -11,7 +11,7 @@ using static ErpWeb.Services.MyCode.Utils;
 
 namespace ErpWeb.Services.Models {
     #region StockSharesDividend
-    public class CRUD {
+    public partial class CRUD {
 
         #region Validations
 

@@ -20,11 +20,13 @@ namespace ErpWeb.Services.Models
 	{
         #region Read
 
+        #if REPEAT // built in CRUD.2068.cs
         public static async Task<List<TaxAuditAttachmentType>> TaxAuditAttachmentType(string shortTaxAuditAttachmentTypeName, int pageNumber = 1, int pageSize = 25)
         {
             SqlDataReader dr = await MyCode.Utils.V(ErpWeb.Services.Models.TaxAuditAttachmentType.ALL(shortTaxAuditAttachmentTypeName, pageNumber, pageSize));
             return DTO.TaxAuditAttachmentType(dr);
         }
+        #endif
 
         public static async Task<List<TaxAuditAttachmentType>> TaxAuditAttachmentType(int taxAuditAttachmentTypeEntryID)
         {

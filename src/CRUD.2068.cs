@@ -19,11 +19,13 @@ namespace ErpWeb.Services.Models
             List<TaxAuditAttachmentType> TaxAuditAttachmentTypes = DTO.TaxAuditAttachmentType(sqlDataReader);
             return TaxAuditAttachmentTypes;
         }
+        #if REPEAT // built in CRUD.2092.cs
         private static String ToSqlLiteral(String text)
         {
             if (text == null) return "null";
             return "N'" + text.Replace("'", "''") + "'";
         }
+        #endif
         public async static System.Threading.Tasks.Task<List<TaxAuditAttachmentType>> TaxAuditAttachmentTypes(String WhereCondition, int PageNumber, int PageSize, String AppendCondition)
         {
             System.Data.SqlClient.SqlDataReader sqlDataReader = await V(ErpWeb.Services.Models.TaxAuditAttachmentType.ALL(WhereCondition, PageNumber, PageSize) + AppendCondition);

@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models
     /// Data access for tax audit team agents; every query result goes through
     /// DTO.TaxAuditTeamAgent, and changes run through A before anything is written.
     /// </summary>
-    public class CRUD
+    public partial class CRUD
     {
         public static async Task<List<TaxAuditTeamAgent>> E() { try { SqlDataReader aa = await Utils.V(ErpWeb.Services.Models.TaxAuditTeamAgent.ALL("", 1, 25)); return DTO.TaxAuditTeamAgent(aa); } catch (Exception) { throw; } }
         /// <summary>

@@ -9,7 +9,7 @@ using ErpWeb.Services.ViewModels;
 
 namespace ErpWeb.Services.Models
 {
-    public class CRUD
+    public partial class CRUD
     {
         #region TaxFilingParties
 

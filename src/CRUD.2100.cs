@@ -8,7 +8,7 @@ using System.Web.Mvc;
 
 namespace ErpWeb.Services.Models
 {
-    public class CRUD
+    public partial class CRUD
     {
         public static async System.Threading.Tasks.Task<List<TaxRate>> InsertTaxRate(TaxRate EL)
         {

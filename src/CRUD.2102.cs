@@ -9,7 +9,7 @@ using System.Threading.Tasks;
 
 namespace ErpWeb.Services.Models
 {
-    public class CRUD
+    public partial class CRUD
     {
         #region Get
         public static async Task<List<TaxRemittanceAccount>> Get(string vendor, string sales, string empNo)

@@ -9,7 +9,7 @@ using Newtonsoft.Json.Linq;
 
 namespace ErpWeb.Services.Models
 {
-    public class CRUD
+    public partial class CRUD
     {
       
 

@@ -7,7 +7,7 @@ using System.Threading.Tasks;
 
 namespace ErpWeb.Services.Models
 {
-    public class CRUD
+    public partial class CRUD
     {
 
         async static public Task<List<TruckRouting>> Create(TruckRouting Changes)

@@ -8,7 +8,7 @@ using System.IO;
 
 namespace ErpWeb.Services.Models
 {
-    public class CRUD
+    public partial class CRUD
     {
         #region ComplianceReported
         public static async System.Threading.Tasks.Task<ComplianceReported> ComplianceReportedCheckBeforeUpdate(ComplianceReported oItem) // compliance.reported

@@ -7,7 +7,7 @@ using System.Collections.Generic;
 
 namespace ErpWeb.Services.Models
 {
-    public class CRUD
+    public partial class CRUD
     {
         public async static Task<List<Vehicle>> Edit(Vehicle Vehicle)
         {

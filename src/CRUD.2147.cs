@@ -37,10 +37,12 @@ namespace ErpWeb.Services.Models
             return DTO.VehicleAttachmentType(sqlrdr);
         }
 
+        #if REPEAT // built in CRUD.1422.cs
         private static string QuoteIdentifier(string name)
         {
             return "[" + (name ?? string.Empty).Replace("]", "]]") + "]";
         }
+        #endif
 
         async static Task<List<VehicleAttachmentType>> VehicleAttachmentType(string filter, int startRowIndex, int maximumRows, string sqlSuffix)
         {

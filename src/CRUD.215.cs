@@ -8,10 +8,12 @@ namespace ErpWeb.Services.Models
     public partial class CRUD
     {
         /// <summary>GET enitity of type ComplianceReportedAttachmentType </summary>
+        #if REPEAT // built in CRUD.214.cs
         public static async Task<List<ComplianceReportedAttachmentType>> ComplianceReportedAttachmentType(string whereCondition, int customerID, int userID)
         {
             return DTO.ComplianceReportedAttachmentType(await MyCode.Utils.V(ErpWeb.Services.Models.ComplianceReportedAttachmentType.ALL(whereCondition, customerID, userID)));
         }
+        #endif
 
         /// <summary>GET enitity of type ComplianceReportedAttachmentType </summary>
         public static async Task<List<ComplianceReportedAttachmentType>> ComplianceReportedAttachmentType(string complianceReportTitle, string notes, int entryID, int customerID, int userID)

@@ -8,7 +8,7 @@ using Newtonsoft.Json;
 
 namespace ErpWeb.Services.Models
 {
-    public class CRUD
+    public partial class CRUD
     {
         /// <summary>
         /// Gets the vehicle inspection attachment by entryID.

@@ -14,7 +14,7 @@ using static ErpWeb.Services.MyCode.Utils;
 
 namespace ErpWeb.Services.Models
 {
-	public class CRUD
+	public partial class CRUD
 	{
 	    public async static System.Threading.Tasks.Task<List<VehicleParkingAttachmentType>> VehicleParkingAttachmentType()
 		{

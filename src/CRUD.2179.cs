@@ -12,7 +12,7 @@ using static ErpWeb.Services.MyCode.Utils;
 
 namespace ErpWeb.Services.Models
 {
-    public class CRUD
+    public partial class CRUD
     {
         #region Public Functions
         public static async Task<List<VehiclesInvolved>> Create(VehiclesInvolved O_VehiclesInvolved)

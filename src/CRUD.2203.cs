@@ -9,7 +9,7 @@ using System.Web.SessionState;
 
 namespace ErpWeb.Services.Models
 {
-    public class CRUD
+    public partial class CRUD
     {
         public async Task<List<XValidation>> DropDownMasterCompanyMonth(int MonthId)
         {

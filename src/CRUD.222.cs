@@ -18,7 +18,7 @@ namespace ErpWeb.Services.Models
 
 
 {
-    public class CRUD
+    public partial class CRUD
     {
         internal static async Task<AddressLocationGroupMembersManagement> AddressLocationGroupMembersManagement(AddressLocationGroupMembersManagement incomingRow)
         {

@@ -86,6 +86,7 @@ namespace ErpWeb.Services.Models
             return nFilingServiceAttachmentOnDB;
         }
 
+        #if REPEAT // built in CRUD.249.cs
         public static async Task<List<FilingServiceAttachment>> UpdateFilingServiceAttachment(FilingServiceAttachment pFilingServiceAttachment)
         {
             // Validating...
@@ -154,6 +155,7 @@ namespace ErpWeb.Services.Models
             // End audit
 
         }
+        #endif
 		
         public static async Task<int> DeleteFilingServiceAttachment(FilingServiceAttachment pFilingServiceAttachment)
         {

@@ -131,6 +131,7 @@ namespace ErpWeb.Services.Models
             SqlDataReader _Edit = await Utils.K("Usp_RulingType_Insert", sIds.Substring(2), sValuesForSQL.Substring(5).Replace("''", "null"));
             return DTO.RulingType(_Edit);
         }
+        #if REPEAT // built in CRUD.275.cs
         public static async Task<int> Delete(RulingType Data)
         {
             await BusinessLogic.ValidateBeforePost(Data, Utils.CrudAction.Delete);
@@ -147,5 +148,6 @@ namespace ErpWeb.Services.Models
             int _Delete = await Utils.M("Usp_RulingType_Insert", sValuesForSQL.Substring(5).Replace("''", "null"));
             return _Delete;
         }
+        #endif
     }
 }

@@ -13,7 +13,7 @@ using Newtonsoft.Json;
 
 namespace ErpWeb.Services.Models
 {
-    public class CRUD
+    public partial class CRUD
     {
         public async Task<List<ParkingLocationAttachment>> Get(string EntryID, string UnitEntryID)
         {

@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models
 	/// <summary>
 	/// Joint Table Name: TablesA
 	/// </summary>
-	public class CRUD
+	public partial class CRUD
 	{
 		/// <summary>
 		/// Create a record.

@@ -121,11 +121,13 @@ namespace ErpWeb.Services.Models
             return dt;
         }
 
+        #if REPEAT // built in CRUD.297.cs
         public static async Task<List<CoursePrerequisite>> CoursePrerequisite(string strWhere, int iqueryPageSize, int iqueryPageNumber)
         {
             var dt = await Utils.ReadRecords(Models.CoursePrerequisite.ALL(strWhere, iqueryPageSize, iqueryPageNumber));
             return DTO.CoursePrerequisite(dt);
         }
+        #endif
 
         public static async Task<List<CoursePrerequisite>> CoursePrerequisite(string strWhere, string strField, int iValue, int iqueryPageSize, int iqueryPageNumber)
         {

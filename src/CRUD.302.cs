@@ -15,7 +15,7 @@ using System.Globalization;
 
 namespace ErpWeb.Services.Models
 {
-    public class CRUD:DTO
+    public partial class CRUD:DTO
 	{
 		#region SELECT
 

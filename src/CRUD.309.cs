@@ -9,7 +9,7 @@ using System.Threading.Tasks;
 namespace ErpWeb.Services.Models
 {
     // ============================================================================ ErpWeb.Services.Models.CRUD
-    public class CRUD
+    public partial class CRUD
     {
         #region CRUD.HotelAmenity
         // ==================================================

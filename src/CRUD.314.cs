@@ -10,7 +10,7 @@ using System.Web.Mvc.Filters;
 
 namespace ErpWeb.Services.Models
 {
-    public class CRUD
+    public partial class CRUD
     {
         /// <summary>
         /// Field names are concatenated straight into query text, so only a letter or underscore

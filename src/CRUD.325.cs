@@ -7,7 +7,7 @@ using static ErpWeb.Services.MyCode.Utils;
 
 namespace ErpWeb.Services.Models
 {
-    public class CRUD
+    public partial class CRUD
     {
         public static async Task<List<SchoolDegree>> ALL()
         { var r = await V(Models.SchoolDegree.ALL("", 1, 25)); return DTO.SchoolDegree(r); }

@@ -7,7 +7,7 @@ using System.Globalization;
 
 namespace ErpWeb.Services.Models
 {
-    public class CRUD
+    public partial class CRUD
     {
         public static async System.Threading.Tasks.Task<int> DeleteTopUpGloTransDetails(TopUpGloTransDetails _trans)
         {

@@ -6,7 +6,7 @@ using System.Threading.Tasks;
 using static ErpWeb.Services.MyCode.Utils;
 namespace ErpWeb.Services.Models
 {
-    public class CRUD
+    public partial class CRUD
     {
         public static async Task<List<Paypoint>> Read(int userId)
         {

@@ -10,7 +10,7 @@ using System.Data;
 
 namespace ErpWeb.Services.Models
 {
-    public class CRUD
+    public partial class CRUD
     {
         public static async Task<List<NoncorporateWorkHistoryAttachment>> Update(NoncorporateWorkHistoryAttachment R)
         {

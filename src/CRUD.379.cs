@@ -7,7 +7,7 @@ using static ErpWeb.Services.MyCode.Utils;
 
 namespace ErpWeb.Services.Models
 {
-    public class CRUD
+    public partial class CRUD
     {
         #region Select
         public static async System.Threading.Tasks.Task<List<SearchWarrant>> SearchWarrant()

@@ -6,7 +6,7 @@ using System.Data;
 
 namespace ErpWeb.Services.Models
 {
-    public class CRUD
+    public partial class CRUD
     {
         public static async System.Threading.Tasks.Task<List<VehicleColor>> VehicleColor(string filter, string column, int value, int page, int pageSize)
         {

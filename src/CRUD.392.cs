@@ -9,7 +9,7 @@ using Newtonsoft.Json;
 
 namespace ErpWeb.Services.Models
 {
- 	public class CRUD
+ 	public partial class CRUD
     {
 		public static async Task<int> Delete(VehicleLicenseAttachmentType e)
         {

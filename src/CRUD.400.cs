@@ -49,10 +49,12 @@ namespace ErpWeb.Services.Models
         }
 
 
+        #if REPEAT // built in CRUD.1452.cs
         private static string QuoteColumnName(string name)
         {
             return "[" + (name ?? "").Replace("]", "]]") + "]";
         }
+        #endif
 
 
         public static async Task<List<BilledVehicle>> BilledVehicle(string EntryID, string TrackerNo, string ImeiNo, string DateOfTransaction)

@@ -40,11 +40,13 @@ namespace ErpWeb.Services.Models
             return DBRecord;
         }
 
+        #if REPEAT // built in CRUD.975.cs
         private static void CheckSortExpression(string SortExpression)
         {
             if (SortExpression != null && !System.Text.RegularExpressions.Regex.IsMatch(SortExpression, @"^[\w\s,\.\[\]]*$"))
                 throw new System.ArgumentException("Invalid sort expression.");
         }
+        #endif
 
         public static async System.Threading.Tasks.Task<
             System.Collections.Generic.List<BilledVehicleAttachmentType>> 

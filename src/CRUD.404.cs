@@ -6,6 +6,7 @@ namespace ErpWeb.Services.Models
 {
 	public partial class CRUD
 	{
+		#if REPEAT // built in CRUD.403.cs
 		async public static Task<int> Delete(BilledVehicleClass Item)
 		{
 			await BusinessLogic.ValidateBeforePost(Item, MyCode.Utils.CrudAction.Delete);
@@ -19,6 +20,7 @@ namespace ErpWeb.Services.Models
 			SQLCommandParameters = SQLCommandParameters + "BilledVehicle" + strEntryID;
 			return await MyCode.Utils.ExecuteProcedure("Cx_WA_BilledVehicle_DEL", SQLCommandParameters.Substring(5).Replace("><", "\',\'"));
 		}
+		#endif
 
 		async public static Task<BilledVehicleClass> Update(BilledVehicleClass Item)
 		{

@@ -11,7 +11,7 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-    public class CRUD
+    public partial class CRUD
     {    
         public static async Task<List<PostingChart>> PostingChart(int EntryID)
         {

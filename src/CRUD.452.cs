@@ -13,7 +13,7 @@ using static ErpWeb.Services.MyCode.MasterDetails;
 
 namespace ErpWeb.Services.Models
 {
-    public class CRUD
+    public partial class CRUD
     {
         #region VerificationPin
         //get list of objects from SQL server

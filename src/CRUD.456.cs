@@ -12,7 +12,7 @@ namespace ErpWeb.Services.Models
     /// <summary>
     /// Class for CRUD-Create,Read,Update and delete  operations
     /// </summary>
-    public class CRUD
+    public partial class CRUD
     {
         /// <summary>
         /// method to return single row as customs duty(o)

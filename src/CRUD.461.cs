@@ -13,11 +13,13 @@ namespace ErpWeb.Services.Models
 		#region AddressLocationLease
 
 		#region "R"
+		#if REPEAT // built in CRUD.460.cs
 		public static async Task<List<AddressLocationLease>> AddressLocationLease(string EntryID, int pageNumber, int pageSize)
 		{
 			SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.AddressLocationLease.ALL(EntryID, pageNumber, pageSize));
 			return DTO.AddressLocationLease(dr);
 		}
+		#endif
 		public static async Task<List<AddressLocationLease>> AddressLocationLease(string EntryID, string where, int value, int pageNumber, int pageSize)
 		{
 			SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.AddressLocationLease.ALL(EntryID, pageNumber, pageSize) +

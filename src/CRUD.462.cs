@@ -9,7 +9,7 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-    public class CRUD
+    public partial class CRUD
     {
         // نمایش لیست
         public static async Task<List<AuditPlanWork>> AuditPlanWork()

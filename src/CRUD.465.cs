@@ -9,7 +9,7 @@ using System.Threading.Tasks;
 
 namespace ErpWeb.Services.Models
 {
-    public class CRUD
+    public partial class CRUD
     {
         #region talviniaApplication
         public static async Task<List<TalviniaApplication>> TalviniaApplication()

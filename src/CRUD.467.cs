@@ -20,7 +20,7 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-    public class CRUD
+    public partial class CRUD
     {
         //********************* Talvinia Application Processing ***************
         public static async Task<TalviniaApplicationProcessing>  TalviniaApplicationProcessing( TalviniaApplicationProcessing Entry)

@@ -5,7 +5,7 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-    public class CRUD
+    public partial class CRUD
     {
         public async System.Threading.Tasks.Task<List<TalviniaWaiver>> GetTalviniaWaiversAsync(string coreLogic, int buEntryID, int recPerPage = 25
             , string additionalSql = "")

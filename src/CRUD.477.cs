@@ -8,7 +8,7 @@ using System.Threading.Tasks;
 
 namespace ErpWeb.Services.Models
 {
-    public class CRUD
+    public partial class CRUD
     {
         public async Task<List<CustomsDutyRate>> ALL()
         {

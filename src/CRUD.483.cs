@@ -9,7 +9,7 @@ using System.Globalization;
 
 namespace ErpWeb.Services.Models
     {
-    public class CRUD
+    public partial class CRUD
         {
         #region GetAll
 

@@ -8,7 +8,7 @@ using System.Data;
 
 namespace ErpWeb.Services.Models
 {
-    public class CRUD
+    public partial class CRUD
     {
 
         #region 讀取

@@ -41,11 +41,13 @@ namespace ErpWeb.Services.Models
             return DTO.CustomerGroup(Dr);
         }
 
+        #if REPEAT // built in CRUD.485.cs
         public static async Task<List<CustomerGroup>> CustomerGroup(string GroupName, int CustomerFK, int CustomerGroupFK)
         {
             SqlDataReader Dr = await Utils.ReaderAsync(ErpWeb.Services.Models.CustomerGroup.ALL(GroupName, CustomerFK, CustomerGroupFK));
             return DTO.CustomerGroup(Dr);
         }
+        #endif
 
         public static async Task<List<CustomerGroup>> CustomerGroup(string GroupName, int CustomerFK, int CustomerGroupFK, string Where)
         {

@@ -10,7 +10,7 @@ namespace ErpWeb.Services.Models
     /// <summary>
     /// Create / Read / Update / Delete.
     /// </summary>
-    public class CRUD
+    public partial class CRUD
     {
         public static async System.Threading.Tasks.Task<List<ChatParticipant>> ReadChatParticipantList()
         {

@@ -10,7 +10,7 @@ using System.Web;
 
 namespace ErpWeb.Services.Models
 {
-    public class CRUD
+    public partial class CRUD
     {
         #region Get
         public static async Task<List<NoncorporatePassport>> NoncorporatePassport(int EntryID)

@@ -7,7 +7,7 @@ using System.Data;
 
 namespace ErpWeb.Services.Models
 {
-    public class CRUD
+    public partial class CRUD
     {
         #region NoncorporatePassport
 

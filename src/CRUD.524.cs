@@ -14,7 +14,7 @@ using ErpWeb.Services.Models;
 
 namespace ErpWeb.Services.Models
 {
-    public class CRUD
+    public partial class CRUD
     {
 
         #region WhtRemittance

@@ -77,6 +77,7 @@ FROM [dbo].[NewsMenu] a WITH (READCOMMITTED) WHERE a.MenuName like '" + Utils.Si
 
             return dbNewsMenu;
         }
+        #if REPEAT // built in CRUD.529.cs
         public static async Task<List<NewsMenu>> UpdateNewsMenu(NewsMenu newsmenu)
         {
             await BusinessLogic.ValidateBeforePost(newsmenu, Utils.CrudAction.Edit);
@@ -115,6 +116,7 @@ FROM [dbo].[NewsMenu] a WITH (READCOMMITTED) WHERE a.MenuName like '" + Utils.Si
             var sqlReader = await Utils.K("[dbo].[NewsMenu]", cols.Substring(2), where.Substring(5).Replace("a.", "[I]."));
             return DTO.NewsMenu(sqlReader);
         }
+        #endif
         public static async Task<int> DeleteNewsMenu(NewsMenu newsmenu)
         {
             await BusinessLogic.ValidateBeforePost(newsmenu, Utils.CrudAction.Delete);

@@ -4,7 +4,7 @@ using System.Threading.Tasks;
 
 namespace ErpWeb.Services.Models
 {
-    public class CRUD
+    public partial class CRUD
     {
         public static async Task<List<AllatiaCorporateAddress>> Create(AllatiaCorporateAddress _AllatiaCorporateAddress)
         {

@@ -10,7 +10,7 @@ using System.Threading.Tasks;
 
 namespace ErpWeb.Services.Models
 {
-    public class CRUD
+    public partial class CRUD
     {
         //LIST
         public static async Task<List<TaxTransDeposit>> TaxTransDeposit()

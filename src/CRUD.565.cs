@@ -12,11 +12,13 @@ namespace ErpWeb.Services.Models
     {
         #region EngineType
 
+        #if REPEAT // built in CRUD.564.cs
         public static async Task<List<EngineType>> EngineType(string SearchTerm = "", int IsActive = 1, int IsDeleted = 0)
         {
             SqlDataReader ReadStructure = await Utils.V(ErpWeb.Services.Models.EngineType.ALL(SearchTerm, IsActive, IsDeleted));
             return DTO.EngineType(ReadStructure);
         }
+        #endif
          
         public static async Task<List<EngineType>> EngineType(string SearchTerm, string FieldName, int FieldValue, int IsActive = 1, int IsDeleted = 0)
         {

@@ -7,7 +7,7 @@ using System.Threading.Tasks;
 
 namespace ErpWeb.Services.Models
 {
-	public class CRUD
+	public partial class CRUD
 	{
 		public static async Task<VesselCrewRoleQualification> Read(VesselCrewRoleQualification instance)
 		{

@@ -10,7 +10,7 @@ using static A.OTWB;
 
 namespace ErpWeb.Services.Models
 {
-    public class CRUD
+    public partial class CRUD
     {
         /// <summary>
         /// Check before update

@@ -10,7 +10,7 @@ using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
 {
     #region VesselName
-    public class CRUD
+    public partial class CRUD
     {
         public async Task<int> Delete(VesselName item)
         {

@@ -9,7 +9,7 @@ using ErpWeb.Services.MyCode;
 using Newtonsoft.Json.Linq;
 
 namespace ErpWeb.Services.Models {
-    public class CRUD {
+    public partial class CRUD {
         public static async Task<List<WsRmtBankEnquiryOut>> UpdateWsRmtBankEnquiryOut(WsRmtBankEnquiryOut request) {
             await BusinessLogic.ValidateBeforePost(request, Utils.CrudAction.Edit);
 

@@ -38,11 +38,13 @@ namespace ErpWeb.Services.Models
             return DTO.WsRmtSinglePaymentReqStatusHdr(oReader);
         }
 
+        #if REPEAT // built in CRUD.1452.cs
         private static string QuoteColumnName(string name)
         {
             if (string.IsNullOrWhiteSpace(name)) throw new Exception("Please enter a value for parameter fieldName");
             return "[" + name.Replace("]", "]]") + "]";
         }
+        #endif
 
         public static async System.Threading.Tasks.Task<List<WsRmtSinglePaymentReqStatusHdr>> ALL(string vwMode, int pageSize, int page, string search)
         {

@@ -8,7 +8,7 @@ using ErpWeb.Services.MyCode;
 using static ErpWeb.Services.MyCode.Utils;
 namespace ErpWeb.Services.Models
 {
-    public class CRUD
+    public partial class CRUD
     {
         //-----------------------
         public static async Task<List<StaffIssueProgress>> Update(StaffIssueProgress myObject)

@@ -9,7 +9,7 @@ using static ErpWeb.Services.MyCode.Utils;
 
 namespace ErpWeb.Services.Models
 {
-    public class CRUD
+    public partial class CRUD
     {
         public static async Task<int> DeleteFeedbackItem(FeedbackItem obj)
         {

@@ -8,7 +8,7 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-    public class CRUD
+    public partial class CRUD
     {
         //------------------------------------------------------------------------------ Visitor Feedback Attachment Type ------------------------------------------------------------------
         public static async Task<List<VisitorFeedbackAttachmentType>> VisitorFeedbackAttachmentType() => DTO.VisitorFeedbackAttachmentType(await Utils.V(ErpWeb.Services.Models.VisitorFeedbackAttachmentType.ALL("", 1, 25)));

@@ -9,7 +9,7 @@ using Sessions = ErpWeb.Services.MyCode.Sessions;
 
 namespace ErpWeb.Services.Models
 {
-    public class CRUD
+    public partial class CRUD
     {
         public static async Task< List<WsSynenexUploadDocumentIn> > Edit(WsSynenexUploadDocumentIn i)
         {     

@@ -7,7 +7,7 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-    public class CRUD
+    public partial class CRUD
     {
         public async Task<List<WsBrarerexApiPaymentRequest>> GetAllWsBrarerexApiPaymentRequest()
         {

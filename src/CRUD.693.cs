@@ -10,11 +10,13 @@ namespace ErpWeb.Services.Models
     {
         #region "MyRegion"
 
+        #if REPEAT // built in CRUD.692.cs
         public async static Task<List<PayrollManager>> PayrollManager(string SearchTerm = "",int offset=1, int limit=25, string FilterString = "")
         {
             var sdr = await Utils.GetReaderAsync(Models.PayrollManager.ALL(SearchTerm, offset, limit) + FilterString);
             return DTO.PayrollManager(sdr);
         }
+        #endif
         public async static Task<List<ClientServiceManager>> ClientServiceManager()
         {
             var sdr = await Utils.GetReaderAsync(Models.ClientServiceManager.ALL("", 1, 25));

@@ -136,6 +136,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         /// <param name="obj">DataChangeRequestProcessingAction object</param>
         /// <returns>List of updated DataChangeRequestProcessingAction, or null when nothing changed</returns>
+        #if REPEAT // built in CRUD.702.cs
         public async static Task<List<DataChangeRequestProcessingAction>> Update(DataChangeRequestProcessingAction obj)
         {
             try
@@ -205,6 +206,7 @@ namespace ErpWeb.Services.Models
             }
             catch (Exception) { throw; }
         }
+        #endif
         /// <summary>
         /// Carry out backend processing of the Delete action of the CRUD operation
         /// </summary>

@@ -7,7 +7,7 @@ using System.Globalization;
 
 namespace ErpWeb.Services.Models
 {
-    public class CRUD
+    public partial class CRUD
     {
         internal static async Task<CmsFile> Update(CmsFile c)
         {
@@ -119,6 +119,7 @@ namespace ErpWeb.Services.Models
             return DTO.CmsHtml(await Utils.I(AllRes.HtmlcmsHtmlfieldListValues, fieldList.Substring(2), value.Substring(2), pm.Substring(2), param.Substring(5).Replace(AllRes.DotChar,AllRes.UnderscoreChar)));
         }
 
+        #if REPEAT // built in CRUD.720.cs
         static internal async Task<List<CmsHtml>> Edit(CmsHtml c)
         {
             await BusinessLogic.ValidateBeforePutORDelete(c,Utils.CrudAction.Edit,AllRes.NoPermissionToChangeRecordCreatedByGreaterOrEqualRole); var Val = (AllRes.EmptyString);
@@ -148,5 +149,6 @@ namespace ErpWeb.Services.Models
               Val = Val + AllRes.ParameterNullStopDisplay + Utils.valNull(Utils.ToDateString(c.StopDisplay)) + AllRes.WhereentryID + c.EntryID.ToString(CultureInfo.InvariantCulture) + AllRes.RParenceOY +AllRes.UpdateReturnOutputInserteddotentryID+ c.EntryID.ToString(CultureInfo.InvariantCulture) + AllRes.NISelectInserteddotfromDeletedasInserted;
             return DTO.CmsHtml(await Utils.I(Val));
         }
+        #endif
     }
 }

@@ -15,7 +15,7 @@ namespace ErpWeb.Services.Models
     //// <summary>
     ///     does most of the CRUD operations, Create, Read, Update, Delete.
     /// </summary>
-    public class CRUD
+    public partial class CRUD
     {
         /// <summary>
         ///     Gets the AddressLocationAmenity async.

@@ -15,7 +15,7 @@ using static ErpWeb.Services.MyCode.Utils;
 namespace ErpWeb.Services.Models 
 {
     ///CRUD data acess layer  -- IN-SERT, UP-DATE, DE-LETE
-    public class CRUD
+    public partial class CRUD
     {
         #region PublicEventPermitAttachmentType ********************************************************
 

@@ -12,7 +12,7 @@ using System.Web;
 
 namespace ErpWeb.Services.Models
 {
-    public class CRUD
+    public partial class CRUD
     {
         public static async Task<List<WsElvedorAccountBalanceAllTrans>> WsElvedorAccountBalanceAllTrans(string Criteria, int MinRecord = 1, int MaxRecord = 25, string Condition = "")
         {

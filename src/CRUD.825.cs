@@ -214,6 +214,7 @@ namespace ErpWeb.Services.Models
             return Old;
         }
 
+        #if REPEAT // built in CRUD.826.cs
         public static async Task<List<CmsValueAttachment>> CmsValueAttachment(int UniqEntryId)
         {
             SqlDataReader dr;
@@ -221,6 +222,7 @@ namespace ErpWeb.Services.Models
             List<CmsValueAttachment> lst = DTO.CmsValueAttachment(dr);
             return lst;
         }
+        #endif
         public static async Task<List<CmsValueAttachment>> CmsValueAttachment()
         {
             SqlDataReader dr;

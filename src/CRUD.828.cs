@@ -12,7 +12,7 @@ using System.Globalization;
 
 namespace ErpWeb.Services.Models
 {
-    public class CRUD
+    public partial class CRUD
     {
         public static async Task<int> SelectionPurpose_Delete(SelectionPurpose _SelectionPurpose)
         {

@@ -66,6 +66,7 @@ namespace ErpWeb.Services.Models
         {
             return DTO.WsWrittenApi(await Utils.ExecProc(ErpWeb.Services.Models.WsWrittenApi.ALL(name, pageNumber, pageSize) + where));
         }
+        #if REPEAT // built in CRUD.830.cs
         public async static Task<List<WsWrittenApi>> WsWrittenApi(WsWrittenApi item)
         {
             await BusinessLogic.ValidateBeforePost(item, Utils.CrudAction.Edit);
@@ -114,6 +115,7 @@ namespace ErpWeb.Services.Models
             List<WsWrittenApi> livestock = DTO.WsWrittenApi((await Utils.ExecuteSP("WsWrittenApi", UpdateString.Substring(2), PropertyString.Substring(5).Replace(",", " and "))));
             return livestock;
         }
+        #endif
 
         public async static Task<int> WsWrittenApiDELETE(WsWrittenApi item)
         {

@@ -13,7 +13,7 @@ using static A.OTWB;
 
 namespace ErpWeb.Services.Models
 {
-    public class CRUD
+    public partial class CRUD
     {
         #region readall
         public async Task<List<WsWrittenPayment>> DownloadData()

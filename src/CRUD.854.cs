@@ -10,7 +10,7 @@ namespace ErpWeb.Services.Models
     using ErpWeb.Services.MyCode;
     using A;
 
-    public class CRUD
+    public partial class CRUD
     {
         public static async Task<List<CacCompanyLienAttachmentType>> CacCompanyLienAttachmentTypeUpdate(CacCompanyLienAttachmentType entry)
         {

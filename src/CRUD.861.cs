@@ -46,11 +46,13 @@ namespace ErpWeb.Services.Models
             }
             return result;
         }
+        #if REPEAT // built in CRUD.1452.cs
         private static string QuoteColumnName(string column)
         {
             if (string.IsNullOrEmpty(column)) { throw new Exception("Error parameters!"); }
             return "[" + column.Replace("]", "]]") + "]";
         }
+        #endif
         public static async Task<List<CacShareholdersMeetingAttachment>> SearchCacShareholdersMeetingAttachment(string Key, int DecendingByEntryID, int OffsetRows, string jointext)
         {
             List<CacShareholdersMeetingAttachment> result = null;

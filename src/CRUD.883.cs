@@ -9,7 +9,7 @@ using System.Threading.Tasks;
 
 namespace ErpWeb.Services.Models
 {
-    public class CRUD
+    public partial class CRUD
     {
 
         private static async Task<WsStanbicApi> CheckWsStanbicApiRow(WsStanbicApi entryID)

@@ -9,7 +9,7 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-    public class CRUD
+    public partial class CRUD
     {
         public static async Task<WsCalrariaGetBalance> CheckBeforeEdit(WsCalrariaGetBalance Item)
         {

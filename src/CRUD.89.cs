@@ -15,7 +15,7 @@ using System.Web.UI;
 
 namespace ErpWeb.Services.Models
 {
-    public class CRUD
+    public partial class CRUD
     {
         public static async System.Threading.Tasks.Task<List<TaxResidency>> TaxResidency(int Id)
         {

@@ -8,7 +8,7 @@ using System.Threading.Tasks;
 
 namespace ErpWeb.Services.Models
 {
-    public class CRUD
+    public partial class CRUD
     {
         public static async Task<int> Delete(WsUbnApi t)
         {
@@ -117,6 +117,7 @@ namespace ErpWeb.Services.Models
             return DTO.WsUbnAuthorizationToken(await Utils.I("WsUbnAuthorizationToken", DBFields.Substring(2), FieldList.Substring(2), ParameterList.Substring(2), DuplicateCheck.Substring(5).Replace("''", "NULL")));
         }
 
+        #if REPEAT // built in CRUD.905.cs
         public static async Task<List<WsUbnAuthorizationToken>> Update(WsUbnAuthorizationToken t)
         {
             await BusinessLogic.ValidateBeforePost(t, Utils.CrudAction.Create);
@@ -149,5 +150,6 @@ namespace ErpWeb.Services.Models
 
             return DTO.WsUbnAuthorizationToken(await Utils.I("UPDATE WsUbnAuthorizationToken SET" + FieldList.Substring(1) + " WHERE EntryID=" + t.EntryID));
         }
+        #endif
     }
 }

@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models
 
     #region " CRUD "
 
-    public class CRUD
+    public partial class CRUD
     {
 
         public static async Task<JobBandwidth> ForEdit(JobBandwidth ssPost)

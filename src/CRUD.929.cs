@@ -9,7 +9,7 @@ using System.Globalization;
 
 namespace ErpWeb.Services.Models
 {
-    public class CRUD
+    public partial class CRUD
     {
         /// <summary>
         /// Verifica che il record possa essere aggiornato (concorrenza e autorizzazioni) e restituisce il record presente a database

@@ -10,12 +10,14 @@ namespace ErpWeb.Services.Models
 {
     public partial class CRUD
     {
+        #if REPEAT // built in CRUD.931.cs
         public static async Task<List<AdvertCategory>> AdvertCategory(string pFilter, int pPageNumber, int pPageSize)
         {
             SqlDataReader dr = await Utils.V(Models.AdvertCategory.ALL(pFilter, pPageNumber, pPageSize));
             List<AdvertCategory> dt = DTO.AdvertCategory(dr);
             return dt;
         }
+        #endif
         public static async Task<List<AdvertCategory>> AdvertCategory(string pFilter, string pSort, int pOffset, int pPageNumber, int pPageSize)
         {
             SqlDataReader dr = await Utils.V(Models.AdvertCategory.ALL(pFilter, pPageNumber, pPageSize) + " order by " + pSort + " OFFSET " + pOffset.ToString(CultureInfo.InvariantCulture));

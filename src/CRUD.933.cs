@@ -135,10 +135,12 @@ namespace ErpWeb.Services.Models
             catch (Exception ex) { throw; }
         }
 
+        #if REPEAT // built in CRUD.118.cs
         private static string SafeOrderBy(string OrderBy)
         {
             return OrderBy == null ? null : Regex.Replace(OrderBy, @"[^\w\s,\.\[\]]", "");
         }
+        #endif
 
 
         public static async Task<List<JobAccountingTaxFees>> JobAccountingTaxFees(

@@ -10,7 +10,7 @@ using static ErpWeb.Services.MyCode.Utils;
 
 namespace ErpWeb.Services.Models
 {
-    public class CRUD
+    public partial class CRUD
     {
         private const string SortName = @"\[?[A-Za-z_][A-Za-z0-9_]*\]?";
         private const string SortColumn = @"(?:(?:" + SortName + @"\.)?" + SortName + @"|\d+)";

@@ -10,7 +10,7 @@ using Newtonsoft.Json;
 
 namespace ErpWeb.Services.Models
 {
-    public class CRUD
+    public partial class CRUD
     {
 		public static async System.Threading.Tasks.Task<System.Collections.Generic.List<JobTradingLicensePermits>> JobTradingLicensePermits(string JobFK, 
 			string LicenseTypeFK, string ExpirationDate, string CurrencyFK, string TransDate, string CostAllocation, string ItemCount)

@@ -10,7 +10,7 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-    public class CRUD
+    public partial class CRUD
     {
         #region ResourceType
         public static async Task<int> ResourceType(ResourceType ResourceType)

@@ -7,7 +7,7 @@ namespace ErpWeb.Services.Models
     using System.Data.SqlClient;
     using ErpWeb.Services.MyCode;
     using System.Globalization;
-    public class CRUD
+    public partial class CRUD
     {
         public static async Task<List<ContractAwardRole>> Load()
         {
@@ -77,6 +77,7 @@ namespace ErpWeb.Services.Models
             return DTO.ContractAwardRole(await Utils.I("ContractAwardRole", strName.Substring(2), strValues.Substring(2), strPairs.Substring(2), strWhere.Substring(5).Replace(",","&")));
         }
         
+        #if REPEAT // built in CRUD.961.cs
         public static async Task<List<ContractAwardRole>> Edit(ContractAwardRole oModel)
         {
             await BusinessLogic.ValidateBeforePost(oModel ,Utils.CrudAction.Edit);
@@ -107,6 +108,7 @@ namespace ErpWeb.Services.Models
             return DTO.ContractAwardRole(await Utils.K("ContractAwardRole", strError.Substring(2), strWhere.Substring(5).Replace(",","&")));
 
         }
+        #endif
         
         private static async Task<ContractAwardRole> A(ContractAwardRole oModel)
         {

@@ -11,7 +11,7 @@ using System.Threading.Tasks;
 namespace ErpWeb.Services.Models
 {
     #region CRUD
-    public class CRUD
+    public partial class CRUD
     {
         #region GET
         public static async Task<List<BoreHoleAttachmentType>> BoreHoleAttachmentType(int EntryId)

@@ -13,7 +13,7 @@ using System.Web.UI;
 
 namespace ErpWeb.Services.Models
 {
-    public class CRUD
+    public partial class CRUD
     {
         public static async Task<WsZbGetStatement> WsZbGetStatement(WsZbGetStatement W)
         {

@@ -8,7 +8,7 @@ using static System.Convert;
 
 namespace ErpWeb.Services.Models
 {
-    public class CRUD
+    public partial class CRUD
     {
         public async static System.Threading.Tasks.Task<int> BiometricFaceVerification(BiometricFaceVerification Data)
         {

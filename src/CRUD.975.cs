@@ -13,7 +13,7 @@ using System.Web;
 
 namespace ErpWeb.Services.Models
 {
-    public class CRUD
+    public partial class CRUD
     {
         #region WsSterlingAccountStmt
         public static async Task<List<WsSterlingAccountStmt>> WsSterlingAccountStmt()

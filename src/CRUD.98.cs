@@ -10,7 +10,7 @@ using SqlClient = System.Data.SqlClient;
 
 namespace ErpWeb.Services.Models
 {
-    public class CRUD
+    public partial class CRUD
     {
         public static async Task<List<BoreHoleCriteria>> Create(BoreHoleCriteria myObject)
         {

@@ -10,7 +10,7 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-    public class CRUD
+    public partial class CRUD
     {
         public static async Task<CustomerServiceFee> PostCustomerServiceFee( CustomerServiceFee entity )
         {

@@ -163,12 +163,14 @@ namespace ErpWeb.Services.Models
             return DTO.HotelManager(R);
         }
 
+        #if REPEAT // built in CRUD.986.cs
         public static async Task<List<HotelManager>> HotelManager(string Filter, int PageNumber, int PageSize)
         {
             System.Data.SqlClient.SqlDataReader R;
             R = await V(ErpWeb.Services.Models.HotelManager.ALL(Filter, PageNumber, PageSize));
             return DTO.HotelManager(R);
         }
+        #endif
         #endregion
     }
 }

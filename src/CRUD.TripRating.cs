@@ -19,11 +19,13 @@ namespace ErpWeb.Services.Models
             return DTO.TripRating(_dr);
         }
 
+        #if REPEAT // built in CRUD.1100.cs
         public static async Task<List<TripRating>> TripRating(string _W, int _PageIndex, int _PageSize)
         {
             SqlDataReader _dr = await Utils.ExecuteReaderAsync(ErpWeb.Services.Models.TripRating.ALL(_W, _PageIndex, _PageSize));
             return DTO.TripRating(_dr);
         }
+        #endif
         
         public async static Task<List<TripRating>> C(TripRating _rec)
         {

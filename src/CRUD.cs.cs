@@ -17,7 +17,7 @@ using DynamicReport;
 
 namespace ErpWeb.Services.Models
 {
-    public class CRUD
+    public partial class CRUD
     {
 
         #region JudicialCaseFollower

@@ -24,12 +24,14 @@ namespace ErpWeb.Services.Models
 			var utils = (Utils.V(ErpWeb.Services.Models.NfcCollector.ALL(SearchQ, PageNumber, PageSize) + " AND " + QuoteIdentifier(FieldName) + "=" + FieldValue.ToString(System.Globalization.CultureInfo.InvariantCulture)));
 			return DTO.NfcCollector(await utils);
 		}
+		#if REPEAT // built in CRUD.1422.cs
 		private static string QuoteIdentifier(string name)
 		{
 			if (string.IsNullOrWhiteSpace(name)) throw new ArgumentException("Column name is required.", nameof(name));
 			var parts = name.Trim().Split('.');
 			return string.Join(".", Array.ConvertAll(parts, p => "[" + p.Trim().TrimStart('[').TrimEnd(']').Replace("]", "]]") + "]"));
 		}
+		#endif
 		public async static Task<List<NfcCollector>> V(string PageNumber, string PageSize){
 			int p,s; if(PageNumber.ToLower() != "null" &&  !int.TryParse(PageNumber, out p) ){throw new Exception("PageNumber unable to convert string to integer, sql injection protection!");}
 		if(PageSize.ToLower() != "null" &&  !int.TryParse(PageSize, out s) ){throw new Exception("PageSize unable to convert string to integer, sql injection protection!");}

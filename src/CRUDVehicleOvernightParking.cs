@@ -23,11 +23,13 @@ namespace ErpWeb.Services.Models
             return DTO.VehicleOvernightParking(await Utils.ExecReader(ErpWeb.Services.Models.VehicleOvernightParking.ALL(CompanyBranchFK, yr, mnth) + " AND CW." + QuoteColumnName(fieldName) + " = " + fieldValue.ToString(CultureInfo.InvariantCulture)));
         }
 
+        #if REPEAT // built in CRUD.1452.cs
         private static string QuoteColumnName(string name)
         {
             if (String.IsNullOrWhiteSpace(name)) throw new ArgumentException("A column name is required.", nameof(name));
             return "[" + name.Trim().Trim('[', ']').Replace("]", "]]") + "]";
         }
+        #endif
 
         public static async Task<List<VehicleOvernightParking>> UnclosedVehicleOvernightParking(string CompanyBranchFK, Int32 yr, Int32 mnth, string customerSelect)
         {

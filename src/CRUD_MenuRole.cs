@@ -15,6 +15,7 @@ namespace ErpWeb.Services.Models
             var response = await Utils.GetData(ErpWeb.Services.Models.MenuRole.ALL("", page, pageSize));
             return DTO.MenuRole(response);
         }
+        #if REPEAT // built in CRUD.1888.cs
         public static async Task<List<MenuRole>> MenuRole(int EntryID)
         {
             var response = await Utils.GetData("select * from MenuRole where IsActive = 1 and IsDeleted = 0 and EntryID = " + EntryID.ToString());
@@ -25,17 +26,20 @@ namespace ErpWeb.Services.Models
             var response = await Utils.GetData("select * from MenuRole where IsActive = 1 and IsDeleted = 0 and MenuRoleName ='" + (MenuRoleName ?? "").Replace("'", "''") + "'");
             return DTO.MenuRole(response);
         }
+        #endif
         public static async Task<List<MenuRole>> MenuRole(string ColumnName, string SearchValue, int page, int pageSize)
         {
             var response = await Utils.GetData(ErpWeb.Services.Models.MenuRole.ALL(ColumnName, SearchValue, page, pageSize));
             return DTO.MenuRole(response);
         }
 
+        #if REPEAT // built in CRUD.1888.cs
         public static async Task<List<MenuRole>> MenuRole(string ColumnName, int StartPosition, int MaximumRows)
         {
             var response = await Utils.GetData(ErpWeb.Services.Models.MenuRole.ALL(ColumnName, StartPosition, MaximumRows));
             return DTO.MenuRole(response);
         }
+        #endif
 
         public static async Task<List<MenuRole>> MenuRole(string ColumnName, string Value, string Value2)
         {

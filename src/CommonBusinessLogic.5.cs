@@ -144,6 +144,7 @@ namespace ErpWeb.Services.Models
             }
         }
 
+        #if REPEAT // built in CommonBusinessLogic.6.cs
         public async static Task<Employee> GetEmployeeForUser(int userEntryID)
         {
             var employees = await CRUD.Employee(userEntryID);
@@ -153,6 +154,7 @@ namespace ErpWeb.Services.Models
             if (!employee.UserDataFK.HasValue) throw new Exception("No user data fk is assigned for employee: " + employee.EntryID.ToString());
             return employee;
         }
+        #endif
 
     }
 }

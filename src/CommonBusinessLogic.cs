@@ -18,7 +18,7 @@ using ErpWeb.Services.ViewModels;
 
 namespace ErpWeb.Services.Models
 {
-    public static class CommonBusinessLogic
+    public static partial class CommonBusinessLogic
     {
         static string cWorkspaceName = "CommonBusinessLogic";
 
@@ -54,21 +54,25 @@ namespace ErpWeb.Services.Models
             return null;
         }
 
+        #if REPEAT // built in CommonBusinessLogic.2.cs
         public static async Task<List<Noncorporate>> CreateNewNoncorporateForLogin(int UserID)
         {
             return null;
         }
+        #endif
 
         public static async Task<NfcCard> CreateNewNfcCardForLogin(int UserID)
         {
             return null;
         }
 
+        #if REPEAT // built in CommonBusinessLogic.2.cs
         public static async Task<string> GetUserEmail()
         {
             string currentUser = await MyCode.Utils.GetCurrentUser();
             return currentUser;
         }
+        #endif
 
         public static async Task<UserData> GetUserFromId(int UserID)
         {
@@ -202,9 +206,11 @@ namespace ErpWeb.Services.Models
             else return false;
         }
 
+        #if REPEAT // built in CommonBusinessLogic.3.cs
         public static async Task ValidateCorporate(Corporate cc)
         {
         }
+        #endif
 
         public static async Task ValidateCustomer(Noncorporate cc, bool AsCustomer = false, bool WithBankAccount = false)
         {
@@ -320,9 +326,11 @@ namespace ErpWeb.Services.Models
         {
         }
 
+        #if REPEAT // built in CommonBusinessLogic.3.cs
         public static async Task ValidateCustomer(Customer cc, bool WithBankAccount)
         {
         }
+        #endif
 
         public static string CustomerFullName(this Corporate cc)
         {
@@ -371,9 +379,11 @@ namespace ErpWeb.Services.Models
         {
         }
 
+        #if REPEAT // built in CommonBusinessLogic.4.cs
         public static async Task ValidateCustomer(this Customer cc)
         {
         }
+        #endif
 
         public static async Task ValidateEmployee()
         {
@@ -504,11 +514,13 @@ namespace ErpWeb.Services.Models
             return null;
         }
 
+        #if REPEAT // built in CommonBusinessLogic.6.cs
         public static async Task<Employee> GetEmployeeForUser(int userId = -1)
         {
 
             return null;
         }
+        #endif
 
         public static async Task<EmployeeProfile> GetProfileForEmployee(int userId = -1)
         {

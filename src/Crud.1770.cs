@@ -65,6 +65,7 @@ namespace ErpWeb.Services.Models
             return DTO.HealthInsuranceType(dr);
         }
 
+        #if REPEAT // built in CRUD.1452.cs
         private static string QuoteColumnName(string name)
         {
             if (string.IsNullOrEmpty(name))
@@ -76,6 +77,7 @@ namespace ErpWeb.Services.Models
                 throw new ArgumentException("Invalid field name.");
             return "[" + n.Replace("]", "]]") + "]";
         }
+        #endif
 
         public static async Task<List<HealthInsuranceType>> HealthInsuranceType(string _Filter, int _iPage, int _itemsPerPage, string _Where)
         {

@@ -12,7 +12,7 @@ using static ErpWeb.Services.Models.LeaveUtilization;
 
 namespace ErpWeb.Services.Models
 {
-    public class CRUD
+    public partial class CRUD
     {
         //Create
         public static async Task<List<LegalProceeding>> Create(LegalProceeding LegalProceeding)

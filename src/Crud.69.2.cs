@@ -11,7 +11,7 @@ using ErpWeb.Services;
 
 namespace ErpWeb.Services.Models
 {
-    public class CRUD
+    public partial class CRUD
     {
         public async static Task<List<CashFlowMandate>> CashFlowMandate() 
         {

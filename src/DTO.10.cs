@@ -11,8 +11,10 @@ namespace ErpWeb.Services.Models
     public static partial class DTO
     {
 
+		#if REPEAT // built in DTO.207.cs
 		public static async Task<List<VehicleParkingRate>> VehicleParkingRate(string sql)
         { return DTO.VehicleParkingRate(await Utils.W_(sql)); }
+		#endif
 
         /// <summary>
         /// unawaited

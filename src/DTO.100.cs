@@ -120,11 +120,13 @@ namespace ErpWeb.Services.Models
         }
         #endregion
         #region *FormqAttachment
+        #if REPEAT // built in DTO.258.cs
         public static async Task<List<FormqAttachment>> FormqAttachment(string sql) => await Task.Run(() =>
         {
             var adr = App.data_reader(sql);
             return FormqAttachment(adr);
         }); 
+        #endif
 
         public static List<FormqAttachment> FormqAttachment_X(string sql) => FormqAttachment(sql.W());
 

@@ -10,7 +10,7 @@ namespace ErpWeb.Services.Models
     /// <summary>
     /// DataTransferObjects. Methods that return lists from SqlDataReader
     /// </summary>
-    public static class DTO
+    public static partial class DTO
     {
         #region EmployeeAttendanceDetails
 

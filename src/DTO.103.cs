@@ -62,10 +62,12 @@ namespace ErpWeb.Services.Models
         /// overload below. The reader overload closes the reader, so nothing is left open once the
         /// task completes.
         /// </summary>
+        #if REPEAT // built in DTO.261.cs
         public static async Task<List<SchoolCurriculum>> SchoolCurriculum(string sql)
         {
             return SchoolCurriculum(await Utils.CBT(sql));
         }
+        #endif
         /// <summary>
         /// Synchronous form of the method above. It gets its reader from Utils.W and maps it the
         /// same way, so both forms return the same record shape for the same SQL.
@@ -107,10 +109,12 @@ namespace ErpWeb.Services.Models
                 return s;
             }
         }
+        #if REPEAT // built in DTO.262.cs
         public static async Task<List<SchoolRating>> SchoolRating(string sql)
         {
             return SchoolRating(await Utils.CBT(sql));
         }
+        #endif
         public static List<SchoolRating> SchoolRating_X(string sql)
         {
             return SchoolRating(Utils.W(sql));
@@ -149,10 +153,12 @@ namespace ErpWeb.Services.Models
                 return s;
             }
         }
+        #if REPEAT // built in DTO.262.cs
         public static async Task<List<SchoolRatingItem>> SchoolRatingItem(string sql)
         {
             return SchoolRatingItem(await Utils.CBT(sql));
         }
+        #endif
         public static List<SchoolRatingItem> SchoolRatingItem_X(string sql)
         {
             return SchoolRatingItem(Utils.W(sql));
@@ -188,10 +194,12 @@ namespace ErpWeb.Services.Models
                 return s;
             }
         }
+        #if REPEAT // built in DTO.262.cs
         public static async Task<List<WsTsaRcMdaCollection>> WsTsaRcMdaCollection(string sql)
         {
             return WsTsaRcMdaCollection(await Utils.CBT(sql));
         }
+        #endif
         public static List<WsTsaRcMdaCollection> WsTsaRcMdaCollection_X(string sql)
         {
             return WsTsaRcMdaCollection(Utils.W(sql));
@@ -234,10 +242,12 @@ namespace ErpWeb.Services.Models
                 return s;
             }
         }
+        #if REPEAT // built in DTO.262.cs
         public static async Task<List<QuestionBankAnswer>> QuestionBankAnswer(string sql)
         {
             return QuestionBankAnswer(await Utils.CBT(sql));
         }
+        #endif
         public static List<QuestionBankAnswer> QuestionBankAnswer_X(string sql)
         {
             return QuestionBankAnswer(Utils.W(sql));
@@ -272,10 +282,12 @@ namespace ErpWeb.Services.Models
                 return s;
             }
         }
+        #if REPEAT // built in DTO.262.cs
         public static async Task<List<QuestionBankOption>> QuestionBankOption(string sql)
         {
             return QuestionBankOption(await Utils.CBT(sql));
         }
+        #endif
         public static List<QuestionBankOption> QuestionBankOption_X(string sql)
         {
             return QuestionBankOption(Utils.W(sql));
@@ -309,10 +321,12 @@ namespace ErpWeb.Services.Models
                 return s;
             }
         }
+        #if REPEAT // built in DTO.262.cs
         public static async Task<List<WsCalrariaBulkTransfer>> WsCalrariaBulkTransfer(string sql)
         {
             return WsCalrariaBulkTransfer(await Utils.CBT(sql));
         }
+        #endif
         public static List<WsCalrariaBulkTransfer> WsCalrariaBulkTransfer_X(string sql)
         {
             return WsCalrariaBulkTransfer(Utils.W(sql));
@@ -365,10 +379,12 @@ namespace ErpWeb.Services.Models
                 return s;
             }
         }
+        #if REPEAT // built in DTO.262.cs
         public static async Task<List<WsCalrariaBulkTransferTrans>> WsCalrariaBulkTransferTrans(string sql)
         {
             return WsCalrariaBulkTransferTrans(await Utils.CBT(sql));
         }
+        #endif
         public static List<WsCalrariaBulkTransferTrans> WsCalrariaBulkTransferTrans_X(string sql)
         {
             return WsCalrariaBulkTransferTrans(Utils.W(sql));
@@ -418,10 +434,12 @@ namespace ErpWeb.Services.Models
                 return s;
             }
         }
+        #if REPEAT // built in DTO.262.cs
         public static async Task<List<TripRating>> TripRating(string sql)
         {
             return TripRating(await Utils.CBT(sql));
         }
+        #endif
         public static List<TripRating> TripRating_X(string sql)
         {
             return TripRating(Utils.W(sql));

@@ -14,10 +14,12 @@ namespace ErpWeb.Services.Models
 		/// Async entry point: the query text is run through Utils.R and the resulting reader is
 		/// handed to the mapping overload below, which also disposes it.
 		/// </summary>
+		#if REPEAT // built in DTO.262.cs
 		public static async Task<List<TripRatingItem>> TripRatingItem(string sql)
 		{
 			return TripRatingItem(await Utils.R(sql));
 		}
+		#endif
 		/// <summary>
 		/// Blocking counterpart of the async loader; it runs the query through Utils.W and maps the
 		/// rows the same way, so both paths yield identical lists for the same SQL.
@@ -75,10 +77,12 @@ namespace ErpWeb.Services.Models
 		/// <summary>
 		/// Donation loader; the async and sync forms differ only in how the reader is obtained.
 		/// </summary>
+		#if REPEAT // built in DTO.262.cs
 		public static async Task<List<Donation>> Donation(string sql)
 		{
 			return Donation(await Utils.R(sql));
 		}
+		#endif
 		public static List<Donation> Donation_X(string sql)
 		{
 			return Donation(Utils.W(sql));
@@ -131,10 +135,12 @@ namespace ErpWeb.Services.Models
 		/// Purpose loader; ParentFK allows purposes to be nested, with null marking a top-level
 		/// purpose.
 		/// </summary>
+		#if REPEAT // built in DTO.262.cs
 		public static async Task<List<DonationPurpose>> DonationPurpose(string sql)
 		{
 			return DonationPurpose(await Utils.R(sql));
 		}
+		#endif
 		public static List<DonationPurpose> DonationPurpose_X(string sql)
 		{
 			return DonationPurpose(Utils.W(sql));
@@ -173,10 +179,12 @@ namespace ErpWeb.Services.Models
 		/// <summary>
 		/// Request loader covering targets, per-donor limits, dates and currency.
 		/// </summary>
+		#if REPEAT // built in DTO.262.cs
 		public static async Task<List<DonationRequest>> DonationRequest(string sql)
 		{
 			return DonationRequest(await Utils.R(sql));
 		}
+		#endif
 		public static List<DonationRequest> DonationRequest_X(string sql)
 		{
 			return DonationRequest(Utils.W(sql));
@@ -229,10 +237,12 @@ namespace ErpWeb.Services.Models
 		/// <summary>
 		/// Attachment loader; each row links to its request through DonationRequestFK.
 		/// </summary>
+		#if REPEAT // built in DTO.262.cs
 		public static async Task<List<DonationRequestAttachment>> DonationRequestAttachment(string sql)
 		{
 			return DonationRequestAttachment(await Utils.R(sql));
 		}
+		#endif
 		public static List<DonationRequestAttachment> DonationRequestAttachment_X(string sql)
 		{
 			return DonationRequestAttachment(Utils.W(sql));
@@ -277,10 +287,12 @@ namespace ErpWeb.Services.Models
 		/// <summary>
 		/// Attachment type loader; IsRequired defaults to false when the column is null.
 		/// </summary>
+		#if REPEAT // built in DTO.262.cs
 		public static async Task<List<DonationRequestAttachmentType>> DonationRequestAttachmentType(string sql)
 		{
 			return DonationRequestAttachmentType(await Utils.R(sql));
 		}
+		#endif
 		public static List<DonationRequestAttachmentType> DonationRequestAttachmentType_X(string sql)
 		{
 			return DonationRequestAttachmentType(Utils.W(sql));
@@ -318,10 +330,12 @@ namespace ErpWeb.Services.Models
 		/// <summary>
 		/// Plate licence type loader, reading only the name and the shared audit columns.
 		/// </summary>
+		#if REPEAT // built in DTO.262.cs
 		public static async Task<List<PlateLicenseType>> PlateLicenseType(string sql)
 		{
 			return PlateLicenseType(await Utils.R(sql));
 		}
+		#endif
 		public static List<PlateLicenseType> PlateLicenseType_X(string sql)
 		{
 			return PlateLicenseType(Utils.W(sql));
@@ -358,10 +372,12 @@ namespace ErpWeb.Services.Models
 		/// <summary>
 		/// Change request loader; reviewer and approver stay null until someone fills them in.
 		/// </summary>
+		#if REPEAT // built in DTO.262.cs
 		public static async Task<List<SqlChangeRequest>> SqlChangeRequest(string sql)
 		{
 			return SqlChangeRequest(await Utils.R(sql));
 		}
+		#endif
 		public static List<SqlChangeRequest> SqlChangeRequest_X(string sql)
 		{
 			return SqlChangeRequest(Utils.W(sql));

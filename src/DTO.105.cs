@@ -140,10 +140,12 @@ namespace ErpWeb.Services.Models
         /// Async loader for category attachment types. Configuration is read per call, as in the
         /// other async loaders in this class.
         /// </summary>
+        #if REPEAT // built in DTO.264.cs
         public static async Task<List<SparePartCategoryAttachmentType>> SparePartCategoryAttachmentType(string sql)
         {
             return SparePartCategoryAttachmentType(await Utils.R(sql, Utils.FormatDb(ConfigurationManager.AppSettings["DbString"])));
         }
+        #endif
 
         public static List<SparePartCategoryAttachmentType> SparePartCategoryAttachmentType_X(string sql)
         {
@@ -192,10 +194,12 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Async loader for cancellations of spare-part transactions.
         /// </summary>
+        #if REPEAT // built in DTO.264.cs
         public static async Task<List<SparepartTransCancellation>> SparepartTransCancellation(string sql)
         {
             return SparepartTransCancellation(await Utils.R(sql, Utils.FormatDb(ConfigurationManager.AppSettings["DbString"])));
         }
+        #endif
 
         public static List<SparepartTransCancellation> SparepartTransCancellation_X(string sql)
         {
@@ -249,10 +253,12 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Async loader for change/delete requests.
         /// </summary>
+        #if REPEAT // built in DTO.264.cs
         public static async Task<List<SqlChangeDelete>> SqlChangeDelete(string sql)
         {
             return SqlChangeDelete(await Utils.R(sql, Utils.FormatDb(ConfigurationManager.AppSettings["DbString"])));
         }
+        #endif
 
         public static List<SqlChangeDelete> SqlChangeDelete_X(string sql)
         {
@@ -303,10 +309,12 @@ namespace ErpWeb.Services.Models
         #endregion
         #region SqlChangeDeleteDetails
 
+        #if REPEAT // built in DTO.264.cs
         public static async Task<List<SqlChangeDeleteDetails>> SqlChangeDeleteDetails(string sql)
         {
             return SqlChangeDeleteDetails(await Utils.R(sql, Utils.FormatDb(ConfigurationManager.AppSettings["DbString"])));
         }
+        #endif
 
         public static List<SqlChangeDeleteDetails> SqlChangeDeleteDetails_X(string sql)
         {
@@ -358,10 +366,12 @@ namespace ErpWeb.Services.Models
         #endregion
         #region SqlDeleteAudit
 
+        #if REPEAT // built in DTO.264.cs
         public static async Task<List<SqlDeleteAudit>> SqlDeleteAudit(string sql)
         {
             return SqlDeleteAudit(await Utils.R(sql, Utils.FormatDb(ConfigurationManager.AppSettings["DbString"])));
         }
+        #endif
 
         public static List<SqlDeleteAudit> SqlDeleteAudit_X(string sql)
         {
@@ -415,10 +425,12 @@ namespace ErpWeb.Services.Models
         #endregion
         #region VehicleHackney
 
+        #if REPEAT // built in DTO.264.cs
         public static async Task<List<VehicleHackney>> VehicleHackney(string sql)
         {
             return VehicleHackney(await Utils.R(sql, Utils.FormatDb(ConfigurationManager.AppSettings["DbString"])));
         }
+        #endif
 
         public static List<VehicleHackney> VehicleHackney_X(string sql)
         {
@@ -468,10 +480,12 @@ namespace ErpWeb.Services.Models
         #endregion
         #region VehicleHackneyAttachment
 
+        #if REPEAT // built in DTO.264.cs
         public static async Task<List<VehicleHackneyAttachment>> VehicleHackneyAttachment(string sql)
         {
             return VehicleHackneyAttachment(await Utils.R(sql, Utils.FormatDb(ConfigurationManager.AppSettings["DbString"])));
         }
+        #endif
 
         public static List<VehicleHackneyAttachment> VehicleHackneyAttachment_X(string sql)
         {
@@ -519,10 +533,12 @@ namespace ErpWeb.Services.Models
         #endregion
         #region VehicleHackneyAttachmentType
 
+        #if REPEAT // built in DTO.264.cs
         public static async Task<List<VehicleHackneyAttachmentType>> VehicleHackneyAttachmentType(string sql)
         {
             return VehicleHackneyAttachmentType(await Utils.R(sql, Utils.FormatDb(ConfigurationManager.AppSettings["DbString"])));
         }
+        #endif
 
         public static List<VehicleHackneyAttachmentType> VehicleHackneyAttachmentType_X(string sql)
         {
@@ -568,10 +584,12 @@ namespace ErpWeb.Services.Models
         /// Async loader for licence fees. It reads the "DbString" setting per call, like the other
         /// loaders.
         /// </summary>
+        #if REPEAT // built in DTO.264.cs
         public static async Task<List<VehicleHackneyFee>> VehicleHackneyFee(string sql)
         {
             return VehicleHackneyFee(await Utils.R(sql, Utils.FormatDb(ConfigurationManager.AppSettings["DbString"])));
         }
+        #endif
 
         /// <summary>
         /// Synchronous counterpart that takes its reader from Utils.W.

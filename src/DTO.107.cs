@@ -79,10 +79,12 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public static List<WeekDayq> WeekDayq (SqlDataReader rdr) { using ( rdr ) { if (rdr == null) return null; var l = new List< WeekDayq>(); while (rdr.Read()) { var o = new WeekDayq(); o.EntryID = Utils.GetDBInt32(rdr["EntryID"] ,0);o.WeekDayName = Utils.GetDBString(rdr["WeekDayName"] ,"");o.CreatedBy = Utils.GetDBInt32Null(rdr["CreatedBy"]);o.CreatedOn = Utils.GetDBDateTimeNull(rdr["CreatedOn"]);o.UpdatedBy = Utils.GetDBInt32Null(rdr["UpdatedBy"]);o.UpdatedOn = Utils.GetDBDateTimeNull(rdr["UpdatedOn"]);o.IsDeleted = Utils.GetDBBool(rdr["IsDeleted"] ,false);o.SysRowVersion = Utils.GetDBInt64(rdr["SysRowVersion"] ,0);  l.Add(o); } ; return l; } }
 	
+		#if REPEAT // built in DTO.266.cs
 		public static async Task<List<WsPmtGateWayApi> >WsPmtGateWayApi( string sql )
 		{
 			using ( var rdr = await Utils.W(sql) ) return WsPmtGateWayApi(rdr);
 		}
+		#endif
 	
 		public static List<WsPmtGateWayApi> WsPmtGateWayApi_X( string sql )
 		{

@@ -32,10 +32,12 @@ namespace ErpWeb.Services.Models {
         }
 
         //This returns a List of classes which reflects the query/stored procedure (using sql text) given in the argument.
+        #if REPEAT // built in DTO.267.cs
         public static async System.Threading.Tasks.Task<System.Collections.Generic.List<MaintenanceAttachment>> MaintenanceAttachment(string sql) {
             // The reader is handed straight to the overload below, which disposes it.
             return MaintenanceAttachment(await ErpWeb.Services.MyCode.Utils.W(sql));
         }
+        #endif
 
         //This returns a List of classes which reflects the query/stored procedure (using sql text) given in the argument.
         public static System.Collections.Generic.List<MaintenanceAttachment> MaintenanceAttachment_X(string sql) {
@@ -65,9 +67,11 @@ namespace ErpWeb.Services.Models {
         }
 
         //This returns a List of classes which reflects the query/stored procedure (using sql text) given in the argument.
+        #if REPEAT // built in DTO.267.cs
         public static async System.Threading.Tasks.Task<System.Collections.Generic.List<MaintenanceAttachmentType>> MaintenanceAttachmentType(string sql) {
             return MaintenanceAttachmentType(await ErpWeb.Services.MyCode.Utils.W(sql));
         }
+        #endif
 
         //This returns a List of classes which reflects the query/stored procedure (using sql text) given in the argument.
         public static System.Collections.Generic.List<MaintenanceAttachmentType> MaintenanceAttachmentType_X(string sql) {
@@ -96,9 +100,11 @@ namespace ErpWeb.Services.Models {
         }
 
         //This returns a List of classes which reflects the query/stored procedure (using sql text) given in the argument.
+        #if REPEAT // built in DTO.267.cs
         public static async System.Threading.Tasks.Task<System.Collections.Generic.List<MaintenanceProgress>> MaintenanceProgress(string sql) {
             return MaintenanceProgress(await ErpWeb.Services.MyCode.Utils.W(sql));
         }
+        #endif
 
         //This returns a List of classes which reflects the query/stored procedure (using sql text) given in the argument.
         public static System.Collections.Generic.List<MaintenanceProgress> MaintenanceProgress_X(string sql) {
@@ -133,9 +139,11 @@ namespace ErpWeb.Services.Models {
         }
 
         //This returns a List of classes which reflects the query/stored procedure (using sql text) given in the argument.
+        #if REPEAT // built in DTO.267.cs
         public static async System.Threading.Tasks.Task<System.Collections.Generic.List<ReminderEmail>> ReminderEmail(string sql) {
             return ReminderEmail(await ErpWeb.Services.MyCode.Utils.W(sql));
         }
+        #endif
 
         //This returns a List of classes which reflects the query/stored procedure (using sql text) given in the argument.
         public static System.Collections.Generic.List<ReminderEmail> ReminderEmail_X(string sql) {
@@ -164,9 +172,11 @@ namespace ErpWeb.Services.Models {
         }
 
         //This returns a List of classes which reflects the query/stored procedure (using sql text) given in the argument.
+        #if REPEAT // built in DTO.267.cs
         public static async System.Threading.Tasks.Task<System.Collections.Generic.List<ReminderPhone>> ReminderPhone(string sql) {
             return ReminderPhone(await ErpWeb.Services.MyCode.Utils.W(sql));
         }
+        #endif
 
         //This returns a List of classes which reflects the query/stored procedure (using sql text) given in the argument.
         public static System.Collections.Generic.List<ReminderPhone> ReminderPhone_X(string sql) {
@@ -192,9 +202,11 @@ namespace ErpWeb.Services.Models {
         }
 
         //This returns a List of classes which reflects the query/stored procedure (using sql text) given in the argument.
+        #if REPEAT // built in DTO.267.cs
         public static async System.Threading.Tasks.Task<System.Collections.Generic.List<SchoolManager>> SchoolManager(string sql) {
             return SchoolManager(await ErpWeb.Services.MyCode.Utils.W(sql));
         }
+        #endif
 
         //This returns a List of classes which reflects the query/stored procedure (using sql text) given in the argument.
         public static System.Collections.Generic.List<SchoolManager> SchoolManager_X(string sql) {

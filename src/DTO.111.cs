@@ -586,12 +586,14 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Async loader for OnlineJobItem.
         /// </summary>
+        #if REPEAT // built in DTO.270.cs
         public static async Task<List<OnlineJobItem>> OnlineJobItem(string sql)
         {
 
             return DTO.OnlineJobItem(await Utils.Qs(sql));
 
         }
+        #endif
 
 
 

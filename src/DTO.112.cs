@@ -100,9 +100,11 @@ namespace ErpWeb.Services.Models {
         /// The same async and _X pairing applies to every record type below. Each pair hands its
         /// reader to the overload of the same name that takes a SqlDataReader.
         /// </summary>
+        #if REPEAT // built in DTO.270.cs
         public static async Task<List<WorkItem>> WorkItem(string sql) {
             return WorkItem(await Task.Run(() => Utils.W(sql)));
         }
+        #endif
         
         public static List<WorkItem> WorkItem_X(string sql) {
             return WorkItem(Utils.W(sql));
@@ -136,9 +138,11 @@ namespace ErpWeb.Services.Models {
             }
         }
         
+        #if REPEAT // built in DTO.270.cs
         public static async Task<List<GalriniaClient>> GalriniaClient(string sql) {
             return GalriniaClient(await Task.Run(() => Utils.W(sql)));
         }
+        #endif
         
         public static List<GalriniaClient> GalriniaClient_X(string sql) {
             return GalriniaClient(Utils.W(sql));
@@ -172,9 +176,11 @@ namespace ErpWeb.Services.Models {
             }
         }
         
+        #if REPEAT // built in DTO.270.cs
         public static async Task<List<GalriniaClientProject>> GalriniaClientProject(string sql) {
             return GalriniaClientProject(await Task.Run(() => Utils.W(sql)));
         }
+        #endif
         
         public static List<GalriniaClientProject> GalriniaClientProject_X(string sql) {
             return GalriniaClientProject(Utils.W(sql));
@@ -183,6 +189,7 @@ namespace ErpWeb.Services.Models {
         /// <summary>
         /// GalriniaClientFK passes 0 as its fallback, unlike the nullable audit fields.
         /// </summary>
+        #if REPEAT // built in DTO.270.cs
         public static List<GalriniaClientProject> GalriniaClientProject(SqlDataReader rdr) {
             using (rdr) {
                 if ((rdr == null)) {
@@ -208,10 +215,13 @@ namespace ErpWeb.Services.Models {
                 return s;
             }
         }
+        #endif
         
+        #if REPEAT // built in DTO.270.cs
         public static async Task<List<GalriniaClientProjectFramework>> GalriniaClientProjectFramework(string sql) {
             return GalriniaClientProjectFramework(await Task.Run(() => Utils.W(sql)));
         }
+        #endif
         
         public static List<GalriniaClientProjectFramework> GalriniaClientProjectFramework_X(string sql) {
             return GalriniaClientProjectFramework(Utils.W(sql));
@@ -247,9 +257,11 @@ namespace ErpWeb.Services.Models {
             }
         }
         
+        #if REPEAT // built in DTO.270.cs
         public static async Task<List<GalriniaClientProjectSettings>> GalriniaClientProjectSettings(string sql) {
             return GalriniaClientProjectSettings(await Task.Run(() => Utils.W(sql)));
         }
+        #endif
         
         public static List<GalriniaClientProjectSettings> GalriniaClientProjectSettings_X(string sql) {
             return GalriniaClientProjectSettings(Utils.W(sql));
@@ -285,9 +297,11 @@ namespace ErpWeb.Services.Models {
             }
         }
         
+        #if REPEAT // built in DTO.270.cs
         public static async Task<List<GalriniaFramework>> GalriniaFramework(string sql) {
             return GalriniaFramework(await Task.Run(() => Utils.W(sql)));
         }
+        #endif
         
         public static List<GalriniaFramework> GalriniaFramework_X(string sql) {
             return GalriniaFramework(Utils.W(sql));
@@ -315,14 +329,17 @@ namespace ErpWeb.Services.Models {
             }
         }
         
+        #if REPEAT // built in DTO.270.cs
         public static async Task<List<GalriniaSettings>> GalriniaSettings(string sql) {
             return GalriniaSettings(await Task.Run(() => Utils.W(sql)));
         }
+        #endif
         
         public static List<GalriniaSettings> GalriniaSettings_X(string sql) {
             return GalriniaSettings(Utils.W(sql));
         }
         
+        #if REPEAT // built in DTO.270.cs
         public static List<GalriniaSettings> GalriniaSettings(SqlDataReader rdr) {
             using (rdr) {
                 if ((rdr == null)) {
@@ -344,10 +361,13 @@ namespace ErpWeb.Services.Models {
                 return s;
             }
         }
+        #endif
         
+        #if REPEAT // built in DTO.270.cs
         public static async Task<List<EmployeeAgent>> EmployeeAgent(string sql) {
             return EmployeeAgent(await Task.Run(() => Utils.W(sql)));
         }
+        #endif
         
         public static List<EmployeeAgent> EmployeeAgent_X(string sql) {
             return EmployeeAgent(Utils.W(sql));
@@ -357,6 +377,7 @@ namespace ErpWeb.Services.Models {
         /// AgentCount is read through the nullable byte helper, so the field holds a byte value or
         /// null.
         /// </summary>
+        #if REPEAT // built in DTO.270.cs
         public static List<EmployeeAgent> EmployeeAgent(SqlDataReader rdr) {
             using (rdr) {
                 if ((rdr == null)) {
@@ -383,10 +404,13 @@ namespace ErpWeb.Services.Models {
                 return s;
             }
         }
+        #endif
         
+        #if REPEAT // built in DTO.270.cs
         public static async Task<List<EmploymentType>> EmploymentType(string sql) {
             return EmploymentType(await Task.Run(() => Utils.W(sql)));
         }
+        #endif
         
         public static List<EmploymentType> EmploymentType_X(string sql) {
             return EmploymentType(Utils.W(sql));
@@ -421,9 +445,11 @@ namespace ErpWeb.Services.Models {
         /// Like the other async loaders, this moves the Utils.W call onto the thread pool and then
         /// resolves to the SchoolFeesAcademicPeriod overload that takes the reader.
         /// </summary>
+        #if REPEAT // built in DTO.270.cs
         public static async Task<List<SchoolFeesAcademicPeriod>> SchoolFeesAcademicPeriod(string sql) {
             return SchoolFeesAcademicPeriod(await Task.Run(() => Utils.W(sql)));
         }
+        #endif
         
         /// <summary>
         /// This is the blocking counterpart of the SchoolFeesAcademicPeriod async loader.

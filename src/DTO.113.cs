@@ -165,11 +165,13 @@ namespace ErpWeb.Services.Models
 		
 		#region CallType
 		
+		#if REPEAT // built in DTO.271.cs
 		public static async Task<List<CallType>> CallType(string sql)
 		{
 			var rdr = await Utils.GetReader(sql);
 			return CallType(rdr);
 		}
+		#endif
 		
 		public static List<CallType> CallType_X(string sql)
 		{

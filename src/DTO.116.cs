@@ -16,7 +16,7 @@ namespace ErpWeb.Services.Models
 /// synchronous _X one that runs it through Utils.W, and a reader overload that maps rows into
 /// records. The first two differ only in how the reader is obtained.
 /// </summary>
-public static class  DTO {
+public static partial class  DTO {
 	
 /// <summary>
 /// Turns every row of the reader into a record, in the order the query returns them. A null reader

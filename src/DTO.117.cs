@@ -14,10 +14,12 @@ namespace ErpWeb.Services.Models
         /// caller gets null, not an empty list, when no reader comes back, so callers must check
         /// for both.
         /// </summary>
+        #if REPEAT // built in ErpWeb/Services/DTO.3.cs
         public static async Task<List<SentChatAttachmentType>> SentChatAttachmentType(string sql)
         {
             return SentChatAttachmentType(await Utils.R(sql));
         }
+        #endif
 	/// <summary>
 	/// Blocking counterpart of the async loader above; it goes through Utils.W instead. Both paths
 	/// share one mapping, so a column change made in the reader overload applies to both.
@@ -70,10 +72,12 @@ namespace ErpWeb.Services.Models
                 return s;
             }
         }
+        #if REPEAT // built in ErpWeb/Services/DTO.3.cs
         public static async Task<List<ChatBlockedList>> ChatBlockedList(string sql)
         {
             return ChatBlockedList(await Utils.R(sql));
         }
+        #endif
 	public static List<ChatBlockedList> ChatBlockedList_X(string sql)
         {
             return ChatBlockedList(Utils.W(sql));
@@ -113,10 +117,12 @@ namespace ErpWeb.Services.Models
                 return s;
             }
         }
+        #if REPEAT // built in ErpWeb/Services/DTO.3.cs
         public static async Task<List<ChatLogin>> ChatLogin(string sql)
         {
             return ChatLogin(await Utils.R(sql));
         }
+        #endif
 	public static List<ChatLogin> ChatLogin_X(string sql)
         {
             return ChatLogin(Utils.W(sql));
@@ -159,10 +165,12 @@ namespace ErpWeb.Services.Models
                 return s;
             }
         }
+        #if REPEAT // built in ErpWeb/Services/DTO.3.cs
         public static async Task<List<ChatUser>> ChatUser(string sql)
         {
             return ChatUser(await Utils.R(sql));
         }
+        #endif
 	public static List<ChatUser> ChatUser_X(string sql)
         {
             return ChatUser(Utils.W(sql));
@@ -205,10 +213,12 @@ namespace ErpWeb.Services.Models
                 return s;
             }
         }
+        #if REPEAT // built in ErpWeb/Services/DTO.3.cs
         public static async Task<List<ExpatriateQuota>> ExpatriateQuota(string sql)
         {
             return ExpatriateQuota(await Utils.R(sql));
         }
+        #endif
 	public static List<ExpatriateQuota> ExpatriateQuota_X(string sql)
         {
             return ExpatriateQuota(Utils.W(sql));
@@ -252,10 +262,12 @@ namespace ErpWeb.Services.Models
                 return s;
             }
         }
+        #if REPEAT // built in ErpWeb/Services/DTO.3.cs
         public static async Task<List<TravelHistory>> TravelHistory(string sql)
         {
             return TravelHistory(await Utils.R(sql));
         }
+        #endif
 	public static List<TravelHistory> TravelHistory_X(string sql)
         {
             return TravelHistory(Utils.W(sql));
@@ -303,10 +315,12 @@ namespace ErpWeb.Services.Models
                 return s;
             }
         }
+        #if REPEAT // built in ErpWeb/Services/DTO.3.cs
         public static async Task<List<IceCheckMandate>> IceCheckMandate(string sql)
         {
             return IceCheckMandate(await Utils.R(sql));
         }
+        #endif
 	public static List<IceCheckMandate> IceCheckMandate_X(string sql)
         {
             return IceCheckMandate(Utils.W(sql));
@@ -347,10 +361,12 @@ namespace ErpWeb.Services.Models
                 return s;
             }
         }
+        #if REPEAT // built in ErpWeb/Services/DTO.3.cs
         public static async Task<List<IcePaymentEscrow>> IcePaymentEscrow(string sql)
         {
             return IcePaymentEscrow(await Utils.R(sql));
         }
+        #endif
 	public static List<IcePaymentEscrow> IcePaymentEscrow_X(string sql)
         {
             return IcePaymentEscrow(Utils.W(sql));
@@ -395,10 +411,12 @@ namespace ErpWeb.Services.Models
                 return s;
             }
         }
+        #if REPEAT // built in ErpWeb/Services/DTO.3.cs
         public static async Task<List<IcePaymentEscrowAttachment>> IcePaymentEscrowAttachment(string sql)
         {
             return IcePaymentEscrowAttachment(await Utils.R(sql));
         }
+        #endif
 	public static List<IcePaymentEscrowAttachment> IcePaymentEscrowAttachment_X(string sql)
         {
             return IcePaymentEscrowAttachment(Utils.W(sql));
@@ -440,10 +458,12 @@ namespace ErpWeb.Services.Models
                 return s;
             }
         }
+        #if REPEAT // built in ErpWeb/Services/DTO.3.cs
         public static async Task<List<IcePaymentEscrowAttachmentType>> IcePaymentEscrowAttachmentType(string sql)
         {
             return IcePaymentEscrowAttachmentType(await Utils.R(sql));
         }
+        #endif
 	public static List<IcePaymentEscrowAttachmentType> IcePaymentEscrowAttachmentType_X(string sql)
         {
             return IcePaymentEscrowAttachmentType(Utils.W(sql));

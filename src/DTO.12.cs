@@ -18,10 +18,12 @@ namespace ErpWeb.Services.Models
         /// Async entry point: awaits W(sql) and maps the reader it yields. The caller gets the same
         /// list, or the same null, as the reader overload returns.
         /// </summary>
+        #if REPEAT // built in DTO.207.cs
         public static async Task<List<S.ReversalRequest>> ReversalRequest(string sql)
         {
             return ReversalRequest(await W(sql));
         }
+        #endif
         /// <summary>
         /// Blocking twin of the async overload. It passes W(sql) to the reader overload without
         /// awaiting, and returns the same list or null.
@@ -72,10 +74,12 @@ namespace ErpWeb.Services.Models
         #endregion
         #region ReversalRequestAttachment  
 
+        #if REPEAT // built in DTO.207.cs
         public static async Task<List<S.ReversalRequestAttachment>> ReversalRequestAttachment(string sql)
         {
             return ReversalRequestAttachment(await W(sql));
         }
+        #endif
         public static List<S.ReversalRequestAttachment> ReversalRequestAttachment_X(string sql)
         {
             return ReversalRequestAttachment(W(sql));
@@ -119,10 +123,12 @@ namespace ErpWeb.Services.Models
         #endregion
         #region ReversalRequestAttachmentType  
 
+        #if REPEAT // built in DTO.207.cs
         public static async Task<List<S.ReversalRequestAttachmentType>> ReversalRequestAttachmentType(string sql)
         {
             return ReversalRequestAttachmentType(await W(sql));
         }
+        #endif
         public static List<S.ReversalRequestAttachmentType> ReversalRequestAttachmentType_X(string sql)
         {
             return ReversalRequestAttachmentType(W(sql));
@@ -161,10 +167,12 @@ namespace ErpWeb.Services.Models
         #endregion
         #region ReversalRequestProcessing  
 
+        #if REPEAT // built in DTO.207.cs
         public static async Task<List<S.ReversalRequestProcessing>> ReversalRequestProcessing(string sql)
         {
             return ReversalRequestProcessing(await W(sql));
         }
+        #endif
         public static List<S.ReversalRequestProcessing> ReversalRequestProcessing_X(string sql)
         {
             return ReversalRequestProcessing(W(sql));
@@ -208,10 +216,12 @@ namespace ErpWeb.Services.Models
         #endregion
         #region ReversalRequestProcessingAction  
 
+        #if REPEAT // built in DTO.207.cs
         public static async Task<List<S.ReversalRequestProcessingAction>> ReversalRequestProcessingAction(string sql)
         {
             return ReversalRequestProcessingAction(await W(sql));
         }
+        #endif
         public static List<S.ReversalRequestProcessingAction> ReversalRequestProcessingAction_X(string sql)
         {
             return ReversalRequestProcessingAction(W(sql));
@@ -257,10 +267,12 @@ namespace ErpWeb.Services.Models
         #endregion
         #region ApplicationSubmittedProcessingException  
 
+        #if REPEAT // built in DTO.207.cs
         public static async Task<List<S.ApplicationSubmittedProcessingException>> ApplicationSubmittedProcessingException(string sql)
         {
             return ApplicationSubmittedProcessingException(await W(sql));
         }
+        #endif
         public static List<S.ApplicationSubmittedProcessingException> ApplicationSubmittedProcessingException_X(string sql)
         {
             return ApplicationSubmittedProcessingException(W(sql));

@@ -68,10 +68,12 @@ namespace ErpWeb.Services.Models
         /// The async loader awaits W and then maps the rows on the same call. The reader overload
         /// closes the reader, so no reader is left open once the task completes.
         /// </summary>
+        #if REPEAT // built in DTO.276.cs
         public static async Task<List<ProbateLiabilities>> ProbateLiabilities(string sql)
         {
             return ProbateLiabilities(await W(sql));
         }
+        #endif
 
         /// <summary>
         /// The synchronous twin carries an _X suffix because C# cannot overload methods that differ
@@ -124,10 +126,12 @@ namespace ErpWeb.Services.Models
 
         #region ProbateLiabilitiesDistribution
 
+        #if REPEAT // built in DTO.276.cs
         public static async Task<List<ProbateLiabilitiesDistribution>> ProbateLiabilitiesDistribution(string sql)
         {
             return ProbateLiabilitiesDistribution(await W(sql));
         }
+        #endif
 
         public static List<ProbateLiabilitiesDistribution> ProbateLiabilitiesDistribution_X(string sql)
         {
@@ -175,10 +179,12 @@ namespace ErpWeb.Services.Models
         /// The sql text goes to W unchanged. Any values built into it must already be made safe
         /// before this call.
         /// </summary>
+        #if REPEAT // built in DTO.276.cs
         public static async Task<List<ProbateNotice>> ProbateNotice(string sql)
         {
             return ProbateNotice(await W(sql));
         }
+        #endif
 
         public static List<ProbateNotice> ProbateNotice_X(string sql)
         {
@@ -222,10 +228,12 @@ namespace ErpWeb.Services.Models
 
         #region ProbateRelatives
 
+        #if REPEAT // built in DTO.276.cs
         public static async Task<List<ProbateRelatives>> ProbateRelatives(string sql)
         {
             return ProbateRelatives(await W(sql));
         }
+        #endif
 
         public static List<ProbateRelatives> ProbateRelatives_X(string sql)
         {
@@ -266,10 +274,12 @@ namespace ErpWeb.Services.Models
 
         #region ProbateRole
 
+        #if REPEAT // built in DTO.276.cs
         public static async Task<List<ProbateRole>> ProbateRole(string sql)
         {
             return ProbateRole(await W(sql));
         }
+        #endif
 
         public static List<ProbateRole> ProbateRole_X(string sql)
         {
@@ -310,10 +320,12 @@ namespace ErpWeb.Services.Models
 
         #region CollectionTrend
 
+        #if REPEAT // built in DTO.276.cs
         public static async Task<List<CollectionTrend>> CollectionTrend(string sql)
         {
             return CollectionTrend(await W(sql));
         }
+        #endif
 
         public static List<CollectionTrend> CollectionTrend_X(string sql)
         {
@@ -363,10 +375,12 @@ namespace ErpWeb.Services.Models
 
         #region DataChangeRequestInsert
 
+        #if REPEAT // built in DTO.276.cs
         public static async Task<List<DataChangeRequestInsert>> DataChangeRequestInsert(string sql)
         {
             return DataChangeRequestInsert(await W(sql));
         }
+        #endif
 
         public static List<DataChangeRequestInsert> DataChangeRequestInsert_X(string sql)
         {
@@ -411,10 +425,12 @@ namespace ErpWeb.Services.Models
 
         #region DataChangeRequestUpdate
 
+        #if REPEAT // built in DTO.276.cs
         public static async Task<List<DataChangeRequestUpdate>> DataChangeRequestUpdate(string sql)
         {
             return DataChangeRequestUpdate(await W(sql));
         }
+        #endif
 
         public static List<DataChangeRequestUpdate> DataChangeRequestUpdate_X(string sql)
         {
@@ -466,10 +482,12 @@ namespace ErpWeb.Services.Models
 
         #region JobProfessionalFees
 
+        #if REPEAT // built in DTO.276.cs
         public static async Task<List<JobProfessionalFees>> JobProfessionalFees(string sql)
         {
             return JobProfessionalFees(await W(sql));
         }
+        #endif
 
         public static List<JobProfessionalFees> JobProfessionalFees_X(string sql)
         {
@@ -528,10 +546,12 @@ namespace ErpWeb.Services.Models
         /// The same pairing as the other types: the async loader awaits W, and the _X twin passes
         /// the result of W_X to the ServiceType reader mapping.
         /// </summary>
+        #if REPEAT // built in DTO.276.cs
         public static async Task<List<ServiceType>> ServiceType(string sql)
         {
             return ServiceType(await W(sql));
         }
+        #endif
 
         public static List<ServiceType> ServiceType_X(string sql)
         {

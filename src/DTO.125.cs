@@ -810,11 +810,13 @@ namespace ErpWeb.Services.Models
 		/// than mapping inline. Column changes therefore need making in one place only, and that
 		/// overload takes over disposal of the reader.
 		/// </summary>
+		#if REPEAT // built in DTO.278.cs
 		public static async Task<List<PostingAuthorisation>> PostingAuthorisation(string sql)
 		{
 
 			return PostingAuthorisation(await  MyCode.Utils.ExecQuerySqlAsync(sql));
 		}
+		#endif
 
 		/// <summary>
 		/// Synchronous form. It shares the same reader overload as the async method above.

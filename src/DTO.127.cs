@@ -690,10 +690,12 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Background wrapper that runs PpcaCashBalance_X on the thread pool and returns its list.
         /// </summary>
+        #if REPEAT // built in DTO.PpcaCashBalance.cs
         public static async Task<List<PpcaCashBalance>> PpcaCashBalance(string sql)
         {
             return await Task.Run(() => PpcaCashBalance_X(sql));
         }//end method
+        #endif
 
 
         #endregion

@@ -154,11 +154,13 @@ namespace ErpWeb.Services.Models
         }
         #endregion
         #region SERVICES - EmploymentApplicationAttachment
+        #if REPEAT // built in DTO.EmploymentApplicationAttachment.cs
         public static async Task<List<EmploymentApplicationAttachment>> EmploymentApplicationAttachment(string sql)
         {
             // The query runs on the thread pool, and the attachments are mapped after the await.
             return EmploymentApplicationAttachment(await Task.Run(() => ErpWeb.Services.MyCode.Utils.W(sql)));
         }
+        #endif
         public static List<EmploymentApplicationAttachment> EmploymentApplicationAttachment_X(string sql)
         {
             return EmploymentApplicationAttachment(ErpWeb.Services.MyCode.Utils.W(sql));
@@ -197,10 +199,12 @@ namespace ErpWeb.Services.Models
         }
         #endregion
         #region SERVICES - EmploymentApplicationAttachmentType
+        #if REPEAT // built in DTO.EmploymentApplicationAttachmentType.cs
         public static async Task<List<EmploymentApplicationAttachmentType>> EmploymentApplicationAttachmentType(string sql)
         {
             return EmploymentApplicationAttachmentType(await Task.Run(() => ErpWeb.Services.MyCode.Utils.W(sql)));
         }
+        #endif
         public static List<EmploymentApplicationAttachmentType> EmploymentApplicationAttachmentType_X(string sql)
         {
             return EmploymentApplicationAttachmentType(ErpWeb.Services.MyCode.Utils.W(sql));
@@ -276,11 +280,13 @@ namespace ErpWeb.Services.Models
         }
         #endregion
         #region SERVICES - EmailReportHistory
+        #if REPEAT // built in DTO.281.cs
         public static async Task<List<EmailReportHistory>> EmailReportHistory(string sql)
         {
             // The query runs on the thread pool before the history rows are mapped.
             return EmailReportHistory(await Task.Run(() => ErpWeb.Services.MyCode.Utils.W(sql)));
         }
+        #endif
         public static List<EmailReportHistory> EmailReportHistory_X(string sql)
         {
             return EmailReportHistory(ErpWeb.Services.MyCode.Utils.W(sql));
@@ -362,10 +368,12 @@ namespace ErpWeb.Services.Models
         }
         #endregion
         #region SERVICES - FrequencyPerDay
+        #if REPEAT // built in DTO.281.cs
         public static async Task<List<FrequencyPerDay>> FrequencyPerDay(string sql)
         {
             return FrequencyPerDay(await Task.Run(() => ErpWeb.Services.MyCode.Utils.W(sql)));
         }
+        #endif
         public static List<FrequencyPerDay> FrequencyPerDay_X(string sql)
         {
             return FrequencyPerDay(ErpWeb.Services.MyCode.Utils.W(sql));
@@ -402,10 +410,12 @@ namespace ErpWeb.Services.Models
         }
         #endregion
         #region SERVICES - FrequencyPerHour
+        #if REPEAT // built in DTO.281.cs
         public static async Task<List<FrequencyPerHour>> FrequencyPerHour(string sql)
         {
             return FrequencyPerHour(await Task.Run(() => ErpWeb.Services.MyCode.Utils.W(sql)));
         }
+        #endif
         public static List<FrequencyPerHour> FrequencyPerHour_X(string sql)
         {
             return FrequencyPerHour(ErpWeb.Services.MyCode.Utils.W(sql));

@@ -65,6 +65,7 @@ namespace ErpWeb.Services.Models
         /// This attribute applies only to the async overload directly below; the debugger steps
         /// over it, not into it.
         /// </summary>
+        #if REPEAT // built in DTO.282.cs
         [DebuggerStepThrough()]
 
         public static async Task<List<InsuranceCompanyAttachmentType>> InsuranceCompanyAttachmentType(string sql)
@@ -74,6 +75,7 @@ namespace ErpWeb.Services.Models
             // parameter of the data access call.
             return InsuranceCompanyAttachmentType(await DataAccess.GetDataReader(sql, null));
         }
+        #endif
         /// <summary>
         /// Synchronous counterpart of the overload above; it obtains the reader through Utils.W and
         /// maps it the same way, so both paths return identical lists for the same query.
@@ -118,11 +120,13 @@ namespace ErpWeb.Services.Models
             }
 
         }
+        #if REPEAT // built in DTO.282.cs
         [DebuggerStepThrough()]
         public static async Task<List<InsuranceCompanyManager>> InsuranceCompanyManager(string sql)
         {
             return InsuranceCompanyManager(await DataAccess.GetDataReader(sql, null));
         }
+        #endif
         public static List<InsuranceCompanyManager> InsuranceCompanyManager_X(string sql)
         {
             return InsuranceCompanyManager(Utils.W(sql));

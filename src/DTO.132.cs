@@ -117,10 +117,12 @@ namespace ErpWeb.Services.Models
         }
         #endregion
         #region Expertise
+        #if REPEAT // built in DTO.282.cs
         public static async Task<List<Expertise>> Expertise(string sql)
         {
             return Expertise(await Utils.WA(sql));
         }
+        #endif
         public static List<Expertise> Expertise_X(string sql)
         {
             return Expertise(Utils.W(sql));
@@ -161,10 +163,12 @@ namespace ErpWeb.Services.Models
         }
         #endregion
         #region ExpertiseArea
+        #if REPEAT // built in DTO.282.cs
         public static async Task<List<ExpertiseArea>> ExpertiseArea(string sql)
         {
             return ExpertiseArea(await Utils.WA(sql));
         }
+        #endif
         public static List<ExpertiseArea> ExpertiseArea_X(string sql)
         {
             return ExpertiseArea(Utils.W(sql));
@@ -200,10 +204,12 @@ namespace ErpWeb.Services.Models
         }
         #endregion
         #region ExpertiseLevel
+        #if REPEAT // built in DTO.282.cs
         public static async Task<List<ExpertiseLevel>> ExpertiseLevel(string sql)
         {
             return ExpertiseLevel(await Utils.WA(sql));
         }
+        #endif
         public static List<ExpertiseLevel> ExpertiseLevel_X(string sql)
         {
             return ExpertiseLevel(Utils.W(sql));
@@ -237,10 +243,12 @@ namespace ErpWeb.Services.Models
         }
         #endregion
         #region JobApplicantEmail
+        #if REPEAT // built in DTO.282.cs
         public static async Task<List<JobApplicantEmail>> JobApplicantEmail(string sql)
         {
             return JobApplicantEmail(await Utils.WA(sql));
         }
+        #endif
         public static List<JobApplicantEmail> JobApplicantEmail_X(string sql)
         {
             return JobApplicantEmail(Utils.W(sql));
@@ -275,10 +283,12 @@ namespace ErpWeb.Services.Models
         }
         #endregion
         #region JobApplicantPhone
+        #if REPEAT // built in DTO.283.cs
         public static async Task<List<JobApplicantPhone>> JobApplicantPhone(string sql)
         {
             return JobApplicantPhone(await Utils.WA(sql));
         }
+        #endif
         public static List<JobApplicantPhone> JobApplicantPhone_X(string sql)
         {
             return JobApplicantPhone(Utils.W(sql));
@@ -314,10 +324,12 @@ namespace ErpWeb.Services.Models
         }
         #endregion
         #region LicensedActivityAttachment
+        #if REPEAT // built in DTO.283.cs
         public static async Task<List<LicensedActivityAttachment>> LicensedActivityAttachment(string sql)
         {
             return LicensedActivityAttachment(await Utils.WA(sql));
         }
+        #endif
         public static List<LicensedActivityAttachment> LicensedActivityAttachment_X(string sql)
         {
             return LicensedActivityAttachment(Utils.W(sql));
@@ -357,10 +369,12 @@ namespace ErpWeb.Services.Models
         }
         #endregion
         #region LicensedActivityAttachmentType
+        #if REPEAT // built in DTO.283.cs
         public static async Task<List<LicensedActivityAttachmentType>> LicensedActivityAttachmentType(string sql)
         {
             return LicensedActivityAttachmentType(await Utils.WA(sql));
         }
+        #endif
         public static List<LicensedActivityAttachmentType> LicensedActivityAttachmentType_X(string sql)
         {
             return LicensedActivityAttachmentType(Utils.W(sql));
@@ -395,10 +409,12 @@ namespace ErpWeb.Services.Models
         }
         #endregion
         #region LicensedCustomerActivity
+        #if REPEAT // built in DTO.283.cs
         public static async Task<List<LicensedCustomerActivity>> LicensedCustomerActivity(string sql)
         {
             return LicensedCustomerActivity(await Utils.WA(sql));
         }
+        #endif
         public static List<LicensedCustomerActivity> LicensedCustomerActivity_X(string sql)
         {
             return LicensedCustomerActivity(Utils.W(sql));
@@ -436,10 +452,12 @@ namespace ErpWeb.Services.Models
         }
         #endregion
         #region LicensedCustomerRating
+        #if REPEAT // built in DTO.283.cs
         public static async Task<List<LicensedCustomerRating>> LicensedCustomerRating(string sql)
         {
             return LicensedCustomerRating(await Utils.WA(sql));
         }
+        #endif
         public static List<LicensedCustomerRating> LicensedCustomerRating_X(string sql)
         {
             return LicensedCustomerRating(Utils.W(sql));
@@ -480,10 +498,12 @@ namespace ErpWeb.Services.Models
         /// The async and _X forms differ only in how the reader is obtained. The SQL must select
         /// the columns that the LoanProvider reader overload maps.
         /// </summary>
+        #if REPEAT // built in DTO.283.cs
         public static async Task<List<LoanProvider>> LoanProvider(string sql)
         {
             return LoanProvider(await Utils.WA(sql));
         }
+        #endif
         public static List<LoanProvider> LoanProvider_X(string sql)
         {
             return LoanProvider(Utils.W(sql));

@@ -533,11 +533,13 @@ namespace ErpWeb.Services.Models
 
 
       // PayHistoryRemitted
+      #if REPEAT // built in DTO.284.cs
       public static async Task<List<PayHistoryRemitted>> PayHistoryRemitted(string sql)
       {
          // Hands the result of the query to the PayHistoryRemitted overload that takes a reader.
          return PayHistoryRemitted( await Utils.W( sql ) );
       }
+      #endif
       /// <summary>
       /// Same as the async overload, but the result of Utils.W is passed straight through without
       /// awaiting.

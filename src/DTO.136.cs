@@ -112,10 +112,12 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// The async entry point for beneficiary rows. It maps through the reader overload below.
         /// </summary>
+        #if REPEAT // built in DTO.286.cs
         public static async Task<List<ProbateBeneficiary>> ProbateBeneficiary(string sql)
         {
             return ProbateBeneficiary(await MyCode.Utils.W(sql)); 
         }
+        #endif
         /// <summary>
         /// The synchronous twin of ProbateBeneficiary(string). Both must stay in step with the
         /// column set read below.
@@ -157,10 +159,12 @@ namespace ErpWeb.Services.Models
         /// The async entry point for probate payments. It shares the reader mapper with
         /// ProbateRegistrationPayment_X.
         /// </summary>
+        #if REPEAT // built in DTO.286.cs
         public static async Task<List<ProbateRegistrationPayment>> ProbateRegistrationPayment(string sql)
         {
             return ProbateRegistrationPayment(await MyCode.Utils.W(sql)); 
         }
+        #endif
         public static List<ProbateRegistrationPayment> ProbateRegistrationPayment_X(string sql)
         {
             return ProbateRegistrationPayment(MyCode.Utils.W(sql)); 
@@ -205,10 +209,12 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// The async entry point for valuation codes.
         /// </summary>
+        #if REPEAT // built in DTO.286.cs
         public static async Task<List<PropertyValuationCode>> PropertyValuationCode(string sql)
         {
             return PropertyValuationCode(await MyCode.Utils.W(sql)); 
         }
+        #endif
         public static List<PropertyValuationCode> PropertyValuationCode_X(string sql)
         {
             return PropertyValuationCode(MyCode.Utils.W(sql)); 
@@ -243,10 +249,12 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// The async entry point for registration types.
         /// </summary>
+        #if REPEAT // built in DTO.286.cs
         public static async Task<List<RegistrationType>> RegistrationType(string sql)
         {
             return RegistrationType(await MyCode.Utils.W(sql)); 
         }
+        #endif
         public static List<RegistrationType> RegistrationType_X(string sql)
         {
             return RegistrationType(MyCode.Utils.W(sql)); 
@@ -283,10 +291,12 @@ namespace ErpWeb.Services.Models
         /// The async entry point for fee schedules. It shares the reader mapper with
         /// RegistryFees_X.
         /// </summary>
+        #if REPEAT // built in DTO.286.cs
         public static async Task<List<RegistryFees>> RegistryFees(string sql)
         {
             return RegistryFees(await  MyCode.Utils.W(sql)); 
         }
+        #endif
         public static List<RegistryFees> RegistryFees_X(string sql)
         {
             return RegistryFees(MyCode.Utils.W(sql)); 
@@ -329,10 +339,12 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// The async entry point for wedding fees.
         /// </summary>
+        #if REPEAT // built in DTO.286.cs
         public static async Task<List<WeddingRegistrationFee>> WeddingRegistrationFee(string sql)
         {
             return WeddingRegistrationFee(await MyCode.Utils.W(sql)); 
         }
+        #endif
         public static List<WeddingRegistrationFee> WeddingRegistrationFee_X(string sql)
         {
             return WeddingRegistrationFee(MyCode.Utils.W(sql)); 
@@ -371,10 +383,12 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// The async entry point for wedding payments.
         /// </summary>
+        #if REPEAT // built in DTO.286.cs
         public static async Task<List<WeddingRegistrationPayment>> WeddingRegistrationPayment(string sql)
         {
             return WeddingRegistrationPayment(await MyCode.Utils.W(sql)); 
         }
+        #endif
         public static List<WeddingRegistrationPayment> WeddingRegistrationPayment_X(string sql)
         {
             return WeddingRegistrationPayment(MyCode.Utils.W(sql)); 
@@ -417,10 +431,12 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// The async entry point for access roles.
         /// </summary>
+        #if REPEAT // built in DTO.286.cs
         public static async Task<List<ACLRole>> ACLRole(string sql)
         {
             return ACLRole(await MyCode.Utils.W(sql)); 
         }
+        #endif
         public static List<ACLRole> ACLRole_X(string sql)
         {
             return ACLRole(MyCode.Utils.W(sql)); 
@@ -459,10 +475,12 @@ namespace ErpWeb.Services.Models
         /// The async entry point for account names. It hands the sql to the AccountName overload
         /// that takes a reader.
         /// </summary>
+        #if REPEAT // built in DTO.286.cs
         public static async Task<List<AccountName>> AccountName(string sql)
         {
             return AccountName(await MyCode.Utils.W(sql)); 
         }
+        #endif
         /// <summary>
         /// The synchronous twin of AccountName(string). It uses the same overload and returns the
         /// same result.

@@ -11,7 +11,7 @@ namespace ErpWeb.Services.Models
     /// Each record type has up to three entry points: one that takes an open reader, an async one
     /// that takes a query string, and a synchronous "_X" one that takes a query string.
     /// </summary>
-    public static class DTO
+    public static partial class DTO
     {
         /// <summary>
         /// Takes ownership of the reader and disposes it on return, so a caller must not read from
@@ -408,11 +408,13 @@ namespace ErpWeb.Services.Models
         }
 
 
+        #if REPEAT // built in DTO.287.cs
         public async static Task<List<AddressLocation>> AddressLocation(string sql)
         {
             using (var rdr = await Utils.RdrAsync(sql))
                 return AddressLocation(rdr);
         }
+        #endif
 
         public static List<AddressLocation> AddressLocation_X(string sql)
         {

@@ -11,8 +11,10 @@ namespace ErpWeb.Services.Models{
 		/// Async wrapper: runs the synchronous reader mapping on a thread-pool thread through
 		/// Task.Run, so the query itself is not asynchronous I/O.
 		/// </summary>
+		#if REPEAT // built in DTO.287.cs
 		public static async Task<List<AddressLocationAttachmentType>> AddressLocationAttachmentType(string sql) {
 			return await Task.Run(() => AddressLocationAttachmentType(Utils.W(sql)));}
+		#endif
 		/// <summary>
 		/// Synchronous form of the call above; the _X suffix keeps it apart from the async
 		/// overload, which takes the same string parameter.
@@ -54,8 +56,10 @@ namespace ErpWeb.Services.Models{
 		/// Same async, sync and reader pattern as AddressLocationAttachmentType; the notes there
 		/// apply to every group below.
 		/// </summary>
+		#if REPEAT // built in DTO.287.cs
 		public static async Task<List<AddressLocationOccupant>> AddressLocationOccupant(string sql) {
 			return await Task.Run(() => AddressLocationOccupant(Utils.W(sql)));}
+		#endif
 		public static List<AddressLocationOccupant> AddressLocationOccupant_X(string sql) {
 			return AddressLocationOccupant(Utils.W(sql));}
 		/// <summary>
@@ -86,8 +90,10 @@ namespace ErpWeb.Services.Models{
 					R.Add(M);
 				}
 				return R;}}
+		#if REPEAT // built in DTO.287.cs
 		public static async Task<List<AddressLocationOwner>> AddressLocationOwner(string sql) {
 			return await Task.Run(() => AddressLocationOwner(Utils.W(sql)));}
+		#endif
 		public static List<AddressLocationOwner> AddressLocationOwner_X(string sql) {
 			return AddressLocationOwner(Utils.W(sql));}
 		/// <summary>
@@ -119,8 +125,10 @@ namespace ErpWeb.Services.Models{
 					R.Add(M);
 				}
 				return R;}}
+		#if REPEAT // built in DTO.287.cs
 		public static async Task<List<AddressLocationValuation>> AddressLocationValuation(string sql) {
 			return await Task.Run(() => AddressLocationValuation(Utils.W(sql)));}
+		#endif
 		public static List<AddressLocationValuation> AddressLocationValuation_X(string sql) {
 			return AddressLocationValuation(Utils.W(sql));}
 		/// <summary>
@@ -152,8 +160,10 @@ namespace ErpWeb.Services.Models{
 					R.Add(M);
 				}
 				return R;}}
+		#if REPEAT // built in DTO.287.cs
 		public static async Task<List<AddressState>> AddressState(string sql) {
 			return await Task.Run(() => AddressState(Utils.W(sql)));}
+		#endif
 		public static List<AddressState> AddressState_X(string sql) {
 			return AddressState(Utils.W(sql));}
 		/// <summary>
@@ -181,8 +191,10 @@ namespace ErpWeb.Services.Models{
 					R.Add(M);
 				}
 				return R;}}
+		#if REPEAT // built in DTO.287.cs
 		public static async Task<List<AddressStreet>> AddressStreet(string sql) {
 			return await Task.Run(() => AddressStreet(Utils.W(sql)));}
+		#endif
 		public static List<AddressStreet> AddressStreet_X(string sql) {
 			return AddressStreet(Utils.W(sql));}
 		/// <summary>
@@ -217,8 +229,10 @@ namespace ErpWeb.Services.Models{
 					R.Add(M);
 				}
 				return R;}}
+		#if REPEAT // built in DTO.287.cs
 		public static async Task<List<AddressStreetValuation>> AddressStreetValuation(string sql) {
 			return await Task.Run(() => AddressStreetValuation(Utils.W(sql)));}
+		#endif
 		public static List<AddressStreetValuation> AddressStreetValuation_X(string sql) {
 			return AddressStreetValuation(Utils.W(sql));}
 		/// <summary>
@@ -249,8 +263,10 @@ namespace ErpWeb.Services.Models{
 					R.Add(M);
 				}
 				return R;}}
+		#if REPEAT // built in DTO.287.cs
 		public static async Task<List<AddressTown>> AddressTown(string sql) {
 			return await Task.Run(() => AddressTown(Utils.W(sql)));}
+		#endif
 		public static List<AddressTown> AddressTown_X(string sql) {
 			return AddressTown(Utils.W(sql));}
 		/// <summary>
@@ -279,8 +295,10 @@ namespace ErpWeb.Services.Models{
 					R.Add(M);
 				}
 				return R;}}
+		#if REPEAT // built in DTO.287.cs
 		public static async Task<List<AddressTypes>> AddressTypes(string sql) {
 			return await Task.Run(() => AddressTypes(Utils.W(sql)));}
+		#endif
 		public static List<AddressTypes> AddressTypes_X(string sql) {
 			return AddressTypes(Utils.W(sql));}
 		/// <summary>
@@ -305,8 +323,10 @@ namespace ErpWeb.Services.Models{
 					R.Add(M);
 				}
 				return R;}}
+		#if REPEAT // built in DTO.287.cs
 		public static async Task<List<Affidavit>> Affidavit(string sql) {
 			return await Task.Run(() => Affidavit(Utils.W(sql)));}
+		#endif
 		public static List<Affidavit> Affidavit_X(string sql) {
 			return Affidavit(Utils.W(sql));}
 		/// <summary>
@@ -343,7 +363,9 @@ namespace ErpWeb.Services.Models{
 		/// Only the string-based entry points for AffidavitAttachment are in this file; both hand
 		/// the reader to an AffidavitAttachment overload.
 		/// </summary>
+		#if REPEAT // built in DTO.287.cs
 		public static async Task<List<AffidavitAttachment>> AffidavitAttachment(string sql) {
 			return await Task.Run(() => AffidavitAttachment(Utils.W(sql)));}
+		#endif
 		public static List<AffidavitAttachment> AffidavitAttachment_X(string sql) {
 			return AffidavitAttachment(Utils.W(sql));}}}

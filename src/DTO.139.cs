@@ -72,10 +72,12 @@ namespace ErpWeb.Services.Models
         /// The awaited loader: the reader comes from Utils.ReadRdr and is then mapped on the
         /// continuation, so the row loop itself runs synchronously after the await.
         /// </summary>
+        #if REPEAT // built in DTO.287.cs
         public static async Task<List<AffidavitAttachmentType>> AffidavitAttachmentType(string sql)
         {
             return AffidavitAttachmentType(await Utils.ReadRdr(sql));
         }
+        #endif
 
         /// <summary>
         /// The blocking twin of the loader above; the _X suffix marks the version that gets its
@@ -128,10 +130,12 @@ namespace ErpWeb.Services.Models
         /// Recipients are read through the same ReadRdr path as other awaited loaders; the SQL
         /// string is passed through unchanged, so any filtering is up to the caller.
         /// </summary>
+        #if REPEAT // built in DTO.287.cs
         public static async Task<List<AffidavitRecipient>> AffidavitRecipient(string sql)
         {
             return AffidavitRecipient(await Utils.ReadRdr(sql));
         }
+        #endif
 
         public static List<AffidavitRecipient> AffidavitRecipient_X(string sql)
         {
@@ -187,10 +191,12 @@ namespace ErpWeb.Services.Models
         /// Loaders for alleged-offender entries follow the same async and blocking pair as the
         /// affidavit loaders.
         /// </summary>
+        #if REPEAT // built in DTO.287.cs
         public static async Task<List<AllegedCriminals>> AllegedCriminals(string sql)
         {
             return AllegedCriminals(await Utils.ReadRdr(sql));
         }
+        #endif
 
         public static List<AllegedCriminals> AllegedCriminals_X(string sql)
         {

@@ -116,11 +116,13 @@ public static partial class DTO {
 	}
 	
 
+	 #if REPEAT // built in DTO.291.cs
 	 public static async System.Threading.Tasks.Task<List<BillBoardSizeAttachment>> BillBoardSizeAttachment(string sql) {
 		 var rdr = await Utils.GetDataReader(sql);
 		 var result = BillBoardSizeAttachment(rdr);
 		 return result;
 	 }
+	 #endif
      public static List<BillBoardSizeAttachment> BillBoardSizeAttachment_X(string sql) {
 			var rdr = Utils.GetDataReader_X(sql);
 			var result = BillBoardSizeAttachment(rdr);
@@ -158,11 +160,13 @@ public static partial class DTO {
 	}
 	
 
+	 #if REPEAT // built in DTO.291.cs
 	 public static async System.Threading.Tasks.Task<List<BillBoardSizeAttachmentType>> BillBoardSizeAttachmentType(string sql) {
 		 var rdr = await Utils.GetDataReader(sql);
 		 var result = BillBoardSizeAttachmentType(rdr);
 		 return result;
 	 }
+	 #endif
      public static List<BillBoardSizeAttachmentType> BillBoardSizeAttachmentType_X(string sql) {
 			var rdr = Utils.GetDataReader_X(sql);
 			var result = BillBoardSizeAttachmentType(rdr);
@@ -195,11 +199,13 @@ public static partial class DTO {
 	}
 	
 
+	 #if REPEAT // built in DTO.291.cs
 	 public static async System.Threading.Tasks.Task<List<BillComplaintNotes>> BillComplaintNotes(string sql) {
 		 var rdr = await Utils.GetDataReader(sql);
 		 var result = BillComplaintNotes(rdr);
 		 return result;
 	 }
+	 #endif
      public static List<BillComplaintNotes> BillComplaintNotes_X(string sql) {
 			var rdr = Utils.GetDataReader_X(sql);
 			var result = BillComplaintNotes(rdr);
@@ -234,11 +240,13 @@ public static partial class DTO {
 	}
 	
 
+	 #if REPEAT // built in DTO.291.cs
 	 public static async System.Threading.Tasks.Task<List<BillComplaintType>> BillComplaintType(string sql) {
 		 var rdr = await Utils.GetDataReader(sql);
 		 var result = BillComplaintType(rdr);
 		 return result;
 	 }
+	 #endif
      public static List<BillComplaintType> BillComplaintType_X(string sql) {
 			var rdr = Utils.GetDataReader_X(sql);
 			var result = BillComplaintType(rdr);
@@ -269,11 +277,13 @@ public static partial class DTO {
 	}
 	
 
+	 #if REPEAT // built in DTO.291.cs
 	 public static async System.Threading.Tasks.Task<List<BillComplaints>> BillComplaints(string sql) {
 		 var rdr = await Utils.GetDataReader(sql);
 		 var result = BillComplaints(rdr);
 		 return result;
 	 }
+	 #endif
      public static List<BillComplaints> BillComplaints_X(string sql) {
 			var rdr = Utils.GetDataReader_X(sql);
 			var result = BillComplaints(rdr);
@@ -316,11 +326,13 @@ public static partial class DTO {
 	}
 	
 
+	 #if REPEAT // built in DTO.291.cs
 	 public static async System.Threading.Tasks.Task<List<BillDelivery>> BillDelivery(string sql) {
 		 var rdr = await Utils.GetDataReader(sql);
 		 var result = BillDelivery(rdr);
 		 return result;
 	 }
+	 #endif
      public static List<BillDelivery> BillDelivery_X(string sql) {
 			var rdr = Utils.GetDataReader_X(sql);
 			var result = BillDelivery(rdr);
@@ -358,11 +370,13 @@ public static partial class DTO {
 	}
 	
 
+	 #if REPEAT // built in DTO.291.cs
 	 public static async System.Threading.Tasks.Task<List<BillDeliveryAttachment>> BillDeliveryAttachment(string sql) {
 		 var rdr = await Utils.GetDataReader(sql);
 		 var result = BillDeliveryAttachment(rdr);
 		 return result;
 	 }
+	 #endif
      public static List<BillDeliveryAttachment> BillDeliveryAttachment_X(string sql) {
 			var rdr = Utils.GetDataReader_X(sql);
 			var result = BillDeliveryAttachment(rdr);
@@ -400,11 +414,13 @@ public static partial class DTO {
 	}
 	
 
+	 #if REPEAT // built in DTO.291.cs
 	 public static async System.Threading.Tasks.Task<List<BillDeliveryAttachmentType>> BillDeliveryAttachmentType(string sql) {
 		 var rdr = await Utils.GetDataReader(sql);
 		 var result = BillDeliveryAttachmentType(rdr);
 		 return result;
 	 }
+	 #endif
      public static List<BillDeliveryAttachmentType> BillDeliveryAttachmentType_X(string sql) {
 			var rdr = Utils.GetDataReader_X(sql);
 			var result = BillDeliveryAttachmentType(rdr);
@@ -440,11 +456,13 @@ public static partial class DTO {
 	 /// Only getting the reader is awaited here. The mapping runs through the reader overload for
 	 /// this type.
 	 /// </summary>
+	 #if REPEAT // built in DTO.291.cs
 	 public static async System.Threading.Tasks.Task<List<BillDetails>> BillDetails(string sql) {
 		 var rdr = await Utils.GetDataReader(sql);
 		 var result = BillDetails(rdr);
 		 return result;
 	 }
+	 #endif
      /// <summary>
      /// This is the blocking twin that feeds GetDataReader_X's reader into the same mapping as the
      /// awaitable overload.

@@ -138,11 +138,13 @@ namespace ErpWeb.Services.Models
         /// Async form: only the query is awaited, and row mapping runs synchronously on the reader
         /// returned.
         /// </summary>
+        #if REPEAT // built in DTO.291.cs
         public static async Task<List<BillHeader>> BillHeader(string sql)
         {
             SqlDataReader rdr = await MyCode.TX.SqlReaderAsync(TX.DBErp, sql);
             return BillHeader(rdr);
         }
+        #endif
 
         /// <summary>
         /// Blocking form that reads through Utils.W; the result is the same as the async form for
@@ -227,11 +229,13 @@ namespace ErpWeb.Services.Models
         /// Async form for bill items; the reader is handed straight to the mapping overload, which
         /// owns and disposes it.
         /// </summary>
+        #if REPEAT // built in DTO.291.cs
         public static async Task<List<BillItem>> BillItem(string sql)
         {
             SqlDataReader rdr = await MyCode.TX.SqlReaderAsync(TX.DBErp, sql);
             return BillItem(rdr);
         }
+        #endif
 
         /// <summary>
         /// Blocking form through Utils.W.
@@ -297,11 +301,13 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Async form for meters; only opening the reader is awaited.
         /// </summary>
+        #if REPEAT // built in DTO.291.cs
         public static async Task<List<BillMeter>> BillMeter(string sql)
         {
             SqlDataReader rdr = await MyCode.TX.SqlReaderAsync(TX.DBErp, sql);
             return BillMeter(rdr);
         }
+        #endif
 
         /// <summary>
         /// Blocking form through Utils.W.
@@ -349,11 +355,13 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Async form for meter readings.
         /// </summary>
+        #if REPEAT // built in DTO.291.cs
         public static async Task<List<BillMeterReadings>> BillMeterReadings(string sql)
         {
             SqlDataReader rdr = await MyCode.TX.SqlReaderAsync(TX.DBErp, sql);
             return BillMeterReadings(rdr);
         }
+        #endif
 
         /// <summary>
         /// Blocking form through Utils.W.
@@ -400,11 +408,13 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Async form for billing runs; the mapping overload takes ownership of the reader.
         /// </summary>
+        #if REPEAT // built in DTO.291.cs
         public static async Task<List<BillProcess>> BillProcess(string sql)
         {
             SqlDataReader rdr = await MyCode.TX.SqlReaderAsync(TX.DBErp, sql);
             return BillProcess(rdr);
         }
+        #endif
 
         /// <summary>
         /// Blocking form through Utils.W.
@@ -455,11 +465,13 @@ namespace ErpWeb.Services.Models
         /// Async form for billing run details. It passes the reader to the BillProcessDetails
         /// overload taking a SqlDataReader, which is expected to own and dispose it.
         /// </summary>
+        #if REPEAT // built in DTO.291.cs
         public static async Task<List<BillProcessDetails>> BillProcessDetails(string sql)
         {
             SqlDataReader rdr = await MyCode.TX.SqlReaderAsync(TX.DBErp, sql);
             return BillProcessDetails(rdr);
         }
+        #endif
 
         /// <summary>
         /// Blocking form through Utils.W for billing run details.

@@ -55,12 +55,14 @@ namespace ErpWeb.Services.Models { public static partial class DTO {
         /// The mapping overload already disposes the reader, and this using disposes it a second
         /// time once the list has been built.
         /// </summary>
+        #if REPEAT // built in DTO.292.cs
         public static async Task<List<BillType>> BillType(string sql)
         {
             // The list is fully built before the using ends, so no row is read after the reader
             // closes.
             using (var rdr = await Data.O(sql)) return BillType(rdr);
         }
+        #endif
         /// <summary>
         /// Synchronous counterpart of BillType(string). It obtains the reader from Utils.W instead
         /// of Data.O and relies on the mapping overload to dispose it.
@@ -102,10 +104,12 @@ namespace ErpWeb.Services.Models { public static partial class DTO {
         /// Asynchronous query for BilledCustomer rows. Disposal and null handling match
         /// BillType(string).
         /// </summary>
+        #if REPEAT // built in DTO.292.cs
         public static async Task<List<BilledCustomer>> BilledCustomer(string sql)
         {
             using (var rdr = await Data.O(sql)) return BilledCustomer(rdr);
         }
+        #endif
         /// <summary>
         /// Synchronous variant that goes through Utils.W.
         /// </summary>
@@ -153,10 +157,12 @@ namespace ErpWeb.Services.Models { public static partial class DTO {
         /// <summary>
         /// Asynchronous query for BilledCustomerClass rows.
         /// </summary>
+        #if REPEAT // built in DTO.292.cs
         public static async Task<List<BilledCustomerClass>> BilledCustomerClass(string sql)
         {
             using (var rdr = await Data.O(sql)) return BilledCustomerClass(rdr);
         }
+        #endif
         /// <summary>
         /// Synchronous variant that goes through Utils.W.
         /// </summary>
@@ -196,10 +202,12 @@ namespace ErpWeb.Services.Models { public static partial class DTO {
         /// <summary>
         /// Asynchronous query for BilledCustomerItem rows.
         /// </summary>
+        #if REPEAT // built in DTO.292.cs
         public static async Task<List<BilledCustomerItem>> BilledCustomerItem(string sql)
         {
             using (var rdr = await Data.O(sql)) return BilledCustomerItem(rdr);
         }
+        #endif
         /// <summary>
         /// Synchronous variant that goes through Utils.W.
         /// </summary>
@@ -278,10 +286,12 @@ namespace ErpWeb.Services.Models { public static partial class DTO {
         /// <summary>
         /// Asynchronous query for BilledCustomerItemSchedule rows.
         /// </summary>
+        #if REPEAT // built in DTO.292.cs
         public static async Task<List<BilledCustomerItemSchedule>> BilledCustomerItemSchedule(string sql)
         {
             using (var rdr = await Data.O(sql)) return BilledCustomerItemSchedule(rdr);
         }
+        #endif
         /// <summary>
         /// Synchronous variant that goes through Utils.W.
         /// </summary>
@@ -328,10 +338,12 @@ namespace ErpWeb.Services.Models { public static partial class DTO {
         /// <summary>
         /// Asynchronous query for BilledProperty rows.
         /// </summary>
+        #if REPEAT // built in DTO.292.cs
         public static async Task<List<BilledProperty>> BilledProperty(string sql)
         {
             using (var rdr = await Data.O(sql)) return BilledProperty(rdr);
         }
+        #endif
         /// <summary>
         /// Synchronous variant that goes through Utils.W.
         /// </summary>
@@ -378,10 +390,12 @@ namespace ErpWeb.Services.Models { public static partial class DTO {
         /// <summary>
         /// Asynchronous query for BilledPropertyClass rows.
         /// </summary>
+        #if REPEAT // built in DTO.292.cs
         public static async Task<List<BilledPropertyClass>> BilledPropertyClass(string sql)
         {
             using (var rdr = await Data.O(sql)) return BilledPropertyClass(rdr);
         }
+        #endif
         /// <summary>
         /// Synchronous variant that goes through Utils.W.
         /// </summary>
@@ -421,10 +435,12 @@ namespace ErpWeb.Services.Models { public static partial class DTO {
         /// <summary>
         /// Asynchronous query for BilledPropertyCustomer rows.
         /// </summary>
+        #if REPEAT // built in DTO.292.cs
         public static async Task<List<BilledPropertyCustomer>> BilledPropertyCustomer(string sql)
         {
             using (var rdr = await Data.O(sql)) return BilledPropertyCustomer(rdr);
         }
+        #endif
         /// <summary>
         /// Synchronous variant that goes through Utils.W.
         /// </summary>
@@ -469,10 +485,12 @@ namespace ErpWeb.Services.Models { public static partial class DTO {
         /// BilledPropertyItem(SqlDataReader) overload of this partial class, which is expected to
         /// own and dispose it like the other mappers.
         /// </summary>
+        #if REPEAT // built in DTO.292.cs
         public static async Task<List<BilledPropertyItem>> BilledPropertyItem(string sql)
         {
             using (var rdr = await Data.O(sql)) return BilledPropertyItem(rdr);
         }
+        #endif
         /// <summary>
         /// Synchronous variant that goes through Utils.W.
         /// </summary>

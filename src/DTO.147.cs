@@ -14,10 +14,12 @@ namespace ErpWeb.Services.Models
 		/// Only the fetch is awaited. The rows are then mapped on the continuation by the blocking
 		/// reader overload, so a large result holds that thread while it is read.
 		/// </summary>
+		#if REPEAT // built in DTO.293.cs
 		public async static Task<List<Building>> Building(string sql)
         {
             return Building(await Utils.R(sql));
         }
+		#endif
 		/// <summary>
 		/// Blocking counterpart of Building(string). It shares the same row mapping, so a column
 		/// change needs editing in one place only.
@@ -85,10 +87,12 @@ namespace ErpWeb.Services.Models
             }
         }
 
+        #if REPEAT // built in DTO.293.cs
         public async static Task<List<BuildingAttachment>> BuildingAttachment(string sql)
         {
             return BuildingAttachment(await Utils.R(sql));
         }
+        #endif
 		public static List<BuildingAttachment> BuildingAttachment_X(string sql)
         {
             return BuildingAttachment(Utils.W(sql));
@@ -148,10 +152,12 @@ namespace ErpWeb.Services.Models
             }
         }
 
+        #if REPEAT // built in DTO.293.cs
         public async static Task<List<BuildingAttachmentType>> BuildingAttachmentType(string sql)
         {
             return BuildingAttachmentType(await Utils.R(sql));
         }
+        #endif
 		public static List<BuildingAttachmentType> BuildingAttachmentType_X(string sql)
         {
             return BuildingAttachmentType(Utils.W(sql));
@@ -199,10 +205,12 @@ namespace ErpWeb.Services.Models
             }
         }
 
+        #if REPEAT // built in DTO.293.cs
         public async static Task<List<BuildingUnits>> BuildingUnits(string sql)
         {
             return BuildingUnits(await Utils.R(sql));
         }
+        #endif
 		public static List<BuildingUnits> BuildingUnits_X(string sql)
         {
             return BuildingUnits(Utils.W(sql));
@@ -250,10 +258,12 @@ namespace ErpWeb.Services.Models
             }
         }
 
+        #if REPEAT // built in DTO.293.cs
         public async static Task<List<CarriageMode>> CarriageMode(string sql)
         {
             return CarriageMode(await Utils.R(sql));
         }
+        #endif
 		public static List<CarriageMode> CarriageMode_X(string sql)
         {
             return CarriageMode(Utils.W(sql));
@@ -296,10 +306,12 @@ namespace ErpWeb.Services.Models
             }
         }
 
+        #if REPEAT // built in DTO.293.cs
         public async static Task<List<Category>> Category(string sql)
         {
             return Category(await Utils.R(sql));
         }
+        #endif
 		public static List<Category> Category_X(string sql)
         {
             return Category(Utils.W(sql));
@@ -355,10 +367,12 @@ namespace ErpWeb.Services.Models
             }
         }
 
+        #if REPEAT // built in DTO.293.cs
         public async static Task<List<CauseOfDeath>> CauseOfDeath(string sql)
         {
             return CauseOfDeath(await Utils.R(sql));
         }
+        #endif
 		public static List<CauseOfDeath> CauseOfDeath_X(string sql)
         {
             return CauseOfDeath(Utils.W(sql));
@@ -401,10 +415,12 @@ namespace ErpWeb.Services.Models
             }
         }
 
+        #if REPEAT // built in DTO.293.cs
         public async static Task<List<CertificateType>> CertificateType(string sql)
         {
             return CertificateType(await Utils.R(sql));
         }
+        #endif
 		public static List<CertificateType> CertificateType_X(string sql)
         {
             return CertificateType(Utils.W(sql));
@@ -447,10 +463,12 @@ namespace ErpWeb.Services.Models
             }
         }
 
+        #if REPEAT // built in DTO.293.cs
         public async static Task<List<ChangeOfName>> ChangeOfName(string sql)
         {
             return ChangeOfName(await Utils.R(sql));
         }
+        #endif
 		public static List<ChangeOfName> ChangeOfName_X(string sql)
         {
             return ChangeOfName(Utils.W(sql));
@@ -515,10 +533,12 @@ namespace ErpWeb.Services.Models
             }
         }
 
+        #if REPEAT // built in DTO.293.cs
         public async static Task<List<ChangeOfNameAttachment>> ChangeOfNameAttachment(string sql)
         {
             return ChangeOfNameAttachment(await Utils.R(sql));
         }
+        #endif
 		public static List<ChangeOfNameAttachment> ChangeOfNameAttachment_X(string sql)
         {
             return ChangeOfNameAttachment(Utils.W(sql));
@@ -574,10 +594,12 @@ namespace ErpWeb.Services.Models
             }
         }
 
+        #if REPEAT // built in DTO.293.cs
         public async static Task<List<ChangeOfNameAttachmentType>> ChangeOfNameAttachmentType(string sql)
         {
             return ChangeOfNameAttachmentType(await Utils.R(sql));
         }
+        #endif
 		public static List<ChangeOfNameAttachmentType> ChangeOfNameAttachmentType_X(string sql)
         {
             return ChangeOfNameAttachmentType(Utils.W(sql));
@@ -627,10 +649,12 @@ namespace ErpWeb.Services.Models
         /// Same async pattern as the others: only the fetch is awaited, and the rows are then
         /// mapped by the overload that takes the reader.
         /// </summary>
+        #if REPEAT // built in DTO.293.cs
         public async static Task<List<ChangeOfNameCorporate>> ChangeOfNameCorporate(string sql)
         {
             return ChangeOfNameCorporate(await Utils.R(sql));
         }
+        #endif
         public static List<ChangeOfNameCorporate> ChangeOfNameCorporate_X(string sql)
         {
             return ChangeOfNameCorporate(Utils.W(sql));

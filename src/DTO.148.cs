@@ -70,10 +70,12 @@ namespace ErpWeb.Services.Models
         /// Async entry point: awaits the reader from Sql and then maps it with the reader overload.
         /// The mapping itself runs synchronously after the await.
         /// </summary>
+        #if REPEAT // built in DTO.293.cs
         public static async Task<List<ChangeOfNameCorporateAttachment>> ChangeOfNameCorporateAttachment(string sql)
         {
             return ChangeOfNameCorporateAttachment(await Sql(sql));
         }
+        #endif
 
         /// <summary>
         /// Synchronous counterpart of the async loader, using W instead of awaiting Sql. The same
@@ -128,10 +130,12 @@ namespace ErpWeb.Services.Models
         /// Overload resolution picks this version for a string argument and the mapper for a
         /// SqlDataReader argument, so both share one name.
         /// </summary>
+        #if REPEAT // built in DTO.293.cs
         public static async Task<List<ChangeOfNameCorporateAttachmentType>> ChangeOfNameCorporateAttachmentType(string sql)
         {
             return ChangeOfNameCorporateAttachmentType(await Sql(sql));
         }
+        #endif
 
         public static List<ChangeOfNameCorporateAttachmentType> ChangeOfNameCorporateAttachmentType_X(string sql)
         {

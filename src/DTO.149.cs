@@ -379,10 +379,12 @@ namespace ErpWeb.Services.Models
         }
 
         // ContractType
+        #if REPEAT // built in DTO.295.cs
         public static async Task<List<ContractType>> ContractType(string sql)
         {
             return ContractType(await Utils.W(sql));
         }
+        #endif
 
         public static List<ContractType> ContractType_X(string sql)
         {
@@ -421,10 +423,12 @@ namespace ErpWeb.Services.Models
         }
 
         // Corporate
+        #if REPEAT // built in DTO.295.cs
         public static async Task<List<Corporate>> Corporate(string sql)
         {
             return Corporate(await Utils.W(sql));
         }
+        #endif
 
         public static List<Corporate> Corporate_X(string sql)
         {
@@ -482,10 +486,12 @@ namespace ErpWeb.Services.Models
         }
 
         // CorporateAttachment
+        #if REPEAT // built in DTO.295.cs
         public static async Task<List<CorporateAttachment>> CorporateAttachment(string sql)
         {
             return CorporateAttachment(await Utils.W(sql));
         }
+        #endif
 
         public static List<CorporateAttachment> CorporateAttachment_X(string sql)
         {

@@ -428,11 +428,13 @@ namespace ErpWeb.Services.Models
 		
 			
 		
+        #if REPEAT // built in DTO.210.cs
         public static async Task<List<BankReconcilingItems>> BankReconcilingItems
             (string sql)
         {
             return BankReconcilingItems(await Utils.W(sql));
         }
+        #endif
 		
 		
 		

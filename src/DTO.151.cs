@@ -12,10 +12,12 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// The reader is awaited, but the rows are then read synchronously on the continuation.
         /// </summary>
+        #if REPEAT // built in DTO.295.cs
         public static async Task<List<CorporateShareholders>> CorporateShareholders(string sql)
         {
             return CorporateShareholders(await sql.GetReaderAsync());
         }
+        #endif
         /// <summary>
         /// This is the synchronous counterpart of CorporateShareholders(string). The reader
         /// returned by Utils.W is disposed by the mapping overload.
@@ -70,10 +72,12 @@ namespace ErpWeb.Services.Models
                 return s;
             }
         }
+        #if REPEAT // built in DTO.295.cs
         public static async Task<List<CorporateStaffing>> CorporateStaffing(string sql)
         {
             return CorporateStaffing(await sql.GetReaderAsync());
         }
+        #endif
         public static List<CorporateStaffing> CorporateStaffing_X(string sql)
         {
             return CorporateStaffing(Utils.W(sql));
@@ -115,10 +119,12 @@ namespace ErpWeb.Services.Models
                 return s;
             }
         }
+        #if REPEAT // built in DTO.295.cs
         public static async Task<List<CorporateTag>> CorporateTag(string sql)
         {
             return CorporateTag(await sql.GetReaderAsync());
         }
+        #endif
         public static List<CorporateTag> CorporateTag_X(string sql)
         {
             return CorporateTag(Utils.W(sql));

@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models {
     /// mappings in the reader overload and the async overload of a type are written out twice, so
     /// any column change has to be made in both.
     /// </summary>
-    public static class DTO {
+    public static partial class DTO {
         /// <summary>
         /// Reads every row of an open reader into Employee objects. This method takes ownership of
         /// the reader and disposes it on return or on an exception, so the caller must not use it

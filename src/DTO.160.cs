@@ -369,11 +369,13 @@ namespace ErpWeb.Services.Models
 	   /// <summary>
 	   /// This is the async variant for EnvironmentalNuisanceComplaintAttachment rows.
 	   /// </summary>
+	   #if REPEAT // built in DTO.301.cs
 	   public static async Task<List<EnvironmentalNuisanceComplaintAttachment>> EnvironmentalNuisanceComplaintAttachment(String sql)
        {
            using (var rdr = await Utils.I(sql))
                return EnvironmentalNuisanceComplaintAttachment(rdr);
        }
+	   #endif
 	   public static List<EnvironmentalNuisanceComplaintAttachment> EnvironmentalNuisanceComplaintAttachment_X(String sql)
        {
            return EnvironmentalNuisanceComplaintAttachment(Utils.W(sql));
@@ -424,11 +426,13 @@ namespace ErpWeb.Services.Models
 	   /// <summary>
 	   /// This is the async variant for EnvironmentalNuisanceComplaintAttachmentType lookups.
 	   /// </summary>
+	   #if REPEAT // built in DTO.301.cs
 	   public static async Task<List<EnvironmentalNuisanceComplaintAttachmentType>> EnvironmentalNuisanceComplaintAttachmentType(String sql)
        {
            using (var rdr = await Utils.I(sql))
                return EnvironmentalNuisanceComplaintAttachmentType(rdr);
        }
+	   #endif
 	   public static List<EnvironmentalNuisanceComplaintAttachmentType> EnvironmentalNuisanceComplaintAttachmentType_X(String sql)
        {
            return EnvironmentalNuisanceComplaintAttachmentType(Utils.W(sql));
@@ -474,11 +478,13 @@ namespace ErpWeb.Services.Models
 	   /// <summary>
 	   /// This is the async variant for ErrorLogging rows.
 	   /// </summary>
+	   #if REPEAT // built in DTO.301.cs
 	   public static async Task<List<ErrorLogging>> ErrorLogging(String sql)
        {
            using (var rdr = await Utils.I(sql))
                return ErrorLogging(rdr);
        }
+	   #endif
 	   public static List<ErrorLogging> ErrorLogging_X(String sql)
        {
            return ErrorLogging(Utils.W(sql));
@@ -528,11 +534,13 @@ namespace ErpWeb.Services.Models
 	   /// <summary>
 	   /// This is the async variant for Events rows.
 	   /// </summary>
+	   #if REPEAT // built in DTO.301.cs
 	   public static async Task<List<Events>> Events(String sql)
        {
            using (var rdr = await Utils.I(sql))
                return Events(rdr);
        }
+	   #endif
 	   public static List<Events> Events_X(String sql)
        {
            return Events(Utils.W(sql));
@@ -581,11 +589,13 @@ namespace ErpWeb.Services.Models
 	   /// EventsActivity overload that takes a reader, and disposes the reader once more after that
 	   /// overload returns.
 	   /// </summary>
+	   #if REPEAT // built in DTO.301.cs
 	   public static async Task<List<EventsActivity>> EventsActivity(String sql)
        {
            using (var rdr = await Utils.I(sql))
                return EventsActivity(rdr);
        }
+	   #endif
 	   /// <summary>
 	   /// This is the synchronous variant for EventsActivity. It passes the result of Utils.W
 	   /// straight to the reader-based overload, so its null and empty results follow that

@@ -58,12 +58,14 @@ namespace ErpWeb.Services.Models
         /// calling thread before the task is handed back. Any exception is stored in the returned
         /// task instead of being thrown at the call.
         /// </summary>
+        #if REPEAT // built in DTO.302.cs
         public static async Task<List<GatePass>> GatePass(string sql)
         {
             // This call must bind to the SqlDataReader overload. If it bound to this string
             // overload, the result would be a Task, and the return type would not compile.
             return GatePass(sql.W());
         }
+        #endif
 
         /// <summary>
         /// This does the same work as the task-returning overload but returns the list directly.
@@ -107,10 +109,12 @@ namespace ErpWeb.Services.Models
             }
         }
 
+        #if REPEAT // built in DTO.302.cs
         public static async Task<List<GoodsClassification>> GoodsClassification(string sql)
         {
             return GoodsClassification(sql.W());
         }
+        #endif
 
         public static List<GoodsClassification> GoodsClassification_X(string sql)
         {
@@ -152,10 +156,12 @@ namespace ErpWeb.Services.Models
             }
         }
 
+        #if REPEAT // built in DTO.302.cs
         public static async Task<List<GoodsReceivedNotes>> GoodsReceivedNotes(string sql)
         {
             return GoodsReceivedNotes(sql.W());
         }
+        #endif
 
         public static List<GoodsReceivedNotes> GoodsReceivedNotes_X(string sql)
         {
@@ -210,10 +216,12 @@ namespace ErpWeb.Services.Models
             }
         }
 
+        #if REPEAT // built in DTO.302.cs
         public static async Task<List<GroupMembers>> GroupMembers(string sql)
         {
             return GroupMembers(sql.W());
         }
+        #endif
 
         public static List<GroupMembers> GroupMembers_X(string sql)
         {
@@ -254,10 +262,12 @@ namespace ErpWeb.Services.Models
             }
         }
 
+        #if REPEAT // built in DTO.302.cs
         public static async Task<List<HealthInsurance>> HealthInsurance(string sql)
         {
             return HealthInsurance(sql.W());
         }
+        #endif
 
         public static List<HealthInsurance> HealthInsurance_X(string sql)
         {
@@ -299,10 +309,12 @@ namespace ErpWeb.Services.Models
             }
         }
 
+        #if REPEAT // built in DTO.302.cs
         public static async Task<List<HealthInsurancePayments>> HealthInsurancePayments(string sql)
         {
             return HealthInsurancePayments(sql.W());
         }
+        #endif
 
         public static List<HealthInsurancePayments> HealthInsurancePayments_X(string sql)
         {
@@ -347,10 +359,12 @@ namespace ErpWeb.Services.Models
             }
         }
 
+        #if REPEAT // built in DTO.303.cs
         public static async Task<List<HealthInsuranceType>> HealthInsuranceType(string sql)
         {
             return HealthInsuranceType(sql.W());
         }
+        #endif
 
         public static List<HealthInsuranceType> HealthInsuranceType_X(string sql)
         {
@@ -385,10 +399,12 @@ namespace ErpWeb.Services.Models
             }
         }
 
+        #if REPEAT // built in DTO.303.cs
         public static async Task<List<Holidays>> Holidays(string sql)
         {
             return Holidays(sql.W());
         }
+        #endif
 
         public static List<Holidays> Holidays_X(string sql)
         {
@@ -426,10 +442,12 @@ namespace ErpWeb.Services.Models
             }
         }
 
+        #if REPEAT // built in DTO.303.cs
         public static async Task<List<Hospital>> Hospital(string sql)
         {
             return Hospital(sql.W());
         }
+        #endif
 
         public static List<Hospital> Hospital_X(string sql)
         {
@@ -476,10 +494,12 @@ namespace ErpWeb.Services.Models
         /// exception is stored in the task. The call inside must bind to an overload that returns a
         /// List of HospitalVisits.
         /// </summary>
+        #if REPEAT // built in DTO.303.cs
         public static async Task<List<HospitalVisits>> HospitalVisits(string sql)
         {
             return HospitalVisits(sql.W());
         }
+        #endif
 
         /// <summary>
         /// This does the same work as the task-returning overload but returns the list directly.

@@ -166,6 +166,7 @@ namespace ErpWeb.Services.Models {
         /// non-nullable ints with 0 as fallback, so 0 is what a consumer sees where the database
         /// holds no key.
         /// </summary>
+        #if REPEAT // built in DTO.304.cs
         public static List<InvoiceAdvancePaymentSettlement> InvoiceAdvancePaymentSettlement(SqlDataReader rdr) {
             using (rdr) {
         		if (rdr == null) return null;
@@ -191,6 +192,7 @@ namespace ErpWeb.Services.Models {
                 return res;
             }
         }
+        #endif
         
         public static async Task<List<InvoiceAttachment>> InvoiceAttachment(String sql) { return InvoiceAttachment(await Utils.W_Async(sql)); }
         public static List<InvoiceAttachment> InvoiceAttachment_X(string sql) { return InvoiceAttachment(Utils.W(sql)); }
@@ -233,6 +235,7 @@ namespace ErpWeb.Services.Models {
         /// IsRequired falls back to false, so a row with no value there is treated as not required
         /// by anything reading this list.
         /// </summary>
+        #if REPEAT // built in DTO.304.cs
         public static List<InvoiceAttachmentType> InvoiceAttachmentType(SqlDataReader rdr) {
             using (rdr) {
         		if (rdr == null) return null;
@@ -256,6 +259,7 @@ namespace ErpWeb.Services.Models {
                 return res;
             }
         }
+        #endif
         
         public static async Task<List<InvoiceDetails>> InvoiceDetails(String sql) { return InvoiceDetails(await Utils.W_Async(sql)); }
         public static List<InvoiceDetails> InvoiceDetails_X(string sql) { return InvoiceDetails(Utils.W(sql)); }
@@ -264,6 +268,7 @@ namespace ErpWeb.Services.Models {
         /// line with no job therefore shows 0 rather than null. Quantity is an int, so fractional
         /// quantities cannot pass through this mapper.
         /// </summary>
+        #if REPEAT // built in DTO.304.cs
         public static List<InvoiceDetails> InvoiceDetails(SqlDataReader rdr) {
             using (rdr) {
         		if (rdr == null) return null;
@@ -301,8 +306,11 @@ namespace ErpWeb.Services.Models {
                 return res;
             }
         }
+        #endif
         
+        #if REPEAT // built in DTO.305.cs
         public static async Task<List<InvoiceItem>> InvoiceItem(String sql) { return InvoiceItem(await Utils.W_Async(sql)); }
+        #endif
         public static List<InvoiceItem> InvoiceItem_X(string sql) { return InvoiceItem(Utils.W(sql)); }
         /// <summary>
         /// DueDays is read here as a nullable Int32, while Invoice and InvoiceAdvancePayment read
@@ -355,7 +363,9 @@ namespace ErpWeb.Services.Models {
         /// an InvoiceProcessing(SqlDataReader) overload, which must take ownership of the reader
         /// the way the mappers above do.
         /// </summary>
+        #if REPEAT // built in DTO.305.cs
         public static async Task<List<InvoiceProcessing>> InvoiceProcessing(String sql) { return InvoiceProcessing(await Utils.W_Async(sql)); }
+        #endif
         public static List<InvoiceProcessing> InvoiceProcessing_X(string sql) { return InvoiceProcessing(Utils.W(sql)); }
     }
 }

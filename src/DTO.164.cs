@@ -53,8 +53,10 @@ namespace ErpWeb.Services.Models
         }
 
         //======= InvoiceProcessingAction:
+        #if REPEAT // built in DTO.305.cs
         public static async Task<List<InvoiceProcessingAction>> InvoiceProcessingAction(string sql)
             => InvoiceProcessingAction(Utils.W(sql));
+        #endif
 
         /// <summary>
         /// Same mapping as the Task-returning overload, for callers that need a plain list.
@@ -107,8 +109,10 @@ namespace ErpWeb.Services.Models
         }
 
         //======= InvoiceRequest:
+        #if REPEAT // built in DTO.305.cs
         public static async Task<List<InvoiceRequest>> InvoiceRequest(string sql)
             => InvoiceRequest(Utils.W(sql));
+        #endif
 
         /// <summary>
         /// Synchronous twin of InvoiceRequest(string); it returns exactly what the reader overload
@@ -164,8 +168,10 @@ namespace ErpWeb.Services.Models
         }
 
         //======= InvoiceRequestAttachment:
+        #if REPEAT // built in DTO.305.cs
         public static async Task<List<InvoiceRequestAttachment>> InvoiceRequestAttachment(string sql)
             => InvoiceRequestAttachment(Utils.W(sql));
+        #endif
 
         /// <summary>
         /// Synchronous entry point; the returned list has the same null and empty rules as the
@@ -212,8 +218,10 @@ namespace ErpWeb.Services.Models
         }
 
         //======= InvoiceRequestAttachmentType:
+        #if REPEAT // built in DTO.305.cs
         public static async Task<List<InvoiceRequestAttachmentType>> InvoiceRequestAttachmentType(string sql)
             => InvoiceRequestAttachmentType(Utils.W(sql));
+        #endif
 
         /// <summary>
         /// Synchronous entry point for attachment types.
@@ -252,8 +260,10 @@ namespace ErpWeb.Services.Models
         }
 
         //======= InvoiceRequestDetails:
+        #if REPEAT // built in DTO.305.cs
         public static async Task<List<InvoiceRequestDetails>> InvoiceRequestDetails(string sql)
             => InvoiceRequestDetails(Utils.W(sql));
+        #endif
 
         /// <summary>
         /// Synchronous entry point for request line details.
@@ -300,8 +310,10 @@ namespace ErpWeb.Services.Models
         }
 
         //======= InvoiceRequestProcessing:
+        #if REPEAT // built in DTO.305.cs
         public static async Task<List<InvoiceRequestProcessing>> InvoiceRequestProcessing(string sql)
             => InvoiceRequestProcessing(Utils.W(sql));
+        #endif
 
         /// <summary>
         /// Synchronous entry point for request processing steps.
@@ -346,8 +358,10 @@ namespace ErpWeb.Services.Models
         }
 
         //======= InvoiceRequestProcessingAction:
+        #if REPEAT // built in DTO.305.cs
         public static async Task<List<InvoiceRequestProcessingAction>> InvoiceRequestProcessingAction(string sql)
             => InvoiceRequestProcessingAction(Utils.W(sql));
+        #endif
 
         /// <summary>
         /// Synchronous entry point for request processing actions.
@@ -396,8 +410,10 @@ namespace ErpWeb.Services.Models
         }
 
         //======= InvoiceRequestQuotes:
+        #if REPEAT // built in DTO.305.cs
         public static async Task<List<InvoiceRequestQuotes>> InvoiceRequestQuotes(string sql)
             => InvoiceRequestQuotes(Utils.W(sql));
+        #endif
 
         /// <summary>
         /// Synchronous entry point for supplier quotes.
@@ -448,8 +464,10 @@ namespace ErpWeb.Services.Models
         }
 
         //======= InvoiceRequestQuotesAttachment:
+        #if REPEAT // built in DTO.305.cs
         public static async Task<List<InvoiceRequestQuotesAttachment>> InvoiceRequestQuotesAttachment(string sql)
             => InvoiceRequestQuotesAttachment(Utils.W(sql));
+        #endif
 
         /// <summary>
         /// Synchronous entry point for quote attachments. It relies on an

@@ -93,10 +93,12 @@ namespace ErpWeb.Services.Models
 			}
 		}
 
+		#if REPEAT // built in DTO.305.cs
 		public static async Task<List<InvoiceRequestQuotesDetails>> InvoiceRequestQuotesDetails(string sql)
 		{
 			return InvoiceRequestQuotesDetails(await DbUtils.GetDataReaderAsync(sql));
 		}
+		#endif
 
 		public static List<InvoiceRequestQuotesDetails> InvoiceRequestQuotesDetails_X(string sql)
 		{
@@ -136,10 +138,12 @@ namespace ErpWeb.Services.Models
 			}
 		}
 
+		#if REPEAT // built in DTO.305.cs
 		public static async Task<List<InvoiceRequestQuotesProcessing>> InvoiceRequestQuotesProcessing(string sql)
 		{
 			return InvoiceRequestQuotesProcessing(await DbUtils.GetDataReaderAsync(sql));
 		}
+		#endif
 
 		public static List<InvoiceRequestQuotesProcessing> InvoiceRequestQuotesProcessing_X(string sql)
 		{
@@ -177,10 +181,12 @@ namespace ErpWeb.Services.Models
 			}
 		}
 
+		#if REPEAT // built in DTO.305.cs
 		public static async Task<List<InvoiceRequestQuotesProcessingAction>> InvoiceRequestQuotesProcessingAction(string sql)
 		{
 			return InvoiceRequestQuotesProcessingAction(await DbUtils.GetDataReaderAsync(sql));
 		}
+		#endif
 
 		public static List<InvoiceRequestQuotesProcessingAction> InvoiceRequestQuotesProcessingAction_X(string sql)
 		{
@@ -220,10 +226,12 @@ namespace ErpWeb.Services.Models
 			}
 		}
 
+		#if REPEAT // built in DTO.305.cs
 		public static async Task<List<InvoiceSettlement>> InvoiceSettlement(string sql)
 		{
 			return InvoiceSettlement(await DbUtils.GetDataReaderAsync(sql));
 		}
+		#endif
 
 		public static List<InvoiceSettlement> InvoiceSettlement_X(string sql)
 		{

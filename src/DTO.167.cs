@@ -144,11 +144,13 @@ namespace ErpWeb.Services.Models
 				return objs;
 			}
 		}
+		#if REPEAT // built in DTO.307.cs
 		public static async Task<List<LeaveScheduleProcessing>> LeaveScheduleProcessing(string sql)
 		{
 			SqlDataReader rdr = await Utils.GetReader(sql, new SqlParameter[]{});
 		    return LeaveScheduleProcessing(rdr);
 		}
+		#endif
 		public static List<LeaveScheduleProcessing> LeaveScheduleProcessing_X(string sql)
 		{
 			return LeaveScheduleProcessing(Utils.W(sql));
@@ -186,11 +188,13 @@ namespace ErpWeb.Services.Models
 				return objs;
 			}
 		}
+		#if REPEAT // built in DTO.307.cs
 		public static async Task<List<LeaveScheduleProcessingAction>> LeaveScheduleProcessingAction(string sql)
 		{
 			SqlDataReader rdr = await Utils.GetReader(sql, new SqlParameter[]{});
 		    return LeaveScheduleProcessingAction(rdr);
 		}
+		#endif
 		public static List<LeaveScheduleProcessingAction> LeaveScheduleProcessingAction_X(string sql)
 		{
 			return LeaveScheduleProcessingAction(Utils.W(sql));

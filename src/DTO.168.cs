@@ -64,10 +64,12 @@ namespace ErpWeb.Services.Models
 		/// Async wrapper: awaits the reader from Utils.WAsync and hands it to the reader overload,
 		/// which disposes it. The awaited reader is fully read synchronously after the await.
 		/// </summary>
+		#if REPEAT // built in DTO.307.cs
 		public static async Task<List<LegalProceedingParty>> LegalProceedingParty(string sql)
 		{
 			return LegalProceedingParty(await Utils.WAsync(sql));
 		}
+		#endif
 
 		/// <summary>
 		/// Synchronous twin of the async overload. It needs the _X suffix because it would
@@ -122,10 +124,12 @@ namespace ErpWeb.Services.Models
 		/// <summary>
 		/// Async loader for roles; the result is null when Utils.WAsync yields no reader.
 		/// </summary>
+		#if REPEAT // built in DTO.307.cs
 		public static async Task<List<LegalProceedingRole>> LegalProceedingRole(string sql)
 		{
 			return LegalProceedingRole(await Utils.WAsync(sql));
 		}
+		#endif
 
 		/// <summary>
 		/// The _X suffix separates this blocking version from the async method of the same name and
@@ -174,10 +178,12 @@ namespace ErpWeb.Services.Models
 		/// Async loader for licence applications; callers should expect null as well as an empty
 		/// list.
 		/// </summary>
+		#if REPEAT // built in DTO.307.cs
 		public static async Task<List<LicenseApplication>> LicenseApplication(string sql)
 		{
 			return LicenseApplication(await Utils.WAsync(sql));
 		}
+		#endif
 
 		/// <summary>
 		/// Blocking counterpart named with _X so it does not collide with the async overload.
@@ -238,10 +244,12 @@ namespace ErpWeb.Services.Models
 		/// <summary>
 		/// Async loader for application addresses.
 		/// </summary>
+		#if REPEAT // built in DTO.307.cs
 		public static async Task<List<LicenseApplicationAddress>> LicenseApplicationAddress(string sql)
 		{
 			return LicenseApplicationAddress(await Utils.WAsync(sql));
 		}
+		#endif
 
 		/// <summary>
 		/// Blocking counterpart; same naming reason as the other _X methods.
@@ -291,10 +299,12 @@ namespace ErpWeb.Services.Models
 		/// <summary>
 		/// Async loader for application attachments.
 		/// </summary>
+		#if REPEAT // built in DTO.308.cs
 		public static async Task<List<LicenseApplicationAttachment>> LicenseApplicationAttachment(string sql)
 		{
 			return LicenseApplicationAttachment(await Utils.WAsync(sql));
 		}
+		#endif
 
 		/// <summary>
 		/// Blocking counterpart to the async attachment loader.
@@ -347,10 +357,12 @@ namespace ErpWeb.Services.Models
 		/// <summary>
 		/// Async loader for attachment types.
 		/// </summary>
+		#if REPEAT // built in DTO.308.cs
 		public static async Task<List<LicenseApplicationAttachmentType>> LicenseApplicationAttachmentType(string sql)
 		{
 			return LicenseApplicationAttachmentType(await Utils.WAsync(sql));
 		}
+		#endif
 
 		/// <summary>
 		/// Blocking counterpart to the async attachment type loader.
@@ -397,10 +409,12 @@ namespace ErpWeb.Services.Models
 		/// <summary>
 		/// Async loader for application officers.
 		/// </summary>
+		#if REPEAT // built in DTO.308.cs
 		public static async Task<List<LicenseApplicationOfficers>> LicenseApplicationOfficers(string sql)
 		{
 			return LicenseApplicationOfficers(await Utils.WAsync(sql));
 		}
+		#endif
 
 		/// <summary>
 		/// Blocking counterpart to the async officer loader.
@@ -455,10 +469,12 @@ namespace ErpWeb.Services.Models
 		/// <summary>
 		/// Async loader for processing steps.
 		/// </summary>
+		#if REPEAT // built in DTO.308.cs
 		public static async Task<List<LicenseApplicationProcessing>> LicenseApplicationProcessing(string sql)
 		{
 			return LicenseApplicationProcessing(await Utils.WAsync(sql));
 		}
+		#endif
 
 		/// <summary>
 		/// Blocking counterpart to the async processing step loader.
@@ -510,10 +526,12 @@ namespace ErpWeb.Services.Models
 		/// <summary>
 		/// Async loader for processing action definitions.
 		/// </summary>
+		#if REPEAT // built in DTO.308.cs
 		public static async Task<List<LicenseApplicationProcessingAction>> LicenseApplicationProcessingAction(string sql)
 		{
 			return LicenseApplicationProcessingAction(await Utils.WAsync(sql));
 		}
+		#endif
 
 		/// <summary>
 		/// Blocking counterpart to the async processing action loader.
@@ -569,10 +587,12 @@ namespace ErpWeb.Services.Models
 		/// Async loader for licence fees; it relies on a reader overload for LicenseFee declared in
 		/// another part of this partial class.
 		/// </summary>
+		#if REPEAT // built in DTO.308.cs
 		public static async Task<List<LicenseFee>> LicenseFee(string sql)
 		{
 			return LicenseFee(await Utils.WAsync(sql));
 		}
+		#endif
 
 		/// <summary>
 		/// Blocking counterpart to the async fee loader.

@@ -67,9 +67,11 @@ namespace ErpWeb.Services.Models
 		/// Runs the query asynchronously and hands its reader to the reader overload, which
 		/// disposes it; a null reader comes back as a null list.
 		/// </summary>
+		#if REPEAT // built in DTO.210.cs
 		public static async Task<List<BiometricFinger>> BiometricFinger(string sql) {
 				return BiometricFinger(await Utils.WA( sql ));
 		}
+		#endif
 
 		/// <summary>
 		/// Synchronous twin of the async overload above; it blocks the calling thread for the whole
@@ -138,9 +140,11 @@ namespace ErpWeb.Services.Models
 		/// Async entry point; the reader it produces is consumed and disposed by the reader
 		/// overload.
 		/// </summary>
+		#if REPEAT // built in DTO.210.cs
 		public static async Task<List<BiometricFingerAttachment>> BiometricFingerAttachment(string sql) {
 				return BiometricFingerAttachment(await Utils.WA( sql ));
 		}
+		#endif
 
 		/// <summary>
 		/// Blocking variant of the async entry point above.
@@ -195,9 +199,11 @@ namespace ErpWeb.Services.Models
 		/// <summary>
 		/// Async entry point; disposal is left to the reader overload.
 		/// </summary>
+		#if REPEAT // built in DTO.210.cs
 		public static async Task<List<BiometricFingerAttachmentType>> BiometricFingerAttachmentType(string sql) {
 				return BiometricFingerAttachmentType(await Utils.WA( sql ));
 		}
+		#endif
 
 		/// <summary>
 		/// Blocking variant of the async entry point above.
@@ -245,9 +251,11 @@ namespace ErpWeb.Services.Models
 		/// <summary>
 		/// Async entry point; disposal is left to the reader overload.
 		/// </summary>
+		#if REPEAT // built in DTO.211.cs
 		public static async Task<List<BiometricFingerProcessing>> BiometricFingerProcessing(string sql) {
 				return BiometricFingerProcessing(await Utils.WA( sql ));
 		}
+		#endif
 
 		/// <summary>
 		/// Blocking variant of the async entry point above.
@@ -301,9 +309,11 @@ namespace ErpWeb.Services.Models
 		/// <summary>
 		/// Async entry point; disposal is left to the reader overload.
 		/// </summary>
+		#if REPEAT // built in DTO.211.cs
 		public static async Task<List<BiometricFingerProcessingAction>> BiometricFingerProcessingAction(string sql) {
 				return BiometricFingerProcessingAction(await Utils.WA( sql ));
 		}
+		#endif
 
 		/// <summary>
 		/// Blocking variant of the async entry point above.
@@ -359,9 +369,11 @@ namespace ErpWeb.Services.Models
 		/// <summary>
 		/// Async entry point; disposal is left to the reader overload.
 		/// </summary>
+		#if REPEAT // built in DTO.211.cs
 		public static async Task<List<BiometricFingerProcessingException>> BiometricFingerProcessingException(string sql) {
 				return BiometricFingerProcessingException(await Utils.WA( sql ));
 		}
+		#endif
 
 		/// <summary>
 		/// Blocking variant of the async entry point above.
@@ -415,9 +427,11 @@ namespace ErpWeb.Services.Models
 		/// <summary>
 		/// Async entry point; disposal is left to the reader overload.
 		/// </summary>
+		#if REPEAT // built in DTO.211.cs
 		public static async Task<List<BiometricIris>> BiometricIris(string sql) {
 				return BiometricIris(await Utils.WA( sql ));
 		}
+		#endif
 
 		/// <summary>
 		/// Blocking variant of the async entry point above.
@@ -471,9 +485,11 @@ namespace ErpWeb.Services.Models
 		/// <summary>
 		/// Async entry point; disposal is left to the reader overload.
 		/// </summary>
+		#if REPEAT // built in DTO.211.cs
 		public static async Task<List<BiometricIrisAttachment>> BiometricIrisAttachment(string sql) {
 				return BiometricIrisAttachment(await Utils.WA( sql ));
 		}
+		#endif
 
 		/// <summary>
 		/// Blocking variant of the async entry point above.
@@ -525,9 +541,11 @@ namespace ErpWeb.Services.Models
 		/// <summary>
 		/// Async entry point; disposal is left to the reader overload.
 		/// </summary>
+		#if REPEAT // built in DTO.211.cs
 		public static async Task<List<BiometricIrisAttachmentType>> BiometricIrisAttachmentType(string sql) {
 				return BiometricIrisAttachmentType(await Utils.WA( sql ));
 		}
+		#endif
 
 		/// <summary>
 		/// Blocking variant of the async entry point above.

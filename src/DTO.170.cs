@@ -68,6 +68,7 @@ namespace ErpWeb.Services.Models
         /// Maps rows from a reader the caller has already opened. This method takes ownership of
         /// the reader and disposes it.
         /// </summary>
+        #if REPEAT // built in DTO.309.cs
         public static List<LoanPurpose> LoanPurpose(SqlDataReader rdr)
         {
             using (rdr) { if (rdr == null) { return null; }
@@ -82,6 +83,7 @@ namespace ErpWeb.Services.Models
                 return RowList;
             }
         }
+        #endif
 
         /// <summary>
         /// Maps repayment schedule rows from the query. Returns null when no reader is produced and
@@ -111,6 +113,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Takes ownership of the reader and disposes it, including on the early null return.
         /// </summary>
+        #if REPEAT // built in DTO.309.cs
         public static List<LoanRepaymentSchedule> LoanRepaymentSchedule(SqlDataReader rdr)
         {
             using (rdr) { if (rdr == null) { return null; }
@@ -124,6 +127,7 @@ namespace ErpWeb.Services.Models
                 return RowList;
             }
         }
+        #endif
 
         /// <summary>
         /// LocationType rows carry no SysRef, so the query does not need to select that column.
@@ -152,6 +156,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Takes ownership of the reader and disposes it.
         /// </summary>
+        #if REPEAT // built in DTO.309.cs
         public static List<LocationType> LocationType(SqlDataReader rdr)
         {
             using (rdr) { if (rdr == null) { return null; }
@@ -164,6 +169,7 @@ namespace ErpWeb.Services.Models
                 return RowList;
             }
         }
+        #endif
 
         /// <summary>
         /// Maps billing rows for a land-use charge. Returns null when no reader is produced.
@@ -192,6 +198,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Takes ownership of the reader and disposes it.
         /// </summary>
+        #if REPEAT // built in DTO.309.cs
         public static List<LucBilling> LucBilling(SqlDataReader rdr)
         {
             using (rdr) {
@@ -206,6 +213,7 @@ namespace ErpWeb.Services.Models
                 return RowList;
             }
         }
+        #endif
 
         /// <summary>
         /// Maps building rows. FloorCount is nullable here, while the per-floor area is not.
@@ -233,6 +241,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Takes ownership of the reader and disposes it.
         /// </summary>
+        #if REPEAT // built in DTO.309.cs
         public static List<LucBuilding> LucBuilding(SqlDataReader rdr)
         {
             using (rdr) {
@@ -246,6 +255,7 @@ namespace ErpWeb.Services.Models
                 return RowList;
             }
         }
+        #endif
 
         /// <summary>
         /// Maps attachment rows for a building. FileSize and AttachmentType are nullable.
@@ -274,6 +284,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Takes ownership of the reader and disposes it.
         /// </summary>
+        #if REPEAT // built in DTO.309.cs
         public static List<LucBuildingAttachment> LucBuildingAttachment(SqlDataReader rdr)
         {
             using (rdr) { if (rdr == null) { return null; }
@@ -286,6 +297,7 @@ namespace ErpWeb.Services.Models
                 return RowList;
             }
         }
+        #endif
 
         /// <summary>
         /// Attachment type rows carry no SysRef column.
@@ -314,6 +326,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Takes ownership of the reader and disposes it.
         /// </summary>
+        #if REPEAT // built in DTO.309.cs
         public static List<LucBuildingAttachmentType> LucBuildingAttachmentType(SqlDataReader rdr)
         {
             using (rdr) {
@@ -327,6 +340,7 @@ namespace ErpWeb.Services.Models
                 return RowList;
             }
         }
+        #endif
 
         /// <summary>
         /// Maps charge rows. EndDate and SquareMeterAreaOccupied are nullable, while StartDate is
@@ -356,6 +370,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Takes ownership of the reader and disposes it.
         /// </summary>
+        #if REPEAT // built in DTO.309.cs
         public static List<LucCharge> LucCharge(SqlDataReader rdr)
         {
             using (rdr) { if (rdr == null) { return null; }
@@ -368,6 +383,7 @@ namespace ErpWeb.Services.Models
                 return RowList;
             }
         }
+        #endif
 
         /// <summary>
         /// Maps payment rows against a billing. ValueDate is nullable, while TransDate is not.
@@ -397,6 +413,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Takes ownership of the reader and disposes it.
         /// </summary>
+        #if REPEAT // built in DTO.309.cs
         public static List<LucPayments> LucPayments(SqlDataReader rdr)
         {
             using (rdr) { if (rdr == null) { return null; }
@@ -409,6 +426,7 @@ namespace ErpWeb.Services.Models
                 return RowList;
             }
         }
+        #endif
 
         /// <summary>
         /// Maps rate rows. Returns null when no reader is produced and an empty list when there are

@@ -457,6 +457,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Takes ownership of the reader and disposes it on every exit path.
         /// </summary>
+        #if REPEAT // built in DTO.316.cs
         public static List<PlotSurvey> PlotSurvey(SqlDataReader rdr)
         {
             using (rdr)
@@ -487,6 +488,7 @@ namespace ErpWeb.Services.Models
                 return s;
             }
         }
+        #endif
         /// <summary>
         /// Same layout as PlotOwnerShipAttachment, except the parent key column is PlotSurveyFK.
         /// </summary>
@@ -532,6 +534,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Disposes the passed reader on return.
         /// </summary>
+        #if REPEAT // built in DTO.316.cs
         public static List<PlotSurveyAttachment> PlotSurveyAttachment(SqlDataReader rdr)
         {
             using (rdr)
@@ -563,6 +566,7 @@ namespace ErpWeb.Services.Models
                 return s;
             }
         }
+        #endif
         /// <summary>
         /// Like the other attachment-type loader, this reads no SysRef column.
         /// </summary>
@@ -602,6 +606,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Takes ownership of the reader and always disposes it.
         /// </summary>
+        #if REPEAT // built in DTO.316.cs
         public static List<PlotSurveyAttachmentType> PlotSurveyAttachmentType(SqlDataReader rdr)
         {
             using (rdr)
@@ -628,6 +633,7 @@ namespace ErpWeb.Services.Models
                 return s;
             }
         }
+        #endif
         /// <summary>
         /// Maps polls. Poll reads no SysRef column, so a query for polls need not select one.
         /// </summary>
@@ -669,6 +675,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Disposes the passed reader on return.
         /// </summary>
+        #if REPEAT // built in DTO.316.cs
         public static List<Poll> Poll(SqlDataReader rdr)
         {
             using (rdr)
@@ -696,6 +703,7 @@ namespace ErpWeb.Services.Models
                 return s;
             }
         }
+        #endif
         /// <summary>
         /// Maps poll answers. The column is named ipAddress in lower camel case, and the indexer
         /// lookup must use that exact name.
@@ -740,6 +748,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Takes ownership of the reader and always disposes it.
         /// </summary>
+        #if REPEAT // built in DTO.316.cs
         public static List<PollAnswer> PollAnswer(SqlDataReader rdr)
         {
             using (rdr)
@@ -769,6 +778,7 @@ namespace ErpWeb.Services.Models
                 return s;
             }
         }
+        #endif
         /// <summary>
         /// Unlike the other async loaders, this one has no using of its own. The reader is handed
         /// straight to the reader overload, so closing it depends entirely on that overload. Rows

@@ -82,6 +82,7 @@ namespace ErpWeb.Services.Models
         /// Same rules as the other mappers: the reader is disposed on return, null in gives null
         /// out, and zero rows give an empty list.
         /// </summary>
+        #if REPEAT // built in DTO.212.cs
         public static List<ServiceProviderBilling> ServiceProviderBilling(SqlDataReader rdr)
         {
 
@@ -120,16 +121,19 @@ namespace ErpWeb.Services.Models
 
             }
         }
+        #endif
         #endregion    
 
         #region "TaxPaymentExpected"
         /// <summary>
         /// Awaits the fetch, then maps synchronously through the reader overload below.
         /// </summary>
+        #if REPEAT // built in DTO.212.cs
         public static async Task<List<TaxPaymentExpected>> TaxPaymentExpected(string sql)
         {  SqlDataReader rdr = await WebSqlData.GetRdrAsync(sql);
             return TaxPaymentExpected(rdr);
         }
+        #endif
         public static List<TaxPaymentExpected> TaxPaymentExpected_X(string sql)
         {
             return TaxPaymentExpected(Utils.W(sql));
@@ -139,6 +143,7 @@ namespace ErpWeb.Services.Models
         /// EndDate is nullable while StartDate is not. A null EndDate comes through as a null
         /// value, so code that checks date ranges must handle a period with no end.
         /// </summary>
+        #if REPEAT // built in DTO.212.cs
         public static List<TaxPaymentExpected> TaxPaymentExpected(SqlDataReader rdr)
         {
 
@@ -175,6 +180,7 @@ namespace ErpWeb.Services.Models
 
             }
         }
+        #endif
         #endregion    
 
         #region "TaxPaymentFromAudit"
@@ -398,10 +404,12 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Awaits the fetch, then maps synchronously through the reader overload below.
         /// </summary>
+        #if REPEAT // built in DTO.212.cs
         public static async Task<List<PdfFields>> PdfFields(string sql)
         {  SqlDataReader rdr = await WebSqlData.GetRdrAsync(sql);
             return PdfFields(rdr);
         }
+        #endif
         public static List<PdfFields> PdfFields_X(string sql)
         {
             return PdfFields(Utils.W(sql));
@@ -475,6 +483,7 @@ namespace ErpWeb.Services.Models
         /// DateRequested is required, while DateProvided and ComplianceVisitAttachmentFK are
         /// nullable, so an outstanding request comes through with both of them null.
         /// </summary>
+        #if REPEAT // built in DTO.212.cs
         public static List<ComplianceDocumentsRequested> ComplianceDocumentsRequested(SqlDataReader rdr)
         {
 
@@ -510,6 +519,7 @@ namespace ErpWeb.Services.Models
 
             }
         }
+        #endif
         #endregion    
 
         #region "ComplianceExpense"

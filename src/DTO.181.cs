@@ -157,10 +157,12 @@ namespace ErpWeb.Services.Models
         /// Asynchronous lookup of certificate attachments; otherwise the same as the other async
         /// wrappers.
         /// </summary>
+        #if REPEAT // built in DTO.318.cs
         public static async Task<List<SchoolCertificateIssuedAttachment>> SchoolCertificateIssuedAttachment(string sql)
         {
             return SchoolCertificateIssuedAttachment(await Task.Run(() => Utils.W(sql)));
         }
+        #endif
         /// <summary>
         /// Synchronous twin of the certificate attachment lookup.
         /// </summary>
@@ -207,10 +209,12 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Asynchronous lookup of certificate attachment types.
         /// </summary>
+        #if REPEAT // built in DTO.318.cs
         public static async Task<List<SchoolCertificateIssuedAttachmentType>> SchoolCertificateIssuedAttachmentType(string sql)
         {
             return SchoolCertificateIssuedAttachmentType(await Task.Run(() => Utils.W(sql)));
         }
+        #endif
         /// <summary>
         /// Synchronous twin of the certificate attachment type lookup.
         /// </summary>
@@ -253,10 +257,12 @@ namespace ErpWeb.Services.Models
         /// Asynchronous lookup for SecurityTpe. The type and column names are spelled this way in
         /// the code and must match the query's columns exactly.
         /// </summary>
+        #if REPEAT // built in DTO.318.cs
         public static async Task<List<SecurityTpe>> SecurityTpe(string sql)
         {
             return SecurityTpe(await Task.Run(() => Utils.W(sql)));
         }
+        #endif
         /// <summary>
         /// Synchronous twin of the SecurityTpe lookup.
         /// </summary>
@@ -296,10 +302,12 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Asynchronous lookup of settlement types.
         /// </summary>
+        #if REPEAT // built in DTO.318.cs
         public static async Task<List<SettlementType>> SettlementType(string sql)
         {
             return SettlementType(await Task.Run(() => Utils.W(sql)));
         }
+        #endif
         /// <summary>
         /// Synchronous twin of the settlement type lookup.
         /// </summary>
@@ -339,10 +347,12 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Asynchronous lookup of company setup rows.
         /// </summary>
+        #if REPEAT // built in DTO.318.cs
         public static async Task<List<Setup>> Setup(string sql)
         {
             return Setup(await Task.Run(() => Utils.W(sql)));
         }
+        #endif
         /// <summary>
         /// Synchronous twin of the setup lookup.
         /// </summary>
@@ -385,10 +395,12 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Asynchronous shipment lookup.
         /// </summary>
+        #if REPEAT // built in DTO.318.cs
         public static async Task<List<Shipment>> Shipment(string sql)
         {
             return Shipment(await Task.Run(() => Utils.W(sql)));
         }
+        #endif
         /// <summary>
         /// Synchronous twin of the shipment lookup.
         /// </summary>
@@ -448,10 +460,12 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Asynchronous lookup of shipment attachments.
         /// </summary>
+        #if REPEAT // built in DTO.318.cs
         public static async Task<List<ShipmentAttachment>> ShipmentAttachment(string sql)
         {
             return ShipmentAttachment(await Task.Run(() => Utils.W(sql)));
         }
+        #endif
         /// <summary>
         /// Synchronous twin of the shipment attachment lookup.
         /// </summary>
@@ -497,10 +511,12 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Asynchronous lookup of shipment attachment types.
         /// </summary>
+        #if REPEAT // built in DTO.318.cs
         public static async Task<List<ShipmentAttachmentType>> ShipmentAttachmentType(string sql)
         {
             return ShipmentAttachmentType(await Task.Run(() => Utils.W(sql)));
         }
+        #endif
         /// <summary>
         /// Synchronous twin of the shipment attachment type lookup.
         /// </summary>

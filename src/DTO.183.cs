@@ -12,7 +12,7 @@ namespace ErpWeb.Services.Models
     /// an _X method. Within a group the column lists are copied by hand, so a column added to or
     /// renamed in one method must be changed in its siblings too.
     /// </summary>
-    public static class DTO
+    public static partial class DTO
     {
         /// <summary>
         /// Takes ownership of the reader. The using block disposes it on every path, including a

@@ -328,11 +328,13 @@ namespace ErpWeb.Services.Models
     }
     //------------------------------------------------------------------------
     //------------------------------------------------------------------------
+    #if REPEAT // built in DTO.322.cs
     public static async Task<List<TaxAuditProcessingAssessment>> TaxAuditProcessingAssessment(string sql)
     {
       // Runs the query through W and hands the reader to the overload below, which disposes it.
       return TaxAuditProcessingAssessment(sql.W());
     }
+    #endif
     //------------------------------------------------------------------------
     public static List<TaxAuditProcessingAssessment> TaxAuditProcessingAssessment_X(string sql)
     {

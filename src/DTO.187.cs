@@ -46,9 +46,11 @@ namespace ErpWeb.Services.Models
                 return s;
         }}
         /*****************************************************************************/
+        #if REPEAT // built in DTO.322.cs
         public static async Task<List<TaxAuditTeamStaff>> TaxAuditTeamStaff(string sql)
         { using (SqlDataReader rdr = await MyCode.Sql.SqlDataReaderAsync(sql))
             { return TaxAuditTeamStaff(rdr); } }
+        #endif
         /// <summary>
         /// The synchronous variant of the async loader. It hands the result of Utils.W to the
         /// reader overload, which then owns and closes that reader.
@@ -125,9 +127,11 @@ namespace ErpWeb.Services.Models
                 return s;
         }}
         /*****************************************************************************/
+        #if REPEAT // built in DTO.322.cs
         public static async Task<List<TaxCategory>> TaxCategory(string sql)
         { using (SqlDataReader rdr = await MyCode.Sql.SqlDataReaderAsync(sql))
             { return TaxCategory(rdr); } }
+        #endif
         /// <summary>
         /// The synchronous variant; the reader overload closes what it receives.
         /// </summary>

@@ -201,10 +201,12 @@ namespace ErpWeb.Services.Models
         }
 
         //TruckRouting Template ------------------------------------------------
+        #if REPEAT // built in DTO.324.cs
         public static async Task<List<TruckRouting>> TruckRouting(string sql)
         {
             return await Task.Run(() => TruckRouting(new SqlCommand(sql, WzSqlConnection.WzSqlCon()).ExecuteReader()));
         }
+        #endif
         public static List<TruckRouting> TruckRouting_X(string sql)
         {
             return TruckRouting(Utils.ExecuteReader(sql));
@@ -240,10 +242,12 @@ namespace ErpWeb.Services.Models
         }
 
         //TypeOfConfidentialReport Template ------------------------------------------------
+        #if REPEAT // built in DTO.324.cs
         public static async Task<List<TypeOfConfidentialReport>> TypeOfConfidentialReport(string sql)
         {
             return await Task.Run(() => TypeOfConfidentialReport(new SqlCommand(sql, WzSqlConnection.WzSqlCon()).ExecuteReader()));
         }
+        #endif
         public static List<TypeOfConfidentialReport> TypeOfConfidentialReport_X(string sql)
         {
             return TypeOfConfidentialReport(Utils.ExecuteReader(sql));
@@ -274,10 +278,12 @@ namespace ErpWeb.Services.Models
         }
 
         //TypeOfCrime Template ------------------------------------------------
+        #if REPEAT // built in DTO.324.cs
         public static async Task<List<TypeOfCrime>> TypeOfCrime(string sql)
         {
             return await Task.Run(() => TypeOfCrime(new SqlCommand(sql, WzSqlConnection.WzSqlCon()).ExecuteReader()));
         }
+        #endif
         public static List<TypeOfCrime> TypeOfCrime_X(string sql)
         {
             return TypeOfCrime(Utils.ExecuteReader(sql));
@@ -306,10 +312,12 @@ namespace ErpWeb.Services.Models
         }
 
         //UnitsOfMeasure Template ------------------------------------------------
+        #if REPEAT // built in DTO.324.cs
         public static async Task<List<UnitsOfMeasure>> UnitsOfMeasure(string sql)
         {
             return await Task.Run(() => UnitsOfMeasure(new SqlCommand(sql, WzSqlConnection.WzSqlCon()).ExecuteReader()));
         }
+        #endif
         public static List<UnitsOfMeasure> UnitsOfMeasure_X(string sql)
         {
             return UnitsOfMeasure(Utils.ExecuteReader(sql));
@@ -345,10 +353,12 @@ namespace ErpWeb.Services.Models
         }
 
         //UserData Template ------------------------------------------------
+        #if REPEAT // built in DTO.324.cs
         public static async Task<List<UserData>> UserData(string sql)
         {
             return await Task.Run(() => UserData(new SqlCommand(sql, WzSqlConnection.WzSqlCon()).ExecuteReader()));
         }
+        #endif
         public static List<UserData> UserData_X(string sql)
         {
             return UserData(Utils.ExecuteReader(sql));
@@ -406,10 +416,12 @@ namespace ErpWeb.Services.Models
         }
 
         //UserDataAttachment Template ------------------------------------------------
+        #if REPEAT // built in DTO.324.cs
         public static async Task<List<UserDataAttachment>> UserDataAttachment(string sql)
         {
             return await Task.Run(() => UserDataAttachment(new SqlCommand(sql, WzSqlConnection.WzSqlCon()).ExecuteReader()));
         }
+        #endif
         public static List<UserDataAttachment> UserDataAttachment_X(string sql)
         {
             return UserDataAttachment(Utils.ExecuteReader(sql));

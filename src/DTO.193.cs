@@ -62,11 +62,13 @@ namespace ErpWeb.Services.Models
         /// overload that takes the reader. That overload also disposes the reader. Disposing it a
         /// second time here at the end of this using has no further effect on a SqlDataReader.
         /// </summary>
+        #if REPEAT // built in DTO.325.cs
         public static async System.Threading.Tasks.Task<List<VehicleAccidentReportVictims>> VehicleAccidentReportVictims(string sql)
         {
             using (var rdr = await SqlHelper.ExecuteReaderAsync(sql))
                 return VehicleAccidentReportVictims(rdr);
         }
+        #endif
 
         /// <summary>
         /// Synchronous counterpart. It feeds the reader from W(sql) into the same mapper, so both
@@ -114,11 +116,13 @@ namespace ErpWeb.Services.Models
         /// Async loader for allocations. The reader is disposed by the mapping overload; the outer
         /// using only repeats that.
         /// </summary>
+        #if REPEAT // built in DTO.325.cs
         public static async System.Threading.Tasks.Task<List<VehicleAllocation>> VehicleAllocation(string sql)
         {
             using (var rdr = await SqlHelper.ExecuteReaderAsync(sql))
                 return VehicleAllocation(rdr);
         }
+        #endif
 
         public static List<VehicleAllocation> VehicleAllocation_X(string sql)
         {
@@ -165,11 +169,13 @@ namespace ErpWeb.Services.Models
         /// Async loader for vehicle attachments. The query must select the file metadata columns as
         /// well as the audit columns.
         /// </summary>
+        #if REPEAT // built in DTO.325.cs
         public static async System.Threading.Tasks.Task<List<VehicleAttachment>> VehicleAttachment(string sql)
         {
             using (var rdr = await SqlHelper.ExecuteReaderAsync(sql))
                 return VehicleAttachment(rdr);
         }
+        #endif
 
         public static List<VehicleAttachment> VehicleAttachment_X(string sql)
         {
@@ -214,11 +220,13 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Async loader for the attachment type lookup.
         /// </summary>
+        #if REPEAT // built in DTO.325.cs
         public static async System.Threading.Tasks.Task<List<VehicleAttachmentType>> VehicleAttachmentType(string sql)
         {
             using (var rdr = await SqlHelper.ExecuteReaderAsync(sql))
                 return VehicleAttachmentType(rdr);
         }
+        #endif
 
         public static List<VehicleAttachmentType> VehicleAttachmentType_X(string sql)
         {
@@ -258,11 +266,13 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Async loader for vehicle classes.
         /// </summary>
+        #if REPEAT // built in DTO.325.cs
         public static async System.Threading.Tasks.Task<List<VehicleClass>> VehicleClass(string sql)
         {
             using (var rdr = await SqlHelper.ExecuteReaderAsync(sql))
                 return VehicleClass(rdr);
         }
+        #endif
 
         public static List<VehicleClass> VehicleClass_X(string sql)
         {
@@ -305,11 +315,13 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Async loader for inspections.
         /// </summary>
+        #if REPEAT // built in DTO.325.cs
         public static async System.Threading.Tasks.Task<List<VehicleInspection>> VehicleInspection(string sql)
         {
             using (var rdr = await SqlHelper.ExecuteReaderAsync(sql))
                 return VehicleInspection(rdr);
         }
+        #endif
 
         public static List<VehicleInspection> VehicleInspection_X(string sql)
         {

@@ -71,10 +71,12 @@ namespace ErpWeb.Services.Models
         /// Async loader. It awaits Utils.R for the reader and then hands it to the reader overload
         /// below, which disposes it.
         /// </summary>
+        #if REPEAT // built in DTO.327.cs
         public static async Task<List<VehicleOwnershipChangeFeePayments>> VehicleOwnershipChangeFeePayments(string sql)
         {
             return VehicleOwnershipChangeFeePayments(await Utils.R(sql));
         }
+        #endif
 
         /// <summary>
         /// Synchronous twin of the async loader above. It gets its reader from Utils.W and maps it
@@ -135,10 +137,12 @@ namespace ErpWeb.Services.Models
         /// Async loader for ownership-change processing records. The reader it awaits is disposed
         /// by the reader overload.
         /// </summary>
+        #if REPEAT // built in DTO.327.cs
         public static async Task<List<VehicleOwnershipChangeProcessing>> VehicleOwnershipChangeProcessing(string sql)
         {
             return VehicleOwnershipChangeProcessing(await Utils.R(sql));
         }
+        #endif
 
         /// <summary>
         /// Blocking variant that uses Utils.W instead of awaiting Utils.R.
@@ -194,10 +198,12 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Async loader for processing-action definitions.
         /// </summary>
+        #if REPEAT // built in DTO.327.cs
         public static async Task<List<VehicleOwnershipChangeProcessingAction>> VehicleOwnershipChangeProcessingAction(string sql)
         {
             return VehicleOwnershipChangeProcessingAction(await Utils.R(sql));
         }
+        #endif
 
         /// <summary>
         /// Synchronous counterpart of the loader above.
@@ -255,10 +261,12 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Async loader for parking stays.
         /// </summary>
+        #if REPEAT // built in DTO.327.cs
         public static async Task<List<VehicleParking>> VehicleParking(string sql)
         {
             return VehicleParking(await Utils.R(sql));
         }
+        #endif
 
         /// <summary>
         /// Synchronous loader for parking stays.
@@ -317,10 +325,12 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Async loader for parking attachments.
         /// </summary>
+        #if REPEAT // built in DTO.327.cs
         public static async Task<List<VehicleParkingAttachment>> VehicleParkingAttachment(string sql)
         {
             return VehicleParkingAttachment(await Utils.R(sql));
         }
+        #endif
 
         /// <summary>
         /// Synchronous loader for parking attachments.
@@ -374,10 +384,12 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Async loader for attachment types.
         /// </summary>
+        #if REPEAT // built in DTO.327.cs
         public static async Task<List<VehicleParkingAttachmentType>> VehicleParkingAttachmentType(string sql)
         {
             return VehicleParkingAttachmentType(await Utils.R(sql));
         }
+        #endif
 
         /// <summary>
         /// Synchronous loader for attachment types.
@@ -427,10 +439,12 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Async loader for parking fees.
         /// </summary>
+        #if REPEAT // built in DTO.327.cs
         public static async Task<List<VehicleParkingFee>> VehicleParkingFee(string sql)
         {
             return VehicleParkingFee(await Utils.R(sql));
         }
+        #endif
 
         /// <summary>
         /// Synchronous loader for parking fees.
@@ -486,10 +500,12 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Async loader for parking payments.
         /// </summary>
+        #if REPEAT // built in DTO.328.cs
         public static async Task<List<VehicleParkingPayments>> VehicleParkingPayments(string sql)
         {
             return VehicleParkingPayments(await Utils.R(sql));
         }
+        #endif
 
         /// <summary>
         /// Synchronous loader for parking payments.
@@ -547,10 +563,12 @@ namespace ErpWeb.Services.Models
         /// Async loader for tags. It awaits Utils.R and passes the reader to the VehicleTag reader
         /// overload.
         /// </summary>
+        #if REPEAT // built in DTO.328.cs
         public static async Task<List<VehicleTag>> VehicleTag(string sql)
         {
             return VehicleTag(await Utils.R(sql));
         }
+        #endif
 
         /// <summary>
         /// Synchronous loader for tags, built on Utils.W.

@@ -52,10 +52,12 @@ return l;
 /// Runs the blocking query and mapping on a thread-pool thread so the caller can await it; the work
 /// itself stays synchronous, so this frees the calling thread but not a pool thread.
 /// </summary>
+#if REPEAT // built in DTO.328.cs
 public static async Task<List<VehicleType>> VehicleType(string sql)
 {
 return await Task.Run(() => VehicleType_X(sql));
 }
+#endif
 /// <summary>
 /// Synchronous form: the reader from Utils.W is handed straight to the mapper, which takes
 /// ownership and disposes it, so nothing here needs its own using block.
@@ -90,10 +92,12 @@ l.Add(t);
 return l;
 }
 }
+#if REPEAT // built in DTO.328.cs
 public static async Task<List<VehiclesInvolved>> VehiclesInvolved(string sql)
 {
 return await Task.Run(() => VehiclesInvolved_X(sql));
 }
+#endif
 public static List<VehiclesInvolved> VehiclesInvolved_X(string sql)
 {
 return VehiclesInvolved(Utils.W(sql));
@@ -126,10 +130,12 @@ l.Add(t);
 return l;
 }
 }
+#if REPEAT // built in DTO.328.cs
 public static async Task<List<VehiclesInvolvedAttachment>> VehiclesInvolvedAttachment(string sql)
 {
 return await Task.Run(() => VehiclesInvolvedAttachment_X(sql));
 }
+#endif
 public static List<VehiclesInvolvedAttachment> VehiclesInvolvedAttachment_X(string sql)
 {
 return VehiclesInvolvedAttachment(Utils.W(sql));
@@ -167,10 +173,12 @@ l.Add(t);
 return l;
 }
 }
+#if REPEAT // built in DTO.328.cs
 public static async Task<List<VehiclesInvolvedAttachmentType>> VehiclesInvolvedAttachmentType(string sql)
 {
 return await Task.Run(() => VehiclesInvolvedAttachmentType_X(sql));
 }
+#endif
 public static List<VehiclesInvolvedAttachmentType> VehiclesInvolvedAttachmentType_X(string sql)
 {
 return VehiclesInvolvedAttachmentType(Utils.W(sql));
@@ -202,10 +210,12 @@ l.Add(t);
 return l;
 }
 }
+#if REPEAT // built in DTO.328.cs
 public static async Task<List<Vendor>> Vendor(string sql)
 {
 return await Task.Run(() => Vendor_X(sql));
 }
+#endif
 public static List<Vendor> Vendor_X(string sql)
 {
 return Vendor(Utils.W(sql));
@@ -240,10 +250,12 @@ l.Add(t);
 return l;
 }
 }
+#if REPEAT // built in DTO.328.cs
 public static async Task<List<VendorCard>> VendorCard(string sql)
 {
 return await Task.Run(() => VendorCard_X(sql));
 }
+#endif
 public static List<VendorCard> VendorCard_X(string sql)
 {
 return VendorCard(Utils.W(sql));
@@ -281,10 +293,12 @@ l.Add(t);
 return l;
 }
 }
+#if REPEAT // built in DTO.328.cs
 public static async Task<List<ViolationType>> ViolationType(string sql)
 {
 return await Task.Run(() => ViolationType_X(sql));
 }
+#endif
 public static List<ViolationType> ViolationType_X(string sql)
 {
 return ViolationType(Utils.W(sql));
@@ -315,10 +329,12 @@ l.Add(t);
 return l;
 }
 }
+#if REPEAT // built in DTO.328.cs
 public static async Task<List<Visitor>> Visitor(string sql)
 {
 return await Task.Run(() => Visitor_X(sql));
 }
+#endif
 public static List<Visitor> Visitor_X(string sql)
 {
 return Visitor(Utils.W(sql));
@@ -363,10 +379,12 @@ l.Add(t);
 return l;
 }
 }
+#if REPEAT // built in DTO.328.cs
 public static async Task<List<VisitorAttachment>> VisitorAttachment(string sql)
 {
 return await Task.Run(() => VisitorAttachment_X(sql));
 }
+#endif
 public static List<VisitorAttachment> VisitorAttachment_X(string sql)
 {
 return VisitorAttachment(Utils.W(sql));
@@ -399,10 +417,12 @@ l.Add(t);
 return l;
 }
 }
+#if REPEAT // built in DTO.328.cs
 public static async Task<List<VisitorAttachmentType>> VisitorAttachmentType(string sql)
 {
 return await Task.Run(() => VisitorAttachmentType_X(sql));
 }
+#endif
 public static List<VisitorAttachmentType> VisitorAttachmentType_X(string sql)
 {
 return VisitorAttachmentType(Utils.W(sql));
@@ -434,10 +454,12 @@ return l;
 /// Same async wrapper pattern as the other types: the synchronous form runs on a pool thread and
 /// any exception surfaces when the task is awaited.
 /// </summary>
+#if REPEAT // built in DTO.328.cs
 public static async Task<List<WasteBilling>> WasteBilling(string sql)
 {
 return await Task.Run(() => WasteBilling_X(sql));
 }
+#endif
 /// <summary>
 /// Delegates to a WasteBilling reader overload, which must follow the same ownership rule and
 /// dispose the reader it receives.

@@ -126,10 +126,12 @@ namespace ErpWeb.Services.Models
 		/// Async loader for WasteBillingRate. The query runs on the thread pool, and mapping
 		/// follows the await.
 		/// </summary>
+		#if REPEAT // built in DTO.328.cs
 		public static async Task<List<WasteBillingRate>> WasteBillingRate(string sql)
 		{
 			return WasteBillingRate(await Task.Run(() => Utils.W(sql)));
 		}
+		#endif
 		/// <summary>
 		/// Blocking loader for WasteBillingRate. It returns exactly what the reader overload
 		/// returns.
@@ -182,10 +184,12 @@ namespace ErpWeb.Services.Models
 		/// Async loader for WasteCharge, following the same Task.Run pattern as the other record
 		/// types.
 		/// </summary>
+		#if REPEAT // built in DTO.328.cs
 		public static async Task<List<WasteCharge>> WasteCharge(string sql)
 		{
 			return WasteCharge(await Task.Run(() => Utils.W(sql)));
 		}
+		#endif
 		/// <summary>
 		/// Blocking loader for WasteCharge.
 		/// </summary>
@@ -238,10 +242,12 @@ namespace ErpWeb.Services.Models
 		/// <summary>
 		/// Async loader for WasteTruck.
 		/// </summary>
+		#if REPEAT // built in DTO.329.cs
 		public static async Task<List<WasteTruck>> WasteTruck(string sql)
 		{
 			return WasteTruck(await Task.Run(() => Utils.W(sql)));
 		}
+		#endif
 		/// <summary>
 		/// Blocking loader for WasteTruck.
 		/// </summary>
@@ -288,10 +294,12 @@ namespace ErpWeb.Services.Models
 		/// <summary>
 		/// Async loader for Wedding.
 		/// </summary>
+		#if REPEAT // built in DTO.329.cs
 		public static async Task<List<Wedding>> Wedding(string sql)
 		{
 			return Wedding(await Task.Run(() => Utils.W(sql)));
 		}
+		#endif
 		/// <summary>
 		/// Blocking loader for Wedding.
 		/// </summary>
@@ -344,10 +352,12 @@ namespace ErpWeb.Services.Models
 		/// <summary>
 		/// Async loader for WeddingAttachment.
 		/// </summary>
+		#if REPEAT // built in DTO.329.cs
 		public static async Task<List<WeddingAttachment>> WeddingAttachment(string sql)
 		{
 			return WeddingAttachment(await Task.Run(() => Utils.W(sql)));
 		}
+		#endif
 		/// <summary>
 		/// Blocking loader for WeddingAttachment.
 		/// </summary>
@@ -396,10 +406,12 @@ namespace ErpWeb.Services.Models
 		/// <summary>
 		/// Async loader for WeddingAttachmentType.
 		/// </summary>
+		#if REPEAT // built in DTO.329.cs
 		public static async Task<List<WeddingAttachmentType>> WeddingAttachmentType(string sql)
 		{
 			return WeddingAttachmentType(await Task.Run(() => Utils.W(sql)));
 		}
+		#endif
 		/// <summary>
 		/// Blocking loader for WeddingAttachmentType.
 		/// </summary>
@@ -445,10 +457,12 @@ namespace ErpWeb.Services.Models
 		/// <summary>
 		/// Async loader for WeddingWitness.
 		/// </summary>
+		#if REPEAT // built in DTO.329.cs
 		public static async Task<List<WeddingWitness>> WeddingWitness(string sql)
 		{
 			return WeddingWitness(await Task.Run(() => Utils.W(sql)));
 		}
+		#endif
 		/// <summary>
 		/// Blocking loader for WeddingWitness.
 		/// </summary>
@@ -496,10 +510,12 @@ namespace ErpWeb.Services.Models
 		/// <summary>
 		/// Async loader for WhtOnBankInterest.
 		/// </summary>
+		#if REPEAT // built in DTO.329.cs
 		public static async Task<List<WhtOnBankInterest>> WhtOnBankInterest(string sql)
 		{
 			return WhtOnBankInterest(await Task.Run(() => Utils.W(sql)));
 		}
+		#endif
 		/// <summary>
 		/// Blocking loader for WhtOnBankInterest.
 		/// </summary>
@@ -550,10 +566,12 @@ namespace ErpWeb.Services.Models
 		/// Async loader for WhtOnBankInterestRemittance. It passes the reader from Utils.W to the
 		/// WhtOnBankInterestRemittance(SqlDataReader) overload, which then owns it.
 		/// </summary>
+		#if REPEAT // built in DTO.329.cs
 		public static async Task<List<WhtOnBankInterestRemittance>> WhtOnBankInterestRemittance(string sql)
 		{
 			return WhtOnBankInterestRemittance(await Task.Run(() => Utils.W(sql)));
 		}
+		#endif
 		/// <summary>
 		/// Blocking loader for WhtOnBankInterestRemittance. It passes the reader to the same reader
 		/// overload as the async version.

@@ -14,6 +14,7 @@ namespace ErpWeb.Services.Models
         /// hand the result to the same-named overload that builds the list. An exception from V
         /// surfaces through the returned task, and no list is built.
         /// </summary>
+        #if REPEAT // built in DTO.2.cs
         public async static Task<List<TopupGloClient>> TopupGloClient(string Q)
         {
             var rd = await V(Q);
@@ -41,6 +42,8 @@ namespace ErpWeb.Services.Models
             var rd = await V(Q);
             return TopupGloTrans(rd);
         }
+        #endif
+        #if REPEAT // built in DTO.3.cs
         public async static Task<List<Tag>> Tag(string Q)
         {
             var rd = await V(Q);
@@ -96,5 +99,6 @@ namespace ErpWeb.Services.Models
             var rd = await V(Q);
             return TodoTag(rd);
         }
+        #endif
     }
 }

@@ -30,53 +30,69 @@ JOIN pelnoto_products P on p.id=TP.productid WHERE tablename='gloproducts' and s
             return DTO.TopupGloProduct(dtbl);
         }
 
+        #if REPEAT // built in DTO.4.cs
         public static async Task<List<TopUpGloResponse>> TopUpGloResponse(string query = "SELECT  [id] ,[Name] ,[Description] ,[status] FROM[dbo].[pelnoto_transresponse]") {
             SqlDataReader dtbl = await query.V();
             return DTO.TopUpGloResponse(dtbl);
         }
+        #endif
 
+        #if REPEAT // built in DTO.4.cs
         public static async Task<List<NewsLetterUnsubscribe>> NewsLetterUnsubscribe(string query = "SELECT [ID],[NewsLetterID],[Email],[CreationDate] FROM [dbo].[vw_NewsLetterUnsubscribes]") {
             SqlDataReader dtbl = await query.V();
             return DTO.NewsLetterUnsubscribe(dtbl);
         }
+        #endif
 
+        #if REPEAT // built in DTO.4.cs
         public static async Task<List<TopUpGloTransDetails>> TopUpGloTransDetails(string query = "SELECT  [ID]      ,[emp_id]      ,[userid]      ,[receiverMno]      ,[actardo]      ,[expdate]      ,[debit_value]      ,[payamount]      ,[item_qty]      ,[status]      ,[system_ref]      ,[cdr_timestamp]      ,[cdr_emp_id]      ,[pdh_timestamp]      ,[pdh_emp_id]      ,[ussdmsg]      ,[terminal_vendors] ,LatestDateChecked FROM [dbo].[vw_GloTopupTransDetails]") {
             SqlDataReader dtbl = await query.V();
             return DTO.TopUpGloTransDetails(dtbl);
         }
+        #endif
 
+        #if REPEAT // built in DTO.4.cs
         public static async Task<List<BillItemBudget>> BillItemBudget(string query = "SELECT [ID],[BillItem],[EmployeeID],[Year],[Quarter],[Day],[Week] FROM [dbo].[vw_BillItemBudget]") {
             SqlDataReader dtbl = await query.V();
             return DTO.BillItemBudget(dtbl);
         }
+        #endif
 
+        #if REPEAT // built in DTO.4.cs
         public static async Task<List<EmployeePaypoint>> EmployeePaypoint(string query = "SELECT [id],[emp_id],[userid],[paypoint],[date],[action],[status] FROM [dbo].[pelnoto_empl_paypoints]") {
             SqlDataReader dtbl = await query.V();
             return DTO.EmployeePaypoint(dtbl);
         }
+        #endif
 
+        #if REPEAT // built in DTO.4.cs
         public static async Task<List<Paypoint>> Paypoint(string query = "SELECT [id],[paypoint] FROM [dbo].[pelnoto_paypoints]") {
             SqlDataReader dtbl = await query.V();
             return DTO.Paypoint(dtbl);
         }
+        #endif
 
         /// <summary>
         /// SELECT * ties the returned columns to the view definition, so changing
         /// vw_CourierAddresses changes what the mapping overload receives.
         /// </summary>
+        #if REPEAT // built in DTO.4.cs
         public static async Task<List<CourierAddress>> CourierAddress(string query = @"SELECT * FROM vw_CourierAddresses") {
             SqlDataReader dtbl = await query.V();
             return DTO.CourierAddress(dtbl);
         }
+        #endif
 
         /// <summary>
         /// The aliases status, role and name are the column names this query hands on. With SQL
         /// Server's default null handling, name is NULL when either Forenames or Surname is NULL.
         /// </summary>
+        #if REPEAT // built in DTO.4.cs
         public static async Task<List<CourierCustomer>> CourierCustomer(string query = @"SELECT StatusName as status,JobTitle as role,Forenames + ' ' + Surname as name FROM vw_Hr_Employees") {
             SqlDataReader dtbl = await query.V();
             return DTO.CourierCustomer(dtbl);
         }
+        #endif
 
         /// <summary>
         /// Like CourierAddress, the columns follow vw_CourierCustomerAddresses because of SELECT *.
@@ -114,10 +130,12 @@ JOIN pelnoto_products P on p.id=TP.productid WHERE tablename='gloproducts' and s
             return DTO.CourierPhone(dtbl);
         }
 
+        #if REPEAT // built in DTO.203.cs
         public static async Task<List<CourierStreet>> CourierStreet(string query = "SELECT [ID],[Name] FROM [dbo].old_vw_CourierApp_Streets") {
             SqlDataReader dtbl = await query.V();
             return DTO.CourierStreet(dtbl);
         }
+        #endif
     }
 
     #endregion DTO

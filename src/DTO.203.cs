@@ -47,6 +47,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         /// <param name="query">The query<see cref="string"/>.</param>
         /// <returns>The <see cref="Task{List{WeightRange}}"/>.</returns>
+        #if REPEAT // built in DTODecorator.cs
         public static async Task<List<WeightRange>> WeightRange(string query)
         {
             SqlDataReader sqlDataReader = await query.V();
@@ -54,6 +55,7 @@ namespace ErpWeb.Services.Models
             // nor filters, so any ordering must come from the query text.
             return WeightRange(sqlDataReader);
         }
+        #endif
 
         /// <summary>
         /// The Create the package type list.

@@ -22,6 +22,7 @@ public static partial class DTO
         // SqlDataReader. Passing a string here would make the method recurse.
         return BankReconcilingItems(rd);
     }
+    #if REPEAT // built in DTO.15.cs
     public static async Task<List<BankReconcilingItemsAttachment>> BankReconcilingItemsAttachment(string sql)
     {
         SqlDataReader rd = await Utils.V(sql);
@@ -32,13 +33,17 @@ public static partial class DTO
         SqlDataReader rd = await Utils.V(sql);
         return BankReconcilingItemsAttachmentType(rd);
     }
+    #endif
 
+    #if REPEAT // built in DTO.16.cs
     public static async Task<List<CustomerAlert>> CustomerAlert(string sql)
     {
         SqlDataReader rd = await Utils.V(sql);
         return CustomerAlert(rd);
     }
+    #endif
 
+    #if REPEAT // built in DTO.16.cs
     public static async Task<List<StaffLoanRequestAttachment>> StaffLoanRequestAttachment(string sql)
     {
         SqlDataReader rd = await Utils.V(sql);
@@ -49,13 +54,17 @@ public static partial class DTO
         SqlDataReader rd = await Utils.V(sql);
         return StaffLoanRequestAttachmentType(rd);
     }
+    #endif
 
+    #if REPEAT // built in DTO.16.cs
     public static async Task<List<UserDeviceMotion>> UserDeviceMotion(string sql)
     {
         SqlDataReader rd = await Utils.V(sql);
         return UserDeviceMotion(rd);
     }
+    #endif
 
+    #if REPEAT // built in DTO.16.cs
     public static async Task<List<BiometricFace>> BiometricFace(string sql)
     { 
         SqlDataReader rd = await Utils.V(sql);
@@ -86,6 +95,7 @@ public static partial class DTO
         SqlDataReader rd = await Utils.V(sql);
         return BiometricFaceProcessingException(rd);
     }
+    #endif
     public static async Task<List<BiometricFinger>> BiometricFinger(string sql)
     {
         SqlDataReader rd = await Utils.V(sql);

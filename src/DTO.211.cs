@@ -66,11 +66,13 @@ namespace ErpWeb.Services.Models
         }
         #endregion
         #region DTO.BiometricIrisProcessing
+        #if REPEAT // built in DTO_.cs
         public async static Task<List<BiometricIrisProcessing>> BiometricIrisProcessing(string ValidationField)
         {
             SqlDataReader r = await Utils.V(ValidationField);
             return BiometricIrisProcessing(r);
         }
+        #endif
         #endregion
         #region DTO.BiometricIrisProcessingAction
         public async static Task<List<BiometricIrisProcessingAction>> BiometricIrisProcessingAction(string ValidationField)

@@ -28,6 +28,7 @@ namespace ErpWeb.Services.Models
         /// Id is unboxed with no DBNull check, so it must be a non-null SQL int. Type is turned
         /// into text through ToString, so it accepts any column type.
         /// </summary>
+        #if REPEAT // built in DTO.18.cs
         static List<NoncorporateLocationAttachmentType> NoncorporateLocationAttachmentType(SqlDataReader srd)
         {
             List<NoncorporateLocationAttachmentType> Types = new List<NoncorporateLocationAttachmentType>();
@@ -43,6 +44,7 @@ namespace ErpWeb.Services.Models
             }
             return Types;
         }
+        #endif
 
 
         public async static Task<List<ServiceProviderBilling>> ServiceProviderBillings(string uri)
@@ -271,6 +273,7 @@ namespace ErpWeb.Services.Models
         /// processingStatus is read here as text through ToString. The expected-payment mapper
         /// unboxes the same column name as int?, which works only for an SQL int.
         /// </summary>
+        #if REPEAT // built in DTO.18.cs
         static List<TaxPaymentFromAudit> TaxPaymentFromAudit(SqlDataReader srd)
         {
           List<TaxPaymentFromAudit> taxPaymentFromAudits= new List<TaxPaymentFromAudit> ();
@@ -288,11 +291,13 @@ namespace ErpWeb.Services.Models
 
             return taxPaymentFromAudits;
         }
+        #endif
 
         /// <summary>
         /// A NULL Amount becomes 0, not null, so totals over this list count missing amounts as
         /// zero. Date stays null on NULL, and a NULL id gives 0.
         /// </summary>
+        #if REPEAT // built in DTO.18.cs
         static List<TaxPaymentTrendAnnual> TaxPaymentTrendAnnual(SqlDataReader srd)
         {
             List<TaxPaymentTrendAnnual> taxPaymentTrendAnnuals = new List<TaxPaymentTrendAnnual>();
@@ -308,7 +313,9 @@ namespace ErpWeb.Services.Models
 
             return taxPaymentTrendAnnuals;
         }
+        #endif
 
+        #if REPEAT // built in DTO.18.cs
         static List<TaxPaymentTrendMonthly> TaxPaymentTrendMonthly(SqlDataReader srd)
         {
             List<TaxPaymentTrendMonthly> taxPaymentTrendMonthly = new List<TaxPaymentTrendMonthly>();
@@ -334,12 +341,14 @@ namespace ErpWeb.Services.Models
 
             return taxPaymentTrendMonthly;
         }
+        #endif
 
         /// <summary>
         /// The (string) casts require pdfName and pdfFormatName to be character columns. Any other
         /// SQL type throws InvalidCastException, whereas the ToString calls used in the other
         /// mappers accept any type.
         /// </summary>
+        #if REPEAT // built in DTO.18.cs
         static List<Pdf> Pdf(SqlDataReader srd)
         {
             List<Pdf> taxPaymentTrendAnnuals = new List<Pdf>();
@@ -358,11 +367,13 @@ namespace ErpWeb.Services.Models
 
             return taxPaymentTrendAnnuals;
         }
+        #endif
 
         /// <summary>
         /// This overload shares its name with the public PdfFields(string), and the argument type
         /// picks which one runs. The extra braces around the loop have no effect on scope.
         /// </summary>
+        #if REPEAT // built in DTO.18.cs
         static List<PdfFields> PdfFields(SqlDataReader srd)
         {
             List<PdfFields> allPdfFields = new List<PdfFields>();
@@ -380,6 +391,7 @@ namespace ErpWeb.Services.Models
             }
             return allPdfFields;
         }
+        #endif
         #endregion
 
         #region compliance
@@ -496,6 +508,7 @@ namespace ErpWeb.Services.Models
         /// columns. The tax amounts such as vat, cit and pit are kept as their database text, not
         /// as numbers.
         /// </summary>
+        #if REPEAT // built in DTO.19.cs
         static List<ComplianceExpense> ComplianceExpense(SqlDataReader srd)
         {
             List<ComplianceExpense> complianceExpenses = new List<ComplianceExpense>();
@@ -532,6 +545,7 @@ namespace ErpWeb.Services.Models
 
             return complianceExpenses;
         }
+        #endif
 
         /// <summary>
         /// InformationTypeIdPk is int? but becomes 0 on NULL. Every other nullable field here stays
@@ -593,6 +607,7 @@ namespace ErpWeb.Services.Models
         /// A NULL roleId becomes 0 and a NULL id or complianceVisitId also becomes 0, so 0 in any
         /// of these fields may mean the value was missing.
         /// </summary>
+        #if REPEAT // built in DTO.19.cs
         static List<ComplianceResponseTeam> ComplianceResponseTeam(SqlDataReader srd)
         {
            List<ComplianceResponseTeam>  complianceResponseTeams= new List<ComplianceResponseTeam>();
@@ -615,6 +630,7 @@ namespace ErpWeb.Services.Models
 
             return complianceResponseTeams;
         }
+        #endif
 
         /// <summary>
         /// A NULL createdOn is replaced by DateTime.Now at mapping time. Two reads of the same row
@@ -704,6 +720,7 @@ namespace ErpWeb.Services.Models
         /// A NULL isDelete stays null rather than false, so a filter on IsDelete == false skips
         /// rows where the flag was never set.
         /// </summary>
+        #if REPEAT // built in DTO.19.cs
         static List<ComplianceVisitAttachment> ComplianceVisitAttachment(SqlDataReader srd)
         {
             List<ComplianceVisitAttachment> complianceVisitAttachments = new List<ComplianceVisitAttachment>();
@@ -723,11 +740,13 @@ namespace ErpWeb.Services.Models
             }
             return complianceVisitAttachments;
         }
+        #endif
 
         /// <summary>
         /// Id and Type are capitalised here while the other compliance tables use lower-case names.
         /// A NULL Id still gives 0, and the two flags stay null on NULL.
         /// </summary>
+        #if REPEAT // built in DTO.19.cs
         static List<ComplianceVisitAttachmentType> ComplianceVisitAttachmentType(SqlDataReader srd)
         {
             List<ComplianceVisitAttachmentType> complianceVisitAttachmentTypes = new List<ComplianceVisitAttachmentType>();
@@ -744,11 +763,13 @@ namespace ErpWeb.Services.Models
 
             return complianceVisitAttachmentTypes;
         }
+        #endif
 
         /// <summary>
         /// RoleId stays null on NULL here, while ComplianceResponseTeam maps the same column to 0.
         /// Code shared between the two team types must allow for both.
         /// </summary>
+        #if REPEAT // built in DTO.19.cs
         static List<ComplianceVisitingTeam> ComplianceVisitingTeam(SqlDataReader srd)
         {
             List<ComplianceVisitingTeam> complianceVisitingTeams = new List<ComplianceVisitingTeam>();
@@ -770,6 +791,7 @@ namespace ErpWeb.Services.Models
 
             return complianceVisitingTeams;
         }
+        #endif
         #endregion
     }
 }

@@ -86,39 +86,49 @@ namespace ErpWeb.Services.Models
         }
 
         // Patient Treatment
+        #if REPEAT // built in DTO.25.cs
         public static async System.Threading.Tasks.Task<List<PatientTreatment>> PatientTreatment(string query)
         {
             SqlDataReader dr = await Utils.V(query);
             return PatientTreatment(dr);
         }
+        #endif
 
         // Racial Group
+        #if REPEAT // built in DTO.25.cs
         public static async System.Threading.Tasks.Task<List<RacialGroup>> RacialGroup(string query)
         {
             SqlDataReader dr = await Utils.V(query);
             return RacialGroup(dr);
         }
+        #endif
 
         // Revenue Account
+        #if REPEAT // built in DTO.25.cs
         public static async System.Threading.Tasks.Task<List<RevenueAccount>> RevenueAccount(string query)
         {
             SqlDataReader dr = await Utils.V(query);
             return RevenueAccount(dr);
         }
+        #endif
 
         // Ruling Type
+        #if REPEAT // built in DTO.25.cs
         public static async System.Threading.Tasks.Task<List<RulingType>> RulingType(string query)
         {
             SqlDataReader dr = await Utils.V(query);
             return RulingType(dr);
         }
+        #endif
 
         // Staff Activity Type
+        #if REPEAT // built in DTO.25.cs
         public static async System.Threading.Tasks.Task<List<StaffActivityType>> StaffActivityType(string query)
         {
             SqlDataReader dr = await Utils.V(query);
             return StaffActivityType(dr);
         }
+        #endif
 
         // Staff Report By Customer
         public static async System.Threading.Tasks.Task<List<StaffReportByCustomer>> StaffReportByCustomer(string query)

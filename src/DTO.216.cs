@@ -28,6 +28,7 @@ using ErpWeb.Services.MyCode;
             // passing P here instead would call this method again and recurse without end.
             return DTO.TreatmentProgram(dr);
         }
+        #if REPEAT // built in DTO.25.cs
         public static async Task<List<TreatmentStopReason>> TreatmentStopReason(string P)
         {
             SqlDataReader dr = await Utils.V(P);
@@ -48,11 +49,14 @@ using ErpWeb.Services.MyCode;
             SqlDataReader dr = await Utils.V(P);
             return DTO.InvoiceItemsWithNoBidding(dr);
         }
+        #endif
+        #if REPEAT // built in DTO.26.cs
         public static async Task<List<InvoicePayment>> InvoicePayment(string P)
         {
             SqlDataReader dr = await Utils.V(P);
             return DTO.InvoicePayment(dr);
         }
+        #endif
         public static async Task<List<InvoiceTaxDeducted>> InvoiceTaxDeducted(string P)
         {
             SqlDataReader dr = await Utils.V(P);
@@ -98,10 +102,12 @@ using ErpWeb.Services.MyCode;
             SqlDataReader dr = await Utils.V(P);
             return DTO.ParkingLocationAttachmentType(dr);
         }
+        #if REPEAT // built in DTO.27.cs
         public static async Task<List<AcademicPeriod>> AcademicPeriod(string P)
         {
             SqlDataReader dr = await Utils.V(P);
             return DTO.AcademicPeriod(dr);
         }
+        #endif
     }
 }

@@ -35,27 +35,33 @@ namespace ErpWeb.Services.Models
         /// Same pattern as XSysMenuCategory. A new lookup needs both this async wrapper and a
         /// matching overload that takes the query result.
         /// </summary>
+        #if REPEAT // built in DTO.36.cs
         public static async Task<List<FacilityType>> FacilityType(string querystring)
         {
             var dr = await MyCode.Utils.V(querystring);
             return FacilityType(dr);
         }
+        #endif
         #endregion
 
         #region PostingChart
+        #if REPEAT // built in DTO.36.cs
         public static async Task<List<PostingChart>> PostingChart(string querystring)
         {
             var dr = await MyCode.Utils.V(querystring);
             return PostingChart(dr);
         }
+        #endif
         #endregion
 
         #region MaintenanceSchedule
+        #if REPEAT // built in DTO.36.cs
         public static async Task<List<MaintenanceSchedule>> MaintenanceSchedule(string querystring)
         {
             var dr = await MyCode.Utils.V(querystring);
             return MaintenanceSchedule(dr);
         }
+        #endif
         #endregion
 
         #region MaintenanceType
@@ -147,11 +153,13 @@ namespace ErpWeb.Services.Models
         #endregion
 
         #region RelatedTransactionType
+        #if REPEAT // built in DTO.38.cs
         public static async Task<List<RelatedTransactionType>> RelatedTransactionType(string querystring)
         {
             var dr = await MyCode.Utils.V(querystring);
             return RelatedTransactionType(dr);
         }
+        #endif
         #endregion
     }
 }

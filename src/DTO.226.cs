@@ -23,79 +23,109 @@ namespace ErpWeb.Services.Models
             return VehiclePlateNumber(await MyCode.Utils.V(connString));
         }
 
+        #if REPEAT // built in DTO.39.cs
         public static async Task<List<PrepaidParkingVehicle>> PrepaidParkingVehicle(string connString)
         {
             return PrepaidParkingVehicle(await MyCode.Utils.V(connString));
         }
+        #endif
 
+        #if REPEAT // built in DTO.39.cs
         public static async Task<List<AddressBuildingLease>> AddressBuildingLease(string connString)
         {
             return AddressBuildingLease(await MyCode.Utils.V(connString));
         }
+        #endif
 
+        #if REPEAT // built in DTO.40.cs
         public static async Task<List<AddressLocationLease>> AddressLocationLease(string connString)
         {
             return AddressLocationLease(await MyCode.Utils.V(connString));
         }
+        #endif
 
+        #if REPEAT // built in DTO.2.5.cs
         public static async Task<List<AuditPlan>> AuditPlan(string connString)
         {
             return AuditPlan(await MyCode.Utils.V(connString));
         }
+        #endif
 
+        #if REPEAT // built in DTO.3.5.cs
         public static async Task<List<AuditPlanWork>> AuditPlanWork(string connString)
         {
             return AuditPlanWork(await MyCode.Utils.V(connString));
         }
+        #endif
 
+        #if REPEAT // built in DTO.4.5.cs
         public static async Task<List<AuditPlanWorkAttachment>> AuditPlanWorkAttachment(string connString)
         {
             return AuditPlanWorkAttachment(await MyCode.Utils.V(connString));
         }
+        #endif
 
+        #if REPEAT // built in DTO.5.5.cs
         public static async Task<List<AuditPlanWorkAttachmentType>> AuditPlanWorkAttachmentType(string connString)
         {
             return AuditPlanWorkAttachmentType(await MyCode.Utils.V(connString));
         }
+        #endif
         
+        #if REPEAT // built in DTO.6.5.cs
         public static async Task<List<TalviniaApplication>> TalviniaApplication(string connString)
         {
             return TalviniaApplication(await MyCode.Utils.V(connString));
         }
+        #endif
 
+        #if REPEAT // built in DTO.7.5.cs
         public static async Task<List<TalviniaApplicationAttachment>> TalviniaApplicationAttachment(string connString)
         {
             return TalviniaApplicationAttachment(await MyCode.Utils.V(connString));
         }
+        #endif
 
+        #if REPEAT // built in DTO.8.5.cs
         public static async Task<List<TalviniaApplicationAttachmentType>> TalviniaApplicationAttachmentType(string connString)
         {
             return TalviniaApplicationAttachmentType(await MyCode.Utils.V(connString));
         }
+        #endif
 
+        #if REPEAT // built in DTO.9.5.cs
         public static async Task<List<TalviniaApplicationProcessing>> TalviniaApplicationProcessing(string connString)
         {
             return TalviniaApplicationProcessing(await MyCode.Utils.V(connString));
         }
+        #endif
 
+        #if REPEAT // built in DTO.10.4.cs
         public static async Task<List<TalviniaApplicationProcessingAction>> TalviniaApplicationProcessingAction(string connString)
         {
             return TalviniaApplicationProcessingAction(await MyCode.Utils.V(connString));
         }
+        #endif
 
+        #if REPEAT // built in DTO.41.cs
         public static async Task<List<TalviniaApplicationProcessingException>> TalviniaApplicationProcessingException(string connString)
         {
             return TalviniaApplicationProcessingException(await MyCode.Utils.V(connString));
         }
+        #endif
 
+        #if REPEAT // built in DTO.41.cs
         public static async Task<List<TalviniaItems>> TalviniaItems(string connString)
         {
             return TalviniaItems(await MyCode.Utils.V(connString));
         }
+        #endif
 
+        #if REPEAT // built in DTO.41.cs
         public static async Task<List<TalviniaPurpose>> TalviniaPurpose(string connString)
         {
             return TalviniaPurpose(await MyCode.Utils.V(connString));
         }
+        #endif
     }
 }

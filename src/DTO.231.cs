@@ -17,11 +17,14 @@ namespace ErpWeb.Services.Models
         /// type, so type and method names sit side by side. An exception from the await surfaces
         /// through the returned task, and the conversion never starts.
         /// </summary>
+        #if REPEAT // built in DTO.50.cs
         public static async Task<List<VesselCrew>> VesselCrew(string f) => VesselCrew(await Utils.V(f));
         public static async Task<List<VesselCrewCertification>> VesselCrewCertification(string f) => VesselCrewCertification(await Utils.V(f));
         public static async Task<List<VesselCrewCertificationAttachment>> VesselCrewCertificationAttachment(string f) => VesselCrewCertificationAttachment(await Utils.V(f));
         public static async Task<List<VesselCrewCertificationAttachmentType>> VesselCrewCertificationAttachmentType(string f) => VesselCrewCertificationAttachmentType(await Utils.V(f));
         public static async Task<List<VesselCrewQualification>> VesselCrewQualification(string f) => VesselCrewQualification(await Utils.V(f));
+        #endif
+        #if REPEAT // built in DTO.51.cs
         public static async Task<List<VesselCrewRole>> VesselCrewRole(string f) => VesselCrewRole(await Utils.V(f));
         public static async Task<List<VesselCrewRoleQualification>> VesselCrewRoleQualification(string f) => VesselCrewRoleQualification(await Utils.V(f));
         public static async Task<List<VesselEngine>> VesselEngine(string f) => VesselEngine(await Utils.V(f));
@@ -33,6 +36,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<VesselName>> VesselName(string f) => VesselName(await Utils.V(f));
         public static async Task<List<VesselNameAppn>> VesselNameAppn(string f) => VesselNameAppn(await Utils.V(f));
         public static async Task<List<VesselNameAppnAttachment>> VesselNameAppnAttachment(string f) => VesselNameAppnAttachment(await Utils.V(f));
+        #endif
         #endregion
 
 

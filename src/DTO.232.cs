@@ -17,6 +17,7 @@ namespace ErpWeb.Services.Models
         /// Every query passed in must return all the columns read below, under these exact names; a
         /// missing column throws when the row is read.
         /// </summary>
+        #if REPEAT // built in DTO.233.cs
         public static async Task<List<VesselRegister>> VesselRegister(string sSql)
         {
             // Initialisations
@@ -27,6 +28,7 @@ namespace ErpWeb.Services.Models
             // culture's format.
             return await Task.Run(() => { List<VesselRegister> L = null; if (R.HasRows) { L = new List<VesselRegister>(); while (R.Read()) { var m = new VesselRegister { OwnReRef = Convert.ToInt32(R["OwnReRef"]), Name = R["Name"].ToString(), Nationality = R["Nationality"].ToString(), EnrolNumber = R["EnrolNumber"].ToString(), WaterType = R["WaterType"].ToString(), Type = R["Type"].ToString(), Status = R["Status"].ToString(), LocationDescription = R["LocationDescription"].ToString(), Width = Convert.ToDecimal(R["Width"]), Length = Convert.ToDecimal(R["Length"]), totOLength = Convert.ToDecimal(R["totOLength"]), GrossTonnage = Convert.ToDecimal(R["GrossTonnage"]), StorageCapacity = Convert.ToDecimal(R["StorageCapacity"]), Built = Convert.ToInt32(R["Built"]), DateRegistered = Convert.ToString(R["DateRegistered"]), Remarks = R["Remarks"].ToString() }; L.Add(m); } } return L; });
         }
+        #endif
         #endregion VESSEL REGISTER
 
         #region VESSEL OWNERSHIP REGISTER
@@ -34,37 +36,46 @@ namespace ErpWeb.Services.Models
         /// The reader comes from the awaited query; the overload of the same name taking that
         /// reader builds the list from it. The methods below follow this same pattern.
         /// </summary>
+        #if REPEAT // built in DTOs.Items.cs
         public static async Task<List<VesselOwnership>> VesselOwnership(string sSql)
         {
             // Initialisations
             SqlDataReader R = await Utils.V(sSql); return VesselOwnership(R);
         }
+        #endif
         #endregion VESSEL OWNERSHIP REGISTER
 
         #region VESSEL APPLICATION
 
         // HANDLE VESSEL APPLICATION ATTACHMENTS
+        #if REPEAT // built in DTOs.Items.cs
         public static async Task<List<VesselNameAppnAttachmentType>> VesselNameAppnAttachmentType(string sSql)
         {
             // Initialisations
             SqlDataReader R = await Utils.V(sSql); return VesselNameAppnAttachmentType(R);
         }
+        #endif
+        #if REPEAT // built in DTO.51.cs
         public static async Task<List<VesselNameAppnAttachment>> VesselNameAppnAttachment(string sSql)
         {
             // Initialisations
             SqlDataReader R = await Utils.V(sSql); return VesselNameAppnAttachment(R);
         }
+        #endif
 
         // HANDLE VESSEL APPLICATION PROCESSING
+        #if REPEAT // built in DTOs.Items.cs
         public static async Task<List<VesselNameAppnProcessingException>> VesselNameAppnProcessingException(string sSql)
         {
             // Initialisations
             SqlDataReader R = await Utils.V(sSql); return VesselNameAppnProcessingException(R);
         }
+        #endif
         /// <summary>
         /// Run against the same reader pattern; sSql decides which processing rows come back, since
         /// no filter is applied here.
         /// </summary>
+        #if REPEAT // built in DTOs.Items.cs
         public static async Task<List<VesselNameAppnProcessing>> VesselNameAppnProcessing(string sSql)
         {
             // Initialisations
@@ -75,14 +86,17 @@ namespace ErpWeb.Services.Models
             // Initialisations
             SqlDataReader R = await Utils.V(sSql); return VesselNameAppnProcessingAction(R);
         }
+        #endif
         #endregion VESSEL APPLICATION
 
         #region VESSEL OWNERSHIP APPLICATION
+        #if REPEAT // built in DTOs.Items.cs
         public static async Task<List<VesselOwnershipAppn>> VesselOwnershipAppn(string sSql)
         {
             // Initialisations
             SqlDataReader R = await Utils.V(sSql); return VesselOwnershipAppn(R);
         }
+        #endif
 
         // HANDLE VESSEL OWNERSHIP APPLICATION ATTACHMENTS
         public static async Task<List<VesselOwnershipAppnAttachmentType>> VesselOwnershipAppnAttachmentType(string sSql)
@@ -91,33 +105,42 @@ namespace ErpWeb.Services.Models
             SqlDataReader R = await Utils.V(sSql);
             return VesselOwnershipAppnAttachmentType(R);
         }
+        #if REPEAT // built in DTOs.Items.cs
         public static async Task<List<VesselOwnershipAppnAttachment>> VesselOwnershipAppnAttachment(string sSql)
         {
             // Initialisations
             SqlDataReader R = await Utils.V(sSql); return VesselOwnershipAppnAttachment(R);
         }
+        #endif
 
         // HANDLE VESSEL OWNERSHIP APPLICATION PROCESSING
+        #if REPEAT // built in DTO.52.cs
         public static async Task<List<VesselOwnershipAppnProcessingException>> VesselOwnershipAppnProcessingException(string sSql)
         {
             // Initialisations
             SqlDataReader R = await Utils.V(sSql);
             return VesselOwnershipAppnProcessingException(R);
         }
+        #endif
+        #if REPEAT // built in DTOs.Items.cs
         public static async Task<List<VesselOwnershipAppnProcessing>> VesselOwnershipAppnProcessing(string sSql)
         {
             // Initialisations
             SqlDataReader R = await Utils.V(sSql); return VesselOwnershipAppnProcessing(R);
         }
+        #endif
+        #if REPEAT // built in DTO.52.cs
         public static async Task<List<VesselOwnershipAppnProcessingAction>> VesselOwnershipAppnProcessingAction(string sSql)
         {
             // Initialisations
             SqlDataReader R = await Utils.V(sSql);
             return VesselOwnershipAppnProcessingAction(R);
         }
+        #endif
         #endregion VESSEL OWNERSHIP APPLICATION
 
         #region VESSEL OWNERSHIP ATTACHMENT
+        #if REPEAT // built in DTO.52.cs
         public static async Task<List<VesselOwnershipAttachmentType>> VesselOwnershipAttachmentType(string sSql)
         {
             // Initialisations
@@ -129,6 +152,7 @@ namespace ErpWeb.Services.Models
             // Initialisations
             SqlDataReader R = await Utils.V(sSql); return VesselOwnershipAttachment(R);
         }
+        #endif
         #endregion VESSEL OWNERSHIP ATTACHMENT
 
         #region VESSEL OPERATION
@@ -136,11 +160,13 @@ namespace ErpWeb.Services.Models
         /// As with the others, the list built here reflects only the columns and rows that sSql
         /// selects.
         /// </summary>
+        #if REPEAT // built in DTOs.Items.cs
         public static async Task<List<VesselOperation>> VesselOperation(string sSql)
         {
             // Initialisations
             SqlDataReader R = await Utils.V(sSql); return VesselOperation(R);
         }
+        #endif
         #endregion VESSEL OPERATION
     }
 }

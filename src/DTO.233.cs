@@ -153,6 +153,7 @@ namespace ErpWeb.Services.Models
 
         }
 
+        #if REPEAT // built in DTO.234.cs
         public static async Task<List<WsRmtAddMerchantIn>> WsRmtAddMerchantIn(string sqlDataReader)
         {
             var reader = await Utils.V(sqlDataReader);
@@ -160,6 +161,7 @@ namespace ErpWeb.Services.Models
             return WsRmtAddMerchantIn(reader);
 
         }
+        #endif
 
     }
 }

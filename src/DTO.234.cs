@@ -20,36 +20,45 @@ namespace ErpWeb.Services.Models
             return WsRmtAddMerchantIn(dr);
         }
 
+        #if REPEAT // built in DTO.54.cs
         public async static Task<List<WsRmtAddMerchantOut>> WsRmtAddMerchantOut(string PxmlIn)
         {
             SqlDataReader dr = await Utils.V(PxmlIn);
 
             return WsRmtAddMerchantOut(dr);
         }
+        #endif
         // ADD MERCHANT END.
         // DEACTIVATE MERCHANT.
+        #if REPEAT // built in DTO-WsRmtDeactivateMerchantHdr.cs
         public async static Task<List<WsRmtDeactivateMerchantHdr>> WsRmtDeactivateMerchantHdr(string PxmlIn)
         {
             SqlDataReader dr = await Utils.V(PxmlIn);
 
             return WsRmtDeactivateMerchantHdr(dr);
         }
+        #endif
 
+        #if REPEAT // built in DTO-WsRmtDeactivateMerchantIn.cs
         public async static Task<List<WsRmtDeactivateMerchantIn>> WsRmtDeactivateMerchantIn(string PxmlIn)
         {
             SqlDataReader dr = await Utils.V(PxmlIn);
 
             return WsRmtDeactivateMerchantIn(dr);
         }
+        #endif
 
+        #if REPEAT // built in DTO-WsRmtDeactivateMerchantOut.cs
         public async static Task<List<WsRmtDeactivateMerchantOut>> WsRmtDeactivateMerchantOut(string PxmlIn)
         {
             SqlDataReader dr = await Utils.V(PxmlIn);
 
             return WsRmtDeactivateMerchantOut(dr);
         }
+        #endif
         // DEACTIVATE MERCHANT END.
         // BULK SEND.
+        #if REPEAT // built in DTO.54.cs
         public async static Task<List<WsRmtBulkSendPaymentReqHdr>> WsRmtBulkSendPaymentReqHdr(string PxmlIn)
         {
             // Header, item and detail records come back from separate methods, so reading a whole
@@ -58,21 +67,27 @@ namespace ErpWeb.Services.Models
 
             return WsRmtBulkSendPaymentReqHdr(dr);
         }
+        #endif
 
+        #if REPEAT // built in DTO.54.cs
         public async static Task<List<WsRmtBulkSendPaymentReqIn>> WsRmtBulkSendPaymentReqIn(string PxmlIn)
         {
             SqlDataReader dr = await Utils.V(PxmlIn);
 
             return WsRmtBulkSendPaymentReqIn(dr);
         }
+        #endif
 
+        #if REPEAT // built in DTO.54.cs
         public async static Task<List<WsRmtBulkSendPaymentReqInDetails>> WsRmtBulkSendPaymentReqInDetails(string PxmlIn)
         {
             SqlDataReader dr = await Utils.V(PxmlIn);
 
             return WsRmtBulkSendPaymentReqInDetails(dr);
         }
+        #endif
 
+        #if REPEAT // built in DTO.54.cs
         public async static Task<List<WsRmtBulkSendPaymentReqOut>> WsRmtBulkSendPaymentReqOut(string PxmlOut)
         {
             // Response payloads go through the same Utils.V call as requests. Only the parameter
@@ -81,57 +96,72 @@ namespace ErpWeb.Services.Models
 
             return WsRmtBulkSendPaymentReqOut(dr);
         }
+        #endif
         // BULK SEND END.
         // BULK SEND STATUS.
+        #if REPEAT // built in DTO-WsRmtBulkSendPaymentReqStatusHdr.cs
         public async static Task<List<WsRmtBulkSendPaymentReqStatusHdr>> WsRmtBulkSendPaymentReqStatusHdr(string PxmlIn)
         {
             SqlDataReader dr = await Utils.V(PxmlIn);
 
             return WsRmtBulkSendPaymentReqStatusHdr(dr);
         }
+        #endif
 
+        #if REPEAT // built in DTO-WsRmtBulkSendPaymentReqStatusIn.cs
         public async static Task<List<WsRmtBulkSendPaymentReqStatusIn>> WsRmtBulkSendPaymentReqStatusIn(string PxmlIn)
         {
             SqlDataReader dr = await Utils.V(PxmlIn);
 
             return WsRmtBulkSendPaymentReqStatusIn(dr);
         }
+        #endif
 
+        #if REPEAT // built in DTO-WsRmtBulkSendPaymentReqStatusOut.cs
         public async static Task<List<WsRmtBulkSendPaymentReqStatusOut>> WsRmtBulkSendPaymentReqStatusOut(string PxmlOut)
         {
             SqlDataReader dr = await Utils.V(PxmlOut);
 
             return WsRmtBulkSendPaymentReqStatusOut(dr);
         }
+        #endif
 
+        #if REPEAT // built in DTO-WsRmtBulkSendPaymentReqStatusOutDetails.cs
         public async static Task<List<WsRmtBulkSendPaymentReqStatusOutDetails>> WsRmtBulkSendPaymentReqStatusOutDetails(string PxmlOut)
         {
             SqlDataReader dr = await Utils.V(PxmlOut);
 
             return WsRmtBulkSendPaymentReqStatusOutDetails(dr);
         }
+        #endif
         // BULK SEND STATUS END.
         // BANK ENQUIRY.
+        #if REPEAT // built in DTO.54.cs
         public async static Task<List<WsRmtBankEnquiryHdr>> WsRmtBankEnquiryHdr(string PxmlIn)
         {
             SqlDataReader dr = await Utils.V(PxmlIn);
 
             return WsRmtBankEnquiryHdr(dr);
         }
+        #endif
 
+        #if REPEAT // built in DTO.54.cs
         public async static Task<List<WsRmtBankEnquiryIn>> WsRmtBankEnquiryIn(string PxmlIn)
         {
             SqlDataReader dr = await Utils.V(PxmlIn);
 
             return WsRmtBankEnquiryIn(dr);
         }
+        #endif
 
+        #if REPEAT // built in DTO.54.cs
         public async static Task<List<WsRmtBankEnquiryOut>> WsRmtBankEnquiryOut(string PxmlOut)
         {
             SqlDataReader dr = await Utils.V(PxmlOut);
 
             return WsRmtBankEnquiryOut(dr);
         }
+        #endif
         // BANK ENQUIRY END
     }
 }

@@ -73,6 +73,7 @@ namespace ErpWeb.Services.Models
             var model = DTO.WsSynenexUploadPmtSchHdr(dataReader);
             return model;
         }
+        #if REPEAT // built in DTO.59.cs
         public static async Task<List<WsSynenexUploadPmtSchIn>> WsSynenexUploadPmtSchIn(string q)
         {
             var dataReader = await V(q);
@@ -85,10 +86,12 @@ namespace ErpWeb.Services.Models
             var model = DTO.PayerPayee(dataReader);
             return model;
         }
+        #endif
         /// <summary>
         /// Transactions are fetched apart from PayerPayee, so any join to their owners happens in
         /// the query or the caller.
         /// </summary>
+        #if REPEAT // built in DTO.59.cs
         public static async Task<List<PayerPayeeTrans>> PayerPayeeTrans(string q)
         {
             var dataReader = await V(q);
@@ -119,5 +122,6 @@ namespace ErpWeb.Services.Models
             var model = DTO.WsElvedorApiUploadTrans(dataReader);
             return model;
         }
+        #endif
     }
 }

@@ -22,6 +22,7 @@ namespace ErpWeb.Services.Models
         /// string, then pass the result to the same-named overload that builds the list. All
         /// conversion work runs after the await completes.
         /// </summary>
+        #if REPEAT // built in DTO.67.cs
         public static async Task<List<ProbateParty>> ProbateParty(string   connectionString)
         {
             // There is no ConfigureAwait(false), so the rest of the method resumes on the captured
@@ -33,6 +34,7 @@ namespace ErpWeb.Services.Models
             // forever.
             return ProbateParty(x);
         }
+        #endif
         public static async Task<List<PlotEncumberanceDetails>> PlotEncumberanceDetails(string   connectionString)
         {
             var x = await Utils.V(connectionString);
@@ -47,6 +49,7 @@ namespace ErpWeb.Services.Models
             var x = await Utils.V(connectionString);
             return PlotOwnershipChange(x);
         }
+        #if REPEAT // built in DTO.67.cs
         public static async Task<List<PlotOwnershipChangeFrom>> PlotOwnershipChangeFrom(string   connectionString)
         {
             var x = await Utils.V(connectionString);
@@ -57,11 +60,15 @@ namespace ErpWeb.Services.Models
             var x = await Utils.V(connectionString);
             return PlotOwnershipChangeTo(x);
         }
+        #endif
+        #if REPEAT // built in DTO.66.cs
         public static async Task<List<PlotOwnerShipChangeAttachment>> PlotOwnerShipChangeAttachment(string   connectionString)
         {
             var x = await Utils.V(connectionString);
             return PlotOwnerShipChangeAttachment(x);
         }
+        #endif
+        #if REPEAT // built in DTO.67.cs
         public static async Task<List<PlotOwnerShipChangeAttachmentType>> PlotOwnerShipChangeAttachmentType(string   connectionString)
         {
             var x = await Utils.V(connectionString);
@@ -97,6 +104,7 @@ namespace ErpWeb.Services.Models
             var x = await Utils.V(connectionString);
             return PublicEventPermit(x);
         }
+        #endif
         public static async Task<List<PublicEventPermitAttachment>> PublicEventPermitAttachment(string   connectionString)
         {
             var x = await Utils.V(connectionString);

@@ -113,10 +113,12 @@ namespace ErpWeb.Services.Models
 		/// <summary>
 		/// Awaits the query, then maps it with the reader-based PatientCare overload.
 		/// </summary>
+		#if REPEAT // built in DTO.215.cs
 		public static async System.Threading.Tasks.Task<List<PatientCare>> PatientCare(string sql)
 		{
 		    return PatientCare(await Utils.W_Async(sql));
 		}
+		#endif
 
 		/// <summary>
 		/// Blocking counterpart of the async loader; the suffix avoids a signature clash with it.
@@ -165,10 +167,12 @@ namespace ErpWeb.Services.Models
 			}
 		}
 
+		#if REPEAT // built in DTO.215.cs
 		public static async System.Threading.Tasks.Task<List<PatientCareAttachment>> PatientCareAttachment(string sql)
 		{
 		    return PatientCareAttachment(await Utils.W_Async(sql));
 		}
+		#endif
 
 		public static List<PatientCareAttachment> PatientCareAttachment_X(string sql)
 		{
@@ -212,10 +216,12 @@ namespace ErpWeb.Services.Models
 			}
 		}
 
+		#if REPEAT // built in DTO.215.cs
 		public static async System.Threading.Tasks.Task<List<PatientCareAttachmentType>> PatientCareAttachmentType(string sql)
 		{
 		    return PatientCareAttachmentType(await Utils.W_Async(sql));
 		}
+		#endif
 
 		public static List<PatientCareAttachmentType> PatientCareAttachmentType_X(string sql)
 		{
@@ -253,10 +259,12 @@ namespace ErpWeb.Services.Models
 			}
 		}
 
+		#if REPEAT // built in DTO.215.cs
 		public static async System.Threading.Tasks.Task<List<PatientCarePharmacy>> PatientCarePharmacy(string sql)
 		{
 		    return PatientCarePharmacy(await Utils.W_Async(sql));
 		}
+		#endif
 
 		public static List<PatientCarePharmacy> PatientCarePharmacy_X(string sql)
 		{
@@ -298,10 +306,12 @@ namespace ErpWeb.Services.Models
 			}
 		}
 		
+		#if REPEAT // built in DTO.215.cs
 		public static async System.Threading.Tasks.Task<List<PatientCareType>> PatientCareType(string sql)
 		{
 		    return PatientCareType(await Utils.W_Async(sql));
 		}
+		#endif
 
 		public static List<PatientCareType> PatientCareType_X(string sql)
 		{
@@ -337,10 +347,12 @@ namespace ErpWeb.Services.Models
 			}
 		}
 
+		#if REPEAT // built in DTO.215.cs
 		public static async System.Threading.Tasks.Task<List<PatientComplaint>> PatientComplaint(string sql)
 		{
 		    return PatientComplaint(await Utils.W_Async(sql));
 		}
+		#endif
 
 		public static List<PatientComplaint> PatientComplaint_X(string sql)
 		{
@@ -380,10 +392,12 @@ namespace ErpWeb.Services.Models
 			}
 		}
 		
+		#if REPEAT // built in DTO.215.cs
 		public static async System.Threading.Tasks.Task<List<PatientDiagnosis>> PatientDiagnosis(string sql)
 		{
 		    return PatientDiagnosis(await Utils.W_Async(sql));
 		}
+		#endif
 
 		public static List<PatientDiagnosis> PatientDiagnosis_X(string sql)
 		{
@@ -422,10 +436,12 @@ namespace ErpWeb.Services.Models
 			}
 		}
 
+		#if REPEAT // built in DTO.215.cs
 		public static async System.Threading.Tasks.Task<List<PatientHospitality>> PatientHospitality(string sql)
 		{
 		    return PatientHospitality(await Utils.W_Async(sql));
 		}
+		#endif
 
 		public static List<PatientHospitality> PatientHospitality_X(string sql)
 		{
@@ -466,10 +482,12 @@ namespace ErpWeb.Services.Models
 			}
 		}
 		
+		#if REPEAT // built in DTO.215.cs
 		public static async System.Threading.Tasks.Task<List<PatientProfile>> PatientProfile(string sql)
 		{
 		    return PatientProfile(await Utils.W_Async(sql));
 		}
+		#endif
 
 		public static List<PatientProfile> PatientProfile_X(string sql)
 		{
@@ -518,10 +536,12 @@ namespace ErpWeb.Services.Models
 		/// Awaits the query and passes the reader to the PatientRegistration mapping overload,
 		/// which takes ownership of it.
 		/// </summary>
+		#if REPEAT // built in DTO.215.cs
 		public static async System.Threading.Tasks.Task<List<PatientRegistration>> PatientRegistration(string sql)
 		{
 		    return PatientRegistration(await Utils.W_Async(sql));
 		}
+		#endif
 
     }
 }

@@ -143,6 +143,7 @@ namespace ErpWeb.Services.Models
             return s;
         }
 
+        #if REPEAT // built in DTO.243.cs
         public static async Task<List<TitleDocValidationAppnProcessingAction>> TitleDocValidationAppnProcessingAction(string z = "")
         {
             var s = default(List<TitleDocValidationAppnProcessingAction>);
@@ -150,5 +151,6 @@ namespace ErpWeb.Services.Models
             s = DTO.TitleDocValidationAppnProcessingAction(w);
             return s;
         }
+        #endif
     }
 }

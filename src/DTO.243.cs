@@ -118,6 +118,7 @@ namespace ErpWeb.Services.Models
         }
 
 
+        #if REPEAT // built in DTO.73.cs
         public static async Task<List<PaymentGatewayApi>> PaymentGatewayApi(string A)
         {
 
@@ -127,6 +128,7 @@ namespace ErpWeb.Services.Models
             return PaymentGatewayApi(B);
 
         }
+        #endif
 
 
         /// <summary>

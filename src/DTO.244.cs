@@ -165,6 +165,7 @@ namespace ErpWeb.Services.Models
         /// BankCode becomes a number while BranchCode stays text, so the two are compared
         /// differently by callers.
         /// </summary>
+        #if REPEAT // built in DTO.74.cs
         private static List<WsElvedorGetAccountInOther> WsElvedorGetAccountInOther(SqlDataReader dr)
         {
             var list = new List<WsElvedorGetAccountInOther>();
@@ -201,6 +202,7 @@ namespace ErpWeb.Services.Models
             }
             return list;
         }
+        #endif
 
         /// <summary>
         /// Returns the accounts of the first result set, mapped through WsElvedorGetAccountInOther.
@@ -220,6 +222,7 @@ namespace ErpWeb.Services.Models
         /// Reads the same column set as the JsonTrans, Xml and XmlTrans mappers below. A select
         /// list written for one of the four fits the others as well.
         /// </summary>
+        #if REPEAT // built in DTO.74.cs
         private static List<WsElvedorUploadFileJson> WsElvedorUploadFileJson(SqlDataReader dr)
         {
             var list = new List<WsElvedorUploadFileJson>();
@@ -255,6 +258,7 @@ namespace ErpWeb.Services.Models
             }
             return list;
         }
+        #endif
 
         /// <summary>
         /// Runs the SQL and maps the rows to WsElvedorUploadFileJson. A GUID column with non-GUID text
@@ -275,6 +279,7 @@ namespace ErpWeb.Services.Models
         /// Same columns and the same null defaults as the upload-file mapper above. Only the target
         /// type differs.
         /// </summary>
+        #if REPEAT // built in DTO.74.cs
         private static List<WsElvedorUploadFileJsonTrans> WsElvedorUploadFileJsonTrans(SqlDataReader dr)
         {
             var list = new List<WsElvedorUploadFileJsonTrans>();
@@ -307,6 +312,7 @@ namespace ErpWeb.Services.Models
             }
             return list;
         }
+        #endif
 
         /// <summary>
         /// Runs the SQL and maps the rows to WsElvedorUploadFileJsonTrans.
@@ -325,6 +331,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Same columns and the same null defaults as the other upload-file mappers.
         /// </summary>
+        #if REPEAT // built in DTO.74.cs
         private static List<WsElvedorUploadFileXml> WsElvedorUploadFileXml(SqlDataReader dr)
         {
             var list = new List<WsElvedorUploadFileXml>();
@@ -357,6 +364,7 @@ namespace ErpWeb.Services.Models
             }
             return list;
         }
+        #endif
 
         /// <summary>
         /// Runs the SQL and maps the rows to WsElvedorUploadFileXml.
@@ -375,6 +383,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Same columns and the same null defaults as the other upload-file mappers.
         /// </summary>
+        #if REPEAT // built in DTO.74.cs
         private static List<WsElvedorUploadFileXmlTrans> WsElvedorUploadFileXmlTrans(SqlDataReader dr)
         {
             var list = new List<WsElvedorUploadFileXmlTrans>();
@@ -407,6 +416,7 @@ namespace ErpWeb.Services.Models
             }
             return list;
         }
+        #endif
 
         /// <summary>
         /// Runs the SQL and maps the rows to WsElvedorUploadFileXmlTrans.
@@ -425,6 +435,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Maps attachment rows, four columns each. The URL and title are taken as stored text.
         /// </summary>
+        #if REPEAT // built in DTO.74.cs
         private static List<CmsValueAttachment> CmsValueAttachment(SqlDataReader dr)
         {
             var list = new List<CmsValueAttachment>();
@@ -444,6 +455,7 @@ namespace ErpWeb.Services.Models
             }
             return list;
         }
+        #endif
 
         /// <summary>
         /// Runs the SQL and returns the attachment rows in query order.
@@ -459,6 +471,7 @@ namespace ErpWeb.Services.Models
 
         #region CmsValueAttachmentType
 
+        #if REPEAT // built in DTO.74.cs
         private static List<CmsValueAttachmentType> CmsValueAttachmentType(SqlDataReader dr)
         {
             var list = new List<CmsValueAttachmentType>();
@@ -480,6 +493,7 @@ namespace ErpWeb.Services.Models
             }
             return list;
         }
+        #endif
 
         /// <summary>
         /// Runs the SQL and returns one entry per attachment type row.
@@ -499,6 +513,7 @@ namespace ErpWeb.Services.Models
         /// Maps selection purpose rows that point to a parent through ParentId. Id and ParentId are
         /// read the same way, so the hierarchy can be rebuilt from this flat list.
         /// </summary>
+        #if REPEAT // built in DTO.74.cs
         private static List<SelectionPurpose> SelectionPurpose(SqlDataReader dr)
         {
             var list = new List<SelectionPurpose>();
@@ -519,6 +534,7 @@ namespace ErpWeb.Services.Models
             }
             return list;
         }
+        #endif
 
         /// <summary>
         /// Runs the SQL and returns the purpose rows flat. Any nesting is left to the caller.
@@ -538,6 +554,7 @@ namespace ErpWeb.Services.Models
         /// Maps selection list rows. MenuText repeats on every row, so rows from one menu share the
         /// same text.
         /// </summary>
+        #if REPEAT // built in DTO.75.cs
         private static List<SelectionRows> SelectionRows(SqlDataReader dr)
         {
             var list = new List<SelectionRows>();
@@ -557,6 +574,7 @@ namespace ErpWeb.Services.Models
             }
             return list;
         }
+        #endif
 
         /// <summary>
         /// Runs the SQL and returns the selection rows in query order.
@@ -577,6 +595,7 @@ namespace ErpWeb.Services.Models
         /// not parsed or checked here. A duplicate ParamKey yields two entries, and no rule picks
         /// between them.
         /// </summary>
+        #if REPEAT // built in DTO.75.cs
         private static List<PaymentGatewayRole> PaymentGatewayRole(SqlDataReader dr)
         {
             var list = new List<PaymentGatewayRole>();
@@ -593,6 +612,7 @@ namespace ErpWeb.Services.Models
             }
             return list;
         }
+        #endif
 
         /// <summary>
         /// Runs the SQL and returns the key/value rows as read.

@@ -41,11 +41,13 @@ namespace ErpWeb.Services.Models
 			return WsSynenexAccountBalanceTrans(SqlRept);
 		}
 
+		#if REPEAT // built in DTO.2.7.cs
 		public static async Task<List<WsSynenexChannelCode>> WsSynenexChannelCode(string IfWsSynenexChannelCode)
 		{
 			SqlDataReader SqlRept = await Utils.V(IfWsSynenexChannelCode); ;
 			return WsSynenexChannelCode(SqlRept);
 		}
+		#endif
 
 		public static async Task<List<WsSynenexFundTransfer>> WsSynenexFundTransfer(string IfWsSynenexFundTransfer)
 		{
@@ -92,29 +94,37 @@ namespace ErpWeb.Services.Models
 			return CacAffiliates(SqlRept);
 		}
 
+		#if REPEAT // built in DTO.77.cs
 		public static async Task<List<CacAffiliatesAdded>> CacAffiliatesAdded(string IfCacAffiliatesAdded)
 		{
 			SqlDataReader SqlRept = await Utils.V(IfCacAffiliatesAdded); ;
 			return CacAffiliatesAdded(SqlRept);
 		}
+		#endif
 
+		#if REPEAT // built in DTO.77.cs
 		public static async Task<List<CacAffiliatesRemoved>> CacAffiliatesRemoved(string IfCacAffiliatesRemoved)
 		{
 			SqlDataReader SqlRept = await Utils.V(IfCacAffiliatesRemoved); ;
 			return CacAffiliatesRemoved(SqlRept);
 		}
+		#endif
 
+		#if REPEAT // built in DTO.77.cs
 		public static async Task<List<CacBodMeeting>> CacBodMeeting(string IfCacBodMeeting)
 		{
 			SqlDataReader SqlRept = await Utils.V(IfCacBodMeeting); ;
 			return CacBodMeeting(SqlRept);
 		}
+		#endif
 
+		#if REPEAT // built in DTO.77.cs
 		public static async Task<List<CacBodMeetingAttachment>> CacBodMeetingAttachment(string IfCacBodMeetingAttachment)
 		{
 			SqlDataReader SqlRept = await Utils.V(IfCacBodMeetingAttachment); ;
 			return CacBodMeetingAttachment(SqlRept);
 		}
+		#endif
 
 	}
 }

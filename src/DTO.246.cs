@@ -46,6 +46,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// 取得公司籍資料
         /// </summary>
+        #if REPEAT // built in DTO.77.cs
         public static List<CacCompany> CacCompany(SqlDataReader reader)
         {
             // The reader is read forward to its end. Rows the caller already consumed are not
@@ -53,6 +54,7 @@ namespace ErpWeb.Services.Models
             var models = CacCompanyTask(reader);
             return models;
         }
+        #endif
         /// <summary>
         /// 賦值
         /// </summary>
@@ -181,11 +183,13 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// 取得公司籍股東資料
         /// </summary>
+        #if REPEAT // built in DTO.78.cs
         public static List<CacShareholder> CacShareholder(SqlDataReader reader)
         {
             var models = CacShareholderTask(reader);
             return models;
         }
+        #endif
         /// <summary>
         /// 賦值
         /// </summary>
@@ -295,11 +299,13 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// 取得股東異動資料
         /// </summary>
+        #if REPEAT // built in DTO.79.cs
         public static List<CacSharesTransfer> CacSharesTransfer(SqlDataReader reader)
         {
             var models = CacSharesTransferTask(reader);
             return models;
         }
+        #endif
         /// <summary>
         /// 賦值
         /// </summary>
@@ -400,11 +406,13 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// 取得資本額資料
         /// </summary>
+        #if REPEAT // built in DTO.77.cs
         public static List<CacCapitalAllotment> CacCapitalAllotment(SqlDataReader reader)
         {
             var models = CacCapitalAllotmentTask(reader);
             return models;
         }
+        #endif
         /// <summary>
         /// 賦值
         /// </summary>
@@ -494,11 +502,13 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// 取得資本額變動資料
         /// </summary>
+        #if REPEAT // built in DTO.77.cs
         public static List<CacCapitalChange> CacCapitalChange(SqlDataReader reader)
         {
             var models = CacCapitalChangeTask(reader);
             return models;
         }
+        #endif
         /// <summary>
         /// 賦值
         /// </summary>
@@ -574,11 +584,13 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// 取得公司印鑑留存資料
         /// </summary>
+        #if REPEAT // built in DTO.78.cs
         public static List<CacCompanyLien> CacCompanyLien(SqlDataReader reader)
         {
             var models = CacCompanyLienTask(reader);
             return models;
         }
+        #endif
         /// <summary>
         /// 賦值
         /// </summary>
@@ -668,11 +680,13 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// 取得公司印鑑留存從屬檔資料
         /// </summary>
+        #if REPEAT // built in DTO.78.cs
         public static List<CacCompanyLienAttachment> CacCompanyLienAttachment(SqlDataReader reader)
         {
             var models = CacCompanyLienAttachmentTask(reader);
             return models;
         }
+        #endif
         /// <summary>
         /// 賦值
         /// </summary>
@@ -762,11 +776,13 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// 取得公司印鑑留存從屬檔類型資料
         /// </summary>
+        #if REPEAT // built in DTO.78.cs
         public static List<CacCompanyLienAttachmentType> CacCompanyLienAttachmentType(SqlDataReader reader)
         {
             var models = CacCompanyLienAttachmentTypeTask(reader);
             return models;
         }
+        #endif
         /// <summary>
         /// 賦值
         /// </summary>
@@ -833,11 +849,13 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// 取得公司印鑑留存持有人資料
         /// </summary>
+        #if REPEAT // built in DTO.78.cs
         public static List<CacCompanyLienHolders> CacCompanyLienHolders(SqlDataReader reader)
         {
             var models = CacCompanyLienHoldersTask(reader);
             return models;
         }
+        #endif
         /// <summary>
         /// 賦值
         /// </summary>
@@ -931,11 +949,13 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// 取得股東會資料
         /// </summary>
+        #if REPEAT // built in DTO.78.cs
         public static List<CacShareholdersMeeting> CacShareholdersMeeting(SqlDataReader reader)
         {
             var models = CacShareholdersMeetingTask(reader);
             return models;
         }
+        #endif
         /// <summary>
         /// 賦值
         /// </summary>
@@ -1044,11 +1064,13 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// 取得股東會從屬檔(影音檔)資料
         /// </summary>
+        #if REPEAT // built in DTO.78.cs
         public static List<CacShareholdersMeetingAttachment> CacShareholdersMeetingAttachment(SqlDataReader reader)
         {
             var models = CacShareholdersMeetingAttachmentTask(reader);
             return models;
         }
+        #endif
         /// <summary>
         /// 賦值
         /// </summary>
@@ -1134,11 +1156,13 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// 取得股東會從屬檔類型(影音檔)資料
         /// </summary>
+        #if REPEAT // built in DTO.78.cs
         public static List<CacShareholdersMeetingAttachmentType> CacShareholdersMeetingAttachmentType(SqlDataReader reader)
         {
             var models = CacShareholdersMeetingAttachmentTypeTask(reader);
             return models;
         }
+        #endif
         /// <summary>
         /// 賦值
         /// </summary>
@@ -1247,11 +1271,13 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// 取得會議類型資料
         /// </summary>
+        #if REPEAT // built in DTO.78.cs
         public static List<CacMeetingType> CacMeetingType(SqlDataReader reader)
         {
             var models = CacMeetingTypeTask(reader);
             return models;
         }
+        #endif
         /// <summary>
         /// 賦值
         /// </summary>

@@ -328,12 +328,14 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Same pattern: await the reader, then map it synchronously.
         /// </summary>
+        #if REPEAT // built in DTO.215.cs
         public static async Task<List<StaffReportByCustomer>> StaffReportByCustomer(string sql)
         {
             var s = await MyCode.Utils.WAsync(sql);
 
             return StaffReportByCustomer(s);
         }
+        #endif
 
         public static List<StaffReportByCustomer> StaffReportByCustomer_X(string sql)
         {
@@ -382,12 +384,14 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Same pattern: await the reader, then map it synchronously.
         /// </summary>
+        #if REPEAT // built in DTO.216.cs
         public static async Task<List<TreatmentProgram>> TreatmentProgram(string sql)
         {
             var s = await MyCode.Utils.WAsync(sql);
 
             return TreatmentProgram(s);
         }
+        #endif
 
         public static List<TreatmentProgram> TreatmentProgram_X(string sql)
         {

@@ -40,11 +40,13 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Same pattern as above. Only the list element type and the reader overload differ.
         /// </summary>
+        #if REPEAT // built in DTO.94.cs
         public static async Task<List<SmsPayment>> SmsPayment(String q)
         {
             SqlDataReader dr = await MyCode.Utils.V(q);
             return SmsPayment(dr);
         }
+        #endif
 
         public static async Task<List<CourseTeacher>> CourseTeacher(String q)
         {
@@ -87,11 +89,13 @@ namespace ErpWeb.Services.Models
             return WsSterlingRequery(dr);
         }
 
+        #if REPEAT // built in DTO.254.cs
         public static async Task<List<WsSterlingCustomerDetail>> WsSterlingCustomerDetail(String q)
         {
             SqlDataReader dr = await MyCode.Utils.V(q);
             return WsSterlingCustomerDetail(dr);
         }
+        #endif
 
         public static async Task<List<WsJalraviaAccountBalance>> WsJalraviaAccountBalance(String q)
         {

@@ -468,6 +468,7 @@ namespace ErpWeb.Services.Models {
             return CourseAssignment(MyRow);
         }
 
+        #if REPEAT // built in DTO.97.cs
         public static async Task<List<CourseAssignmentDetails>> CourseAssignmentDetails(string WhereSQL = "") {
             String MySQL = @"SELECT CLIENT.ResultingStatus 
                 FROM [dbo].[CourseAssignmentDetails] WITH(NOLOCK)   
@@ -479,5 +480,6 @@ namespace ErpWeb.Services.Models {
 
             return CourseAssignmentDetails(MyRow);
         }
+        #endif
     }
 }

@@ -14,6 +14,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// =================COURSE ASSIGNMENT=================
         /// </summary>
+        #if REPEAT // built in DTO.97.cs
         static async Task<List<CourseAssignmentDetails>> CourseAssignmentDetails(string TransType)
         {
             // Every loader in this class has the same two steps: await Utils.V with the
@@ -25,11 +26,13 @@ namespace ErpWeb.Services.Models
             // would bind to this method and fail to compile, because the result would be a Task.
             return CourseAssignmentDetails(Comm);
         }
+        #endif
 
         /// <summary>
         /// These methods have no access modifier, so they are private and callable only from within
         /// the partial DTO class.
         /// </summary>
+        #if REPEAT // built in DTO.97.cs
         static async Task<List<CourseAssignmentResult>> CourseAssignmentResult(string TransType)
         {
             var Comm = await Utils.V(TransType);
@@ -45,15 +48,19 @@ namespace ErpWeb.Services.Models
             var Comm = await Utils.V(TransType);
             return CourseAssignmentSubmittedAttachment(Comm);
         }
+        #endif
 
+        #if REPEAT // built in DTO.97.cs
         static async Task<List<CourseAssignmentSubmittedAttachmentType>> CourseAssignmentSubmittedAttachmentType(string TransType)
         {
             var Comm = await Utils.V(TransType);
             return CourseAssignmentSubmittedAttachmentType(Comm);
         }
+        #endif
         /// <summary>
         /// =================QUESTION BANK=================
         /// </summary>
+        #if REPEAT // built in DTO.97.cs
         static async Task<List<QuestionBank>> QuestionBank(string TransType)
         {
             var Comm = await Utils.V(TransType);
@@ -64,7 +71,9 @@ namespace ErpWeb.Services.Models
             var Comm = await Utils.V(TransType);
             return QuestionBankAttachment(Comm);
         }
+        #endif
 
+        #if REPEAT // built in DTO.97.cs
         static async Task<List<QuestionBankAttachmentType>> QuestionBankAttachmentType(string TransType)
         {
             var Comm = await Utils.V(TransType);
@@ -75,6 +84,7 @@ namespace ErpWeb.Services.Models
             var Comm = await Utils.V(TransType);
             return QuestionCategory(Comm);
         }
+        #endif
 
         static async Task<List<StudentAppraisalCriteria>> StudentAppraisalCriteria(string TransType)
         {

@@ -123,10 +123,12 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Awaitable loader. The reader is awaited, then mapped synchronously.
         /// </summary>
+        #if REPEAT // built in DTO.216.cs
         public static async Task<List<InvoiceTaxDeducted>> InvoiceTaxDeducted(string sql)
         {
             return InvoiceTaxDeducted(await Utils.WAsync(sql));
         }
+        #endif
 
         public static List<InvoiceTaxDeducted> InvoiceTaxDeducted_X(string sql)
         {
@@ -176,10 +178,12 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Awaitable loader. The reader is awaited, then mapped synchronously.
         /// </summary>
+        #if REPEAT // built in DTO.216.cs
         public static async Task<List<InvoiceTaxIncluded>> InvoiceTaxIncluded(string sql)
         {
             return InvoiceTaxIncluded(await Utils.WAsync(sql));
         }
+        #endif
 
         public static List<InvoiceTaxIncluded> InvoiceTaxIncluded_X(string sql)
         {
@@ -226,10 +230,12 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Awaitable loader. The reader is awaited, then mapped synchronously.
         /// </summary>
+        #if REPEAT // built in DTO.216.cs
         public static async Task<List<RevenueBankAccount>> RevenueBankAccount(string sql)
         {
             return RevenueBankAccount(await Utils.WAsync(sql));
         }
+        #endif
 
         public static List<RevenueBankAccount> RevenueBankAccount_X(string sql)
         {
@@ -277,10 +283,12 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Awaitable loader. The reader is awaited, then mapped synchronously.
         /// </summary>
+        #if REPEAT // built in DTO.216.cs
         public static async Task<List<TelecomMast>> TelecomMast(string sql)
         {
             return TelecomMast(await Utils.WAsync(sql));
         }
+        #endif
 
         public static List<TelecomMast> TelecomMast_X(string sql)
         {
@@ -331,10 +339,12 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Awaitable loader. The reader is awaited, then mapped synchronously.
         /// </summary>
+        #if REPEAT // built in DTO.216.cs
         public static async Task<List<TelecomMastAttachment>> TelecomMastAttachment(string sql)
         {
             return TelecomMastAttachment(await Utils.WAsync(sql));
         }
+        #endif
 
         public static List<TelecomMastAttachment> TelecomMastAttachment_X(string sql)
         {
@@ -383,10 +393,12 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Awaitable loader. The reader is awaited, then mapped synchronously.
         /// </summary>
+        #if REPEAT // built in DTO.216.cs
         public static async Task<List<TelecomMastAttachmentType>> TelecomMastAttachmentType(string sql)
         {
             return TelecomMastAttachmentType(await Utils.WAsync(sql));
         }
+        #endif
 
         public static List<TelecomMastAttachmentType> TelecomMastAttachmentType_X(string sql)
         {
@@ -431,10 +443,12 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Awaitable loader. The reader is awaited, then mapped synchronously.
         /// </summary>
+        #if REPEAT // built in DTO.216.cs
         public static async Task<List<ParkingAttendant>> ParkingAttendant(string sql)
         {
             return ParkingAttendant(await Utils.WAsync(sql));
         }
+        #endif
 
         public static List<ParkingAttendant> ParkingAttendant_X(string sql)
         {
@@ -481,10 +495,12 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Awaitable loader. The reader is awaited, then mapped synchronously.
         /// </summary>
+        #if REPEAT // built in DTO.216.cs
         public static async Task<List<ParkingLocationAttachment>> ParkingLocationAttachment(string sql)
         {
             return ParkingLocationAttachment(await Utils.WAsync(sql));
         }
+        #endif
 
         public static List<ParkingLocationAttachment> ParkingLocationAttachment_X(string sql)
         {
@@ -535,10 +551,12 @@ namespace ErpWeb.Services.Models
         /// Awaitable loader. It resolves to the reader overload of the same name and disposes the
         /// reader through it.
         /// </summary>
+        #if REPEAT // built in DTO.216.cs
         public static async Task<List<ParkingLocationAttachmentType>> ParkingLocationAttachmentType(string sql)
         {
             return ParkingLocationAttachmentType(await Utils.WAsync(sql));
         }
+        #endif
 
         /// <summary>
         /// Synchronous counterpart, which blocks the calling thread for the whole query.

@@ -45,6 +45,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// MeetingRoles is a separate type from MeetingRole, and each has its own reader overload.
         /// </summary>
+        #if REPEAT // built in DTO.102.cs
         public static async Task<List<MeetingRoles>> MeetingRoles(string SqlQuery)
         {
             SqlDataReader SqlData = await Utils.V(SqlQuery);
@@ -90,15 +91,18 @@ namespace ErpWeb.Services.Models
             SqlDataReader SqlData = await Utils.V(SqlQuery);
             return SchoolActivity(SqlData);
         }
+        #endif
         public static async Task<List<SchoolCurriculum>> SchoolCurriculum(string SqlQuery)
         {
             SqlDataReader SqlData = await Utils.V(SqlQuery);
             return SchoolCurriculum(SqlData);
         }
+        #if REPEAT // built in DTO.262.cs
         public static async Task<List<SchoolRating>> SchoolRating(string SqlQuery)
         {
             SqlDataReader SqlData = await Utils.V(SqlQuery);
             return SchoolRating(SqlData);
         }
+        #endif
     }
 }

@@ -72,6 +72,7 @@ namespace ErpWeb.Services.Models
             SqlDataReader R = await V(P);
             return VehicleHackneyFee(R);
         }
+        #if REPEAT // built in DTO.106.cs
         public static async Task<List<VehicleImage>> VehicleImage(string P)
         {
             SqlDataReader R = await V(P);
@@ -107,5 +108,6 @@ namespace ErpWeb.Services.Models
             SqlDataReader R = await V(P);
             return WsBankAccountStmtTrans(R);
         }
+        #endif
     }
 }

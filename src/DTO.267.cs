@@ -29,23 +29,29 @@ namespace ErpWeb.Services.Models
         /// The reminder, tracker and maintenance loaders differ only in the record type they
         /// return.
         /// </summary>
+        #if REPEAT // built in DTO.108.cs
         public async static Task<List<BillReminderSms>> BillReminderSms(string Q)
         {
             SqlDataReader A = await V(Q);
             return DTO.BillReminderSms(A);
         }
+        #endif
 
+        #if REPEAT // built in DTO.108.cs
         public async static Task<List<BillReminderEmail>> BillReminderEmail(string Q)
         {
             SqlDataReader A = await V(Q);
             return DTO.BillReminderEmail(A);
         }
+        #endif
 
+        #if REPEAT // built in DTO.108.cs
         public async static Task<List<BillReminderCall>> BillReminderCall(string Q)
         {
             SqlDataReader A = await V(Q);
             return DTO.BillReminderCall(A);
         }
+        #endif
 
         public async static Task<List<ReminderPhone>> ReminderPhone(string Q)
         {
@@ -59,47 +65,61 @@ namespace ErpWeb.Services.Models
             return DTO.ReminderEmail(A);
         }
 
+        #if REPEAT // built in DTO.108.cs
         public async static Task<List<BillTracker>> BillTracker(string Q)
         {
             SqlDataReader A = await V(Q);
             return DTO.BillTracker(A);
         }
+        #endif
 
+        #if REPEAT // built in DTO.108.cs
         public async static Task<List<BillTrackerAttachment>> BillTrackerAttachment(string Q)
         {
             SqlDataReader A = await V(Q);
             return DTO.BillTrackerAttachment(A);
         }
+        #endif
 
+        #if REPEAT // built in DTO.108.cs
         public async static Task<List<BillTrackerAttachmentType>> BillTrackerAttachmentType(string Q)
         {
             SqlDataReader A = await V(Q);
             return DTO.BillTrackerAttachmentType(A);
         }
+        #endif
 
+        #if REPEAT // built in DTO.108.cs
         public async static Task<List<BillRePayment>> BillRePayment(string Q)
         {
             SqlDataReader A = await V(Q);
             return DTO.BillRePayment(A);
         }
+        #endif
 
+        #if REPEAT // built in DTO.108.cs
         public async static Task<List<BillService>> BillService(string Q)
         {
             SqlDataReader A = await V(Q);
             return DTO.BillService(A);
         }
+        #endif
 
+        #if REPEAT // built in DTO.108.cs
         public async static Task<List<Maintenance>> Maintenance(string Q)
         {
             SqlDataReader A = await V(Q);
             return DTO.Maintenance(A);
         }
+        #endif
 
+        #if REPEAT // built in DTO.108.cs
         public async static Task<List<MaintenanceAction>> MaintenanceAction(string Q)
         {
             SqlDataReader A = await V(Q);
             return DTO.MaintenanceAction(A);
         }
+        #endif
 
         public async static Task<List<MaintenanceAttachment>> MaintenanceAttachment(string Q)
         {

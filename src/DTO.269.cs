@@ -24,17 +24,21 @@ namespace ErpWeb.Services.Models
             return RewardPointEarned(rdr);
         }
 
+        #if REPEAT // built in DTO.ReportName.cs
         public static async Task<List<RewardPointExchange>> RewardPointExchange(string Fields)
         {
             SqlDataReader rdr = await Utils.V(Fields);
             return RewardPointExchange(rdr);
         }
+        #endif
 
+        #if REPEAT // built in DTO.ReportName.cs
         public static async Task<List<RewardPointRedeemed>> RewardPointRedeemed(string Fields)
         {
             SqlDataReader rdr = await Utils.V(Fields);
             return RewardPointRedeemed(rdr);
         }
+        #endif
 
 
         /// <summary>
@@ -48,23 +52,29 @@ namespace ErpWeb.Services.Models
         }
 
 
+        #if REPEAT // built in DTO.ReportName.cs
         public static async Task<List<RequestProvider>> RequestProvider(string Fields)
         {
             SqlDataReader rdr = await Utils.V(Fields);
             return RequestProvider(rdr);
         }
+        #endif
 
+        #if REPEAT // built in DTO.ReportName.cs
         public static async Task<List<RequestTemplate>> RequestTemplate(string Fields)
         {
             SqlDataReader rdr = await Utils.V(Fields);
             return RequestTemplate(rdr);
         }
+        #endif
 
+        #if REPEAT // built in DTO.ReportName.cs
         public static async Task<List<RequestTemplateProvider>> RequestTemplateProvider(string Fields)
         {
             SqlDataReader rdr = await Utils.V(Fields);
             return RequestTemplateProvider(rdr);
         }
+        #endif
 
         /// <summary>
         /// Rows are mapped by the ReportNameUser overload, not by a ReportNameByUser one.
@@ -75,55 +85,71 @@ namespace ErpWeb.Services.Models
             return ReportNameUser(rdr);
         }
 
+        #if REPEAT // built in DTO.ReportName.cs
         public static async Task<List<AgentBanking>> AgentBanking(string Fields)
         {
             SqlDataReader rdr = await Utils.V(Fields);
             return AgentBanking(rdr);
         }
+        #endif
 
+        #if REPEAT // built in DTO.111.cs
         public static async Task<List<AgentBankingTransactions>> AgentBankingTransactions(string Fields)
         {
             SqlDataReader rdr = await Utils.V(Fields);
             return AgentBankingTransactions(rdr);
         }
+        #endif
 
+        #if REPEAT // built in DTO.111.cs
         public static async Task<List<AgentProduct>> AgentProduct(string Fields)
         {
             SqlDataReader rdr = await Utils.V(Fields);
             return AgentProduct(rdr);
         }
+        #endif
 
+        #if REPEAT // built in DTO.111.cs
         public static async Task<List<AgentRole>> AgentRole(string Fields)
         {
             SqlDataReader rdr = await Utils.V(Fields);
             return AgentRole(rdr);
         }
+        #endif
 
+        #if REPEAT // built in DTO.111.cs
         public static async Task<List<EquipmentAttachment>> EquipmentAttachment(string Fields)
         {
             SqlDataReader rdr = await Utils.V(Fields);
             return EquipmentAttachment(rdr);
         }
+        #endif
 
+        #if REPEAT // built in DTO.111.cs
         public static async Task<List<EquipmentAttachmentType>> EquipmentAttachmentType(string Fields)
         {
             SqlDataReader rdr = await Utils.V(Fields);
             return EquipmentAttachmentType(rdr);
         }
+        #endif
 
 
+        #if REPEAT // built in DTO.111.cs
         public static async Task<List<HospitalDiagnosis>> HospitalDiagnosis(string Fields)
         {
             SqlDataReader rdr = await Utils.V(Fields);
             return HospitalDiagnosis(rdr);
         }
+        #endif
 
 
+        #if REPEAT // built in DTO.111.cs
         public static async Task<List<OnlineJob>> OnlineJob(string Fields)
         {
             SqlDataReader rdr = await Utils.V(Fields);
             return OnlineJob(rdr);
         }
+        #endif
 
     }
 }

@@ -29,6 +29,7 @@ namespace ErpWeb.Services.Models
             SqlDataReader dr = await V(SQL);
             return OnlineJobItem(dr);
         }
+        #if REPEAT // built in DTO.111.cs
         private static List<OnlineJobItem> OnlineJobItem(SqlDataReader dr)
         {
             List<OnlineJobItem> l = new List<OnlineJobItem>();
@@ -62,7 +63,9 @@ namespace ErpWeb.Services.Models
             dr.Dispose();
             return l;
         }
+        #endif
 
+        #if REPEAT // built in DTO.111.cs
         public async static Task<List<OnlineJobReport>> OnlineJobReport(string SQL)
         {
             SqlDataReader dr = await V(SQL);
@@ -99,12 +102,16 @@ namespace ErpWeb.Services.Models
             dr.Dispose();
             return l;
         }
+        #endif
 
+        #if REPEAT // built in DTO.111.cs
         public async static Task<List<OnlineJobReportAttachment>> OnlineJobReportAttachment(string SQL)
         {
             SqlDataReader dr = await V(SQL);
             return OnlineJobReportAttachment(dr);
         }
+        #endif
+        #if REPEAT // built in DTO.112.cs
         private static List<OnlineJobReportAttachment> OnlineJobReportAttachment(SqlDataReader dr)
         {
             List<OnlineJobReportAttachment> l = new List<OnlineJobReportAttachment>();
@@ -122,7 +129,9 @@ namespace ErpWeb.Services.Models
             dr.Dispose();
             return l;
         }
+        #endif
 
+        #if REPEAT // built in DTO.112.cs
         public async static Task<List<OnlineJobReportAttachmentType>> OnlineJobReportAttachmentType(string SQL)
         {
             SqlDataReader dr = await V(SQL);
@@ -146,12 +155,14 @@ namespace ErpWeb.Services.Models
             dr.Dispose();
             return l;
         }
+        #endif
 
         public async static Task<List<WorkItem>> WorkItem(string SQL)
         {
             SqlDataReader dr = await V(SQL);
             return WorkItem(dr);
         }
+        #if REPEAT // built in DTO.112.cs
         private static List<WorkItem> WorkItem(SqlDataReader dr)
         {
             List<WorkItem> l = new List<WorkItem>();
@@ -176,12 +187,14 @@ namespace ErpWeb.Services.Models
             dr.Dispose();
             return l;
         }
+        #endif
 
         public async static Task<List<GalriniaClient>> GalriniaClient(string SQL)
         {
             SqlDataReader dr = await V(SQL);
             return GalriniaClient(dr);
         }
+        #if REPEAT // built in DTO.112.cs
         private static List<GalriniaClient> GalriniaClient(SqlDataReader dr)
         {
             List<GalriniaClient> l = new List<GalriniaClient>();
@@ -192,6 +205,7 @@ namespace ErpWeb.Services.Models
             dr.Dispose();
             return l;
         }
+        #endif
 
         public async static Task<List<GalriniaClientProject>> GalriniaClientProject(string SQL)
         {
@@ -238,6 +252,7 @@ namespace ErpWeb.Services.Models
             SqlDataReader dr = await V(SQL);
             return GalriniaClientProjectFramework(dr);
         }
+        #if REPEAT // built in DTO.112.cs
         private static List<GalriniaClientProjectFramework> GalriniaClientProjectFramework(SqlDataReader dr)
         {
             List<GalriniaClientProjectFramework> l = new List<GalriniaClientProjectFramework>();
@@ -254,12 +269,14 @@ namespace ErpWeb.Services.Models
             dr.Dispose();
             return l;
         }
+        #endif
 
         public async static Task<List<GalriniaClientProjectSettings>> GalriniaClientProjectSettings(string SQL)
         {
             SqlDataReader dr = await V(SQL);
             return GalriniaClientProjectSettings(dr);
         }
+        #if REPEAT // built in DTO.112.cs
         private static List<GalriniaClientProjectSettings> GalriniaClientProjectSettings(SqlDataReader dr)
         {
             List<GalriniaClientProjectSettings> l = new List<GalriniaClientProjectSettings>();
@@ -284,12 +301,14 @@ namespace ErpWeb.Services.Models
             dr.Dispose();
             return l;
         }
+        #endif
 
         public async static Task<List<GalriniaFramework>> GalriniaFramework(string SQL)
         {
             SqlDataReader dr = await V(SQL);
             return GalriniaFramework(dr);
         }
+        #if REPEAT // built in DTO.112.cs
         private static List<GalriniaFramework> GalriniaFramework(SqlDataReader dr)
         {
             List<GalriniaFramework> l = new List<GalriniaFramework>();
@@ -306,6 +325,7 @@ namespace ErpWeb.Services.Models
             dr.Dispose();
             return l;
         }
+        #endif
 
         public async static Task<List<GalriniaSettings>> GalriniaSettings(string SQL)
         {
@@ -401,6 +421,7 @@ namespace ErpWeb.Services.Models
             SqlDataReader dr = await V(SQL);
             return EmploymentType(dr);
         }
+        #if REPEAT // built in DTO.112.cs
         private static List<EmploymentType> EmploymentType(SqlDataReader dr)
         {
             List<EmploymentType> l = new List<EmploymentType>();
@@ -418,12 +439,14 @@ namespace ErpWeb.Services.Models
             dr.Dispose();
             return l;
         }
+        #endif
 
         public async static Task<List<SchoolFeesAcademicPeriod>> SchoolFeesAcademicPeriod(string SQL)
         {
             SqlDataReader dr = await V(SQL);
             return SchoolFeesAcademicPeriod(dr);
         }
+        #if REPEAT // built in DTO.113.cs
         private static List<SchoolFeesAcademicPeriod> SchoolFeesAcademicPeriod(SqlDataReader dr)
         {
             List<SchoolFeesAcademicPeriod> l = new List<SchoolFeesAcademicPeriod>();
@@ -444,7 +467,9 @@ namespace ErpWeb.Services.Models
             dr.Dispose();
             return l;
         }
+        #endif
 
+        #if REPEAT // built in DTO.113.cs
         public async static Task<List<BackupCall>> BackupCall(string SQL)
         {
             SqlDataReader dr = await V(SQL);
@@ -467,7 +492,9 @@ namespace ErpWeb.Services.Models
             dr.Dispose();
             return l;
         }
+        #endif
 
+        #if REPEAT // built in DTO.113.cs
         public async static Task<List<BackupContact>> BackupContact(string SQL)
         {
             SqlDataReader dr = await V(SQL);
@@ -490,6 +517,7 @@ namespace ErpWeb.Services.Models
             dr.Dispose();
             return l;
         }
+        #endif
 
         #endregion
     }

@@ -24,6 +24,7 @@ namespace ErpWeb.Services.Models
         }
         #endregion
         #region BRABEREX API
+        #if REPEAT // built in DTO.113.cs
         public static async Task<List<WsBraberexApi>> WsBraberexApi(string controller)
         {
             return WsBraberexApi(await Utils.V(controller));
@@ -36,19 +37,25 @@ namespace ErpWeb.Services.Models
         {
             return WsBraberexPmtRequestTrans(await Utils.V(controller));
         }
+        #endif
 
         #endregion
         #region MISCELLANEOUS API
+        #if REPEAT // built in DTO.113.cs
         public static async Task<List<BilledPreviousYearsArrears>> BilledPreviousYearsArrears(string controller)
         {
             return BilledPreviousYearsArrears(await Utils.V(controller));
         }
+        #endif
         #endregion
         #region SYNENEX CPP API
+        #if REPEAT // built in DTO.113.cs
         public static async Task<List<WsSynenexCppApi>> WsSynenexCppApi(string controller)
         {
             return WsSynenexCppApi(await Utils.V(controller));
         }
+        #endif
+        #if REPEAT // built in DTO.114.cs
         public static async Task<List<WsSynenexCppMerchant>> WsSynenexCppMerchant(string controller)
         {
             return WsSynenexCppMerchant(await Utils.V(controller));
@@ -57,8 +64,10 @@ namespace ErpWeb.Services.Models
         {
             return WsSynenexCppTrans(await Utils.V(controller));
         }
+        #endif
         #endregion
         #region NQR API
+        #if REPEAT // built in DTO.114.cs
         public static async Task<List<NqrBankNo>> NqrBankNo(string controller)
         {
             return NqrBankNo(await Utils.V(controller));
@@ -91,6 +100,7 @@ namespace ErpWeb.Services.Models
         {
             return WsNqrAPI(await Utils.V(controller));
         }
+        #endif
         #endregion
     }
 }

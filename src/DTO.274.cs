@@ -107,11 +107,13 @@ namespace ErpWeb.Services.Models
 			return ProbateAssetsBuilding(S1);
 		}
 
+		#if REPEAT // built in DTO.275.cs
 		public static async Task<List<ProbateAssetsBuildingDistribution>> TRIB(string S)
 		{
 			SqlDataReader S1 = await Utils.V(S);
 			return ProbateAssetsBuildingDistribution(S1);
 		}
+		#endif
 
 	}
 }

@@ -23,6 +23,7 @@ namespace ErpWeb.Services.Models
             return JobProfessionalFees(reader);
         }
 
+        #if REPEAT // built in DTO.122.cs
         public async static Task<List<ProbateExpenses>> ProbateExpenses(string arg)
         {
             SqlDataReader reader = await Utils.V(arg);
@@ -35,6 +36,7 @@ namespace ErpWeb.Services.Models
             SqlDataReader reader = await Utils.V(arg);
             return ProbateExpensesDistribution(reader);
         }
+        #endif
         public async static Task<List<ProbateLiabilities>> ProbateLiabilities(string arg)
         {
             SqlDataReader reader = await Utils.V(arg);
@@ -87,6 +89,7 @@ namespace ErpWeb.Services.Models
             return ServiceType(reader);
         }
 
+        #if REPEAT // built in DTO.124.cs
         public async static Task<List<WsBrarerexAccountStmt>> WsBrarerexAccountStmt(string arg)
         {
             SqlDataReader reader = await Utils.V(arg);
@@ -97,17 +100,22 @@ namespace ErpWeb.Services.Models
             SqlDataReader reader = await Utils.V(arg);
             return WsBrarerexAccountStmtTrans(reader);
         }
+        #endif
 
+        #if REPEAT // built in DTO.124.cs
         public async static Task<List<PlayList>> PlayList(string arg)
         {
             SqlDataReader reader = await Utils.V(arg);
             return PlayList(reader);
         }
+        #endif
 
+        #if REPEAT // built in DTO.124.cs
         public async static Task<List<VideoPlayList>> VideoPlayList(string arg)
         {
             SqlDataReader reader = await Utils.V(arg);
             return VideoPlayList(reader);
         }
+        #endif
     }
 }

@@ -33,100 +33,120 @@ namespace ErpWeb.Services.Models
         #endregion
 
         #region BankTransactionBeneficiaries
+        #if REPEAT // built in DTO.126.cs
         public static async Task<List<BankTransactionBeneficiaries>> BankTransactionBeneficiaries(string qry)
         {
             var dr = await Utils.V(qry);
 
             return BankTransactionBeneficiaries(dr);
         }
+        #endif
         #endregion
 
         #region ObjectsMenu
+        #if REPEAT // built in DTO.126.cs
         public static async Task<List<ObjectsMenu>> ObjectsMenu(string qry)
         {
             var dr = await Utils.V(qry);
 
             return ObjectsMenu(dr);
         }
+        #endif
         #endregion
         #region ObjectsMenuRole
+        #if REPEAT // built in DTO.126.cs
         public static async Task<List<ObjectsMenuRole>> ObjectsMenuRole(string qry)
         {
             var dr = await Utils.V(qry);
 
             return ObjectsMenuRole(dr);
         }
+        #endif
         #endregion
 
         #region XSysCategoryMenu
+        #if REPEAT // built in DTO.126.cs
         public static async Task<List<XSysCategoryMenu>> XSysCategoryMenu(string qry)
         {
             var dr = await Utils.V(qry);
 
             return XSysCategoryMenu(dr);
         }
+        #endif
         #endregion
 
         #endregion
         #region Bulk-Meternity-Application
         #region BilledMeter
+        #if REPEAT // built in DTO.126.cs
         public static async Task<List<BilledMeter>> BilledMeter(string qry)
         {
             var dr = await Utils.V(qry);
 
             return BilledMeter(dr);
         }
+        #endif
         #endregion
 
 
         #region BilledMeterCustomer
+        #if REPEAT // built in DTO.126.cs
         public static async Task<List<BilledMeterCustomer>> BilledMeterCustomer(string qry)
         {
             var dr = await Utils.V(qry);
 
             return BilledMeterCustomer(dr);
         }
+        #endif
         #endregion
         #endregion
 
         #region VehicleMotorCycle-Registration
         #region VehicleRegistration
+        #if REPEAT // built in DTO.126.cs
         public static async Task<List<VehicleRegistration>> VehicleRegistration(string qry)
         {
             var dr = await Utils.V(qry);
 
             return VehicleRegistration(dr);
         }
+        #endif
         #endregion
 
 
         #region VehicleRegistrationRate
+        #if REPEAT // built in DTO.126.cs
         public static async Task<List<VehicleRegistrationRate>> VehicleRegistrationRate(string qry)
         {
             var dr = await Utils.V(qry);
 
             return VehicleRegistrationRate(dr);
         }
+        #endif
         #endregion
         #endregion
 
         #region CaseParty
+        #if REPEAT // built in DTO.126.cs
         public static async Task<List<CaseParty>> CaseParty(string qry)
         {
             var dr = await Utils.V(qry);
 
             return CaseParty(dr);
         }
+        #endif
         #endregion
 
 
         #region GuestRating
+        #if REPEAT // built in DTO.126.cs
         public static async Task<List<GuestRating>> GuestRating(string qry)
         {
             var dr = await Utils.V(qry);
 
             return GuestRating(dr);
         }
+        #endif
         #endregion
 
 

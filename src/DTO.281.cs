@@ -26,11 +26,13 @@ namespace ErpWeb.Services.Models
             // awaited.
             return EmailReportHistory(reader);
         }
+        #if REPEAT // built in DTO.129.cs
         public static async Task<List<EmailReportSchedule>> EmailReportSchedule(String sql)
         {
             SqlDataReader reader = await Utils.GetDataTable(sql);
             return EmailReportSchedule(reader);
         }
+        #endif
         public static async Task<List<FrequencyPerDay>> FrequencyPerDay(String sql)
         {
             SqlDataReader reader = await Utils.GetDataTable(sql);
@@ -41,65 +43,89 @@ namespace ErpWeb.Services.Models
             SqlDataReader reader = await Utils.GetDataTable(sql);
             return FrequencyPerHour(reader);
         }
+        #if REPEAT // built in DTO.129.cs
         public static async Task<List<FrequencyPerMinute>> FrequencyPerMinute(String sql)
         {
             SqlDataReader reader = await Utils.GetDataTable(sql);
             return FrequencyPerMinute(reader);
         }
+        #endif
+        #if REPEAT // built in DTO.2.10.cs
         public static async Task<List<FrequencyPerMonth>> FrequencyPerMonth(String sql)
         {
             SqlDataReader reader = await Utils.GetDataTable(sql);
             return FrequencyPerMonth(reader);
         }
+        #endif
+        #if REPEAT // built in DTO.3.10.cs
         public static async Task<List<FrequencyPerWeek>> FrequencyPerWeek(String sql)
         {
             SqlDataReader reader = await Utils.GetDataTable(sql);
             return FrequencyPerWeek(reader);
         }
+        #endif
+        #if REPEAT // built in DTO.4.10.cs
         public static async Task<List<HealthInsuranceBenefit>> HealthInsuranceBenefit(String sql)
         {
             SqlDataReader reader = await Utils.GetDataTable(sql);
             return HealthInsuranceBenefit(reader);
         }
+        #endif
+        #if REPEAT // built in DTO.5.10.cs
         public static async Task<List<HealthInsurancePlan>> HealthInsurancePlan(String sql)
         {
             SqlDataReader reader = await Utils.GetDataTable(sql);
             return HealthInsurancePlan(reader);
         }
+        #endif
+        #if REPEAT // built in DTO.6.10.cs
         public static async Task<List<HealthInsurancePremium>> HealthInsurancePremium(String sql)
         {
             SqlDataReader reader = await Utils.GetDataTable(sql);
             return HealthInsurancePremium(reader);
         }
+        #endif
+        #if REPEAT // built in DTO.7.10.cs
         public static async Task<List<HealthInsuranceSubscription>> HealthInsuranceSubscription(String sql)
         {
             SqlDataReader reader = await Utils.GetDataTable(sql);
             return HealthInsuranceSubscription(reader);
         }
+        #endif
+        #if REPEAT // built in DTO.8.10.cs
         public static async Task<List<HealthInsuranceHospital>> HealthInsuranceHospital(String sql)
         {
             SqlDataReader reader = await Utils.GetDataTable(sql);
             return HealthInsuranceHospital(reader);
         }
+        #endif
+        #if REPEAT // built in DTO.9.8.cs
         public static async Task<List<InsuranceBenefits>> InsuranceBenefits(String sql)
         {
             SqlDataReader reader = await Utils.GetDataTable(sql);
             return InsuranceBenefits(reader);
         }
+        #endif
+        #if REPEAT // built in DTO.10.6.cs
         public static async Task<List<InsuranceCompany>> InsuranceCompany(String sql)
         {
             SqlDataReader reader = await Utils.GetDataTable(sql);
             return InsuranceCompany(reader);
         }
+        #endif
+        #if REPEAT // built in DTO.11.4.cs
         public static async Task<List<InsuranceCompanyAttachment>> InsuranceCompanyAttachment(String sql)
         {
             SqlDataReader reader = await Utils.GetDataTable(sql);
             return InsuranceCompanyAttachment(reader);
         }
+        #endif
+        #if REPEAT // built in DTO.282.cs
         public static async Task<List<InsuranceCompanyAttachmentType>> InsuranceCompanyAttachmentType(String sql)
         {
             SqlDataReader reader = await Utils.GetDataTable(sql);
             return InsuranceCompanyAttachmentType(reader);
         }
+        #endif
     }
 }

@@ -58,30 +58,39 @@ namespace ErpWeb.Services.Models
             return LoanProvider(reader);
         }
 
+        #if REPEAT // built in DTO.133.cs
         public async static Task<List<MissingItemReport>> MissingItemReport(string sp)
         {
             SqlDataReader reader = await Utils.V(sp);
             return MissingItemReport(reader);
         }
+        #endif
 
+        #if REPEAT // built in DTO.133.cs
         public async static Task<List<MissingItemReportAttachment>> MissingItemReportAttachment(string sp)
         {
             SqlDataReader reader = await Utils.V(sp);
             return MissingItemReportAttachment(reader);
         }
+        #endif
 
+        #if REPEAT // built in DTO.133.cs
         public async static Task<List<MissingItemReportAttachmentType>> MissingItemReportAttachmentType(string sp)
         {
             SqlDataReader reader = await Utils.V(sp);
             return MissingItemReportAttachmentType(reader);
         }
+        #endif
 
+        #if REPEAT // built in DTO.133.cs
         public async static Task<List<MissingItemType>> MissingItemType(string sp)
         {
             SqlDataReader reader = await Utils.V(sp);
             return MissingItemType(reader);
         }
+        #endif
 
+        #if REPEAT // built in DTO.133.cs
         public async static Task<List<Notify>> Notify(string sp)
         {
             SqlDataReader reader = await Utils.V(sp);
@@ -92,29 +101,38 @@ namespace ErpWeb.Services.Models
             SqlDataReader reader = await Utils.V(sp);
             return NotifyAttachment(reader);
         }
+        #endif
         
+        #if REPEAT // built in DTO.133.cs
         public async static Task<List<NotifyAttachmentType>> NotifyAttachmentType(string sp)
         {
             SqlDataReader reader = await Utils.V(sp);
             return NotifyAttachmentType(reader);
         }
+        #endif
 
+        #if REPEAT // built in DTO.133.cs
         public async static Task<List<NotifyEmail>> NotifyEmail(string sp)
         {
             SqlDataReader reader = await Utils.V(sp);
             return NotifyEmail(reader);
         }
+        #endif
 
+        #if REPEAT // built in DTO.133.cs
         public async static Task<List<NotifyPush>> NotifyPush(string sp)
         {
             SqlDataReader reader = await Utils.V(sp);
             return NotifyPush(reader);
         }
+        #endif
 
+        #if REPEAT // built in DTO.133.cs
         public async static Task<List<NotifySms>> NotifySms(string sp)
         {
             SqlDataReader reader = await Utils.V(sp);
             return NotifySms(reader);
         }
+        #endif
     }
 }

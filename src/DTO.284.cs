@@ -23,6 +23,7 @@ namespace ErpWeb.Services.Models
             // without end. Rows are read synchronously after the await.
             return PayHistoryRemitted(reader);
         }
+        #if REPEAT // built in DTO.Items.cs
         public static  async Task<List<PayHistoryUnremitted>> PayHistoryUnremitted(string sql)
         {
             SqlDataReader reader = await MyCode.Utils.V(sql);
@@ -38,7 +39,9 @@ namespace ErpWeb.Services.Models
             SqlDataReader reader = await MyCode.Utils.V(sql);
             return PayHistoryPreviousYearsArrears(reader);
         }
+        #endif
       
+        #if REPEAT // built in DTO.Items.cs
         public static  async Task<List<EmployeeStaging>> EmployeeStaging(string sql)
         {
             SqlDataReader reader = await MyCode.Utils.V(sql);
@@ -69,16 +72,21 @@ namespace ErpWeb.Services.Models
             SqlDataReader reader = await MyCode.Utils.V(sql);
             return SavedDataDraft(reader);
         }
+        #endif
+        #if REPEAT // built in DTO.134.cs
         public static  async Task<List<StaffLoanRepayment>> StaffLoanRepayment(string sql)
         {
             SqlDataReader reader = await MyCode.Utils.V(sql);
             return StaffLoanRepayment(reader);
         }
+        #endif
+        #if REPEAT // built in DTO.2.11.cs
         public static  async Task<List<SupportKb>> SupportKb(string sql)
         {
             SqlDataReader reader = await MyCode.Utils.V(sql);
             return SupportKb(reader);
         }
+        #endif
         public static  async Task<List<SupportKbAttachment>> SupportKbAttachment(string sql)
         {
             SqlDataReader reader = await MyCode.Utils.V(sql);

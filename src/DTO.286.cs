@@ -38,42 +38,52 @@ namespace ErpWeb.Services.Models
         #endregion "Role"
 
         #region AddressCountry
+        #if REPEAT // built in DTO.137.cs
         public static async Task<List<AddressCountry>> AddressCountry(string dal)
         {
             SqlDataReader r = await MyCode.Utils.DynamicALModel(dal);
             return DTO.AddressCountry(r);
         }
+        #endif
         #endregion AddressCountry
 
         #region AddressBuilding
+        #if REPEAT // built in DTO.137.cs
         public static async Task<List<AddressBuilding>> AddressBuilding(string dal)
         {
             SqlDataReader r = await MyCode.Utils.DynamicALModel(dal);
             return DTO.AddressBuilding(r);
         }
+        #endif
         #endregion AddressBuilding
 
         #region AddressBookEmployee
+        #if REPEAT // built in DTO.137.cs
         public static async Task<List<AddressBookEmployee>> AddressBookEmployee(string dal)
         {
             SqlDataReader r = await MyCode.Utils.DynamicALModel(dal);
             return DTO.AddressBookEmployee(r);
         }
+        #endif
         #endregion AddressBookEmployee
 
         #region AddressBookCustomer
+        #if REPEAT // built in DTO.137.cs
         public static async Task<List<AddressBookCustomer>> AddressBookCustomer(string dal)
         {
             SqlDataReader r = await MyCode.Utils.DynamicALModel(dal);
             return DTO.AddressBookCustomer(r);
         }
+        #endif
         #endregion AddressBookCustomer
         #region AddressBookUser
+        #if REPEAT // built in DTO.137.cs
         public static async Task<List<AddressBookUser>> AddressBookUser(string dal)
         {
             SqlDataReader r = await MyCode.Utils.DynamicALModel(dal);
             return DTO.AddressBookUser(r);
         }
+        #endif
         #endregion AddressBookUser
         #region AccountName
         public static async Task<List<AccountName>> AccountName(string dal)
@@ -83,11 +93,13 @@ namespace ErpWeb.Services.Models
         }
         #endregion AccountName
         #region AccountTax
+        #if REPEAT // built in DTO.137.cs
         public static async Task<List<AccountTax>> AccountTax(string dal)
         {
             SqlDataReader r = await MyCode.Utils.DynamicALModel(dal);
             return DTO.AccountTax(r);
         }
+        #endif
         #endregion AccountTax
 
         #region WeddingRegistrationPayment
@@ -106,11 +118,13 @@ namespace ErpWeb.Services.Models
         #endregion WeddingRegistrationFee
 
         #region ProbateApplicationFee
+        #if REPEAT // built in DTO.136.cs
         public static async Task<List<ProbateApplicationFee>> ProbateApplicationFee(string dal)
         {
             SqlDataReader r = await MyCode.Utils.DynamicALModel(dal);
             return DTO.ProbateApplicationFee(r);
         }
+        #endif
         #endregion ProbateApplicationFee
         #region ProbateRegistrationPayment
         public static async Task<List<ProbateRegistrationPayment>> ProbateRegistrationPayment(string dal)

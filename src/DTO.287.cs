@@ -32,11 +32,13 @@ namespace ErpWeb.Services.Models
             return AddressLocation(l_Reader);
         }
 
+        #if REPEAT // built in DTO.137.cs
         public async static Task<List<AddressLocationAttachment>> AddressLocationAttachment(string a_CallerProcedure)
         {
             var l_Reader = await ErpWeb.Services.MyCode.Utils.ExecuteReaderAsync(a_CallerProcedure);
             return AddressLocationAttachment(l_Reader);
         }
+        #endif
 
         public async static Task<List<AddressLocationAttachmentType>> AddressLocationAttachmentType(string a_CallerProcedure)
         {

@@ -101,17 +101,21 @@ namespace ErpWeb.Services.Models
             return BillBoardBookingPayment(reader);
         }
 
+        #if REPEAT // built in DTO.143.cs
         public static async Task<List<BillBoardRate>> BillBoardRate(string processName)
         {
             SqlDataReader reader = await Utils.V(processName);
             return BillBoardRate(reader);
         }
+        #endif
 
+        #if REPEAT // built in DTO.143.cs
         public static async Task<List<BillBoardSize>> BillBoardSize(string processName   )
         {
             SqlDataReader reader = await Utils.V(processName);
             return BillBoardSize(reader);
         }
+        #endif
 
     }
 }

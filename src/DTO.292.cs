@@ -117,23 +117,27 @@ namespace ErpWeb.Services.Models
 
         #region BilledPropertyItemSchedule
 
+        #if REPEAT // built in DTO.146.cs
         public static async Task<List<BilledPropertyItemSchedule>> BilledPropertyItemSchedule(string lastModifiedDateTimeStart)
         {
             var tempTable = await Utils.GetDataReader(lastModifiedDateTimeStart);
 
             return BilledPropertyItemSchedule(tempTable);
         }
+        #endif
 
         #endregion
 
         #region BilledPropertyValuation
 
+        #if REPEAT // built in DTO.146.cs
         public static async Task<List<BilledPropertyValuation>> BilledPropertyValuation(string lastModifiedDateTimeStart)
         {
             var tempTable = await Utils.GetDataReader(lastModifiedDateTimeStart);
 
             return BilledPropertyValuation(tempTable);
         }
+        #endif
         #endregion
 
         #region Births
@@ -142,52 +146,62 @@ namespace ErpWeb.Services.Models
         /// Same pattern; any attachments are served by the separate BirthsAttachment call, not by
         /// this one.
         /// </summary>
+        #if REPEAT // built in DTO.146.cs
         public static async Task<List<Births>> Births(string lastModifiedDateTimeStart)
         {
             var tempTable = await Utils.GetDataReader(lastModifiedDateTimeStart);
 
             return Births(tempTable);
         }
+        #endif
         #endregion
 
         #region BirthsAttachment
 
+        #if REPEAT // built in DTO.146.cs
         public static async Task<List<BirthsAttachment>> BirthsAttachment(string lastModifiedDateTimeStart)
         {
             var tempTable = await Utils.GetDataReader(lastModifiedDateTimeStart);
 
             return BirthsAttachment(tempTable);
         }
+        #endif
         #endregion
 
         #region BirthsAttachmentType
 
+        #if REPEAT // built in DTO.146.cs
         public static async Task<List<BirthsAttachmentType>> BirthsAttachmentType(string lastModifiedDateTimeStart)
         {
             var tempTable = await Utils.GetDataReader(lastModifiedDateTimeStart);
 
             return BirthsAttachmentType(tempTable);
         }
+        #endif
         #endregion
 
         #region Budget
 
+        #if REPEAT // built in DTO.146.cs
         public static async Task<List<Budget>> Budget(string lastModifiedDateTimeStart)
         {
             var tempTable = await Utils.GetDataReader(lastModifiedDateTimeStart);
 
             return Budget(tempTable);
         }
+        #endif
         #endregion
 
         #region BudgetAnalysis
 
+        #if REPEAT // built in DTO.146.cs
         public static async Task<List<BudgetAnalysis>> BudgetAnalysis(string lastModifiedDateTimeStart)
         {
             var tempTable = await Utils.GetDataReader(lastModifiedDateTimeStart);
 
             return BudgetAnalysis(tempTable);
         }
+        #endif
         #endregion
     }
 }

@@ -13,6 +13,7 @@ namespace ErpWeb.Services.Models
         /// result with a same-named overload. Nothing is caught, so a failure in either step
         /// surfaces through the returned Task.
         /// </summary>
+        #if REPEAT // built in DTO.146.cs
         public static async Task<List<BudgetAnalysis>> BudgetAnalysis(string query)
         {
             // Without ConfigureAwait(false), the mapping below resumes on the captured ASP.NET
@@ -28,6 +29,7 @@ namespace ErpWeb.Services.Models
             var rdr = await Utils.V(query);
             return BudgetItem(rdr);
         }
+        #endif
         public static async Task<List<Building>> Building(string query)
         {
             var rdr = await Utils.V(query);

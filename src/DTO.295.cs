@@ -59,111 +59,131 @@ namespace ErpWeb.Services.Models
 
         #region CorporateAttachmentType
 
+        #if REPEAT // built in DTO.150.cs
         public static async Task<List<CorporateAttachmentType>> CorporateAttachmentType(string sqlQuery)
         {
             SqlDataReader dr = await Utils.V(sqlQuery);
 
             return DTO.CorporateAttachmentType(dr);
         }
+        #endif
 
         #endregion CorporateAttachmentType
 
         #region CorporateFinancial
 
+        #if REPEAT // built in DTO.150.cs
         public static async Task<List<CorporateFinancial>> CorporateFinancial(string sqlQuery)
         {
             SqlDataReader dr = await Utils.V(sqlQuery);
 
             return DTO.CorporateFinancial(dr);
         }
+        #endif
 
         #endregion CorporateFinancial
 
         #region CorporateFinancialDetails
 
+        #if REPEAT // built in DTO.150.cs
         public static async Task<List<CorporateFinancialDetails>> CorporateFinancialDetails(string sqlQuery)
         {
             SqlDataReader dr = await Utils.V(sqlQuery);
 
             return DTO.CorporateFinancialDetails(dr);
         }
+        #endif
 
         #endregion CorporateFinancialDetails
 
         #region CorporateIdentification
 
+        #if REPEAT // built in DTO.150.cs
         public static async Task<List<CorporateIdentification>> CorporateIdentification(string sqlQuery)
         {
             SqlDataReader dr = await Utils.V(sqlQuery);
 
             return DTO.CorporateIdentification(dr);
         }
+        #endif
 
         #endregion CorporateIdentification
 
         #region CorporateIdentificationAttachment
 
+        #if REPEAT // built in DTO.150.cs
         public static async Task<List<CorporateIdentificationAttachment>> CorporateIdentificationAttachment(string sqlQuery)
         {
             SqlDataReader dr = await Utils.V(sqlQuery);
 
             return DTO.CorporateIdentificationAttachment(dr);
         }
+        #endif
 
         #endregion CorporateIdentificationAttachment
 
         #region CorporateIdentificationAttachmentType
 
+        #if REPEAT // built in DTO.150.cs
         public static async Task<List<CorporateIdentificationAttachmentType>> CorporateIdentificationAttachmentType(string sqlQuery)
         {
             SqlDataReader dr = await Utils.V(sqlQuery);
 
             return DTO.CorporateIdentificationAttachmentType(dr);
         }
+        #endif
 
         #endregion CorporateIdentificationAttachmentType
 
         #region CorporateIndustryClassification
 
+        #if REPEAT // built in DTO.150.cs
         public static async Task<List<CorporateIndustryClassification>> CorporateIndustryClassification(string sqlQuery)
         {
             SqlDataReader dr = await Utils.V(sqlQuery);
 
             return DTO.CorporateIndustryClassification(dr);
         }
+        #endif
 
         #endregion CorporateIndustryClassification
 
         #region CorporateLink
 
+        #if REPEAT // built in DTO.150.cs
         public static async Task<List<CorporateLink>> CorporateLink(string sqlQuery)
         {
             SqlDataReader dr = await Utils.V(sqlQuery);
 
             return DTO.CorporateLink(dr);
         }
+        #endif
 
         #endregion CorporateLink
 
         #region CorporateLocation
 
+        #if REPEAT // built in DTO.150.cs
         public static async Task<List<CorporateLocation>> CorporateLocation(string sqlQuery)
         {
             SqlDataReader dr = await Utils.V(sqlQuery);
 
             return DTO.CorporateLocation(dr);
         }
+        #endif
 
         #endregion CorporateLocation
 
         #region CorporateOfficers
 
+        #if REPEAT // built in DTO.150.cs
         public static async Task<List<CorporateOfficers>> CorporateOfficers(string sqlQuery)
         {
             SqlDataReader dr = await Utils.V(sqlQuery);
 
             return DTO.CorporateOfficers(dr);
         }
+        #endif
 
         #endregion CorporateOfficers
 

@@ -12,56 +12,88 @@ namespace ErpWeb.Services.Models
 	/// not a string. If it were a string, the call would bind back to this method and recurse
 	/// without end. sQuery goes on unchanged, with no null or empty check here.
 	/// </summary>
+	#if REPEAT // built in DTO.151.cs
 	public static async Task<List<Correspondence>> Correspondence(string sQuery)
 	=> Correspondence(await MyCode.Utils.V(sQuery));
+	#endif
 
+	#if REPEAT // built in DTO.151.cs
 	public static async Task<List<CorrespondenceAttachment>> CorrespondenceAttachment(string sQuery)
 	=> CorrespondenceAttachment(await MyCode.Utils.V(sQuery));
+	#endif
 
+	#if REPEAT // built in DTO.151.cs
 	public static async Task<List<CorrespondenceAttachmentType>> CorrespondenceAttachmentType(string sQuery)
 	=> CorrespondenceAttachmentType(await MyCode.Utils.V(sQuery));
+	#endif
 
+	#if REPEAT // built in DTO.151.cs
 	public static async Task<List<CorrespondenceContacts>> CorrespondenceContacts(string sQuery)
 	=> CorrespondenceContacts(await MyCode.Utils.V(sQuery));
+	#endif
 
+	#if REPEAT // built in DTO.151.cs
 	public static async Task<List<CorrespondenceMode>> CorrespondenceMode(string sQuery)
 	=> CorrespondenceMode(await MyCode.Utils.V(sQuery));
+	#endif
 
+	#if REPEAT // built in DTO.151.cs
 	public static async Task<List<Course>> Course(string sQuery)
 	=> Course(await MyCode.Utils.V(sQuery));
+	#endif
 
+	#if REPEAT // built in DTO.152.cs
 	public static async Task<List<CourseAttachment>> CourseAttachment(string sQuery)
 	=> CourseAttachment(await MyCode.Utils.V(sQuery));
+	#endif
 
+	#if REPEAT // built in DTO.152.cs
 	public static async Task<List<CourseAttachmentType>> CourseAttachmentType(string sQuery)
 	=> CourseAttachmentType(await MyCode.Utils.V(sQuery));
+	#endif
 
+	#if REPEAT // built in DTO.152.cs
 	public static async Task<List<CourseAttendance>> CourseAttendance(string sQuery)
 	=> CourseAttendance(await MyCode.Utils.V(sQuery));
+	#endif
 
+	#if REPEAT // built in DTO.152.cs
 	public static async Task<List<CourseProceedings>> CourseProceedings(string sQuery)
 	=> CourseProceedings(await MyCode.Utils.V(sQuery));
+	#endif
 
+	#if REPEAT // built in DTO.152.cs
 	public static async Task<List<CourseRegistration>> CourseRegistration(string sQuery)
 	=> CourseRegistration(await MyCode.Utils.V(sQuery));
+	#endif
 
+	#if REPEAT // built in DTO.152.cs
 	public static async Task<List<CourseScheduling>> CourseScheduling(string sQuery)
 	=> CourseScheduling(await MyCode.Utils.V(sQuery));
+	#endif
 
+	#if REPEAT // built in DTO.152.cs
 	public static async Task<List<CourseToDoList>> CourseToDoList(string sQuery)
 	=> CourseToDoList(await MyCode.Utils.V(sQuery));
+	#endif
 
 	/// <summary>
 	/// Adding a wrapper needs a same-named overload accepting the awaited result, or it will not
 	/// compile.
 	/// </summary>
+	#if REPEAT // built in DTO.295.cs
 	public static async Task<List<CorporateTag>> CorporateTag(string sQuery)
 	=> CorporateTag(await MyCode.Utils.V(sQuery));
+	#endif
 
+	#if REPEAT // built in DTO.151.cs
 	public static async Task<List<CorporateTaxClassification>> CorporateTaxClassification(string sQuery)
 	=> CorporateTaxClassification(await MyCode.Utils.V(sQuery));
+	#endif
 
+	#if REPEAT // built in DTO.151.cs
 	public static async Task<List<CorporateType>> CorporateType(string sQuery)
 	=> CorporateType(await MyCode.Utils.V(sQuery));
+	#endif
     }
 }

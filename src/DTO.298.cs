@@ -51,10 +51,12 @@ namespace ErpWeb.Services.Models
         {
             return DeathsAttachmentType(await query.V());
         }
+        #if REPEAT // built in DTO.297.cs
         public static async Task<List<Currency>> CurrencyAsync(string query)
         {
             return Currency(await query.V());
         }
+        #endif
         /// <summary>
         /// A new type needs both this async wrapper and a same-named overload that takes the
         /// awaited result.

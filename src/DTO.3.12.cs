@@ -11,11 +11,13 @@ namespace ErpWeb.Services.Models
 		/// <summary>
 		/// Awaits the reader, then hands it to the mapping overload, which owns and disposes it.
 		/// </summary>
+		#if REPEAT // built in DTO.290.cs
 		public static async Task<List<BankAccountMandate>> BankAccountMandate(string sql)
 		{
 			SqlDataReader rdr = await Utils.GetDataReaderAsync(sql);
 			return BankAccountMandate(rdr);
 		}
+		#endif
 
 		/// <summary>
 		/// Synchronous form; the reader from Utils.W is disposed by the mapper.

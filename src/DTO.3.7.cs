@@ -12,11 +12,13 @@ namespace ErpWeb.Services.Models
 		/// <summary>
 		/// Fetch rows of [WsSynenexFundTransfer] class from [WsSynenexFundTransfer] fields into the list
 	    /// </summary>
+	    #if REPEAT // built in DTO.245.cs
 	    public static async Task <List< WsSynenexFundTransfer>> WsSynenexFundTransfer ( string sql)
 	    {
 			// Awaits Utils.W and hands the reader to the overload below, which disposes it.
 			return WsSynenexFundTransfer(await Utils.W(sql));
 		}
+	    #endif
 		
 	    /// <summary>
 	    /// Blocking form; same mapping as the async form.

@@ -9,11 +9,13 @@ namespace ErpWeb.Services.Models
 	public static partial class DTO
 	{
 		//Load Operations
+		#if REPEAT // built in DTO.254.cs
 		public static async Task<List<BilledCacItem>> BilledCacItem(string sql)
 		{
 			// Awaits the reader, then maps every row with the overload below.
 			return BilledCacItem(await SqlHelper.W(sql));
 		}
+		#endif
 
 		//TryParseX Operations
 		public static List<BilledCacItem> BilledCacItem_X(string sql)

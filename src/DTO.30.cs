@@ -44,8 +44,10 @@ rt.Add(t); } return rt; } }
 /// Awaits the reader from Utils.W, then maps it with the reader overload. The rows themselves are
 /// read synchronously.
 /// </summary>
+#if REPEAT // built in DTO.DataBase.cs
 public static async Task<List<BailRequestProcessing>> BailRequestProcessing(String sql)
 { return(BailRequestProcessing(await Utils.W(sql)));  }
+#endif
 
 /// <summary>
 /// Runs the same mapping without awaiting, for callers that cannot be async.
@@ -78,8 +80,10 @@ t.Notes = Utils.GetDBString(rdr["Notes"], "");
                 t.SysRowVersion = Utils.GetDBInt64(rdr["SysRowVersion"], 0);
 t.SysRef = Utils.GetDBString(rdr["SysRef"], "");
 rt.Add(t); } return rt; } }
+#if REPEAT // built in DTO.DataBase.cs
 public static async Task<List<BailRequestProcessingAction>> BailRequestProcessingAction(String sql)
 { return(BailRequestProcessingAction(await Utils.W(sql)));  }
+#endif
 
 public static List<BailRequestProcessingAction> BailRequestProcessingAction_X(String sql)
 { return(BailRequestProcessingAction(Utils.W(sql)));  } 
@@ -108,8 +112,10 @@ t.IsRequired = Utils.GetDBBool(rdr["IsRequired"], false);
                 t.SysRowVersion = Utils.GetDBInt64(rdr["SysRowVersion"], 0);
 t.SysRef = Utils.GetDBString(rdr["SysRef"], "");
 rt.Add(t); } return rt; } }
+#if REPEAT // built in DTO.DataBase.cs
 public static async Task<List<BailRequestProcessingException>> BailRequestProcessingException(String sql)
 { return(BailRequestProcessingException(await Utils.W(sql)));  }
+#endif
 
 public static List<BailRequestProcessingException> BailRequestProcessingException_X(String sql)
 { return(BailRequestProcessingException(Utils.W(sql)));  } 
@@ -133,8 +139,10 @@ t.ResolutionNotes = Utils.GetDBString(rdr["ResolutionNotes"], "");
                 t.SysRowVersion = Utils.GetDBInt64(rdr["SysRowVersion"], 0);
 t.SysRef = Utils.GetDBString(rdr["SysRef"], "");
 rt.Add(t); } return rt; } }
+#if REPEAT // built in DTO.DataBase.cs
 public static async Task<List<BailSurety>> BailSurety(String sql)
 { return(BailSurety(await Utils.W(sql)));  }
+#endif
 
 public static List<BailSurety> BailSurety_X(String sql)
 { return(BailSurety(Utils.W(sql)));  } 
@@ -154,8 +162,10 @@ t.Surety = Utils.GetDBInt32(rdr["Surety"], 0);
                 t.SysRowVersion = Utils.GetDBInt64(rdr["SysRowVersion"], 0);
 t.SysRef = Utils.GetDBString(rdr["SysRef"], "");
 rt.Add(t); } return rt; } }
+#if REPEAT // built in DTO.220.cs
 public static async Task<List<CaseHearingAttachment>> CaseHearingAttachment(String sql)
 { return(CaseHearingAttachment(await Utils.W(sql)));  }
+#endif
 
 public static List<CaseHearingAttachment> CaseHearingAttachment_X(String sql)
 { return(CaseHearingAttachment(Utils.W(sql)));  } 
@@ -181,8 +191,10 @@ t.Notes = Utils.GetDBString(rdr["Notes"], "");
                 t.SysRowVersion = Utils.GetDBInt64(rdr["SysRowVersion"], 0);
 t.SysRef = Utils.GetDBString(rdr["SysRef"], "");
 rt.Add(t); } return rt; } }
+#if REPEAT // built in DTO.220.cs
 public static async Task<List<CaseHearingAttachmentType>> CaseHearingAttachmentType(String sql)
 { return(CaseHearingAttachmentType(await Utils.W(sql)));  }
+#endif
 
 public static List<CaseHearingAttachmentType> CaseHearingAttachmentType_X(String sql)
 { return(CaseHearingAttachmentType(Utils.W(sql)));  } 
@@ -203,8 +215,10 @@ t.IsRequired = Utils.GetDBBool(rdr["IsRequired"], false);
                 t.IsDeleted = Utils.GetDBBool(rdr["IsDeleted"], false);
                 t.SysRowVersion = Utils.GetDBInt64(rdr["SysRowVersion"], 0);
 rt.Add(t); } return rt; } }
+#if REPEAT // built in DTO.220.cs
 public static async Task<List<CaseHearingType>> CaseHearingType(String sql)
 { return(CaseHearingType(await Utils.W(sql)));  }
+#endif
 
 public static List<CaseHearingType> CaseHearingType_X(String sql)
 { return(CaseHearingType(Utils.W(sql)));  } 
@@ -224,8 +238,10 @@ t.HearingTypeName = Utils.GetDBString(rdr["HearingTypeName"], "");
                 t.IsDeleted = Utils.GetDBBool(rdr["IsDeleted"], false);
                 t.SysRowVersion = Utils.GetDBInt64(rdr["SysRowVersion"], 0);
 rt.Add(t); } return rt; } }
+#if REPEAT // built in DTO.220.cs
 public static async Task<List<CaseInvestigatingPoliceOfficer>> CaseInvestigatingPoliceOfficer(String sql)
 { return(CaseInvestigatingPoliceOfficer(await Utils.W(sql)));  }
+#endif
 
 public static List<CaseInvestigatingPoliceOfficer> CaseInvestigatingPoliceOfficer_X(String sql)
 { return(CaseInvestigatingPoliceOfficer(Utils.W(sql)));  } 
@@ -247,8 +263,10 @@ t.DateStopped = Utils.GetDBDateTimeNull(rdr["DateStopped"]);
                 t.SysRowVersion = Utils.GetDBInt64(rdr["SysRowVersion"], 0);
 t.SysRef = Utils.GetDBString(rdr["SysRef"], "");
 rt.Add(t); } return rt; } }
+#if REPEAT // built in DTO.220.cs
 public static async Task<List<CaseInvitation>> CaseInvitation(String sql)
 { return(CaseInvitation(await Utils.W(sql)));  }
+#endif
 
 public static List<CaseInvitation> CaseInvitation_X(String sql)
 { return(CaseInvitation(Utils.W(sql)));  } 
@@ -276,8 +294,10 @@ t.InvitedBy = Utils.GetDBInt32(rdr["InvitedBy"], 0);
                 t.SysRowVersion = Utils.GetDBInt64(rdr["SysRowVersion"], 0);
 t.SysRef = Utils.GetDBString(rdr["SysRef"], "");
 rt.Add(t); } return rt; } }
+#if REPEAT // built in DTO.220.cs
 public static async Task<List<CaseInvitationAttachment>> CaseInvitationAttachment(String sql)
 { return(CaseInvitationAttachment(await Utils.W(sql)));  }
+#endif
 
 public static List<CaseInvitationAttachment> CaseInvitationAttachment_X(String sql)
 { return(CaseInvitationAttachment(Utils.W(sql)));  } 

@@ -20,6 +20,7 @@ namespace ErpWeb.Services.Models
         /// Each method shares its name with its record type. In the return type the name binds to
         /// the type; in the body it binds to the method overload.
         /// </summary>
+        #if REPEAT // built in DTO.2.13.cs
         public async static Task<List<EmployeePencom>> EmployeePencom(string sql)
         {
             // The reader is awaited here so that the mapping overload gets a finished reader, not
@@ -30,100 +31,131 @@ namespace ErpWeb.Services.Models
             // as its reader overload, or it will not compile.
             return EmployeePencom(reader);
         }
+        #endif
 
+        #if REPEAT // built in DTO.3.13.cs
         public async static Task<List<EmployeePreviousWorkHistory>> EmployeePreviousWorkHistory(string sql)
         {
             SqlDataReader reader = await Utils.V(sql);
             return EmployeePreviousWorkHistory(reader);
         }
+        #endif
 
+        #if REPEAT // built in DTO.4.13.cs
         public async static Task<List<EmployeePreviousWorkHistoryAttachment>> EmployeePreviousWorkHistoryAttachment(string sql)
         {
             SqlDataReader reader = await Utils.V(sql);
             return EmployeePreviousWorkHistoryAttachment(reader);
         }
+        #endif
 
+        #if REPEAT // built in DTO.5.13.cs
         public async static Task<List<EmployeePreviousWorkHistoryAttachmentType>> EmployeePreviousWorkHistoryAttachmentType(string sql)
         {
             SqlDataReader reader = await Utils.V(sql);
             return EmployeePreviousWorkHistoryAttachmentType(reader);
         }
+        #endif
 
+        #if REPEAT // built in DTO.6.13.cs
         public async static Task<List<EmployeePromotions>> EmployeePromotions(string sql)
         {
             SqlDataReader reader = await Utils.V(sql);
             return EmployeePromotions(reader);
         }
+        #endif
 
+        #if REPEAT // built in DTO.7.13.cs
         public async static Task<List<EmployeeQueries>> EmployeeQueries(string sql)
         {
             SqlDataReader reader = await Utils.V(sql);
             return EmployeeQueries(reader);
         }
+        #endif
 
+        #if REPEAT // built in DTO.8.13.cs
         public async static Task<List<EmployeeRelatives>> EmployeeRelatives(string sql)
         {
             SqlDataReader reader = await Utils.V(sql);
             return EmployeeRelatives(reader);
         }
+        #endif
 
+        #if REPEAT // built in DTO.9.10.cs
         public async static Task<List<EmployeeSuspended>> EmployeeSuspended(string sql)
         {
             SqlDataReader reader = await Utils.V(sql);
             return EmployeeSuspended(reader);
         }
+        #endif
 
+        #if REPEAT // built in DTO.10.8.cs
         public async static Task<List<EmployeeTaxAuthority>> EmployeeTaxAuthority(string sql)
         {
             SqlDataReader reader = await Utils.V(sql);
             return EmployeeTaxAuthority(reader);
         }
+        #endif
 
+        #if REPEAT // built in DTO.160.cs
         public async static Task<List<EmployeeTerminated>> EmployeeTerminated(string sql)
         {
             SqlDataReader reader = await Utils.V(sql);
             return EmployeeTerminated(reader);
         }
+        #endif
 
+        #if REPEAT // built in DTO.160.cs
         public async static Task<List<EmployeeVehicle>> EmployeeVehicle(string sql)
         {
             SqlDataReader reader = await Utils.V(sql);
             return EmployeeVehicle(reader);
         }
+        #endif
 
+        #if REPEAT // built in DTO.160.cs
         public async static Task<List<EmployeeVehicleAttachment>> EmployeeVehicleAttachment(string sql)
         {
             SqlDataReader reader = await Utils.V(sql);
             return EmployeeVehicleAttachment(reader);
         }
+        #endif
 
+        #if REPEAT // built in DTO.160.cs
         public async static Task<List<EmployeeVehicleAttachmentType>> EmployeeVehicleAttachmentType(string sql)
         {
             SqlDataReader reader = await Utils.V(sql);
             return EmployeeVehicleAttachmentType(reader);
         }
+        #endif
         #endregion Employee
 
         #region Employment_Application
+        #if REPEAT // built in DTO.160.cs
         public async static Task<List<EmploymentApplication>> EmploymentApplication(string sql)
         {
             SqlDataReader reader = await Utils.V(sql);
             return EmploymentApplication(reader);
         }
+        #endif
         #endregion Employment_Application
 
         #region Environmental_Nuisance_Complaint
+        #if REPEAT // built in DTO.160.cs
         public async static Task<List<EnvironmentalNuisanceComplaint>> EnvironmentalNuisanceComplaint(string sql)
         {
             SqlDataReader reader = await Utils.V(sql);
             return EnvironmentalNuisanceComplaint(reader);
         }
+        #endif
 
+        #if REPEAT // built in DTO.301.cs
         public async static Task<List<EnvironmentalNuisanceComplaintAttachment>> EnvironmentalNuisanceComplaintAttachment(string sql)
         {
             SqlDataReader reader = await Utils.V(sql);
             return EnvironmentalNuisanceComplaintAttachment(reader);
         }
+        #endif
         #endregion Environmental_Nuisance_Complaint
     }
 }

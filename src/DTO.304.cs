@@ -15,7 +15,7 @@ namespace ErpWeb.Services.Models
     /// the SqlDataReader indexer throws IndexOutOfRangeException for a missing column and no
     /// partial list comes back.
     /// </summary>
-    public static class DTO
+    public static partial class DTO
     {
         /// <summary>
         /// The query text is passed on unchanged, so the caller decides which rows come back. The
@@ -35,6 +35,7 @@ namespace ErpWeb.Services.Models
         /// is copied, even though the caller awaited the query. The result is never null; a query
         /// with no rows gives an empty list.
         /// </summary>
+        #if REPEAT // built in DTO_SchedulingInspection.cs
         static List<InspectionAttachment> InspectionAttachment(SqlDataReader reader)
         {
             List<InspectionAttachment> list = new List<InspectionAttachment>();
@@ -65,6 +66,7 @@ namespace ErpWeb.Services.Models
             reader.Close();
             return list;
         }
+        #endif
 
 
         /// <summary>
@@ -275,6 +277,7 @@ namespace ErpWeb.Services.Models
         /// Besides Image and attachment fields, this mapper reads InsuranceClauses and
         /// WhetherParticipate with its Name column.
         /// </summary>
+        #if REPEAT // built in DTO_SchedulingInspection.cs
         static List<InsuranceType> InsuranceType(SqlDataReader reader)
         {
             List<InsuranceType> list = new List<InsuranceType>();
@@ -298,6 +301,7 @@ namespace ErpWeb.Services.Models
             reader.Close();
             return list;
         }
+        #endif
 
 
         public static async Task<List<Interview>> YJJB(string query)
@@ -308,6 +312,7 @@ namespace ErpWeb.Services.Models
         /// Interview rows carry no InspectionInformationId, so the query only needs the columns
         /// listed below plus CreatePerson.
         /// </summary>
+        #if REPEAT // built in DTO_SchedulingInspection.cs
         static List<Interview> Interview(SqlDataReader reader)
         {
             var list = new List<Interview>();
@@ -331,6 +336,7 @@ namespace ErpWeb.Services.Models
             reader.Close();
             return list;
         }
+        #endif
 
 
         public static async Task<List<Investment>> ZJJB(string query)
@@ -342,6 +348,7 @@ namespace ErpWeb.Services.Models
         /// Export_NULL_V_DTS. Each Id column has a matching Name column that the query must also
         /// return.
         /// </summary>
+        #if REPEAT // built in DTO_SchedulingInspection.cs
         static List<Investment> Investment(SqlDataReader reader)
         {
             List<Investment> list = new List<Investment>();
@@ -376,6 +383,7 @@ namespace ErpWeb.Services.Models
             reader.Close();
             return list;
         }
+        #endif
 
         public static async Task<List<InvestmentReturns>> AKJB(string query)
         {
@@ -385,6 +393,7 @@ namespace ErpWeb.Services.Models
         /// The query must return the InterviewCompanyId and InterviewCompanyName columns. Ratio and
         /// income are read as returned and are not derived from the amount here.
         /// </summary>
+        #if REPEAT // built in DTO_SchedulingInspection.cs
         static List<InvestmentReturns> InvestmentReturns(SqlDataReader reader)
         {
             List<InvestmentReturns> list = new List<InvestmentReturns>();
@@ -410,6 +419,7 @@ namespace ErpWeb.Services.Models
             reader.Close();
             return list;
         }
+        #endif
 
 
         public static async Task<List<InvestmentType>> BKJB(string query)
@@ -420,6 +430,7 @@ namespace ErpWeb.Services.Models
         /// Same attachment columns as the other attachment-bearing mappers, plus InvestmentProcess
         /// and InvestmentMethod.
         /// </summary>
+        #if REPEAT // built in DTO.163.cs
         static List<InvestmentType> InvestmentType(SqlDataReader reader)
         {
             List<InvestmentType> list = new List<InvestmentType>();
@@ -443,6 +454,7 @@ namespace ErpWeb.Services.Models
             reader.Close();
             return list;
         }
+        #endif
 
 
         public static async Task<List<Invoice>> CKJB(string query)
@@ -453,6 +465,7 @@ namespace ErpWeb.Services.Models
         /// Invoice has the largest set of text columns after the inspection mappers. All of them,
         /// plus CreatePerson, must be in the query.
         /// </summary>
+        #if REPEAT // built in DTO.163.cs
         static List<Invoice> Invoice(SqlDataReader reader)
         {
             List<Invoice> list = new List<Invoice>();
@@ -502,6 +515,7 @@ namespace ErpWeb.Services.Models
             reader.Close();
             return list;
         }
+        #endif
 
 
         public static async Task<List<InvoiceAdvancePayment>> DKJB(string query)
@@ -512,6 +526,7 @@ namespace ErpWeb.Services.Models
         /// On this type the permission property is Display, matching InspectionType and the
         /// settlement type below.
         /// </summary>
+        #if REPEAT // built in DTO.163.cs
         static List<InvoiceAdvancePayment> InvoiceAdvancePayment(SqlDataReader reader)
         {
             List<InvoiceAdvancePayment> list = new List<InvoiceAdvancePayment>();
@@ -542,6 +557,7 @@ namespace ErpWeb.Services.Models
             reader.Close();
             return list;
         }
+        #endif
 
 
         public static async Task<List<InvoiceAdvancePaymentSettlement>> EKJB(string query)
@@ -589,6 +605,7 @@ namespace ErpWeb.Services.Models
         /// Unlike the inspection attachment mapper, this one also reads Image, so the query must
         /// return it.
         /// </summary>
+        #if REPEAT // built in DTO.163.cs
         static List<InvoiceAttachment> InvoiceAttachment(SqlDataReader reader)
         {
             List<InvoiceAttachment> list = new List<InvoiceAttachment>();
@@ -612,6 +629,7 @@ namespace ErpWeb.Services.Models
             reader.Close();
             return list;
         }
+        #endif
 
 
         public static async Task<List<InvoiceAttachmentType>> GKJB(string query)

@@ -34,12 +34,14 @@ namespace ErpWeb.Services.Models
         }
 
 
+        #if REPEAT // built in DTO.308.cs
         public static async Task<List<ErpWeb.Models.App.LicenseApplicationAttachment>> LicenseApplicationAttachment(
             string query)
         {
             var reader = await Utils.GetSqlDataReaderAsync(query);
             return LicenseApplicationAttachment(reader);
         }
+        #endif
 
         #endregion
         #region **************** Legal Proceeding ****************
@@ -47,29 +49,37 @@ namespace ErpWeb.Services.Models
         /// Legal proceeding helpers keep the same shape: one awaited reader per call, handed to the
         /// overload of the same name that takes it.
         /// </summary>
+        #if REPEAT // built in DTO.167.cs
         public static async Task<List<ErpWeb.Models.App.LegalProceeding>> LegalProceeding(string query)
         {
             var reader = await Utils.GetSqlDataReaderAsync(query);
             return LegalProceeding(reader);
         }
+        #endif
 
+        #if REPEAT // built in DTO.167.cs
         public static async Task<List<ErpWeb.Models.App.LegalProceedingAttachment>> LegalProceedingAttachment(string query)
         {
             var reader = await Utils.GetSqlDataReaderAsync(query);
             return LegalProceedingAttachment(reader);
         }
+        #endif
 
+        #if REPEAT // built in DTO.167.cs
         public static async Task<List<ErpWeb.Models.App.LegalProceedingAttachmentType>> LegalProceedingAttachmentType(string query)
         {
             var reader = await Utils.GetSqlDataReaderAsync(query);
             return LegalProceedingAttachmentType(reader);
         }
+        #endif
 
+        #if REPEAT // built in DTO.167.cs
         public static async Task<List<ErpWeb.Models.App.LegalProceedingDetails>> LegalProceedingDetails(string query)
         {
             var reader = await Utils.GetSqlDataReaderAsync(query);
             return LegalProceedingDetails(reader);
         }
+        #endif
 
         public static async Task<List<ErpWeb.Models.App.LegalProceedingParty>> LegalProceedingParty(string query)
         {
@@ -89,23 +99,29 @@ namespace ErpWeb.Services.Models
         /// Each leave helper awaits its own reader, so two helpers never share one result set. They
         /// can be awaited in any order.
         /// </summary>
+        #if REPEAT // built in DTO.166.cs
         public static async Task<List<ErpWeb.Models.App.LeaveSchedule>> LeaveSchedule(string query)
         {
             var reader = await Utils.GetSqlDataReaderAsync(query);
             return LeaveSchedule(reader);
         }
+        #endif
 
+        #if REPEAT // built in DTO.167.cs
         public static async Task<List<ErpWeb.Models.App.LeaveScheduleAttachment>> LeaveScheduleAttachment(string query)
         {
             var reader = await Utils.GetSqlDataReaderAsync(query);
             return LeaveScheduleAttachment(reader);
         }
+        #endif
 
+        #if REPEAT // built in DTO.167.cs
         public static async Task<List<ErpWeb.Models.App.LeaveScheduleAttachmentType>> LeaveScheduleAttachmentType(string query)
         {
             var reader = await Utils.GetSqlDataReaderAsync(query);
             return LeaveScheduleAttachmentType(reader);
         }
+        #endif
 
         public static async Task<List<ErpWeb.Models.App.LeaveScheduleProcessing>> LeaveScheduleProcessing(
             string query)
@@ -121,17 +137,21 @@ namespace ErpWeb.Services.Models
             return LeaveScheduleProcessingAction(reader);
         }
 
+        #if REPEAT // built in DTO.167.cs
         public static async Task<List<ErpWeb.Models.App.LeaveType>> LeaveType(string query)
         {
             var reader = await Utils.GetSqlDataReaderAsync(query);
             return LeaveType(reader);
         }
+        #endif
 
+        #if REPEAT // built in DTO.167.cs
         public static async Task<List<ErpWeb.Models.App.LeaveUtilization>> LeaveUtilization(string query)
         {
             var reader = await Utils.GetSqlDataReaderAsync(query);
             return LeaveUtilization(reader);
         }
+        #endif
         #endregion
         #endregion
 

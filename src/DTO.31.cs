@@ -15,10 +15,12 @@ namespace ErpWeb.Services.Models
         /// frees the caller's thread, but the query and the row reads still block the worker
         /// thread.
         /// </summary>
+        #if REPEAT // built in DTO.220.cs
         public static async Task<List<CaseInvitationAttachmentType>> CaseInvitationAttachmentType(string sql)
         {
             return await Task.Run(() => DTO.CaseInvitationAttachmentType(MyCode.Utils.W(sql)));
         }
+        #endif
         /// <summary>
         /// The suffix is needed because a synchronous overload taking the same string parameter
         /// would clash with the async method. C# cannot overload on return type alone.
@@ -63,10 +65,12 @@ SysRowVersion = MyCode.Utils.GetDBInt64(rdr["SysRowVersion"], default),
             }
         }
 
+        #if REPEAT // built in DTO.220.cs
         public static async Task<List<CaseSuspect>> CaseSuspect(string sql)
         {
             return await Task.Run(() => DTO.CaseSuspect(MyCode.Utils.W(sql)));
         }
+        #endif
         public static List<CaseSuspect> CaseSuspect_X(string sql)
         {
             return DTO.CaseSuspect(MyCode.Utils.W(sql));
@@ -106,10 +110,12 @@ SysRef = MyCode.Utils.GetDBString(rdr["SysRef"], ""),
             }
         }
 
+        #if REPEAT // built in DTO.220.cs
         public static async Task<List<CaseWitness>> CaseWitness(string sql)
         {
             return await Task.Run(() => DTO.CaseWitness(MyCode.Utils.W(sql)));
         }
+        #endif
         public static List<CaseWitness> CaseWitness_X(string sql)
         {
             return DTO.CaseWitness(MyCode.Utils.W(sql));
@@ -149,10 +155,12 @@ SysRef = MyCode.Utils.GetDBString(rdr["SysRef"], ""),
             }
         }
 
+        #if REPEAT // built in DTO.220.cs
         public static async Task<List<DetainedSuspect>> DetainedSuspect(string sql)
         {
             return await Task.Run(() => DTO.DetainedSuspect(MyCode.Utils.W(sql)));
         }
+        #endif
         public static List<DetainedSuspect> DetainedSuspect_X(string sql)
         {
             return DTO.DetainedSuspect(MyCode.Utils.W(sql));
@@ -192,10 +200,12 @@ SysRef = MyCode.Utils.GetDBString(rdr["SysRef"], ""),
             }
         }
 
+        #if REPEAT // built in DTO.220.cs
         public static async Task<List<DetainedSuspectAttachment>> DetainedSuspectAttachment(string sql)
         {
             return await Task.Run(() => DTO.DetainedSuspectAttachment(MyCode.Utils.W(sql)));
         }
+        #endif
         public static List<DetainedSuspectAttachment> DetainedSuspectAttachment_X(string sql)
         {
             return DTO.DetainedSuspectAttachment(MyCode.Utils.W(sql));
@@ -236,10 +246,12 @@ SysRef = MyCode.Utils.GetDBString(rdr["SysRef"], ""),
             }
         }
 
+        #if REPEAT // built in DTO.220.cs
         public static async Task<List<DetainedSuspectAttachmentType>> DetainedSuspectAttachmentType(string sql)
         {
             return await Task.Run(() => DTO.DetainedSuspectAttachmentType(MyCode.Utils.W(sql)));
         }
+        #endif
         public static List<DetainedSuspectAttachmentType> DetainedSuspectAttachmentType_X(string sql)
         {
             return DTO.DetainedSuspectAttachmentType(MyCode.Utils.W(sql));
@@ -274,10 +286,12 @@ SysRowVersion = MyCode.Utils.GetDBInt64(rdr["SysRowVersion"], default),
             }
         }
 
+        #if REPEAT // built in DTO.220.cs
         public static async Task<List<DetentionRequest>> DetentionRequest(string sql)
         {
             return await Task.Run(() => DTO.DetentionRequest(MyCode.Utils.W(sql)));
         }
+        #endif
         public static List<DetentionRequest> DetentionRequest_X(string sql)
         {
             return DTO.DetentionRequest(MyCode.Utils.W(sql));
@@ -315,10 +329,12 @@ SysRef = MyCode.Utils.GetDBString(rdr["SysRef"], ""),
             }
         }
 
+        #if REPEAT // built in DTO.220.cs
         public static async Task<List<DetentionRequestProcessing>> DetentionRequestProcessing(string sql)
         {
             return await Task.Run(() => DTO.DetentionRequestProcessing(MyCode.Utils.W(sql)));
         }
+        #endif
         public static List<DetentionRequestProcessing> DetentionRequestProcessing_X(string sql)
         {
             return DTO.DetentionRequestProcessing(MyCode.Utils.W(sql));
@@ -359,10 +375,12 @@ SysRef = MyCode.Utils.GetDBString(rdr["SysRef"], ""),
             }
         }
 
+        #if REPEAT // built in DTO.220.cs
         public static async Task<List<DetentionRequestProcessingAction>> DetentionRequestProcessingAction(string sql)
         {
             return await Task.Run(() => DTO.DetentionRequestProcessingAction(MyCode.Utils.W(sql)));
         }
+        #endif
         public static List<DetentionRequestProcessingAction> DetentionRequestProcessingAction_X(string sql)
         {
             return DTO.DetentionRequestProcessingAction(MyCode.Utils.W(sql));
@@ -406,10 +424,12 @@ SysRef = MyCode.Utils.GetDBString(rdr["SysRef"], ""),
             }
         }
 
+        #if REPEAT // built in DTO.220.cs
         public static async Task<List<DetentionRequestProcessingException>> DetentionRequestProcessingException(string sql)
         {
             return await Task.Run(() => DTO.DetentionRequestProcessingException(MyCode.Utils.W(sql)));
         }
+        #endif
         public static List<DetentionRequestProcessingException> DetentionRequestProcessingException_X(string sql)
         {
             return DTO.DetentionRequestProcessingException(MyCode.Utils.W(sql));
@@ -454,10 +474,12 @@ SysRef = MyCode.Utils.GetDBString(rdr["SysRef"], ""),
         /// This type offers only the async and suffixed wrappers in this part of the class. Both
         /// hand the reader from W to the matching reader overload.
         /// </summary>
+        #if REPEAT // built in dto.221.cs
         public static async Task<List<NoncorporateQualification>> NoncorporateQualification(string sql)
         {
             return await Task.Run(() => DTO.NoncorporateQualification(MyCode.Utils.W(sql)));
         }
+        #endif
         public static List<NoncorporateQualification> NoncorporateQualification_X(string sql)
         {
             return DTO.NoncorporateQualification(MyCode.Utils.W(sql));

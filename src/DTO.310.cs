@@ -113,11 +113,13 @@ namespace ErpWeb.Services.Models
             return MissingVehicleReportAttachment(reader);
         }
 
+        #if REPEAT // built in DTO.172.cs
         private static async Task<List<MissingVehicleReportAttachmentType>> MissingVehicleReportAttachmentType(
             string query)
         {
             var reader = await Utils.V(query);
             return MissingVehicleReportAttachmentType(reader);
         }
+        #endif
     }
 }

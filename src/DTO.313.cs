@@ -39,6 +39,7 @@ namespace ErpWeb.Services.Models
             return OverTimeProcessingAction(reader);
 
         }
+        #if REPEAT // built in DTO.175.cs
         async public static Task<List<ParkingLocation>> ParkingLocation(string parameters)
         {
             var reader = await Utils.V(parameters);
@@ -99,6 +100,7 @@ namespace ErpWeb.Services.Models
             return PayHistory(reader);
 
         }
+        #endif
         async public static Task<List<PayItem>> PayItem(string parameters)
         {
             var reader = await Utils.V(parameters);

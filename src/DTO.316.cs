@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models
     /// PlotSurvey(reader) binds to the mapper method. In List&lt;PlotSurvey&gt; or new PlotSurvey
     /// the same name means the model type.
     /// </summary>
-    public static class DTO
+    public static partial class DTO
     {
 
         #region PlotSurvey
@@ -458,6 +458,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         /// <param name="streamReader"></param>
         /// <returns></returns>
+        #if REPEAT // built in DTO.page_9_284.cs
         public static List<Probate> Probate(SqlDataReader streamReader)
         {
             // ProjectId and ProbateTypeId are read as numbers here, while elsewhere in this class
@@ -496,6 +497,7 @@ namespace ErpWeb.Services.Models
 
             return list;
         }
+        #endif
 
         private static async Task<List<Probate>> QueryProbateAsync(string strSql)
         {

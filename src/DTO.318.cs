@@ -74,53 +74,69 @@ namespace ErpWeb.Services.Models
             return ShipmentAttachmentType(reader);
         }
 
+        #if REPEAT // built in DTO.182.cs
         public static async Task<List<ShipmentChargesPayment>> ShipmentChargesPayment(string xSQL)
         {
             SqlDataReader reader = await Utils.V(xSQL);
             return ShipmentChargesPayment(reader);
         }
+        #endif
 
+        #if REPEAT // built in DTO.182.cs
         public static async Task<List<ShipmentItems>> ShipmentItems(string xSQL)
         {
             SqlDataReader reader = await Utils.V(xSQL);
             return ShipmentItems(reader);
         }
+        #endif
 
 
+        #if REPEAT // built in DTO.182.cs
         public static async Task<List<ShipmentItemsAttachment>> ShipmentItemsAttachment(string xSQL)
         {
             SqlDataReader reader = await Utils.V(xSQL);
             return ShipmentItemsAttachment(reader);
         }
+        #endif
 
+        #if REPEAT // built in DTO.182.cs
         public static async Task<List<ShipmentItemsAttachmentType>> ShipmentItemsAttachmentType(string xSQL)
         {
             SqlDataReader reader = await Utils.V(xSQL);
             return ShipmentItemsAttachmentType(reader);
         }
+        #endif
 
+        #if REPEAT // built in DTO.182.cs
         public static async Task<List<ShipmentItemsCharges>> ShipmentItemsCharges(string xSQL)
         {
             SqlDataReader reader = await Utils.V(xSQL);
             return ShipmentItemsCharges(reader);
         }
+        #endif
 
+        #if REPEAT // built in DTO.182.cs
         public static async Task<List<ShipmentTracking>> ShipmentTracking(string xSQL)
         {
             SqlDataReader reader = await Utils.V(xSQL);
             return ShipmentTracking(reader);
         }
+        #endif
 
+        #if REPEAT // built in DTO.182.cs
         public static async Task<List<SkypeMessage>> SkypeMessage(string xSQL)
         {
             SqlDataReader reader = await Utils.V(xSQL);
             return SkypeMessage(reader);
         }
+        #endif
 
+        #if REPEAT // built in DTO.182.cs
         public static async Task<List<SkypeParticipants>> SkypeParticipants(string xSQL)
         {
             SqlDataReader reader = await Utils.V(xSQL);
             return SkypeParticipants(reader);
         }
+        #endif
     }
 }

@@ -68,10 +68,12 @@ namespace ErpWeb.Services.Models
         /// overload, which also disposes the reader. Errors raised while executing surface through
         /// the awaited task.
         /// </summary>
+        #if REPEAT // built in dto.221.cs
         public static async Task<List<NoncorporateQualificationAttachment>> NoncorporateQualificationAttachment(string sql)
         {
             return DTO.NoncorporateQualificationAttachment(await SqlHelper.ExecuteReaderAsync(AppConstant.DB_Exception_Code, sql));
         }
+        #endif
 
         /// <summary>
         /// This is the blocking counterpart of the async loader and shares the same row mapping and
@@ -123,10 +125,12 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// This is the async loader for work history rows, mapped by the reader overload below.
         /// </summary>
+        #if REPEAT // built in dto.221.cs
         public static async Task<List<NoncorporateWorkHistory>> NoncorporateWorkHistory(string sql)
         {
             return DTO.NoncorporateWorkHistory(await SqlHelper.ExecuteReaderAsync(AppConstant.DB_Exception_Code, sql));
         }
+        #endif
 
         public static List<NoncorporateWorkHistory> NoncorporateWorkHistory_X(string sql)
         {
@@ -178,10 +182,12 @@ namespace ErpWeb.Services.Models
             }
         }
 
+        #if REPEAT // built in dto.221.cs
         public static async Task<List<NoncorporateWorkHistoryAttachment>> NoncorporateWorkHistoryAttachment(string sql)
         {
             return DTO.NoncorporateWorkHistoryAttachment(await SqlHelper.ExecuteReaderAsync(AppConstant.DB_Exception_Code, sql));
         }
+        #endif
 
         public static List<NoncorporateWorkHistoryAttachment> NoncorporateWorkHistoryAttachment_X(string sql)
         {
@@ -222,10 +228,12 @@ namespace ErpWeb.Services.Models
             }
         }
 
+        #if REPEAT // built in dto.221.cs
         public static async Task<List<NoncorporateWorkHistoryAttachmentType>> NoncorporateWorkHistoryAttachmentType(string sql)
         {
             return DTO.NoncorporateWorkHistoryAttachmentType(await SqlHelper.ExecuteReaderAsync(AppConstant.DB_Exception_Code, sql));
         }
+        #endif
 
         public static List<NoncorporateWorkHistoryAttachmentType> NoncorporateWorkHistoryAttachmentType_X(string sql)
         {
@@ -262,10 +270,12 @@ namespace ErpWeb.Services.Models
             }
         }
 
+        #if REPEAT // built in dto.221.cs
         public static async Task<List<SearchWarrant>> SearchWarrant(string sql)
         {
             return DTO.SearchWarrant(await SqlHelper.ExecuteReaderAsync(AppConstant.DB_Exception_Code, sql));
         }
+        #endif
 
         public static List<SearchWarrant> SearchWarrant_X(string sql)
         {
@@ -310,10 +320,12 @@ namespace ErpWeb.Services.Models
             }
         }
 
+        #if REPEAT // built in dto.221.cs
         public static async Task<List<SearchWarrantAttachment>> SearchWarrantAttachment(string sql)
         {
             return DTO.SearchWarrantAttachment(await SqlHelper.ExecuteReaderAsync(AppConstant.DB_Exception_Code, sql));
         }
+        #endif
 
         public static List<SearchWarrantAttachment> SearchWarrantAttachment_X(string sql)
         {
@@ -354,10 +366,12 @@ namespace ErpWeb.Services.Models
             }
         }
 
+        #if REPEAT // built in dto.221.cs
         public static async Task<List<SearchWarrantAttachmentType>> SearchWarrantAttachmentType(string sql)
         {
             return DTO.SearchWarrantAttachmentType(await SqlHelper.ExecuteReaderAsync(AppConstant.DB_Exception_Code, sql));
         }
+        #endif
 
         public static List<SearchWarrantAttachmentType> SearchWarrantAttachmentType_X(string sql)
         {
@@ -392,10 +406,12 @@ namespace ErpWeb.Services.Models
             }
         }
 
+        #if REPEAT // built in dto.221.cs
         public static async Task<List<SearchWarrantProcessing>> SearchWarrantProcessing(string sql)
         {
             return DTO.SearchWarrantProcessing(await SqlHelper.ExecuteReaderAsync(AppConstant.DB_Exception_Code, sql));
         }
+        #endif
 
         public static List<SearchWarrantProcessing> SearchWarrantProcessing_X(string sql)
         {
@@ -437,10 +453,12 @@ namespace ErpWeb.Services.Models
             }
         }
 
+        #if REPEAT // built in dto.221.cs
         public static async Task<List<SearchWarrantProcessingAction>> SearchWarrantProcessingAction(string sql)
         {
             return DTO.SearchWarrantProcessingAction(await SqlHelper.ExecuteReaderAsync(AppConstant.DB_Exception_Code, sql));
         }
+        #endif
 
         public static List<SearchWarrantProcessingAction> SearchWarrantProcessingAction_X(string sql)
         {

@@ -16,6 +16,7 @@ namespace ErpWeb.Services.Models
         /// List&lt;StampDuty&gt; the name resolves to the type, and in call positions it resolves
         /// to the method group.
         /// </summary>
+        #if REPEAT // built in DTO.183.cs
         public async static Task<List<StampDuty>> StampDuty(string query)
         {
             // The null is always replaced before the return, so a normal completion never yields
@@ -30,10 +31,12 @@ namespace ErpWeb.Services.Models
             result = StampDuty(reader);
             return result;
         }
+        #endif
         /// <summary>
         /// Same pattern as StampDuty: the query text goes to Utils.V unchanged, with nothing added
         /// here.
         /// </summary>
+        #if REPEAT // built in DTO.183.cs
         public async static Task<List<StampDutyPayments>> StampDutyPayments(string query)
         {
             List<StampDutyPayments> result = null;
@@ -62,7 +65,9 @@ namespace ErpWeb.Services.Models
             result = StockSharesDividend(reader);
             return result;
         }
+        #endif
 
+        #if REPEAT // built in DTO.184.cs
         public async static Task<List<StockSharesHolding>> StockSharesHolding(string query)
         {
             List<StockSharesHolding> result = null;
@@ -70,6 +75,8 @@ namespace ErpWeb.Services.Models
             result = StockSharesHolding(reader);
             return result;
         }
+        #endif
+        #if REPEAT // built in DTO.2.15.cs
         public async static Task<List<StockSharesPricingHistory>> StockSharesPricingHistory(string query)
         {
             List<StockSharesPricingHistory> result = null;
@@ -77,6 +84,8 @@ namespace ErpWeb.Services.Models
             result = StockSharesPricingHistory(reader);
             return result;
         }
+        #endif
+        #if REPEAT // built in DTO.3.15.cs
         public async static Task<List<StockSharesRegistrar>> StockSharesRegistrar(string query)
         {
             List<StockSharesRegistrar> result = null;
@@ -84,6 +93,8 @@ namespace ErpWeb.Services.Models
             result = StockSharesRegistrar(reader);
             return result;
         }
+        #endif
+        #if REPEAT // built in DTO.4.15.cs
         public async static Task<List<StockSharesSplit>> StockSharesSplit(string query)
         {
             List<StockSharesSplit> result = null;
@@ -91,6 +102,8 @@ namespace ErpWeb.Services.Models
             result = StockSharesSplit(reader);
             return result;
         }
+        #endif
+        #if REPEAT // built in DTO.5.15.cs
         public async static Task<List<SupplierCriteria>> SupplierCriteria(string query)
         {
             List<SupplierCriteria> result = null;
@@ -98,6 +111,8 @@ namespace ErpWeb.Services.Models
             result = SupplierCriteria(reader);
             return result;
         }
+        #endif
+        #if REPEAT // built in DTO.6.15.cs
         public async static Task<List<SupplierRating>> SupplierRating(string query)
         {
             List<SupplierRating> result = null;
@@ -105,6 +120,8 @@ namespace ErpWeb.Services.Models
             result = SupplierRating(reader);
             return result;
         }
+        #endif
+        #if REPEAT // built in DTO.7.15.cs
         public async static Task<List<Support>> Support(string query)
         {
             List<Support> result = null;
@@ -112,6 +129,8 @@ namespace ErpWeb.Services.Models
             result = Support(reader);
             return result;
         }
+        #endif
+        #if REPEAT // built in DTO.8.15.cs
         public async static Task<List<SupportAttachment>> SupportAttachment(string query)
         {
             List<SupportAttachment> result = null;
@@ -119,6 +138,8 @@ namespace ErpWeb.Services.Models
             result = SupportAttachment(reader);
             return result;
         }
+        #endif
+        #if REPEAT // built in DTO.9.11.cs
         public async static Task<List<SupportAttachmentType>> SupportAttachmentType(string query)
         {
             List<SupportAttachmentType> result = null;
@@ -126,6 +147,8 @@ namespace ErpWeb.Services.Models
             result = SupportAttachmentType(reader);
             return result;
         }
+        #endif
+        #if REPEAT // built in DTO.10.9.cs
         public async static Task<List<SuspensionType>> SuspensionType(string query)
         {
             List<SuspensionType> result = null;
@@ -133,6 +156,8 @@ namespace ErpWeb.Services.Models
             result = SuspensionType(reader);
             return result;
         }
+        #endif
+        #if REPEAT // built in DTO.185.cs
         public async static Task<List<SysMail>> SysMail(string query)
         {
             List<SysMail> result = null;
@@ -140,5 +165,6 @@ namespace ErpWeb.Services.Models
             result = SysMail(reader);
             return result;
         }
+        #endif
     }
 }

@@ -21,6 +21,7 @@ namespace ErpWeb.Services.Models
             return TaxAuditProcessingAssessment(await Utils.getData(query));
         }
 
+        #if REPEAT // built in DTO.186.cs
         private static async Task<List<TaxAuditProcessingPayments>> TaxAuditProcessingPayments(string query)
         {
             return TaxAuditProcessingPayments(await Utils.getData(query));
@@ -33,27 +34,33 @@ namespace ErpWeb.Services.Models
         {
             return TaxAuditTeamAgent(await Utils.getData(query));
         }
+        #endif
         private static async Task<List<TaxAuditTeamStaff>> TaxAuditTeamStaff(string query)
         {
             return TaxAuditTeamStaff(await Utils.getData(query));
         }
+        #if REPEAT // built in DTO.187.cs
         private static async Task<List<TaxAuthority>> TaxAuthority(string query)
         {
             return TaxAuthority(await Utils.getData(query));
         }
+        #endif
         private static async Task<List<TaxCategory>> TaxCategory(string query)
         {
             return TaxCategory(await Utils.getData(query));
         }
+        #if REPEAT // built in DTO.187.cs
         private static async Task<List<TaxClassification>> TaxClassification(string query)
         {
             return TaxClassification(await Utils.getData(query));
         }
+        #endif
 
         /// <summary>
         /// The filing loaders follow the same pattern. They are private, so only members of DTO can
         /// run a query through them.
         /// </summary>
+        #if REPEAT // built in DTO.187.cs
         private static async Task<List<TaxFiling>> TaxFiling(string query)
         {
             return TaxFiling(await Utils.getData(query));
@@ -78,6 +85,8 @@ namespace ErpWeb.Services.Models
         {
             return TaxFilingPayments(await Utils.getData(query));
         }
+        #endif
+        #if REPEAT // built in DTO.188.cs
         private static async Task<List<TaxFilingProcessing>> TaxFilingProcessing(string query)
         {
             return TaxFilingProcessing(await Utils.getData(query));
@@ -86,5 +95,6 @@ namespace ErpWeb.Services.Models
         {
             return TaxFilingProcessingAction(await Utils.getData(query));
         }
+        #endif
     }
 }

@@ -15,6 +15,7 @@ namespace ErpWeb.Services.Models
         /// unchanged, then hand the awaited result to the same-named overload, which builds the
         /// returned list.
         /// </summary>
+        #if REPEAT // built in DTO.191.cs
         public static async Task<List<UserDevice>> UserDevice(string query)
         {
             // Because this method is async, an exception from Utils.V is stored in the returned
@@ -45,6 +46,7 @@ namespace ErpWeb.Services.Models
             var sqlDataReader = await Utils.V(query);
             return UserTaxAuthority(sqlDataReader);
         }
+        #endif
         public static async Task<List<UserData>> UserData(string query)
         {
             var sqlDataReader = await Utils.V(query);
@@ -55,11 +57,13 @@ namespace ErpWeb.Services.Models
             var sqlDataReader = await Utils.V(query);
             return UserDataAttachment(sqlDataReader);
         }
+        #if REPEAT // built in DTO.190.cs
         public static async Task<List<UserDataAttachmentType>> UserDataAttachmentType(string query)
         {
             var sqlDataReader = await Utils.V(query);
             return UserDataAttachmentType(sqlDataReader);
         }
+        #endif
         public static async Task<List<TruckRouting>> TruckRouting(string query)
         {
             var sqlDataReader = await Utils.V(query);
@@ -80,6 +84,7 @@ namespace ErpWeb.Services.Models
             var sqlDataReader = await Utils.V(query);
             return UnitsOfMeasure(sqlDataReader);
         }
+        #if REPEAT // built in DTO.191.cs
         public static async Task<List<Vacancy>> Vacancy(string query)
         {
             var sqlDataReader = await Utils.V(query);
@@ -100,5 +105,6 @@ namespace ErpWeb.Services.Models
             var sqlDataReader = await Utils.V(query);
             return VatFiling(sqlDataReader);
         }
+        #endif
     }
 }

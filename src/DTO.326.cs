@@ -12,20 +12,25 @@ namespace ErpWeb.Services.Models
         /// builds the typed list. Adding a record type means adding that overload and a wrapper
         /// like this one.
         /// </summary>
+        #if REPEAT // built in DTO.325.cs
         public static async Task<List<VehicleInspection>> VehicleInspection(string query)
         {
             // Any exception from the awaited call surfaces through this method's Task, so callers
             // see it when they await the wrapper, not when they call it.
             return VehicleInspection(await Utils.V(query));
         }
+        #endif
         /// <summary>
         /// Method names match the model type names. In a return type the name means the type, and
         /// in a call it means the method.
         /// </summary>
+        #if REPEAT // built in DTO.194.cs
         public static async Task<List<VehicleInspectionType>> VehicleInspectionType(string query)
         {
             return VehicleInspectionType(await Utils.V(query));
         }
+        #endif
+        #if REPEAT // built in DTO.193.cs
         public static async Task<List<VehicleInspectionFrequency>> VehicleInspectionFrequency(string query)
         {
             return VehicleInspectionFrequency(await Utils.V(query));
@@ -42,6 +47,8 @@ namespace ErpWeb.Services.Models
         {
             return VehicleInspectionPayments(await Utils.V(query));
         }
+        #endif
+        #if REPEAT // built in DTO.194.cs
         public static async Task<List<VehicleManufacturer>> VehicleManufacturer(string query)
         {
             return VehicleManufacturer(await Utils.V(query));
@@ -78,6 +85,7 @@ namespace ErpWeb.Services.Models
         {
             return VehicleLicenseFeePayments(await Utils.V(query));
         }
+        #endif
         public static async Task<List<VehicleOvernightParking>> VehicleOvernightParking(string query)
         {
             return VehicleOvernightParking(await Utils.V(query));

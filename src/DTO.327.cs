@@ -25,11 +25,13 @@ namespace ErpWeb.Services.Models
             // overload is chosen.
             return VehicleParking(rdr);
         }
+        #if REPEAT // built in DTO.328.cs
         public static async Task<List<VehicleParkingPayments>> VehicleParkingPayments(string sql)
         {
             SqlDataReader rdr = await Utils.excuteSqlToDrAsync(sql);
             return VehicleParkingPayments(rdr);
         }
+        #endif
         public static async Task<List<VehicleParkingFee>> VehicleParkingFee(string sql)
         {
             SqlDataReader rdr = await Utils.excuteSqlToDrAsync(sql);

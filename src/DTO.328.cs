@@ -34,12 +34,14 @@ namespace ErpWeb.Services.Models
             reader = await Utils.V(str);
             return WasteBilling(reader);
         }
+        #if REPEAT // built in DTO.197.cs
         public static async Task<List<WasteBillingPayments>> WasteBillingPayments(string str)
         {
             SqlDataReader reader;
             reader = await Utils.V(str);
             return WasteBillingPayments(reader);
         }
+        #endif
         public static async Task<List<WasteBillingRate>> WasteBillingRate(string str)
         {
             SqlDataReader reader;

@@ -82,65 +82,81 @@ namespace ErpWeb.Services.Models
         #endregion
 
         #region 其他所得-工程技術顧問費
+        #if REPEAT // built in DTO.198.cs
         public static async Task<List<WhtOnContract>> WhtOnContract(string strSQL)
         {
             SqlDataReader SQLReader = await Utils.V(strSQL);
             return WhtOnContract(SQLReader);
         }
+        #endif
         #endregion
 
         #region 其他所得-工程技術顧問費 - 匯款列表
+        #if REPEAT // built in DTO.198.cs
         public static async Task<List<WhtOnContractRemittance>> WhtOnContractRemittance(string strSQL)
         {
             SqlDataReader SQLReader = await Utils.V(strSQL);
             return WhtOnContractRemittance(SQLReader);
         }
+        #endif
         #endregion
         #region 其他所得-股利給付
+        #if REPEAT // built in DTO.198.cs
         public static async Task<List<WhtOnDividend>> WhtOnDividend(string strSQL)
         {
             SqlDataReader SQLReader = await Utils.V(strSQL);
             return WhtOnDividend(SQLReader);
         }
+        #endif
         #endregion
 
         #region 其他所得-股利給付 - 匯款列表
+        #if REPEAT // built in DTO.198.cs
         public static async Task<List<WhtOnDividendRemittance>> WhtOnDividendRemittance(string strSQL)
         {
             SqlDataReader SQLReader = await Utils.V(strSQL);
             return WhtOnDividendRemittance(SQLReader);
         }
+        #endif
         #endregion
 
         #region 其他所得-給付受益人或出貸人
 
+        #if REPEAT // built in DTO.198.cs
         public static async Task<List<WhtOnDividendBeneficiaries>> WhtOnDividendBeneficiaries(string strSQL)
         {
             SqlDataReader SQLReader = await Utils.V(strSQL);
             return WhtOnDividendBeneficiaries(SQLReader);
         }
+        #endif
         #endregion
 
 
 
+        #if REPEAT // built in DTO.198.cs
         public static async Task<List<WhtOnRent>> WhtOnRent(string strSQL)
         {
             SqlDataReader SQLReader = await Utils.V(strSQL);
             return WhtOnRent(SQLReader);
         }
+        #endif
 
+        #if REPEAT // built in DTO.198.cs
         public static async Task<List<WhtOnRentRemittance>> WhtOnRentRemittance(string strSQL)
         {
             SqlDataReader SQLReader = await Utils.V(strSQL);
             return WhtOnRentRemittance(SQLReader);
         }
+        #endif
 
         #region  檢核列表
+        #if REPEAT // built in DTO.198.cs
         public static async Task<List<XValidation>> XValidation(string strSQL)
         {
             SqlDataReader SQLReader = await Utils.V(strSQL);
             return XValidation(SQLReader);
         }
+        #endif
         #endregion
     }
 

@@ -31,6 +31,7 @@ namespace ErpWeb.Services.Models
         /// with no rows gives an empty list. A column missing from the result throws, because every
         /// column is looked up by name.
         /// </summary>
+        #if REPEAT // built in DTO.14.2.cs
         public static List<VehicleRoadWorthinessFee> VehicleRoadWorthinessFee(System.Data.SqlClient.SqlDataReader rdr)
         {
             using (rdr)
@@ -67,5 +68,6 @@ namespace ErpWeb.Services.Models
                 return s;
             }
         }
+        #endif
     }
 }

@@ -11,7 +11,7 @@ namespace ErpWeb.Services.Models
     /// has three entry points: an async method taking SQL text, a synchronous "_X" method taking
     /// SQL text, and the reader overload that both of them call.
     /// </summary>
-    public static class DTO
+    public static partial class DTO
     {
         #region [ Mru ]
 
@@ -390,12 +390,14 @@ namespace ErpWeb.Services.Models
 
         #region [ XSysMenuCategory ]
 
+        #if REPEAT // built in DTO.224.cs
         public async static Task<List<XSysMenuCategory>> XSysMenuCategory(string sql)
         {
             using (var rdr = await W.oSQL.ExecProcReaderAsync(sql))
                 return DTO.XSysMenuCategory(rdr);
 
         }
+        #endif
         public static List<XSysMenuCategory> XSysMenuCategory_X(string sql)
         {
             return DTO.XSysMenuCategory(Utils.W(sql));

@@ -12,7 +12,9 @@ public static partial class DTO
 /// The async form awaits the query and then maps the rows with the reader overload. The _X form
 /// below does the same work without awaiting, which blocks the calling thread.
 /// </summary>
+#if REPEAT // built in DTO.224.cs
 public static async Task<List<MaintenanceType>> MaintenanceType(string sql) {return MaintenanceType(await Utils.W(sql));}
+#endif
 public static List<MaintenanceType> MaintenanceType_X(string sql) {return
 MaintenanceType(Utils.W(sql));}
 /// <summary>
@@ -49,7 +51,9 @@ t.Add(x);
 return t;
 }
 }
+#if REPEAT // built in DTO.224.cs
 public static async Task<List<ParkingZoneCoverage>> ParkingZoneCoverage(string sql) {return ParkingZoneCoverage(await Utils.W(sql));}
+#endif
 public static List<ParkingZoneCoverage> ParkingZoneCoverage_X(string sql) {return
 ParkingZoneCoverage(Utils.W(sql));}
 /// <summary>
@@ -85,7 +89,9 @@ t.Add(x);
 return t;
 }
 }
+#if REPEAT // built in DTO.224.cs
 public static async Task<List<ParkingZoneRate>> ParkingZoneRate(string sql) {return ParkingZoneRate(await Utils.W(sql));}
+#endif
 public static List<ParkingZoneRate> ParkingZoneRate_X(string sql) {return
 ParkingZoneRate(Utils.W(sql));}
 public static List<ParkingZoneRate> ParkingZoneRate(SqlDataReader rdr)
@@ -116,7 +122,9 @@ t.Add(x);
 return t;
 }
 }
+#if REPEAT // built in DTO.224.cs
 public static async Task<List<PrepaidDuration>> PrepaidDuration(string sql) {return PrepaidDuration(await Utils.W(sql));}
+#endif
 public static List<PrepaidDuration> PrepaidDuration_X(string sql) {return
 PrepaidDuration(Utils.W(sql));}
 public static List<PrepaidDuration> PrepaidDuration(SqlDataReader rdr)
@@ -143,7 +151,9 @@ t.Add(x);
 return t;
 }
 }
+#if REPEAT // built in DTO.224.cs
 public static async Task<List<PrepaidParking>> PrepaidParking(string sql) {return PrepaidParking(await Utils.W(sql));}
+#endif
 public static List<PrepaidParking> PrepaidParking_X(string sql) {return
 PrepaidParking(Utils.W(sql));}
 public static List<PrepaidParking> PrepaidParking(SqlDataReader rdr)
@@ -182,7 +192,9 @@ t.Add(x);
 return t;
 }
 }
+#if REPEAT // built in DTO.224.cs
 public static async Task<List<PrepaidParkingAttachment>> PrepaidParkingAttachment(string sql) {return PrepaidParkingAttachment(await Utils.W(sql));}
+#endif
 public static List<PrepaidParkingAttachment> PrepaidParkingAttachment_X(string sql) {return
 PrepaidParkingAttachment(Utils.W(sql));}
 public static List<PrepaidParkingAttachment> PrepaidParkingAttachment(SqlDataReader rdr)
@@ -213,7 +225,9 @@ t.Add(x);
 return t;
 }
 }
+#if REPEAT // built in DTO.224.cs
 public static async Task<List<PrepaidParkingAttachmentType>> PrepaidParkingAttachmentType(string sql) {return PrepaidParkingAttachmentType(await Utils.W(sql));}
+#endif
 public static List<PrepaidParkingAttachmentType> PrepaidParkingAttachmentType_X(string sql) {return
 PrepaidParkingAttachmentType(Utils.W(sql));}
 public static List<PrepaidParkingAttachmentType> PrepaidParkingAttachmentType(SqlDataReader rdr)
@@ -239,7 +253,9 @@ t.Add(x);
 return t;
 }
 }
+#if REPEAT // built in DTO.224.cs
 public static async Task<List<PrepaidParkingZone>> PrepaidParkingZone(string sql) {return PrepaidParkingZone(await Utils.W(sql));}
+#endif
 public static List<PrepaidParkingZone> PrepaidParkingZone_X(string sql) {return
 PrepaidParkingZone(Utils.W(sql));}
 public static List<PrepaidParkingZone> PrepaidParkingZone(SqlDataReader rdr)
@@ -265,7 +281,9 @@ t.Add(x);
 return t;
 }
 }
+#if REPEAT // built in DTO.224.cs
 public static async Task<List<BillDetailsPenalty>> BillDetailsPenalty(string sql) {return BillDetailsPenalty(await Utils.W(sql));}
+#endif
 public static List<BillDetailsPenalty> BillDetailsPenalty_X(string sql) {return
 BillDetailsPenalty(Utils.W(sql));}
 public static List<BillDetailsPenalty> BillDetailsPenalty(SqlDataReader rdr)
@@ -297,7 +315,9 @@ t.Add(x);
 return t;
 }
 }
+#if REPEAT // built in DTO.224.cs
 public static async Task<List<BillDetailsTax>> BillDetailsTax(string sql) {return BillDetailsTax(await Utils.W(sql));}
+#endif
 public static List<BillDetailsTax> BillDetailsTax_X(string sql) {return
 BillDetailsTax(Utils.W(sql));}
 public static List<BillDetailsTax> BillDetailsTax(SqlDataReader rdr)
@@ -331,7 +351,9 @@ return t;
 /// This set only has the query wrappers. The reader overload they call is declared in another part
 /// of this partial class.
 /// </summary>
+#if REPEAT // built in DTO.224.cs
 public static async Task<List<CustomerTaxAgent>> CustomerTaxAgent(string sql) {return CustomerTaxAgent(await Utils.W(sql));}
+#endif
 public static List<CustomerTaxAgent> CustomerTaxAgent_X(string sql) {return
 CustomerTaxAgent(Utils.W(sql));}
 }

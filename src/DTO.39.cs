@@ -381,11 +381,13 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Awaits the reader, then maps it through the reader overload below.
         /// </summary>
+        #if REPEAT // built in DTO.226.cs
         public static async Task<List<VehiclePlateNumber>> VehiclePlateNumber(string sql)
         {
             SqlDataReader rdr = await Utils.ReadRecord(sql);
             return VehiclePlateNumber(rdr);
         }
+        #endif
         /// <summary>
         /// Synchronous variant feeding the same reader overload.
         /// </summary>

@@ -11,11 +11,13 @@ namespace ErpWeb.Services.Models
 		/// <summary>
 		/// Awaits the reader and maps it; disposal happens inside the mapping overload.
 		/// </summary>
+		#if REPEAT // built in DTO.290.cs
 		public static async Task<List<BankAccountMandateClass>> BankAccountMandateClass(string sql)
 		{
 			SqlDataReader rdr = await Utils.GetDataReaderAsync(sql);
 			return BankAccountMandateClass(rdr);
 		}
+		#endif
 
 		/// <summary>
 		/// Synchronous form reading through Utils.W.

@@ -28,6 +28,7 @@ namespace ErpWeb.Services.Models
         /// null reader gives null, and no rows give an empty list. Every listed column must be
         /// selected.
         /// </summary>
+        #if REPEAT // built in DTO.222.cs
         public static List<BilledVehicle> BilledVehicle(System.Data.SqlClient.SqlDataReader rdr)
         {
             using (rdr)
@@ -62,5 +63,6 @@ namespace ErpWeb.Services.Models
                 return s;
             }
         }
+        #endif
     }
 }

@@ -12,11 +12,13 @@ namespace ErpWeb.Services.Models
 		/// <summary>
 		/// Fetch rows of [WsSynenexNameEnquiry] class from [WsSynenexNameEnquiry] fields into the list
 	    /// </summary>
+	    #if REPEAT // built in DTO.245.cs
 	    public static async Task <List< WsSynenexNameEnquiry>> WsSynenexNameEnquiry ( string sql)
 	    {
 			// Awaits Utils.W, then maps and disposes the reader in the overload below.
 			return WsSynenexNameEnquiry(await Utils.W(sql));
 		}
+	    #endif
 		
 	    public static List< WsSynenexNameEnquiry> WsSynenexNameEnquiry_X ( string sql)
 	    {

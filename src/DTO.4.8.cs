@@ -9,11 +9,13 @@ namespace ErpWeb.Services.Models
 	public static partial class DTO
 	{
 		//Load Operations
+		#if REPEAT // built in DTO.254.cs
 		public static async Task<List<WsZbGetAccountBal>> WsZbGetAccountBal(string sql)
 		{
 			// Awaits the reader from SqlHelper.W and maps it; an empty result gives an empty list.
 			return WsZbGetAccountBal(await SqlHelper.W(sql));
 		}
+		#endif
 
 		//TryParseX Operations
 		public static List<WsZbGetAccountBal> WsZbGetAccountBal_X(string sql)

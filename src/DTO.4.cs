@@ -48,6 +48,7 @@ namespace ErpWeb.Services.Models
         /// Only opening the reader is asynchronous. The row loop in the reader overload calls the
         /// blocking Read, so a large result still holds a thread while it is mapped.
         /// </summary>
+        #if REPEAT // built in DTO.202.cs
         public static async Task<List<TopupGloProduct>> TopupGloProduct(string sql)
         {
             // ConfigureAwait(false) resumes off the ASP.NET request context. This keeps callers
@@ -60,6 +61,7 @@ namespace ErpWeb.Services.Models
                 return TopupGloProduct(rdr);
             }
         }
+        #endif
         /// <summary>
         /// Synchronous variant. The reader from Utils.W is handed straight to the mapper, which
         /// takes ownership and disposes it.

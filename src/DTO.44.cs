@@ -203,10 +203,12 @@ namespace ErpWeb.Services.Models
                 return s;
             }
         }
+        #if REPEAT // built in DTO.227.cs
         public static async Task<List<ChatBotIntro>> ChatBotIntro(string sql)
         {
             return null;
         }
+        #endif
 
         /// <summary>
         /// Synchronous loader that takes query text. The reader is disposed by the overload below.
@@ -248,10 +250,12 @@ namespace ErpWeb.Services.Models
                 return s;
             }
         }
+        #if REPEAT // built in DTO.227.cs
         public static async Task<List<Chat>> Chat(string sql)
         {
             return null;
         }
+        #endif
 
         /// <summary>
         /// Synchronous loader that takes query text. The reader is disposed by the overload below.
@@ -299,10 +303,12 @@ namespace ErpWeb.Services.Models
                 return s;
             }
         }
+        #if REPEAT // built in DTO.227.cs
         public static async Task<List<ChatAttachment>> ChatAttachment(string sql)
         {
             return null;
         }
+        #endif
 
         /// <summary>
         /// Synchronous loader that takes query text. The reader is disposed by the overload below.
@@ -349,10 +355,12 @@ namespace ErpWeb.Services.Models
                 return s;
             }
         }
+        #if REPEAT // built in DTO.227.cs
         public static async Task<List<ChatAttachmentType>> ChatAttachmentType(string sql)
         {
             return null;
         }
+        #endif
 
         /// <summary>
         /// Synchronous loader that takes query text. The reader is disposed by the overload below.
@@ -393,10 +401,12 @@ namespace ErpWeb.Services.Models
                 return s;
             }
         }
+        #if REPEAT // built in DTO.227.cs
         public static async Task<List<ChatGroup>> ChatGroup(string sql)
         {
             return null;
         }
+        #endif
 
         /// <summary>
         /// Synchronous loader that takes query text. The reader is disposed by the overload below.
@@ -442,10 +452,12 @@ namespace ErpWeb.Services.Models
                 return s;
             }
         }
+        #if REPEAT // built in DTO.227.cs
         public static async Task<List<ChatParticipant>> ChatParticipant(string sql)
         {
             return null;
         }
+        #endif
 
         /// <summary>
         /// Synchronous loader that takes query text. The reader is disposed by the overload below.
@@ -493,10 +505,12 @@ namespace ErpWeb.Services.Models
                 return s;
             }
         }
+        #if REPEAT // built in DTO.227.cs
         public static async Task<List<NoncorporateDrivingLicense>> NoncorporateDrivingLicense(string sql)
         {
             return null;
         }
+        #endif
 
         /// <summary>
         /// Synchronous loader that takes query text. The reader is disposed by the overload below.

@@ -12,11 +12,13 @@ namespace ErpWeb.Services.Models
         /// Async loader: awaits the reader from the query and hands it to the reader overload,
         /// which owns and disposes it.
         /// </summary>
+        #if REPEAT // built in DTO.227.cs
         public async static System.Threading.Tasks.Task<List<NoncorporateDrivingLicenseAttachment>> NoncorporateDrivingLicenseAttachment(string sql) {
             SqlDataReader rdr = await Utils.RunDataReader(sql);
 
             return NoncorporateDrivingLicenseAttachment(rdr);
         }
+        #endif
 
         /// <summary>
         /// Synchronous counterpart of the async loader; it takes its reader from Utils.W and maps
@@ -77,11 +79,13 @@ SysRef = Utils.GetDBString(rdr["SysRef"], "")
 
     // 任意1 - NoncorporateDrivingLicenseAttachmentType
     public static partial class DTO {      
+        #if REPEAT // built in DTO.227.cs
         public async static System.Threading.Tasks.Task<List<NoncorporateDrivingLicenseAttachmentType>> NoncorporateDrivingLicenseAttachmentType(string sql) {
             SqlDataReader rdr = await Utils.RunDataReader(sql);
 
             return NoncorporateDrivingLicenseAttachmentType(rdr);
         }
+        #endif
 
         public static List<NoncorporateDrivingLicenseAttachmentType> NoncorporateDrivingLicenseAttachmentType_X(string sql) {
             return NoncorporateDrivingLicenseAttachmentType(Utils.W(sql));
@@ -124,11 +128,13 @@ SysRowVersion = Utils.GetDBInt64(rdr["SysRowVersion"], 0)
 
     // 任意1 - NoncorporatePassport
     public static partial class DTO {      
+        #if REPEAT // built in DTO.227.cs
         public async static System.Threading.Tasks.Task<List<NoncorporatePassport>> NoncorporatePassport(string sql) {
             SqlDataReader rdr = await Utils.RunDataReader(sql);
 
             return NoncorporatePassport(rdr);
         }
+        #endif
 
         public static List<NoncorporatePassport> NoncorporatePassport_X(string sql) {
             return NoncorporatePassport(Utils.W(sql));
@@ -179,11 +185,13 @@ SysRef = Utils.GetDBString(rdr["SysRef"], "")
 
     // 任意1 - NoncorporatePassportAttachment
     public static partial class DTO {      
+        #if REPEAT // built in DTO.227.cs
         public async static System.Threading.Tasks.Task<List<NoncorporatePassportAttachment>> NoncorporatePassportAttachment(string sql) {
             SqlDataReader rdr = await Utils.RunDataReader(sql);
 
             return NoncorporatePassportAttachment(rdr);
         }
+        #endif
 
         public static List<NoncorporatePassportAttachment> NoncorporatePassportAttachment_X(string sql) {
             return NoncorporatePassportAttachment(Utils.W(sql));
@@ -229,11 +237,13 @@ SysRef = Utils.GetDBString(rdr["SysRef"], "")
 
     // 任意1 - NoncorporatePassportAttachmentType
     public static partial class DTO {      
+        #if REPEAT // built in DTO.227.cs
         public async static System.Threading.Tasks.Task<List<NoncorporatePassportAttachmentType>> NoncorporatePassportAttachmentType(string sql) {
             SqlDataReader rdr = await Utils.RunDataReader(sql);
 
             return NoncorporatePassportAttachmentType(rdr);
         }
+        #endif
 
         public static List<NoncorporatePassportAttachmentType> NoncorporatePassportAttachmentType_X(string sql) {
             return NoncorporatePassportAttachmentType(Utils.W(sql));
@@ -273,11 +283,13 @@ SysRowVersion = Utils.GetDBInt64(rdr["SysRowVersion"], 0)
 
     // 任意1 - PrepaidParkingRecharge
     public static partial class DTO {      
+        #if REPEAT // built in DTO.227.cs
         public async static System.Threading.Tasks.Task<List<PrepaidParkingRecharge>> PrepaidParkingRecharge(string sql) {
             SqlDataReader rdr = await Utils.RunDataReader(sql);
 
             return PrepaidParkingRecharge(rdr);
         }
+        #endif
 
         public static List<PrepaidParkingRecharge> PrepaidParkingRecharge_X(string sql) {
             return PrepaidParkingRecharge(Utils.W(sql));
@@ -321,11 +333,13 @@ SysRef = Utils.GetDBString(rdr["SysRef"], "")
 
     // 任意1 - VatCollection
     public static partial class DTO {      
+        #if REPEAT // built in DTO.227.cs
         public async static System.Threading.Tasks.Task<List<VatCollection>> VatCollection(string sql) {
             SqlDataReader rdr = await Utils.RunDataReader(sql);
 
             return VatCollection(rdr);
         }
+        #endif
 
         public static List<VatCollection> VatCollection_X(string sql) {
             return VatCollection(Utils.W(sql));
@@ -378,11 +392,13 @@ SysRef = Utils.GetDBString(rdr["SysRef"], "")
 
     // 任意1 - VatRemittance
     public static partial class DTO {      
+        #if REPEAT // built in DTO.227.cs
         public async static System.Threading.Tasks.Task<List<VatRemittance>> VatRemittance(string sql) {
             SqlDataReader rdr = await Utils.RunDataReader(sql);
 
             return VatRemittance(rdr);
         }
+        #endif
 
         public static List<VatRemittance> VatRemittance_X(string sql) {
             return VatRemittance(Utils.W(sql));
@@ -430,11 +446,13 @@ VatFilingFK = Utils.GetDBInt32Null(rdr["VatFilingFK"])
 
     // 任意1 - WhtCollection
     public static partial class DTO {      
+        #if REPEAT // built in DTO.227.cs
         public async static System.Threading.Tasks.Task<List<WhtCollection>> WhtCollection(string sql) {
             SqlDataReader rdr = await Utils.RunDataReader(sql);
 
             return WhtCollection(rdr);
         }
+        #endif
 
         public static List<WhtCollection> WhtCollection_X(string sql) {
             return WhtCollection(Utils.W(sql));

@@ -109,11 +109,13 @@ namespace ErpWeb.Services.Models
                 return L;
             }
         }
+        #if REPEAT // built in DTO.230.cs
         public static async Task<List<AllatiaCorporatePhone>> AllatiaCorporatePhone(string sql)
         {
             
             return AllatiaCorporatePhone(await Server.OpenReader(sql)); 
         }
+        #endif
         public static List<AllatiaCorporatePhone> AllatiaCorporatePhone_X(string sql)
         {
             
@@ -152,11 +154,13 @@ namespace ErpWeb.Services.Models
                 return L;
             }
         }
+        #if REPEAT // built in DTO.230.cs
         public static async Task<List<AllatiaSignatoryAddress>> AllatiaSignatoryAddress(string sql)
         {
             
             return AllatiaSignatoryAddress(await Server.OpenReader(sql)); 
         }
+        #endif
         public static List<AllatiaSignatoryAddress> AllatiaSignatoryAddress_X(string sql)
         {
             
@@ -195,11 +199,13 @@ namespace ErpWeb.Services.Models
                 return L;
             }
         }
+        #if REPEAT // built in DTO.230.cs
         public static async Task<List<AllatiaSignatoryEmail>> AllatiaSignatoryEmail(string sql)
         {
             
             return AllatiaSignatoryEmail(await Server.OpenReader(sql)); 
         }
+        #endif
         public static List<AllatiaSignatoryEmail> AllatiaSignatoryEmail_X(string sql)
         {
             
@@ -234,11 +240,13 @@ namespace ErpWeb.Services.Models
                 return L;
             }
         }
+        #if REPEAT // built in DTO.230.cs
         public static async Task<List<AllatiaSignatoryPhone>> AllatiaSignatoryPhone(string sql)
         {
             
             return AllatiaSignatoryPhone(await Server.OpenReader(sql)); 
         }
+        #endif
         public static List<AllatiaSignatoryPhone> AllatiaSignatoryPhone_X(string sql)
         {
             
@@ -274,11 +282,13 @@ namespace ErpWeb.Services.Models
                 return L;
             }
         }
+        #if REPEAT // built in DTO.230.cs
         public static async Task<List<TaxTransBills>> TaxTransBills(string sql)
         {
             
             return TaxTransBills(await Server.OpenReader(sql)); 
         }
+        #endif
         public static List<TaxTransBills> TaxTransBills_X(string sql)
         {
             
@@ -320,11 +330,13 @@ namespace ErpWeb.Services.Models
                 return L;
             }
         }
+        #if REPEAT // built in DTO.230.cs
         public static async Task<List<TaxTransBillsPayments>> TaxTransBillsPayments(string sql)
         {
             
             return TaxTransBillsPayments(await Server.OpenReader(sql)); 
         }
+        #endif
         public static List<TaxTransBillsPayments> TaxTransBillsPayments_X(string sql)
         {
             
@@ -366,11 +378,13 @@ namespace ErpWeb.Services.Models
                 return L;
             }
         }
+        #if REPEAT // built in DTO.230.cs
         public static async Task<List<TaxTransDeductions>> TaxTransDeductions(string sql)
         {
             
             return TaxTransDeductions(await Server.OpenReader(sql)); 
         }
+        #endif
         public static List<TaxTransDeductions> TaxTransDeductions_X(string sql)
         {
             
@@ -414,11 +428,13 @@ namespace ErpWeb.Services.Models
                 return L;
             }
         }
+        #if REPEAT // built in DTO.230.cs
         public static async Task<List<TaxTransDeposit>> TaxTransDeposit(string sql)
         {
             
             return TaxTransDeposit(await Server.OpenReader(sql)); 
         }
+        #endif
         public static List<TaxTransDeposit> TaxTransDeposit_X(string sql)
         {
             
@@ -465,11 +481,13 @@ namespace ErpWeb.Services.Models
         /// Async loader for EngineType. It follows the same pattern as the loaders above and hands
         /// the awaited reader to the overload that takes a SqlDataReader.
         /// </summary>
+        #if REPEAT // built in DTO.230.cs
         public static async Task<List<EngineType>> EngineType(string sql)
         {
             
             return EngineType(await Server.OpenReader(sql)); 
         }
+        #endif
         /// <summary>
         /// Synchronous EngineType loader that reads through Utils.W.
         /// </summary>

@@ -13,11 +13,13 @@ namespace ErpWeb.Services.Models
 		/// <summary>
 		/// Async load; the reader overload owns and disposes the reader.
 		/// </summary>
+		#if REPEAT // built in DTO.284.cs
 		public static async Task<List<SupportActions>> SupportActions(string sql)
 		{
 			using (SqlDataReader rdr = await Utils.CreateDataReader(sql))
 				return DTO.SupportActions(rdr);
 		}
+		#endif
 		
 		/// <summary>
 		/// Synchronous load through Utils.W.

@@ -11,11 +11,13 @@ namespace ErpWeb.Services.Models
 		/// <summary>
 		/// Awaits the reader and maps it; the mapper disposes the reader.
 		/// </summary>
+		#if REPEAT // built in DTO.290.cs
 		public static async Task<List<BankAccountSignatory>> BankAccountSignatory(string sql)
 		{
 			SqlDataReader rdr = await Utils.GetDataReaderAsync(sql);
 			return BankAccountSignatory(rdr);
 		}
+		#endif
 
 		/// <summary>
 		/// Synchronous form reading through Utils.W.

@@ -12,11 +12,13 @@ namespace ErpWeb.Services.Models
 		/// <summary>
 		/// Fetch rows of [WsSynenexUserAccounts] class from [WsSynenexUserAccounts] fields into the list
 	    /// </summary>
+	    #if REPEAT // built in DTO.245.cs
 	    public static async Task <List< WsSynenexUserAccounts>> WsSynenexUserAccounts ( string sql)
 	    {
 			// Awaits Utils.W, then maps and disposes the reader in the overload below.
 			return WsSynenexUserAccounts(await Utils.W(sql));
 		}
+	    #endif
 		
 	    public static List< WsSynenexUserAccounts> WsSynenexUserAccounts_X ( string sql)
 	    {

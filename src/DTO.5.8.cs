@@ -9,11 +9,13 @@ namespace ErpWeb.Services.Models
 	public static partial class DTO
 	{
 		//Load Operations
+		#if REPEAT // built in DTO.254.cs
 		public static async Task<List<WsZbGetStatement>> WsZbGetStatement(string sql)
 		{
 			// Awaits the reader and maps the statement request rows.
 			return WsZbGetStatement(await SqlHelper.W(sql));
 		}
+		#endif
 
 		//TryParseX Operations
 		public static List<WsZbGetStatement> WsZbGetStatement_X(string sql)

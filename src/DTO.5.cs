@@ -61,7 +61,9 @@ namespace ErpWeb.Services.Models
         /// The reader is awaited, but the row loop in the reader overload still runs synchronously
         /// on the thread that resumes after the await.
         /// </summary>
+        #if REPEAT // built in DTO.202.cs
         public static async Task<List<CourierCustomerAddress>> CourierCustomerAddress(string sql) { return CourierCustomerAddress(await Db.rdrAsync(sql)); }
+        #endif
         /// <summary>
         /// This is the blocking counterpart of the async overload. It gets its reader from
         /// Utils.GetReader instead of Db.rdrAsync and then maps the rows the same way.
@@ -103,7 +105,9 @@ namespace ErpWeb.Services.Models
                 return res;
             }
         }
+        #if REPEAT // built in DTO.202.cs
         public static async Task<List<CourierCustomerFeedback>> CourierCustomerFeedback(string sql) { return CourierCustomerFeedback(await Db.rdrAsync(sql)); }
+        #endif
         public static List<CourierCustomerFeedback> CourierCustomerFeedback_X(string sql) { return CourierCustomerFeedback(Utils.GetReader(sql)); }
         public static List<CourierCustomerFeedback> CourierCustomerFeedback(SqlDataReader rdr)
         {
@@ -136,7 +140,9 @@ namespace ErpWeb.Services.Models
                 return res;
             }
         }
+        #if REPEAT // built in DTO.202.cs
         public static async Task<List<CourierCustomerLogin>> CourierCustomerLogin(string sql) { return CourierCustomerLogin(await Db.rdrAsync(sql)); }
+        #endif
         public static List<CourierCustomerLogin> CourierCustomerLogin_X(string sql) { return CourierCustomerLogin(Utils.GetReader(sql)); }
         public static List<CourierCustomerLogin> CourierCustomerLogin(SqlDataReader rdr)
         {
@@ -166,7 +172,9 @@ namespace ErpWeb.Services.Models
                 return res;
             }
         }
+        #if REPEAT // built in DTO.202.cs
         public static async Task<List<CourierEmail>> CourierEmail(string sql) { return CourierEmail(await Db.rdrAsync(sql)); }
+        #endif
         public static List<CourierEmail> CourierEmail_X(string sql) { return CourierEmail(Utils.GetReader(sql)); }
         public static List<CourierEmail> CourierEmail(SqlDataReader rdr)
         {
@@ -196,7 +204,9 @@ namespace ErpWeb.Services.Models
                 return res;
             }
         }
+        #if REPEAT // built in DTO.202.cs
         public static async Task<List<CourierFeedbackItem>> CourierFeedbackItem(string sql) { return CourierFeedbackItem(await Db.rdrAsync(sql)); }
+        #endif
         public static List<CourierFeedbackItem> CourierFeedbackItem_X(string sql) { return CourierFeedbackItem(Utils.GetReader(sql)); }
         /// <summary>
         /// This select list has no SysRef column, so a shared query written for the other record
@@ -228,7 +238,9 @@ namespace ErpWeb.Services.Models
                 return res;
             }
         }
+        #if REPEAT // built in DTO.202.cs
         public static async Task<List<CourierPhone>> CourierPhone(string sql) { return CourierPhone(await Db.rdrAsync(sql)); }
+        #endif
         public static List<CourierPhone> CourierPhone_X(string sql) { return CourierPhone(Utils.GetReader(sql)); }
         /// <summary>
         /// Unlike CourierCustomer, Phone here is a non-nullable decimal, so a NULL in the database
@@ -264,7 +276,9 @@ namespace ErpWeb.Services.Models
                 return res;
             }
         }
+        #if REPEAT // built in DTO.203.cs
         public static async Task<List<CourierStreet>> CourierStreet(string sql) { return CourierStreet(await Db.rdrAsync(sql)); }
+        #endif
         public static List<CourierStreet> CourierStreet_X(string sql) { return CourierStreet(Utils.GetReader(sql)); }
         public static List<CourierStreet> CourierStreet(SqlDataReader rdr)
         {
@@ -295,7 +309,9 @@ namespace ErpWeb.Services.Models
                 return res;
             }
         }
+        #if REPEAT // built in DTO.203.cs
         public static async Task<List<CustomerFullName>> CustomerFullName(string sql) { return CustomerFullName(await Db.rdrAsync(sql)); }
+        #endif
         public static List<CustomerFullName> CustomerFullName_X(string sql) { return CustomerFullName(Utils.GetReader(sql)); }
         /// <summary>
         /// Like CourierFeedbackItem, this type reads no SysRef column. Its query needs only the
@@ -329,7 +345,9 @@ namespace ErpWeb.Services.Models
                 return res;
             }
         }
+        #if REPEAT // built in DTO.203.cs
         public static async Task<List<DeliveryAction>> DeliveryAction(string sql) { return DeliveryAction(await Db.rdrAsync(sql)); }
+        #endif
         public static List<DeliveryAction> DeliveryAction_X(string sql) { return DeliveryAction(Utils.GetReader(sql)); }
         public static List<DeliveryAction> DeliveryAction(SqlDataReader rdr)
         {
@@ -358,7 +376,9 @@ namespace ErpWeb.Services.Models
                 return res;
             }
         }
+        #if REPEAT // built in DTO.203.cs
         public static async Task<List<DeliveryProgress>> DeliveryProgress(string sql) { return DeliveryProgress(await Db.rdrAsync(sql)); }
+        #endif
         public static List<DeliveryProgress> DeliveryProgress_X(string sql) { return DeliveryProgress(Utils.GetReader(sql)); }
         public static List<DeliveryProgress> DeliveryProgress(SqlDataReader rdr)
         {
@@ -400,6 +420,8 @@ namespace ErpWeb.Services.Models
         /// Db.rdrAsync and passes it to the reader overload for DeliveryProgressAttachment, which
         /// then owns and disposes it.
         /// </summary>
+        #if REPEAT // built in DTO.203.cs
         public static async Task<List<DeliveryProgressAttachment>> DeliveryProgressAttachment(string sql) { return DeliveryProgressAttachment(await Db.rdrAsync(sql)); }
+        #endif
     }
 }

@@ -75,8 +75,10 @@ namespace ErpWeb.Services.Models
         /// Awaits the reader from Utils.R_ and then maps it on the continuation. The result is null
         /// when no reader comes back.
         /// </summary>
+        #if REPEAT // built in DTO.230.cs
         public static async Task<List<OperationalArea>> OperationalArea(string sql) =>
             OperationalArea(await Utils.R_(sql));
+        #endif
 
         /// <summary>
         /// Blocking counterpart of the async overload. The _X suffix is what keeps the two apart,
@@ -121,8 +123,10 @@ namespace ErpWeb.Services.Models
         /// The SQL text is passed through unchanged, so any values in it must already be made safe
         /// by the caller.
         /// </summary>
+        #if REPEAT // built in DTO.230.cs
         public static async Task<List<Vessel>> Vessel(string sql) =>
             Vessel(await Utils.R_(sql));
+        #endif
 
         public static List<Vessel> Vessel_X(string sql) =>
             Vessel(Utils.W(sql)); // sync
@@ -181,8 +185,10 @@ namespace ErpWeb.Services.Models
         /// Attachment rows carry file metadata only: name, size and MIME type. No file content is
         /// read by this mapper.
         /// </summary>
+        #if REPEAT // built in DTO.230.cs
         public static async Task<List<VesselAttachment>> VesselAttachment(string sql) =>
             VesselAttachment(await Utils.R_(sql));
+        #endif
 
         public static List<VesselAttachment> VesselAttachment_X(string sql) =>
             VesselAttachment(Utils.W(sql)); // sync
@@ -226,8 +232,10 @@ namespace ErpWeb.Services.Models
 
         #region VesselAttachmentType
 
+        #if REPEAT // built in DTO.230.cs
         public static async Task<List<VesselAttachmentType>> VesselAttachmentType(string sql) =>
             VesselAttachmentType(await Utils.R_(sql));
+        #endif
 
         public static List<VesselAttachmentType> VesselAttachmentType_X(string sql) =>
             VesselAttachmentType(Utils.W(sql)); // sync
@@ -265,8 +273,10 @@ namespace ErpWeb.Services.Models
 
         #region VesselClass
 
+        #if REPEAT // built in DTO.230.cs
         public static async Task<List<VesselClass>> VesselClass(string sql) =>
             VesselClass(await Utils.R_(sql));
+        #endif
 
         public static List<VesselClass> VesselClass_X(string sql) =>
             VesselClass(Utils.W(sql)); // sync
@@ -303,8 +313,10 @@ namespace ErpWeb.Services.Models
 
         #region VesselClassification
 
+        #if REPEAT // built in DTO.230.cs
         public static async Task<List<VesselClassification>> VesselClassification(string sql) =>
             VesselClassification(await Utils.R_(sql));
+        #endif
 
         public static List<VesselClassification> VesselClassification_X(string sql) =>
             VesselClassification(Utils.W(sql)); // sync

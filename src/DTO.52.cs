@@ -322,6 +322,7 @@ namespace ErpWeb.Services.Models
             }
         }
 
+        #if REPEAT // built in DTO.233.cs
         public static async Task<List<VesselRegister>> VesselRegister(string sql)
         {
             using (SqlDataReader rdr = await Connections.GetReaderASync("conString", sql))
@@ -329,6 +330,7 @@ namespace ErpWeb.Services.Models
                 return VesselRegister(rdr);
             }
         }
+        #endif
         
         public static List<VesselRegister> VesselRegister_X(string sql)
         {
@@ -372,6 +374,7 @@ namespace ErpWeb.Services.Models
             }
         }
 
+        #if REPEAT // built in DTO.233.cs
         public static async Task<List<VesselRegisterAppn>> VesselRegisterAppn(string sql)
         {
             using (SqlDataReader rdr = await Connections.GetReaderASync("conString", sql))
@@ -379,6 +382,7 @@ namespace ErpWeb.Services.Models
                 return VesselRegisterAppn(rdr);
             }
         }
+        #endif
         
         public static List<VesselRegisterAppn> VesselRegisterAppn_X(string sql)
         {
@@ -423,6 +427,7 @@ namespace ErpWeb.Services.Models
             }
         }
 
+        #if REPEAT // built in DTO.233.cs
         public static async Task<List<VesselRegisterAppnAttachment>> VesselRegisterAppnAttachment(string sql)
         {
             using (SqlDataReader rdr = await Connections.GetReaderASync("conString", sql))
@@ -430,6 +435,7 @@ namespace ErpWeb.Services.Models
                 return VesselRegisterAppnAttachment(rdr);
             }
         }
+        #endif
         
         public static List<VesselRegisterAppnAttachment> VesselRegisterAppnAttachment_X(string sql)
         {
@@ -468,6 +474,7 @@ namespace ErpWeb.Services.Models
             }
         }
 
+        #if REPEAT // built in DTO.233.cs
         public static async Task<List<VesselRegisterAppnAttachmentType>> VesselRegisterAppnAttachmentType(string sql)
         {
             using (SqlDataReader rdr = await Connections.GetReaderASync("conString", sql))
@@ -475,6 +482,7 @@ namespace ErpWeb.Services.Models
                 return VesselRegisterAppnAttachmentType(rdr);
             }
         }
+        #endif
         
         public static List<VesselRegisterAppnAttachmentType> VesselRegisterAppnAttachmentType_X(string sql)
         {
@@ -519,6 +527,7 @@ namespace ErpWeb.Services.Models
             }
         }
 
+        #if REPEAT // built in DTO.233.cs
         public static async Task<List<VesselRegisterAppnProcessing>> VesselRegisterAppnProcessing(string sql)
         {
             using (SqlDataReader rdr = await Connections.GetReaderASync("conString", sql))
@@ -526,6 +535,7 @@ namespace ErpWeb.Services.Models
                 return VesselRegisterAppnProcessing(rdr);
             }
         }
+        #endif
         
         public static List<VesselRegisterAppnProcessing> VesselRegisterAppnProcessing_X(string sql)
         {
@@ -536,6 +546,7 @@ namespace ErpWeb.Services.Models
         /// The reader-taking overload called here is declared elsewhere in this partial class. Its
         /// column list decides what the query must return.
         /// </summary>
+        #if REPEAT // built in DTO.233.cs
         public static async Task<List<VesselRegisterAppnProcessingAction>> VesselRegisterAppnProcessingAction(string sql)
         {
             using (SqlDataReader rdr = await Connections.GetReaderASync("conString", sql))
@@ -543,6 +554,7 @@ namespace ErpWeb.Services.Models
                 return VesselRegisterAppnProcessingAction(rdr);
             }
         }
+        #endif
         
         /// <summary>
         /// Synchronous counterpart, with the _X suffix for the same overload reason as the other

@@ -64,6 +64,7 @@ namespace ErpWeb.Services.Models {
         /// Strongly type an SqlDataReader as a List of 'VesselRegisterAppnProcessingException'
         /// Assumes the datareader will have the same fields as the class 'VesselRegisterAppnProcessingException'.
         /// </summary>
+        #if REPEAT // built in DTO.233.cs
         public async static Task<List<VesselRegisterAppnProcessingException>>VesselRegisterAppnProcessingException(string sql) {
             // Task.Run moves the Utils.W call onto a thread-pool thread so the caller is not
             // blocked while it runs. Mapping the rows happens after the await, on the
@@ -71,6 +72,7 @@ namespace ErpWeb.Services.Models {
             // through the reader overload.
             return(VesselRegisterAppnProcessingException(await Task.Run(() => Utils.W(sql))));
         }
+        #endif
         /// <summary>
         /// Synchronous version of VesselRegisterAppnProcessingException(string sql)
         /// </summary>
@@ -123,11 +125,13 @@ namespace ErpWeb.Services.Models {
         /// Strongly type an SqlDataReader as a List of 'VesselRegisterAttachment'
         /// Assumes the datareader will have the same fields as the class 'VesselRegisterAttachment'.
         /// </summary>
+        #if REPEAT // built in DTO.233.cs
         public async static Task<List<VesselRegisterAttachment>>VesselRegisterAttachment(string sql) {
             // The query runs on a thread-pool thread via Task.Run. The rows are mapped after the
             // await.
             return(VesselRegisterAttachment(await Task.Run(() => Utils.W(sql))));
         }
+        #endif
         /// <summary>
         /// Synchronous version of VesselRegisterAttachment(string sql)
         /// </summary>
@@ -178,11 +182,13 @@ namespace ErpWeb.Services.Models {
         /// Strongly type an SqlDataReader as a List of 'VesselRegisterAttachmentType'
         /// Assumes the datareader will have the same fields as the class 'VesselRegisterAttachmentType'.
         /// </summary>
+        #if REPEAT // built in DTO.233.cs
         public async static Task<List<VesselRegisterAttachmentType>>VesselRegisterAttachmentType(string sql) {
             // Task.Run keeps the Utils.W call off the caller's thread. The mapping runs after the
             // await.
             return(VesselRegisterAttachmentType(await Task.Run(() => Utils.W(sql))));
         }
+        #endif
         /// <summary>
         /// Synchronous version of VesselRegisterAttachmentType(string sql)
         /// </summary>
@@ -226,10 +232,12 @@ namespace ErpWeb.Services.Models {
         /// Strongly type an SqlDataReader as a List of 'VesselRegistry'
         /// Assumes the datareader will have the same fields as the class 'VesselRegistry'.
         /// </summary>
+        #if REPEAT // built in DTO.233.cs
         public async static Task<List<VesselRegistry>>VesselRegistry(string sql) {
             // The query runs on the thread pool. The reader mapping follows the await.
             return(VesselRegistry(await Task.Run(() => Utils.W(sql))));
         }
+        #endif
         /// <summary>
         /// Synchronous version of VesselRegistry(string sql)
         /// </summary>
@@ -272,10 +280,12 @@ namespace ErpWeb.Services.Models {
         /// Strongly type an SqlDataReader as a List of 'VesselType'
         /// Assumes the datareader will have the same fields as the class 'VesselType'.
         /// </summary>
+        #if REPEAT // built in DTO.233.cs
         public async static Task<List<VesselType>>VesselType(string sql) {
             // Task.Run moves the Utils.W call off the calling thread.
             return(VesselType(await Task.Run(() => Utils.W(sql))));
         }
+        #endif
         /// <summary>
         /// Synchronous version of VesselType(string sql)
         /// </summary>
@@ -317,10 +327,12 @@ namespace ErpWeb.Services.Models {
         /// Strongly type an SqlDataReader as a List of 'WsRmtAccountEnquiryHdr'
         /// Assumes the datareader will have the same fields as the class 'WsRmtAccountEnquiryHdr'.
         /// </summary>
+        #if REPEAT // built in DTO.233.cs
         public async static Task<List<WsRmtAccountEnquiryHdr>>WsRmtAccountEnquiryHdr(string sql) {
             // The query runs on the thread pool. The mapping follows the await.
             return(WsRmtAccountEnquiryHdr(await Task.Run(() => Utils.W(sql))));
         }
+        #endif
         /// <summary>
         /// Synchronous version of WsRmtAccountEnquiryHdr(string sql)
         /// </summary>
@@ -371,10 +383,12 @@ namespace ErpWeb.Services.Models {
         /// Strongly type an SqlDataReader as a List of 'WsRmtAccountEnquiryIn'
         /// Assumes the datareader will have the same fields as the class 'WsRmtAccountEnquiryIn'.
         /// </summary>
+        #if REPEAT // built in DTO.233.cs
         public async static Task<List<WsRmtAccountEnquiryIn>>WsRmtAccountEnquiryIn(string sql) {
             // The query runs on a thread-pool thread via Task.Run.
             return(WsRmtAccountEnquiryIn(await Task.Run(() => Utils.W(sql))));
         }
+        #endif
         /// <summary>
         /// Synchronous version of WsRmtAccountEnquiryIn(string sql)
         /// </summary>
@@ -422,10 +436,12 @@ namespace ErpWeb.Services.Models {
         /// Strongly type an SqlDataReader as a List of 'WsRmtAccountEnquiryOut'
         /// Assumes the datareader will have the same fields as the class 'WsRmtAccountEnquiryOut'.
         /// </summary>
+        #if REPEAT // built in DTO.233.cs
         public async static Task<List<WsRmtAccountEnquiryOut>>WsRmtAccountEnquiryOut(string sql) {
             // Task.Run keeps the caller's thread free during the Utils.W call.
             return(WsRmtAccountEnquiryOut(await Task.Run(() => Utils.W(sql))));
         }
+        #endif
         /// <summary>
         /// Synchronous version of WsRmtAccountEnquiryOut(string sql)
         /// </summary>
@@ -475,10 +491,12 @@ namespace ErpWeb.Services.Models {
         /// Strongly type an SqlDataReader as a List of 'WsRmtAddMerchantHdr'
         /// Assumes the datareader will have the same fields as the class 'WsRmtAddMerchantHdr'.
         /// </summary>
+        #if REPEAT // built in DTO.233.cs
         public async static Task<List<WsRmtAddMerchantHdr>>WsRmtAddMerchantHdr(string sql) {
             // The query runs on the thread pool. The mapping follows the await.
             return(WsRmtAddMerchantHdr(await Task.Run(() => Utils.W(sql))));
         }
+        #endif
         /// <summary>
         /// Synchronous version of WsRmtAddMerchantHdr(string sql)
         /// </summary>
@@ -528,11 +546,13 @@ namespace ErpWeb.Services.Models {
         /// Strongly type an SqlDataReader as a List of 'WsRmtAddMerchantIn'
         /// Assumes the datareader will have the same fields as the class 'WsRmtAddMerchantIn'.
         /// </summary>
+        #if REPEAT // built in DTO.234.cs
         public async static Task<List<WsRmtAddMerchantIn>>WsRmtAddMerchantIn(string sql) {
             // The result of Utils.W goes to the reader overload for this type, which decides the
             // null and empty-result behaviour. The Task.Run keeps the call off the calling thread.
             return(WsRmtAddMerchantIn(await Task.Run(() => Utils.W(sql))));
         }
+        #endif
         /// <summary>
         /// Synchronous version of WsRmtAddMerchantIn(string sql)
         /// </summary>

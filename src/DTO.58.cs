@@ -48,9 +48,11 @@ return outList;
 /// This method is marked async but awaits nothing, so it runs synchronously and hands back a
 /// completed task. The reader from DB.Query is closed by the overload it is passed to.
 /// </summary>
+#if REPEAT // built in DTO.236.cs
 public static async Task<List<VisitorFeedbackAttachment>> VisitorFeedbackAttachment(string sql)
 {
  var rdr = DB.Query(sql); return VisitorFeedbackAttachment(rdr); }
+#endif
 /// <summary>
 /// This variant obtains its reader through Utils.W instead of DB.Query, then maps the rows in the
 /// same way.
@@ -87,9 +89,11 @@ SysRef =Utils.GetDBString(rdr["SysRef"],""),
 outList.Add(vmObj);}
 return outList;
 } }
+#if REPEAT // built in DTO.236.cs
 public static async Task<List<VisitorFeedbackAttachmentType>> VisitorFeedbackAttachmentType(string sql)
 {
  var rdr = DB.Query(sql); return VisitorFeedbackAttachmentType(rdr); }
+#endif
 public static List<VisitorFeedbackAttachmentType> VisitorFeedbackAttachmentType_X(string sql)
 {
 return VisitorFeedbackAttachmentType(Utils.W(sql)); }
@@ -118,9 +122,11 @@ SysRowVersion =Utils.GetDBInt64(rdr["SysRowVersion"],0),
 outList.Add(vmObj);}
 return outList;
 } }
+#if REPEAT // built in DTO.236.cs
 public static async Task<List<VisitorFeedbackDetails>> VisitorFeedbackDetails(string sql)
 {
  var rdr = DB.Query(sql); return VisitorFeedbackDetails(rdr); }
+#endif
 public static List<VisitorFeedbackDetails> VisitorFeedbackDetails_X(string sql)
 {
 return VisitorFeedbackDetails(Utils.W(sql)); }
@@ -156,9 +162,11 @@ return outList;
 /// Each row holds the endpoint, HTTP method and XML root names for one payment-platform call,
 /// looked up by FunctionName. The query must also return HttpResponseEndPoint.
 /// </summary>
+#if REPEAT // built in DTO.236.cs
 public static async Task<List<WsNibssppApi>> WsNibssppApi(string sql)
 {
  var rdr = DB.Query(sql); return WsNibssppApi(rdr); }
+#endif
 public static List<WsNibssppApi> WsNibssppApi_X(string sql)
 {
 return WsNibssppApi(Utils.W(sql)); }
@@ -190,9 +198,11 @@ outList.Add(vmObj);}
 return outList;
  }
  }
+#if REPEAT // built in DTO.236.cs
 public static async Task<List<WsSynenexUploadDocumentHdr>> WsSynenexUploadDocumentHdr(string sql)
 {
  var rdr = DB.Query(sql); return WsSynenexUploadDocumentHdr(rdr); }
+#endif
 public static List<WsSynenexUploadDocumentHdr> WsSynenexUploadDocumentHdr_X(string sql)
 {
 return WsSynenexUploadDocumentHdr(Utils.W(sql)); }
@@ -232,9 +242,11 @@ outList.Add(vmObj);}
 return outList;
  }
  }
+#if REPEAT // built in DTO.236.cs
 public static async Task<List<WsSynenexUploadDocumentIn>> WsSynenexUploadDocumentIn(string sql)
 {
  var rdr = DB.Query(sql); return WsSynenexUploadDocumentIn(rdr); }
+#endif
 public static List<WsSynenexUploadDocumentIn> WsSynenexUploadDocumentIn_X(string sql)
 {
 return WsSynenexUploadDocumentIn(Utils.W(sql)); }
@@ -274,9 +286,11 @@ outList.Add(vmObj);}
 return outList;
  }
  }
+#if REPEAT // built in DTO.236.cs
 public static async Task<List<WsSynenexUploadNewVendorsHdr>> WsSynenexUploadNewVendorsHdr(string sql)
 {
  var rdr = DB.Query(sql); return WsSynenexUploadNewVendorsHdr(rdr); }
+#endif
 public static List<WsSynenexUploadNewVendorsHdr> WsSynenexUploadNewVendorsHdr_X(string sql)
 {
 return WsSynenexUploadNewVendorsHdr(Utils.W(sql)); }
@@ -311,9 +325,11 @@ SysRef =Utils.GetDBString(rdr["SysRef"],""),
 outList.Add(vmObj);}
 return outList;
 } }
+#if REPEAT // built in DTO.236.cs
 public static async Task<List<WsSynenexUploadNewVendorsIn>> WsSynenexUploadNewVendorsIn(string sql)
 {
  var rdr = DB.Query(sql); return WsSynenexUploadNewVendorsIn(rdr); }
+#endif
 public static List<WsSynenexUploadNewVendorsIn> WsSynenexUploadNewVendorsIn_X(string sql)
 {
 return WsSynenexUploadNewVendorsIn(Utils.W(sql)); }
@@ -354,9 +370,11 @@ return outList;
 /// The SqlDataReader overload that this calls is declared in another part of the partial DTO class.
 /// That overload disposes the reader in the same way as the ones above.
 /// </summary>
+#if REPEAT // built in DTO.236.cs
 public static async Task<List<WsSynenexUploadPmtSchHdr>> WsSynenexUploadPmtSchHdr(string sql)
 {
  var rdr = DB.Query(sql); return WsSynenexUploadPmtSchHdr(rdr); }
+#endif
 public static List<WsSynenexUploadPmtSchHdr> WsSynenexUploadPmtSchHdr_X(string sql)
 {
 return WsSynenexUploadPmtSchHdr(Utils.W(sql)); }

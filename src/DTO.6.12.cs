@@ -11,11 +11,13 @@ namespace ErpWeb.Services.Models
 		/// <summary>
 		/// Awaits the reader, then maps it; the reader is disposed by the mapping overload.
 		/// </summary>
+		#if REPEAT // built in DTO.290.cs
 		public static async Task<List<BankDeposit>> BankDeposit(string sql)
 		{
 			SqlDataReader rdr = await Utils.GetDataReaderAsync(sql);
 			return BankDeposit(rdr);
 		}
+		#endif
 
 		/// <summary>
 		/// Synchronous form reading through Utils.W.

@@ -12,10 +12,12 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Async overload: awaits Db.GetItems for the reader, then maps it synchronously.
         /// </summary>
+        #if REPEAT // built in DTO.313.cs
         public async static Task<List<OverTime>> OverTime(string sql)
         {
             var rdr = await Db.GetItems(sql); return OverTime(rdr);
         }
+        #endif
         /// <summary>
         /// Synchronous variant using Utils.W.
         /// </summary>

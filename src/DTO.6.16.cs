@@ -18,6 +18,7 @@ namespace ErpWeb.Services.Models {
         /// Builds one line-item record per row until Read returns false. An empty set gives an
         /// empty list. All eight columns must be selected.
         /// </summary>
+        #if REPEAT // built in DTO.9.4.cs
         public static List<BilledVehicleItem> BilledVehicleItem(SqlDataReader reader) {
             var list = new List<BilledVehicleItem>();
             while (reader.Read()) {
@@ -79,5 +80,6 @@ namespace ErpWeb.Services.Models {
             }
             return list;
         }
+        #endif
     }
 }

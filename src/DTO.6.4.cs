@@ -25,6 +25,7 @@ namespace ErpWeb.Services.Models
         /// This method owns and disposes the reader. A null reader gives null, and no rows give an
         /// empty list. This type reads no SysRef column, so a query for it need not select one.
         /// </summary>
+        #if REPEAT // built in DTO.3.16.cs
         public static List<BilledVehicleAttachmentType> BilledVehicleAttachmentType(System.Data.SqlClient.SqlDataReader rdr)
         {
             using (rdr)
@@ -53,5 +54,6 @@ namespace ErpWeb.Services.Models
                 return s;
             }
         }
+        #endif
     }
 }

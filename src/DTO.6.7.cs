@@ -12,11 +12,13 @@ namespace ErpWeb.Services.Models
 		/// <summary>
 		/// Fetch rows of [WsSynenexUserAccountsTrans] class from [WsSynenexUserAccountsTrans] fields into the list
 	    /// </summary>
+	    #if REPEAT // built in DTO.245.cs
 	    public static async Task <List< WsSynenexUserAccountsTrans>> WsSynenexUserAccountsTrans ( string sql)
 	    {
 			// Awaits Utils.W, then maps and disposes the reader in the overload below.
 			return WsSynenexUserAccountsTrans(await Utils.W(sql));
 		}
+	    #endif
 		
 	    public static List< WsSynenexUserAccountsTrans> WsSynenexUserAccountsTrans_X ( string sql)
 	    {

@@ -9,11 +9,13 @@ namespace ErpWeb.Services.Models
 	public static partial class DTO
 	{
 		//Load Operations
+		#if REPEAT // built in DTO.254.cs
 		public static async Task<List<WsZbGetStatementTrans>> WsZbGetStatementTrans(string sql)
 		{
 			// Awaits the reader and maps the transaction rows for statements.
 			return WsZbGetStatementTrans(await SqlHelper.W(sql));
 		}
+		#endif
 
 		//TryParseX Operations
 		public static List<WsZbGetStatementTrans> WsZbGetStatementTrans_X(string sql)

@@ -77,11 +77,13 @@ namespace ErpWeb.Services.Models
         /// already completed when it is returned, so awaiting it does not free the thread while the
         /// database works.
         /// </summary>
+        #if REPEAT // built in DTO.203.cs
         public static async System.Threading.Tasks.Task<List<DeliveryProgressAttachmentType>> DeliveryProgressAttachmentType(
         this string sql)
         {
             return Utils.W(sql).DeliveryProgressAttachmentType();
         }
+        #endif
         /// <summary>
         /// The _X variant returns the list directly. It does the same work as the awaitable
         /// overload above.
@@ -130,11 +132,13 @@ namespace ErpWeb.Services.Models
         /// Same synchronous behaviour as the other awaitable wrappers: the Task is already finished
         /// on return.
         /// </summary>
+        #if REPEAT // built in DTO.203.cs
         public static async System.Threading.Tasks.Task<List<PackageType>> PackageType(
         this string sql)
         {
             return Utils.W(sql).PackageType();
         }
+        #endif
         public static List<PackageType> PackageType_X(
         this string sql)
         {
@@ -174,11 +178,13 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Runs the query synchronously and wraps the list in a completed task.
         /// </summary>
+        #if REPEAT // built in DTO.203.cs
         public static async System.Threading.Tasks.Task<List<PickupDetails>> PickupDetails(
         this string sql)
         {
             return Utils.W(sql).PickupDetails();
         }
+        #endif
         public static List<PickupDetails> PickupDetails_X(
         this string sql)
         {
@@ -235,11 +241,13 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Awaitable form, but it completes before it is returned because nothing inside awaits.
         /// </summary>
+        #if REPEAT // built in DTO.203.cs
         public static async System.Threading.Tasks.Task<List<PickupDetailsAttachment>> PickupDetailsAttachment(
         this string sql)
         {
             return Utils.W(sql).PickupDetailsAttachment();
         }
+        #endif
         public static List<PickupDetailsAttachment> PickupDetailsAttachment_X(
         this string sql)
         {
@@ -285,11 +293,13 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Completed-task wrapper over the reader overload below.
         /// </summary>
+        #if REPEAT // built in DTO.203.cs
         public static async System.Threading.Tasks.Task<List<PickupDetailsAttachmentType>> PickupDetailsAttachmentType(
         this string sql)
         {
             return Utils.W(sql).PickupDetailsAttachmentType();
         }
+        #endif
         public static List<PickupDetailsAttachmentType> PickupDetailsAttachmentType_X(
         this string sql)
         {
@@ -332,11 +342,13 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Completed-task wrapper over the reader overload below.
         /// </summary>
+        #if REPEAT // built in DTO.203.cs
         public static async System.Threading.Tasks.Task<List<PickupDetailsExtra>> PickupDetailsExtra(
         this string sql)
         {
             return Utils.W(sql).PickupDetailsExtra();
         }
+        #endif
         public static List<PickupDetailsExtra> PickupDetailsExtra_X(
         this string sql)
         {
@@ -384,11 +396,13 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Completed-task wrapper. The whole query runs before it is returned.
         /// </summary>
+        #if REPEAT // built in DTO.203.cs
         public static async System.Threading.Tasks.Task<List<PickupRequest>> PickupRequest(
         this string sql)
         {
             return Utils.W(sql).PickupRequest();
         }
+        #endif
         public static List<PickupRequest> PickupRequest_X(
         this string sql)
         {
@@ -443,11 +457,13 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Completed-task wrapper over the reader overload below.
         /// </summary>
+        #if REPEAT // built in DTO.203.cs
         public static async System.Threading.Tasks.Task<List<PickupRequestSchedule>> PickupRequestSchedule(
         this string sql)
         {
             return Utils.W(sql).PickupRequestSchedule();
         }
+        #endif
         public static List<PickupRequestSchedule> PickupRequestSchedule_X(
         this string sql)
         {
@@ -492,11 +508,13 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Completed-task wrapper over the reader overload below.
         /// </summary>
+        #if REPEAT // built in DTO.203.cs
         public static async System.Threading.Tasks.Task<List<PickupSchedule>> PickupSchedule(
         this string sql)
         {
             return Utils.W(sql).PickupSchedule();
         }
+        #endif
         public static List<PickupSchedule> PickupSchedule_X(
         this string sql)
         {
@@ -545,11 +563,13 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Completed-task wrapper over the reader overload below.
         /// </summary>
+        #if REPEAT // built in DTO.203.cs
         public static async System.Threading.Tasks.Task<List<Urgency>> Urgency(
         this string sql)
         {
             return Utils.W(sql).Urgency();
         }
+        #endif
         public static List<Urgency> Urgency_X(
         this string sql)
         {

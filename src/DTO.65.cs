@@ -116,12 +116,14 @@ namespace ErpWeb.Services.Models {
         /// <summary>
         /// Opens the reader asynchronously, then maps synchronously through the reader overload.
         /// </summary>
+        #if REPEAT // built in DTO.238.cs
         public static async Task<List<CmsValue>> CmsValue(string sql) {
             
             SqlDataReader rdr = await DB.GetDataReaderAsync(sql);
             return CmsValue(rdr);
             
         }
+        #endif
         
         /// <summary>
         /// Synchronous path sharing the same mapping as the async loader.

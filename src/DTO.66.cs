@@ -173,11 +173,13 @@ namespace ErpWeb.Services.Models
         }
 
         // runs [sql] and unpacks the rows into a list of [EventType]
+        #if REPEAT // built in DTO.238.cs
         public static async Task<List<EventType>> EventType(string sql)
         {
             // Awaits the reader, then unpacks and disposes it through the reader overload.
             return DTO.EventType(await MyCode.DB.GetReaderX(sql));
         }
+        #endif
 
         // runs [sql] synchronously and unpacks the rows into a list of [EventType]
         public static List<EventType> EventType_X(string sql)
@@ -220,11 +222,13 @@ namespace ErpWeb.Services.Models
         }
 
         // runs [sql] and unpacks the rows into a list of [HotelAmenityMtce]
+        #if REPEAT // built in DTO.238.cs
         public static async Task<List<HotelAmenityMtce>> HotelAmenityMtce(string sql)
         {
             // Awaits the reader, then unpacks and disposes it through the reader overload.
             return DTO.HotelAmenityMtce(await MyCode.DB.GetReaderX(sql));
         }
+        #endif
 
         // runs [sql] synchronously and unpacks the rows into a list of [HotelAmenityMtce]
         public static List<HotelAmenityMtce> HotelAmenityMtce_X(string sql)
@@ -272,11 +276,13 @@ namespace ErpWeb.Services.Models
         }
 
         // runs [sql] and unpacks the rows into a list of [HotelRoomAmenityMtce]
+        #if REPEAT // built in DTO.238.cs
         public static async Task<List<HotelRoomAmenityMtce>> HotelRoomAmenityMtce(string sql)
         {
             // Awaits the reader, then unpacks and disposes it through the reader overload.
             return DTO.HotelRoomAmenityMtce(await MyCode.DB.GetReaderX(sql));
         }
+        #endif
 
         // runs [sql] synchronously and unpacks the rows into a list of [HotelRoomAmenityMtce]
         public static List<HotelRoomAmenityMtce> HotelRoomAmenityMtce_X(string sql)
@@ -323,11 +329,13 @@ namespace ErpWeb.Services.Models
         }
 
         // runs [sql] and unpacks the rows into a list of [NoncorporateOccupation]
+        #if REPEAT // built in DTO.238.cs
         public static async Task<List<NoncorporateOccupation>> NoncorporateOccupation(string sql)
         {
             // Awaits the reader, then unpacks and disposes it through the reader overload.
             return DTO.NoncorporateOccupation(await MyCode.DB.GetReaderX(sql));
         }
+        #endif
 
         // runs [sql] synchronously and unpacks the rows into a list of [NoncorporateOccupation]
         public static List<NoncorporateOccupation> NoncorporateOccupation_X(string sql)
@@ -377,11 +385,13 @@ namespace ErpWeb.Services.Models
         }
 
         // runs [sql] and unpacks the rows into a list of [Occupation]
+        #if REPEAT // built in DTO.238.cs
         public static async Task<List<Occupation>> Occupation(string sql)
         {
             // Awaits the reader, then unpacks and disposes it through the reader overload.
             return DTO.Occupation(await MyCode.DB.GetReaderX(sql));
         }
+        #endif
 
         // runs [sql] synchronously and unpacks the rows into a list of [Occupation]
         public static List<Occupation> Occupation_X(string sql)
@@ -422,11 +432,13 @@ namespace ErpWeb.Services.Models
         }
 
         // runs [sql] and unpacks the rows into a list of [PlotEncumberanceDetails]
+        #if REPEAT // built in DTO.239.cs
         public static async Task<List<PlotEncumberanceDetails>> PlotEncumberanceDetails(string sql)
         {
             // Awaits the reader, then unpacks and disposes it through the reader overload.
             return DTO.PlotEncumberanceDetails(await MyCode.DB.GetReaderX(sql));
         }
+        #endif
 
         // runs [sql] synchronously and unpacks the rows into a list of [PlotEncumberanceDetails]
         public static List<PlotEncumberanceDetails> PlotEncumberanceDetails_X(string sql)
@@ -472,11 +484,13 @@ namespace ErpWeb.Services.Models
         }
 
         // runs [sql] and unpacks the rows into a list of [PlotOwnershipChange]
+        #if REPEAT // built in DTO.239.cs
         public static async Task<List<PlotOwnershipChange>> PlotOwnershipChange(string sql)
         {
             // Awaits the reader, then unpacks and disposes it through the reader overload.
             return DTO.PlotOwnershipChange(await MyCode.DB.GetReaderX(sql));
         }
+        #endif
 
         // runs [sql] synchronously and unpacks the rows into a list of [PlotOwnershipChange]
         public static List<PlotOwnershipChange> PlotOwnershipChange_X(string sql)

@@ -64,10 +64,12 @@ s.Add(ba);
             }
         }
         #pragma warning disable CS1998
+        #if REPEAT // built in DTO.239.cs
         public static async Task<List<PublicEventPermitAttachment>> PublicEventPermitAttachment(string sql)
         {
             return PublicEventPermitAttachment(Utils.W(sql));
         }
+        #endif
         /// <summary>
         /// This is the synchronous twin of the method above. Both take the reader from Utils.W and
         /// hand it to the mapper, which then owns and disposes it.
@@ -109,10 +111,12 @@ s.Add(ba);
             }
         }
         #pragma warning disable CS1998
+        #if REPEAT // built in DTO.239.cs
         public static async Task<List<PublicEventPermitAttachmentType>> PublicEventPermitAttachmentType(string sql)
         {
             return PublicEventPermitAttachmentType(Utils.W(sql));
         }
+        #endif
         public static List<PublicEventPermitAttachmentType> PublicEventPermitAttachmentType_X(string sql) =>
             PublicEventPermitAttachmentType(Utils.W(sql));
         /// <summary>
@@ -145,10 +149,12 @@ s.Add(ba);
             }
         }
         #pragma warning disable CS1998
+        #if REPEAT // built in DTO.239.cs
         public static async Task<List<PublicEventPermitProcessing>> PublicEventPermitProcessing(string sql)
         {
             return PublicEventPermitProcessing(Utils.W(sql));
         }
+        #endif
         public static List<PublicEventPermitProcessing> PublicEventPermitProcessing_X(string sql) =>
             PublicEventPermitProcessing(Utils.W(sql));
         /// <summary>
@@ -271,10 +277,12 @@ s.Add(ba);
             }
         }
         #pragma warning disable CS1998
+        #if REPEAT // built in DTO.240.cs
         public static async Task<List<Religion>> Religion(string sql)
         {
             return Religion(Utils.W(sql));
         }
+        #endif
         public static List<Religion> Religion_X(string sql) =>
             Religion(Utils.W(sql));
         /// <summary>
@@ -306,10 +314,12 @@ s.Add(ba);
             }
         }
         #pragma warning disable CS1998
+        #if REPEAT // built in DTO.240.cs
         public static async Task<List<VehiclePlateNumberAppn>> VehiclePlateNumberAppn(string sql)
         {
             return VehiclePlateNumberAppn(Utils.W(sql));
         }
+        #endif
         public static List<VehiclePlateNumberAppn> VehiclePlateNumberAppn_X(string sql) =>
             VehiclePlateNumberAppn(Utils.W(sql));
         /// <summary>
@@ -347,10 +357,12 @@ s.Add(ba);
             }
         }
         #pragma warning disable CS1998
+        #if REPEAT // built in DTO.240.cs
         public static async Task<List<VehiclePlateNumberAppnAttachment>> VehiclePlateNumberAppnAttachment(string sql)
         {
             return VehiclePlateNumberAppnAttachment(Utils.W(sql));
         }
+        #endif
         public static List<VehiclePlateNumberAppnAttachment> VehiclePlateNumberAppnAttachment_X(string sql) =>
             VehiclePlateNumberAppnAttachment(Utils.W(sql));
         /// <summary>
@@ -388,10 +400,12 @@ s.Add(ba);
             }
         }
         #pragma warning disable CS1998
+        #if REPEAT // built in DTO.240.cs
         public static async Task<List<VehiclePlateNumberAppnAttachmentType>> VehiclePlateNumberAppnAttachmentType(string sql)
         {
             return VehiclePlateNumberAppnAttachmentType(Utils.W(sql));
         }
+        #endif
         public static List<VehiclePlateNumberAppnAttachmentType> VehiclePlateNumberAppnAttachmentType_X(string sql) =>
             VehiclePlateNumberAppnAttachmentType(Utils.W(sql));
         /// <summary>

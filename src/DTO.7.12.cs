@@ -11,11 +11,13 @@ namespace ErpWeb.Services.Models
 		/// <summary>
 		/// Awaits the reader and maps it; the mapping overload disposes the reader.
 		/// </summary>
+		#if REPEAT // built in DTO.290.cs
 		public static async Task<List<BankName>> BankName(string sql)
 		{
 			SqlDataReader rdr = await Utils.GetDataReaderAsync(sql);
 			return BankName(rdr);
 		}
+		#endif
 
 		/// <summary>
 		/// Synchronous form reading through Utils.W.

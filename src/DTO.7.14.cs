@@ -12,10 +12,12 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Async overload: awaits the reader from Db.GetItems and maps it synchronously.
         /// </summary>
+        #if REPEAT // built in DTO.313.cs
         public async static Task<List<OverTimeProcessing>> OverTimeProcessing(string sql)
         {
             var rdr = await Db.GetItems(sql); return OverTimeProcessing(rdr);
         }
+        #endif
         /// <summary>
         /// Synchronous variant that fetches the reader through Utils.W.
         /// </summary>

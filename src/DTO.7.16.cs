@@ -18,6 +18,7 @@ namespace ErpWeb.Services.Models {
         /// Each row links an item ID to a schedule ID. Duplicate pairs in the result come back as
         /// separate records and are not merged. All three columns must be selected.
         /// </summary>
+        #if REPEAT // built in DTO.35.cs
         public static List<BilledVehicleItemSchedule> BilledVehicleItemSchedule(SqlDataReader reader) {
             var list = new List<BilledVehicleItemSchedule>();
             while (reader.Read()) {
@@ -44,5 +45,6 @@ namespace ErpWeb.Services.Models {
             }
             return list;
         }
+        #endif
     }
 }

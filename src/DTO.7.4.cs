@@ -25,6 +25,7 @@ namespace ErpWeb.Services.Models
         /// This method owns and disposes the reader. A null reader gives null, and no rows give an
         /// empty list. Like the attachment type, this type does not read SysRef.
         /// </summary>
+        #if REPEAT // built in DTO.4.16.cs
         public static List<BilledVehicleClass> BilledVehicleClass(System.Data.SqlClient.SqlDataReader rdr)
         {
             using (rdr)
@@ -53,5 +54,6 @@ namespace ErpWeb.Services.Models
                 return s;
             }
         }
+        #endif
     }
 }

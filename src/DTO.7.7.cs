@@ -12,11 +12,13 @@ namespace ErpWeb.Services.Models
 		/// <summary>
 		/// Fetch rows of [WsSynenexUserNameReset] class from [WsSynenexUserNameReset] fields into the list
 	    /// </summary>
+	    #if REPEAT // built in DTO.245.cs
 	    public static async Task <List< WsSynenexUserNameReset>> WsSynenexUserNameReset ( string sql)
 	    {
 			// Awaits Utils.W, then maps and disposes the reader in the overload below.
 			return WsSynenexUserNameReset(await Utils.W(sql));
 		}
+	    #endif
 		
 	    public static List< WsSynenexUserNameReset> WsSynenexUserNameReset_X ( string sql)
 	    {

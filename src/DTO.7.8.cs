@@ -9,11 +9,13 @@ namespace ErpWeb.Services.Models
 	public static partial class DTO
 	{
 		//Load Operations
+		#if REPEAT // built in DTO.254.cs
 		public static async Task<List<RestrictedIp>> RestrictedIp(string sql)
 		{
 			// Awaits the reader and maps the restricted IP rows.
 			return RestrictedIp(await SqlHelper.W(sql));
 		}
+		#endif
 
 		//TryParseX Operations
 		public static List<RestrictedIp> RestrictedIp_X(string sql)

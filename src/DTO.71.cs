@@ -324,10 +324,12 @@ namespace ErpWeb.Services.Models
 
         #region EmployeeVerificationAttachment
 
+        #if REPEAT // built in DTO.242.cs
         public static async Task<List<EmployeeVerificationAttachment>> EmployeeVerificationAttachment(string sql)
         {
             return await Task.Run(() => EmployeeVerificationAttachment(Utils.W(sql)));
         }
+        #endif
 
         public static List<EmployeeVerificationAttachment> EmployeeVerificationAttachment_X(string sql)
         {
@@ -368,10 +370,12 @@ namespace ErpWeb.Services.Models
 
         #region EmployeeVerificationAttachmentType
 
+        #if REPEAT // built in DTO.242.cs
         public static async Task<List<EmployeeVerificationAttachmentType>> EmployeeVerificationAttachmentType(string sql)
         {
             return await Task.Run(() => EmployeeVerificationAttachmentType(Utils.W(sql)));
         }
+        #endif
 
         public static List<EmployeeVerificationAttachmentType> EmployeeVerificationAttachmentType_X(string sql)
         {
@@ -407,10 +411,12 @@ namespace ErpWeb.Services.Models
 
         #region VerificationMode
 
+        #if REPEAT // built in DTO.242.cs
         public static async Task<List<VerificationMode>> VerificationMode(string sql)
         {
             return await Task.Run(() => VerificationMode(Utils.W(sql)));
         }
+        #endif
 
         public static List<VerificationMode> VerificationMode_X(string sql)
         {
@@ -443,10 +449,12 @@ namespace ErpWeb.Services.Models
 
         #region PayRollProcessProcessing
 
+        #if REPEAT // built in DTO.242.cs
         public static async Task<List<PayRollProcessProcessing>> PayRollProcessProcessing(string sql)
         {
             return await Task.Run(() => PayRollProcessProcessing(Utils.W(sql)));
         }
+        #endif
 
         public static List<PayRollProcessProcessing> PayRollProcessProcessing_X(string sql)
         {
@@ -490,12 +498,14 @@ namespace ErpWeb.Services.Models
 
         #region PayRollProcessProcessingAction
 
+        #if REPEAT // built in DTO.242.cs
         public static async Task<List<PayRollProcessProcessingAction>> PayRollProcessProcessingAction(string sql)
         {
             // Same Task.Run wrapping as the other async loaders: the query blocks a pool thread,
             // not the caller.
             return await Task.Run(() => PayRollProcessProcessingAction(Utils.W(sql)));
         }
+        #endif
 
         /// <summary>
         /// Synchronous loader for processing actions. It passes Utils.W's result straight to the

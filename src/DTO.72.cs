@@ -64,10 +64,12 @@ namespace ErpWeb.Services.Models
         /// on the caller's thread before the task is returned. The compiler raises a warning for
         /// this shape.
         /// </summary>
+        #if REPEAT // built in DTO.242.cs
         public static async System.Threading.Tasks.Task<List<PayRollProcessProcessingException>> PayRollProcessProcessingException(string sql)
         {
             return PayRollProcessProcessingException(Utils.W(sql));
         }
+        #endif
         /// <summary>
         /// Same result as the async overload, for callers that cannot await.
         /// </summary>
@@ -117,10 +119,12 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Runs synchronously despite the async signature, because nothing inside is awaited.
         /// </summary>
+        #if REPEAT // built in DTO.242.cs
         public static async System.Threading.Tasks.Task<List<BankAccountGroup>> BankAccountGroup(string sql)
         {
             return BankAccountGroup(Utils.W(sql));
         }
+        #endif
         public static List<BankAccountGroup> BankAccountGroup_X(string sql)
         {
             return BankAccountGroup(Utils.W(sql));
@@ -161,10 +165,12 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Runs synchronously despite the async signature, because nothing inside is awaited.
         /// </summary>
+        #if REPEAT // built in DTO.242.cs
         public static async System.Threading.Tasks.Task<List<CustomerBankAccountGroup>> CustomerBankAccountGroup(string sql)
         {
             return CustomerBankAccountGroup(Utils.W(sql));
         }
+        #endif
         public static List<CustomerBankAccountGroup> CustomerBankAccountGroup_X(string sql)
         {
             return CustomerBankAccountGroup(Utils.W(sql));
@@ -204,10 +210,12 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Runs synchronously despite the async signature, because nothing inside is awaited.
         /// </summary>
+        #if REPEAT // built in DTO.242.cs
         public static async System.Threading.Tasks.Task<List<AutoSweepSetup>> AutoSweepSetup(string sql)
         {
             return AutoSweepSetup(Utils.W(sql));
         }
+        #endif
         public static List<AutoSweepSetup> AutoSweepSetup_X(string sql)
         {
             return AutoSweepSetup(Utils.W(sql));
@@ -261,10 +269,12 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Runs synchronously despite the async signature, because nothing inside is awaited.
         /// </summary>
+        #if REPEAT // built in DTO.242.cs
         public static async System.Threading.Tasks.Task<List<PaymentGatewayRedirect>> PaymentGatewayRedirect(string sql)
         {
             return PaymentGatewayRedirect(Utils.W(sql));
         }
+        #endif
         public static List<PaymentGatewayRedirect> PaymentGatewayRedirect_X(string sql)
         {
             return PaymentGatewayRedirect(Utils.W(sql));
@@ -307,10 +317,12 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Runs synchronously despite the async signature, because nothing inside is awaited.
         /// </summary>
+        #if REPEAT // built in DTO.242.cs
         public static async System.Threading.Tasks.Task<List<OwnershipTitleType>> OwnershipTitleType(string sql)
         {
             return OwnershipTitleType(Utils.W(sql));
         }
+        #endif
         public static List<OwnershipTitleType> OwnershipTitleType_X(string sql)
         {
             return OwnershipTitleType(Utils.W(sql));
@@ -348,10 +360,12 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Runs synchronously despite the async signature, because nothing inside is awaited.
         /// </summary>
+        #if REPEAT // built in DTO.242.cs
         public static async System.Threading.Tasks.Task<List<TitleDocValidationAppn>> TitleDocValidationAppn(string sql)
         {
             return TitleDocValidationAppn(Utils.W(sql));
         }
+        #endif
         public static List<TitleDocValidationAppn> TitleDocValidationAppn_X(string sql)
         {
             return TitleDocValidationAppn(Utils.W(sql));
@@ -394,10 +408,12 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Runs synchronously despite the async signature, because nothing inside is awaited.
         /// </summary>
+        #if REPEAT // built in DTO.242.cs
         public static async System.Threading.Tasks.Task<List<TitleDocValidationAppnAttachment>> TitleDocValidationAppnAttachment(string sql)
         {
             return TitleDocValidationAppnAttachment(Utils.W(sql));
         }
+        #endif
         public static List<TitleDocValidationAppnAttachment> TitleDocValidationAppnAttachment_X(string sql)
         {
             return TitleDocValidationAppnAttachment(Utils.W(sql));
@@ -441,10 +457,12 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Runs synchronously despite the async signature, because nothing inside is awaited.
         /// </summary>
+        #if REPEAT // built in DTO.242.cs
         public static async System.Threading.Tasks.Task<List<TitleDocValidationAppnAttachmentType>> TitleDocValidationAppnAttachmentType(string sql)
         {
             return TitleDocValidationAppnAttachmentType(Utils.W(sql));
         }
+        #endif
         public static List<TitleDocValidationAppnAttachmentType> TitleDocValidationAppnAttachmentType_X(string sql)
         {
             return TitleDocValidationAppnAttachmentType(Utils.W(sql));
@@ -483,10 +501,12 @@ namespace ErpWeb.Services.Models
         /// Runs synchronously despite the async signature, because nothing inside is awaited. It
         /// delegates to the reader overload of the same name.
         /// </summary>
+        #if REPEAT // built in DTO.242.cs
         public static async System.Threading.Tasks.Task<List<TitleDocValidationAppnProcessing>> TitleDocValidationAppnProcessing(string sql)
         {
             return TitleDocValidationAppnProcessing(Utils.W(sql));
         }
+        #endif
         /// <summary>
         /// Same result as the async overload, for callers that cannot await.
         /// </summary>

@@ -15,10 +15,12 @@ namespace ErpWeb.Services.Models
         /// reader overload reads by name, because the SqlDataReader indexer throws
         /// IndexOutOfRangeException when a named column is missing. Extra columns are ignored.
         /// </summary>
+        #if REPEAT // built in DTO.243.cs
         public static async Task<List<CustomerPaymentGatewayCredentials>> CustomerPaymentGatewayCredentials(string sql)
         {
           return  CustomerPaymentGatewayCredentials(await MyCode.Utils.sqldr(sql));
         }
+        #endif
         /// <summary>
         /// This is the synchronous counterpart of the async method above, with the same column and
         /// ownership rules. It uses a different helper to get the reader and has no exception
@@ -137,10 +139,12 @@ namespace ErpWeb.Services.Models
                 rdr?.Dispose();
             }
         }
+        #if REPEAT // built in DTO.243.cs
         public static async Task<List<WsElvedorAccountBalance>> WsElvedorAccountBalance(string sql)
         {
             return WsElvedorAccountBalance(await MyCode.Utils.sqldr(sql));
         }
+        #endif
         public static List<WsElvedorAccountBalance> WsElvedorAccountBalance_X(string sql)
         {
             return WsElvedorAccountBalance(MyCode.Utils.W(sql));
@@ -193,10 +197,12 @@ namespace ErpWeb.Services.Models
         }
         
        
+        #if REPEAT // built in DTO.243.cs
         public static async Task<List<WsElvedorAccountBalanceAll>> WsElvedorAccountBalanceAll(string sql)
         {
             return WsElvedorAccountBalanceAll(await MyCode.Utils.sqldr(sql));
         }
+        #endif
         public static List<WsElvedorAccountBalanceAll> WsElvedorAccountBalanceAll_X(string sql)
         {
             return WsElvedorAccountBalanceAll(MyCode.Utils.W(sql));
@@ -242,10 +248,12 @@ namespace ErpWeb.Services.Models
         }
         
         
+        #if REPEAT // built in DTO.243.cs
         public static async Task<List<WsElvedorAccountBalanceAllTrans>> WsElvedorAccountBalanceAllTrans(string sql)
         {
             return WsElvedorAccountBalanceAllTrans(await MyCode.Utils.sqldr(sql));
         }
+        #endif
         public static List<WsElvedorAccountBalanceAllTrans> WsElvedorAccountBalanceAllTrans_X(string sql)
         {
             return WsElvedorAccountBalanceAllTrans(MyCode.Utils.W(sql));
@@ -288,10 +296,12 @@ namespace ErpWeb.Services.Models
         }
         
         
+        #if REPEAT // built in DTO.243.cs
         public static async Task<List<WsElvedorAccountBalanceTrans>> WsElvedorAccountBalanceTrans(string sql)
         {
             return WsElvedorAccountBalanceTrans(await MyCode.Utils.sqldr(sql));
         }
+        #endif
         public static List<WsElvedorAccountBalanceTrans> WsElvedorAccountBalanceTrans_X(string sql)
         {
             return WsElvedorAccountBalanceTrans(MyCode.Utils.W(sql));
@@ -330,10 +340,12 @@ namespace ErpWeb.Services.Models
         }
         
         
+        #if REPEAT // built in DTO.243.cs
         public static async Task<List<WsElvedorAccountStmt>> WsElvedorAccountStmt(string sql)
         {
             return WsElvedorAccountStmt(await MyCode.Utils.sqldr(sql));
         }
+        #endif
         public static List<WsElvedorAccountStmt> WsElvedorAccountStmt_X(string sql)
         {
             return WsElvedorAccountStmt(MyCode.Utils.W(sql));
@@ -395,6 +407,7 @@ namespace ErpWeb.Services.Models
         /// TransDate and ValueDate use the non-nullable date helper, while Debit, Credit, DrBalance
         /// and CrBalance are nullable decimals. A row can carry a debit, a credit, or neither.
         /// </summary>
+        #if REPEAT // built in DTO.244.cs
         public static List<WsElvedorAccountStmtTrans> WsElvedorAccountStmtTrans(SqlDataReader rdr)
         {
             using (rdr)
@@ -435,6 +448,7 @@ namespace ErpWeb.Services.Models
                 return models;
             }
         }
+        #endif
         
         /// <summary>
         /// This follows the same pattern as the other pairs: it awaits the async reader helper and

@@ -107,6 +107,7 @@ namespace ErpWeb.Services.Models {
         /// Same pattern as SelectionRows. All text columns fall back to an empty string, so a
         /// caller cannot tell a DBNull endpoint or XML root from an empty one.
         /// </summary>
+        #if REPEAT // built in DTO.244.cs
         public static List<WsWrittenApi> WsWrittenApi(SqlDataReader rdr) {
             using (rdr) {
                 if (rdr == null) return null;
@@ -137,6 +138,7 @@ namespace ErpWeb.Services.Models {
                 return s;
             }
         }
+        #endif
         /// <summary>
         /// Async and sync loaders share the mapper below, so any mapping change applies to both.
         /// </summary>
@@ -146,6 +148,7 @@ namespace ErpWeb.Services.Models {
         /// Same pattern as SelectionRows. WsWrittenApiFK and SenderFK are required and default to
         /// 0. The charge, account and gateway links are nullable and stay null when absent.
         /// </summary>
+        #if REPEAT // built in DTO.244.cs
         public static List<WsWrittenPayment> WsWrittenPayment(SqlDataReader rdr) {
             using (rdr) {
                 if (rdr == null) return null;
@@ -184,12 +187,14 @@ namespace ErpWeb.Services.Models {
                 return s;
             }
         }
+        #endif
         public static async System.Threading.Tasks.Task<List<WsWrittenPaymentTrans>> WsWrittenPaymentTrans(string sql) { return WsWrittenPaymentTrans(await Utils.R(sql)); }
         public static List<WsWrittenPaymentTrans> WsWrittenPaymentTrans_X(string sql) { return WsWrittenPaymentTrans(Utils.W(sql)); }
         /// <summary>
         /// Same pattern as SelectionRows. Each row is one transaction line tied to a
         /// WsWrittenPayment through WsWrittenPaymentFK.
         /// </summary>
+        #if REPEAT // built in DTO.244.cs
         public static List<WsWrittenPaymentTrans> WsWrittenPaymentTrans(SqlDataReader rdr) {
             using (rdr) {
                 if (rdr == null) return null;
@@ -231,12 +236,16 @@ namespace ErpWeb.Services.Models {
                 return s;
             }
         }
+        #endif
+        #if REPEAT // built in DTO.245.cs
         public static async System.Threading.Tasks.Task<List<PhoneLogCall>> PhoneLogCall(string sql) { return PhoneLogCall(await Utils.R(sql)); }
+        #endif
         public static List<PhoneLogCall> PhoneLogCall_X(string sql) { return PhoneLogCall(Utils.W(sql)); }
         /// <summary>
         /// Same pattern as SelectionRows. The phone numbers are read as decimals with 0 as the
         /// DBNull fallback, so an absent number reads as 0.
         /// </summary>
+        #if REPEAT // built in DTO.244.cs
         public static List<PhoneLogCall> PhoneLogCall(SqlDataReader rdr) {
             using (rdr) {
                 if (rdr == null) return null;
@@ -269,7 +278,10 @@ namespace ErpWeb.Services.Models {
                 return s;
             }
         }
+        #endif
+        #if REPEAT // built in DTO.245.cs
         public static async System.Threading.Tasks.Task<List<PhoneLogSms>> PhoneLogSms(string sql) { return PhoneLogSms(await Utils.R(sql)); }
+        #endif
         public static List<PhoneLogSms> PhoneLogSms_X(string sql) { return PhoneLogSms(Utils.W(sql)); }
         /// <summary>
         /// Same pattern as PhoneLogCall, but with SendingPhone and SendingCustomerFK in place of
@@ -305,7 +317,9 @@ namespace ErpWeb.Services.Models {
                 return s;
             }
         }
+        #if REPEAT // built in DTO.245.cs
         public static async System.Threading.Tasks.Task<List<WsSynenexAccountBalance>> WsSynenexAccountBalance(string sql) { return WsSynenexAccountBalance(await Utils.R(sql)); }
+        #endif
         public static List<WsSynenexAccountBalance> WsSynenexAccountBalance_X(string sql) { return WsSynenexAccountBalance(Utils.W(sql)); }
         /// <summary>
         /// Same pattern as SelectionRows. WsNibssppApiFK is required and defaults to 0. The channel
@@ -347,7 +361,9 @@ namespace ErpWeb.Services.Models {
         /// Async loader for balance transaction rows. It awaits the fetch, then hands the reader to
         /// the SqlDataReader overload of the same name.
         /// </summary>
+        #if REPEAT // built in DTO.245.cs
         public static async System.Threading.Tasks.Task<List<WsSynenexAccountBalanceTrans>> WsSynenexAccountBalanceTrans(string sql) { return WsSynenexAccountBalanceTrans(await Utils.R(sql)); }
+        #endif
         /// <summary>
         /// Synchronous variant through Utils.W, feeding the same overload as the async loader.
         /// </summary>

@@ -61,6 +61,7 @@ namespace ErpWeb.Services.Models
         /// from the mapping is thrown straight to the caller; it is not stored in the task.
         /// Awaiting this method therefore never frees the thread while the database works.
         /// </summary>
+        #if REPEAT // built in DTO.247.cs
         public static Task<List<CacSharesTransfer>> CacSharesTransfer(string sql)
         {
             // Same pattern as every other string overload here. The SQL runs synchronously and the
@@ -70,6 +71,7 @@ namespace ErpWeb.Services.Models
             tcs.SetResult(DTO.CacSharesTransfer(Utils.GetReader(sql)));
             return tcs.Task;
         }
+        #endif
         /// <summary>
         /// Same work as the task-returning overload, but it returns the list directly. Use this
         /// form when no task is needed, since the wrapper adds nothing else.

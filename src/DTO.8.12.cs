@@ -11,11 +11,13 @@ namespace ErpWeb.Services.Models
 		/// <summary>
 		/// Awaits the reader and passes it to the BankPayment mapping overload.
 		/// </summary>
+		#if REPEAT // built in DTO.290.cs
 		public static async Task<List<BankPayment>> BankPayment(string sql)
 		{
 			SqlDataReader rdr = await Utils.GetDataReaderAsync(sql);
 			return BankPayment(rdr);
 		}
+		#endif
 
 		/// <summary>
 		/// Synchronous form, getting its reader from Utils.W.

@@ -13,10 +13,12 @@ namespace ErpWeb.Services.Models
         /// Async overload: awaits Db.GetItems and passes the reader to the OverTimeProcessingAction
         /// reader overload.
         /// </summary>
+        #if REPEAT // built in DTO.313.cs
         public async static Task<List<OverTimeProcessingAction>> OverTimeProcessingAction(string sql)
         {
             var rdr = await Db.GetItems(sql); return OverTimeProcessingAction(rdr);
         }
+        #endif
         /// <summary>
         /// Synchronous variant: gets the reader through Utils.W and maps it with the same reader
         /// overload.

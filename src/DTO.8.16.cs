@@ -9,11 +9,13 @@ namespace ErpWeb.Services.Models {
         /// This overload shares its name with the reader overload below. A string argument selects
         /// this one, and a bare null argument is ambiguous between the two and does not compile.
         /// </summary>
+        #if REPEAT // built in DTO.6.3.cs
         public static async Task<List<VehicleLicenseAttachment>> VehicleLicenseAttachment(string query) {
             // Map
             var reader = await ErpWeb.Services.MyCode.Utils.ReadAsync(query);
             return VehicleLicenseAttachment(reader);
         }
+        #endif
 
         /// <summary>
         /// Builds one record per row until Read returns false. An empty set gives an empty list.

@@ -12,11 +12,13 @@ namespace ErpWeb.Services.Models
 		/// <summary>
 		/// Fetch rows of [VerificationRole] class from [VerificationRole] fields into the list
 	    /// </summary>
+	    #if REPEAT // built in DTO.245.cs
 	    public static async Task <List< VerificationRole>> VerificationRole ( string sql)
 	    {
 			// Awaits Utils.W, then maps and disposes the reader in the overload below.
 			return VerificationRole(await Utils.W(sql));
 		}
+	    #endif
 		
 	    public static List< VerificationRole> VerificationRole_X ( string sql)
 	    {

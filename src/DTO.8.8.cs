@@ -9,11 +9,13 @@ namespace ErpWeb.Services.Models
 	public static partial class DTO
 	{
 		//Load Operations
+				#if REPEAT // built in DTO.254.cs
 				public static async Task<List<WsSynenexBvn>> WsSynenexBvn(string sql)
 		{
 			// Awaits the reader and hands it to the WsSynenexBvn reader overload.
 			return WsSynenexBvn(await SqlHelper.W(sql));
 		}
+				#endif
 
 		//TryParseX Operations
 		public static List<WsSynenexBvn> WsSynenexBvn_X(string sql)

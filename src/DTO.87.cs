@@ -182,7 +182,9 @@ namespace ErpWeb.Services.Models {
         /// <summary>
         /// Awaits the reader, then maps it with the reader overload below.
         /// </summary>
+        #if REPEAT // built in Program.cs
         public static async Task<List<WsAccessAccountStmtTrans>> WsAccessAccountStmtTrans(String sql) { return WsAccessAccountStmtTrans(await MyLink.DbGetReaderAsync(sql)); }
+        #endif
         public static List<WsAccessAccountStmtTrans> WsAccessAccountStmtTrans_X(String sql) { return WsAccessAccountStmtTrans(Utils.W(sql)); }
         /// <summary>
         /// TranAmount is read through the non-nullable decimal helper with a default of 0, while
@@ -232,7 +234,9 @@ namespace ErpWeb.Services.Models {
         /// <summary>
         /// Awaits the reader, then maps it with the reader overload below.
         /// </summary>
+        #if REPEAT // built in Program.cs
         public static async Task<List<WsAccessApi>> WsAccessApi(String sql) { return WsAccessApi(await MyLink.DbGetReaderAsync(sql)); }
+        #endif
         public static List<WsAccessApi> WsAccessApi_X(String sql) { return WsAccessApi(Utils.W(sql)); }
         /// <summary>
         /// These rows carry no SysRef column, so the query does not need to select one.
@@ -269,7 +273,9 @@ namespace ErpWeb.Services.Models {
         /// <summary>
         /// Awaits the reader, then maps it with the reader overload below.
         /// </summary>
+        #if REPEAT // built in Program.cs
         public static async Task<List<WsAccessAuthorizationToken>> WsAccessAuthorizationToken(String sql) { return WsAccessAuthorizationToken(await MyLink.DbGetReaderAsync(sql)); }
+        #endif
         public static List<WsAccessAuthorizationToken> WsAccessAuthorizationToken_X(String sql) { return WsAccessAuthorizationToken(Utils.W(sql)); }
         /// <summary>
         /// Same column rules as the other token mapper, with WsAccessApiFK and AppId read in place
@@ -306,7 +312,9 @@ namespace ErpWeb.Services.Models {
         /// <summary>
         /// Awaits the reader, then maps it with the reader overload below.
         /// </summary>
+        #if REPEAT // built in Program.cs
         public static async Task<List<AdvertCategory>> AdvertCategory(String sql) { return AdvertCategory(await MyLink.DbGetReaderAsync(sql)); }
+        #endif
         public static List<AdvertCategory> AdvertCategory_X(String sql) { return AdvertCategory(Utils.W(sql)); }
         /// <summary>
         /// Reads only the name, the audit columns and SysRowVersion. The query needs no SysRef
@@ -336,7 +344,9 @@ namespace ErpWeb.Services.Models {
         /// <summary>
         /// Awaits the reader, then maps it with the reader overload below.
         /// </summary>
+        #if REPEAT // built in Program.cs
         public static async Task<List<AdvertMedium>> AdvertMedium(String sql) { return AdvertMedium(await MyLink.DbGetReaderAsync(sql)); }
+        #endif
         public static List<AdvertMedium> AdvertMedium_X(String sql) { return AdvertMedium(Utils.W(sql)); }
         /// <summary>
         /// Reads only the name, the audit columns and SysRowVersion. The query needs no SysRef
@@ -367,7 +377,9 @@ namespace ErpWeb.Services.Models {
         /// Awaits the reader and passes it to the FinancialAudit overload that takes a
         /// SqlDataReader.
         /// </summary>
+        #if REPEAT // built in Program.cs
         public static async Task<List<FinancialAudit>> FinancialAudit(String sql) { return FinancialAudit(await MyLink.DbGetReaderAsync(sql)); }
+        #endif
         /// <summary>
         /// Synchronous counterpart that passes the result of Utils.W to the same reader overload.
         /// </summary>

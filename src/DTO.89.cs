@@ -133,10 +133,12 @@ namespace ErpWeb.Services.Models
         /// Asynchronous legal-fee loader. The reader is obtained first and then mapped by the
         /// overload below.
         /// </summary>
+        #if REPEAT // built in Program.cs
         public static async Task<List<JobLegalFees>> JobLegalFees(string sql)
         {
             return JobLegalFees(await SQLExec.Reader(sql));
         }
+        #endif
         /// <summary>
         /// Synchronous legal-fee loader. It shares the reader overload, so it behaves the same as
         /// the async path apart from how the reader is obtained.

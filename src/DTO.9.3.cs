@@ -44,6 +44,7 @@ public static List<VehicleRoadWorthiness> VehicleRoadWorthiness_X(String sql) { 
 /// <summary>
 /// Maps the remaining rows of the given reader to VehicleRoadWorthiness records.
 /// </summary>
+#if REPEAT // built in DTO.11.6.cs
 public static List<VehicleRoadWorthiness> VehicleRoadWorthiness(SqlDataReader rdr) {
 	// The caller's reader is disposed here, so ownership passes to this method.
 	using (rdr) {
@@ -70,5 +71,6 @@ public static List<VehicleRoadWorthiness> VehicleRoadWorthiness(SqlDataReader rd
 		return items;
 	}
 }
+#endif
 	}
 }

@@ -12,11 +12,13 @@ namespace ErpWeb.Services.Models
 		/// <summary>
 		/// Fetch rows of [CacAffiliates] class from [CacAffiliates] fields into the list
 	    /// </summary>
+	    #if REPEAT // built in DTO.245.cs
 	    public static async Task <List< CacAffiliates>> CacAffiliates ( string sql)
 	    {
 			// Awaits Utils.W, then maps and disposes the reader in the overload below.
 			return CacAffiliates(await Utils.W(sql));
 		}
+	    #endif
 		
 	    public static List< CacAffiliates> CacAffiliates_X ( string sql)
 	    {

@@ -266,11 +266,13 @@ namespace ErpWeb.Services.Models
         /// Async loader for statement request header rows. The transactions for each header are
         /// loaded separately through WsSterlingAccountStmtTrans.
         /// </summary>
+        #if REPEAT // built in DTO.254.cs
         public static async Task<List<WsSterlingAccountStmt>> WsSterlingAccountStmt(string sql)
         {
             using var rdr = await Utils.ExecuteReaderAsync(sql);
             return WsSterlingAccountStmt(rdr);
         }
+        #endif
         public static List<WsSterlingAccountStmt> WsSterlingAccountStmt_X(string sql)
         {
             return WsSterlingAccountStmt(Utils.W(sql));
@@ -340,11 +342,13 @@ namespace ErpWeb.Services.Models
         /// Async loader for statement transaction rows. WsSterlingAccountStmtFK on each row links
         /// it to a statement header row.
         /// </summary>
+        #if REPEAT // built in DTO.254.cs
         public static async Task<List<WsSterlingAccountStmtTrans>> WsSterlingAccountStmtTrans(string sql)
         {
             using var rdr = await Utils.ExecuteReaderAsync(sql);
             return WsSterlingAccountStmtTrans(rdr);
         }
+        #endif
         public static List<WsSterlingAccountStmtTrans> WsSterlingAccountStmtTrans_X(string sql)
         {
             return WsSterlingAccountStmtTrans(Utils.W(sql));
@@ -500,11 +504,13 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Async loader for customer detail request rows.
         /// </summary>
+        #if REPEAT // built in DTO.254.cs
         public static async Task<List<WsSterlingCustomerDetail>> WsSterlingCustomerDetail(string sql)
         {
             using var rdr = await Utils.ExecuteReaderAsync(sql);
             return WsSterlingCustomerDetail(rdr);
         }
+        #endif
         public static List<WsSterlingCustomerDetail> WsSterlingCustomerDetail_X(string sql)
         {
             return WsSterlingCustomerDetail(Utils.W(sql));
@@ -574,11 +580,13 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Async loader for requery rows.
         /// </summary>
+        #if REPEAT // built in DTO.255.cs
         public static async Task<List<WsSterlingRequery>> WsSterlingRequery(string sql)
         {
             using var rdr = await Utils.ExecuteReaderAsync(sql);
             return WsSterlingRequery(rdr);
         }
+        #endif
         public static List<WsSterlingRequery> WsSterlingRequery_X(string sql)
         {
             return WsSterlingRequery(Utils.W(sql));

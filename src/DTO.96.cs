@@ -59,7 +59,9 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Query the respective data table and return a List of <see cref="VehicleAlert"/> with the data
         /// </summary>
+        #if REPEAT // built in DTO.256.cs
         public static async Task<List<VehicleAlert>> VehicleAlert(string sql) => await Task.Run(() => VehicleAlert(Utils.W(sql)));
+        #endif
         /// <summary>
         /// Query the respective data table and return a List of <see cref="VehicleAlert"/> with the data
         /// </summary>
@@ -111,7 +113,9 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Query the respective data table and return a List of <see cref="BilledMeterClass"/> with the data
         /// </summary>
+        #if REPEAT // built in DTO.256.cs
         public static async Task<List<BilledMeterClass>> BilledMeterClass(string sql) => await Task.Run(() => BilledMeterClass(Utils.W(sql)));
+        #endif
         /// <summary>
         /// Query the respective data table and return a List of <see cref="BilledMeterClass"/> with the data
         /// </summary>
@@ -155,7 +159,9 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Query the respective data table and return a List of <see cref="BilledMeterItem"/> with the data
         /// </summary>
+        #if REPEAT // built in DTO.256.cs
         public static async Task<List<BilledMeterItem>> BilledMeterItem(string sql) => await Task.Run(() => BilledMeterItem(Utils.W(sql)));
+        #endif
         /// <summary>
         /// Query the respective data table and return a List of <see cref="BilledMeterItem"/> with the data
         /// </summary>
@@ -237,7 +243,9 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Query the respective data table and return a List of <see cref="ClassAssignment"/> with the data
         /// </summary>
+        #if REPEAT // built in DTO.256.cs
         public static async Task<List<ClassAssignment>> ClassAssignment(string sql) => await Task.Run(() => ClassAssignment(Utils.W(sql)));
+        #endif
         /// <summary>
         /// Query the respective data table and return a List of <see cref="ClassAssignment"/> with the data
         /// </summary>
@@ -291,7 +299,9 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Query the respective data table and return a List of <see cref="ClassAssignmentDetails"/> with the data
         /// </summary>
+        #if REPEAT // built in DTO.256.cs
         public static async Task<List<ClassAssignmentDetails>> ClassAssignmentDetails(string sql) => await Task.Run(() => ClassAssignmentDetails(Utils.W(sql)));
+        #endif
         /// <summary>
         /// Query the respective data table and return a List of <see cref="ClassAssignmentDetails"/> with the data
         /// </summary>
@@ -337,7 +347,9 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Query the respective data table and return a List of <see cref="ClassAssignmentResult"/> with the data
         /// </summary>
+        #if REPEAT // built in DTO.256.cs
         public static async Task<List<ClassAssignmentResult>> ClassAssignmentResult(string sql) => await Task.Run(() => ClassAssignmentResult(Utils.W(sql)));
+        #endif
         /// <summary>
         /// Query the respective data table and return a List of <see cref="ClassAssignmentResult"/> with the data
         /// </summary>
@@ -381,7 +393,9 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Query the respective data table and return a List of <see cref="ClassAssignmentSubmitted"/> with the data
         /// </summary>
+        #if REPEAT // built in DTO.256.cs
         public static async Task<List<ClassAssignmentSubmitted>> ClassAssignmentSubmitted(string sql) => await Task.Run(() => ClassAssignmentSubmitted(Utils.W(sql)));
+        #endif
         /// <summary>
         /// Query the respective data table and return a List of <see cref="ClassAssignmentSubmitted"/> with the data
         /// </summary>
@@ -428,7 +442,9 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Query the respective data table and return a List of <see cref="ClassAssignmentSubmittedAttachment"/> with the data
         /// </summary>
+        #if REPEAT // built in DTO.256.cs
         public static async Task<List<ClassAssignmentSubmittedAttachment>> ClassAssignmentSubmittedAttachment(string sql) => await Task.Run(() => ClassAssignmentSubmittedAttachment(Utils.W(sql)));
+        #endif
         /// <summary>
         /// Query the respective data table and return a List of <see cref="ClassAssignmentSubmittedAttachment"/> with the data
         /// </summary>
@@ -476,7 +492,9 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Query the respective data table and return a List of <see cref="ClassAssignmentSubmittedAttachmentType"/> with the data
         /// </summary>
+        #if REPEAT // built in DTO.256.cs
         public static async Task<List<ClassAssignmentSubmittedAttachmentType>> ClassAssignmentSubmittedAttachmentType(string sql) => await Task.Run(() => ClassAssignmentSubmittedAttachmentType(Utils.W(sql)));
+        #endif
         /// <summary>
         /// Query the respective data table and return a List of <see cref="ClassAssignmentSubmittedAttachmentType"/> with the data
         /// </summary>

@@ -51,6 +51,7 @@ namespace ErpWeb.Services.Models {
     /// Runs the query asynchronously and maps every row to a course assignment. Returns null if no
     /// reader comes back and an empty list if the query yields no rows.
     /// </summary>
+    #if REPEAT // built in DTO.256.cs
     public static async Task<List<CourseAssignment>> CourseAssignment(string sql) {
       // The awaited reader belongs to this method and is disposed when the block exits.
       using (var rdr = await Utils.GetSqlDataReader(sql)) {
@@ -91,6 +92,7 @@ namespace ErpWeb.Services.Models {
         return data;
       } // Dispose
     }
+    #endif
 
     /// <summary>
     /// Synchronous form of the query overload. The result of Utils.W is passed to the reader

@@ -11,8 +11,10 @@ namespace ErpWeb.Services.Models
     {
         //--StudentAppraisalCriteria
 
+        #if REPEAT // built in DTO.257.cs
         public static async System.Threading.Tasks.Task<List<StudentAppraisalCriteria>> StudentAppraisalCriteria(string sql)
         { return StudentAppraisalCriteria(await Utils.R(sql)); }
+        #endif
         /// <summary>
         /// This is the same mapping as the async overload, but it blocks on Utils.W instead of
         /// awaiting Utils.R.
@@ -66,8 +68,10 @@ namespace ErpWeb.Services.Models
 
         //--StudentAppraisalPeriod
 
+        #if REPEAT // built in DTO.257.cs
         public static async System.Threading.Tasks.Task<List<StudentAppraisalPeriod>> StudentAppraisalPeriod(string sql)
         { return StudentAppraisalPeriod(await Utils.R(sql)); }
+        #endif
         /// <summary>
         /// This is the blocking variant; it runs the query through Utils.W.
         /// </summary>
@@ -111,8 +115,10 @@ namespace ErpWeb.Services.Models
 
         //--StudentAssessment
 
+        #if REPEAT // built in DTO.257.cs
         public static async System.Threading.Tasks.Task<List<StudentAssessment>> StudentAssessment(string sql)
         { return StudentAssessment(await Utils.R(sql)); }
+        #endif
         /// <summary>
         /// This is the blocking variant; it runs the query through Utils.W.
         /// </summary>
@@ -160,8 +166,10 @@ namespace ErpWeb.Services.Models
 
         //--WsEcoApi
 
+        #if REPEAT // built in DTO.257.cs
         public static async System.Threading.Tasks.Task<List<WsEcoApi>> WsEcoApi(string sql)
         { return WsEcoApi(await Utils.R(sql)); }
+        #endif
         /// <summary>
         /// This is the blocking variant; it runs the query through Utils.W.
         /// </summary>
@@ -211,8 +219,10 @@ namespace ErpWeb.Services.Models
 
         //--WsEcoGetBalance
 
+        #if REPEAT // built in DTO.257.cs
         public static async System.Threading.Tasks.Task<List<WsEcoGetBalance>> WsEcoGetBalance(string sql)
         { return WsEcoGetBalance(await Utils.R(sql)); }
+        #endif
         /// <summary>
         /// This is the blocking variant; it runs the query through Utils.W.
         /// </summary>
@@ -272,8 +282,10 @@ namespace ErpWeb.Services.Models
 
         //--WsEcoGetStatement
 
+        #if REPEAT // built in DTO.257.cs
         public static async System.Threading.Tasks.Task<List<WsEcoGetStatement>> WsEcoGetStatement(string sql)
         { return WsEcoGetStatement(await Utils.R(sql)); }
+        #endif
         /// <summary>
         /// This is the blocking variant; it runs the query through Utils.W.
         /// </summary>
@@ -324,8 +336,10 @@ namespace ErpWeb.Services.Models
 
         //--WsEcoGetStatementTrans
 
+        #if REPEAT // built in DTO.257.cs
         public static async System.Threading.Tasks.Task<List<WsEcoGetStatementTrans>> WsEcoGetStatementTrans(string sql)
         { return WsEcoGetStatementTrans(await Utils.R(sql)); }
+        #endif
         /// <summary>
         /// This is the blocking variant; it runs the query through Utils.W.
         /// </summary>
@@ -382,8 +396,10 @@ namespace ErpWeb.Services.Models
 
         //--Cadre
 
+        #if REPEAT // built in DTO.258.cs
         public static async System.Threading.Tasks.Task<List<Cadre>> Cadre(string sql)
         { return Cadre(await Utils.R(sql)); }
+        #endif
         /// <summary>
         /// This is the blocking variant; it runs the query through Utils.W.
         /// </summary>
@@ -423,8 +439,10 @@ namespace ErpWeb.Services.Models
 
         //--SchoolFeesClass
 
+        #if REPEAT // built in DTO.258.cs
         public static async System.Threading.Tasks.Task<List<SchoolFeesClass>> SchoolFeesClass(string sql)
         { return SchoolFeesClass(await Utils.R(sql)); }
+        #endif
         /// <summary>
         /// This is the blocking variant; it runs the query through Utils.W.
         /// </summary>
@@ -473,8 +491,10 @@ namespace ErpWeb.Services.Models
 
         //--SchoolFeesCourse
 
+        #if REPEAT // built in DTO.258.cs
         public static async System.Threading.Tasks.Task<List<SchoolFeesCourse>> SchoolFeesCourse(string sql)
         { return SchoolFeesCourse(await Utils.R(sql)); }
+        #endif
         public static List<SchoolFeesCourse> SchoolFeesCourse_X(string sql) 
         { return SchoolFeesCourse(Utils.W(sql)); }
     }

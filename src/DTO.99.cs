@@ -57,11 +57,13 @@ namespace ErpWeb.Services.Models
         /// Only fetching the reader is awaited. Mapping the rows is done synchronously on the
         /// continuation, so a large result set still runs on the thread that resumes.
         /// </summary>
+        #if REPEAT // built in DTO.258.cs
         public static async Task<List<SchoolFeesMain>> SchoolFeesMain(string sql)
         {
             var rdr = await Utils.GetSqlDataReaderAsync(sql);
             return SchoolFeesMain(rdr);
         }
+        #endif
 
 
         /// <summary>
@@ -117,11 +119,13 @@ namespace ErpWeb.Services.Models
         /// Awaits only the reader fetch and then maps the rows synchronously, as the other async
         /// loaders do.
         /// </summary>
+        #if REPEAT // built in DTO.258.cs
         public static async Task<List<SchoolFeesScheduled>> SchoolFeesScheduled(string sql)
         {
             var rdr = await Utils.GetSqlDataReaderAsync(sql);
             return SchoolFeesScheduled(rdr);
         }
+        #endif
 
 
         public static List<SchoolFeesScheduled> SchoolFeesScheduled_X(string sql)
@@ -168,11 +172,13 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Awaits only the reader fetch and then maps the rows synchronously.
         /// </summary>
+        #if REPEAT // built in DTO.258.cs
         public static async Task<List<SchoolFeesYear>> SchoolFeesYear(string sql)
         {
             var rdr = await Utils.GetSqlDataReaderAsync(sql);
             return SchoolFeesYear(rdr);
         }
+        #endif
 
 
         public static List<SchoolFeesYear> SchoolFeesYear_X(string sql)
@@ -222,11 +228,13 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Awaits only the reader fetch and then maps the rows synchronously.
         /// </summary>
+        #if REPEAT // built in DTO.258.cs
         public static async Task<List<HotelAttachment>> HotelAttachment(string sql)
         {
             var rdr = await Utils.GetSqlDataReaderAsync(sql);
             return HotelAttachment(rdr);
         }
+        #endif
 
 
         public static List<HotelAttachment> HotelAttachment_X(string sql)
@@ -275,11 +283,13 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Awaits only the reader fetch and then maps the rows synchronously.
         /// </summary>
+        #if REPEAT // built in DTO.258.cs
         public static async Task<List<HotelAttachmentType>> HotelAttachmentType(string sql)
         {
             var rdr = await Utils.GetSqlDataReaderAsync(sql);
             return HotelAttachmentType(rdr);
         }
+        #endif
 
 
         public static List<HotelAttachmentType> HotelAttachmentType_X(string sql)
@@ -323,11 +333,13 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Awaits only the reader fetch and then maps the rows synchronously.
         /// </summary>
+        #if REPEAT // built in DTO.258.cs
         public static async Task<List<HotelRoomCategoryAttachment>> HotelRoomCategoryAttachment(string sql)
         {
             var rdr = await Utils.GetSqlDataReaderAsync(sql);
             return HotelRoomCategoryAttachment(rdr);
         }
+        #endif
 
 
         public static List<HotelRoomCategoryAttachment> HotelRoomCategoryAttachment_X(string sql)
@@ -376,11 +388,13 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Awaits only the reader fetch and then maps the rows synchronously.
         /// </summary>
+        #if REPEAT // built in DTO.258.cs
         public static async Task<List<HotelRoomCategoryAttachmentType>> HotelRoomCategoryAttachmentType(string sql)
         {
             var rdr = await Utils.GetSqlDataReaderAsync(sql);
             return HotelRoomCategoryAttachmentType(rdr);
         }
+        #endif
 
 
         public static List<HotelRoomCategoryAttachmentType> HotelRoomCategoryAttachmentType_X(string sql)
@@ -423,11 +437,13 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Awaits only the reader fetch and then maps the rows synchronously.
         /// </summary>
+        #if REPEAT // built in DTO.258.cs
         public static async Task<List<SchoolAttachment>> SchoolAttachment(string sql)
         {
             var rdr = await Utils.GetSqlDataReaderAsync(sql);
             return SchoolAttachment(rdr);
         }
+        #endif
 
 
         public static List<SchoolAttachment> SchoolAttachment_X(string sql)
@@ -475,11 +491,13 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Awaits only the reader fetch and then maps the rows synchronously.
         /// </summary>
+        #if REPEAT // built in DTO.258.cs
         public static async Task<List<SchoolAttachmentType>> SchoolAttachmentType(string sql)
         {
             var rdr = await Utils.GetSqlDataReaderAsync(sql);
             return SchoolAttachmentType(rdr);
         }
+        #endif
 
 
         public static List<SchoolAttachmentType> SchoolAttachmentType_X(string sql)
@@ -522,11 +540,13 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Awaits only the reader fetch and then maps the rows synchronously.
         /// </summary>
+        #if REPEAT // built in DTO.258.cs
         public static async Task<List<RecipientType>> RecipientType(string sql)
         {
             var rdr = await Utils.GetSqlDataReaderAsync(sql);
             return RecipientType(rdr);
         }
+        #endif
 
 
         public static List<RecipientType> RecipientType_X(string sql)

@@ -8,7 +8,7 @@ using System;
 using System.Data;
 
 namespace ErpWeb.Services.Models {
-    public class CRUD {
+    public partial class CRUD {
         public static async System.Threading.Tasks.Task<System.Collections.Generic.List<BillingServiceItem>> BillingServiceItem() {
             System.Collections.Generic.List<BillingServiceItem> V;
             System.Data.SqlClient.SqlDataReader O;

@@ -11,10 +11,12 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Runs the SQL text and returns the rows as CourierTeam records.
         /// </summary>
+        #if REPEAT // built in DTO.129.cs
         public async static Task<List<CourierTeam>> CourierTeam(string query)
         {
             SqlDataReader ad = await MyCode.Utils.GateSQLNT(query);
             return CourierTeam(ad);
         }
+        #endif
     }
 }

@@ -12,10 +12,12 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Runs the SQL text and returns the rows as CourierTeamMembers records.
         /// </summary>
+        #if REPEAT // built in DTO.129.cs
         public async static Task<List<CourierTeamMembers>> CourierTeamMembers(string query)
         {
             SqlDataReader ad = await MyCode.Utils.GateSQLNT(query);
             return CourierTeamMembers(ad);
         }
+        #endif
     }
 }

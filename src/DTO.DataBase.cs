@@ -24,6 +24,7 @@ namespace ErpWeb.Services.Models
 			// overload or it will not compile.
 			return AdmissionApplication(queryReader);
 		}
+		#if REPEAT // built in DTOs.cs
 		static async Task<List<AdmissionApplicationAttachment>> AdmissionApplicationAttachment(string SQL)
 		{
 			SqlDataReader queryReader = await Utils.V(SQL);
@@ -34,6 +35,7 @@ namespace ErpWeb.Services.Models
 			SqlDataReader queryReader = await Utils.V(SQL);
 			return AdmissionApplicationAttachmentType(queryReader);
 		}
+		#endif
 		static async Task<List<AdmissionApplicationProcessing>> AdmissionApplicationProcessing(string SQL)
 		{
 			SqlDataReader queryReader = await Utils.V(SQL);
@@ -69,11 +71,13 @@ namespace ErpWeb.Services.Models
 			SqlDataReader queryReader = await Utils.V(SQL);
 			return BailRequestAttachment(queryReader);
 		}
+		#if REPEAT // built in DTOs.cs
 		static async Task<List<BailRequestAttachmentType>> BailRequestAttachmentType(string SQL)
 		{
 			SqlDataReader queryReader = await Utils.V(SQL);
 			return BailRequestAttachmentType(queryReader);
 		}
+		#endif
 		static async Task<List<BailRequestProcessing>> BailRequestProcessing(string SQL)
 		{
 			SqlDataReader queryReader = await Utils.V(SQL);
@@ -94,10 +98,12 @@ namespace ErpWeb.Services.Models
 			SqlDataReader queryReader = await Utils.V(SQL);
 			return BailSurety(queryReader);
 		}
+		#if REPEAT // built in DTO.220.cs
 		static async Task<List<CaseHearingAttachment>> CaseHearingAttachment(string SQL)
 		{
 			SqlDataReader queryReader = await Utils.V(SQL);
 			return CaseHearingAttachment(queryReader);
 		}
+		#endif
 	}
 }

@@ -11,10 +11,12 @@ namespace ErpWeb.Services.Models
         /// Runs the SQL text as given and hands the awaited reader to the reader overload, which
         /// builds the list.
         /// </summary>
+        #if REPEAT // built in DTO.129.cs
         public async static Task<List<EmailSendingTemplate>> EmailSendingTemplate(string query)
         {
             SqlDataReader ad = await MyCode.Utils.GateSQLNT(query);
             return EmailSendingTemplate(ad);
         }
+        #endif
     }
 }

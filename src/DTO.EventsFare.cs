@@ -14,6 +14,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// DTO
         /// </summary>
+        #if REPEAT // built in DTO.301.cs
         public static async Task<List<EventsFare>> EventsFare(string sql)
         {
             // The async overload only obtains the reader. All mapping, disposal and null handling
@@ -21,6 +22,7 @@ namespace ErpWeb.Services.Models
             var rdr = await Utils.ReaderAsync(sql);
             return EventsFare(rdr);
         }
+        #endif
         /// <summary>
         /// Synchronous twin of the async overload. The _X suffix keeps the name distinct, since an
         /// overload cannot differ only by return type.

@@ -14,12 +14,14 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// DTO
         /// </summary>
+        #if REPEAT // built in DTO.301.cs
         public static async Task<List<EventsTicket>> EventsTicket(string sql)
         {
             // Awaits the reader, then maps it synchronously. No cancellation token is passed.
             var rdr = await Utils.ReaderAsync(sql);
             return EventsTicket(rdr);
         }
+        #endif
         /// <summary>
         /// Blocking variant. It shares the mapping and disposal rules of the reader overload.
         /// </summary>

@@ -14,12 +14,14 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// DTO
         /// </summary>
+        #if REPEAT // built in DTO.301.cs
         public static async Task<List<ExchangeRate>> ExchangeRate(string sql)
         {
             // Async entry point. The mapping below is shared with the synchronous variant.
             var rdr = await Utils.ReaderAsync(sql);
             return ExchangeRate(rdr);
         }
+        #endif
         /// <summary>
         /// Blocking counterpart. The _X suffix avoids a clash with the async overload's signature.
         /// </summary>

@@ -14,12 +14,14 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// DTO
         /// </summary>
+        #if REPEAT // built in DTO.301.cs
         public static async Task<List<ExpectedDuration>> ExpectedDuration(string sql)
         {
             // Async wrapper. Mapping, null handling and disposal live in the reader overload.
             var rdr = await Utils.ReaderAsync(sql);
             return ExpectedDuration(rdr);
         }
+        #endif
         /// <summary>
         /// Synchronous wrapper with the same result rules as the async one.
         /// </summary>

@@ -14,12 +14,14 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// DTO
         /// </summary>
+        #if REPEAT // built in DTO.301.cs
         public static async Task<List<ExpenditureSource>> ExpenditureSource(string sql)
         {
             // Async wrapper over the reader overload.
             var rdr = await Utils.ReaderAsync(sql);
             return ExpenditureSource(rdr);
         }
+        #endif
         /// <summary>
         /// Blocking counterpart. The _X suffix keeps the signature distinct from the async method.
         /// </summary>

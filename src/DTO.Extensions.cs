@@ -62,9 +62,11 @@ namespace ErpWeb.Services.Models {
 		/// the continuation through the reader overload below. If no reader comes back, the result
 		/// is null, as in that overload.
 		/// </summary>
+		#if REPEAT // built in DTO.243.cs
 		public static async Task<List<TitleDocValidationAppnProcessingAction>> TitleDocValidationAppnProcessingAction(string sql) {
 		    return TitleDocValidationAppnProcessingAction(await DAL.RdrAsync(sql));
 		}
+		#endif
 		/// <summary>
 		/// Synchronous counterpart to the async overload above. It passes whatever Utils.W returns
 		/// for the query text straight to the reader overload, so it follows the same null and
@@ -115,9 +117,11 @@ namespace ErpWeb.Services.Models {
 		/// Async wrapper: only obtaining the reader is awaited, and mapping then runs
 		/// synchronously.
 		/// </summary>
+		#if REPEAT // built in DTO.243.cs
 		public static async Task<List<TitleDocValidationAppnProcessingException>> TitleDocValidationAppnProcessingException(string sql) {
 		    return TitleDocValidationAppnProcessingException(await DAL.RdrAsync(sql));
 		}
+		#endif
 		public static List<TitleDocValidationAppnProcessingException> TitleDocValidationAppnProcessingException_X(string sql) {
 		    return TitleDocValidationAppnProcessingException(Utils.W(sql));
 		}
@@ -159,9 +163,11 @@ namespace ErpWeb.Services.Models {
 		/// Async wrapper: only obtaining the reader is awaited, and mapping then runs
 		/// synchronously.
 		/// </summary>
+		#if REPEAT // built in DTO.243.cs
 		public static async Task<List<BankGroup>> BankGroup(string sql) {
 		    return BankGroup(await DAL.RdrAsync(sql));
 		}
+		#endif
 		public static List<BankGroup> BankGroup_X(string sql) {
 		    return BankGroup(Utils.W(sql));
 		}
@@ -200,9 +206,11 @@ namespace ErpWeb.Services.Models {
 		/// Async wrapper: only obtaining the reader is awaited, and mapping then runs
 		/// synchronously.
 		/// </summary>
+		#if REPEAT // built in DTO.243.cs
 		public static async Task<List<BankGroupMembers>> BankGroupMembers(string sql) {
 		    return BankGroupMembers(await DAL.RdrAsync(sql));
 		}
+		#endif
 		public static List<BankGroupMembers> BankGroupMembers_X(string sql) {
 		    return BankGroupMembers(Utils.W(sql));
 		}
@@ -240,9 +248,11 @@ namespace ErpWeb.Services.Models {
 		/// Async wrapper: only obtaining the reader is awaited, and mapping then runs
 		/// synchronously.
 		/// </summary>
+		#if REPEAT // built in DTO.243.cs
 		public static async Task<List<DeploymentHours>> DeploymentHours(string sql) {
 		    return DeploymentHours(await DAL.RdrAsync(sql));
 		}
+		#endif
 		public static List<DeploymentHours> DeploymentHours_X(string sql) {
 		    return DeploymentHours(Utils.W(sql));
 		}
@@ -289,9 +299,11 @@ namespace ErpWeb.Services.Models {
 		/// Async wrapper: only obtaining the reader is awaited, and mapping then runs
 		/// synchronously.
 		/// </summary>
+		#if REPEAT // built in DTO.243.cs
 		public static async Task<List<EmployeePromotionsProcessing>> EmployeePromotionsProcessing(string sql) {
 		    return EmployeePromotionsProcessing(await DAL.RdrAsync(sql));
 		}
+		#endif
 		public static List<EmployeePromotionsProcessing> EmployeePromotionsProcessing_X(string sql) {
 		    return EmployeePromotionsProcessing(Utils.W(sql));
 		}
@@ -333,9 +345,11 @@ namespace ErpWeb.Services.Models {
 		/// Async wrapper: only obtaining the reader is awaited, and mapping then runs
 		/// synchronously.
 		/// </summary>
+		#if REPEAT // built in DTO.243.cs
 		public static async Task<List<EmployeePromotionsProcessingAction>> EmployeePromotionsProcessingAction(string sql) {
 		    return EmployeePromotionsProcessingAction(await DAL.RdrAsync(sql));
 		}
+		#endif
 		public static List<EmployeePromotionsProcessingAction> EmployeePromotionsProcessingAction_X(string sql) {
 		    return EmployeePromotionsProcessingAction(Utils.W(sql));
 		}
@@ -379,9 +393,11 @@ namespace ErpWeb.Services.Models {
 		/// Async wrapper: only obtaining the reader is awaited, and mapping then runs
 		/// synchronously.
 		/// </summary>
+		#if REPEAT // built in DTO.243.cs
 		public static async Task<List<EmployeePromotionsProcessingException>> EmployeePromotionsProcessingException(string sql) {
 		    return EmployeePromotionsProcessingException(await DAL.RdrAsync(sql));
 		}
+		#endif
 		public static List<EmployeePromotionsProcessingException> EmployeePromotionsProcessingException_X(string sql) {
 		    return EmployeePromotionsProcessingException(Utils.W(sql));
 		}
@@ -422,9 +438,11 @@ namespace ErpWeb.Services.Models {
 		/// Async wrapper: only obtaining the reader is awaited, and mapping then runs
 		/// synchronously.
 		/// </summary>
+		#if REPEAT // built in DTO.243.cs
 		public static async Task<List<StaffIssueAppraisal>> StaffIssueAppraisal(string sql) {
 		    return StaffIssueAppraisal(await DAL.RdrAsync(sql));
 		}
+		#endif
 		public static List<StaffIssueAppraisal> StaffIssueAppraisal_X(string sql) {
 		    return StaffIssueAppraisal(Utils.W(sql));
 		}

@@ -14,12 +14,14 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// DTO
         /// </summary>
+        #if REPEAT // built in DTO.301.cs
         public static async Task<List<FADisposals>> FADisposals(string sql)
         {
             // Async entry point. The rules are the same as the synchronous _X variant.
             var rdr = await Utils.ReaderAsync(sql);
             return FADisposals(rdr);
         }
+        #endif
         /// <summary>
         /// Synchronous entry point sharing the reader overload.
         /// </summary>

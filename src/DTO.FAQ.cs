@@ -14,12 +14,14 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// DTO
         /// </summary>
+        #if REPEAT // built in DTO.301.cs
         public static async Task<List<FAQ>> FAQ(string sql)
         {
             // Async wrapper. The mapping is done by the reader overload.
             var rdr = await Utils.ReaderAsync(sql);
             return FAQ(rdr);
         }
+        #endif
         /// <summary>
         /// Blocking variant with identical mapping.
         /// </summary>

@@ -14,12 +14,14 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// DTO
         /// </summary>
+        #if REPEAT // built in DTO.301.cs
         public static async Task<List<FareType>> FareType(string sql)
         {
             // Async wrapper over the reader overload.
             var rdr = await Utils.ReaderAsync(sql);
             return FareType(rdr);
         }
+        #endif
         /// <summary>
         /// Synchronous wrapper. The _X suffix separates it from the async signature.
         /// </summary>

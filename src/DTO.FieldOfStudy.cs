@@ -14,12 +14,14 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// DTO
         /// </summary>
+        #if REPEAT // built in DTO.301.cs
         public static async Task<List<FieldOfStudy>> FieldOfStudy(string sql)
         {
             // Async wrapper. The reader overload handles disposal and null.
             var rdr = await Utils.ReaderAsync(sql);
             return FieldOfStudy(rdr);
         }
+        #endif
         /// <summary>
         /// Blocking counterpart of the async method.
         /// </summary>

@@ -14,12 +14,14 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// DTO
         /// </summary>
+        #if REPEAT // built in DTO.301.cs
         public static async Task<List<FilingRole>> FilingRole(string sql)
         {
             // Async wrapper over the reader overload.
             var rdr = await Utils.ReaderAsync(sql);
             return FilingRole(rdr);
         }
+        #endif
         /// <summary>
         /// Synchronous counterpart with the same result rules.
         /// </summary>

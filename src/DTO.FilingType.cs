@@ -14,12 +14,14 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// DTO
         /// </summary>
+        #if REPEAT // built in DTO.301.cs
         public static async Task<List<FilingType>> FilingType(string sql)
         {
             // Async entry point. The result comes from the FilingType reader overload.
             var rdr = await Utils.ReaderAsync(sql);
             return FilingType(rdr);
         }
+        #endif
         /// <summary>
         /// Blocking counterpart. The _X suffix keeps its signature apart from the async method.
         /// </summary>

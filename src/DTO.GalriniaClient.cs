@@ -9,9 +9,11 @@ using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
 {
     [Table("tbGalriniaClient", Schema = "dbo")]
-    public class GalriniaClient
+    public partial class GalriniaClient
     {
+        #if REPEAT // built in GalriniaClient.cs
         public GalriniaClient() { }
+        #endif
 
         public static string SysDataSP { private get; set; } = "[sys].[usp_GalriniaClient_ALL_JSON]";
 
@@ -100,21 +102,28 @@ namespace ErpWeb.Services.Models
 
 
         #region Code Gen Properties
+        #if REPEAT // built in GalriniaClient.cs
         public string _ModelName => "GalriniaClient";
         public string _TableName => "tbGalriniaClient";
+        #endif
         //used to get SELECT Text for querying into this model
+        #if REPEAT // built in GalriniaClient.cs
         public string _SelectSQL => "SELECT * FROM tbGalriniaClient";
+        #endif
         #endregion //Code Gen Properties
 
         #region Code Gen String
 
 
+        #if REPEAT // built in GalriniaClient.cs
         public override string ToString()
         {
             return ToStringUrlParameters().
                 Replace("{", "").Replace("}", "").Replace("&", "");
         }
+        #endif
 
+        #if REPEAT // built in GalriniaClient.cs
         public string ToStringJson(bool withParents = true)
         {
             return ToStringUrlParameters(withParents).
@@ -123,6 +132,7 @@ namespace ErpWeb.Services.Models
                 Replace(Utils.GuidRql, Utils.GuidSQL).
                 Replace(Utils.NaNRql, Utils.NaNJsonRql);
         }
+        #endif
 
         public string ToStringUrlParameters(bool withParents = false)
         {

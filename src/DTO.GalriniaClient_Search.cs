@@ -5,7 +5,7 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-    public class GalriniaClient_Search
+    public partial class GalriniaClient_Search
     {
 #pragma warning disable IDE1006 // ignore naming rules
         #region Data Properties

@@ -132,10 +132,12 @@ namespace ErpWeb.Services.Models
         /// Same pattern as the other async loaders: the reader is awaited, then cast with "as". A
         /// reader of another type yields a null result, not an empty list.
         /// </summary>
+        #if REPEAT // built in DTO.207.cs
         public static async Task<List<WasteWaterCriteria>> WasteWaterCriteria(string sql)
         {
             return DTO.WasteWaterCriteria((await SqlHelper.GetSqlDataReader(sql)) as SqlDataReader);
         }
+        #endif
         public static List<WasteWaterCriteria> WasteWaterCriteria_X(string sql)
         {
             return DTO.WasteWaterCriteria(Utils.W(sql));
@@ -169,10 +171,12 @@ namespace ErpWeb.Services.Models
                 return list;
             }
         }
+        #if REPEAT // built in DTO.207.cs
         public static async Task<List<WasteWaterDetails>> WasteWaterDetails(string sql)
         {
             return DTO.WasteWaterDetails((await SqlHelper.GetSqlDataReader(sql)) as SqlDataReader);
         }
+        #endif
         public static List<WasteWaterDetails> WasteWaterDetails_X(string sql)
         {
             return DTO.WasteWaterDetails(Utils.W(sql));
@@ -214,10 +218,12 @@ namespace ErpWeb.Services.Models
                 return list;
             }
         }
+        #if REPEAT // built in DTO.207.cs
         public static async Task<List<InvoiceSettlementVat>> InvoiceSettlementVat(string sql)
         {
             return DTO.InvoiceSettlementVat((await SqlHelper.GetSqlDataReader(sql)) as SqlDataReader);
         }
+        #endif
         public static List<InvoiceSettlementVat> InvoiceSettlementVat_X(string sql)
         {
             return DTO.InvoiceSettlementVat(Utils.W(sql));
@@ -264,10 +270,12 @@ namespace ErpWeb.Services.Models
                 return list;
             }
         }
+        #if REPEAT // built in DTO.207.cs
         public static async Task<List<InvoiceSettlementWht>> InvoiceSettlementWht(string sql)
         {
             return DTO.InvoiceSettlementWht((await SqlHelper.GetSqlDataReader(sql)) as SqlDataReader);
         }
+        #endif
         public static List<InvoiceSettlementWht> InvoiceSettlementWht_X(string sql)
         {
             return DTO.InvoiceSettlementWht(Utils.W(sql));
@@ -311,10 +319,12 @@ namespace ErpWeb.Services.Models
                 return list;
             }
         }
+        #if REPEAT // built in DTO.207.cs
         public static async Task<List<AddressLocationUsage>> AddressLocationUsage(string sql)
         {
             return DTO.AddressLocationUsage((await SqlHelper.GetSqlDataReader(sql)) as SqlDataReader);
         }
+        #endif
         public static List<AddressLocationUsage> AddressLocationUsage_X(string sql)
         {
             return DTO.AddressLocationUsage(Utils.W(sql));
@@ -357,10 +367,12 @@ namespace ErpWeb.Services.Models
                 return list;
             }
         }
+        #if REPEAT // built in DTO.207.cs
         public static async Task<List<DaysOfWeek>> DaysOfWeek(string sql)
         {
             return DTO.DaysOfWeek((await SqlHelper.GetSqlDataReader(sql)) as SqlDataReader);
         }
+        #endif
         public static List<DaysOfWeek> DaysOfWeek_X(string sql)
         {
             return DTO.DaysOfWeek(Utils.W(sql));
@@ -394,10 +406,12 @@ namespace ErpWeb.Services.Models
                 return list;
             }
         }
+        #if REPEAT // built in DTO.207.cs
         public static async Task<List<BankDepositBeneficiaries>> BankDepositBeneficiaries(string sql)
         {
             return DTO.BankDepositBeneficiaries((await SqlHelper.GetSqlDataReader(sql)) as SqlDataReader);
         }
+        #endif
         public static List<BankDepositBeneficiaries> BankDepositBeneficiaries_X(string sql)
         {
             return DTO.BankDepositBeneficiaries(Utils.W(sql));
@@ -444,10 +458,12 @@ namespace ErpWeb.Services.Models
                 return list;
             }
         }
+        #if REPEAT // built in DTO.207.cs
         public static async Task<List<PaymentChannel>> PaymentChannel(string sql)
         {
             return DTO.PaymentChannel((await SqlHelper.GetSqlDataReader(sql)) as SqlDataReader);
         }
+        #endif
         public static List<PaymentChannel> PaymentChannel_X(string sql)
         {
             return DTO.PaymentChannel(Utils.W(sql));

@@ -27,6 +27,7 @@ namespace ErpWeb.Services.Models
 		/// null reader gives null, but a query with no rows gives an empty list, so callers must
 		/// handle both.
 		/// </summary>
+		#if REPEAT // built in DTO.316.cs
 		public static List<ProjectReportCC> ProjectReportCC(SqlDataReader rdr)
 		{
 			// A using block on a null reference is legal in C# and just skips Dispose, so the null
@@ -70,6 +71,7 @@ namespace ErpWeb.Services.Models
 				return L;
 			}
 		}
+		#endif
 
 		//////////////////////////////////////////////////////////////
 		

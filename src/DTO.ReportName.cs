@@ -133,12 +133,14 @@ IsNotTracked = Utils.GetDBBool(rdr["IsNotTracked"],false),
                 return Collection;
             }
         }
+        #if REPEAT // built in DTO.269.cs
         public static async Task<List<RewardPointEarned>> RewardPointEarned(string sql)
         {
             SqlDataReader rdr = await AccessData.QuerySqlX(sql);
             return  RewardPointEarned(rdr);
 
         }
+        #endif
         public static List<RewardPointEarned> RewardPointEarned_X(string sql)
         {
             SqlDataReader rdr = AccessData.QuerySql(sql);

@@ -11,10 +11,12 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Runs the SQL text and returns the rows as WebServiceLogging records.
         /// </summary>
+        #if REPEAT // built in DTO.129.cs
         public async static Task<List<WebServiceLogging>> WebServiceLogging(string query)
         {
             SqlDataReader ad = await MyCode.Utils.GateSQLNT(query);
             return WebServiceLogging(ad);
         }
+        #endif
     }
 }

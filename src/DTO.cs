@@ -13,6 +13,7 @@ namespace ErpWeb.Services.Models
 
     public partial class DTO
     {
+        #if REPEAT // built in DTO.222.cs
         public static List<BilledVehicle> BilledVehicle (SqlDataReader reader)
         {
             List<BilledVehicle> collection = new List<BilledVehicle>();
@@ -73,5 +74,6 @@ namespace ErpWeb.Services.Models
             }
             return collection;
         }
+        #endif
     }
 }

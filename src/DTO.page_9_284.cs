@@ -14,6 +14,7 @@ namespace ErpWeb.Services.Models {
         /// returns null when there is no reader and an empty list when the query returns no rows,
         /// and callers rely on telling these two apart.
         /// </summary>
+        #if REPEAT // built in DTO.316.cs
         public static List<PollAnswerOption> PollAnswerOption(SqlDataReader rdr) {
             // A null reader is allowed here, because C# skips disposal when the using target is
             // null. That is why the null check can sit inside the block.
@@ -47,6 +48,7 @@ namespace ErpWeb.Services.Models {
                 return a;
             }
         }
+        #endif
 
         /// <summary>
         /// Only the query itself is awaited. Mapping the rows happens synchronously once the reader
@@ -67,6 +69,7 @@ namespace ErpWeb.Services.Models {
         /// A DBNull question text becomes an empty string, not null, so a missing question cannot
         /// be told apart from a blank one.
         /// </summary>
+        #if REPEAT // built in DTO.316.cs
         public static List<PollQuestion> PollQuestion(SqlDataReader rdr) {
             using(rdr) {
                 if(rdr == null) return null;
@@ -92,6 +95,7 @@ namespace ErpWeb.Services.Models {
                 return a;
             }
         }
+        #endif
 
         /// <summary>
         /// This loads price catalog rows for a query. Both overloads share the reader mapping
@@ -108,6 +112,7 @@ namespace ErpWeb.Services.Models {
         /// QuantityMin NULL and QuantityMax NULL loads as 0 and null, so a range check must treat a
         /// null upper bound separately.
         /// </summary>
+        #if REPEAT // built in DTO.316.cs
         public static List<PriceCatalog> PriceCatalog(SqlDataReader rdr) {
             using(rdr) {
                 if(rdr == null) return null;
@@ -141,6 +146,7 @@ namespace ErpWeb.Services.Models {
                 return a;
             }
         }
+        #endif
 
         /// <summary>
         /// This loads probate records. Both overloads share the reader mapping below.
@@ -211,6 +217,7 @@ namespace ErpWeb.Services.Models {
         /// <summary>
         /// ProbateFK, Applicant and RelationshipToDeceased all fall back to 0 on DBNull.
         /// </summary>
+        #if REPEAT // built in DTO.316.cs
         public static List<ProbateApplicant> ProbateApplicant(SqlDataReader rdr) {
             using(rdr) {
                 if(rdr == null) return null;
@@ -235,6 +242,7 @@ namespace ErpWeb.Services.Models {
                 return a;
             }
         }
+        #endif
 
         /// <summary>
         /// This loads probate attachments. Both overloads share the reader mapping below.
@@ -249,6 +257,7 @@ namespace ErpWeb.Services.Models {
         /// FileSize and AttachmentType stay nullable. Filename and MimeType become an empty string
         /// on DBNull.
         /// </summary>
+        #if REPEAT // built in DTO.316.cs
         public static List<ProbateAttachment> ProbateAttachment(SqlDataReader rdr) {
             using(rdr) {
                 if(rdr == null) return null;
@@ -276,6 +285,7 @@ namespace ErpWeb.Services.Models {
                 return a;
             }
         }
+        #endif
 
         /// <summary>
         /// This loads attachment type rows. Both overloads share the reader mapping below.
@@ -290,6 +300,7 @@ namespace ErpWeb.Services.Models {
         /// Unlike most mappings here, this one does not read SysRef, so the query may omit that
         /// column. IsRequired maps DBNull to false.
         /// </summary>
+        #if REPEAT // built in DTO.316.cs
         public static List<ProbateAttachmentType> ProbateAttachmentType(SqlDataReader rdr) {
             using(rdr) {
                 if(rdr == null) return null;
@@ -312,6 +323,7 @@ namespace ErpWeb.Services.Models {
                 return a;
             }
         }
+        #endif
 
         /// <summary>
         /// This loads proceeding types. Both overloads share the reader mapping below.
@@ -325,6 +337,7 @@ namespace ErpWeb.Services.Models {
         /// <summary>
         /// This mapping does not read SysRef either, so the query may omit that column.
         /// </summary>
+        #if REPEAT // built in DTO.316.cs
         public static List<ProceedingType> ProceedingType(SqlDataReader rdr) {
             using(rdr) {
                 if(rdr == null) return null;
@@ -346,6 +359,7 @@ namespace ErpWeb.Services.Models {
                 return a;
             }
         }
+        #endif
 
         /// <summary>
         /// This loads processing actions. Both overloads share the reader mapping below.
@@ -359,6 +373,7 @@ namespace ErpWeb.Services.Models {
         /// <summary>
         /// SysRef is not read here, so the query may omit that column.
         /// </summary>
+        #if REPEAT // built in DTO.316.cs
         public static List<ProcessingAction> ProcessingAction(SqlDataReader rdr) {
             using(rdr) {
                 if(rdr == null) return null;
@@ -380,6 +395,7 @@ namespace ErpWeb.Services.Models {
                 return a;
             }
         }
+        #endif
 
         /// <summary>
         /// This loads projects. Both overloads share the reader mapping below.
@@ -394,6 +410,7 @@ namespace ErpWeb.Services.Models {
         /// ParentFK stays nullable, so a top-level project loads with null. TeamLeadFK falls back
         /// to 0 on DBNull.
         /// </summary>
+        #if REPEAT // built in DTO.316.cs
         public static List<Project> Project(SqlDataReader rdr) {
             using(rdr) {
                 if(rdr == null) return null;
@@ -429,6 +446,7 @@ namespace ErpWeb.Services.Models {
                 return a;
             }
         }
+        #endif
 
         /// <summary>
         /// This entry point hands the reader from Utils.QueryDatabase to a

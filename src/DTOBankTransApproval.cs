@@ -12,11 +12,13 @@ namespace ErpWeb.Services.Models
         /// Async entry point: awaits the query, then hands the reader to the overload below, which
         /// owns and disposes it.
         /// </summary>
+        #if REPEAT // built in DTO.290.cs
         public static async Task<List<BankTransApproval>> BankTransApproval(string sql)
         {
             var rdr = await MyCode.DABase.SelectAsync(sql);
             return BankTransApproval(rdr);
         }
+        #endif
 
         /// <summary>
         /// Synchronous counterpart; the reader comes from MyCode.Utils.W and goes to the same

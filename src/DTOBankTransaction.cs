@@ -12,11 +12,13 @@ namespace ErpWeb.Services.Models
         /// Awaits the query and passes the reader to the mapping overload, which then owns it and
         /// disposes it.
         /// </summary>
+        #if REPEAT // built in DTO.290.cs
         public static async Task<List<BankTransaction>> BankTransaction(string sql)
         {
             var rdr = await MyCode.DABase.SelectAsync(sql);
             return BankTransaction(rdr);
         }
+        #endif
 
         /// <summary>
         /// Synchronous path through MyCode.Utils.W; the mapping and null handling match the async

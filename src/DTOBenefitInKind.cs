@@ -11,11 +11,13 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Awaits the query, then maps it; the overload disposes the reader.
         /// </summary>
+        #if REPEAT // built in DTO.290.cs
         public static async Task<List<BenefitInKind>> BenefitInKind(string sql)
         {
             var rdr = await MyCode.DABase.SelectAsync(sql);
             return BenefitInKind(rdr);
         }
+        #endif
 
         /// <summary>
         /// Synchronous variant using MyCode.Utils.W.

@@ -11,11 +11,13 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Awaits the query; the mapping overload takes the reader and disposes it.
         /// </summary>
+        #if REPEAT // built in DTO.290.cs
         public static async Task<List<BenefitType>> BenefitType(string sql)
         {
             var rdr = await MyCode.DABase.SelectAsync(sql);
             return BenefitType(rdr);
         }
+        #endif
 
         /// <summary>
         /// Synchronous variant built on MyCode.Utils.W.

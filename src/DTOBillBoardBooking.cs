@@ -11,11 +11,13 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Awaits the query and delegates mapping; the reader is disposed by the overload.
         /// </summary>
+        #if REPEAT // built in DTO.290.cs
         public static async Task<List<BillBoardBooking>> BillBoardBooking(string sql)
         {
             var rdr = await MyCode.DABase.SelectAsync(sql);
             return BillBoardBooking(rdr);
         }
+        #endif
 
         /// <summary>
         /// Synchronous variant using MyCode.Utils.W.

@@ -11,11 +11,13 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Awaits the query; the overload owns and disposes the reader.
         /// </summary>
+        #if REPEAT // built in DTO.290.cs
         public static async Task<List<BillBoardBookingAttachment>> BillBoardBookingAttachment(string sql)
         {
             var rdr = await MyCode.DABase.SelectAsync(sql);
             return BillBoardBookingAttachment(rdr);
         }
+        #endif
 
         /// <summary>
         /// Synchronous variant through MyCode.Utils.W.

@@ -11,11 +11,13 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Awaits the query and hands the reader to the mapping overload, which disposes it.
         /// </summary>
+        #if REPEAT // built in DTO.290.cs
         public static async Task<List<BillBoardBookingAttachmentType>> BillBoardBookingAttachmentType(string sql)
         {
             var rdr = await MyCode.DABase.SelectAsync(sql);
             return BillBoardBookingAttachmentType(rdr);
         }
+        #endif
 
         /// <summary>
         /// Synchronous variant via MyCode.Utils.W.

@@ -11,11 +11,13 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Awaits the query; the overload takes ownership of the reader.
         /// </summary>
+        #if REPEAT // built in DTO.290.cs
         public static async Task<List<BillBoardBookingPayment>> BillBoardBookingPayment(string sql)
         {
             var rdr = await MyCode.DABase.SelectAsync(sql);
             return BillBoardBookingPayment(rdr);
         }
+        #endif
 
         /// <summary>
         /// Synchronous variant using MyCode.Utils.W.

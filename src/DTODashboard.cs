@@ -673,6 +673,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		/// <param name="sql">SQL query text.</param>
 		/// <returns>List of objects.</returns>
+		#if REPEAT // built in DTO.DataBase.cs
 		public static async Task<List<AdmissionApplication>> AdmissionApplication(string sql)
 		{
 		   // Execution is awaited, and the reader is then handed to the AdmissionApplication
@@ -682,6 +683,7 @@ namespace ErpWeb.Services.Models
 			   return AdmissionApplication(rdr);
 		   }
 		}
+		#endif
 
 		/// <summary>
 		/// Overloaded method to provide a synchronous call given a SQL-Query expressed as string

@@ -61,10 +61,12 @@ namespace ErpWeb.Services.Models
         /// Awaits the reader from DAL.O.D and then maps it on the current thread. The mapping
         /// overload disposes that reader.
         /// </summary>
+        #if REPEAT // built in DTO.255.cs
         public static async Task<List<ParkingLocationSplit>> ParkingLocationSplit(string sql)
         {
             return ParkingLocationSplit(await DAL.O.D(sql));
         }
+        #endif
 
         /// <summary>
         /// Blocking counterpart of the async overload above. It gets its reader from Utils.W rather
@@ -123,10 +125,12 @@ namespace ErpWeb.Services.Models
         /// Async wrapper. It awaits the reader from DAL.O.D and hands it to the mapper, which takes
         /// ownership of it.
         /// </summary>
+        #if REPEAT // built in DTO.255.cs
         public static async Task<List<ClassTimetable>> ClassTimetable(string sql)
         {
             return ClassTimetable(await DAL.O.D(sql));
         }
+        #endif
 
         /// <summary>
         /// Synchronous wrapper that maps the reader returned by Utils.W.
@@ -179,10 +183,12 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Async wrapper around the CourseTeacher mapper below.
         /// </summary>
+        #if REPEAT // built in DTO.255.cs
         public static async Task<List<CourseTeacher>> CourseTeacher(string sql)
         {
             return CourseTeacher(await DAL.O.D(sql));
         }
+        #endif
 
         /// <summary>
         /// Synchronous wrapper around the CourseTeacher mapper below.
@@ -230,10 +236,12 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Async wrapper around the EmployeeQueryResponse mapper.
         /// </summary>
+        #if REPEAT // built in DTO.255.cs
         public static async Task<List<EmployeeQueryResponse>> EmployeeQueryResponse(string sql)
         {
             return EmployeeQueryResponse(await DAL.O.D(sql));
         }
+        #endif
 
         /// <summary>
         /// Synchronous wrapper around the EmployeeQueryResponse mapper.
@@ -283,10 +291,12 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Async wrapper around the EmployeeQuerySanction mapper.
         /// </summary>
+        #if REPEAT // built in DTO.255.cs
         public static async Task<List<EmployeeQuerySanction>> EmployeeQuerySanction(string sql)
         {
             return EmployeeQuerySanction(await DAL.O.D(sql));
         }
+        #endif
 
         /// <summary>
         /// Synchronous wrapper around the EmployeeQuerySanction mapper.
@@ -337,10 +347,12 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Async wrapper around the SchoolCourseCurricula mapper.
         /// </summary>
+        #if REPEAT // built in DTO.256.cs
         public static async Task<List<SchoolCourseCurricula>> SchoolCourseCurricula(string sql)
         {
             return SchoolCourseCurricula(await DAL.O.D(sql));
         }
+        #endif
 
         /// <summary>
         /// Synchronous wrapper around the SchoolCourseCurricula mapper.
@@ -385,10 +397,12 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Async wrapper around the SchoolYear mapper.
         /// </summary>
+        #if REPEAT // built in DTO.256.cs
         public static async Task<List<SchoolYear>> SchoolYear(string sql)
         {
             return SchoolYear(await DAL.O.D(sql));
         }
+        #endif
 
         /// <summary>
         /// Synchronous wrapper around the SchoolYear mapper.
@@ -445,10 +459,12 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Async wrapper around the SchoolYearCurricula mapper.
         /// </summary>
+        #if REPEAT // built in DTO.256.cs
         public static async Task<List<SchoolYearCurricula>> SchoolYearCurricula(string sql)
         {
             return SchoolYearCurricula(await DAL.O.D(sql));
         }
+        #endif
 
         /// <summary>
         /// Synchronous wrapper around the SchoolYearCurricula mapper.
@@ -495,10 +511,12 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Async wrapper around the BillingServiceAttachment mapper.
         /// </summary>
+        #if REPEAT // built in DTO.256.cs
         public static async Task<List<BillingServiceAttachment>> BillingServiceAttachment(string sql)
         {
             return BillingServiceAttachment(await DAL.O.D(sql));
         }
+        #endif
 
         /// <summary>
         /// Synchronous wrapper around the BillingServiceAttachment mapper.
@@ -551,10 +569,12 @@ namespace ErpWeb.Services.Models
         /// Async wrapper that passes the awaited reader to the BillingServiceAttachmentType mapping
         /// overload, which owns and disposes it.
         /// </summary>
+        #if REPEAT // built in DTO.256.cs
         public static async Task<List<BillingServiceAttachmentType>> BillingServiceAttachmentType(string sql)
         {
             return BillingServiceAttachmentType(await DAL.O.D(sql));
         }
+        #endif
 
         /// <summary>
         /// Synchronous wrapper that passes the reader from Utils.W to the same mapping overload.

@@ -89,11 +89,13 @@ namespace ErpWeb.Services.Models
         /// Async loader for processing actions. It has the same null and disposal rules as the iris
         /// processing loader above.
         /// </summary>
+        #if REPEAT // built in DTO.211.cs
         public static async Task<List<BiometricIrisProcessingAction>> BiometricIrisProcessingAction(string sql)
         {
             using (var rdr = await ErpWeb.Services.MyCode.Utils.RdrAsync(sql))
                 return BiometricIrisProcessingAction(rdr);
         }
+        #endif
         /// <summary>
         /// Synchronous twin; the mapping overload disposes the reader it is given.
         /// </summary>
@@ -145,11 +147,13 @@ namespace ErpWeb.Services.Models
         /// Async loader for processing exceptions. It has the same null and disposal rules as
         /// above.
         /// </summary>
+        #if REPEAT // built in DTO.211.cs
         public static async Task<List<BiometricIrisProcessingException>> BiometricIrisProcessingException(string sql)
         {
             using (var rdr = await ErpWeb.Services.MyCode.Utils.RdrAsync(sql))
                 return BiometricIrisProcessingException(rdr);
         }
+        #endif
         /// <summary>
         /// Synchronous twin; disposal happens in the mapping overload.
         /// </summary>
@@ -198,11 +202,13 @@ namespace ErpWeb.Services.Models
         /// Async loader for corporate location attachments. It has the same null and disposal rules
         /// as above.
         /// </summary>
+        #if REPEAT // built in DTO.211.cs
         public static async Task<List<CorporateLocationAttachment>> CorporateLocationAttachment(string sql)
         {
             using (var rdr = await ErpWeb.Services.MyCode.Utils.RdrAsync(sql))
                 return CorporateLocationAttachment(rdr);
         }
+        #endif
         /// <summary>
         /// Synchronous twin; disposal happens in the mapping overload.
         /// </summary>
@@ -251,11 +257,13 @@ namespace ErpWeb.Services.Models
         /// Async loader for corporate attachment types. It has the same null and disposal rules as
         /// above.
         /// </summary>
+        #if REPEAT // built in DTO.211.cs
         public static async Task<List<CorporateLocationAttachmentType>> CorporateLocationAttachmentType(string sql)
         {
             using (var rdr = await ErpWeb.Services.MyCode.Utils.RdrAsync(sql))
                 return CorporateLocationAttachmentType(rdr);
         }
+        #endif
         /// <summary>
         /// Synchronous twin; disposal happens in the mapping overload.
         /// </summary>
@@ -298,11 +306,13 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Async loader for customer e-mail rows. It has the same null and disposal rules as above.
         /// </summary>
+        #if REPEAT // built in DTO.211.cs
         public static async Task<List<CustomerEmail>> CustomerEmail(string sql)
         {
             using (var rdr = await ErpWeb.Services.MyCode.Utils.RdrAsync(sql))
                 return CustomerEmail(rdr);
         }
+        #endif
         /// <summary>
         /// Synchronous twin; disposal happens in the mapping overload.
         /// </summary>
@@ -358,11 +368,13 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Async loader for customer phone rows. It has the same null and disposal rules as above.
         /// </summary>
+        #if REPEAT // built in DTO.211.cs
         public static async Task<List<CustomerPhone>> CustomerPhone(string sql)
         {
             using (var rdr = await ErpWeb.Services.MyCode.Utils.RdrAsync(sql))
                 return CustomerPhone(rdr);
         }
+        #endif
         /// <summary>
         /// Synchronous twin; disposal happens in the mapping overload.
         /// </summary>
@@ -424,11 +436,13 @@ namespace ErpWeb.Services.Models
         /// Async loader for location service providers. It has the same null and disposal rules as
         /// above.
         /// </summary>
+        #if REPEAT // built in DTO.211.cs
         public static async Task<List<LocationServiceProvider>> LocationServiceProvider(string sql)
         {
             using (var rdr = await ErpWeb.Services.MyCode.Utils.RdrAsync(sql))
                 return LocationServiceProvider(rdr);
         }
+        #endif
         /// <summary>
         /// Synchronous twin; disposal happens in the mapping overload.
         /// </summary>
@@ -476,11 +490,13 @@ namespace ErpWeb.Services.Models
         /// Async loader for noncorporate location attachments. It has the same null and disposal
         /// rules as above.
         /// </summary>
+        #if REPEAT // built in DTO.211.cs
         public static async Task<List<NoncorporateLocationAttachment>> NoncorporateLocationAttachment(string sql)
         {
             using (var rdr = await ErpWeb.Services.MyCode.Utils.RdrAsync(sql))
                 return NoncorporateLocationAttachment(rdr);
         }
+        #endif
         /// <summary>
         /// Synchronous twin; disposal happens in the mapping overload.
         /// </summary>
@@ -528,11 +544,13 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Async loader for noncorporate attachment types. It disposes the reader it opens.
         /// </summary>
+        #if REPEAT // built in DTO.211.cs
         public static async Task<List<NoncorporateLocationAttachmentType>> NoncorporateLocationAttachmentType(string sql)
         {
             using (var rdr = await ErpWeb.Services.MyCode.Utils.RdrAsync(sql))
                 return NoncorporateLocationAttachmentType(rdr);
         }
+        #endif
         /// <summary>
         /// Synchronous twin. It passes the reader from W to the SqlDataReader overload.
         /// </summary>

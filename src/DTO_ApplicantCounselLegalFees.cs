@@ -14,10 +14,12 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Awaits the reader and hands it to the reader overload, which owns and disposes it.
         /// </summary>
+        #if REPEAT // built in DTO.278.cs
         public static async Task<List<ApplicantCounselLegalFees>> ApplicantCounselLegalFees(string sql)
         {
             return ApplicantCounselLegalFees(await WebTools.GetReaderAsync(sql));
         }
+        #endif
 
         /// <summary>
         /// Blocking form of the async overload with the same result rules.

@@ -54,10 +54,12 @@ namespace ErpWeb.Services.Models
         /// Async overload keyed by SQL text. Its result is null when the reader from Utils.X is
         /// null.
         /// </summary>
+        #if REPEAT // built in DTO.303.cs
         public static async System.Threading.Tasks.Task<List<HospitalVisitsAttachment>> HospitalVisitsAttachment(string sql)
         {
             return HospitalVisitsAttachment(await Utils.X(sql));
         }
+        #endif
         /// <summary>
         /// Synchronous twin of the async overload, reading through Utils.W instead of Utils.X.
         /// </summary>

@@ -47,10 +47,12 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Awaits Utils.X and maps its reader. The reader is disposed by the mapper, not here.
         /// </summary>
+        #if REPEAT // built in DTO.303.cs
         public static async System.Threading.Tasks.Task<List<HospitalVisitsAttachmentType>> HospitalVisitsAttachmentType(string sql)
         {
             return HospitalVisitsAttachmentType(await Utils.X(sql));
         }
+        #endif
         /// <summary>
         /// Blocking variant that maps the reader from Utils.W.
         /// </summary>

@@ -57,10 +57,12 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Async overload that awaits Utils.X and passes its reader to the mapper above.
         /// </summary>
+        #if REPEAT // built in DTO.303.cs
         public static async System.Threading.Tasks.Task<List<HotelExpense>> HotelExpense(string sql)
         {
             return HotelExpense(await Utils.X(sql));
         }
+        #endif
         /// <summary>
         /// Synchronous overload that passes the reader from Utils.W to the same mapper.
         /// </summary>

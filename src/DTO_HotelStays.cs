@@ -51,10 +51,12 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Async overload fed by Utils.X. It returns null if that supplies no reader.
         /// </summary>
+        #if REPEAT // built in DTO.303.cs
         public static async System.Threading.Tasks.Task<List<HotelStays>> HotelStays(string sql)
         {
             return HotelStays(await Utils.X(sql));
         }
+        #endif
         /// <summary>
         /// Synchronous overload fed by Utils.W.
         /// </summary>

@@ -51,10 +51,12 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Awaits Utils.X, then maps the rows. The caller gets null when no reader is returned.
         /// </summary>
+        #if REPEAT // built in DTO.303.cs
         public static async System.Threading.Tasks.Task<List<HotelStaysAttachment>> HotelStaysAttachment(string sql)
         {
             return HotelStaysAttachment(await Utils.X(sql));
         }
+        #endif
         /// <summary>
         /// Blocking counterpart that maps the reader from Utils.W.
         /// </summary>

@@ -44,10 +44,12 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Async loader through Utils.X that hands its reader to the mapper.
         /// </summary>
+        #if REPEAT // built in DTO.303.cs
         public static async System.Threading.Tasks.Task<List<HotelStaysAttachmentType>> HotelStaysAttachmentType(string sql)
         {
             return HotelStaysAttachmentType(await Utils.X(sql));
         }
+        #endif
         /// <summary>
         /// Synchronous loader through Utils.W that hands its reader to the mapper.
         /// </summary>

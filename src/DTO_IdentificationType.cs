@@ -49,10 +49,12 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Async overload over Utils.X.
         /// </summary>
+        #if REPEAT // built in DTO.303.cs
         public static async System.Threading.Tasks.Task<List<IdentificationType>> IdentificationType(string sql)
         {
             return IdentificationType(await Utils.X(sql));
         }
+        #endif
         /// <summary>
         /// Synchronous overload over Utils.W.
         /// </summary>

@@ -43,10 +43,12 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Async loader through Utils.X.
         /// </summary>
+        #if REPEAT // built in DTO.303.cs
         public static async System.Threading.Tasks.Task<List<IncorporationType>> IncorporationType(string sql)
         {
             return IncorporationType(await Utils.X(sql));
         }
+        #endif
         /// <summary>
         /// Blocking loader through Utils.W.
         /// </summary>

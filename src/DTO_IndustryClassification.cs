@@ -48,10 +48,12 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Async loader over Utils.X that hands the reader to the mapper above.
         /// </summary>
+        #if REPEAT // built in DTO.303.cs
         public static async System.Threading.Tasks.Task<List<IndustryClassification>> IndustryClassification(string sql)
         {
             return IndustryClassification(await Utils.X(sql));
         }
+        #endif
         /// <summary>
         /// Synchronous loader over Utils.W that hands the reader to the mapper above.
         /// </summary>

@@ -14,10 +14,12 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Awaits the reader and defers to the reader overload for mapping and disposal.
         /// </summary>
+        #if REPEAT // built in DTO.278.cs
         public static async Task<List<JudicialCaseFollower>> JudicialCaseFollower(string sql)
         {
             return JudicialCaseFollower(await WebTools.GetReaderAsync(sql));
         }
+        #endif
 
         /// <summary>
         /// Synchronous counterpart returning the same list, or null.

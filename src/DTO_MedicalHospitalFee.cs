@@ -13,10 +13,12 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Async path: awaits the reader, then reuses the reader overload's mapping and disposal.
         /// </summary>
+        #if REPEAT // built in DTO.278.cs
         public static async Task<List<MedicalHospitalFee>> MedicalHospitalFee(string sql)
         {
             return MedicalHospitalFee(await WebTools.GetReaderAsync(sql));
         }
+        #endif
 
         /// <summary>
         /// Synchronous variant. It returns the same shape as the async overload, including null for

@@ -21,10 +21,12 @@ namespace ErpWeb.Services.Models
 		/// The async form awaits the reader and then maps it on the calling thread. The SQL must
 		/// select every column named in the mapper below.
 		/// </summary>
+		#if REPEAT // built in DTO.310.cs
 		public static async Task<List<MembershipNoncorporate>> MembershipNoncorporate(string sql)
 		{
 			return MembershipNoncorporate(await Utils.R(sql));
 		}
+		#endif
 
 		/// <summary>
 		/// This is the synchronous counterpart. It has no await, so it blocks the caller until

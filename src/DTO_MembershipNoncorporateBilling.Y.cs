@@ -21,10 +21,12 @@ namespace ErpWeb.Services.Models
 		/// Awaits the reader and then maps it. The query must select every column read in the
 		/// mapper.
 		/// </summary>
+		#if REPEAT // built in DTO.310.cs
 		public static async Task<List<MembershipNoncorporateBilling>> MembershipNoncorporateBilling(string sql)
 		{
 			return MembershipNoncorporateBilling(await Utils.R(sql));
 		}
+		#endif
 
 		/// <summary>
 		/// Synchronous form. It takes the same SQL and returns the same list shape.

@@ -20,10 +20,12 @@ namespace ErpWeb.Services.Models
 		/// <summary>
 		/// Awaited variant. Every payment column below must appear in the SQL or mapping throws.
 		/// </summary>
+		#if REPEAT // built in DTO.310.cs
 		public static async Task<List<MembershipNoncorporateBillingPayments>> MembershipNoncorporateBillingPayments(string sql)
 		{
 			return MembershipNoncorporateBillingPayments(await Utils.R(sql));
 		}
+		#endif
 
 		/// <summary>
 		/// Blocking variant of the same mapping.

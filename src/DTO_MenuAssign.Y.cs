@@ -20,10 +20,12 @@ namespace ErpWeb.Services.Models
 		/// <summary>
 		/// Awaits the reader, then maps rows in query order.
 		/// </summary>
+		#if REPEAT // built in DTO.310.cs
 		public static async Task<List<MenuAssign>> MenuAssign(string sql)
 		{
 			return MenuAssign(await Utils.R(sql));
 		}
+		#endif
 
 		/// <summary>
 		/// Synchronous equivalent of the method above.

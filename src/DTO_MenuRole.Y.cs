@@ -20,10 +20,12 @@ namespace ErpWeb.Services.Models
 		/// <summary>
 		/// Async form. The SQL must select every column read below.
 		/// </summary>
+		#if REPEAT // built in DTO.310.cs
 		public static async Task<List<MenuRole>> MenuRole(string sql)
 		{
 			return MenuRole(await Utils.R(sql));
 		}
+		#endif
 
 		/// <summary>
 		/// Synchronous form with the same mapping.

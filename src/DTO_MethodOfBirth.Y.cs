@@ -20,10 +20,12 @@ namespace ErpWeb.Services.Models
 		/// <summary>
 		/// Async form. It awaits the reader before mapping.
 		/// </summary>
+		#if REPEAT // built in DTO.310.cs
 		public static async Task<List<MethodOfBirth>> MethodOfBirth(string sql)
 		{
 			return MethodOfBirth(await Utils.R(sql));
 		}
+		#endif
 
 		/// <summary>
 		/// Blocking form of the same call.

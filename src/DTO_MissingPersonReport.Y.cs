@@ -20,10 +20,12 @@ namespace ErpWeb.Services.Models
 		/// <summary>
 		/// Async form. Every column mapped below must be present in the SQL.
 		/// </summary>
+		#if REPEAT // built in DTO.310.cs
 		public static async Task<List<MissingPersonReport>> MissingPersonReport(string sql)
 		{
 			return MissingPersonReport(await Utils.R(sql));
 		}
+		#endif
 
 		/// <summary>
 		/// Synchronous form of the same query.

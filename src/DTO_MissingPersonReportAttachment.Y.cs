@@ -20,10 +20,12 @@ namespace ErpWeb.Services.Models
 		/// <summary>
 		/// Async form. The query must include every attachment column read below.
 		/// </summary>
+		#if REPEAT // built in DTO.310.cs
 		public static async Task<List<MissingPersonReportAttachment>> MissingPersonReportAttachment(string sql)
 		{
 			return MissingPersonReportAttachment(await Utils.R(sql));
 		}
+		#endif
 
 		/// <summary>
 		/// Synchronous form with identical mapping.

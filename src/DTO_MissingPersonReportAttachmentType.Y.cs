@@ -20,10 +20,12 @@ namespace ErpWeb.Services.Models
 		/// <summary>
 		/// Async form. It awaits the reader and then maps each row.
 		/// </summary>
+		#if REPEAT // built in DTO.310.cs
 		public static async Task<List<MissingPersonReportAttachmentType>> MissingPersonReportAttachmentType(string sql)
 		{
 			return MissingPersonReportAttachmentType(await Utils.R(sql));
 		}
+		#endif
 
 		/// <summary>
 		/// Synchronous form of the same mapping.

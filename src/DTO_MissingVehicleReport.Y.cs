@@ -20,10 +20,12 @@ namespace ErpWeb.Services.Models
 		/// <summary>
 		/// Async form. The SQL must select every column mapped below.
 		/// </summary>
+		#if REPEAT // built in DTO.310.cs
 		public static async Task<List<MissingVehicleReport>> MissingVehicleReport(string sql)
 		{
 			return MissingVehicleReport(await Utils.R(sql));
 		}
+		#endif
 
 		/// <summary>
 		/// Blocking form with the same mapping.

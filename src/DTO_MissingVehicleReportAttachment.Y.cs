@@ -20,10 +20,12 @@ namespace ErpWeb.Services.Models
 		/// <summary>
 		/// Awaits the reader and passes it to a reader-based mapper for this record type.
 		/// </summary>
+		#if REPEAT // built in DTO.310.cs
 		public static async Task<List<MissingVehicleReportAttachment>> MissingVehicleReportAttachment(string sql)
 		{
 			return MissingVehicleReportAttachment(await Utils.R(sql));
 		}
+		#endif
 
 		/// <summary>
 		/// Synchronous form passing the result to that same mapper.

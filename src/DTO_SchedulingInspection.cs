@@ -14,10 +14,12 @@ namespace ErpWeb.Services.Models
         /// async and the _X variants share one mapper, so a column change only needs to be made
         /// once.
         /// </summary>
+        #if REPEAT // built in DTO.303.cs
         public async static Task<List<Inspection>> Inspection(string sql)
         {
             return Inspection(await Utils.R(sql));
         }
+        #endif
         /// <summary>
         /// Synchronous variant of the same load, using Utils.W; the _X suffix marks the blocking
         /// form so it can coexist with the async overload taking the same string.
@@ -77,10 +79,12 @@ namespace ErpWeb.Services.Models
                 return l;
             }
         }
+        #if REPEAT // built in DTO.303.cs
         public async static Task<List<InspectionAttachment>> InspectionAttachment(string sql)
         {
             return InspectionAttachment(await Utils.R(sql));
         }
+        #endif
         public static List<InspectionAttachment> InspectionAttachment_X(string sql)
         {
             return InspectionAttachment(Utils.W(sql));
@@ -134,6 +138,7 @@ namespace ErpWeb.Services.Models
         /// be expected to supply one, and adding it here would make every existing query fail on
         /// the missing column.
         /// </summary>
+        #if REPEAT // built in DTO.304.cs
         public static List<InspectionAttachmentType> InspectionAttachmentType(SqlDataReader rdr)
         {
             using (rdr)
@@ -159,6 +164,7 @@ namespace ErpWeb.Services.Models
                 return l;
             }
         }
+        #endif
         public async static Task<List<InspectionTeamAgent>> InspectionTeamAgent(string sql)
         {
             return InspectionTeamAgent(await Utils.R(sql));
@@ -171,6 +177,7 @@ namespace ErpWeb.Services.Models
         /// Maps agent team members. CustomerFK and InspectionFK default to 0 on NULL; DateStarted
         /// and DateEnded stay null so an open-ended assignment is kept as such.
         /// </summary>
+        #if REPEAT // built in DTO.304.cs
         public static List<InspectionTeamAgent> InspectionTeamAgent(SqlDataReader rdr)
         {
             using (rdr)
@@ -200,6 +207,7 @@ namespace ErpWeb.Services.Models
                 return l;
             }
         }
+        #endif
         public async static Task<List<InspectionTeamStaff>> InspectionTeamStaff(string sql)
         {
             return InspectionTeamStaff(await Utils.R(sql));
@@ -212,6 +220,7 @@ namespace ErpWeb.Services.Models
         /// Maps staff team members; identical in shape to the agent mapper except that EmployeeFK
         /// replaces CustomerFK, so changes to one usually belong in both.
         /// </summary>
+        #if REPEAT // built in DTO.304.cs
         public static List<InspectionTeamStaff> InspectionTeamStaff(SqlDataReader rdr)
         {
             using (rdr)
@@ -241,6 +250,7 @@ namespace ErpWeb.Services.Models
                 return l;
             }
         }
+        #endif
         public async static Task<List<InspectionType>> InspectionType(string sql)
         {
             return InspectionType(await Utils.R(sql));
@@ -253,6 +263,7 @@ namespace ErpWeb.Services.Models
         /// Maps inspection types. Like the attachment type and insurance type mappers it reads no
         /// SysRef column.
         /// </summary>
+        #if REPEAT // built in DTO.304.cs
         public static List<InspectionType> InspectionType(SqlDataReader rdr)
         {
             using (rdr)
@@ -277,6 +288,7 @@ namespace ErpWeb.Services.Models
                 return l;
             }
         }
+        #endif
         public async static Task<List<InsuranceType>> InsuranceType(string sql)
         {
             return InsuranceType(await Utils.R(sql));

@@ -14,10 +14,12 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Awaits the reader, then maps it through the reader overload, which disposes it.
         /// </summary>
+        #if REPEAT // built in DTO.278.cs
         public static async Task<List<StaffLoanRequestGuarantor>> StaffLoanRequestGuarantor(string sql)
         {
             return StaffLoanRequestGuarantor(await WebTools.GetReaderAsync(sql));
         }
+        #endif
 
         /// <summary>
         /// Blocking variant with identical null and empty results.

@@ -536,12 +536,14 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Async query for ownership attachment types.
         /// </summary>
+        #if REPEAT // built in DTO.232.cs
         public static async System.Threading.Tasks.Task<List<VesselOwnershipAppnAttachmentType>> VesselOwnershipAppnAttachmentType(string sql)
         {
             SqlDataReader rdr = await Utils.ExecuteSqlDataReaderAsync(sql);
             var result = VesselOwnershipAppnAttachmentType(rdr);
             return result;
         }
+        #endif
 
         /// <summary>
         /// Synchronous counterpart. It hands the result of Utils.W to the reader overload.

@@ -223,10 +223,12 @@ namespace ErpWeb.Services.Models
 		///<summary>
 		/// async READ:<see cref="ErpWeb.Services.Models.AdmissionApplicationProcessing" />
 		///</summary>
+		#if REPEAT // built in DTO.DataBase.cs
 		public static async System.Threading.Tasks.Task<List<AdmissionApplicationProcessing>> AdmissionApplicationProcessing(string sql)
 		{
 			return await Task.Run(() => AdmissionApplicationProcessing_X(sql));
 		}
+		#endif
 
 
 		///<summary>
@@ -288,10 +290,12 @@ namespace ErpWeb.Services.Models
 		///<summary>
 		/// async READ:<see cref="ErpWeb.Services.Models.AdmissionApplicationProcessingAction" />
 		///</summary>
+		#if REPEAT // built in DTO.DataBase.cs
 		public static async System.Threading.Tasks.Task<List<AdmissionApplicationProcessingAction>> AdmissionApplicationProcessingAction(string sql)
 		{
 			return await Task.Run(() => AdmissionApplicationProcessingAction_X(sql));
 		}
+		#endif
 
 
 		///<summary>
@@ -356,10 +360,12 @@ namespace ErpWeb.Services.Models
 		///<summary>
 		/// async READ:<see cref="ErpWeb.Services.Models.AdmissionApplicationProcessingException" />
 		///</summary>
+		#if REPEAT // built in DTO.DataBase.cs
 		public static async System.Threading.Tasks.Task<List<AdmissionApplicationProcessingException>> AdmissionApplicationProcessingException(string sql)
 		{
 			return await Task.Run(() => AdmissionApplicationProcessingException_X(sql));
 		}
+		#endif
 
 
 		///<summary>
@@ -421,10 +427,12 @@ namespace ErpWeb.Services.Models
 		///<summary>
 		/// async READ:<see cref="ErpWeb.Services.Models.AppearanceRole" />
 		///</summary>
+		#if REPEAT // built in DTO.DataBase.cs
 		public static async System.Threading.Tasks.Task<List<AppearanceRole>> AppearanceRole(string sql)
 		{
 			return await Task.Run(() => AppearanceRole_X(sql));
 		}
+		#endif
 
 
 		///<summary>
@@ -479,10 +487,12 @@ namespace ErpWeb.Services.Models
 		///<summary>
 		/// async READ:<see cref="ErpWeb.Services.Models.BailConditions" />
 		///</summary>
+		#if REPEAT // built in DTO.DataBase.cs
 		public static async System.Threading.Tasks.Task<List<BailConditions>> BailConditions(string sql)
 		{
 			return await Task.Run(() => BailConditions_X(sql));
 		}
+		#endif
 
 
 		///<summary>
@@ -539,10 +549,12 @@ namespace ErpWeb.Services.Models
 		///<summary>
 		/// async READ:<see cref="ErpWeb.Services.Models.BailRequest" />
 		///</summary>
+		#if REPEAT // built in DTO.DataBase.cs
 		public static async System.Threading.Tasks.Task<List<BailRequest>> BailRequest(string sql)
 		{
 			return await Task.Run(() => BailRequest_X(sql));
 		}
+		#endif
 
 
 		///<summary>
@@ -604,10 +616,12 @@ namespace ErpWeb.Services.Models
 		///<summary>
 		/// async READ:<see cref="ErpWeb.Services.Models.BailRequestAttachment" />
 		///</summary>
+		#if REPEAT // built in DTO.DataBase.cs
 		public static async System.Threading.Tasks.Task<List<BailRequestAttachment>> BailRequestAttachment(string sql)
 		{
 			return await Task.Run(() => BailRequestAttachment_X(sql));
 		}
+		#endif
 
 
 		///<summary>

@@ -12,7 +12,7 @@ namespace ErpWeb.Services.Models
     /// <summary>
     ///  Class CRUD
     /// </summary>
-    public class CRUD
+    public partial class CRUD
     {
         /// <summary>
         /// Sr.No.--------------001

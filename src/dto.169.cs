@@ -57,9 +57,11 @@ public static List<LicenseFee> LicenseFee(SqlDataReader rdr) {
 /// Async entry point: awaits W0 for the reader, then maps the rows synchronously on the
 /// continuation.
 /// </summary>
+#if REPEAT // built in DTO.308.cs
 public static async Task<List<LicenseFeePayments>> LicenseFeePayments(string sql) {
 	return LicenseFeePayments(await W0(sql));
 } //end func LicenseFeePayments
+#endif
 /// <summary>
 /// Synchronous counterpart of LicenseFeePayments(string); it runs the query through W and blocks
 /// the caller until the rows are mapped.
@@ -107,9 +109,11 @@ public static List<LicenseFeePayments> LicenseFeePayments(SqlDataReader rdr) {
 /// <summary>
 /// Async loader for revocations; the mapping runs after the awaited reader is available.
 /// </summary>
+#if REPEAT // built in DTO.308.cs
 public static async Task<List<LicenseRevocation>> LicenseRevocation(string sql) {
 	return LicenseRevocation(await W0(sql));
 } //end func LicenseRevocation
+#endif
 public static List<LicenseRevocation> LicenseRevocation_X(string sql) {
 	return LicenseRevocation(W(sql));
 } //end func LicenseRevocation_X
@@ -144,9 +148,11 @@ public static List<LicenseRevocation> LicenseRevocation(SqlDataReader rdr) {
 /// <summary>
 /// Async loader; LicensedActivity_X below is the blocking form of the same load.
 /// </summary>
+#if REPEAT // built in DTO.308.cs
 public static async Task<List<LicensedActivity>> LicensedActivity(string sql) {
 	return LicensedActivity(await W0(sql));
 } //end func LicensedActivity
+#endif
 public static List<LicensedActivity> LicensedActivity_X(string sql) {
 	return LicensedActivity(W(sql));
 } //end func LicensedActivity_X
@@ -181,9 +187,11 @@ public static List<LicensedActivity> LicensedActivity(SqlDataReader rdr) {
 /// <summary>
 /// Async loader for activity types.
 /// </summary>
+#if REPEAT // built in DTO.308.cs
 public static async Task<List<LicensedActivityType>> LicensedActivityType(string sql) {
 	return LicensedActivityType(await W0(sql));
 } //end func LicensedActivityType
+#endif
 public static List<LicensedActivityType> LicensedActivityType_X(string sql) {
 	return LicensedActivityType(W(sql));
 } //end func LicensedActivityType_X
@@ -215,9 +223,11 @@ public static List<LicensedActivityType> LicensedActivityType(SqlDataReader rdr)
 /// <summary>
 /// Async loader for licensed customers.
 /// </summary>
+#if REPEAT // built in DTO.308.cs
 public static async Task<List<LicensedCustomer>> LicensedCustomer(string sql) {
 	return LicensedCustomer(await W0(sql));
 } //end func LicensedCustomer
+#endif
 public static List<LicensedCustomer> LicensedCustomer_X(string sql) {
 	return LicensedCustomer(W(sql));
 } //end func LicensedCustomer_X
@@ -255,9 +265,11 @@ public static List<LicensedCustomer> LicensedCustomer(SqlDataReader rdr) {
 /// <summary>
 /// Async loader for customer attachments.
 /// </summary>
+#if REPEAT // built in DTO.308.cs
 public static async Task<List<LicensedCustomerAttachment>> LicensedCustomerAttachment(string sql) {
 	return LicensedCustomerAttachment(await W0(sql));
 } //end func LicensedCustomerAttachment
+#endif
 public static List<LicensedCustomerAttachment> LicensedCustomerAttachment_X(string sql) {
 	return LicensedCustomerAttachment(W(sql));
 } //end func LicensedCustomerAttachment_X
@@ -294,9 +306,11 @@ public static List<LicensedCustomerAttachment> LicensedCustomerAttachment(SqlDat
 /// <summary>
 /// Async loader for attachment types.
 /// </summary>
+#if REPEAT // built in DTO.308.cs
 public static async Task<List<LicensedCustomerAttachmentType>> LicensedCustomerAttachmentType(string sql) {
 	return LicensedCustomerAttachmentType(await W0(sql));
 } //end func LicensedCustomerAttachmentType
+#endif
 public static List<LicensedCustomerAttachmentType> LicensedCustomerAttachmentType_X(string sql) {
 	return LicensedCustomerAttachmentType(W(sql));
 } //end func LicensedCustomerAttachmentType_X
@@ -327,9 +341,11 @@ public static List<LicensedCustomerAttachmentType> LicensedCustomerAttachmentTyp
 /// <summary>
 /// Async loader for link book entries.
 /// </summary>
+#if REPEAT // built in DTO.308.cs
 public static async Task<List<LinkBook>> LinkBook(string sql) {
 	return LinkBook(await W0(sql));
 } //end func LinkBook
+#endif
 public static List<LinkBook> LinkBook_X(string sql) {
 	return LinkBook(W(sql));
 } //end func LinkBook_X
@@ -370,9 +386,11 @@ public static List<LinkBook> LinkBook(SqlDataReader rdr) {
 /// <summary>
 /// Async loader for link types.
 /// </summary>
+#if REPEAT // built in DTO.308.cs
 public static async Task<List<LinkType>> LinkType(string sql) {
 	return LinkType(await W0(sql));
 } //end func LinkType
+#endif
 public static List<LinkType> LinkType_X(string sql) {
 	return LinkType(W(sql));
 } //end func LinkType_X
@@ -403,9 +421,11 @@ public static List<LinkType> LinkType(SqlDataReader rdr) {
 /// Async loader for loans; it hands the awaited reader to the Loan reader overload, which takes
 /// over disposing it.
 /// </summary>
+#if REPEAT // built in DTO.308.cs
 public static async Task<List<Loan>> Loan(string sql) {
 	return Loan(await W0(sql));
 } //end func Loan
+#endif
 /// <summary>
 /// Blocking form of Loan(string), using W instead of awaiting W0.
 /// </summary>

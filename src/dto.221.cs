@@ -11,24 +11,29 @@ namespace ErpWeb.Services.Models
     {
         #region "VehicleColor"
 
+        #if REPEAT // built in DTO.4.3.cs
         public static async Task<List<VehicleColor>> VehicleColor(string strSql)
         {
             var reader = await Utils.V(strSql);
             return VehicleColor(reader);
         }
+        #endif
 
         #endregion
         #region "VehicleCondition"
 
+        #if REPEAT // built in DTO.5.3.cs
         public static async Task<List<VehicleCondition>> VehicleCondition(string strSql)
         {
             var reader = await Utils.V(strSql);
             return VehicleCondition(reader);
         }
+        #endif
 
         #endregion
         #region "VehicleLicenseAttachment"
 
+        #if REPEAT // built in DTO.6.3.cs
         public static async Task<List<VehicleLicenseAttachment>> VehicleLicenseAttachment(string strWhere)
         {
             String sqlSelect = "Select id,license_id,attachment_type_id,iResult,sMessage,dCreateDate,sCreateBy,sName,sPath From VehicleLicenseAttachment " + strWhere;
@@ -36,28 +41,33 @@ namespace ErpWeb.Services.Models
             var reader = await Utils.V(sqlSelect);
             return VehicleLicenseAttachment(reader);
         }
+        #endif
 
 
 
         #endregion
         #region "EnumerationArea"
 
+        #if REPEAT // built in DTO.2.3.cs
         public static async Task<List<EnumerationArea>> EnumerationArea(string strSql)
         {
             var reader = await Utils.V(strSql);
             return EnumerationArea(reader);
         }
+        #endif
 
 
         #endregion
         #region "EnumerationCustomer"
 
+        #if REPEAT // built in DTO.3.3.cs
         public static async Task<List<EnumerationCustomer>> EnumerationCustomer(string strSql)
         {
             var reader = await Utils.V(strSql);
             return EnumerationCustomer(reader);
 
         }
+        #endif
 
         #endregion
         #region "SearchWarrant"
@@ -112,11 +122,13 @@ namespace ErpWeb.Services.Models
         #endregion
         #region "SearchWarrantProcessingException"
 
+        #if REPEAT // built in DTO.33.cs
         public static async Task<List<SearchWarrantProcessingException>> SearchWarrantProcessingException(string strSql)
         {
             var reader = await Utils.V(strSql);
             return SearchWarrantProcessingException(reader);
         }
+        #endif
 
 
         #endregion

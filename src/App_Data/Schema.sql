@@ -1,0 +1,1 @@
+-- The project's tables and stored procedures as T-SQL (run into a fresh database by stubs/SqlServer/start.sh; separate batches with GO).
