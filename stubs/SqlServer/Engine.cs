@@ -238,6 +238,9 @@ public sealed class Engine : IDisposable
     public void RunBatch(string sql, Scope s)
     {
         var toks = SqlRewriter.StripSchema(SqlRewriter.Tokenize(sql));
+        // a batch that starts with a procedure name runs it, as on SQL Server
+        if (toks.Count > 0 && toks[0].IsName && Procs.ContainsKey(toks[0].Name) && !(toks.Count > 1 && toks[1].Is(".")))
+            toks.Insert(0, new Tok(K.Word, "EXEC"));
         RunList(SqlRewriter.ParseBatch(toks), s);
     }
 
@@ -425,12 +428,12 @@ public sealed class Engine : IDisposable
 
     void Generic(List<Tok> t, Scope s, bool countRows = true)
     {
-        List<SqlRewriter.SelItem> items = null;
+        List<SqlRewriter.SelItem> items = null, starItems = null;
         if (t[0].Is("SELECT"))
         {
             items = SqlRewriter.SelectList(t, out int st, out int en);
-            if (items != null && items.Any(x => x.Star)) items = null;
             if (items != null) t = SqlRewriter.NormalizeSelectList(t, items, st, en);
+            if (items != null && items.Any(x => x.Star)) { starItems = items; items = null; }
         }
         var rw = Prepare(t, s);
         int curCmd = CurCmd(t);
@@ -455,9 +458,18 @@ public sealed class Engine : IDisposable
                 var rows = new List<object[]>();
                 while (r.Read()) { var vals = new object[n]; r.GetValues(vals); rows.Add(vals); }
                 var names = new List<string>(); var types = new List<SqlType>();
+                // select items by column: those before a single * from the start, those after it from the end
+                var byCol = new SqlRewriter.SelItem[n];
+                if (items != null && items.Count == n) for (int i = 0; i < n; i++) byCol[i] = items[i];
+                else if (starItems != null && starItems.Count(x => x.Star) == 1)
+                {
+                    int si = starItems.FindIndex(x => x.Star);
+                    for (int i = 0; i < si && i < n; i++) byCol[i] = starItems[i];
+                    for (int i = si + 1, c = n - (starItems.Count - si - 1); i < starItems.Count && c < n; i++, c++) if (c >= 0) byCol[c] = starItems[i];
+                }
                 for (int i = 0; i < n; i++)
                 {
-                    var item = items != null && items.Count == n ? items[i] : null;
+                    var item = byCol[i];
                     names.Add(item == null ? r.GetName(i) : item.Alias ?? (item.Simple ? r.GetName(i) : ""));
                     SqlType ty = null;
                     if (item != null && !item.Simple) ty = SqlRewriter.Hint(item.Expr, c => ColumnTypeByName(c, s));

@@ -179,7 +179,7 @@ public static class SqlRewriter
             { i = t.Count; return new SimpleStmt(t.GetRange(start, i - start)); }
         }
         i++;
-        int d = 0, caseDepth = 0; bool sawSelect = first == "SELECT", sawValues = false, sawSet = false;
+        int d = 0, caseDepth = 0; bool sawSelect = first == "SELECT", sawValues = false, sawSet = false; bool ddl = first == "CREATE" || first == "ALTER";
         while (i < t.Count)
         {
             var x = t[i];
@@ -200,10 +200,10 @@ public static class SqlRewriter
                         cont = prev.Is("UNION") || prev.Is("ALL") || prev.Is("EXCEPT") || prev.Is("INTERSECT") || prev.Is("(")
                                || ((first == "INSERT" || first == "WITH") && !sawSelect && !sawValues)
                                || (first == "DECLARE" && prev.Is("FOR"));
-                    else if (u == "SET") { cont = ((first == "UPDATE" || first == "MERGE") && !sawSet) || (first == "ALTER" && prev.Is("DEFAULT")) || prev.Is("DELETE") || prev.Is("UPDATE"); if (cont) sawSet = true; }
+                    else if (u == "SET") { cont = ((first == "UPDATE" || first == "MERGE") && !sawSet) || (first == "ALTER" && prev.Is("DEFAULT")) || (ddl && (prev.Is("DELETE") || prev.Is("UPDATE"))); if (cont) sawSet = true; }
                     else if (u == "UPDATE" || u == "DELETE" || u == "INSERT")
-                        cont = prev.Is("ON") || first == "MERGE" || prev.Is("THEN") || (first == "WITH" && !sawSelect);
-                    else if (u == "DROP" || u == "ALTER") cont = first == "ALTER";
+                        cont = (ddl && prev.Is("ON")) || first == "MERGE" || prev.Is("THEN") || (first == "WITH" && !sawSelect);
+                    else if (u == "DROP" || u == "ALTER") cont = first == "ALTER" && i - start == 3;
                     if (u == "SELECT" && cont) sawSelect = true;
                     if (!cont) break;
                 }
@@ -302,6 +302,12 @@ public static class SqlRewriter
             if (withHint) { int c = Close(t, i + 1); t.RemoveRange(i, c - i + 1); i--; }
             else if (bareHint) { t.RemoveRange(i, 3); i--; }
         }
+        t = UpdateDeleteFrom(t);
+        // UPDATE .. SET a.Col = ..: SQLite wants the bare column name
+        if (t[0].Is("UPDATE"))
+            for (int i = 1; i + 3 < t.Count; i++)
+                if ((t[i].Is("SET") || t[i].Is(",")) && t[i + 1].IsName && t[i + 2].Is(".") && t[i + 3].IsName && i + 4 < t.Count && (t[i + 4].Is("=") || t[i + 4].Text.Length == 2 && t[i + 4].Text[1] == '='))
+                    t.RemoveRange(i + 1, 2);
         // COLLATE x -> COLLATE NOCASE/BINARY
         for (int i = 0; i + 1 < t.Count; i++)
             if (t[i].Is("COLLATE") && t[i + 1].IsName)
@@ -416,6 +422,76 @@ public static class SqlRewriter
         return t;
     }
 
+    static readonly HashSet<string> JoinWords = new(StringComparer.OrdinalIgnoreCase)
+    { "JOIN", "INNER", "LEFT", "RIGHT", "FULL", "CROSS", "OUTER", "WHERE", "ON", "OPTION", "ORDER", "GROUP" };
+
+    /// <summary>
+    /// T-SQL "UPDATE a SET .. FROM T a [JOIN X ON c] WHERE .." and "DELETE a FROM T a .. WHERE .." into SQLite's forms.
+    /// </summary>
+    static List<Tok> UpdateDeleteFrom(List<Tok> t)
+    {
+        if (t.Count < 4 || !(t[0].Is("UPDATE") || t[0].Is("DELETE"))) return t;
+        bool upd = t[0].Is("UPDATE");
+        int ti = 1; if (!upd && t[1].Is("FROM")) ti = 2;
+        if (!t[ti].IsName || (ti + 1 < t.Count && t[ti + 1].Is("."))) return t;
+        string target = t[ti].Name;
+        int from = -1, where = -1, end = t.Count, d = 0;
+        for (int i = ti + 1; i < t.Count; i++)
+        {
+            if (t[i].Is("(")) d++; else if (t[i].Is(")")) d--;
+            else if (d == 0 && t[i].Is("FROM") && from < 0) from = i;
+            else if (d == 0 && t[i].Is("WHERE") && from >= 0 && where < 0) where = i;
+            else if (d == 0 && (t[i].Is("OUTPUT") || t[i].Is("OPTION") || t[i].Is("RETURNING"))) { end = i; break; }
+        }
+        if (from < 0 || (!upd && from != ti + 1)) return t;
+        int fromEnd = where >= 0 ? where : end;
+        var src = t.GetRange(from + 1, fromEnd - from - 1);
+        if (src.Count == 0 || !src[0].IsName) return t;
+        string table = src[0].Name; int k = 1; string alias = null;
+        if (k < src.Count && src[k].Is("AS")) k++;
+        if (k < src.Count && src[k].IsName && !JoinWords.Contains(src[k].Text)) { alias = src[k].Name; k++; }
+        if (!string.Equals(alias ?? table, target, StringComparison.OrdinalIgnoreCase)) return t;
+        var cond = where >= 0 ? t.GetRange(where + 1, end - where - 1) : new List<Tok>();
+        var tail = t.GetRange(end, t.Count - end);
+        var tableTok = new Tok(K.Ident, "[" + table + "]"); var aliasTok = new Tok(K.Ident, "[" + (alias ?? table) + "]");
+        var r = new List<Tok>();
+        if (!upd)
+        {
+            r.Add(new Tok(K.Word, "DELETE")); r.Add(new Tok(K.Word, "FROM")); r.Add(tableTok); r.Add(new Tok(K.Word, "WHERE")); r.Add(new Tok(K.Word, "rowid"));
+            r.Add(new Tok(K.Word, "IN")); r.Add(new Tok(K.Sym, "(")); r.Add(new Tok(K.Word, "SELECT")); r.Add(aliasTok); r.Add(new Tok(K.Sym, ".")); r.Add(new Tok(K.Word, "rowid"));
+            r.Add(new Tok(K.Word, "FROM")); r.AddRange(src);
+            if (cond.Count > 0) { r.Add(new Tok(K.Word, "WHERE")); r.AddRange(cond); }
+            r.Add(new Tok(K.Sym, ")")); r.AddRange(tail); return r;
+        }
+        r.Add(new Tok(K.Word, "UPDATE")); r.Add(tableTok); r.Add(new Tok(K.Word, "AS")); r.Add(aliasTok);
+        r.AddRange(t.GetRange(ti + 1, from - ti - 1)); // SET list
+        var rest = src.GetRange(k, src.Count - k);
+        var conds = new List<List<Tok>>();
+        if (cond.Count > 0) conds.Add(cond);
+        if (rest.Count > 0)
+        {
+            int j = 0; if (rest[j].Is("INNER")) j++;
+            if (!rest[j].Is("JOIN")) return t; // only an inner join after the target can move
+            j++;
+            int on = -1, dd = 0, next = rest.Count;
+            for (int i = j; i < rest.Count; i++)
+            {
+                if (rest[i].Is("(")) dd++; else if (rest[i].Is(")")) dd--;
+                else if (dd == 0 && rest[i].Is("ON") && on < 0) on = i;
+                else if (dd == 0 && on >= 0 && (rest[i].Is("JOIN") || rest[i].Is("INNER") || rest[i].Is("LEFT") || rest[i].Is("CROSS") || rest[i].Is(","))) { next = i; break; }
+            }
+            if (on < 0) return t;
+            r.Add(new Tok(K.Word, "FROM")); r.AddRange(rest.GetRange(j, on - j)); r.AddRange(rest.GetRange(next, rest.Count - next));
+            conds.Insert(0, rest.GetRange(on + 1, next - on - 1));
+        }
+        for (int i = 0; i < conds.Count; i++)
+        {
+            r.Add(new Tok(K.Word, i == 0 ? "WHERE" : "AND")); r.Add(new Tok(K.Sym, "(")); r.AddRange(conds[i]); r.Add(new Tok(K.Sym, ")"));
+        }
+        r.AddRange(tail);
+        return r;
+    }
+
     /// <summary>Turns + into || where an operand of the same expression chain is text.</summary>
     static void MarkConcat(List<Tok> t, Func<Tok, bool> isText)
     {
@@ -522,13 +598,22 @@ public static class SqlRewriter
         if (e.Count == 1 && f.Kind == K.Var && f.Text.StartsWith("@@")) return SqlType.Of("int");
         if (e.Count == 1 && f.IsName) return SqlType.Parse(colType(f.Name));
         if (e.Count == 1 && f.Kind == K.Var) return SqlType.Parse(colType(f.Text));
+        if (e.Count == 1 && f.Kind == K.Num && !f.Text.StartsWith("X'"))
+        {
+            if (f.Text.Contains('e') || f.Text.Contains('E')) return SqlType.Of("float");
+            int dot = f.Text.IndexOf('.');
+            if (dot < 0) return long.TryParse(f.Text, out var lv) && lv <= int.MaxValue ? SqlType.Of("int") : SqlType.Of("decimal", 0, 38, 0);
+            return SqlType.Of("decimal", 0, 38, f.Text.Length - dot - 1);
+        }
         if (e.Count == 3 && f.IsName && e[1].Is(".") && e[2].IsName) return SqlType.Parse(colType(e[2].Name));
-        if (f.Kind != K.Word || e.Count < 3 || !e[1].Is("(") || Close(e, 1) != e.Count - 1) return null;
-        var inner = e.GetRange(2, e.Count - 3);
+        if (f.Kind != K.Word || e.Count < 3 || !e[1].Is("(")) return null;
+        int fc = Close(e, 1);
+        if (fc != e.Count - 1 && !(fc + 2 < e.Count && e[fc + 1].Is("OVER") && e[fc + 2].Is("(") && Close(e, fc + 2) == e.Count - 1)) return null;
+        var inner = e.GetRange(2, fc - 2);
         switch (f.U)
         {
-            case "COUNT": case "LEN": case "DATALENGTH": case "CHARINDEX": case "DATEDIFF": case "DATEPART": case "YEAR": case "MONTH": case "DAY": case "ROW_NUMBER": case "RANK": case "DENSE_RANK": case "OBJECT_ID": return SqlType.Of("int");
-            case "COUNT_BIG": return SqlType.Of("bigint");
+            case "COUNT": case "LEN": case "DATALENGTH": case "CHARINDEX": case "DATEDIFF": case "DATEPART": case "YEAR": case "MONTH": case "DAY": case "OBJECT_ID": return SqlType.Of("int");
+            case "COUNT_BIG": case "ROW_NUMBER": case "RANK": case "DENSE_RANK": return SqlType.Of("bigint");
             case "SCOPE_IDENTITY": case "IDENT_CURRENT": return SqlType.Of("decimal", 0, 38, 0);
             case "GETDATE": case "GETUTCDATE": case "SYSDATETIME": case "DATEADD": return SqlType.Of("datetime");
             case "NEWID": return SqlType.Of("uniqueidentifier");
