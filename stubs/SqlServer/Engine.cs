@@ -14,6 +14,7 @@ public interface ISink
     void ResultSet(List<string> names, List<SqlType> types, List<object[]> rows);
     void Done(int curCmd, long count, bool hasCount);
     void Info(string message);
+    void Error(StandInException ex);
 }
 
 public sealed class Scope
@@ -60,6 +61,7 @@ public sealed class Engine : IDisposable
     public int TranCount;
     long _rowCount;
     StandInException _lastError;
+    int _tryDepth; // inside BEGIN TRY errors go to the CATCH block; outside, statement-level errors are reported and the batch goes on
     public string Database = "ErpWeb";
 
     public Engine(string dbFile)
@@ -262,8 +264,10 @@ public sealed class Engine : IDisposable
                 }
                 break;
             case TryStmt ts:
+                _tryDepth++;
                 try { Run(ts.Try, s); }
-                catch (StandInException ex) { _lastError = ex; Run(ts.Catch, s); }
+                catch (StandInException ex) { _tryDepth--; _lastError = ex; Run(ts.Catch, s); _tryDepth++; }
+                finally { _tryDepth--; }
                 break;
             case SimpleStmt ss: RunSimple(ss.T, s); break;
         }
@@ -492,7 +496,13 @@ public sealed class Engine : IDisposable
                 Sink.Done(curCmd, dml ? n : 0, dml && countRows && !NoCount);
             }
         }
-        catch (SqliteException ex) { throw Map(ex); }
+        catch (SqliteException ex)
+        {
+            var err = Map(ex);
+            // constraint violations end only the statement on SQL Server; the batch goes on
+            if (_tryDepth == 0 && err.Number is 2627 or 515 or 547) { Sink.Error(err); _rowCount = 0; return; }
+            throw err;
+        }
     }
 
     SqlType Infer(List<object[]> rows, int i, List<Tok> expr, Scope s)
@@ -808,7 +818,9 @@ public sealed class Engine : IDisposable
             });
         }
         if (sev <= 10) { Sink.Info(msg); return; }
-        throw new StandInException(number, msg, sev, state);
+        var err = new StandInException(number, msg, sev, state);
+        if (_tryDepth > 0) throw err;
+        Sink.Error(err); // as on SQL Server, RAISERROR does not stop the batch
     }
 
     // ------------------------------------------------------------ transactions

@@ -68,6 +68,7 @@ sealed class ConsoleSink : ISink
     public void ResultSet(List<string> names, List<SqlType> types, List<object[]> rows) { }
     public void Done(int curCmd, long count, bool hasCount) { }
     public void Info(string message) => Console.WriteLine(message);
+    public void Error(StandInException ex) => throw ex;
 }
 
 /// <summary>One client connection: login, then requests until the client closes.</summary>
@@ -260,4 +261,10 @@ sealed class Session : ISink
         _w.Done(_inRpc ? 0xFF : 0xFD, TdsWriter.DoneMore | (hasCount ? TdsWriter.DoneCount : 0), curCmd, hasCount ? count : 0);
 
     public void Info(string message) => _w.Message(false, 0, 1, 0, message);
+
+    public void Error(StandInException ex)
+    {
+        _w.Message(true, ex.Number, ex.State, ex.Class, ex.Message);
+        _w.Done(_inRpc ? 0xFF : 0xFD, TdsWriter.DoneMore | TdsWriter.DoneError, 0, 0);
+    }
 }
