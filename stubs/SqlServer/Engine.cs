@@ -507,7 +507,7 @@ public sealed class Engine : IDisposable
 
     SqlType Infer(List<object[]> rows, int i, List<Tok> expr, Scope s)
     {
-        bool text = false, blob = false, real = false, big = false, any = false; int maxLen = 0;
+        bool text = false, blob = false, real = false, big = false; int maxLen = 0;
         foreach (var row in rows)
         {
             var v = row[i];
@@ -516,7 +516,7 @@ public sealed class Engine : IDisposable
                 case string str: text = true; maxLen = Math.Max(maxLen, str.Length); break;
                 case byte[]: blob = true; break;
                 case double: real = true; break;
-                case long l: any = true; if (l < int.MinValue || l > int.MaxValue) big = true; break;
+                case long l: if (l < int.MinValue || l > int.MaxValue) big = true; break;
             }
         }
         if (text) return SqlType.Of("nvarchar", maxLen > 4000 ? -1 : 4000);
@@ -530,7 +530,6 @@ public sealed class Engine : IDisposable
         }
         if (real) return SqlType.Of("float");
         if (big) return SqlType.Of("bigint");
-        _ = any;
         return SqlType.Of("int");
     }
 
@@ -592,7 +591,7 @@ public sealed class Engine : IDisposable
 
     static StandInException Map(SqliteException ex)
     {
-        string m = ex.Message; int i = m.IndexOf("Error 1: ", StringComparison.Ordinal);
+        string m = ex.Message;
         string msg = ex.Message.Replace("SQLite Error " + ex.SqliteErrorCode + ": ", "").Trim('\'', ' ', '.');
         Match mm;
         if ((mm = Regex.Match(m, @"no such table: (?:main\.)?([^\s']+)")).Success) return new StandInException(208, $"Invalid object name '{mm.Groups[1].Value}'.");
@@ -609,7 +608,6 @@ public sealed class Engine : IDisposable
         }
         if (m.Contains("syntax error") || m.Contains("incomplete input")) return new StandInException(102, $"Incorrect syntax ({msg}).", 15);
         if (ex.SqliteErrorCode == 5 || ex.SqliteErrorCode == 6) return new StandInException(1222, "Lock request time out period exceeded.");
-        _ = i;
         return new StandInException(8180, msg);
     }
 

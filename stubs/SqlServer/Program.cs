@@ -218,8 +218,6 @@ sealed class Session : ISink
     {
         var r = new TdsReader(msg); r.SkipAllHeaders();
         int req = r.U16();
-        long before = _e.TranId;
-        var id = BitConverter.GetBytes(_e.TranId == 0 ? 1L : _e.TranId);
         switch (req)
         {
             case 5: // begin
@@ -243,7 +241,6 @@ sealed class Session : ISink
             case 9: break; // save point: not kept
             default: throw new StandInException(50000, $"The stand-in for SQL Server does not support transaction request {req}.");
         }
-        _ = before; _ = id;
     }
 
     // ISink: tokens go straight into the response

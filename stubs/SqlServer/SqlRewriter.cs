@@ -254,7 +254,7 @@ public static class SqlRewriter
             if (t[i].IsName && i + 1 < t.Count && t[i + 1].Is(".") && i + 2 < t.Count && t[i + 2].IsName)
             {
                 string n = t[i].Name.ToLowerInvariant();
-                if (n == "dbo" || n == "sys" && false) { i++; continue; }
+                if (n == "dbo") { i++; continue; }
                 if (i + 4 < t.Count && t[i + 2].Name.Equals("dbo", StringComparison.OrdinalIgnoreCase) && t[i + 3].Is(".")) { i += 3; continue; }
                 if (i + 3 < t.Count && t[i + 2].Is(".")) { i += 2; continue; } // Db..Table
             }
@@ -414,7 +414,6 @@ public static class SqlRewriter
             }
             var list = t.GetRange(outAt + 1, k - outAt - 1);
             t.RemoveRange(outAt, k - outAt);
-            list.RemoveAll(x => false);
             for (int j = 0; j + 1 < list.Count; j++)
                 if ((list[j].Is("INSERTED") || list[j].Is("DELETED")) && list[j + 1].Is(".")) { list.RemoveRange(j, 2); j--; }
             t.Add(new Tok(K.Word, "RETURNING")); t.AddRange(list);
@@ -495,10 +494,12 @@ public static class SqlRewriter
     /// <summary>Turns + into || where an operand of the same expression chain is text.</summary>
     static void MarkConcat(List<Tok> t, Func<Tok, bool> isText)
     {
-        var chains = new Dictionary<int, (List<int> plus, bool text)>(); int d = 0;
+        if (!t.Any(x => x.Is("+"))) return;
+        var chains = new Dictionary<int, (List<int> plus, List<int> operands)>(); int d = 0;
         void Flush(int depth)
         {
-            if (chains.TryGetValue(depth, out var ch) && ch.text) foreach (var p in ch.plus) t[p] = new Tok(K.Sym, "||");
+            if (chains.TryGetValue(depth, out var ch) && ch.plus.Count > 0 && ch.operands.Any(o => OperandIsText(t, o, isText)))
+                foreach (var p in ch.plus) t[p] = new Tok(K.Sym, "||");
             chains.Remove(depth);
         }
         for (int i = 0; i < t.Count; i++)
@@ -508,10 +509,8 @@ public static class SqlRewriter
             if (x.Is(")")) { Flush(d); d--; continue; }
             if (x.Is(",") || x.Is("=") || x.Is("<") || x.Is(">") || x.Is("<>") || x.Is("!=") || x.Is("<=") || x.Is(">=") || x.Is(";") || (x.Kind == K.Word && ExprBreak.Contains(x.Text)))
             { Flush(d); continue; }
-            if (!chains.TryGetValue(d, out var chain)) chain = (new List<int>(), false);
-            if (x.Is("+")) chain.plus.Add(i);
-            else if (OperandIsText(t, i, isText)) chain.text = true;
-            chains[d] = chain;
+            if (!chains.TryGetValue(d, out var chain)) chains[d] = chain = (new List<int>(), new List<int>());
+            if (x.Is("+")) chain.plus.Add(i); else chain.operands.Add(i);
         }
         foreach (var k in chains.Keys.ToList()) Flush(k);
     }
