@@ -929,13 +929,14 @@ public sealed class Engine : IDisposable
     }
 
     /// <summary>Runs the RPC form of sp_executesql: statement, declarations, then typed values.</summary>
-    public void ExecuteSqlRpc(List<RpcParam> ps)
+    public void ExecuteSqlRpc(List<RpcParam> ps, Dictionary<string, object> outVals)
     {
         var sc = new Scope { Depth = 1 };
         if (ps.Count == 0) throw new StandInException(201, "Procedure or function 'sp_executesql' expects parameter '@statement', which was not supplied.");
         string sql = S(ps[0].Value) ?? "";
         for (int k = 2; k < ps.Count; k++) sc.Set(ps[k].Name, ps[k].Value, ps[k].Type);
-        RunBatch(sql, sc);
+        try { RunBatch(sql, sc); } catch (ReturnSignal) { }
+        for (int k = 2; k < ps.Count; k++) if (ps[k].Output) outVals[ps[k].Name] = sc.Vars[ps[k].Name];
     }
 
     public object CallProc(string name, Dictionary<string, object> named, List<object> positional, int depth, Dictionary<string, object> outVals)

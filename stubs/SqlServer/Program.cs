@@ -183,24 +183,25 @@ sealed class Session : ISink
             ps.Add(p);
         }
         name = SqlRewriter.StripSchema(SqlRewriter.Tokenize(name)).LastOrDefault()?.Name ?? name;
+        var outVals = new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase);
         if (name.Equals("sp_executesql", StringComparison.OrdinalIgnoreCase))
         {
-            _e.ExecuteSqlRpc(ps);
+            _e.ExecuteSqlRpc(ps, outVals);
             _w.ReturnStatus(0);
-            _w.Done(0xFE, 0, 0xE0, 0);
-            return;
         }
-        if (name.StartsWith("#")) throw new StandInException(50000, $"The stand-in for SQL Server does not support system procedure id {procId}.");
-        var named = new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase);
-        var positional = new List<object>();
-        foreach (var p in ps)
+        else
         {
-            object v = p.Value;
-            if (p.Name.Length == 0) positional.Add(v); else named[p.Name] = v;
+            if (name.StartsWith("#")) throw new StandInException(50000, $"The stand-in for SQL Server does not support system procedure id {procId}.");
+            var named = new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase);
+            var positional = new List<object>();
+            foreach (var p in ps)
+            {
+                object v = p.Value;
+                if (p.Name.Length == 0) positional.Add(v); else named[p.Name] = v;
+            }
+            var rc = _e.CallProc(name, named, positional, 1, outVals);
+            _w.ReturnStatus((int)Convert.ToInt64(rc));
         }
-        var outVals = new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase);
-        var rc = _e.CallProc(name, named, positional, 1, outVals);
-        _w.ReturnStatus((int)Convert.ToInt64(rc));
         for (int k = 0; k < ps.Count; k++)
         {
             var p = ps[k]; if (!p.Output || !outVals.TryGetValue(p.Name, out var v)) continue;
