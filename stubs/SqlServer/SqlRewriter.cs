@@ -594,7 +594,8 @@ public static class SqlRewriter
         if (e.Count >= 2 && e[0].Is("(") && Close(e, 0) == e.Count - 1) return Hint(e.GetRange(1, e.Count - 2), colType);
         var f = e[0];
         if (e.Count == 1 && f.Kind == K.Var && f.Text.Equals("@@IDENTITY", StringComparison.OrdinalIgnoreCase)) return SqlType.Of("decimal", 0, 38, 0);
-        if (e.Count == 1 && f.Kind == K.Var && f.Text.StartsWith("@@")) return SqlType.Of("int");
+        if (e.Count == 1 && f.Kind == K.Var && f.Text.StartsWith("@@"))
+            return f.Text.Equals("@@VERSION", StringComparison.OrdinalIgnoreCase) || f.Text.Equals("@@SERVERNAME", StringComparison.OrdinalIgnoreCase) ? SqlType.Of("nvarchar", 4000) : SqlType.Of("int");
         if (e.Count == 1 && f.IsName) return SqlType.Parse(colType(f.Name));
         if (e.Count == 1 && f.Kind == K.Var) return SqlType.Parse(colType(f.Text));
         if (e.Count == 1 && f.Kind == K.Num && !f.Text.StartsWith("X'"))
